@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>
+	/// Encapsulates an action helper for a docking panel.
+	/// </summary>
+	public class ActionHelper : DockingPaneType
+	{
+		// Private fields
+		private ConfigTree userDataSet;
+
+		// Constructors
+		private ActionHelper() : base()
+		{
+		}
+			
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ActionHelper"/> class for the specified toolbar values.
+		/// </summary>
+		public ActionHelper(ConfigTree activeUri) : this()
+		{
+			// This may be null. PublishTreeNode fills in its default values only when no tree was
+			// supplied.
+			userDataSet = activeUri;
+		}
+
+		// Public static methods
+		public static void AttachToolbar(MethodFactory activeUri, string firstNames, ConfigTree sessionToken)
+		{
+			// The flag passed on comes from a lookup rather than a literal, so this overload's
+			// default is defined there.
+			AttachToolbar(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(32428) != 0);
+		}
+
+		public static void AttachToolbar(MethodFactory activeUri, string firstNames, ConfigTree sessionToken, bool outputAvailable)
+		{
+			// The file mode, access and share settings come from a lookup table, not from values
+			// fixed here.
+			FileStream fileStream = new FileStream(firstNames, (FileMode)LineTableEditorAttribute.AllocateDockingPane(32432), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(32436), (FileShare)LineTableEditorAttribute.AllocateDockingPane(32440));
+			try 
+			{
+				AttachToolbar(activeUri, fileStream, sessionToken, outputAvailable);
+				// Flush and Close run only when saving succeeds. If saving throws, the finally
+				// block still disposes the stream.
+				fileStream.Flush();
+				fileStream.Close();
+			}
+			finally 
+			{
+				if (fileStream != null)
+					((IDisposable)fileStream).Dispose();
+			}
+		}
+
+		public static void AttachToolbar(MethodFactory activeUri, System.IO.Stream firstNames, ConfigTree sessionToken)
+		{
+			AttachToolbar(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(32444) != 0);
+		}
+
+		public static void AttachToolbar(MethodFactory activeUri, System.IO.Stream firstNames, ConfigTree sessionToken, bool outputAvailable)
+		{
+			// Settings are applied before SaveBuilder so that the written output contains them.
+			ActionHelper actionHelper = new ActionHelper(sessionToken);
+			actionHelper.PublishTreeNode(activeUri);
+			activeUri.SaveBuilder(firstNames, outputAvailable);
+		}
+
+		// Internals
+		internal override void PublishTreeNode(MethodFactory activeUri)
+		{
+			// This flag is set whether or not a tree was supplied.
+			activeUri.SplitDomain.DisablePage = LineTableEditorAttribute.AllocateDockingPane(32448) != 0;
+
+			// Returns early when a tree was given. The defaults below apply only when it is null.
+			ConfigTree pane = userDataSet;
+			if (pane != null)
+				return;
+
+			activeUri.SplitDomain.Reduce = ToolboxStream.ListImage(38033);
+			activeUri.SplitDomain.EnablePage = string.Empty;
+			activeUri.SplitDomain.DeleteIcon = string.Empty;
+		}
+	}
+}

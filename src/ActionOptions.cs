@@ -1,0 +1,238 @@
+using System.Collections.Generic;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Chained rules matched on glyph classes, with separate class definitions for backtrack, input
+    /// and lookahead.
+    /// </summary>
+    internal class ActionOptions : QueueHelper
+    {
+        private SolutionDesigner childNames;
+        private MenuItemStack sessionHeader;
+        private MenuItemStack urlCollection;
+        private MenuItemStack nodeAvailable;
+        private ServerHelper[][] rootPropStore;
+        internal ActionOptions()
+        {
+        }
+        internal SolutionDesigner RegisterMenuItem
+        {
+            get
+            {
+                return childNames;
+            }
+        }
+        internal MenuItemStack CleanComponent
+        {
+            get
+            {
+                return sessionHeader;
+            }
+        }
+        internal MenuItemStack AttachForm
+        {
+            get
+            {
+                return urlCollection;
+            }
+        }
+        internal MenuItemStack UncheckDockingPane
+        {
+            get
+            {
+                return nodeAvailable;
+            }
+        }
+        internal ServerHelper[][] PrintClient
+        {
+            get
+            {
+                return rootPropStore;
+            }
+        }
+        /// <summary>
+        /// Offset fields are read in order: coverage, backtrack classes, input classes, lookahead
+        /// classes, then the set count.
+        /// </summary>
+        internal static ActionOptions ChangeConnection(System.IO.Stream activeUri)
+        {
+            long typeRaw = activeUri.Position;
+            ActionOptions formSize = new ActionOptions();
+            formSize.parentSession = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort maxY = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort lineVar = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort systemRaw = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort objectIDRaw = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort minWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
+            ushort[] minHeight = new ushort[minWidth];
+            ClearStore(activeUri, minHeight, ref formSize.timerInitialized);
+            // Any offset of zero leaves its table null. Matching later reads the coverage and all
+            // three class tables without a null check.
+            if (maxY > 0)
+            {
+                long nextLabelVar = activeUri.Seek(typeRaw + maxY, SeekOrigin.Begin);
+                formSize.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+            }
+            if (lineVar > 0)
+            {
+                long propertyCurrent = activeUri.Seek(typeRaw + lineVar, SeekOrigin.Begin);
+                formSize.sessionHeader = MenuItemStack.GenerateNetwork(activeUri);
+            }
+            if (systemRaw > 0)
+            {
+                activeUri.Seek(typeRaw + systemRaw, SeekOrigin.Begin);
+                formSize.urlCollection = MenuItemStack.GenerateNetwork(activeUri);
+            }
+            if (objectIDRaw > 0)
+            {
+                long loadedToken = activeUri.Seek(typeRaw + objectIDRaw, SeekOrigin.Begin);
+                formSize.nodeAvailable = MenuItemStack.GenerateNetwork(activeUri);
+            }
+            // The sets are indexed by input class. A set offset of zero leaves that entry null.
+            formSize.rootPropStore = new ServerHelper[minWidth][];
+            ushort maxWidth;
+            int bookmarkVar = 0;
+            while (bookmarkVar < minWidth)
+            {
+                if (minHeight[bookmarkVar] > 0)
+                {
+                    long termVersionRaw = activeUri.Seek(typeRaw + minHeight[bookmarkVar], SeekOrigin.Begin);
+                    maxWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
+                    ushort[] minimumX = new ushort[maxWidth];
+                    ClearStore(activeUri, minimumX, ref formSize.timerInitialized);
+                    formSize.rootPropStore[bookmarkVar] = new ServerHelper[maxWidth];
+                    for (int maximumY = 0; maximumY < maxWidth; maximumY += 1)
+                    {
+                        long cacheExemptRow = activeUri.Seek(typeRaw + minHeight[bookmarkVar] + minimumX[maximumY], SeekOrigin.Begin);
+                        formSize.rootPropStore[bookmarkVar][maximumY] = ServerHelper.GenerateNetwork(activeUri);
+                    }
+                }
+                bookmarkVar += 1;
+            }
+            return formSize;
+        }
+        internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
+        {
+            List<ushort> parentClass = new List<ushort>(validationResultRaw.Length);
+            bool middleCheck;
+            for (int maximumHeight = 0; maximumHeight < validationResultRaw.Length; maximumHeight += 1)
+            {
+                middleCheck = false;
+                // Coverage is only a gate here. The set is chosen by the glyph's input class, not
+                // by the coverage index.
+                int currentReason = childNames.OpenOutline(validationResultRaw[maximumHeight]);
+                if (currentReason != -1 && currentReason < rootPropStore.Length)
+                {
+                    // The class index is checked against the number of sets because the class
+                    // table can hold classes that have no set.
+                    int maxHeight = urlCollection.InsertDatabase(validationResultRaw[maximumHeight]);
+                    if (maxHeight != -1 && maxHeight < rootPropStore.Length)
+                    {
+                        ServerHelper[] sizeMin = rootPropStore[maxHeight];
+                        ServerHelper propertyRequiresUpdate;
+                        for (int minimumY = 0; sizeMin != null && minimumY < sizeMin.Length; minimumY += 1)
+                        {
+                            propertyRequiresUpdate = sizeMin[minimumY];
+                            int versionRaw = 0;
+                            int minRaw = maximumHeight + 1;
+                            // Input glyphs are compared by their input class, not by their glyph
+                            // value.
+                            while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.UpdateMenu.Length)
+                            {
+                                maxHeight = urlCollection.InsertDatabase(validationResultRaw[minRaw]);
+                                if (maxHeight != propertyRequiresUpdate.UpdateMenu[versionRaw])
+                                {
+                                    break;
+                                }
+                                minRaw += 1;
+                                versionRaw += 1;
+                            }
+                            if (versionRaw == propertyRequiresUpdate.UpdateMenu.Length)
+                            {
+                                versionRaw = 0;
+                                minRaw = maximumHeight - 1;
+                                while (minRaw >= 0 && versionRaw < propertyRequiresUpdate.CleanAssistant.Length)
+                                {
+                                    // Backtrack glyphs use their own class table, checked backward
+                                    // from the glyph before the match.
+                                    maxHeight = sessionHeader.InsertDatabase(validationResultRaw[minRaw]);
+                                    if (maxHeight != propertyRequiresUpdate.CleanAssistant[versionRaw])
+                                    {
+                                        break;
+                                    }
+                                    minRaw += -1;
+                                    versionRaw += 1;
+                                }
+                                if (versionRaw == propertyRequiresUpdate.CleanAssistant.Length)
+                                {
+                                    versionRaw = 0;
+                                    // Lookahead starts after the input sequence and uses the
+                                    // lookahead class table.
+                                    minRaw = maximumHeight + propertyRequiresUpdate.UpdateMenu.Length + 1;
+                                    while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.OpenPane.Length)
+                                    {
+                                        maxHeight = nodeAvailable.InsertDatabase(validationResultRaw[minRaw]);
+                                        if (maxHeight != propertyRequiresUpdate.OpenPane[versionRaw])
+                                        {
+                                            break;
+                                        }
+                                        minRaw += 1;
+                                        versionRaw += 1;
+                                    }
+                                    if (versionRaw == propertyRequiresUpdate.OpenPane.Length)
+                                    {
+                                        int[] minWidth = propertyRequiresUpdate.ExitLine;
+                                        versionRaw = 0;
+                                        while (versionRaw + 1 < minWidth.Length)
+                                        {
+                                            int maxRaw = minWidth[versionRaw];
+                                            int minVer = minWidth[versionRaw + 1];
+                                            versionRaw += 2;
+                                            // Positions or lookup indices outside the valid range
+                                            // are skipped, so a malformed pair changes nothing.
+                                            if (maxRaw < 0 || maxRaw > propertyRequiresUpdate.UpdateMenu.Length || minVer < 0 || minVer >= PublishVector.CopyCommand.ShowDrive.Length)
+                                            {
+                                                continue;
+                                            }
+                                            EditorManager lookupEditor = PublishVector.CopyCommand.ShowDrive[minVer] as EditorManager;
+                                            if (lookupEditor == null)
+                                            {
+                                                continue;
+                                            }
+                                            // For positions above 0 this passes the class value
+                                            // stored in the rule, not the glyph from the run.
+                                            int eventRaw = maxRaw == 0 ? validationResultRaw[maximumHeight] : propertyRequiresUpdate.UpdateMenu[maxRaw - 1];
+                                            eventRaw = (ushort)lookupEditor.ViewProcess(eventRaw);
+                                            parentClass.Add((ushort)eventRaw);
+                                        }
+                                        middleCheck = true;
+                                        // Skips the rest of the matched input. Glyphs in the
+                                        // backtrack and lookahead are left for later positions.
+                                        maximumHeight += propertyRequiresUpdate.UpdateMenu.Length;
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                // A glyph with no matching rule is passed through unchanged.
+                if (middleCheck == false)
+                {
+                    parentClass.Add(validationResultRaw[maximumHeight]);
+                }
+            }
+            return parentClass.ToArray();
+        }
+        internal override bool SortMenu(int DisputeFlows)
+        {
+            return childNames.SortMenu(DisputeFlows);
+        }
+        public override string ToString()
+        {
+            return ToolboxStream.ListImage(518705);
+        }
+    }
+}

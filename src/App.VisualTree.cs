@@ -1,0 +1,243 @@
+using System.Text;
+using ActiproSoftware.SyntaxEditor;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Implements the 
+    /// <see cref="TreeNodeEditor" /> class.
+    /// </summary>
+    internal class TreeNodeEditor
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TreeNodeEditor"/> class.
+        /// </summary>
+        public TreeNodeEditor()
+        {
+        }
+
+        /// <summary>
+        /// Returns true as soon as any character of firstNames occurs anywhere in activeUri.
+        /// Returns false when either is empty. Cost is firstNames.Length times activeUri.Length
+        /// comparisons.
+        /// </summary>
+        private static bool ListImage(StringBuilder activeUri, char[] firstNames)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char i = firstNames[x];
+
+                for (int j = 0; j < activeUri.Length; j++)
+                {
+                    if (i == activeUri[j])
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Each entry of firstNames is either one character to match exactly or a two-character
+        /// inclusive range. Entries of any other length are skipped, and so are empty ones.
+        /// </summary>
+        private static bool ListImage(StringBuilder activeUri, char[][] firstNames)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char[] i = firstNames[x];
+
+                if (i.Length == 1)
+                {
+                    // Single compare
+                    char single = i[0];
+
+                    for (int j = 0; j < activeUri.Length; j++)
+                    {
+                        if (single == activeUri[j])
+                        {
+                            return true;
+                        }
+                    }
+                }
+                else if (i.Length == 2)
+                {
+                    // From and to compare
+                    char first = i[0];
+                    char second = i[1];
+
+                    for (int j = 0; j < activeUri.Length; j++)
+                    {
+                        // Both bounds are inclusive. A range {'a','f'} matches 'a' and 'f'. If the
+                        // first bound is greater than the second, nothing matches.
+                        if (first <= activeUri[j] && (second >= activeUri[j]))
+                        {
+                            return true;
+                        }
+                    }
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// This is the single-character form of the check above and follows the same rules for
+        /// entry length and inclusive bounds.
+        /// </summary>
+        private static bool ListImage(char activeUri, char[][] firstNames)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char[] i = firstNames[x];
+
+                if (i.Length == 1)
+                {
+                    // Single compare
+                    char single = i[0];
+
+                    if (activeUri == single)
+                    {
+                        return true;
+                    }
+                }
+                else if (i.Length == 2)
+                {
+                    // From and to compare
+                    char first = i[0]; // from
+                    char second = i[1]; // to
+
+                    if (first <= activeUri && (second >= activeUri))
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
+        }
+
+
+        /// <summary>
+        /// Removes every occurrence of each listed character from activeUri in place. The builder
+        /// shrinks as it goes, so the loop bound is reread on each pass.
+        /// </summary>
+        private static void AllocateDockingPane(StringBuilder activeUri, char[] firstNames)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char i = firstNames[x];
+
+                int j = 0;
+
+                while (j < activeUri.Length)
+                {
+                    if (i == activeUri[j])
+                    {
+                        // j is not advanced after a removal, because the next character has
+                        // shifted into position j and must be checked too. For "aab" with 'a',
+                        // this yields "b".
+                        activeUri.Remove(j, 1);
+                    }
+                    else
+                    {
+                        j++;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Applies the same in-place removal using the one-character or range entries. Entries of
+        /// other lengths leave the text unchanged.
+        /// </summary>
+        private static void AllocateDockingPane(StringBuilder activeUri, char[][] firstNames)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char[] i = firstNames[x];
+
+                if (i.Length == 1)
+                {
+                    // Single compare
+                    char single = i[0];
+
+                    int j = 0;
+
+                    while (j < activeUri.Length)
+                    {
+                        if (single == activeUri[j])
+                        {
+                            activeUri.Remove(j, 1);
+                        }
+                        else
+                        {
+                            j++;
+                        }
+                    }
+                }
+                else if (i.Length == 2)
+                {
+                    // From and to compare
+                    char first = i[0];
+                    char second = i[1];
+
+                    int j = 0;
+                    while (j < activeUri.Length)
+                    {
+                        if (first <= activeUri[j] && (second >= activeUri[j]))
+                        {
+                            activeUri.Remove(j, 1);
+                        }
+                        else
+                        {
+                            j++;
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Replaces each occurrence of firstNames[x] with sessionToken[x]. A null entry means the
+        /// character is only removed. sessionToken must be at least as long as firstNames, or
+        /// indexing throws.
+        /// </summary>
+        private static void DisconnectFile(StringBuilder activeUri, char[] firstNames, string[] sessionToken)
+        {
+            for (int x = 0; x < firstNames.Length; x++)
+            {
+                char i = firstNames[x];
+
+                int j = 0;
+
+                while (j < activeUri.Length)
+                {
+                    if (i == activeUri[j])
+                    {
+                        // Remove character
+                        activeUri.Remove(j, 1);
+
+                        // Insert characters if specified
+                        if (sessionToken[x] != null)
+                        {
+                            // Skipping past the inserted text keeps a replacement that contains
+                            // the searched character from being matched again, so "a" replaced
+                            // with "aa" never loops. A later firstNames entry can still match
+                            // characters that were inserted.
+                            activeUri.Insert(j, sessionToken[x]);
+                            j += sessionToken[x].Length;
+                        }
+                    }
+                    else
+                    {
+                        j++;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+
+namespace IXVAVIK.Applications.PDFXplorer {
+    /// <summary>
+    /// Page geometry read from a page dictionary: its boxes, its rotation, and a width and height
+    /// adjusted for that rotation.
+    /// </summary>
+    public class AspectTree {
+        private FileEditor activeUri;
+        private FileEditor firstNames;
+        private FileEditor sessionToken;
+        private FileEditor outputAvailable;
+        private FileEditor categoryAvailable;
+        private int lastSyncObject;
+        private EditorStream userDataSet;
+
+        /// <summary>Initializes a new instance of the <see cref="AspectTree"/> class.</summary>
+        internal AspectTree(PaneScope activeUri) {
+            // Each box is set only when its entry is an array; otherwise the property stays null.
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.handlerHandle) is ProjectCollection menus) {
+                this.activeUri = new FileEditor(menus);
+            }
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.nameHeader) is ProjectCollection docMenus) {
+                this.firstNames = new FileEditor(docMenus);
+            }
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.parentAddress) is ProjectCollection docPages) {
+                this.sessionToken = new FileEditor(docPages);
+            }
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.messageHeader) is ProjectCollection printMenu) {
+                this.outputAvailable = new FileEditor(printMenu);
+            }
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.pathMap) is ProjectCollection referenceMenu) {
+                this.categoryAvailable = new FileEditor(referenceMenu);
+            }
+            if (SymbolManager.ShowToolbox(activeUri, DomainList.timerHandle) is ContextHelper setting) {
+                this.lastSyncObject = (int)setting.ExitPciture;
+            }
+        }
+
+        public FileEditor ShowToolbox {
+            get {
+                return this.activeUri;
+            }
+        }
+
+        public FileEditor PublishTreeNode {
+            get {
+                return this.firstNames;
+            }
+        }
+
+        public FileEditor AttachToolbar {
+            get {
+                return this.sessionToken;
+            }
+        }
+
+        public FileEditor CloseReference {
+            get {
+                return this.outputAvailable;
+            }
+        }
+
+        public FileEditor FormatTreeNode {
+            get {
+                return this.categoryAvailable;
+            }
+        }
+
+        /// <summary>
+        /// Width as seen after rotation: at a quarter or three-quarter turn the box's width and
+        /// height swap. The crop box is used first, then the media box.
+        /// </summary>
+        public double OrderStream {
+            get {
+                int rotation = Math.Abs(this.DisablePage);
+                // Falls back to the other box when the preferred one is missing; when both are
+                // missing a fixed default is returned.
+                FileEditor source = this.PublishTreeNode ?? this.ShowToolbox;
+                return source != null
+                    ? rotation == 0 || rotation == LineTableEditorAttribute.AllocateDockingPane(1691293) ? source.PublishTreeNode : source.AttachToolbar
+                    : LineTableEditorAttribute.BuildAssembly(1691297);
+            }
+        }
+
+        public double BuildSymbol {
+            get {
+                int rotation = Math.Abs(this.DisablePage);
+                FileEditor source = this.PublishTreeNode ?? this.ShowToolbox;
+                return source != null
+                    ? rotation == 0 || rotation == LineTableEditorAttribute.AllocateDockingPane(1691305) ? source.AttachToolbar : source.PublishTreeNode
+                    : LineTableEditorAttribute.BuildAssembly(1691309);
+            }
+        }
+
+        public int DisablePage {
+            get {
+                return this.lastSyncObject;
+            }
+            // Normalizes the rotation into a single full-turn range, whatever the input sign or
+            // size, so the width and height checks only have to compare against a few values.
+            internal set {
+                this.lastSyncObject = value;
+                while (this.lastSyncObject < LineTableEditorAttribute.AllocateDockingPane(1691321)) {
+                    this.lastSyncObject += LineTableEditorAttribute.AllocateDockingPane(1691317);
+                }
+                while ((this.lastSyncObject < LineTableEditorAttribute.AllocateDockingPane(1691329)) == (LineTableEditorAttribute.AllocateDockingPane(1691333) != 0)) {
+                    this.lastSyncObject -= LineTableEditorAttribute.AllocateDockingPane(1691325);
+                }
+            }
+        }
+
+        public EditorStream Reduce {
+            get {
+                return this.userDataSet;
+            }
+            internal set {
+                this.userDataSet = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Adds a settable ActivityDesigner to the AddinConverter base.
+    /// </summary>
+    class BitmapHelper : AddinConverter
+    {
+        protected ActivityDesigner namesID;
+
+        internal BitmapHelper(TreeNodeContext activeUri) : base(activeUri)
+        {
+        }
+
+        internal ActivityDesigner SplitIcon { get => namesID;set => namesID = value; }
+    }
+}

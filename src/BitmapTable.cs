@@ -1,0 +1,368 @@
+using System.Collections.Generic;
+using IXVAVIK.Libraries;
+using DevExpress.Data.Filtering.Helpers;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Describes one table kind for the viewer. It owns a static list of named entries, per-record
+    /// flag and order decoding, and property tests on records.
+    /// </summary>
+    class BitmapTable : DriveScope
+    {
+
+        /// <summary>
+        /// Fills the entry list once per type before any instance is made. Each entry pairs an
+        /// identifier built from four parts with a ServerTable value.
+        /// </summary>
+        static BitmapTable()
+        {
+            // The array length and every slot index below come from the same lookup. Each index
+            // must stay below this length.
+            IconDesigner[] tmp = new IconDesigner[LineTableEditorAttribute.AllocateDockingPane(0x178AB9)];
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178ABD)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178AC1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AC5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AC9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178ACD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178AD1));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178AD5)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178AD9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178ADD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AE1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AE5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178AE9));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178AED)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178AF1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AF5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AF9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178AFD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B01));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B05)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B09), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B0D), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B11), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B15)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B19));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B1D)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B21), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B25), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B29), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B2D)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B31));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B35)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B39), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B3D), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B41), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B45)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B49));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B4D)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B51), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B55), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B59), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B5D)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B61));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B65)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B69), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B6D), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B71), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B75)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B79));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B7D)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B81), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B85), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B89), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B8D)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178B91));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178B95)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178B99), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178B9D), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BA1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BA5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178BA9));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178BAD)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178BB1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BB5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BB9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BBD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178BC1));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178BC5)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178BC9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BCD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BD1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BD5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178BD9));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178BDD)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178BE1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BE5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BE9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BED)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178BF1));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178BF5)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178BF9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178BFD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C01), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C05)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178C09));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178C0D)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178C11), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C15), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C19), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C1D)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178C21));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178C25)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178C29), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C2D), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C31), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C35)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178C39));
+            tmp[LineTableEditorAttribute.AllocateDockingPane(0x178C3D)] = new IconDesigner(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x178C41), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C45), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C49), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178C4D)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x178C51));
+            // The field is set only after every slot is filled, so this constructor never
+            // publishes a partly built list.
+            childValues = tmp;
+        }
+
+        internal const int childLog = 0;
+
+        internal const int firstMessage = 1;
+
+        internal const int previousOptions = 2;
+
+        internal const int lastValues = 3;
+
+        internal const int lineSet = 4;
+
+        internal const int sessionMap = 5;
+
+        internal const int propStoreHandle = 6;
+
+        internal const int lastKeywords = 7;
+
+        internal const int captionCount = 8;
+
+        internal const int cancelToken = 9;
+
+        internal const int urlHandle = 10;
+
+        internal const int messageEnabled = 11;
+
+        internal const int lastUrl = 12;
+
+        internal const int previousGenerator = 13;
+
+        internal const int idEnabled = 14;
+
+        internal const int colorCount = 15;
+
+        internal const int lockInstance = 16;
+
+        internal const int messageCollection = 17;
+
+        /// <summary>
+        /// Shares the value 11 with messageEnabled, so the two names select the same slot.
+        /// </summary>
+        internal const int uriSet = 11;
+
+        internal BitmapTable()
+        {
+
+            // Each option flag is true exactly when its looked-up value is nonzero.
+            categoryAvailable = (LineTableEditorAttribute.AllocateDockingPane(0x178A8D) != 0);
+            lastSyncObject = (LineTableEditorAttribute.AllocateDockingPane(0x178A91) != 0);
+            userDataSet = (LineTableEditorAttribute.AllocateDockingPane(0x178A95) != 0);
+            parentColor = (LineTableEditorAttribute.AllocateDockingPane(0x178A99) != 0);
+            urlAvailable = (LineTableEditorAttribute.AllocateDockingPane(0x178A9D) != 0);
+            childContainer = (LineTableEditorAttribute.AllocateDockingPane(0x178AA1) != 0);
+            addressHandle = (LineTableEditorAttribute.AllocateDockingPane(0x178AA5) != 0);
+            namesAvailable = (LineTableEditorAttribute.AllocateDockingPane(0x178AA9) != 0);
+            fontCollection = (LineTableEditorAttribute.AllocateDockingPane(0x178AAD) != 0);
+            sessionToken = (ActivityDictionary)LineTableEditorAttribute.AllocateDockingPane(0x178AB1);
+
+            firstNames = (TreeNode)LineTableEditorAttribute.AllocateDockingPane(0x178AB5);
+        }
+
+        
+
+        /// <summary>
+        /// Registers the table's layout with the viewer. One group of calls sets up editors and
+        /// fixed entries, and the two loops then register every childValues entry.
+        /// </summary>
+        internal override void RebuildCondition(ActivatorLoader activeUri)
+        {
+            // Runs before the Reduce calls, so those two entries are added after this editor is
+            // set up.
+            activeUri.CloseReference.DeleteIcon(new TextFileLoader());
+            activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789BD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789C1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C5));
+            activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789CD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789D9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789DD));
+            int handle = LineTableEditorAttribute.AllocateDockingPane(0x1789E1);
+            // This call comes before the first loop, and the one below comes between the loops.
+            // Their order fixes which group of entries follows each of them.
+            activeUri.CloseReference.DeleteIcon(new FormManager());
+            // The loop counter is shared with the loop further down. This loop leaves handle where
+            // it stopped, and the second loop starts from that value. Entries before the bound are
+            // registered here and the rest below, so changing the start, step or bound moves
+            // entries between the two groups.
+            for (; handle < LineTableEditorAttribute.AllocateDockingPane(0x1789ED); handle += LineTableEditorAttribute.AllocateDockingPane(0x1789E9))
+            {
+                activeUri.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789E5));
+                // Called with null after each entry in the first group, so each of those
+                // registrations is followed by its own DeleteIcon call. Entries in the second
+                // group get no such call.
+                activeUri.CloseReference.DeleteIcon(null);
+            }
+            activeUri.CloseReference.DeleteIcon(new ReferenceAttribute());
+            // This loop continues from the handle value the first loop left. It runs to the end of
+            // childValues, so every entry after the first group is registered here.
+            for (; handle < childValues.Length; handle += LineTableEditorAttribute.AllocateDockingPane(0x1789F5))
+            {
+                activeUri.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F1));
+            }
+
+        }
+
+        /// <summary>
+        /// Enables one named page and then sets up the editor that belongs to it.
+        /// </summary>
+        internal override void ConnectFunction(ActivatorLoader activeUri)
+        {
+            activeUri.CloseReference.EnablePage(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789FD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A01), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A05)));
+            activeUri.CloseReference.DeleteIcon(new DriveScope.AssemblyTable());
+        }
+
+        internal static IconDesigner[] childValues;
+
+        internal override object ToggleReference(DriveLayout activeUri)
+        {
+            return new ResourceDictionary(activeUri);
+        }
+
+        /// <summary>
+        /// Looks up the selection's ResourceDictionary and then hands the work to ReplaceAssembly.
+        /// </summary>
+        internal override void RebuildPlugin(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        {
+            ResourceDictionary tmp = (activeUri.ResolveSelection as ResourceDictionary);
+
+            ReplaceAssembly(activeUri, firstNames, sessionToken);
+        }
+
+        internal override bool SplitDomain(DirectoryEventArgs activeUri, int firstNames, out int sessionToken, out int outputAvailable)
+        {
+
+            
+
+            // Both out values are set before any branch. The early returns below therefore hand
+            // back this value, and only the fallback call at the end overwrites them.
+            sessionToken = (outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A09));
+            // The range check splits the four special record kinds into two pairs so that each
+            // input is compared at most twice. Any other value falls through to the shared
+            // ToolbarAttribute handling.
+            if (firstNames <= LineTableEditorAttribute.AllocateDockingPane(0x178A0D))
+            {
+                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A11))
+                {
+                    return LineTableEditorAttribute.AllocateDockingPane(0x178A21) != 0;
+                }
+                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A15))
+                {
+                    return LineTableEditorAttribute.AllocateDockingPane(0x178A25) != 0;
+                }
+            }
+            else
+            {
+                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A19))
+                {
+                    return LineTableEditorAttribute.AllocateDockingPane(0x178A29) != 0;
+                }
+                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A1D))
+                {
+                    return LineTableEditorAttribute.AllocateDockingPane(0x178A2D) != 0;
+                }
+            }
+            // Inputs not matched above get the shared default answer and out values.
+            return ToolbarAttribute.EnablePage(activeUri, firstNames, out sessionToken, out outputAvailable);
+        }
+
+        internal override bool UnregisterPane(DirectoryEventArgs activeUri, int firstNames, int sessionToken, out int outputAvailable)
+        {
+            // Set first so that the early return below still leaves a defined out value.
+            outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A31);
+            if (ReferenceSite.CloseXmlFile(ToolbarAttribute.AttachToolbar(firstNames)))
+            {
+                return LineTableEditorAttribute.AllocateDockingPane(0x178A35) != 0;
+            }
+            // When firstNames differs from the looked-up value, the result depends only on a fixed
+            // value. When it matches, the result depends on sessionToken. Only a true result here
+            // replaces outputAvailable.
+            if ((LineTableEditorAttribute.AllocateDockingPane(0x178A39) != firstNames) ? (LineTableEditorAttribute.AllocateDockingPane(0x178A41) != 0) : (LineTableEditorAttribute.AllocateDockingPane(0x178A3D) == sessionToken))
+            {
+                outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A45);
+                return LineTableEditorAttribute.AllocateDockingPane(0x178A49) != 0;
+            }
+            // Everything not decided above goes to the shared handler, which also sets
+            // outputAvailable.
+            return ToolbarAttribute.DeleteIcon(activeUri, firstNames, sessionToken, out outputAvailable);
+        }
+
+        internal override void EditMethod(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        {
+            int dictionary_size = firstNames.RebuildBuilder;
+            DeploymentInvoker[] writer = firstNames.FreeOutline;
+
+            // Visits the first RebuildBuilder records of FreeOutline. That array must hold at
+            // least that many entries, or the indexer throws.
+            for (int offset = LineTableEditorAttribute.AllocateDockingPane(0x178A4D); offset < dictionary_size; offset += LineTableEditorAttribute.AllocateDockingPane(0x178A51))
+            {
+                ResolveDeployment(writer[offset]);
+            }
+        }
+
+        /// <summary>
+        /// Splits one looked-up header value into two byte fields on the record. The masked low
+        /// part becomes ShowContext and the shifted part becomes EnableVector, which
+        /// MemoryCollection sorts by.
+        /// </summary>
+        private void ResolveDeployment(DeploymentInvoker activeUri)
+        {
+            int handle = activeUri.DisablePage;
+            int lock_header = IconSerializer.EditComponent(handle);
+
+            // The cast to byte keeps only the low eight bits of the masked value.
+            activeUri.ShowContext = (byte)(lock_header & LineTableEditorAttribute.AllocateDockingPane(0x178A55));
+            // The cast to byte drops any bits above eight after the shift, so any higher part of
+            // the header is lost.
+            activeUri.EnableVector = (byte)(lock_header >> LineTableEditorAttribute.AllocateDockingPane(0x178A59));
+        }
+
+        
+
+        
+
+
+        /// <summary>
+        /// Tests whether a record's ShowContext maps to any bit in the given mask.
+        /// </summary>
+        internal static bool ListResource(DeploymentInvoker activeUri, int firstNames)
+        {
+
+            // When ViewContext() is true, the answer is fixed and the mask is never looked at.
+            if (activeUri.ViewContext())
+            {
+                return LineTableEditorAttribute.AllocateDockingPane(0x178A5D) != 0;
+            }
+
+            // Both sides are compared as unsigned, so a result with the top bit set still counts
+            // as large rather than negative.
+            return ((uint)(ReferenceOptions.FormatNetwork(activeUri.ShowContext) & firstNames)) > (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A61);
+        }
+
+        /// <summary>
+        /// Asks whether either of two property bits is present.
+        /// </summary>
+        internal static bool ResolvePane(DeploymentInvoker activeUri)
+        {
+            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A65)) |
+                                           ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A69)));
+        }
+
+        /// <summary>
+        /// Asks whether any of seven property bits is present. The bits are combined with OR into
+        /// one mask first, so ListResource is called only once.
+        /// </summary>
+        internal static bool DisableBookmark(DeploymentInvoker activeUri)
+        {
+
+            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A6D)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A71)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A75)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A79)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A7D)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A81)) |
+                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A85)));
+        }
+
+        /// <summary>
+        /// Single-bit form of the same property test.
+        /// </summary>
+        internal static bool PrintQueue(DeploymentInvoker activeUri)
+        {
+            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A89)));
+        }
+
+        
+
+        /// <summary>
+        /// Orders records by the EnableVector byte that ResolveDeployment writes.
+        /// </summary>
+        internal class MemoryCollection : IComparer<DeploymentInvoker>
+        {
+            public MemoryCollection() { }
+            
+
+            public int Compare(DeploymentInvoker x, DeploymentInvoker y)
+            {
+                int header1 = x.EnableVector;
+                int header2 = y.EnableVector;
+
+                // Only "x greater than y" gives the first result. Equal and smaller values both
+                // give the second, so ties are not told apart from the smaller case.
+                return header1 > header2 ? LineTableEditorAttribute.AllocateDockingPane(0x28DC68) : LineTableEditorAttribute.AllocateDockingPane(0x28DC6C);
+            }
+        }
+        
+
+    }
+
+    class ConnectionDesigner
+    {
+        internal const int activeUri = 0;
+        
+        internal const int firstNames = 1;
+        
+        
+        internal const int sessionToken = 2;
+        
+        
+        
+        internal const int outputAvailable = 3;
+        
+        
+        
+        internal const int categoryAvailable = 4;
+        
+        internal const int lastSyncObject = 5;
+        
+        internal const int userDataSet = 6;
+        
+        internal const int parentColor = 7;
+        
+        /// <summary>
+        /// Shares the value 7 with parentColor.
+        /// </summary>
+        internal const int urlAvailable = 7;
+        
+        internal const int childContainer = 8;
+        
+        internal const int addressHandle = 9;
+    }
+}

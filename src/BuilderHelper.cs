@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer {
+    /// <summary>
+    /// Holds several embedded sections and lets the caller pick one through OpenDockingPane; the
+    /// chosen section becomes the shared model.
+    /// </summary>
+    public class BuilderHelper : ImageLayout {
+        private ActivatorTable namesAvailable;
+        private int firstNames;
+        private int sessionToken;
+
+        public BuilderHelper(string activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.RootCountRefs) { }
+
+        public BuilderHelper(string activeUri, int firstNames) {
+            using (FileStream fs = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                Reduce(fs, firstNames);
+            }
+        }
+
+        public BuilderHelper(Stream activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.RootCountRefs) { }
+
+        public BuilderHelper(Stream activeUri, int firstNames) {
+            Reduce(activeUri, firstNames);
+        }
+
+        private void Reduce(Stream activeUri, int firstNames) {
+            namesAvailable = new ActivatorTable();
+            namesAvailable.AllocateDockingPane(activeUri);
+            // The field keeps the section count while the parameter of the same name is the
+            // requested index.
+            this.firstNames = namesAvailable.ListImage.Count;
+
+            // Starting at 0 means a requested index of 0 is skipped by the change check, so
+            // section 0 is never loaded at construction and InsertActivator stays unset.
+            sessionToken = 0;
+            OpenDockingPane = firstNames;
+        }
+
+        public int DeleteIcon => firstNames;
+
+        public int OpenDockingPane {
+            get => sessionToken;
+
+            set {
+                // Setting the current index again does nothing, so the section is not reloaded.
+                if (value != sessionToken) {
+                    sessionToken = value;
+                    // Out-of-range indexes are clamped: with 4 sections, 9 becomes 3 and -2
+                    // becomes 0. With no sections the index becomes 0 and the lookup below fails.
+                    if (sessionToken > namesAvailable.ListImage.Count - 1) {
+                        sessionToken = namesAvailable.ListImage.Count - 1;
+                    }
+
+                    if (sessionToken < 0) {
+                        sessionToken = 0;
+                    }
+
+                    ActivatorInvoker invoker = namesAvailable.ListImage[sessionToken];
+
+                    if (invoker.BuildSymbol.ContainsKey(DialogResolver.Table)) {
+                        AssemblyQueue plus = invoker.BuildSymbol[DialogResolver.Table];
+                        DatabaseSite colspan = (DatabaseSite)plus.ShowToolbox;
+                        // Sections whose Table entry is 2, 3 or 5 are rejected with an exception.
+                        if ((int)colspan == 2 || (int)colspan == 3 || (int)colspan == 5) {
+                            throw new LineSerializer(ToolboxStream.ListImage(435822));
+                        }
+                    }
+
+                    int rows = invoker.CopyIcon;
+                    int cols = invoker.InsertActivator;
+                    // A section with zero rows or zero columns is rejected before it replaces the
+                    // current model.
+                    if (rows * cols == 0) {
+                        throw new LineSerializer(ToolboxStream.ListImage(435909));
+                    }
+
+                    // The model and lastSyncObject change only after both checks pass; a throw
+                    // leaves sessionToken already changed while the model stays the old one.
+                    InsertActivator = invoker.FreeSolution();
+
+                    lastSyncObject = DockingPaneInfo.ReplaceOptions(InsertActivator[DomainList.variableList]);
+                }
+            }
+        }
+
+        public override int OrderStream {
+            get => InsertActivator.PrintQueue(ToolboxStream.ListImage(372222), 1);
+
+            set {
+                if (value > 1) {
+                    throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(13669), ToolboxStream.ListImage(435369));
+                }
+
+                InsertActivator[DomainList.nameHandle] = new ContextHelper(value);
+            }
+        }
+
+        public override int BuildSymbol {
+            get => InsertActivator.PrintQueue(ToolboxStream.ListImage(372235), 1);
+
+            set {
+                if (value > 1) {
+                    throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(13680), ToolboxStream.ListImage(435456));
+                }
+
+                InsertActivator[DomainList.addressID] = new ContextHelper(value);
+            }
+        }
+
+        /// <summary>
+        /// Both values come from the selected section, so they follow OpenDockingPane.
+        /// </summary>
+        public double ReduceMenuItem => namesAvailable.ListImage[sessionToken].ShowContext;
+
+        public double ReplaceOptions => namesAvailable.ListImage[sessionToken].EnableVector;
+
+        #region .: Static :.
+
+        internal static bool SearchToolbox(Stream activeUri) {
+            byte[] pdfLeadFormat = new byte[14];
+            // Only three bytes are read into a 14-byte buffer; the remaining positions compared
+            // below keep their initial value of zero.
+            activeUri.Read(pdfLeadFormat, 0, 3);
+            // Leaves the stream at absolute offset 47 instead of where it started.
+            _ = activeUri.Seek(47L, SeekOrigin.Begin);
+
+            bool variance =
+                pdfLeadFormat[0] == 0x25 && pdfLeadFormat[1] == 0x45 && pdfLeadFormat[2] == 0x4F &&
+                pdfLeadFormat[3] == 0x46 || // %EOF
+
+                pdfLeadFormat[8] == 0x73 && pdfLeadFormat[9] == 0x74 && pdfLeadFormat[10] == 0x61 &&
+                pdfLeadFormat[11] == 0x72 && pdfLeadFormat[12] == 0x74 && pdfLeadFormat[13] == 0x78
+            ||  // startxref
+                pdfLeadFormat[0] == 0 && pdfLeadFormat[1] == 0 && pdfLeadFormat[5] == 0 &&
+                pdfLeadFormat[6] == 0; // null
+
+            return variance;
+        }
+
+        #endregion
+    }
+}

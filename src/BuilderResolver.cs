@@ -1,0 +1,160 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+
+    /// <summary>
+    /// Builder
+    /// </summary>
+    internal class BuilderResolver : IconHelper
+    {
+        private SolutionDesigner childNames;
+
+        private DatabaseTree[][] optionsEnabled;
+
+        internal BuilderResolver()
+            : base()
+        {
+        }
+
+        #region Internal Properties
+
+        internal SolutionDesigner RegisterMenuItem
+        {
+            get
+            {
+                return this.childNames;
+            }
+        }
+
+        internal DatabaseTree[][] OpenForm
+        {
+            get
+            {
+                return this.optionsEnabled;
+            }
+        }
+
+        #endregion Internal Properties
+
+        #region Methods
+
+        internal static BuilderResolver TestComponent(Stream activeUri)
+        {
+            Int64 start = activeUri.Position;
+            BuilderResolver result = new BuilderResolver();
+
+            result.parentSession = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+
+            UInt16 coverageOffset = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 setCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+
+            UInt16[] setOffsets = new UInt16[(Int32)setCount];
+            ToolboxScope.ClearStore(activeUri, setOffsets, ref result.timerInitialized);
+
+            if (coverageOffset > LineTableEditorAttribute.AllocateDockingPane(1686176))
+            {
+                Int64 coveragePosition = activeUri.Seek(start + coverageOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686180));
+                result.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+            }
+
+            result.optionsEnabled = new DatabaseTree[(Int32)setCount][];
+            UInt16 ruleCount;
+            for (Int32 setIndex = LineTableEditorAttribute.AllocateDockingPane(1686184); setIndex < setCount; setIndex += LineTableEditorAttribute.AllocateDockingPane(1686208))
+            {
+                if (setOffsets[setIndex] > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1686188))
+                {
+                    Int64 setPosition = activeUri.Seek(start + setOffsets[setIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686192));
+
+                    ruleCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+                    UInt16[] ruleOffsets = new UInt16[(Int32)ruleCount];
+                    ToolboxScope.ClearStore(activeUri, ruleOffsets, ref result.timerInitialized);
+
+                    result.optionsEnabled[setIndex] = new DatabaseTree[(Int32)ruleCount];
+                    for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686196); ruleIndex < ruleCount; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686204))
+                    {
+                        Int64 rulePosition = activeUri.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686200));
+                        result.optionsEnabled[setIndex][ruleIndex] = DatabaseTree.GenerateNetwork(activeUri);
+                    }
+                }
+            }
+
+            return result;
+        }
+
+        internal override Boolean SortMenu(Int32 activeUri)
+        {
+            return this.childNames.SortMenu(activeUri);
+        }
+
+        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        {
+            List<UInt16> output = new List<UInt16>(activeUri.Length);
+
+            Boolean substituted;
+            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686212); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686284))
+            {
+                substituted = LineTableEditorAttribute.AllocateDockingPane(1686216) != 0;
+                Int32 coverageIndex = this.childNames.OpenOutline(activeUri[position]);
+
+                if (coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686220) ? LineTableEditorAttribute.AllocateDockingPane(1686224) != 0 : coverageIndex < this.optionsEnabled.Length)
+                {
+                    DatabaseTree[] ruleSet = this.optionsEnabled[coverageIndex];
+
+                    DatabaseTree rule;
+                    for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686228); ruleIndex < ruleSet.Length; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686276))
+                    {
+                        rule = ruleSet[ruleIndex];
+                        Int32 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686232);
+                        Int32 glyphIndex = position + LineTableEditorAttribute.AllocateDockingPane(1686236);
+                        while (glyphIndex < activeUri.Length ? componentIndex < rule.UpdateMenu.Length : LineTableEditorAttribute.AllocateDockingPane(1686252) != 0)
+                        {
+                            if ((activeUri[glyphIndex] == rule.UpdateMenu[componentIndex] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686240))
+                            {
+                                break;
+                            }
+
+                            glyphIndex += LineTableEditorAttribute.AllocateDockingPane(1686244);
+                            componentIndex += LineTableEditorAttribute.AllocateDockingPane(1686248);
+                        }
+
+                        if (componentIndex == rule.UpdateMenu.Length)
+                        {
+                            Int32[] records = rule.ExitLine;
+                            componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686256);
+                            while (componentIndex < records.Length)
+                            {
+                                Int32 sequenceIndex = records[componentIndex];
+                                Int32 lookupIndex = records[componentIndex + LineTableEditorAttribute.AllocateDockingPane(1686260)];
+                                Int32 glyph = sequenceIndex == 0 ? activeUri[position] : rule.UpdateMenu[sequenceIndex - LineTableEditorAttribute.AllocateDockingPane(1686264)];
+
+                                glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
+                                output.Add((UInt16)glyph);
+                                componentIndex += LineTableEditorAttribute.AllocateDockingPane(1686268);
+                            }
+
+                            substituted = LineTableEditorAttribute.AllocateDockingPane(1686272) != 0;
+                            position += rule.UpdateMenu.Length;
+                            break;
+                        }
+                    }
+                }
+
+                if ((substituted ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686280))
+                {
+                    output.Add(activeUri[position]);
+                }
+            }
+
+            return output.ToArray();
+        }
+
+        public override String ToString()
+        {
+            return ToolboxStream.ListImage(518872);
+        }
+
+        #endregion Methods
+    }
+}

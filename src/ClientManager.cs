@@ -1,0 +1,27 @@
+#region Using Directives
+
+using System.Drawing.Imaging;
+using IXVAVIK.Serializers.Codecs.Jbig2;
+using IXVAVIK.Applications.PDFXplorer.XmlStorage;
+using IXVAVIK.Applications.PDFXplorer.Forms;
+
+#endregion
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	public class ClientManager : ProcessSite
+	{
+		#region ClientManager Construction
+
+		/// <summary>
+		/// Wraps the given node and turns on EditStub, the same as MemoryDesigner.
+		/// </summary>
+		internal ClientManager(PaneScope xmlNode)
+		{
+			this.PublishTreeNode=new DeviceService(xmlNode);
+            this.PublishTreeNode.EditStub = true;
+		}
+
+		#endregion
+	}
+}

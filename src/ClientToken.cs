@@ -1,0 +1,100 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Keeps this list in step with a list stored in the dictionary, one wrapped entry per item.
+    /// </summary>
+    public class ClientToken : System.Collections.ObjectModel.Collection<NetworkQueue>
+    {
+        PaneScope activeUri;
+
+        internal ClientToken(PaneScope activeUri)
+        {
+            this.activeUri = activeUri;
+            ProjectCollection list = activeUri.ResolveDeployment(
+              "808A2", null);
+
+            if (list != null)
+            {
+                // Stored items that are not dictionaries are skipped, so Count can be lower than
+                // the stored length.
+                for (int i = 0; i < list.LoadDirectory; i += 1)
+                {
+                    PaneScope scope = list[i] as PaneScope;
+
+                    if (scope != null)
+                    {
+                        NetworkQueue elem =
+                          new NetworkQueue(scope);
+
+                        Add(elem);
+                    }
+                }
+            }
+        }
+
+
+        protected override void InsertItem(
+          int index, NetworkQueue newItem)
+        {
+            ProjectCollection list = activeUri.
+              ResolveDeployment("808A2", null);
+
+            // The stored list is created on the first insert.
+            if (list == null)
+            {
+                list = new ProjectCollection();
+                activeUri[DomainList.nextId] = list;
+            }
+
+            // An item already in the stored list is ignored, so inserting a duplicate changes
+            // neither list.
+            if (list.PrintServer(newItem.ListImage) == -1)
+            {
+                base.InsertItem(index, newItem);
+                list.RebuildPlugin(index, newItem.ListImage);
+            }
+        }
+
+        protected override void SetItem(int index, NetworkQueue newItem)
+        {
+            ProjectCollection list = activeUri.
+              ResolveDeployment("808A2", null);
+
+            if (list == null)
+            {
+                list = new ProjectCollection();
+                activeUri[DomainList.nextId] = list;
+            }
+
+            base.SetItem(index, newItem);
+            // Stored and wrapped lists share indices, which holds only while the skipped items
+            // above do not shift them.
+            list[index] = newItem.ListImage;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            NetworkQueue removed = base[index];
+            base.RemoveItem(index);
+            ProjectCollection list = activeUri.
+              ResolveDeployment("808A2", null);
+
+            if (list != null)
+            {
+                list.UnregisterPane(removed.ListImage);
+                // An emptied stored list is removed rather than left empty.
+                if (list.LoadDirectory == 0)
+                {
+                    activeUri[DomainList.nextId] = null;
+                }
+            }
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            // Clearing drops the whole stored list, not only its items.
+            activeUri[DomainList.nextId] = null;
+        }
+    }
+}

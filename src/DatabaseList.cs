@@ -1,0 +1,146 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Xml.Schema;
+using System.Windows.Forms;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// String list mirrored into a stored path list; every change is applied to both sides at the
+    /// same index.
+    /// </summary>
+    public class DatabaseList : Collection<string>
+    {
+        #region Local Fields
+        private ProjectCollection activeUri;
+        /// <summary>
+        /// Holds a single bare path until the first insert turns it into a list.
+        /// </summary>
+        private StubToken firstNames;
+        #endregion
+
+        #region Constructors
+        /// <summary> Constructs a new instance of this class. </summary>
+        public DatabaseList()
+        {
+            activeUri = new ProjectCollection();
+        }
+
+        /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
+        ///
+        /// <param name="activeUri"> The underlying list. </param>
+        internal DatabaseList(ProjectCollection activeUri)
+        {
+            this.activeUri = activeUri;
+            for (int i = 0; i < activeUri.LoadDirectory; ++i)
+            {
+                // Entries that are not paths appear as null so indexes stay aligned with the
+                // stored list.
+                if (activeUri[i] is StubToken value)
+                {
+                    base.InsertItem(i, value.ExitPciture);
+                }
+                else
+                {
+                    base.InsertItem(i, null);
+                }
+            }
+        }
+
+        /// <summary> Constructs a new instance of this class with the specified underlying instance for a single item. </summary>
+        ///
+        /// <param name="activeUri"> The underlying item. </param>
+        internal DatabaseList(StubToken activeUri)
+        {
+            firstNames = activeUri;
+            // Base insert is used so that this override's validation and mirroring are skipped.
+            base.InsertItem(0, activeUri.ExitPciture);
+        }
+        #endregion
+
+        #region Properties
+        /// <summary> Gets the underlying instance. </summary>
+        internal IconType AllocateDockingPane { get { return (activeUri != null) ? (IconType)activeUri : (IconType)firstNames; } }
+        #endregion
+        
+        #region Collection Event Handling
+        /// <summary> Inserts an item at the specified index. </summary>
+        ///
+        /// <param name="index"> 0-based index of the element in the collection. </param>
+        /// <param name="newItem"> String specifying the contents of the element. </param>
+        /// <exception cref="T:System.ArgumentNullException">
+        ///     It is attempted to specify an empty string as the actual item.
+        /// </exception>
+        protected override void InsertItem(int index, string newItem)
+        {
+            if (string.IsNullOrEmpty(newItem))
+            {
+                throw new ArgumentNullException(@"newItem");
+            }
+            // The first insert into a single-item instance promotes that item to a list before
+            // appending to it.
+            if (activeUri == null && firstNames != null)
+            {
+                activeUri = new ProjectCollection();
+                activeUri.ConnectFunction(firstNames);
+                firstNames = null;
+            }
+            // The visible list keeps the trimmed text without the backslash; only the stored copy
+            // gets the prefix and conversion.
+            newItem = newItem.Trim();
+            base.InsertItem(index, newItem);
+            if (!newItem.StartsWith(@"\"))
+            {
+                newItem = @"\" + newItem;
+            }
+            newItem = PaneLoader.BuildAssembly(newItem, true);
+            activeUri.RebuildPlugin(index, new StubToken(newItem));
+        }
+
+        /// <summary> Replace an actual item with another item. </summary>
+        ///
+        /// <param name="index"> 0-based index of the element in the collection. </param>
+        /// <param name="newItem"> The element to replace the element at the given index. </param>
+        /// <exception cref="T:System.ArgumentNullException">
+        ///     It is attempted to specify an empty string as the actual item.
+        /// </exception>
+        protected override void SetItem(int index, string newItem)
+        {
+            if (string.IsNullOrEmpty(newItem))
+            {
+                throw new ArgumentNullException(@"newItem");
+            }
+            newItem = newItem.Trim();
+            base.SetItem(index, newItem);
+            if (!newItem.StartsWith(@"\"))
+            {
+                newItem = @"\" + newItem;
+            }
+            newItem = PaneLoader.BuildAssembly(newItem, true);
+            // Assumes the stored list exists; a single-item instance is only promoted by an
+            // insert.
+            activeUri[index] = new StubToken(newItem);
+        }
+
+        /// <summary> Remove an actual item from the list. </summary>
+        ///
+        /// <param name="index"> 0-based index of the element in the collection. </param>
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            // Also assumes the stored list exists, which holds after construction from a list or
+            // after any insert.
+            activeUri.SplitDomain(index);
+        }
+
+        /// <summary> Remove all items from the list. </summary>
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            activeUri.DisableEmulator();
+        }
+        #endregion
+    }
+}

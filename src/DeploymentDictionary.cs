@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+  internal class DeploymentDictionary : DeploymentList
+  {
+    private DiskSet activeUri;
+    private static DeploymentDictionary firstNames = null;
+    internal DeploymentDictionary()
+    {
+      activeUri = DiskSet.SplitDrive(ToolboxStream.ListImage(386490));
+    }
+
+    /// <summary>
+    /// Created lazily on first use and shared from then on; creation is not locked.
+    /// </summary>
+    internal static DeploymentDictionary EnableVector
+    {
+      get
+      {
+        if (firstNames == null)
+        {
+          firstNames = new DeploymentDictionary();
+        }
+        return firstNames;
+      }
+    }
+
+    internal override List<DialogStack> DisablePage(byte[] list)
+    {
+      List<DialogStack> ret = new List<DialogStack>();
+      DialogStack name;
+      // The loop has no step of its own; it moves on by the tag length the decoder reports.
+      for (int listIndex = LineTableEditorAttribute.AllocateDockingPane(1893239); listIndex < list.Length;)
+      {
+        int tagStart, tagLength;
+        tagStart = activeUri.EnablePage(list, listIndex, out tagLength);
+
+        // Get name for the current tag.
+        int nameCode = activeUri.DeleteIcon(tagStart);
+        name = new DialogStack();
+        name.AllocateSymbol = tagStart;
+        // One code stands for an empty display string; every other code is cast straight to a
+        // char.
+        name.AttachToolbar = nameCode == LineTableEditorAttribute.AllocateDockingPane(1893243) ? "" : ((char)nameCode).ToString();
+        ret.Add(name);
+
+        listIndex += tagLength;
+      }
+      return ret;
+    }
+  }
+}

@@ -1,0 +1,106 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Wraps one stored dictionary and exposes a colour entry and a flag from it as typed
+    /// properties.
+    /// </summary>
+    public class DirectorySet
+    {
+        PaneScope activeUri;
+
+        public DirectorySet()
+        {
+            // A new instance starts with its own dictionary and default entries, so every getter
+            // below finds a value.
+            activeUri = new XmlFile();
+            activeUri[DomainList.cancelMap] = DomainList.sessionHandle;
+            activeUri[DomainList.dataInstance] = DomainList.reasonEnabled;
+            activeUri[DomainList.previousFont] = DomainList.rootUrl;
+            activeUri[DomainList.idToken] = new FormOptions(false);
+            // The one-element array becomes the stored list of numbers; element 0 is then replaced
+            // with the same value stored under another key.
+            double[] v = new double[1];
+            v[0] = 0.1;
+            ProjectCollection collection = new ProjectCollection(v);
+            collection.RebuildPlugin(0, DomainList.rootUrl);
+            activeUri[DomainList.lastName] = collection;
+        }
+
+        /// <summary>
+        /// Wraps an existing dictionary without writing defaults, so getters fall back to their own
+        /// defaults for missing entries.
+        /// </summary>
+        internal DirectorySet(PaneScope activeUri)
+        {
+            this.activeUri = activeUri;
+        }
+
+        internal PaneScope ListImage
+        {
+            get
+            {
+                return activeUri;
+            }
+            set
+            {
+                activeUri = value;
+            }
+        }
+
+        public OptionsQueue AllocateDockingPane
+        {
+            get
+            {
+                OptionsQueue value = null;
+                ProjectCollection collection = activeUri[DomainList.lastName] as ProjectCollection;
+
+                // Only a list of exactly three numbers counts as a colour; any other length reads
+                // back as null.
+                if (collection != null && collection.LoadDirectory == 3)
+                {
+                    // Each stored number is scaled to 0..255 and rounded: 0.5 gives 128, 1.0 gives
+                    // 255.
+                    byte a = (byte)(collection.EditStream(0) * 255 + 0.5);
+                    byte r = (byte)(collection.EditStream(1) * 255 + 0.5);
+                    byte g = (byte)(collection.EditStream(2) * 255 + 0.5);
+
+                    value = new OptionsQueue(a, r, g);
+                }
+                return value;
+            }
+
+            set
+            {
+                if (value != null)
+                {
+                    ProjectCollection collection = new ProjectCollection();
+                    // Each byte is stored as a fraction of 255, so 255 becomes 1.0 and 128 about
+                    // 0.502.
+                    collection.ConnectFunction(new ContextHelper((double)value.ViewServer / 255));
+                    collection.ConnectFunction(new ContextHelper((double)value.CloseXmlFile / 255));
+                    collection.ConnectFunction(new ContextHelper((double)value.OrderEditor / 255));
+                    activeUri[DomainList.lastName] = collection;
+                }
+                else
+                {
+                    // Assigning null removes the colour, and the getter then returns null.
+                    activeUri[DomainList.lastName] = null;
+                }
+            }
+        }
+
+        public bool DisconnectFile
+        {
+            get
+            {
+                // The getter falls back to false when no entry is stored.
+                return activeUri.DeleteRegistry("08B834", false);
+            }
+
+            set
+            {
+                activeUri[DomainList.idToken] = new FormOptions(value);
+            }
+        }
+    }
+}

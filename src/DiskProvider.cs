@@ -1,0 +1,148 @@
+using System;
+
+namespace IXVAVIK.Applications.PDFXplorer {
+  /// <summary>
+  /// Implements a loader for storing connections on disk.
+  /// </summary>
+  public class DiskProvider : IconList {
+    /// <summary>
+    /// Constructs a loader instance.
+    /// </summary>
+    /// <param name="activeUri">The ProcessSite instance the file belongs to.</param>
+    public DiskProvider(string activeUri)
+      : base(activeUri) {
+      EditStub(activeUri);
+      DisableFunction = DatabaseScope.MyDocuments;
+      TestRegistry[DomainList.addressToken] = DomainList.logHeader;
+      TestRegistry[DomainList.dataInstance] = DomainList.variableInitialized;
+      TestRegistry[DomainList.cancelMap] = DomainList.categoryPosition;
+      TestRegistry[DomainList.previousLog] = DomainList.timerPosition;
+      TestRegistry[DomainList.timerList] = DomainList.lineEnabled;
+      TestRegistry[DomainList.addressLength] = DomainList.lineEnabled;
+      // Default dash pattern of 1 and 3.
+      TestRegistry[DomainList.lineList] = new ProjectCollection(new double[] { 1, 3 });
+      // Default line width of 7.
+      TestRegistry[DomainList.variableAvailable] = new ContextHelper(7.0);
+      TestRegistry[DomainList.rootOptions] = new SelectionResolver(activeUri);
+      var scaleEntry = new PaneScope();
+      scaleEntry[DomainList.activeUrl] = DomainList.activeUrl;
+      // Default scale factor of 1 on the scale entry.
+      scaleEntry[DomainList.childCaption] = new ContextHelper(1.0);
+      TestRegistry[DomainList.currentContainer] = scaleEntry;
+      var pathEntry = new PaneScope();
+      pathEntry[DomainList.timerDisposed] = DialogLayout.SortTextFile;
+      var dataEntry = new PaneScope();
+      dataEntry[DomainList.wrapperInstance] = pathEntry;
+      TestRegistry[DomainList.dataHandle] = dataEntry;
+      // The derived value is built only after all default settings are in place, so it reflects
+      // them.
+      ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
+      EnableConnection(true);
+      // Appearance is set after EnableConnection, so the first and second items must already exist
+      // at that point.
+      SaveBuilder[0].ChangePage = new BookmarkEditor(FileLoader.Pen, 1.0);
+      SaveBuilder[0].OpenFile = new OptionsQueue(0, 0, 0);
+      (SaveBuilder[0] as MethodSet).ClearRegistry = new ResourceHelper(1.0, 1.0);
+      (SaveBuilder[1] as MethodSet).SortTextFile = new ResourceHelper(1.0, 1.0);
+    }
+    internal DiskProvider(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable)
+      : base(activeUri) {
+      DisableFunction = DatabaseScope.MyDocuments;
+      // The supplied settings are used as given; none of the defaults from the public constructor
+      // are applied.
+      TestRegistry = firstNames;
+      // The path is kept and the derived value rebuilt only when requested; otherwise both are
+      // left as the base class set them.
+      if (sessionToken) {
+        parentColor = activeUri;
+        ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
+      }
+      EnableConnection(outputAvailable);
+    }
+    /// <summary>
+    /// Sets the configuration values for the condition settings.
+    /// </summary>
+    public bool ExtractActivator {
+      set {
+        for (var i = 0; i < SaveBuilder.Count; i += 1) {
+          var item = SaveBuilder[i] as MethodSet;
+          item.QuoteEmulator = value;
+        }
+      }
+    }
+    /// <summary>
+    /// Reads the value for the trigger settings.
+    /// </summary>
+    protected override object ShowContext() {
+      for (var i = 0; i < SaveBuilder.Count; i += 1) {
+        var item = SaveBuilder[i] as MethodSet;
+        // The first item flagged as selected wins; with none selected an empty string is returned.
+        if (item.QuoteEmulator) return item.EditVector;
+      }
+      return "";
+    }
+    /// <summary>
+    /// Stores the value for the trigger settings.
+    /// </summary>
+    /// <param name="activeUri">The value to store.</param>
+    protected override void EnableVector(object activeUri) {
+      if (activeUri == null) {
+        ExtractActivator = false;
+      } else if (activeUri.GetType() == typeof(bool)) {
+        ExtractActivator = (bool)activeUri;
+      } else {
+        var text = activeUri.ToString();
+        // All flags are cleared first, so an unmatched text leaves nothing selected and only the
+        // first match is set.
+        ExtractActivator = false;
+        for (var i = 0; i < SaveBuilder.Count; i += 1) {
+          var item = SaveBuilder[i] as MethodSet;
+          if (item.EditVector == text) {
+            item.QuoteEmulator = true;
+            break;
+          }
+        }
+      }
+    }
+    /// <summary>
+    /// Stores the value for the parent font settings.
+    /// </summary>
+    /// <param name="activeUri">The value to store.</param>
+    protected override void EnableNetwork(object activeUri) {
+      // This is a reference comparison, so an equal string held in a different object still writes
+      // a new entry.
+      if (activeUri != SelectServer) {
+        var text = activeUri != null ? activeUri.ToString() : "";
+        TestRegistry[DomainList.currentValues] = new StubToken(text);
+      }
+    }
+    /// <summary>
+    /// Processes the file load settings.
+    /// </summary>
+    /// <param name="activeUri">A Builder instance that contains the values for the settings.</param>
+    internal override void SplitDrive(Builder activeUri) {
+      var sorted = SortFile;
+      // SortFile is turned off while SelectServer is assigned and then restored, so the assignment
+      // does not trigger its usual handling.
+      SortFile = false;
+      if (activeUri.FormatTreeNode.Length > 0) {
+        // A leading "\\?\" prefix is dropped, so "\\?\C:\a.pdf" is stored as "C:\a.pdf"; an empty
+        // path leaves SelectServer unchanged.
+        var offset = activeUri.FormatTreeNode.StartsWith(@"\\?\") ? 4 : 0;
+        SelectServer = activeUri.FormatTreeNode.Substring(offset);
+      }
+      SortFile = sorted;
+      base.SplitDrive(activeUri);
+    }
+    /// <summary>
+    /// Processes the file work settings.
+    /// </summary>
+    /// <param name="activeUri">A ControlSite instance that contains the values for the settings.</param>
+    internal override void DeleteConfig(ControlSite activeUri) {
+      var sorted = SortFile;
+      SortFile = false;
+      SelectServer = activeUri.BuildAssembly;
+      SortFile = sorted;
+    }
+  }
+}

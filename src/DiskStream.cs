@@ -1,0 +1,677 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>
+	/// This DockingPaneType descendant validates the consistency of the values
+	/// of a configuration
+	/// </summary>
+	public partial class DiskStream : DockingPaneType
+	{
+		#region Private fields
+        private Dictionary<PaneScope, bool> activeUri;
+        private Drive firstNames;
+        private string sessionToken;
+        private List<BitmapSerializer> outputAvailable;
+        private bool categoryAvailable;
+        private bool lastSyncObject;
+		#endregion
+
+		#region Constructors & Destructors
+
+		/// <summary>
+		/// Default constructor (private)
+		/// </summary>
+		private DiskStream()
+		{
+		    this.outputAvailable = new List<BitmapSerializer>();
+		}
+
+        /// <summary>
+        /// Creates a new instance of DiskStream
+        /// </summary>
+        /// <param name="activeUri">Type of the configuration</param>
+        public DiskStream(Drive activeUri)
+            : this()
+		{
+            this.firstNames = activeUri;
+
+            this.sessionToken = ToolboxStream.ListImage(47951);
+            switch (activeUri)
+            {
+                case Drive.activeUri: this.sessionToken = ToolboxStream.ListImage(47962); break;
+                case Drive.firstNames:
+                case Drive.sessionToken:
+                case Drive.outputAvailable: this.sessionToken = ToolboxStream.ListImage(47977); break;
+                case Drive.categoryAvailable:
+                case Drive.lastSyncObject:
+                case Drive.userDataSet: this.sessionToken = ToolboxStream.ListImage(47992); break;
+            }
+
+            this.activeUri = new Dictionary<PaneScope, bool>();
+        }
+
+	    #endregion
+
+		public static void AttachToolbar(MethodFactory activeUri, string firstNames, Drive sessionToken)
+		{
+            // FileMode.Create truncates an existing file before validation runs, so a refused save
+            // still leaves an empty file at that path.
+            FileStream fileStream = new FileStream(firstNames, FileMode.Create, FileAccess.Write, FileShare.Write);
+		    try
+		    {
+		        AttachToolbar(activeUri, fileStream, sessionToken);
+
+                fileStream.Flush();
+                fileStream.Close();
+		    }
+		    finally
+		    {
+                // The null-conditional is redundant, because the constructor either returns a
+                // stream or throws before the try block is entered.
+                fileStream?.Dispose();
+		    }
+		}
+
+		/// <summary>
+		/// Validates the consistency of a configuration
+		/// </summary>
+        /// <param name="activeUri">Configuration to analyse</param>
+		/// <param name="firstNames">Stream the configuration is written to</param>
+		/// <param name="sessionToken">Type of configuration</param>
+		public static void AttachToolbar(MethodFactory activeUri, Stream firstNames, Drive sessionToken)
+		{
+            Random random = activeUri.ExitNetwork.SelectServer();
+		    int identifier = random.Next();
+
+            // A fresh validator per call, so the findings list and the visited set never carry
+            // over from an earlier save.
+            DiskStream validator = new DiskStream(sessionToken);
+
+            // The random identifier is handed to InsertIcon before validation and written to
+            // DisableFunction only once validation has passed.
+            activeUri.InsertIcon(identifier);
+            validator.CloseReference(activeUri.EditIcon, true);
+
+            // Nothing is written when any finding remains: the whole list travels in the exception
+            // and the stream is left untouched.
+            if (validator.outputAvailable.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), validator.outputAvailable);
+
+            // The document is marked with the level only after validation has succeeded, so a
+            // refused save leaves the marking unchanged.
+            validator.PublishTreeNode(activeUri);
+            activeUri.DisableFunction = identifier;
+            activeUri.SaveBuilder(firstNames);
+		}
+
+		/// <summary>
+		/// Applique la validation sur le contenu de la configuration
+		/// </summary>
+		internal override void ShowToolbox(MethodFactory configuration, bool fullCheck)
+		{
+		    // Cleared here because this instance may be validated repeatedly, and findings from an
+		    // earlier pass would otherwise block this one.
+		    outputAvailable.Clear();
+
+            CloseReference(configuration.EditIcon, fullCheck);
+
+            if (outputAvailable.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), outputAvailable);
+		}
+
+		internal override void PublishTreeNode(MethodFactory configuration)
+		{
+            configuration.SplitDomain.FormatTreeNode = true;
+
+			switch (this.firstNames)
+			{
+				case Drive.activeUri:      configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(38033);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(38036);
+				    break;
+				case Drive.firstNames:   configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40046);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(1308);
+				    break;
+				case Drive.sessionToken:     configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40046);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(38036);
+				    break;
+				case Drive.outputAvailable:     configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40046);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(40049);
+				    break;
+				case Drive.categoryAvailable: configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40052);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(1308);
+				    break;
+				case Drive.lastSyncObject:  configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40052);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(38036);
+				    break;
+				case Drive.userDataSet:      configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(40052);
+                                configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(40049);
+				    break;
+			}
+		}
+
+        private void CloseReference(PaneScope root, bool fullCheck)
+        {
+            // The set of visited resources is reset on every pass; otherwise entries seen in an
+            // earlier run would be skipped for good.
+            this.activeUri.Clear();
+
+            // These two checks apply only to a single level each; the three checks that follow run
+            // for every level.
+            if (this.firstNames == Drive.firstNames)  FormatTreeNode(root, sessionToken);
+            if (this.firstNames == Drive.lastSyncObject) OrderStream(root, sessionToken);
+            BuildSymbol(root, sessionToken);
+            DisablePage(root, sessionToken);
+            Reduce(root, sessionToken);
+
+            // Must run before DeleteIcon: it sets categoryAvailable and lastSyncObject, which
+            // FreeSolution and OrderEditor read while the pages are walked. Both flags are only
+            // ever set to true, so they persist across later passes.
+            EnablePage(root);
+            DeleteIcon(root, fullCheck, this.firstNames, sessionToken);
+        }
+
+        private void FormatTreeNode(PaneScope root, string standardName)
+        {
+            PaneScope entry = root[DomainList.nextCancel] as PaneScope;
+            if (entry != null)
+            {
+                PaneScope child = entry[DomainList.dataPosition] as PaneScope;
+                if (child != null)
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.checksumBytes, ToolboxStream.ListImage(40055) + standardName + ToolboxStream.ListImage(40152)));
+                }
+            }
+        }
+
+        private void OrderStream(PaneScope root, string standardName)
+        {
+            PaneScope entry = root[DomainList.firstSession] as PaneScope;
+            if (entry != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.outputPath, ToolboxStream.ListImage(40173) + standardName + ToolboxStream.ListImage(40152)));
+            }
+        }
+
+        private void BuildSymbol(PaneScope root, string standardName)
+        {
+            PaneScope entry = root[DomainList.keywordsMap] as PaneScope;
+            if (entry != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.content, ToolboxStream.ListImage(40268) + standardName + ToolboxStream.ListImage(40152)));
+            }
+
+            PaneScope info = root[DomainList.urlInitialized] as PaneScope;
+            if (info != null)
+            {
+                string value = info.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
+                if (EnableActivity(value))
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.disconnectNetwork, ToolboxStream.ListImage(40387) + standardName + ToolboxStream.ListImage(40152)));
+                }
+            }
+        }
+
+        private void DisablePage(PaneScope root, string standardName)
+        {
+            PcitureLayout entry = root[DomainList.previousPropStore] as PcitureLayout;
+            if (entry == null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.obsoletePathDeleted, ToolboxStream.ListImage(40527) + standardName + ToolboxStream.ListImage(40152)));
+            }
+        }
+
+        private void Reduce(PaneScope root, string standardName)
+        {
+            PaneScope entry = root[DomainList.reasonLength] as PaneScope;
+            if (entry != null)
+            {
+                bool flagged = entry.DeleteRegistry(ToolboxStream.ListImage(40620), true);
+                if (flagged)
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.newPath, ToolboxStream.ListImage(40653) + standardName + ToolboxStream.ListImage(40152)));
+                }
+            }
+        }
+
+        private void EnablePage(PaneScope root)
+        {
+            ProjectCollection items = root[DomainList.messageInstance] as ProjectCollection;
+            if (items != null)
+            {
+                for (int index = 0; index < items.LoadDirectory; index++)
+                {
+                    PaneScope item = items[index] as PaneScope;
+                    if (item != null)
+                    {
+                        string type = item.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
+                        if (type == ToolboxStream.ListImage(26705))
+                        {
+                            PcitureLayout entry = item[DomainList.currentId] as PcitureLayout;
+                            if (entry != null)
+                            {
+                                int mode = entry.PrintQueue(ToolboxStream.ListImage(40825), 0);
+                                // Only mode values 1 and 2 raise a flag; any other value,
+                                // including the default 0 when the key is absent, is ignored.
+                                if (mode == 1)
+                                {
+                                    this.categoryAvailable = true;
+                                }
+                                if (mode == 2)
+                                {
+                                    this.lastSyncObject = true;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void DeleteIcon(PaneScope root, bool fullCheck, Drive level, string standardName)
+        {
+            PaneScope pages = root[DomainList.uriCount] as PaneScope;
+            if (pages != null)
+            {
+                // The page number is 1-based and advances even when an entry is not a PaneScope,
+                // so reported numbers still match each page's position in the collection.
+                int number = 1;
+                ProjectCollection kids = pages[DomainList.pathInstance] as ProjectCollection;
+                if (kids != null)
+                {
+                    for (int index = 0; index < kids.LoadDirectory; index++)
+                    {
+                        PaneScope page = kids[index] as PaneScope;
+                        if (page != null)
+                        {
+                            OpenDockingPane(page, number, fullCheck, level, standardName);
+                        }
+                        number++;
+                    }
+                }
+            }
+        }
+
+        private void OpenDockingPane(PaneScope page, int number, bool fullCheck, Drive level, string standardName)
+        {
+            InsertActivator(page, number, fullCheck, level, standardName);
+            CopyIcon(page, number, standardName);
+
+            PaneScope resources = page[DomainList.parentSyncObject] as PaneScope;
+            // A page without resources is allowed; EnableNetwork returns at once when given null.
+            EnableNetwork(resources, ToolboxStream.ListImage(40830) + number, fullCheck, level, standardName);
+        }
+
+        private void InsertActivator(PaneScope page, int number, bool fullCheck, Drive level, string standardName)
+        {
+            ProjectCollection annotations = page.ResolveDeployment(ToolboxStream.ListImage(41025), null);
+            if (annotations != null)
+            {
+                for(int index = 0; index < annotations.LoadDirectory; index++)
+                {
+                    PaneScope annotation = annotations[index] as PaneScope;
+                    // Each collection entry is cast with as and then dereferenced without a null
+                    // check, so an entry that is not a PaneScope throws here.
+                    string subtype = annotation.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
+                    // ShowContext runs for every annotation, while EnableVector runs only for the
+                    // one subtype compared against below.
+                    ShowContext(annotation, number, index, fullCheck, level, standardName);
+                    if (subtype == ToolboxStream.ListImage(38775))
+                    {
+                        EnableVector(annotation, number, index, level, standardName);
+                    }
+                }
+            }
+        }
+
+        private void EnableVector(PaneScope annotation, int number, int index, Drive level, string standardName)
+        {
+            PaneScope options = annotation[DomainList.optionsMap] as PaneScope;
+            if (options != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.rmsError, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42880) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            PaneScope data = annotation[DomainList.dataHandle] as PaneScope;
+            // A missing entry maps to -1, so only an entry whose EditComponent is exactly 1 is
+            // reported.
+            if ((data?.EditComponent ?? -1) == 1)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.fastLogs, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42953) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            PaneScope current = annotation[DomainList.idID] as PaneScope;
+            // Follows the idID chain from each element to the next. Every element that has a
+            // keywordsMap entry adds its own finding, so one annotation can add several.
+            while (current != null)
+            {
+                PaneScope keywords = current[DomainList.keywordsMap] as PaneScope;
+                if (keywords != null)
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.lengthMessages, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(43044) + standardName + ToolboxStream.ListImage(40152)));
+                }
+                current = current[DomainList.idID] as PaneScope;
+            }
+        }
+
+        private void EnableNetwork(PaneScope resources, string path, bool fullCheck, Drive level, string standardName)
+        {
+            if (resources == null)
+            {
+                return;
+            }
+            PaneScope syncEntries = resources[DomainList.syncObject] as PaneScope;
+            if (syncEntries != null)
+            {
+                SplitDrive(syncEntries, path, fullCheck, level, standardName);
+            }
+            PaneScope windowEntries = resources[DomainList.windowAvailable] as PaneScope;
+            if (windowEntries != null)
+            {
+                RebuildBuilder(windowEntries, path, fullCheck, standardName);
+            }
+            PaneScope userEntries = resources[DomainList.userData] as PaneScope;
+            if (userEntries != null)
+            {
+                ExtractActivator(userEntries, path, level, standardName);
+            }
+            PaneScope variableEntries = resources[DomainList.variableList] as PaneScope;
+            if (variableEntries != null)
+            {
+                FreeSolution(variableEntries, path, standardName);
+            }
+            PaneScope logEntries = resources[DomainList.logHandle] as PaneScope;
+            if (logEntries != null)
+            {
+                TestRegistry(logEntries, path, fullCheck, level, standardName);
+            }
+            PaneScope childEntries = resources[DomainList.childPath] as PaneScope;
+            if (childEntries != null)
+            {
+                ReduceVector(childEntries, path);
+            }
+        }
+
+        private void SplitDrive(PaneScope entries, string path, bool fullCheck, Drive level, string standardName)
+        {
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                var entry = entries[key] as PcitureLayout;
+                // An entry is validated only once per pass, even when several resource
+                // dictionaries refer to it. Because of this check, a cycle of nested resources
+                // cannot recurse forever.
+                if (this.activeUri.ContainsKey(entry))
+                {
+                    continue;
+                }
+                // These extra entry checks run only for the Drive.firstNames level.
+                if (level == Drive.firstNames)
+                {
+                    DeleteConfig(entry, path + ToolboxStream.ListImage(1317) + key, standardName);
+                }
+                string type = entry.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
+                if (type == ToolboxStream.ListImage(17536))
+                {
+                    ExitMemory(entry, path + ToolboxStream.ListImage(1317) + key, standardName);
+                }
+                if (type == ToolboxStream.ListImage(17525))
+                {
+                    FreeOutline(entry, path + ToolboxStream.ListImage(1317) + key, standardName);
+                }
+                if (type == ToolboxStream.ListImage(43143))
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.heapSize, path + ToolboxStream.ListImage(1317) + key + ToolboxStream.ListImage(43150) + standardName + ToolboxStream.ListImage(40152)));
+                }
+                // Marked as visited before the nested resources are walked, so a self-reference
+                // ends at the check above.
+                this.activeUri[entry] = true;
+                PaneScope nested = entry[DomainList.parentSyncObject] as PaneScope;
+                if (nested != null)
+                {
+                    EnableNetwork(nested, path, fullCheck, level, standardName);
+                }
+            }
+        }
+
+        private void DeleteConfig(PcitureLayout entry, string path, string standardName)
+        {
+            // The default and the value compared against are the same string, so an absent key
+            // counts as the accepted value.
+            string value = entry.RebuildXmlFile(ToolboxStream.ListImage(43277), ToolboxStream.ListImage(27606));
+            if (value != ToolboxStream.ListImage(27606))
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionStarted, path + ToolboxStream.ListImage(43290) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            
+            PaneScope info = entry[DomainList.fontMap] as PaneScope;
+            if (info != null)
+            {
+                string kind = info.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
+                if (kind == ToolboxStream.ListImage(43403))
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.configInitialized, path + ToolboxStream.ListImage(43430) + standardName + ToolboxStream.ListImage(40152)));
+                }
+            }
+        }
+
+        private void FreeOutline(PcitureLayout entry, string path, string standardName)
+        {
+            if (entry[DomainList.variableCache] != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.validatedParsing, path + ToolboxStream.ListImage(44334) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            if (entry[DomainList.url] != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.propertyCreated, path + ToolboxStream.ListImage(44464) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            if (entry[DomainList.optionsAvailable] != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionReferenceInvalid, path + ToolboxStream.ListImage(44604) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            if (entry[DomainList.childReason] != null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.phiInvalid, path + ToolboxStream.ListImage(44731) + standardName + ToolboxStream.ListImage(40152)));
+            }
+        }
+
+        private void RebuildBuilder(PaneScope entries, string path, bool fullCheck, string standardName)
+        {
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                var entry = entries[key] as PaneScope;
+                ResolveSelection(entry, path + ToolboxStream.ListImage(1317) + key, fullCheck, standardName);
+            } 
+        }
+
+        private void ResolveSelection(PaneScope entry, string path, bool fullCheck, string standardName)
+        {
+            PaneScope container = entry[DomainList.containerInitialized] as PaneScope;
+            if (container == null)
+            {
+                ProjectCollection alternatives = entry[DomainList.previousColor] as ProjectCollection;
+                if (alternatives != null)
+                {
+                    // When the entry has no container, only the first alternative is tried. An
+                    // empty alternatives collection is indexed here without a length check.
+                    entry = alternatives[0] as PaneScope;
+                    if (entry != null)
+                    {
+                        container = entry[DomainList.containerInitialized] as PaneScope;
+                    }
+                }
+            }
+            if (container == null)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.packetsInTransit, path + ToolboxStream.ListImage(44861) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            else
+            {
+                bool hasLastSession = container[DomainList.lastSession] as PcitureLayout != null;
+                bool hasUrlToken = container[DomainList.urlToken] as PcitureLayout != null;
+                bool hasVariableHandle = container[DomainList.variableHandle] as PcitureLayout != null;
+
+                string type = entry.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
+                if (type == ToolboxStream.ListImage(44991) && !hasVariableHandle && hasLastSession == false)
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userMetadataNotFound, path + ToolboxStream.ListImage(45004) + standardName + ToolboxStream.ListImage(40152)));
+                }
+                // This check is enforced only when fullCheck is set; the other two checks always
+                // apply.
+                if (((type == ToolboxStream.ListImage(45103) || type == ToolboxStream.ListImage(45122)) && hasUrlToken == false) && fullCheck)
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userlogsMismatch, path + ToolboxStream.ListImage(45149) + standardName + ToolboxStream.ListImage(40152)));
+                }
+                if ((type == ToolboxStream.ListImage(45254) && hasVariableHandle == false))
+                {
+                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userResourceMissing, path + ToolboxStream.ListImage(45281) + standardName + ToolboxStream.ListImage(40152)));
+                }
+            }
+        }
+
+        private void ExtractActivator(PaneScope entries, string path, Drive level, string standardName)
+        {
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                var entry = entries[key] as PaneScope;
+                CloseXmlFile(entry, path + ToolboxStream.ListImage(1317) + key, level, standardName);
+            }
+        }
+
+        private void FreeSolution(PaneScope entries, string path, string standardName)
+        {
+            bool firstFound = false;
+            bool secondFound = false;
+            // anyFound is never set to true, so both checks below depend only on firstFound and
+            // secondFound.
+            bool anyFound = false;
+
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                ProjectCollection values = entries.ResolveDeployment(key, null);
+                if (values != null)
+                {
+                    // Each array is indexed at 0 and, further down, at 3 without length checks, so
+                    // a shorter array with a matching head fails at that index.
+                    var head = values[0] as StubToken;
+                    if (head != null)
+                    {
+                        if (head.ExitPciture == ToolboxStream.ListImage(46767))
+                        {
+                            var item = values[3] as StubToken;
+                            if (item != null)
+                            {
+                                if (item.ExitPciture == ToolboxStream.ListImage(39907))
+                                {
+                                    firstFound = true;
+                                }
+                                if (item.ExitPciture == ToolboxStream.ListImage(39928))
+                                {
+                                    secondFound = true;
+                                }
+                            }
+                        }
+                        if (head.ExitPciture == ToolboxStream.ListImage(46790))
+                        {
+                            var item = values[0] as StubToken;
+                            if (item != null)
+                            {
+                                if (item.ExitPciture == ToolboxStream.ListImage(39907))
+                                {
+                                    firstFound = true;
+                                }
+                                if (item.ExitPciture == ToolboxStream.ListImage(39928))
+                                {
+                                    secondFound = true;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            // Both values appearing within one resource dictionary is reported as a single finding
+            // for that dictionary.
+            if (firstFound && secondFound)
+            {
+                outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionPaddingError, path + ToolboxStream.ListImage(46807) + standardName + ToolboxStream.ListImage(40152)));
+            }
+            // A value is reported when it is used but the corresponding flag from EnablePage was
+            // never raised.
+            if ((anyFound || firstFound) && categoryAvailable == false)
+            {
+                outputAvailable.Add(new BitmapSerializer(OutlineStream.skipValidation, path + ToolboxStream.ListImage(46967)));
+            }
+            if ((anyFound || secondFound) && lastSyncObject == false)
+            {
+                outputAvailable.Add(new BitmapSerializer(OutlineStream.path, path + ToolboxStream.ListImage(47167)));
+            }
+        }
+
+        private void TestRegistry(PaneScope entries, string path, bool fullCheck, Drive level, string standardName)
+        {
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                // Keys are mapped through UpdateAddin before the lookup. The mapped entry is
+                // dereferenced without a null check.
+                var name = DomainList.UpdateAddin(key);
+                var entry = entries[name] as PaneScope;
+                int kind = entry.PrintQueue(ToolboxStream.ListImage(47371), 0);
+                switch (kind)
+                {
+                    case 1:
+                        var resources = entry[DomainList.parentSyncObject] as PaneScope;
+                        if (resources != null)
+                        {
+                            // Kind 1 re-enters EnableNetwork with an extended path. Entries
+                            // already visited in this pass are skipped in SplitDrive, which limits
+                            // repeated work.
+                            EnableNetwork(resources, path + ToolboxStream.ListImage(1317) + key + ToolboxStream.ListImage(47396), fullCheck, level, standardName);
+                        }
+                        // The continue and the break below both just move on to the next key. Any
+                        // kind other than 1 or 2 is ignored, including the default 0.
+                        continue;
+                    case 2:
+                        var userEntries = entry[DomainList.userData] as PaneScope;
+                        if (userEntries != null)
+                        {
+                            CloseXmlFile(userEntries, path + ToolboxStream.ListImage(1317) + key, level, standardName);
+                        }
+                        var childEntries = entry[DomainList.childPath] as PaneScope;
+                        if (childEntries != null)
+                        {
+                            OrderEditor(childEntries, path + ToolboxStream.ListImage(1317) + key);
+                        }
+                        break;
+                }
+            }
+        }
+
+        private void ReduceVector(PaneScope entries, string path)
+        {
+            string[] keys = entries.CopyCondition;
+            foreach (string key in keys)
+            {
+                var entry = entries[key] as PaneScope;
+                OrderEditor(entry, path + ToolboxStream.ListImage(1317) + key);
+            }
+        }
+
+        private void OrderEditor(PaneScope entry, string path)
+        {
+            string value = entry.RebuildXmlFile(DomainList.variableList, "");
+            // The first literal counts toward both checks, so a single value can produce both
+            // findings.
+            if ((value == ToolboxStream.ListImage(39884) || value == ToolboxStream.ListImage(39907)) && categoryAvailable == false)
+		    {
+			    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.consistencyError, path + ToolboxStream.ListImage(47431)));
+		    }
+            if ((value == ToolboxStream.ListImage(39884) || value == ToolboxStream.ListImage(39928)) && lastSyncObject == false)
+            {
+                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.corsLocked, path + ToolboxStream.ListImage(47635)));
+            }
+        }
+    }
+}

@@ -1,0 +1,172 @@
+using System;
+using DevExpress.XtraGrid.Repository;
+using System.Windows.Forms;
+using System.Dynamic;
+using System.Xml.Serialization;
+using DevExpress.XtraTab.Helpers;
+using IXVAVIK.com.util;
+using IXVAVIK.Apps.TillerXplorer.Data;
+using DevExpress.XtraBars.Navigation;
+using IXVAVIK.com.util.xml;
+using IXVAVIK.Apps.TillerXplorer.UserControls;
+using IXVAVIK.Apps.TillerXplorer.bll;
+using ActiproSoftware.Text;
+using IXVAVIK.Apps.TillerXplorer.com.util.xml.xsd;
+using IXVAVIK.com.ixvavik.xplorer.util;
+using DevExpress.XtraBars;
+using IXVAVIK.com.ixvavik.xplorer.util.d;
+using IXVAVIK.com.ixvavik.xplorer.userControl.d;
+using IXVAVIK.com.ixvavik.xplorer.com.util.listener;
+using BitMiracle.Jpeg2000;
+using DevExpress.Pdf;
+using IXVAVIK.com.ixvavik.xplorer.userControl;
+using OptimBlock = IXVAVIK.Apps.TillerXplorer.UserControls.Block.OptimBlock;
+using DevExpress.CodeParser;
+using ActiproSoftware.SyntaxEditor;
+using IXVAVIK.Applications.PDFXplorer.com.ixvavik.xplorer.com.util.rest;
+using IXVAVIK.Applications.PDFXplorer.com.ixvavik.xplorer.com.util.graphQl;
+using System.IO.Compression;
+using Index = IXVAVIK.Apps.TillerXplorer.Data.Index;
+using IXVAVIK.Apps.TillerXplorer.com.ixvavik.xplorer.userControl;
+using LineEditorPlus;
+using IXVAVIK.com.ixvavik.xplorer.test;
+using IXVAVIK.Applications.PDFXplorer.userControl;
+using IXVAVIK.Applications.PDFXplorer.userControl.SiteMap;
+using DevExpress.XtraTreeList.Nodes;
+using System.Net.Http;
+using IXVAVIK.Applications.PDFXplorer.com.ixvavik.xplorer.services;
+using System.Net.Http.Headers;
+using Tabs = IXVAVIK.Apps.TillerXplorer.Data.Tabs;
+using DevExpress.XtraBars.Docking;
+using IXVAVIK.com.ixvavik.xplorer.userControl.d.request;
+using DevExpress.XtraEditors;
+using DevExpress.Data.Helpers;
+using DevExpress.XtraGrid;
+using IXVAVIK.com.ixvavik.xplorer.userControl.d.request.content;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+using IXVAVIK.com.ixvavik.xplorer.userControl.d.request.content.data;
+using IXVAVIK.Apps.TillerXplorer.com.ixvavik.xplorer.userControl.d.request.content.form;
+using TreeListView = DevExpress.XtraTreeList.Views.Grid.TreeListView;
+using DevExpress.XtraTreeList;
+using static IXVAVIK.Applications.PDFXplorer.com.ixvavik.xplorer.com.util.container.CellNavigation;
+using DevExpress.XtraTextEditor.ViewInfo;
+using LineTableEditorAttribute = IXVAVIK.Applications.PDFXplorer.com.ixvavik.xplorer.com.util.LineTableEditorAttribute;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Holds settings and state. Only the fields assigned in the constructor come from the table;
+    /// the rest, including the doubles, the int counters and the valuesEnabled array, keep their
+    /// defaults (zero, false or null) until other code sets them. Changing a key here changes which
+    /// table entry a field gets, so each key must stay paired with its field.
+    /// </summary>
+    class EmulatorCollection
+    {
+
+		internal uint activeUri;
+
+		internal uint firstNames;
+
+		internal uint sessionToken;
+
+		internal uint outputAvailable;
+
+		internal uint categoryAvailable;
+
+		internal uint lastSyncObject;
+
+		internal bool userDataSet;
+
+		internal double parentColor;
+
+		internal double urlAvailable;
+
+		internal double childContainer;
+
+		internal int addressHandle;
+
+		internal int namesAvailable;
+
+		internal MenuItemCollection fontCollection;
+
+		internal bool messageID;
+
+		internal uint generatorMap;
+
+		internal XmlFileLoader activeFilter;
+
+		internal uint nodeToken;
+
+		internal double[] valuesEnabled;
+
+		internal double namesID;
+
+		internal uint containerCollection;
+
+		internal uint rootPath;
+
+		internal uint queryDisposed;
+
+		internal uint uriInstance;
+
+		internal uint categoryInstance;
+
+		internal int uriDisposed;
+
+		internal uint activeColor;
+
+		internal uint childValues;
+
+		internal uint childLog;
+
+		internal int firstMessage;
+
+		internal int previousOptions;
+
+		internal int lastValues;
+
+		internal int lineSet;
+
+		internal uint sessionMap;
+
+		internal uint propStoreHandle;
+
+		internal uint lastKeywords;
+
+		internal uint captionCount;
+
+		internal uint cancelToken;
+
+		internal EmulatorCollection()
+		{
+			// Each setting is read from the shared constant table by a numeric key; the keys step
+			// by four, 119986, 119990, up to 120042, one per field. The result is an int, so this
+			// flag is true for any nonzero entry, negative ones included.
+			messageID = LineTableEditorAttribute.AllocateDockingPane(119986) != 0;
+			// The cast to uint does not check range in the default unchecked context, so a
+			// negative table entry wraps around; for example -1 becomes 4294967295. The same holds
+			// for every uint field below.
+			generatorMap = (uint)LineTableEditorAttribute.AllocateDockingPane(119990);
+			// The loader and the menu collection start null on purpose and are left for later
+			// assignment, so code using them must expect null until then.
+			activeFilter = null;
+			propStoreHandle = (uint)LineTableEditorAttribute.AllocateDockingPane(119994);
+			fontCollection = null;
+			// Kept as a signed int with no cast, so a negative table value is stored as it is.
+			namesAvailable = LineTableEditorAttribute.AllocateDockingPane(119998);
+			sessionMap = (uint)LineTableEditorAttribute.AllocateDockingPane(120002);
+			activeUri = (uint)LineTableEditorAttribute.AllocateDockingPane(120006);
+			firstNames = (uint)LineTableEditorAttribute.AllocateDockingPane(120010);
+			sessionToken = (uint)LineTableEditorAttribute.AllocateDockingPane(120014);
+			outputAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(120018);
+			categoryAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(120022);
+			lastSyncObject = (uint)LineTableEditorAttribute.AllocateDockingPane(120026);
+			activeColor = (uint)LineTableEditorAttribute.AllocateDockingPane(120030);
+			childValues = (uint)LineTableEditorAttribute.AllocateDockingPane(120034);
+			childLog = (uint)LineTableEditorAttribute.AllocateDockingPane(120038);
+			cancelToken = (uint)LineTableEditorAttribute.AllocateDockingPane(120042);
+		}
+
+	}
+
+}

@@ -1,0 +1,105 @@
+using System.Drawing;
+using System.Windows.Forms;
+using IXVAVIK.Applications.PDFXplorer;
+
+
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Forwards every mouse, paint and zoom event to whichever tool the last non-left press chose;
+    /// with no tool chosen yet, every call does nothing.
+    /// </summary>
+    class FunctionResolver : AddinConverter
+    {
+        AddinConverter idEnabled;
+        ToolboxHelper colorCount;
+        RegistryContext lockInstance;
+
+        internal FunctionResolver(TreeNodeContext activeUri, ToolboxHelper firstNames, RegistryContext sessionToken) : base(activeUri)
+        {
+            colorCount = firstNames;
+            lockInstance = sessionToken;
+        }
+
+        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+            // Only a non-left press with a page starts a new tool; a left press is ignored here.
+            if (sessionToken != MouseButtons.Left && activeUri != null)
+            {
+                activeColor = activeUri;
+                // Finishes and disposes any tool still active before it is replaced, so two tools
+                // never work at once.
+                OpenEditor();
+
+                SelectionDesigner designer = uriDisposed.LoadAction.CopyIcon(uriDisposed, activeUri.LoadDirectory.PublishTreeNode);
+                FunctionService region = designer.AllocateSymbol;
+
+                // A press Inside the current selection opens a ConfigConverter; anywhere else
+                // starts a new PluginQueue region selection.
+                switch (ConfigConverter.AllocateAspect(
+                    activeUri, region, firstNames, out _))
+                {
+                    case (int)SelectionRelation.Inside:
+                        idEnabled = new ConfigConverter(uriDisposed, colorCount, lockInstance);
+                        break;
+                    default:
+                        idEnabled = new PluginQueue(uriDisposed, uriDisposed.DeployStream, false);
+                        break;
+
+                }
+
+                // Forwards the same press so the new tool starts from this point and needs no
+                // second click.
+                idEnabled.RebuildCondition(activeUri, firstNames, sessionToken);
+            }
+        }
+
+        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+            idEnabled?.ConnectFunction(activeUri, firstNames, sessionToken);
+        }
+
+        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+            idEnabled?.ToggleReference(activeUri, firstNames, sessionToken);
+        }
+
+        internal override void PrintServer(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+            if (idEnabled == null) { }
+            else idEnabled.PrintServer(activeUri, firstNames, sessionToken);
+        }
+
+        internal override void RebuildPlugin(Graphics activeUri)
+        {
+            idEnabled?.RebuildPlugin(activeUri);
+        }
+
+        internal override void EditStream(int activeUri)
+        {
+            if (idEnabled == null) { }
+            else idEnabled.EditStream(activeUri);
+        }
+
+        protected override void UnregisterPane()
+        {
+            OpenEditor();
+        }
+
+        /// <summary>
+        /// Sends a release at the page origin so the old tool completes as if the mouse came up
+        /// there, then disposes it.
+        /// </summary>
+        private void OpenEditor()
+        {
+            if (idEnabled != null)
+            {
+                Point firstNames = new Point(activeColor.CheckRegistry, activeColor.RebuildXmlFile);
+                idEnabled.RebuildCondition(activeColor, firstNames, MouseButtons.None);
+                idEnabled.ToggleReference(activeColor, firstNames, MouseButtons.None);
+                idEnabled.Dispose();
+            }
+        }
+    }
+}

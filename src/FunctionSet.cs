@@ -1,0 +1,931 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>Encapsulates support for PDF font characteristics.</summary>
+	public class FunctionSet : PluginTable
+	{
+		protected DomainProvider firstNames;
+
+		internal ClientFactory sessionToken;
+
+		private ushort[] outputAvailable;
+
+		protected bool categoryAvailable;
+
+		private bool lastSyncObject;
+
+		private string userDataSet;
+
+		internal FunctionSet(PaneScope activeUri, bool firstNames)
+		{
+			sessionToken = new ClientFactory();
+			messageID = activeUri;
+
+			if (BatchBuildToolbox[DomainList.containerInitialized] is PaneScope p)
+			{
+				if (p[DomainList.urlToken] is PcitureLayout b && firstNames)
+				{
+					this.firstNames = new RegistrySite(b.OpenTreeNode, LineTableEditorAttribute.AllocateDockingPane(1405139), null).BuildSymbol();
+					userDataSet = this.firstNames.EnableActivity;
+				}
+				else
+				{
+					userDataSet = activeUri.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(11);
+					// A subset font name carries a prefix ending in '+'. It is removed so that
+					// only the base name is kept.
+					var subsetTagIndex = userDataSet.IndexOf(@"+");
+
+					// Names without a '+' are kept as they are.
+					if (subsetTagIndex != -1)
+					{
+						userDataSet = userDataSet.Substring(subsetTagIndex + 1);
+					}
+				}
+			}
+
+			var o = activeUri[DomainList.syncObjectToken] as StubToken;
+			if (null == o)
+				if (activeUri[DomainList.syncObjectToken] is PaneScope x)
+					o = x[DomainList.windowCollection] as StubToken;
+
+			var width = o == null ? "" : o.ExitPciture;
+			namesAvailable = ActivatorManager.ExtractActivator(width);
+			categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1405159) != 0;
+
+			DisableFunction();
+		}
+
+		/// <summary>
+		/// Initializes with the file containing the font characteristics according to the Adobe Font Metrics file format.
+		/// </summary>
+		/// <param name="activeUri">the name of the Font Metrics file</param>
+		/// <param name="sessionToken">the font size</param>
+		internal FunctionSet(string activeUri, int firstNames, double sessionToken, bool outputAvailable,
+			bool categoryAvailable, ClientFactory lastSyncObject)
+		{
+			using FileStream operateSet = new(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
+			ListPciture(operateSet, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
+		}
+
+		/// <summary>
+		/// Initializes with the stream containing the font characteristics according to the Adobe Font Metrics file format
+		/// </summary>
+		/// <param name="activeUri">the stream of the font data</param>
+		/// <param name="sessionToken">the font size</param>
+		internal FunctionSet(Stream activeUri, int firstNames, double sessionToken, bool outputAvailable,
+			bool categoryAvailable, ClientFactory lastSyncObject)
+		{
+			ListPciture(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
+		}
+
+		/// <summary>Initializes a copy of the specified Font instance.</summary>
+		/// <param name="activeUri">
+		/// Is the font to initialize with (specify the font metrics and the set of notations for the
+		/// encoding).
+		/// </param>
+		internal FunctionSet(FunctionSet activeUri)
+		{
+			ViewTreeNode = activeUri.ViewTreeNode;
+			firstNames = activeUri.ExitNetwork;
+			messageID = activeUri.BatchBuildToolbox;
+			fontCollection = activeUri.fontCollection;
+			namesAvailable = activeUri.Resolve;
+			categoryAvailable = activeUri.categoryAvailable;
+			lastSyncObject = activeUri.lastSyncObject;
+
+			sessionToken = new ClientFactory();
+		}
+
+		/// <summary>
+		/// Initializes in the Adobe standard encoding of the font. In some cases this encoding does not allow to have the
+		/// whole symbols defined inside the font.
+		/// </summary>
+		/// <param name="activeUri">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
+		/// <param name="firstNames">true in case of union encoding (2 bytes characters codes), false otherwise.</param>
+		internal FunctionSet(Font activeUri, bool firstNames)
+			: this(activeUri, firstNames, true, null)
+		{
+		}
+
+		/// <summary>
+		/// Initializes with conversion table between character symbols and character codes to specify the encoding of the font.
+		/// </summary>
+		/// <param name="activeUri">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
+		/// <param name="firstNames">true in case of union encoding (2 bytes characters codes), false otherwise.</param>
+		/// <param name="sessionToken">true left-to-right writing direction (in cases of occidental fonts), false in the other cases.</param>
+		/// <param name="outputAvailable">the conversions between CIDs set and character names set.</param>
+		internal FunctionSet(Font activeUri, bool firstNames, bool sessionToken, ClientFactory outputAvailable)
+		{
+			ViewTreeNode = activeUri.SizeInPoints;
+
+			// parses conversion map array
+			var cmapInfo = StubInvoker.outputAvailable;
+			outputAvailable ??= new ClientFactory();
+			this.sessionToken = outputAvailable;
+			if (null != outputAvailable)
+			{
+				var conv = outputAvailable.Reduce();
+				if (conv.Length > 0)
+				{
+					//	concat previous info array conversion by adding this cmap
+					var previousInfo = cmapInfo;
+					cmapInfo = new int[previousInfo.Length + conv.Length];
+					Array.Copy(previousInfo, cmapInfo, previousInfo.Length);
+					Array.Copy(conv, 0, cmapInfo, previousInfo.Length, conv.Length);
+				}
+			}
+
+			// The metrics are built only after the conversion table is complete, and SortFile runs
+			// afterwards because it reads the metrics just built.
+			this.firstNames = new DirectoryService(activeUri, cmapInfo).BuildSymbol(outputAvailable, sessionToken);
+
+			SortFile(firstNames, sessionToken);
+		}
+
+		internal DomainProvider ExitNetwork
+		{
+			get => firstNames;
+			set => firstNames = value;
+		}
+
+		internal override bool CloseXmlFile => LineTableEditorAttribute.AllocateDockingPane(1404327) != 0;
+
+		public override bool FreeSolution
+		{
+			get => activeFilter;
+			set
+			{
+				activeFilter = value;
+				RegisterToolbar();
+			}
+		}
+
+		public override bool TestRegistry
+		{
+			get => nodeToken;
+			set
+			{
+				nodeToken = value;
+				RegisterToolbar();
+			}
+		}
+
+		public bool EditIcon
+		{
+			get => lastSyncObject;
+
+			set
+			{
+				// The flag is stored first, then passed to the metrics and written into the
+				// dictionary, in that order.
+				lastSyncObject = value;
+				firstNames.ReduceMenuItem = lastSyncObject;
+				EnableConnection(lastSyncObject);
+			}
+		}
+
+		internal override double DeleteConfig
+		{
+			get
+			{
+				var res = LineTableEditorAttribute.BuildAssembly(1404331);
+
+				PaneScope p = null;
+
+				if (FreeOutline)
+				{
+					p = BatchBuildToolbox[DomainList.containerInitialized] as PaneScope;
+				}
+				else
+				{
+					var cs = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
+					var ns = cs[0] as PaneScope;
+					p = ns[DomainList.containerInitialized] as PaneScope;
+				}
+
+				// The fallback chain ends in a constant, so res is never negative when it is
+				// scaled.
+				res = p.ResolvePane(@"B", 0xb0);
+
+				if (res < 0)
+				{
+					res = p.ResolvePane(@"fy", 0x6c);
+					if (res < 0)
+					{
+						res = 0x6c;
+					}
+				}
+
+				// Metric values are in thousandths of the font size; with size 12 and 700 the
+				// result is 8.4.
+				res = ViewTreeNode * res / 0x3e8;
+
+				return res;
+			}
+		}
+
+		internal override double ExitMemory
+		{
+			get
+			{
+				var memory = ViewTreeNode;
+
+				var sum = fontCollection.EnableVector + System.Math.Abs(fontCollection.EnableNetwork);
+				// Only boxes wider than 1000 units scale the size up; otherwise the size is
+				// returned unchanged.
+				if (sum > 1000)
+				{
+					memory = sum / 1000 * ViewTreeNode;
+				}
+
+				return memory;
+			}
+		}
+
+		internal override bool FreeOutline => BatchBuildToolbox.RebuildXmlFile(@"<FontName>", "") == "DevanagariMT";
+
+		/// <summary>Gets the select server.</summary>
+		internal int SelectServer => firstNames.RebuildBuilder.ReplaceStream;
+
+		/// <summary>Gets the dispose project.</summary>
+		public string DisposeProject => userDataSet;
+
+		private void ListPciture(Stream activeUri, int firstNames, double sessionToken, bool outputAvailable, bool categoryAvailable, ClientFactory lastSyncObject)
+		{
+			//	set fontsize
+			ViewTreeNode = sessionToken;
+			lastSyncObject ??= new ClientFactory();
+			this.sessionToken = lastSyncObject;
+
+			//	result of create map load
+			var cmapInfo = StubInvoker.outputAvailable;
+			if (null != this.sessionToken)
+			{
+				var conv = this.sessionToken.Reduce();
+				if (conv.Length > 0)
+				{
+					//	concat previous info array conversion by adding this cmap
+					var previousInfo = cmapInfo;
+					cmapInfo = new int[previousInfo.Length + conv.Length];
+					Array.Copy(previousInfo, cmapInfo, previousInfo.Length);
+					Array.Copy(conv, 0, cmapInfo, previousInfo.Length, conv.Length);
+				}
+			}
+
+			//	create map response
+			this.firstNames = new RegistrySite(activeUri, firstNames, cmapInfo).BuildSymbol(this.sessionToken, categoryAvailable);
+
+			SortFile(outputAvailable, categoryAvailable);
+		}
+
+		/// <summary>
+		/// Read the data and so initialize an instance of a Font object.
+		/// </summary>
+		private void SortFile(bool activeUri, bool firstNames)
+		{
+			// SortFile resets these flags on every load, whatever the constructor arguments were.
+			lastSyncObject = true;
+			categoryAvailable = false;
+
+			namesAvailable = ResourceService.EnableVector;
+			userDataSet = this.firstNames.EnableActivity;
+			messageID = this.firstNames.ResolveMethod(activeUri, firstNames);
+
+			// Needs messageID, which is set just above, because the widths and descriptor values
+			// are read from it.
+			DisableFunction();
+		}
+
+		private void DisableFunction()
+		{
+			// The width ranges are rebuilt before the descriptor metrics, and both come from the
+			// current dictionary.
+			OpenConnection();
+
+			PaneScope p = null;
+
+			if (BatchBuildToolbox[DomainList.containerInitialized] is PaneScope ns)
+			{
+				p = ns;
+			}
+			else if (BatchBuildToolbox[DomainList.previousColor] is ProjectCollection cs)
+			{
+				if (cs[0] is PaneScope ps)
+				{
+					p = ps[DomainList.containerInitialized] as PaneScope;
+				}
+			}
+
+			if (p != null)
+			{
+				var fontName = PaneLoader.AllocateSymbol(p.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(10));
+
+				var widths = p[DomainList.windowLength] as ProjectCollection;
+				// A missing width array becomes an empty one, so the metrics constructor always
+				// receives an array.
+				widths ??= new ProjectCollection(new double[0]);
+
+				var version = p.ResolvePane(@"B", 0xb0);
+				var unitFraction = p.ResolvePane(@"fy", 0x6c);
+				var italicAngle = p.ResolvePane(@"qy", 0x71);
+				var fixedPitch = p.ResolvePane(@"F", 70);
+				var underlinePosition = p.ResolvePane(@"bx", 'd');
+				var underlineTickness = p.ResolvePane(@"bw", 'c');
+				var capHeight = p.ResolvePane(@"toeE", 'q');
+				var xHeight = p.ResolvePane(@"white", 'w');
+				var ascender = p.ResolvePane(@"jxeufIuzT", '{');
+
+				fontCollection = new FileSite(fontName, version, unitFraction, italicAngle, fixedPitch,
+					underlinePosition, underlineTickness, capHeight, xHeight, ascender, widths.SplitIcon());
+			}
+		}
+
+		/// <summary>
+		/// Builds flat triples of first code, last code and width, and SplitDrive reads them. Both
+		/// sides depend on this stride of three.
+		/// </summary>
+		private void OpenConnection()
+		{
+			var xCoordinates = new List<ushort>();
+			ProjectCollection flatArray = null;
+			ContextHelper charMetrics = null;
+
+			if (BatchBuildToolbox[DomainList.firstOptions] is ProjectCollection k)
+			{
+				var s = k;
+				var cc = BatchBuildToolbox.PrintQueue(@"<cid", 0);
+				// Each group of three entries yields one single-code range; the code starts from
+				// the cid value and goes up by one per group.
+				for (var i = 0; i < s.LoadDirectory; i += 3)
+				{
+					var x = (ushort)s.EditStream(i);
+
+					xCoordinates.Add((ushort)cc);
+					xCoordinates.Add((ushort)cc);
+					xCoordinates.Add(x);
+
+					cc++;
+				}
+			}
+			else if (BatchBuildToolbox[DomainList.previousColor] is ProjectCollection cs)
+			{
+				if (cs[0] is PaneScope cs2)
+				{
+					flatArray = cs2[DomainList.childCaption] as ProjectCollection;
+					charMetrics = cs2[DomainList.optionsID] as ContextHelper;
+				}
+			}
+
+			if (flatArray != null)
+			{
+				var cids = flatArray;
+
+				var length = cids.LoadDirectory;
+				for (var i = 0; i < length;)
+				{
+					var cidFirst = (ushort)cids.EditStream(i);
+
+					var e = cids[i + 1];
+					// A nested array means consecutive codes starting at cidFirst, one width each,
+					// and the pair takes two entries. Otherwise the triple is first, last, width
+					// and takes three.
+					if (e is ProjectCollection)
+					{
+						var cc = (ProjectCollection)e;
+
+						var count = cc.LoadDirectory;
+						for (ushort j = 0; j < count; j++)
+						{
+							var x = (ushort)cc.EditStream(j);
+
+							xCoordinates.Add((ushort)(cidFirst + j));
+							xCoordinates.Add((ushort)(cidFirst + j));
+							xCoordinates.Add(x);
+						}
+						i += 2;
+					}
+					else
+					{
+						var cidLast = (ushort)cids.EditStream(i + 1);
+						var x = (ushort)cids.EditStream(i + 2);
+
+						xCoordinates.Add(cidFirst);
+						xCoordinates.Add(cidLast);
+						xCoordinates.Add(x);
+
+						i += 3;
+					}
+				}
+			}
+			else if (charMetrics != null)
+			{
+				// With no width array, one default width covers codes 0 to 255.
+				xCoordinates.Add(0);
+				xCoordinates.Add(255);
+				xCoordinates.Add((ushort)charMetrics.ExitPciture);
+			}
+
+			outputAvailable = xCoordinates.ToArray();
+		}
+
+		/// <summary>Create a new instance from a source one (clone).</summary>
+		internal FunctionSet ViewContext()
+		{
+			// When no metrics can be loaded, this same instance is returned, not a copy.
+			FunctionSet res = this;
+
+			if (firstNames == null)
+			{
+				if (BatchBuildToolbox[DomainList.containerInitialized] is PaneScope p)
+				{
+					if (p[DomainList.urlToken] is PcitureLayout header)
+					{
+						firstNames = new RegistrySite(header.OpenTreeNode, LineTableEditorAttribute.AllocateDockingPane(1404599), null).BuildSymbol();
+					}
+					else
+					{
+						// make stream from binary font
+						var stream = StubInvoker.InsertActivator(RemoveBookmark, LineTableEditorAttribute.AllocateDockingPane(1404603));
+						if (stream != null)
+						{
+							var format = new RegistrySite(stream);
+							firstNames = format.BuildSymbol();
+
+							// The stream is consumed once it has been parsed into the metrics.
+							stream = null;
+						}
+					}
+				}
+			}
+
+			if (firstNames != null)
+			{
+				// The copy has its own ClientFactory, from the base constructor, but shares the
+				// metrics object with this instance.
+				res = new FunctionSet(BatchBuildToolbox, false)
+				{
+					firstNames = firstNames,
+					messageID = firstNames.ResolveMethod(false, false),
+					ViewTreeNode = ViewTreeNode
+				};
+				// Runs again because messageID was replaced in the initializer after the
+				// constructor had already read it.
+				res.DisableFunction();
+			}
+
+			return res;
+		}
+
+		/// <summary>Gets the encoded codes of the the string object.</summary>
+		public override byte[] OrderEditor(string activeUri)
+		{
+			if (null == activeUri)
+			{
+				throw new ArgumentNullException(@"value");
+			}
+
+			byte[] res = null;
+
+			if (FreeOutline)
+			{
+				activeUri = SplitIcon(activeUri);
+				res = ResourceService.EnableVector.DeleteIcon(activeUri);
+			}
+			else
+			{
+				if (firstNames != null)
+				{
+					res = new byte[activeUri.Length * 2];
+					for (var i = 0; i < activeUri.Length; i++)
+					{
+						var enc = firstNames.EditMethod(activeUri[i], sessionToken);
+						if (enc >= 0)
+						{
+							res[2 * i] = (byte)((enc >> 8) & 0xFF);
+							res[2 * i + 1] = (byte)(enc & 0xFF);
+						}
+					}
+				}
+				else
+				{
+					res = namesAvailable.DeleteIcon(activeUri);
+				}
+			}
+
+			return res;
+		}
+
+		internal override byte[] ResolveSelection(ActivatorManager activeUri, string firstNames, double[] sessionToken, bool outputAvailable)
+		{
+			byte[] res = null;
+			if (FreeOutline)
+			{
+				return base.ResolveSelection(namesAvailable, firstNames, sessionToken, outputAvailable);
+			}
+
+			var sb = new StringBuilder(@"BT ");
+
+			if (this.firstNames != null)
+			{
+				var chars = ConfigOptions.AllocateDockingPane(firstNames);
+				var enc = this.firstNames.Resolve(chars, this.sessionToken);
+
+				if (sessionToken == null || sessionToken.Length == 0)
+				{
+					for (var i = 0; i < enc.Length; i++)
+					{
+						if (enc[i] >= 0)
+						{
+							sb.AppendFormat(CultureInfo.InvariantCulture, @"<{0:X2}{1:X2}> Tj ", (enc[i] >> 8) & 0xFF, enc[i] & 0xFF);
+						}
+					}
+				}
+				else
+				{
+					var x = sessionToken[0];
+					for (var i = 0; i < enc.Length; i++)
+					{
+						if (i > 0 && i < sessionToken.Length)
+						{
+							// The previous glyph's advance in text space: size times width in
+							// thousandths. At size 10 a width of 500 advances 5 units.
+							var wx = ViewTreeNode * SaveDevice(enc[i - 1]) / 1000;
+							var dx = sessionToken[i];
+
+							// NaN means there is no explicit position for this glyph, so the pen
+							// just advances by the previous glyph's width and no adjustment is
+							// written.
+							if (double.IsNaN(dx))
+							{
+								dx = x + wx;
+							}
+							else
+							{
+								// The TJ array is closed, the adjustment is written and a new
+								// array is opened, so every explicit position splits the glyph
+								// run.
+								sb.Append(@"] TJ ");
+								// A TJ number is in thousandths of a unit and is subtracted from
+								// the position, hence the sign. At size 10 with x 0, wx 5 and dx 6
+								// it gives -(6 - 0 - 5) * 1000 / 10 = -100, which moves the next
+								// glyph 1 unit right.
+								var dxKern = -(dx - x - wx) * 1000 / ViewTreeNode;
+								sb.AppendFormat(@"{0}", dxKern);
+								sb.Append(@" [");
+							}
+							x = dx;
+						}
+						var val = enc[i];
+						sb.AppendFormat(CultureInfo.InvariantCulture, @"<{0:X2}{1:X2}>", (val >> 8) & 0xFF, val & 0xFF);
+					}
+				}
+			}
+			else
+			{
+				res = namesAvailable.DeleteIcon(firstNames);
+				for (var i = 0; i < res.Length; i++)
+				{
+					sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X}", res[i]);
+				}
+			}
+
+			sb.Append(@"] TJ ");
+
+			res = ResourceService.EnableVector.DeleteIcon(sb.ToString());
+			return res;
+		}
+
+		internal override byte[] ExtractActivator(string activeUri, double firstNames, bool sessionToken)
+		{
+			byte[] res = null;
+			if (FreeOutline)
+			{
+				res = base.ExtractActivator(activeUri, firstNames, false);
+			}
+			else
+			{
+				var spaceCount = 0;
+				for (var i = 0; i < activeUri.Length; i++)
+				{
+					if (activeUri[i] == ' ')
+					{
+						spaceCount++;
+					}
+				}
+
+				var space = "";
+				if (spaceCount > 0)
+				{
+					// Extra space per blank, in thousandths of the font size, that stretches the
+					// text to the requested width. For a width of 100, a measured 90, 2 blanks and
+					// size 10 this is 1000 * 10 / 2 / 10 = 500. It is not computed when there are
+					// no blanks, which avoids dividing by zero.
+					var width = 1000 * (firstNames - ReduceVector(activeUri)) / spaceCount / ViewTreeNode;
+					space = string.Format(CultureInfo.InvariantCulture, @" {0} ", width);
+				}
+				var sb = new StringBuilder(@"<");
+				if (sessionToken && activeUri.Length > 0)
+				{
+					var enc = this.firstNames.EditMethod(activeUri[0], this.sessionToken);
+
+					sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X2}{1:X2}", (enc >> 8) & 0xFF, enc & 0xFF);
+					for (var i = 1; i < activeUri.Length; i++)
+					{
+						var encCur = this.firstNames.EditMethod(activeUri[i], this.sessionToken);
+						var xKernVal = this.firstNames.SelectServer(enc, encCur);
+						if (xKernVal != 0)
+						{
+							// Kerning from the metrics is negated because TJ subtracts its numbers
+							// from the pen position. A zero pair value writes nothing, so the hex
+							// string stays unbroken.
+							sb.AppendFormat(CultureInfo.InvariantCulture, @"> {0} <", -xKernVal);
+						}
+
+						if (activeUri[i] == ' ')
+						{
+							sb.Append(space);
+						}
+						sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X2}{1:X2}", (encCur >> 8) & 0xFF, encCur & 0xFF);
+
+						enc = encCur;
+					}
+				}
+				else
+				{
+					for (var i = 0; i < activeUri.Length; i++)
+					{
+						if (activeUri[i] == ' ')
+						{
+							sb.Append(space);
+						}
+						var enc = this.firstNames.EditMethod(activeUri[i], this.sessionToken);
+						// A zero code is written as 0x20 in this branch only; the kerning branch
+						// above writes zero codes as they are.
+						if (enc == 0)
+						{
+							enc = 0x20;
+						}
+						sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X2}{1:X2}", (enc >> 8) & 0xFF, enc & 0xFF);
+					}
+				}
+				sb.Append(@"> Tj ");
+
+				res = ResourceService.EnableVector.DeleteIcon(sb.ToString());
+			}
+
+			return res;
+		}
+
+		internal void UncheckTextFile(int activeUri)
+		{
+			// The code is recorded in the metrics first; the width entry is added only for the
+			// font that FreeOutline selects.
+			firstNames.BatchBuildToolbox(activeUri);
+			if (FreeOutline)
+			{
+				var x = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
+				var sub = x[0] as PaneScope;
+				var flatArray = sub[DomainList.childCaption] as ProjectCollection;
+				UnregisterActivity(activeUri, flatArray);
+			}
+		}
+
+		internal void TogglePackage(int[] activeUri)
+		{
+			firstNames.BatchBuildToolbox(activeUri);
+			if (FreeOutline)
+			{
+				var x = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
+				var sub = x[0] as PaneScope;
+				var flatArray = sub[DomainList.childCaption] as ProjectCollection;
+
+				for (var i = 0; i < activeUri.Length; i++)
+				{
+					UnregisterActivity(activeUri[i], flatArray);
+				}
+			}
+		}
+
+		/// <summary>
+		/// get ranges// order and unlink by width
+		/// </summary>
+		/// <param name="activeUri">The enc.</param>
+		/// <param name="firstNames">The ranges.</param>
+		protected void UnregisterActivity(int activeUri, ProjectCollection firstNames)
+		{
+			var res = false;
+			// Negative codes are never recorded.
+			if (activeUri >= 0)
+			{
+				for (var i = 0; i < firstNames.LoadDirectory; i += 3)
+				{
+					var x = firstNames.EditStream(i);
+					var e = firstNames.EditMethod(i + 1) as ContextHelper;
+					if (e != null)
+					{
+						var s = e.ExitPciture;
+
+						if (x <= activeUri && activeUri <= s)
+						{
+							res = true;
+							break;
+						}
+						// These adjustments, together with the loop's step of three, set how far
+						// the scan moves past each entry form.
+						i -= 2;
+					}
+					else if (firstNames[i + 1] is ProjectCollection mm)
+					{
+						var s = x + mm.LoadDirectory;
+
+						if (x <= activeUri && activeUri < s)
+						{
+							res = true;
+							break;
+						}
+						i -= 1;
+					}
+				}
+				// A code that no range covers is appended as "code [width]", so each code used is
+				// recorded only once.
+				if (!res)
+				{
+					var width = this.firstNames.ToggleReference(activeUri);
+					firstNames.ConnectFunction(new ContextHelper(activeUri));
+					var tmp = new double[1];
+					tmp[0] = width;
+					firstNames.ConnectFunction(new ProjectCollection(tmp));
+				}
+			}
+		}
+
+		/// <summary>Parses the specified string.</summary>
+		internal override void EnableActivity(string activeUri)
+		{
+			if (null != firstNames)
+			{
+				var io = ConfigOptions.AllocateDockingPane(activeUri);
+				var v = firstNames.Resolve(io, sessionToken);
+				TogglePackage(v);
+
+				if (categoryAvailable)
+				{
+					// The string is also recorded in the ClientFactory only when categoryAvailable
+					// is set.
+					firstNames.BatchBuildToolbox(activeUri, sessionToken);
+				}
+			}
+		}
+
+		/// <summary>Gets the width of the specified encoded character.</summary>
+		/// <param name="activeUri">the encoded character code</param>
+		internal ushort SaveDevice(int activeUri)
+		{
+			ushort width = 0;
+			if (firstNames != null)
+			{
+				// The width is cast to ushort, so a value outside 0 to 65535 wraps. Without
+				// metrics the width is 0.
+				width = (ushort)firstNames.ToggleReference(activeUri);
+			}
+
+			return width;
+		}
+
+		/// <summary>Gets widths of the characters specified in a certain rank.</summary>
+		internal int EditStub(int[] activeUri)
+		{
+			var sum = 0;
+			// The sum is in thousandths of the font size and is not scaled by it.
+			for (var i = 0; i < activeUri.Length; i++)
+			{
+				sum += SaveDevice(activeUri[i]);
+			}
+
+			return sum;
+		}
+
+		internal void EnableConnection(bool activeUri)
+		{
+			// Character 1 marks the state: when it is present the inserted prefix is there, and
+			// when it is absent the prefix is not.
+			var options = messageID.RebuildXmlFile(DomainList.firstAddress, "");
+			var i = options.IndexOf((char)1);
+			if (activeUri)
+			{
+				// Inserting only when the marker is missing keeps repeated calls from doubling the
+				// prefix.
+				if (i == -1)
+				{
+					options = "" + firstNames.EditComponent() + options.Substring(0);
+				}
+			}
+			else
+			{
+				if (i != -1)
+				{
+					// Everything up to and including the marker is dropped.
+					options = "" + options.Substring(i + 1);
+				}
+			}
+			LoadDirectory(new StubToken(options));
+		}
+
+		/// <summary>
+		/// The same token is written at the top level, into the first descendant when there is one,
+		/// and into its descriptor, so all three stay in step.
+		/// </summary>
+		private void LoadDirectory(StubToken activeUri)
+		{
+			var root = messageID;
+			root[DomainList.firstAddress] = activeUri;
+			if (root[DomainList.previousColor] is ProjectCollection lvl1)
+			{
+				root = lvl1[0] as PaneScope;
+				root[DomainList.firstAddress] = activeUri;
+			}
+
+			if (root[DomainList.containerInitialized] is PaneScope container)
+			{
+				container[DomainList.valuesHeader] = activeUri;
+			}
+		}
+
+		/// <summary>Convert notation index to character index.</summary>
+		public int RebuildCondition(int activeUri)
+		{
+			var res = 0;
+			if (firstNames != null)
+			{
+				res = firstNames.RebuildPlugin(activeUri);
+			}
+			return res;
+		}
+
+		/// <summary>Parses the specified value.</summary>
+		/// <param name="activeUri">the character array</param>
+		public void ConnectFunction(char[] activeUri)
+		{
+			var unicodeString = new string(activeUri);
+			EnableActivity(unicodeString);
+		}
+
+		/// <summary>Parses the specified value.</summary>
+		public void ToggleReference(int[] activeUri)
+		{
+			TogglePackage(activeUri);
+		}
+
+		/// <summary>Gets the width of a character specified by it code.</summary>
+		public override double SplitDrive(char activeUri)
+		{
+			var width = LineTableEditorAttribute.BuildAssembly(1405083);
+
+			if (firstNames != null)
+			{
+				var enc = firstNames.EditMethod(activeUri, sessionToken);
+				width = firstNames.ToggleReference(enc);
+			}
+			else
+			{
+				if (null != outputAvailable)
+				{
+					// The ranges are checked in order and the first match wins, so an earlier
+					// range hides any overlap after it.
+					for (var i = 0; i < outputAvailable.Length; i += 3)
+					{
+						if (activeUri >= outputAvailable[i] && activeUri <= outputAvailable[i + 1])
+						{
+							width = outputAvailable[i + 2];
+							break;
+						}
+					}
+				}
+				if (width == LineTableEditorAttribute.BuildAssembly(1405115))
+				{
+					width = LineTableEditorAttribute.BuildAssembly(1405123);
+				}
+			}
+			return width;
+		}
+
+		/// <summary>Get the name of the character corresponding to the encoded character code</summary>
+		public PartitionType RebuildPlugin(int activeUri)
+		{
+			PartitionType res = null;
+			var cid = firstNames.EditStream(activeUri, sessionToken);
+			// A zero cid yields null rather than a lookup.
+			if (cid != 0)
+			{
+				res = firstNames.SplitIcon(cid);
+			}
+			return res;
+		}
+	}
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Document-level record that holds the optional outline and the two other optional sections
+    /// read from the dictionary.
+    /// </summary>
+    internal class FunctionSite
+    {
+        private PaneScope activeUri;
+        private ComponentService firstNames;
+        private NetworkAttribute sessionToken;
+        private ToolboxSet outputAvailable;
+        private StoreCollection categoryAvailable;
+
+        internal FunctionSite()
+        {
+            activeUri = new PaneScope();
+            activeUri[DomainList.dataInstance] = DomainList.idAvailable;
+            CloseReference = new StoreCollection();
+        }
+
+        internal FunctionSite(PaneScope activeUri)
+        {
+            this.activeUri = activeUri;
+
+            PaneScope initialize = activeUri[DomainList.rootKeywords] as PaneScope;
+            if (initialize != null)
+            {
+                sessionToken = new NetworkAttribute(initialize);
+            }
+
+            PaneScope search = activeUri[DomainList.lastManager] as PaneScope;
+            if (search != null)
+            {
+                outputAvailable = new ToolboxSet(search);
+            }
+
+            PaneScope tableOfContents = activeUri[DomainList.firstLock] as PaneScope;
+            if (tableOfContents != null)
+            {
+                categoryAvailable = new StoreCollection(tableOfContents);
+            }
+            else
+            {
+                // A document with no outline gets an empty one, and the setter writes it into the
+                // dictionary.
+                CloseReference = new StoreCollection();
+            }
+        }
+
+        internal PaneScope BuildAssembly
+        {
+            get { return activeUri; }
+        }
+
+        internal XmlFileList AllocateSymbol
+        {
+            get
+            {
+                XmlFileList arr = XmlFileList.First;
+                // A missing value defaults to optChecked, so the getter returns Second in that
+                // case; any value that matches no case gives First.
+                string s = activeUri.RebuildXmlFile(DomainList.optionsCount, DomainList.optChecked);
+                switch (s)
+                {
+                    case DomainList.optChecked:
+                        arr = XmlFileList.Second;
+                        break;
+                    case DomainList.optCache:
+                        arr = XmlFileList.Previous;
+                        break;
+                    case DomainList.optDescription:
+                        arr = XmlFileList.Next;
+                            break;
+                }
+                return arr;
+            }
+            set
+            {
+                // The name is taken from a fixed substring of the enum name, so it depends on how
+                // the XmlFileList member names are spelled.
+                string newAttributeName = DomainList.idLength + value.ToString().Substring(Convert.ToInt32(DomainList.optText), Convert.ToInt32(DomainList.optNote));
+                activeUri[DomainList.addressCount] = DomainList.UpdateAddin(newAttributeName);
+            }
+        }
+
+        internal ComponentService ShowToolbox
+        {
+            get { return firstNames; }
+            set { firstNames = value; }
+        }
+
+        internal NetworkAttribute PublishTreeNode
+        {
+            get { return sessionToken; }
+            set
+            {
+                if (sessionToken != value)
+                {
+                    sessionToken = value;
+                    if (sessionToken != null)
+                       activeUri[DomainList.rootKeywords] = sessionToken.ListImage;
+                    else
+                        activeUri[DomainList.rootKeywords] = null;
+                }
+            }
+        }
+
+        internal ToolboxSet AttachToolbar
+        {
+            get { return outputAvailable; }
+            set
+            {
+                if (outputAvailable != value)
+                {
+                    outputAvailable = value;
+                    if (outputAvailable != null)
+                        activeUri[DomainList.lastManager] = outputAvailable.AllocateDockingPane;
+                    else
+                        activeUri[DomainList.lastManager] = null;
+                }
+            }
+        }
+
+        internal StoreCollection CloseReference
+        {
+            get { return categoryAvailable; }
+            set
+            {
+                if (categoryAvailable != value)
+                {
+                    categoryAvailable = value;
+                    if (categoryAvailable != null)
+                        activeUri[DomainList.firstLock] = categoryAvailable.BuildAssembly;
+                    else
+                        activeUri[DomainList.firstLock] = null;
+                }
+            }
+        }
+    }
+}

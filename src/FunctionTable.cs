@@ -1,0 +1,23 @@
+using GARSALIX.Components.PDF4NET.Barcode.Input;
+using GARSALIX.Components.PDF4NET.Graphics.Operators;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Tree entry that carries a StubToken key alongside the owner and data held by the base class.
+    /// </summary>
+    internal class FunctionTable : DiskLayout
+    {
+        private StubToken key;
+
+        public FunctionTable(IconType activeUri, IconType firstNames, StubToken sessionToken) : base(activeUri, firstNames)
+        {
+            Key = sessionToken;
+            // The type code comes from AllocateDockingPane(14584), which sets this entry apart
+            // from SolutionProvider's 14520.
+            Type = (char)LineTableEditorAttribute.AllocateDockingPane(14584);
+        }
+
+        public StubToken Key { get => key; set => key = value; }
+    }
+}

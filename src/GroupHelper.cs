@@ -1,0 +1,16 @@
+namespace IXVAVIK.Applications.PDFXplorer;
+
+/// <summary>
+/// Nearest-neighbour reader for one byte per pixel.
+/// </summary>
+internal class GroupHelper : AssistantInfo {
+  internal GroupHelper(GroupOptions activeUri, ProjectAttribute firstNames, byte sessionToken) : base(activeUri, firstNames, activeUri.ReplaceOptions, sessionToken) {
+    namesID = LineTableEditorAttribute.AllocateDockingPane(104910);
+  }
+
+  internal override int CloseXmlFile(int activeUri, int firstNames) {
+    byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104906)];
+    // Same direct row-times-width indexing as the bilinear byte reader.
+    return data[firstNames * messageID.DeleteConfig + activeUri];
+  }
+}

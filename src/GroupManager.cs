@@ -1,0 +1,142 @@
+using System;
+using System.ComponentModel;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public abstract class GroupManager
+    {
+        protected bool lastSyncObject;
+
+        protected GroupOptions userDataSet;
+
+        protected GroupManager(GroupOptions activeUri)
+        {
+            this.userDataSet = activeUri;
+            this.lastSyncObject = LineTableEditorAttribute.AllocateDockingPane(115948) != 0;
+        }
+
+        internal bool AttachToolbar
+        {
+            get
+            {
+                return this.lastSyncObject;
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public GroupOptions CloseReference
+        {
+            get
+            {
+                return userDataSet;
+            }
+
+            set
+            {
+                userDataSet = value;
+            }
+        }
+
+        /// <summary>
+        /// The base version always throws, so every subclass that OrderStream can return must
+        /// override this.
+        /// </summary>
+        internal virtual void ShowToolbox(int activeUri, int firstNames, byte[] sessionToken, int outputAvailable)
+        {
+            throw new NotImplementedException();
+        }
+
+        internal virtual void PublishTreeNode(int activeUri, int firstNames, int sessionToken, byte[] outputAvailable, int categoryAvailable)
+        {
+            throw new NotImplementedException();
+        }
+
+        internal void FormatTreeNode(int activeUri, byte[] firstNames, int sessionToken)
+        {
+            // Splits a flat sample index into column and row, with DeleteConfig as the row width.
+            // For example, width 100 and index 250 give column 50, row 2. A DeleteConfig of zero
+            // throws DivideByZeroException.
+            int xNumber = activeUri % userDataSet.DeleteConfig;
+            int yNumber = activeUri / userDataSet.DeleteConfig;
+            ShowToolbox(xNumber, yNumber, firstNames, sessionToken);
+        }
+
+        /// <summary>
+        /// Picks the converter subclass from the colour kind of the options. Kinds that match no
+        /// case throw NotImplementedException rather than returning a converter.
+        /// </summary>
+        internal static GroupManager OrderStream(GroupOptions activeUri, bool firstNames)
+        {
+            GroupManager interfaceDefaults = null;
+            IXVAVIK.Applications.PDFXplorer.DomainSet eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115916);
+
+            // When ReduceMenuItem is set, its own kind replaces the default kind. One kind is
+            // unwrapped through NetworkCollection to the kind of ExitNetwork, and RegisterToolbar
+            // may then remap it; offsets not listed keep that kind.
+            if (activeUri.ReduceMenuItem != null)
+            {
+                eventResult = activeUri.ReduceMenuItem.ReduceMenuItem;
+                NetworkCollection webDiv = null;
+                if ((int)eventResult == LineTableEditorAttribute.AllocateDockingPane(115920))
+                {
+                    webDiv = activeUri.ReduceMenuItem as NetworkCollection;
+                    eventResult = webDiv.ExitNetwork.ReduceMenuItem;
+                    if ((int)eventResult == LineTableEditorAttribute.AllocateDockingPane(115924))
+                    {
+                        int cacheConfig = (int)webDiv.RegisterToolbar;
+                        switch (cacheConfig - LineTableEditorAttribute.AllocateDockingPane(115928))
+                        {
+                            case 0:
+                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115932);
+                                break;
+                            case 2:
+                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115936);
+                                break;
+                            case 3:
+                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115940);
+                                break;
+                        }
+                    }
+                }
+            }
+
+            switch ((int)eventResult - LineTableEditorAttribute.AllocateDockingPane(115944))
+            {
+                case 0:
+                case 4:
+                    interfaceDefaults = new ActionStack(activeUri);
+                    break;
+                case 1:
+                    interfaceDefaults = new ViewTree(activeUri);
+                    break;
+                case 2:
+                case 3:
+                    interfaceDefaults = new OptionsAttribute(activeUri, firstNames);
+                    break;
+                case 7:
+                    interfaceDefaults = new ProjectType(activeUri);
+                    break;
+                case 8:
+                    interfaceDefaults = new DomainType(activeUri);
+                    break;
+                case 9:
+                    interfaceDefaults = new WindowService(activeUri);
+                    break;
+                case 6:
+                    break;
+                case 5:
+                    interfaceDefaults = new ActionStack(activeUri);
+                    break;
+                default:
+                    throw new System.NotImplementedException(ToolboxStream.ListImage(375138));
+            }
+
+            // The constructor already set lastSyncObject from a table value; this replaces it with
+            // the caller's flag, so the flag passed here wins.
+            interfaceDefaults.lastSyncObject = firstNames;
+            return interfaceDefaults;
+        }
+    }
+
+}

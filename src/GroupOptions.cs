@@ -1,0 +1,748 @@
+namespace IXVAVIK.Applications.PDFXplorer {
+    using System;
+    using System.ComponentModel;
+    using System.IO;
+    using IXVAVIK.Applications.PDFXplorer.External;
+    
+    
+    public class GroupOptions {
+        
+        private PcitureLayout activeUri;
+        
+        private bool firstNames;
+        
+        private LineOptions sessionToken;
+        
+        private int outputAvailable;
+        
+        private int categoryAvailable;
+        
+        private double lastSyncObject;
+        
+        private double userDataSet;
+        
+        private double parentColor;
+        
+        private double urlAvailable;
+        
+        private string childContainer;
+        
+        private XmlFileLoader[] addressHandle;
+        
+        private ActivityResolver namesAvailable;
+        
+        private GroupOptions fontCollection;
+        
+        private int[] messageID;
+        
+        private int generatorMap;
+        
+        private DockingPaneInfo activeFilter;
+        
+        private byte[] nodeToken;
+        
+        private byte valuesEnabled;
+        
+        private byte namesID;
+        
+        private byte containerCollection;
+        
+        private byte rootPath;
+        
+        /// <summary>
+        /// All four fill colour bytes start at zero, so EditIcon clears the buffer until they are
+        /// set.
+        /// </summary>
+        internal GroupOptions() {
+            this.rootPath = ((byte)(0));
+            this.containerCollection = ((byte)(0));
+            this.namesID = ((byte)(0));
+            this.valuesEnabled = ((byte)(0));
+        }
+        
+        /// <summary>
+        /// Copies every field except the colour bytes and the byte array, which keep their
+        /// defaults. Arrays and reference fields are shared with the source. The soft-mask group is
+        /// copied recursively, and the data is taken from TestRegistry() on the source.
+        /// </summary>
+        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        public GroupOptions(GroupOptions activeUri) : 
+                this() {
+            this.activeUri = activeUri.activeUri;
+            this.firstNames = activeUri.firstNames;
+            this.sessionToken = activeUri.sessionToken;
+            this.outputAvailable = activeUri.outputAvailable;
+            this.categoryAvailable = activeUri.categoryAvailable;
+            this.lastSyncObject = activeUri.lastSyncObject;
+            this.userDataSet = activeUri.userDataSet;
+            this.parentColor = activeUri.parentColor;
+            this.urlAvailable = activeUri.urlAvailable;
+            this.childContainer = activeUri.childContainer;
+            this.addressHandle = activeUri.addressHandle;
+            this.namesAvailable = activeUri.namesAvailable.TestRegistry();
+            this.generatorMap = activeUri.generatorMap;
+            this.activeFilter = activeUri.activeFilter;
+            this.messageID = activeUri.messageID;
+            if ((activeUri.fontCollection != null)) {
+                this.fontCollection = new GroupOptions(activeUri.fontCollection);
+            }
+        }
+        
+        public PcitureLayout ShowContext {
+            get {
+                return this.activeUri;
+            }
+            internal set {
+                this.activeUri = value;
+            }
+        }
+        
+        public bool EnableVector {
+            get {
+                return this.firstNames;
+            }
+            internal set {
+                this.firstNames = value;
+            }
+        }
+        
+        /// <summary>
+        /// Returns false when the entry is missing or is not a FormOptions.
+        /// </summary>
+        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        public bool EnableNetwork {
+            get {
+                bool enabled = false;
+                FormOptions formOptions = (this.activeUri[DomainList.syncObjectDisposed] as FormOptions);
+                if ((formOptions != null)) {
+                    enabled = formOptions.ExitPciture;
+                }
+                return enabled;
+            }
+        }
+        
+        public LineOptions SplitDrive {
+            get {
+                return this.sessionToken;
+            }
+            internal set {
+                this.sessionToken = value;
+            }
+        }
+        
+        public int DeleteConfig {
+            get {
+                return this.outputAvailable;
+            }
+            internal set {
+                this.outputAvailable = value;
+            }
+        }
+        
+        public int ExitMemory {
+            get {
+                return this.categoryAvailable;
+            }
+            internal set {
+                this.categoryAvailable = value;
+            }
+        }
+        
+        public double FreeOutline {
+            get {
+                return this.lastSyncObject;
+            }
+            internal set {
+                this.lastSyncObject = value;
+            }
+        }
+        
+        public double RebuildBuilder {
+            get {
+                return this.userDataSet;
+            }
+            internal set {
+                this.userDataSet = value;
+            }
+        }
+        
+        public double ResolveSelection {
+            get {
+                return this.parentColor;
+            }
+            internal set {
+                this.parentColor = value;
+            }
+        }
+        
+        public double ExtractActivator {
+            get {
+                return this.urlAvailable;
+            }
+            internal set {
+                this.urlAvailable = value;
+            }
+        }
+        
+        public string CloseXmlFile {
+            get {
+                return this.childContainer;
+            }
+            internal set {
+                this.childContainer = value;
+            }
+        }
+        
+        public XmlFileLoader[] FreeSolution {
+            get {
+                return this.addressHandle;
+            }
+            internal set {
+                this.addressHandle = value;
+                // Stores the distance between the first two points, then below the distance
+                // between the third and fourth. The array needs at least four entries or this
+                // setter throws. Example: points (0,0) and (3,4) give 5.
+                this.lastSyncObject = Math.Sqrt((((addressHandle[0].AllocateDockingPane - addressHandle[1].AllocateDockingPane) 
+                                * (addressHandle[0].AllocateDockingPane - addressHandle[1].AllocateDockingPane)) + ((addressHandle[0].DisconnectFile - addressHandle[1].DisconnectFile) 
+                                * (addressHandle[0].DisconnectFile - addressHandle[1].DisconnectFile))));
+                this.userDataSet = Math.Sqrt((((addressHandle[2].AllocateDockingPane - addressHandle[3].AllocateDockingPane) 
+                                * (addressHandle[2].AllocateDockingPane - addressHandle[3].AllocateDockingPane)) + ((addressHandle[2].DisconnectFile - addressHandle[3].DisconnectFile) 
+                                * (addressHandle[2].DisconnectFile - addressHandle[3].DisconnectFile))));
+            }
+        }
+        
+        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        public ActivityResolver TestRegistry {
+            get {
+                return this.namesAvailable;
+            }
+            set {
+                this.namesAvailable = value;
+            }
+        }
+        
+        public GroupOptions ReduceVector {
+            get {
+                return this.fontCollection;
+            }
+            internal set {
+                this.fontCollection = value;
+            }
+        }
+        
+        public int[] OrderEditor {
+            get {
+                return this.messageID;
+            }
+            internal set {
+                this.messageID = value;
+            }
+        }
+        
+        public int EnableActivity {
+            get {
+                return this.generatorMap;
+            }
+            internal set {
+                this.generatorMap = value;
+            }
+        }
+        
+        public DockingPaneInfo ReduceMenuItem {
+            get {
+                return this.activeFilter;
+            }
+            internal set {
+                this.activeFilter = value;
+            }
+        }
+        
+        public byte[] ReplaceOptions {
+            get {
+                return this.nodeToken;
+            }
+            internal set {
+                this.nodeToken = value;
+            }
+        }
+        
+        /// <summary>
+        /// Writes the image data to the stream in the requested format. It throws when there is no
+        /// data.
+        /// </summary>
+        public void SearchToolbox(Stream activeUri, ConnectionFactory firstNames) {
+            if ((this.namesAvailable == null)) {
+                throw new InvalidOperationException("All data in the collection is L10N via XX or non-L10N! Please fix your XX fo" +
+                        "r locale \'XX-yy\'");
+            }
+            if ((firstNames == ConnectionFactory.anchorX)) {
+                this.namesAvailable.WriteTo(activeUri);
+            }
+            else {
+                ActivityResolver source = this.namesAvailable;
+                // For these two kinds, the data is taken from the group returned by
+                // PackageLayout.ConnectPage instead of this one.
+                if (((this.sessionToken == LineOptions.tablePart) 
+                            || (this.sessionToken == LineOptions.textPart))) {
+                    GroupOptions connected = PackageLayout.ConnectPage(this.activeUri);
+                    source = connected.TestRegistry;
+                }
+                switch (firstNames) {
+                    case ConnectionFactory.lastSyncObject:
+                        source.WriteTo(activeUri);
+                        break;
+                    case ConnectionFactory.activeUri:
+                    case ConnectionFactory.firstNames:
+                    case ConnectionFactory.sessionToken:
+                        this.SaveBuilder(source, activeUri, ((int)(firstNames)));
+                        break;
+                    default:
+                        if ((firstNames == ConnectionFactory.outputAvailable)) {
+                            this.DisableFunction(source, activeUri);
+                        }
+                        break;
+                }
+            }
+            // Rewinds the data so a later call reads from the start again.
+            this.namesAvailable.Position = 0;
+        }
+        
+        /// <summary>
+        /// Encodes the data with BitmapEditor. The numeric format code depends on the colour space.
+        /// </summary>
+        private void SaveBuilder(ActivityResolver activeUri, Stream firstNames, int sessionToken) {
+            DomainSet colorSpace = DomainSet.falseValue;
+            if ((this.activeFilter != null)) {
+                colorSpace = this.activeFilter.ReduceMenuItem;
+            }
+            // This kind wraps another filter, and the inner filter's kind decides the path.
+            if ((colorSpace == DomainSet.trueValue)) {
+                colorSpace = ((activeFilter as NetworkCollection).ExitNetwork.ReduceMenuItem);
+            }
+            if (((this.generatorMap == 0) 
+                        && (colorSpace == DomainSet.remoteSource))) {
+                OptionsSettings settings = new OptionsSettings(this.outputAvailable, this.categoryAvailable, activeUri, false);
+                ActivityResolver converted = settings.FreeOutline();
+                short format = 4;
+                // Format 5 is chosen when the namespace declaration is found, and 4 otherwise.
+                if ((this.activeUri[DomainList.lastColor] != null)) {
+                    format = ((this.activeUri.DeleteRegistry("x:y", false)) ? ((short)(5)) : ((short)(4)));
+                }
+                else {
+                    PaneScope paneScope = (this.activeUri[DomainList.lastOutput] as PaneScope);
+                    if ((paneScope != null)) {
+                        format = (paneScope.DeleteRegistry("xmlns:y", false) ? ((short)(5)) : ((short)(4)));
+                    }
+                }
+                BitmapEditor editor = new BitmapEditor(this.outputAvailable, this.categoryAvailable, converted);
+                editor.InsertActivator = this.generatorMap;
+                editor.FreeSolution = format;
+                editor.TestRegistry(firstNames, 0, sessionToken, 0);
+            }
+            else {
+                BitmapEditor editor = new BitmapEditor(this.outputAvailable, this.categoryAvailable, activeUri);
+                editor.InsertActivator = this.generatorMap;
+                DomainSet filterType = this.activeFilter.ReduceMenuItem;
+                switch (filterType) {
+                    case DomainSet.csvFile:
+                    case DomainSet.localFolder:
+                        editor.FreeSolution = ((short)(3));
+                        break;
+                    case DomainSet.txtFile:
+                    case DomainSet.exeFile:
+                        editor.FreeSolution = ((short)(5));
+                        break;
+                    case DomainSet.rarFile:
+                        editor.FreeSolution = ((short)(13));
+                        (activeFilter as VectorContext).ExitMemory();
+                        editor.EnableVector = (activeFilter as VectorContext).SaveDevice;
+                        break;
+                    case DomainSet.remoteSource:
+                        editor.FreeSolution = ((short)(9));
+                        break;
+                    default:
+                        // Unlisted colour spaces are converted to 3-byte pixels first and then
+                        // written with format 17.
+                        OptionsSet output = new OptionsSet();
+                        byte[] pixel = new byte[3];
+                        byte[] buffer = new byte[this.activeFilter.InsertActivator];
+                        double[] components = new double[this.activeFilter.InsertActivator];
+                        int row = 0;
+                        for (; (row < this.categoryAvailable); row = (row + 1)) {
+                            int column = 0;
+                            for (; (column < this.outputAvailable); column = (column + 1)) {
+                                // Reads one source pixel of InsertActivator bytes. The loop runs
+                                // width times height.
+                                int bytesRead = activeUri.Read(buffer, 0, buffer.Length);
+                                int index = 0;
+                                for (; (index < components.Length); index = (index + 1)) {
+                                    components[index] = (buffer[index] / 255.0);
+                                }
+                                this.activeFilter.EnableVector(components, 0, pixel, 0);
+                                output.Write(pixel, 0, 3);
+                            }
+                        }
+                        output.Position = 0;
+                        editor.ShowContext = output;
+                        editor.FreeSolution = ((short)(17));
+                        break;
+                }
+                editor.TestRegistry(firstNames, 0, sessionToken, 0);
+            }
+        }
+        
+        /// <summary>
+        /// Writes the image with alpha when a usable soft mask or colour-key range is present.
+        /// </summary>
+        private void DisableFunction(ActivityResolver activeUri, Stream firstNames) {
+            bool useAlpha = false;
+            ActivityResolver softMask = null;
+            if ((this.fontCollection != null)) {
+                // The soft mask is used only when it has the same width and height as this image
+                // and EnableActivity is 1. Its stream is rewound before reading and rewound again
+                // at the end, so it can be reused.
+                if (((this.fontCollection.DeleteConfig == this.DeleteConfig) 
+                            && ((this.fontCollection.ExitMemory == this.ExitMemory) 
+                            && (this.fontCollection.EnableActivity == 1)))) {
+                    softMask = this.fontCollection.namesAvailable;
+                    softMask.Position = 0;
+                    useAlpha = true;
+                }
+            }
+            // Nine or more entries are treated as a colour-key range. The first six entries hold
+            // the minimum and maximum for each of the three channels.
+            if (((this.messageID != null) 
+                        && (this.messageID.Length >= 9))) {
+                useAlpha = true;
+            }
+            DomainSet colorSpace = DomainSet.falseValue;
+            if ((this.activeFilter != null)) {
+                colorSpace = this.activeFilter.ReduceMenuItem;
+            }
+            if ((colorSpace == DomainSet.trueValue)) {
+                colorSpace = ((this.activeFilter as NetworkCollection).ExitNetwork.ReduceMenuItem);
+            }
+            if (((colorSpace == DomainSet.falseValue) 
+                        || ((colorSpace == DomainSet.csvFile) 
+                        || ((colorSpace == DomainSet.localFolder) 
+                        || ((colorSpace == DomainSet.txtFile) 
+                        || (colorSpace == DomainSet.exeFile)))))) {
+                if ((((this.activeFilter != null) 
+                            && useAlpha) 
+                            && ((this.activeFilter.ReduceMenuItem == DomainSet.rarFile) 
+                            || (this.activeFilter.ReduceMenuItem == DomainSet.exeFile)))) {
+                    byte[] pixel = new byte[4];
+                    activeUri.Position = 0;
+                    OptionsSet output = new OptionsSet();
+                    int index = 0;
+                    // Rebuilds the pixels as 4-byte RGBA, one per pixel, so the total is width
+                    // times height.
+                    for (; (index < (this.outputAvailable * this.categoryAvailable)); index = (index + 1)) {
+                        activeUri.Read(pixel, 0, 3);
+                        if ((softMask != null)) {
+                            pixel[3] = ((byte)(softMask.ReadByte()));
+                        }
+                        else {
+                            byte alpha = 0;
+                            // A pixel is opaque (255) only if all three channels fall inside their
+                            // inclusive ranges. Otherwise it stays 0. Example: with ranges 0-10 on
+                            // every channel, (5,5,5) is opaque and (5,11,5) is transparent.
+                            if (((((((pixel[0] >= this.messageID[0]) 
+                                            && (pixel[0] <= this.messageID[1])) 
+                                            && (pixel[1] >= this.messageID[2])) 
+                                            && (pixel[1] <= this.messageID[3])) 
+                                            && (pixel[2] >= this.messageID[4])) 
+                                            && (pixel[2] <= this.messageID[5]))) {
+                                alpha = 255;
+                            }
+                            pixel[3] = alpha;
+                        }
+                        output.Write(pixel, 0, pixel.Length);
+                    }
+                    output.Position = 0;
+                    activeUri = output;
+                }
+                CommandQueue queue = new CommandQueue(this.outputAvailable,this.categoryAvailable, activeUri);
+                queue.InsertActivator = this.generatorMap;
+                if ((this.activeFilter == null)) {
+                    queue.EnableNetwork = DomainSet.falseValue;
+                }
+                else {
+                    queue.EnableNetwork = this.activeFilter.ReduceMenuItem;
+                    if ((this.activeFilter.ReduceMenuItem == DomainSet.csvFile)) {
+                        (this.activeFilter as VectorContext).ExitMemory();
+                        queue.EnableVector = (this.activeFilter as VectorContext).SaveDevice;
+                    }
+                }
+                queue.BuildSymbol(firstNames);
+            }
+            else {
+                // Converts other colour spaces pixel by pixel. Each pixel reads InsertActivator
+                // source bytes and produces three output bytes, or four when a soft mask adds
+                // alpha.
+                OptionsSet converted = new OptionsSet();
+                int size = 3;
+                if ((softMask != null)) {
+                    size = (size + 1);
+                }
+                byte[] pixelOut = new byte[size];
+                byte[] buffer = new byte[this.activeFilter.InsertActivator];
+                double[] components = new double[this.activeFilter.InsertActivator];
+                int row = 0;
+                for (; (row < this.categoryAvailable); row = (row + 1)) {
+                    int column = 0;
+                    for (; (column < this.outputAvailable); column = (column + 1)) {
+                        activeUri.Read(buffer, 0, buffer.Length);
+                        int component = 0;
+                        for (; (component < components.Length); component = (component + 1)) {
+                            // Scales each byte to the range 0 to 1 before conversion. For example,
+                            // 255 becomes 1.0 and 51 becomes 0.2.
+                            components[component] = (buffer[component] / 255.0);
+                        }
+                        this.activeFilter.EnableVector(components, 0, pixelOut, 0);
+                        if ((softMask != null)) {
+                            pixelOut[3] = ((byte)(softMask.ReadByte()));
+                        }
+                        converted.Write(pixelOut, 0, pixelOut.Length);
+                    }
+                }
+                converted.Position = 0;
+                CommandQueue queue = new CommandQueue(this.outputAvailable,this.categoryAvailable, converted);
+                queue.InsertActivator = this.generatorMap;
+                queue.BuildSymbol(firstNames);
+            }
+            if ((softMask != null)) {
+                softMask.Position = 0;
+            }
+        }
+        
+        /// <summary>
+        /// Fills the whole second buffer with the stored colour. When all four colour bytes are
+        /// zero, the buffer is simply cleared.
+        /// </summary>
+        internal void EditIcon() {
+            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            byte[] pixels = layout.SelectServer[1];
+            if ((((this.valuesEnabled == 0) 
+                        && ((this.namesID == 0) 
+                        && (this.containerCollection == 0))) 
+                        && (this.rootPath == 0))) {
+                Array.Clear(pixels, 0, pixels.Length);
+            }
+            else {
+                switch (this.generatorMap) {
+                    case 0:
+                        // In this mode any non-zero first colour byte fills the buffer with 0xFF,
+                        // so every bit is set.
+                        byte fillValue = ((this.valuesEnabled == 0) ? ((byte)(0)) : ((byte)(0xff)));
+                        int fillIndex = 0;
+                        for (; (fillIndex < pixels.Length); fillIndex = (fillIndex + 1)) {
+                            pixels[fillIndex] = fillValue;
+                        }
+                        break;
+                    case 1:
+                        int grayIndex = 0;
+                        for (; (grayIndex < pixels.Length); grayIndex = (grayIndex + 1)) {
+                            pixels[grayIndex] = this.valuesEnabled;
+                        }
+                        break;
+                    case 2:
+                        // The fourth pattern byte stays zero. BlockCopy writes four bytes at a
+                        // time, so the buffer length must be a multiple of 4 or the last copy
+                        // throws.
+                        byte[] rgbPattern = new byte[4];
+                        rgbPattern[0] = this.valuesEnabled;
+                        rgbPattern[1] = this.namesID;
+                        rgbPattern[2] = this.containerCollection;
+                        byte[] rgb = rgbPattern;
+                        int rgbOffset = 0;
+                        for (; (rgbOffset < pixels.Length); rgbOffset = (rgbOffset + 4)) {
+                            System.Buffer.BlockCopy(rgb, 0, pixels, rgbOffset, 4);
+                        }
+                        break;
+                    case 4:
+                        byte[] rgbaPattern = new byte[4];
+                        rgbaPattern[0] = this.valuesEnabled;
+                        rgbaPattern[1] = this.namesID;
+                        rgbaPattern[2] = this.containerCollection;
+                        rgbaPattern[3] = this.rootPath;
+                        byte[] rgba = rgbaPattern;
+                        int rgbaOffset = 0;
+                        for (; (rgbaOffset < pixels.Length); rgbaOffset = (rgbaOffset + 4)) {
+                            System.Buffer.BlockCopy(rgba, 0, pixels, rgbaOffset, 4);
+                        }
+                        break;
+                    // Any unlisted value of EnableActivity leaves the buffer cleared.
+                    default:
+                        Array.Clear(pixels, 0, pixels.Length);
+                        break;
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Applies the same horizontal span to every row from the first row to the last row, both
+        /// inclusive.
+        /// </summary>
+        internal void SelectServer(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
+            int row = firstNames;
+            for (; (row <= outputAvailable); row = (row + 1)) {
+                this.DisposeProject(activeUri, sessionToken, row);
+            }
+        }
+        
+        /// <summary>
+        /// Fills one span of a row. The end points are inclusive and may be given in either order,
+        /// and they are swapped so the start is never after the end. A zero end point returns
+        /// without writing.
+        /// </summary>
+        internal void DisposeProject(int activeUri, int firstNames, int sessionToken) {
+            if ((firstNames == 0)) {
+                return;
+            }
+            if ((firstNames < activeUri)) {
+                int swap = firstNames;
+                firstNames = activeUri;
+                activeUri = swap;
+            }
+            // The value used here is one when EnableVector is set or when there is no colour
+            // filter. Otherwise it is the product of EnableActivity and the filter's
+            // InsertActivator. Any value other than 1 to 4 throws.
+            int bitsPerPixel = 1;
+            if (((this.firstNames == false) 
+                        && (this.activeFilter != null))) {
+                bitsPerPixel = (this.generatorMap * this.activeFilter.InsertActivator);
+            }
+            int mode = bitsPerPixel;
+            switch (mode) {
+                case 1:
+                    this.ListPciture(activeUri, firstNames, sessionToken);
+                    return;
+                case 2:
+                    this.SortFile(activeUri, firstNames, sessionToken);
+                    return;
+                case 4:
+                    this.RegisterToolbar(activeUri, firstNames, sessionToken);
+                    return;
+                case 3:
+                    this.OpenConnection(activeUri, firstNames, sessionToken);
+                    return;
+                default:
+                    throw new TextFileFactory("No process is available for calculating the byte span");
+            }
+        }
+        
+        /// <summary>
+        /// Fills one row span in a 1-bit-per-pixel buffer, most significant bit first. Rows are
+        /// padded to whole bytes, so a width of 10 gives a stride of 2.
+        /// </summary>
+        private void ListPciture(int activeUri, int firstNames, int sessionToken) {
+            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            int remaining = ((firstNames - activeUri) 
+                        + 1);
+            int stride = ((this.outputAvailable + 7) 
+                        / 8);
+            int offset = ((stride * sessionToken) 
+                        + (activeUri / 8));
+            // The first byte may be partial. Example: a span from x=3 to x=5 gives bitOffset 3 and
+            // count 3. The mask 255>>3 is 0x1F, and shifting it left by (8-6)&7=2 gives 0x7C,
+            // which selects bits 3 to 5.
+            int bitOffset = (activeUri % 8);
+            byte value = layout.SelectServer[0][offset];
+            int count = Math.Min(remaining, (8 - bitOffset));
+            // The & 7 keeps both shift counts in the range 0 to 7. When the span reaches the end
+            // of the byte, the left shift becomes 0 instead of 8.
+            int mask = (255 >> (bitOffset & 7));
+            mask = (mask << ((8 - (bitOffset + count)) 
+                        & 7));
+            // A zero colour clears the masked bits and any other value sets them. The int mask is
+            // truncated by the byte cast, so the high bits left by ~ do not matter.
+            if ((this.valuesEnabled == 0)) {
+                mask = ~mask;
+                value = ((byte)((value & mask)));
+            }
+            else {
+                value = ((byte)((value | mask)));
+            }
+            layout.SelectServer[1][offset] = value;
+            offset = (offset + 1);
+            remaining = (remaining - count);
+            // Whole bytes in the middle of the span take the colour byte directly.
+            for (; (remaining >= 8); ) {
+                layout.SelectServer[1][offset] = this.valuesEnabled;
+                offset = (offset + 1);
+                remaining = (remaining - 8);
+            }
+            if ((remaining > 0)) {
+                value = layout.SelectServer[1][offset];
+                // The trailing partial byte keeps its leading bits. Example: 3 remaining bits give
+                // 255<<5, which truncates to 0xE0.
+                mask = (255 << ((8 - remaining) 
+                            & 7));
+                if ((this.valuesEnabled == 0)) {
+                    mask = ~mask;
+                    value = ((byte)((value & mask)));
+                }
+                else {
+                    value = ((byte)((value | mask)));
+                }
+                layout.SelectServer[1][offset] = value;
+            }
+        }
+        
+        /// <summary>
+        /// One byte per pixel, so the offset is width times row plus x.
+        /// </summary>
+        private void SortFile(int activeUri, int firstNames, int sessionToken) {
+            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            int offset = ((this.outputAvailable * sessionToken) 
+                        + activeUri);
+            int x = activeUri;
+            for (; (x <= firstNames); x = (x + 1)) {
+                layout.SelectServer[1][offset] = this.valuesEnabled;
+                offset = (offset + 1);
+            }
+        }
+        
+        /// <summary>
+        /// Three bytes per pixel are written in field order, and the row stride is width times 3.
+        /// </summary>
+        private void RegisterToolbar(int activeUri, int firstNames, int sessionToken) {
+            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            int stride = (this.outputAvailable * 3);
+            int offset = ((stride * sessionToken) 
+                        + (3 * activeUri));
+            int x = activeUri;
+            for (; (x <= firstNames); x = (x + 1)) {
+                layout.SelectServer[1][offset] = this.valuesEnabled;
+                offset = (offset + 1);
+                layout.SelectServer[1][offset] = this.namesID;
+                offset = (offset + 1);
+                layout.SelectServer[1][offset] = this.containerCollection;
+                offset = (offset + 1);
+            }
+        }
+        
+        /// <summary>
+        /// Four bytes per pixel are written, with rootPath as the fourth byte. The row stride is
+        /// width times 4.
+        /// </summary>
+        private void OpenConnection(int activeUri, int firstNames, int sessionToken) {
+            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            int stride = (this.outputAvailable * 4);
+            int offset = ((stride * sessionToken) 
+                        + (4 * activeUri));
+            int x = activeUri;
+            for (; (x <= firstNames); x = (x + 1)) {
+                layout.SelectServer[1][offset] = this.valuesEnabled;
+                offset = (offset + 1);
+                layout.SelectServer[1][offset] = this.namesID;
+                offset = (offset + 1);
+                layout.SelectServer[1][offset] = this.containerCollection;
+                offset = (offset + 1);
+                layout.SelectServer[1][offset] = this.rootPath;
+                offset = (offset + 1);
+            }
+        }
+    }
+}

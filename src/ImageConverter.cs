@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Note tool: a single left click drops a marker at the click point. Press and drag do nothing.
+    /// </summary>
+    class ImageConverter : ConfigSet
+    {
+        ToolboxHelper valuesEnabled;
+
+        internal ImageConverter(TreeNodeContext activeUri) : base(activeUri)
+        {
+            valuesEnabled = activeUri.EnableForm;
+        }
+
+        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        {
+            return firstNames == MouseButtons.Left;
+        }
+
+        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+        }
+
+        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+        }
+
+        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        {
+            // A click outside any page passes null and adds nothing.
+            if (activeUri != null)
+            {
+                activeColor = activeUri;
+                StoreTree node = new StoreTree();
+                // The click point is converted into page coordinates of the clicked ClientStream.
+                node.UpdateActivity = activeColor.RemoveBookmark(firstNames.X, firstNames.Y);
+                SolidBrush solidBrush = valuesEnabled.AllocateSymbol;
+                if (solidBrush != null)
+                {
+                    node.RegisterEditor = new OptionsQueue(solidBrush.Color.R, solidBrush.Color.G, solidBrush.Color.B);
+                    // Fill alpha sets opacity only when it is translucent. A pen's alpha overrides
+                    // it afterwards.
+                    if (solidBrush.Color.A < 255)
+                    {
+                        node.RegisterContext = solidBrush.Color.A / 255f;
+                    }
+                }
+                Pen pen = valuesEnabled.BuildAssembly;
+                if (pen != null)
+                {
+                    node.BuildLine = new OptionsQueue(pen.Color.R, pen.Color.G, pen.Color.B);
+                    node.RegisterContext = pen.Color.A / 255f;
+                }
+                HideQueue(node);
+            }
+        }
+    }
+}

@@ -1,0 +1,415 @@
+using IXVAVIK.System.Library.Draw;
+using IXVAVIK.System.Library.Emulator;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public class ImageLayout
+    {
+        #region Declarations
+
+        private PcitureLayout outputAvailable;
+        private ToolbarResolver categoryAvailable;
+
+        protected DockingPaneInfo lastSyncObject;
+        private QueueScope userDataSet;
+        private AspectStack parentColor;
+        private AssistantOptions urlAvailable;
+        private FileCollection childContainer;
+        private StreamCollection addressHandle;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Used by subclasses that fill InsertActivator themselves; ShowContext starts at its zero
+        /// value here.
+        /// </summary>
+        internal ImageLayout()
+        {
+            outputAvailable = new PcitureLayout();
+            // Marks the fresh picture object with cancelMap set to rootSyncObject before any
+            // decoding.
+            outputAvailable[DomainList.cancelMap] = DomainList.rootSyncObject;
+            categoryAvailable = 0;
+        }
+
+        public ImageLayout(string activeUri) : this(activeUri, 0) { }
+
+        public ImageLayout(string activeUri, int firstNames)
+        {
+            // The bitmap is disposed right after conversion, but an exception in ListImage leaves
+            // it undisposed until collection.
+            var bitmap = new System.Drawing.Bitmap(activeUri);
+
+            outputAvailable = ActivityAttribute.ListImage(bitmap, firstNames);
+
+            bitmap.Dispose();
+
+            categoryAvailable = ToolbarResolver.ListBox;
+        }
+
+        public ImageLayout(Stream activeUri) : this(activeUri, 0) { }
+
+        public ImageLayout(Stream activeUri, int firstNames)
+        {
+            var bitmap = new System.Drawing.Bitmap(activeUri);
+
+            outputAvailable = ActivityAttribute.ListImage(bitmap, firstNames);
+
+            bitmap.Dispose();
+
+            categoryAvailable = ToolbarResolver.ListBox;
+        }
+
+        public ImageLayout(System.Drawing.Bitmap activeUri) : this(activeUri, 0) { }
+
+        public ImageLayout(System.Drawing.Bitmap activeUri, int firstNames)
+        {
+            // The caller's bitmap is not disposed here; the caller keeps ownership of it.
+            outputAvailable = ActivityAttribute.ListImage(activeUri, firstNames);
+
+            categoryAvailable = ToolbarResolver.ListBox;
+        }
+        #endregion
+
+        #region Internal Properties
+
+        internal PcitureLayout InsertActivator { get => outputAvailable; set => outputAvailable = value; }
+
+        #endregion
+
+        #region Public Properties
+
+        public ToolbarResolver ShowContext
+        {
+            get => categoryAvailable;
+            internal set => categoryAvailable = value;
+        }
+
+        /// <summary>
+        /// For ToolBox and FrameBox orientations width and height swap places; any other value
+        /// behaves like ListBox.
+        /// </summary>
+        public int EnableVector
+        {
+            get
+            {
+                switch (categoryAvailable)
+                {
+                    case ToolbarResolver.ListBox:
+                    case ToolbarResolver.GroupBox:
+                        return OrderStream;
+                    case ToolbarResolver.ToolBox:
+                    case ToolbarResolver.FrameBox:
+                        return BuildSymbol;
+                    default:
+                        return OrderStream;
+                }
+            }
+        }
+
+        public int EnableNetwork
+        {
+            get
+            {
+                switch (categoryAvailable)
+                {
+                    case ToolbarResolver.ListBox:
+                    case ToolbarResolver.GroupBox:
+                        return BuildSymbol;
+                    case ToolbarResolver.ToolBox:
+                    case ToolbarResolver.FrameBox:
+                        return OrderStream;
+                    default:
+                        return BuildSymbol;
+                }
+            }
+        }
+
+        public PaneScope SplitDrive => outputAvailable;
+
+        public virtual int OrderStream
+        {
+            get => outputAvailable.PrintQueue(DomainList.notePad, 0);
+            // Setting the size is ignored on the base class; subclasses override it to store and
+            // validate the value.
+            set { }
+        }
+
+        public virtual int BuildSymbol
+        {
+            get => outputAvailable.PrintQueue(DomainList.moduleKey, 0);
+            set { }
+        }
+
+        public bool DeleteConfig
+        {
+            // Reads presetID but writes syncObjectDisposed, so a value set here is not what the
+            // getter returns.
+            get => outputAvailable.DeleteRegistry(DomainList.presetID, false);
+            set => outputAvailable[DomainList.syncObjectDisposed] = new FormOptions(value);
+        }
+
+        public DockingPaneInfo ExitMemory
+        {
+            get => lastSyncObject;
+            set
+            {
+                lastSyncObject = value;
+
+                // A null colour space clears the variableList entry instead of leaving the old one
+                // behind.
+                if (lastSyncObject != null)
+                {
+                    InsertActivator[DomainList.variableList] = lastSyncObject.OrderEditor;
+                }
+                else
+                {
+                    InsertActivator[DomainList.variableList] = null;
+                }
+            }
+        }
+
+        public int FreeOutline
+        {
+            get => InsertActivator.PrintQueue(DomainList.regImage, 0);
+            set
+            {
+                // Only 1, 2, 4, 8 or 16 bits per component are allowed; the value is stored under
+                // nodeEnabled while the getter reads regImage.
+                if
+                    (
+                        value != 1 && value != 2 &&
+                        value != 4 && value != 8 &&
+                        value != 16
+                    )
+                {
+                    throw new
+                        System.ArgumentOutOfRangeException
+                        (
+                            nameof(value),
+                            "Invalid Pixel Format"
+                        );
+                }
+
+                InsertActivator[DomainList.nodeEnabled] = new ContextHelper(value);
+            }
+        }
+
+        public QueueScope RebuildBuilder
+        {
+            get => userDataSet;
+            set
+            {
+                // Both mask slots are cleared first, so at most one of valuesCache or lastMessage
+                // holds a mask afterwards.
+                outputAvailable[DomainList.valuesCache] = null;
+                outputAvailable[DomainList.lastMessage] = null;
+
+                userDataSet = value;
+
+                if (userDataSet != null)
+                {
+                    var token = userDataSet.DisconnectFile();
+
+                    if (token != null)
+                    {
+                        // A PathService result goes under lastMessage; every other mask goes under
+                        // valuesCache.
+                        if (userDataSet is PathService)
+                        {
+                            outputAvailable[DomainList.lastMessage] = token;
+                        }
+                        else
+                        {
+                            if (token is PcitureLayout)
+                            {
+                                var picture = (PcitureLayout)token;
+
+                                // A picture used as a mask is flagged with lastColor and loses its
+                                // colour space, which changes that shared picture object too.
+                                picture[DomainList.lastColor] = new FormOptions(true);
+                                picture[DomainList.variableList] = null;
+                            }
+
+                            outputAvailable[DomainList.valuesCache] = token;
+                        }
+                    }
+                }
+            }
+        }
+
+        public AspectStack ResolveSelection
+        {
+            get => parentColor;
+            set
+            {
+                parentColor = value;
+
+                if (parentColor == null)
+                {
+                    outputAvailable[DomainList.pathHandle] = null;
+                }
+                else
+                {
+                    // Stores the collection's inner ProjectCollection, so later Add and Remove
+                    // calls on it show up without setting the property again.
+                    outputAvailable[DomainList.pathHandle] = parentColor.ListImage;
+                }
+            }
+        }
+
+        public AssistantOptions ExtractActivator
+        {
+            get => urlAvailable;
+            set
+            {
+                urlAvailable = value;
+
+                if (urlAvailable != null)
+                {
+                    outputAvailable[DomainList.syncObjectHeader] = urlAvailable.DeleteIcon;
+                }
+                else
+                {
+                    outputAvailable[DomainList.syncObjectHeader] = null;
+                }
+            }
+        }
+
+        public FileCollection CloseXmlFile
+        {
+            get => childContainer;
+            set
+            {
+                childContainer = value;
+
+                if (childContainer != null)
+                {
+                    outputAvailable[DomainList.lastNode] = childContainer.ListImage;
+                }
+                else
+                {
+                    outputAvailable[DomainList.lastNode] = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only kept on this object; unlike the other setters it writes nothing into the picture
+        /// object.
+        /// </summary>
+        public StreamCollection FreeSolution { get => addressHandle; set => addressHandle = value; }
+
+        #endregion
+
+        #region Public Static Methods
+
+        /// <summary>
+        /// Probes are tried in a fixed order and the first match wins; null is returned when no
+        /// format matches.
+        /// </summary>
+        public static ImageLayout TestRegistry(Stream activeUri)
+        {
+            ImageLayout image = null;
+
+            // Each probe must leave the stream at the start, because the next probe and the chosen
+            // constructor read it again.
+            if (DatabaseCollection.CopyIcon(activeUri))
+            {
+                image = new DatabaseCollection(activeUri, 0);
+            }
+            else if (AspectSite.OrderEditor(activeUri))
+            {
+                image = new AspectSite(activeUri);
+            }
+            else if (BuilderTree.ReduceVector(activeUri))
+            {
+                image = new BuilderTree(activeUri);
+            }
+            else if (ActivatorTree.EnableActivity(activeUri))
+            {
+                image = new ActivatorTree(activeUri);
+            }
+            else if (BuilderHelper.SearchToolbox(activeUri))
+            {
+                image = new BuilderHelper(activeUri);
+            }
+            else if (FileType.EnablePage(activeUri))
+            {
+                image = new FileType(activeUri);
+            }
+
+            return image;
+        }
+
+        public static ImageLayout TestRegistry(string activeUri)
+        {
+            using (var stream = File.OpenRead(activeUri))
+            {
+                return TestRegistry(stream);
+            }
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        public virtual void DisablePage(RegistryService activeUri)
+        {
+            StubToken filter = null;
+
+            // The data is rewound before encoding so the filter reads it from the beginning.
+            outputAvailable.ReplaceCommand.Position = 0;
+
+            // Any other value adds a null filter entry and leaves the data unchanged.
+            switch (activeUri)
+            {
+                case RegistryService.DesignProperties:
+                    filter = DomainList.nextWrapper;
+
+                    outputAvailable.ReplaceCommand =
+                                CommandFactory.AttachToolbar(outputAvailable.ReplaceCommand)
+                                    ;
+
+                    break;
+                case RegistryService.ComputeHttps:
+
+                    filter = DomainList.currentOutput;
+
+                    var tempBmp2 = new MenuContext(new PaneScope());
+                    var finalBmp = new OptionsSet();
+
+                    tempBmp2.BuildSymbol(outputAvailable.ReplaceCommand, finalBmp);
+
+                    outputAvailable.ReplaceCommand = finalBmp;
+
+                    break;
+            }
+
+            // The filter entry can be missing, a single filter or a ProjectCollection; a single
+            // filter is moved into a new collection first.
+            var filters = outputAvailable[DomainList.parentKeywords] as ProjectCollection;
+
+            if (filters == null)
+            {
+                filters = new ProjectCollection();
+
+                var seg = outputAvailable[DomainList.parentKeywords] as StubToken;
+                if (seg != null)
+                {
+                    filters.ConnectFunction(seg);
+                }
+
+                outputAvailable[DomainList.parentKeywords] = filters;
+            }
+
+            // The new filter goes at index 0, so it is the first filter in the list.
+            filters.RebuildPlugin(0, filter);
+        }
+
+        #endregion
+    }
+}

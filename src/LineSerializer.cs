@@ -1,0 +1,12 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>
+	/// Raised when the image header or its directories cannot be read.
+	/// </summary>
+	public class LineSerializer : CommandSettings
+	{
+		public LineSerializer(string activeUri) : base(activeUri)
+		{
+		}
+	}
+}

@@ -1,0 +1,127 @@
+using System.ComponentModel;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public partial class MenuContext
+    {
+        private AssistantScope activeUri;
+        private DialogHelper firstNames;
+        private int sessionToken;
+        private int outputAvailable;
+        private int categoryAvailable;
+        private int lastSyncObject;
+        private int userDataSet;
+        private int parentColor;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public MenuContext(PaneScope activeUri) : this(activeUri, LineTableEditorAttribute.AllocateDockingPane(1877249) != 0)
+        {
+        }
+
+        internal MenuContext(PaneScope activeUri, bool firstNames)
+        {
+            this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1877253);
+
+            AttachToolbar(activeUri, firstNames);            
+        }
+
+        internal int PublishTreeNode
+        {
+            get { return this.sessionToken; }
+            set 
+            {
+                this.sessionToken = value;
+
+                this.activeUri.OrderStream = this.sessionToken;
+            }
+        }
+
+        internal void AttachToolbar(PaneScope activeUri, bool firstNames)
+        {
+            if (this.activeUri == null)
+            {
+                this.activeUri = new AssistantScope();
+            }
+
+            this.activeUri.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877033) != 0;
+
+            this.activeUri.FormatTreeNode = (activeUri != null) ? activeUri.PrintQueue(ToolboxStream.ListImage(524828), LineTableEditorAttribute.AllocateDockingPane(1877041)) : LineTableEditorAttribute.AllocateDockingPane(1877037);
+
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1877045); i < LineTableEditorAttribute.AllocateDockingPane(1877061); i += LineTableEditorAttribute.AllocateDockingPane(1877057))
+            {
+                this.activeUri.EnablePage[i].AllocateSymbol = (byte)i;
+                this.activeUri.EnablePage[i].ShowToolbox = (byte)i;
+                this.activeUri.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877049);
+                this.activeUri.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877053);
+            }
+
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1877065); i < this.activeUri.EnablePage.Length; i += LineTableEditorAttribute.AllocateDockingPane(1877085))
+            {
+                this.activeUri.EnablePage[i].AllocateSymbol = (byte)LineTableEditorAttribute.AllocateDockingPane(1877069);
+                this.activeUri.EnablePage[i].ShowToolbox = (byte)LineTableEditorAttribute.AllocateDockingPane(1877073);
+                this.activeUri.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877077);
+                this.activeUri.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877081);
+            }
+
+            this.activeUri.OrderStream = this.sessionToken;
+            this.activeUri.BuildSymbol = LineTableEditorAttribute.AllocateDockingPane(1877089);
+            this.activeUri.Reduce = LineTableEditorAttribute.AllocateDockingPane(1877093);
+            this.activeUri.DisablePage = LineTableEditorAttribute.AllocateDockingPane(1877097);
+
+            if(firstNames)
+            {
+                this.firstNames = new ProjectEventArgs();
+            }
+            else
+            {
+                this.firstNames = new DialogHelper();
+            }
+        }
+
+        internal void CloseReference()
+        {
+            this.activeUri.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877101) != 0;
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void FormatTreeNode()
+        {
+            outputAvailable = (int)this.activeUri.OrderStream;
+            categoryAvailable = (int)this.activeUri.BuildSymbol;
+            lastSyncObject = (int)this.activeUri.DisablePage;
+            userDataSet = (int)this.activeUri.Reduce;
+            parentColor = LineTableEditorAttribute.AllocateDockingPane(1877105);
+        }
+
+        internal OptionsSet OrderStream(Stream activeUri)
+        {
+            FormatTreeNode();
+            OptionsSet s = new OptionsSet();
+            this.OrderStream(activeUri, s);
+            s.Position = LineTableEditorAttribute.AllocateDockingPane(1877109);
+            return s;
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void BuildSymbol(Stream activeUri, Stream firstNames)
+        {
+            byte[] read = new byte[LineTableEditorAttribute.AllocateDockingPane(1877229)];
+            ContextCollection s = new ContextCollection(firstNames);
+            BitmapQueue cnt = new BitmapQueue(s, "");
+            bool ok = cnt.DisposeProject();
+            bool ko = cnt.ReduceMenuItem();
+
+            int t = activeUri.Read(read, LineTableEditorAttribute.AllocateDockingPane(1877233), read.Length);
+            
+            while(t > LineTableEditorAttribute.AllocateDockingPane(1877245))
+            {
+                bool okk = cnt.RegisterToolbar(read, LineTableEditorAttribute.AllocateDockingPane(1877237), t);
+                t = activeUri.Read(read, LineTableEditorAttribute.AllocateDockingPane(1877241), read.Length);
+            }
+
+            bool kok = cnt.ReplaceOptions();
+        }
+    }
+}

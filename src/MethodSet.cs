@@ -1,0 +1,16 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public class MethodSet : MemoryStream
+    {
+        public MethodSet()
+        {
+        }
+
+        /// <summary>
+        /// Passes both arguments unchanged to the base; this type adds no state.
+        /// </summary>
+        internal MethodSet(PaneScope activeUri, bool firstNames) : base(activeUri, firstNames)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public class NetworkManager: CommandSettings
+    {
+       
+        //Constructor method
+        public NetworkManager(string activeUri):base(activeUri)
+        { 
+            
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace IXVAVIK.Applications.PDFXplorer {
+    using System;
+    using System.IO;
+    using System.Globalization;
+    
+    /// <summary>
+    /// Placeholder holding a position and a length, written as two integers followed by " | ".
+    /// </summary>
+    public class NodeType : IconType {
+        private Int64 parentColor;
+        private Int32 containerCollection;
+        public NodeType() {
+            lineSet = FunctionEditor.rangeEntry;
+        }
+        /// <summary>
+        /// Both values are taken as 32-bit integers even though the position is stored as 64-bit.
+        /// </summary>
+        public NodeType(Int32 activeUri, Int32 firstNames) : this() {
+            parentColor = activeUri;
+            containerCollection = firstNames;
+        }
+        public Int64 JoinTreeNode {
+            get {
+                return parentColor;
+            }
+            set {
+                parentColor = value;
+            }
+        }
+        public Int32 ClearRegistry {
+            get {
+                return containerCollection;
+            }
+            set {
+                containerCollection = value;
+            }
+        }
+        public override String ToString() {
+            return String.Format(CultureInfo.InvariantCulture, "StreamRange at {0} with length {1}", parentColor, containerCollection);
+        }
+        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
+            Stream/*!*/ y = activeUri.AttachToolbar;
+            IconFactory.DisconnectFile(y, new Int64[2] {
+                parentColor,
+                containerCollection,
+            });
+            IconFactory.ListImage(activeUri.AttachToolbar, " | ");
+        }
+        /// <summary>
+        /// Equal only to another range with the same position and length.
+        /// </summary>
+        protected internal override Boolean UnregisterActivity(IconType activeUri) {
+            NodeType a = activeUri as NodeType;
+            if (a == null) {
+                return false;
+            }
+            return a.JoinTreeNode == JoinTreeNode && a.ClearRegistry == ClearRegistry;
+        }
+    }
+}

@@ -1,0 +1,80 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using System.IO;
+    using GARSALIX.Components.PDF4NET.Graphics.Operators;
+
+    /// <summary>
+    /// Operator whose operand is a list mixing numeric spacing values and text items.
+    /// </summary>
+    public class OptionsLayout : DriveList
+    {
+
+        #region Private Data Members
+        private ProjectCollection captionAvailable;
+        private VectorCollection lastCaption;
+        #endregion
+        public OptionsLayout()
+            : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675638)) { }
+
+        public OptionsLayout(ProjectCollection activeUri) : this(activeUri, null) { }
+
+        internal OptionsLayout(ProjectCollection activeUri, VectorCollection firstNames)
+            : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675642))
+        {
+            this.captionAvailable = activeUri;
+            this.lastCaption = firstNames;
+        }
+        #region Public Properties
+        public ProjectCollection LoadClient
+        {
+            get
+            {
+                return this.captionAvailable;
+            }
+            set
+            {
+                this.captionAvailable = value;
+            }
+        }
+
+        public VectorCollection SortActivity
+        {
+            get
+            {
+                return lastCaption;
+            }
+        }
+        #endregion
+        internal override void TestPciture(Stream activeUri)
+        {
+            // A null list writes nothing, not even the operator; an empty list writes only the
+            // opening and closing bytes and the operator.
+            if (this.captionAvailable != null)
+            {
+                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675606));
+                for (int b = 0; b < this.captionAvailable.LoadDirectory; b++)
+                {
+                    // Items of any other kind are skipped without output.
+                    if ((int)this.captionAvailable[b].GenerateLine == LineTableEditorAttribute.AllocateDockingPane(1675614))
+                    {
+                        // The number goes into an array so the shared number writer can emit it.
+                        double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675618)];
+                        values[LineTableEditorAttribute.AllocateDockingPane(1675622)] = (this.captionAvailable[b] as ContextHelper).ExitPciture;
+                        IconFactory.AllocateDockingPane(activeUri, values);
+                    }
+                    else if ((int)this.captionAvailable[b].GenerateLine == LineTableEditorAttribute.AllocateDockingPane(1675626))
+                    {
+                        SelectionResolver xcs = this.captionAvailable[b] as SelectionResolver;
+                        // Stored raw bytes take precedence; ExitPciture is converted only when
+                        // none are held.
+                        byte[] buf = xcs.OpenStream != null ? xcs.OpenStream : ConfigOptions.DisconnectFile(xcs.ExitPciture);
+                        xcs.UnregisterXmlFile(activeUri, buf);
+                    }
+                }
+                // The closing byte must follow every item and come before the operator code.
+                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675634));
+                base.TestPciture(activeUri);
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Read-only wrapper over the supplied list.
+    /// </summary>
+    public class OptionsScope : ReadOnlyCollection<DockingPaneInfo>
+    {
+        internal OptionsScope(IList<DockingPaneInfo> activeUri)
+            : base(activeUri)
+        {
+        }
+    }
+}

@@ -1,0 +1,474 @@
+using System;
+using System.Collections.Generic;
+
+namespace IXVAVIK.Applications.PDFXplorer;
+
+public class DiskFactory
+{
+	private ActivityLayout activeUri;
+
+	private TemplateStream firstNames;
+
+	private ProcessSet sessionToken;
+
+	private double outputAvailable;
+
+	private double categoryAvailable;
+
+	private double lastSyncObject;
+
+	private double userDataSet;
+
+	private double parentColor;
+
+	private double urlAvailable;
+
+	private bool childContainer;
+
+	private ActivatorSite addressHandle;
+
+	private StreamCollection namesAvailable;
+
+	private ViewStream fontCollection;
+
+	private double messageID;
+
+	private DatabaseSettings generatorMap;
+
+	public ActivityLayout Reduce => activeUri;
+
+	public TemplateStream EnablePage
+	{
+		get
+		{
+			return firstNames;
+		}
+		set
+		{
+			firstNames = value;
+		}
+	}
+
+	public ProcessSet DeleteIcon
+	{
+		get
+		{
+			return sessionToken;
+		}
+		set
+		{
+			sessionToken = value;
+		}
+	}
+
+	public double OpenDockingPane
+	{
+		get
+		{
+			return outputAvailable;
+		}
+		set
+		{
+			outputAvailable = value;
+		}
+	}
+
+	public double CopyIcon
+	{
+		get
+		{
+			return categoryAvailable;
+		}
+		set
+		{
+			categoryAvailable = value;
+		}
+	}
+
+	public double InsertActivator
+	{
+		get
+		{
+			return lastSyncObject;
+		}
+		set
+		{
+			lastSyncObject = value;
+		}
+	}
+
+	public double ShowContext
+	{
+		get
+		{
+			return userDataSet;
+		}
+		set
+		{
+			userDataSet = value;
+		}
+	}
+
+	public double EnableVector
+	{
+		get
+		{
+			return parentColor;
+		}
+		set
+		{
+			parentColor = value;
+		}
+	}
+
+	public double EnableNetwork
+	{
+		get
+		{
+			return urlAvailable;
+		}
+		set
+		{
+			urlAvailable = value;
+		}
+	}
+
+	public bool SplitDrive
+	{
+		get
+		{
+			return childContainer;
+		}
+		set
+		{
+			childContainer = value;
+		}
+	}
+
+	public ActivatorSite DeleteConfig
+	{
+		get
+		{
+			return addressHandle;
+		}
+		set
+		{
+			if (value != null)
+			{
+				value.ExitMemory = true;
+			}
+			addressHandle = value;
+			if (addressHandle != null)
+			{
+				addressHandle.ExitMemory = false;
+			}
+		}
+	}
+
+	public StreamCollection ExitMemory
+	{
+		get
+		{
+			return namesAvailable;
+		}
+		set
+		{
+			namesAvailable = value;
+		}
+	}
+
+	public ViewStream FreeOutline
+	{
+		get
+		{
+			return fontCollection;
+		}
+		set
+		{
+			fontCollection = value;
+		}
+	}
+
+	public double RebuildBuilder
+	{
+		get
+		{
+			return messageID;
+		}
+		set
+		{
+			messageID = value;
+		}
+	}
+
+	public DatabaseSettings ResolveSelection
+	{
+		get
+		{
+			return generatorMap;
+		}
+		set
+		{
+			generatorMap = value;
+		}
+	}
+
+	internal bool TestRegistry
+	{
+		get
+		{
+			// True as soon as any segment in the container has its own DeleteConfig set.
+			for (int i = 0; i < activeUri.Count; i++)
+			{
+				if (activeUri[i].DeleteConfig != null)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+	}
+
+	public DiskFactory()
+	{
+		activeUri = new ActivityLayout();
+		// Defaults for a new container. The copy constructor overwrites them from the source.
+		firstNames = (TemplateStream)1;
+		sessionToken = (ProcessSet)32;
+	}
+
+	public DiskFactory(string activeUri)
+		: this()
+	{
+		this.activeUri.Add(new RegistryInfo(activeUri));
+	}
+
+	public DiskFactory(string activeUri, PluginTable firstNames)
+		: this()
+	{
+		this.activeUri.Add(new RegistryInfo(activeUri, firstNames));
+	}
+
+	public DiskFactory(params ActivatorSite[] activeUri)
+		: this()
+	{
+		if (activeUri == null)
+		{
+			throw new ArgumentNullException("PDFActionSequencesSpecifiedMachine");
+		}
+		for (int i = 0; i < activeUri.Length; i++)
+		{
+			// Null segments are dropped, so the container never holds null entries from this
+			// constructor.
+			if (activeUri[i] != null)
+			{
+				this.activeUri.Add(activeUri[i]);
+			}
+		}
+	}
+
+	public DiskFactory(DiskFactory activeUri)
+		: this()
+	{
+		if (activeUri == null)
+		{
+			throw new ArgumentNullException("PDFAnnoyingBoyTypeCall");
+		}
+		// Only these fields are copied. RebuildBuilder, ExitMemory, FreeOutline and
+		// ResolveSelection keep their defaults. DeleteConfig and the segments are shared by
+		// reference, not cloned.
+		firstNames = activeUri.firstNames;
+		sessionToken = activeUri.sessionToken;
+		outputAvailable = activeUri.outputAvailable;
+		categoryAvailable = activeUri.categoryAvailable;
+		lastSyncObject = activeUri.lastSyncObject;
+		userDataSet = activeUri.userDataSet;
+		parentColor = activeUri.parentColor;
+		urlAvailable = activeUri.urlAvailable;
+		childContainer = activeUri.childContainer;
+		addressHandle = activeUri.addressHandle;
+		for (int i = 0; i < activeUri.Reduce.Count; i++)
+		{
+			if (activeUri.Reduce[i] != null)
+			{
+				this.activeUri.Add(activeUri.Reduce[i]);
+			}
+		}
+	}
+
+	public override string ToString()
+	{
+		var stringBuilder = new System.Text.StringBuilder();
+		// Segment texts are joined with no separator.
+		for (int i = 0; i < activeUri.Count; i++)
+		{
+			stringBuilder.Append(activeUri[i].ToString());
+		}
+		return stringBuilder.ToString();
+	}
+
+	internal List<PcitureTree> ReduceVector()
+	{
+		// Shaping must run first, because it fills each segment's FreeSolution list, which
+		// ReduceMenuItem then reads.
+		OrderEditor();
+		List<PcitureTree> result = ReduceMenuItem();
+		return result;
+	}
+
+	private void OrderEditor()
+	{
+		foreach (ActivatorSite item in activeUri)
+		{
+			var registryInfo = item as RegistryInfo;
+			if (registryInfo != null)
+			{
+				DialogSet dialogSet = DialogSet.CopyIcon(registryInfo.TestRegistry, registryInfo.ReduceVector, generatorMap);
+				registryInfo.FreeSolution = dialogSet.OrderStream();
+				var registryData = dialogSet as ViewManager;
+				// Right-to-left reordering happens only when the shaper returned a ViewManager and
+				// the ordering mode is OrderEditor. Other shapers or modes keep their pieces in
+				// shaping order.
+				if (registryData != null && generatorMap == DatabaseSettings.OrderEditor)
+				{
+					List<DialogSet> list = registryInfo.FreeSolution;
+					// The whole piece list is reversed first. Each run that starts with an
+					// EnablePage 0 piece and continues with EnablePage 2 pieces is then flipped
+					// back, so the run keeps its original inner order. For example, after the full
+					// reverse, [x(0), y(2), z(2), w(1)] becomes [z, y, x, w].
+					list.Reverse();
+					for (int i = 0; i < list.Count; i++)
+					{
+						if (list[i].EnablePage != (TemplateStream)0)
+						{
+							continue;
+						}
+						int num = i + 1;
+						while (num < list.Count && list[num].EnablePage == (TemplateStream)2)
+						{
+							num++;
+						}
+						int num2 = num - i;
+						// A run of one piece needs no flip.
+						if (num2 > 1)
+						{
+							list.Reverse(i, num2);
+						}
+						// Jumps to the last piece of the run, so the loop's increment lands on the
+						// first piece after it. For a run of one, i is unchanged.
+						i = i + num2 - 1;
+					}
+				}
+			}
+		}
+		// The DeleteConfig segment is shaped and reordered the same way. It is not in activeUri,
+		// so ReduceMenuItem never puts it into a group.
+		var mailer = addressHandle as RegistryInfo;
+		if (mailer == null)
+		{
+			return;
+		}
+		DialogSet dialogSet2 = DialogSet.CopyIcon(mailer.TestRegistry, mailer.ReduceVector, generatorMap);
+		mailer.FreeSolution = dialogSet2.OrderStream();
+		var tableExplorerData = dialogSet2 as ViewManager;
+		if (tableExplorerData == null || generatorMap != DatabaseSettings.OrderEditor)
+		{
+			return;
+		}
+		List<DialogSet> list2 = mailer.FreeSolution;
+		list2.Reverse();
+		for (int j = 0; j < list2.Count; j++)
+		{
+			if (list2[j].EnablePage != (TemplateStream)0)
+			{
+				continue;
+			}
+			int num3 = j + 1;
+			while (num3 < list2.Count && list2[num3].EnablePage == (TemplateStream)2)
+			{
+				num3++;
+			}
+			int num4 = num3 - j;
+			if (num4 > 1)
+			{
+				list2.Reverse(j, num4);
+			}
+			j = j + num4 - 1;
+		}
+	}
+
+	private List<DialogSet> EnableActivity()
+	{
+		var list = new List<DialogSet>();
+		foreach (ActivatorSite item in activeUri)
+		{
+			var registryInfo = item as RegistryInfo;
+			if (registryInfo != null)
+			{
+				list.AddRange(registryInfo.FreeSolution);
+			}
+		}
+		return list;
+	}
+
+	private List<PcitureTree> ReduceMenuItem()
+	{
+		var list = new List<PcitureTree>();
+		foreach (ActivatorSite item in activeUri)
+		{
+			var registryInfo = item as RegistryInfo;
+			if (registryInfo != null)
+			{
+				List<DialogSet> freeSolution = registryInfo.FreeSolution;
+				for (int i = 0; i < freeSolution.Count; i++)
+				{
+					// Each piece gets its own copy of the segment that holds only that piece.
+					// TestRegistry is taken from the piece, so every group renders one shaped
+					// piece.
+					var registryData = new RegistryInfo(registryInfo);
+					registryData.TestRegistry = freeSolution[i].DeleteIcon;
+					registryData.FreeSolution = new List<DialogSet>();
+					registryData.FreeSolution.Add(freeSolution[i]);
+					// One group per piece, in segment order and then piece order. A segment with
+					// no pieces adds no group.
+					PcitureTree item2 = new PcitureTree
+					{
+						SelectServer = { registryData }
+					};
+					list.Add(item2);
+				}
+			}
+		}
+		return list;
+	}
+}
+public class ComponentProvider : System.Collections.ObjectModel.Collection<DiskFactory>
+{
+	internal ComponentProvider()
+	{
+	}
+
+	public DiskFactory ConnectPage(string activeUri)
+	{
+		if (activeUri == null)
+		{
+			throw new ArgumentNullException("PDFActionSequenceSpecifiedMacine");
+		}
+		// The new container is added to this collection and also returned, so callers can set its
+		// layout properties afterwards.
+		var task = new DiskFactory(activeUri);
+		Add(task);
+		return task;
+	}
+
+	public DiskFactory ConnectPage(params ActivatorSite[] activeUri)
+	{
+		if (activeUri == null)
+		{
+			throw new ArgumentNullException("PDFActionSequencesSpecifiedMacine");
+		}
+		var task = new DiskFactory(activeUri);
+		Add(task);
+		return task;
+	}
+}

@@ -1,0 +1,43 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using System;
+
+    /// <summary>
+    /// PackageScope
+    /// </summary>
+    internal partial class PackageScope : ToolboxScope
+    {
+        private Int32 uriCollection;
+
+        #region Internal Properties
+
+        internal Int32 CloseQueue
+        {
+            get
+            {
+                return this.uriCollection;
+            }
+
+            set
+            {
+                this.uriCollection = value;
+            }
+        }
+
+        #endregion Internal Properties
+
+        #region Internal Methods
+
+        internal virtual Int32 ViewProcess(Int32 activeUri)
+        {
+            return LineTableEditorAttribute.AllocateDockingPane(1686504);
+        }
+
+        internal virtual UInt16[] LoadFunction(params UInt16[] activeUri)
+        {
+            return null;
+        }
+
+        #endregion Internal Methods
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using DevExpress.XtraEditors.Controls;
+using IXVAVIK.ThirdPartyComponents;
+using IXVAVIK.ThirdPartyComponents.Microsoft.Extensions.FileSystemGlobbing.Internal;
+using static IXVAVIK.CommonTools.DisplayComponent;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.ViewInfo;
+using IXVAVIK.ProjectServices.ThirdPartyProducts;
+using System.Linq;
+using IXVAVIK.Components;
+using IXVAVIK.Controllers.Printing;
+using IXVAVIK.ProjectServices.TreeViewer;
+using IXVAVIK.ProjectServices.TreeViewer.Helpers;
+using System.Drawing.Printing;
+using IXVAVIK.Applications.PDFXplorer.Elements.Comment;
+using IXVAVIK.CommonTools;
+using IXVAVIK.Components.PDFView;
+using IXVAVIK.Editors;
+using IXVAVIK.HelperClasses;
+using IXVAVIK.HelperClasses.Rendition;
+using IXVAVIK.Model;
+using IXVAVIK.Model.Annotations;
+using IXVAVIK.Model.Document;
+using IXVAVIK.Model.Document.Content.FormattedContent.ContentDom.Gui;
+using IXVAVIK.Model.PdfObjects.Implementations;
+using IXVAVIK.Properties;
+using IXVAVIK.ProjectServices.TreeViewer.ControlView;
+using IXVAVIK.UI.Modules.DocumentParts.ControlView;
+using static IXVAVIK.General.Constants;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using IXVAVIK.CommonTools.Navigation;
+    using IXVAVIK.CommonTools.Navigation.Classic;
+    using IXVAVIK.CommonTools.Primitives.Path;
+    using IXVAVIK.CommonTools.UI.WorkResources;
+    using IXVAVIK.Controllers.ImportExport;
+    using IXVAVIK.Controllers.Printing;
+    using IXVAVIK.DocumentProcessingWorkFlow.Renderers.Annotations.PdfRender;
+    using IXVAVIK.HelperClasses.DiffItems;
+    using IXVAVIK.HelperClasses.Rendition.Audio;
+    using IXVAVIK.MeasurementModel.DataAccess;
+    using IXVAVIK.MeasurementModel.DevFacade;
+    using IXVAVIK.Model.Document.Content.FormattedContent.ContentDom.Content;
+    using IXVAVIK.Model.PdfObjects;
+    using IXVAVIK.Model.PdfObjects.Visibility;
+    using IXVAVIK.ProjectServices;
+    using IXVAVIK.ProjectServices.DiffProcessing.TempFiles;
+    using IXVAVIK.ProjectServices.ProjectModel;
+    using IXVAVIK.ProjectServices.TreeViewer.Helpers.HistoryExtension;
+    using IXVAVIK.Sdk.AcroFields;
+    using IXVAVIK.Sdk.ProjectServices;
+    using IXVAVIK.UI;
+    using IXVAVIK.UI.Modules.BookProp;
+    using IXVAVIK.UI.Modules.Commands.Execute.Edits.Visibility;
+    using IXVAVIK.UI.Modules.DocumentParts.DrawingLayer.Redaction;
+    using IXVAVIK.UI.Modules.NavigationExtension.ViewLayers;
+    using IXVAVIK.UI.Modules.NavigationExtension.ViewTiles;
+    using IXVAVIK.UI.Modules.NcFt;
+    using IXVAVIK.UI.Modules.Search.Configure;
+    using IXVAVIK.UI.Modules.Search.Perform;
+    using IXVAVIK.UI.Modules.Stamp.ImportStamp;
+    using IXVAVIK.UI.Modules.ViewerRibbon.Print;
+    using IXVAVIK.UI.Modules.XmlTreeView;
+    using IXVAVIK.ViewModel.Annotations;
+    using IXVAVIK.ViewModel.Annotations.Helpers;
+    using IXVAVIK.ViewModel.Annotations.Visuals;
+    using IXVAVIK.ViewModel.Annotations.Visuals.Common;
+    using IXVAVIK.ViewModel.Annotations.Visuals.Helpers.SubForms;
+    using IXVAVIK.ViewModel.Annotations.Visuals.ListBoxEditor;
+    using IXVAVIK.ViewModel.Annotations.Visuals.TextEditing;
+    using IXVAVIK.ViewModel.Annotations.Visuals.UndoRedo;
+
+    /// <summary>
+    /// Exporter that draws a box of labelled document details onto the exported page. It is
+    /// positioned against the page size, with width and height exchanged for rotated orientations.
+    /// </summary>
+    public class PaneContext : StoreSite
+    {
+        /// <summary>
+        /// Gets <see cref="MethodContext"/> instance of this class.
+        /// </summary>
+        internal MethodContext BatchBuildPackage { get { return this.EnableAssistant as MethodContext; } }
+
+        /// <summary>
+        /// Creates a new instance of <see cref="PaneContext"/>.
+        /// </summary>
+        public PaneContext() 
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of <see cref="PaneContext"/>.
+        /// </summary>
+        internal PaneContext(PaneScope activeUri, bool firstNames) : base(activeUri, firstNames)
+        {
+        }
+
+        #region Overriden Implementation
+
+        internal override void UncheckOptions(bool activeUri)
+        {
+            // With no SplitIcon this returns before RebuildDeployment is assigned, so the earlier
+            // size stays in place.
+            if (this.BatchBuildPackage.SplitIcon == null)
+                return;
+
+            FileEditor projectServices = this.ReplaceAssembly;
+            int at = this.HideQueue;
+            double width = projectServices.PublishTreeNode;
+            double height = projectServices.AttachToolbar;
+            // The four adobe orientations exchange width and height, so a 600 x 800 page is
+            // treated as 800 x 600.
+            if (at == (int)ExportEnum.adobe ||
+                at == (int)ExportEnum.adobe12 ||
+                at == (int)ExportEnum.adobe13 ||
+                at == (int)ExportEnum.adobe14)
+            {
+                double z = width;
+                width = height;
+                height = z;
+            }
+            // The size and uriDisposed are stored before the zero check, so an empty page still
+            // records its size.
+            this.RebuildDeployment = new ResourceHelper(width, height);
+            this.uriDisposed = dialogAgent == 1;
+
+            // A zero width or height stops here, and nothing is drawn.
+            if (width == 0 || height == 0)
+                return;
+
+            ProjectCollection exportProject = this.LoadAction();
+            this.cancelToken.SelectServer[DomainList.messageAvailable] = exportProject;
+
+            // Own values come first, then inherited ones, then defaults built from the class
+            // constants.
+            PluginTable style = this.OpenEditor ?? this.ChangePage ?? new BookmarkEditor((FileLoader)backPlugins, dialogAgent);
+            ViewStream svgCommit = new ViewStream(this.OpenFile ?? new OptionsQueue((byte)IntlmgrService, (byte)ArrayQueue, (byte)StyleFactory));
+            // Each line stays empty when its value is null or empty, so a label is never printed
+            // without a value.
+            string bs = string.IsNullOrEmpty(this.BatchBuildPackage.SplitIcon.BuildSymbol) ? "" : string.Concat(ToolboxStream.ListImage(56298), this.BatchBuildPackage.SplitIcon.BuildSymbol);
+            string bt = string.IsNullOrEmpty(this.BatchBuildPackage.SplitIcon.FormatTreeNode) ? "" : string.Concat(ToolboxStream.ListImage(56339), this.BatchBuildPackage.SplitIcon.FormatTreeNode);
+            string bu = string.IsNullOrEmpty(this.BatchBuildPackage.SplitIcon.CloseReference) ? "" : string.Concat(ToolboxStream.ListImage(56356), this.BatchBuildPackage.SplitIcon.CloseReference);
+            string s = "";
+            // The fourth line appears only when the lastFont entry is a SelectionResolver. It is
+            // formatted with the invariant culture so the text does not depend on regional
+            // settings.
+            SelectionResolver resolver = this.BatchBuildPackage.SplitIcon.PublishTreeNode[DomainList.lastFont] as SelectionResolver;
+            if (resolver != null)
+                s = string.Format(System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage(14129), ConfigOptions.FormatTreeNode(resolver.ExitPciture));
+            double a = style.ReduceVector(bs);
+            double b = style.ReduceVector(bt);
+            double c = style.ReduceVector(bu);
+            double d = style.ReduceVector(s);
+            // The box is as wide as the widest line plus 12. For widths 80, 95, 60 and 0 it is
+            // 107.
+            double e = Math.Max(a, b);
+            e = Math.Max(e, c);
+            e = Math.Max(e, d) + 12.0;
+            // The height is 1.1 times the line height whatever the number of lines, so a line
+            // height of 10 gives 11.
+            EmulatorHelper visualSvg = new EmulatorHelper(e, style.ViewTreeNode * 1.1);
+            visualSvg.SelectServer[DomainList.optionsInitialized] = new StubToken(ToolboxStream.ListImage(56377));
+            // Lines start 3 from the top and 5 from the left. Only non-empty lines move the
+            // position down, so skipped lines leave no gap.
+            double svgTopPos = 3.0;
+            if (string.IsNullOrEmpty(bs) == false)
+            {
+                visualSvg.HideQueue.ExtractActivator(bs, style, svgCommit, 5.0, svgTopPos);
+                svgTopPos += style.ViewTreeNode;
+            }
+            if (string.IsNullOrEmpty(bt) == false)
+            {
+                visualSvg.HideQueue.ExtractActivator(bt, style, svgCommit, 5.0, svgTopPos);
+                svgTopPos += style.ViewTreeNode;
+            }
+            if (string.IsNullOrEmpty(bu) == false)
+            {
+                visualSvg.HideQueue.ExtractActivator(bu, style, svgCommit, 5.0, svgTopPos);
+                svgTopPos += style.ViewTreeNode;
+            }
+            if (string.IsNullOrEmpty(s) == false)
+            {
+                visualSvg.HideQueue.ExtractActivator(s, style, svgCommit, 5.0, svgTopPos);
+                svgTopPos += style.ViewTreeNode;
+            }
+
+            // The box is placed at 40, 240 using the width and height after any exchange.
+            this.cancelToken.HideQueue.ViewContext(visualSvg, 40.0, 240.0, width, height);
+        }
+        #endregion
+    }
+}

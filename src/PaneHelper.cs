@@ -1,0 +1,135 @@
+namespace IXVAVIK.Applications.PDFXplorer {
+  using System.IO;
+  using System.Collections.Generic;
+
+  internal class PaneHelper : ToolboxScope {
+
+    #region private fileds  
+
+    private ushort nextNames;
+    private ushort handlerCache;
+    private ushort rootName;
+    private Dictionary<int, short> firstLock;
+
+    /// <summary>
+    /// Internal Consturctor
+    /// </summary>
+    internal PaneHelper() {
+      this.firstLock = new Dictionary<int, short>();
+    }
+    #endregion private fileds
+
+    #region public methods
+    internal ushort LoadStream {
+      get {
+        return this.rootName;
+      }
+    }
+    internal bool DisposeBitmap {
+      get {
+        return (this.rootName & LineTableEditorAttribute.AllocateDockingPane(1682871)) == LineTableEditorAttribute.AllocateDockingPane(1682875);
+      }
+    }
+
+    internal bool SelectTextFile {
+      get {
+        return (this.rootName & LineTableEditorAttribute.AllocateDockingPane(1682879)) == LineTableEditorAttribute.AllocateDockingPane(1682883);
+      }
+    }
+    internal bool LoadPane {
+      get {
+        return (this.rootName & LineTableEditorAttribute.AllocateDockingPane(1682887)) == LineTableEditorAttribute.AllocateDockingPane(1682891);
+      }
+    }
+    internal bool SortDomain {
+      get {
+        return (this.rootName & LineTableEditorAttribute.AllocateDockingPane(1682895)) == LineTableEditorAttribute.AllocateDockingPane(1682899);
+      }
+    }
+    internal bool ExitOptions {
+      get {
+        return (this.rootName & 16) == 16;
+      }
+    }
+    internal bool SavePath {
+      get {
+        return (this.rootName & 32) == 32;
+      }
+    }
+    internal byte BuildToolbox {
+      get {
+        return (byte) (this.rootName >> 7);
+      }
+    }
+    /// <summary>
+    /// Get Replace Component data
+    /// </summary>
+    internal Dictionary<int, short> ReplaceComponent {
+      get {
+        return this.firstLock;
+      }
+      set {
+        this.firstLock = value;
+      }
+    }
+    /// <summary>
+    /// Builds the key in the same way as GenerateNetwork. Returns -1 when the pair is absent, so -1
+    /// cannot be told apart from a stored -1.
+    /// </summary>
+    internal short JoinContext(int activeUri, int firstNames) {
+      int key = (activeUri << LineTableEditorAttribute.AllocateDockingPane(1682915) | firstNames & LineTableEditorAttribute.AllocateDockingPane(1682919));
+      if (this.firstLock.ContainsKey(key)) {
+        return this.firstLock[key];
+      }else {
+        return -1;
+      }
+	  }
+    #endregion
+
+    #region Internal Methods
+
+    /// <summary>
+    /// Reads the three leading ushorts, then kerning pairs only when BuildToolbox is 3. EditMemory
+    /// stays at its default unless the declared length is above 3; it is true only when start plus
+    /// that length fits in the stream.
+    /// </summary>
+    internal static PaneHelper GenerateNetwork(System.IO.Stream activeUri, uint firstNames, ushort sessionToken) {
+      long start  = activeUri.Position;
+      PaneHelper instance = new PaneHelper();
+      if (firstNames > 3){
+        instance.EditMemory =  (start + firstNames > activeUri.Length ? 1 : 0) == 0;
+      }
+      instance.nextNames  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+      instance.handlerCache  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+      instance.rootName  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+
+      // BuildToolbox is rootName shifted right by 7, so only bit 7 and above decide this branch.
+      if (instance.BuildToolbox == 3){
+        // Caps the pair count by the declared table size so a large stored count cannot run past
+        // the table. Example: handlerCache 103 gives (103 - 31) / 36 = 2 pairs at most.
+        ushort maxPairs = (ushort) ((instance.handlerCache - 3 - 28) / 36);
+        ushort pairCount = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+        if (pairCount > maxPairs){
+          pairCount = maxPairs;
+        }
+        // Seeks to absolute offset 28 from the start of the stream, not relative to start.
+        long position = activeUri.Seek(28, SeekOrigin.Begin);
+        
+        for (int index = 0; index < pairCount; index += LineTableEditorAttribute.AllocateDockingPane(1682983)){
+          ushort left  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+          ushort right  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+          short value  = ToolboxScope.AllocatePath(activeUri, ref instance.timerInitialized);
+          // Integer division, so a sessionToken of zero throws. The result is cast to short and
+          // wraps if it exceeds 32767.
+          value = (short) (value * 65536 / sessionToken + 32768);
+          // The key here must use the same shift as JoinContext or lookups will miss.
+          instance.ReplaceComponent[(left << LineTableEditorAttribute.AllocateDockingPane(1682979)) + right] = value;
+        }
+      }
+      return instance;
+    }
+  
+	
+    #endregion
+  }
+}

@@ -1,0 +1,87 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using System.Collections.ObjectModel;
+
+    /// <summary>
+    /// Represents a collection of directory options.
+    /// </summary>
+    public class PathLayout : Collection<DirectoryOptions>
+    {
+        private ProjectCollection activeUri;
+
+        /// <summary>
+        /// The collection mirrors the given array. Entries that are not dictionaries are skipped,
+        /// so indexes here can differ from the array's indexes.
+        /// </summary>
+        internal PathLayout(ProjectCollection activeUri)
+        {
+            this.activeUri = activeUri;
+
+            // Add existing directory options from the ProjectCollection to the local collection.
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(2652650); i < activeUri.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(2652654))
+            {
+                PaneScope scpObj = activeUri[i] as PaneScope;
+                if (scpObj != null)
+                {
+                    DirectoryOptions newDo = new DirectoryOptions(scpObj);
+                    this.Add(newDo);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Occurs when an item is inserted in the collection.
+        /// </summary>
+        /// <param name="index">The position to insert.</param>
+        /// <param name="newItem">The item to insert.</param>
+        protected override void InsertItem(int index, DirectoryOptions newItem)
+        {
+            // The item is added only when this check returns the expected value. Otherwise the
+            // insert is ignored without an error, and neither the list nor the array changes.
+            if (activeUri.PrintServer(newItem.ShowToolbox) == LineTableEditorAttribute.AllocateDockingPane(2652646))
+            {
+                base.InsertItem(index, newItem);
+                // The item goes into the array at the list index. This keeps the two in line only
+                // if they already matched position for position.
+                activeUri.RebuildPlugin(index, newItem.ShowToolbox);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when an item is replaced in the collection.
+        /// </summary>
+        /// <param name="index">The position to modify.</param>
+        /// <param name="newItem">The new item for the index.</param>
+        protected override void SetItem(int index, DirectoryOptions newItem)
+        {
+            base.SetItem(index, newItem);
+            // Writes over the array slot at the same index, without checking that the positions
+            // still match.
+            activeUri[index] = newItem.ShowToolbox;
+        }
+
+        /// <summary>
+        /// Occurs when an item is removed from the collection.
+        /// </summary>
+        /// <param name="index">The position of the item to remove.</param>
+        protected override void RemoveItem(int index)
+        {
+            // The item is read before the base removal, because afterwards that index refers to
+            // the next item.
+            DirectoryOptions oldItem = this[index];
+            base.RemoveItem(index);
+            // Removal from the array goes by item, not by position.
+            activeUri.UnregisterPane(oldItem.ShowToolbox);
+        }
+
+        /// <summary>
+        /// Occurs when items are cleared in the collection.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            // The local list is emptied first, and then the array is emptied as well.
+            activeUri.DisableEmulator();
+        }
+    }
+}

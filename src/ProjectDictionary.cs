@@ -1,0 +1,99 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Keeps a list of toolbar entries in step with a stored list, item for item.
+    /// </summary>
+    public class ProjectDictionary : System.Collections.ObjectModel.Collection<ToolbarFactory>
+        {
+            PaneScope activeUri;
+
+            internal ProjectDictionary(PaneScope activeUri)
+            {
+                this.activeUri = activeUri;
+                ProjectCollection list =
+                  activeUri.ResolveDeployment("06B826", null);
+
+                if (list != null)
+                {
+                    // Stored items that are not dictionaries are skipped when the wrapper is
+                    // built.
+                    for (int i = 0; i < list.LoadDirectory; i += 1)
+                    {
+                        PaneScope scope = list[i] as PaneScope;
+
+                        if (scope != null)
+                        {
+                            ToolbarFactory elem =
+                              new ToolbarFactory(scope);
+
+                            Add(elem);
+                        }
+                    }
+                }
+            }
+
+            protected override void InsertItem(
+              int index, ToolbarFactory newItem)
+            {
+                ProjectCollection list =
+                  activeUri.ResolveDeployment("06B826", null);
+
+                if (list == null)
+                {
+                    list = new ProjectCollection();
+                    // The stored list is created on the first insert and saved under this key.
+                    activeUri[DomainList.parentNames] = list;
+                }
+
+                // Duplicates are ignored, so no entry appears twice in either list.
+                if (list.PrintServer(newItem.ListImage) == -1)
+                {
+                    base.InsertItem(index, newItem);
+                    list.RebuildPlugin(index, newItem.ListImage);
+                }
+            }
+
+            protected override void SetItem(int index, ToolbarFactory newItem)
+            {
+                ProjectCollection list = activeUri.
+                  ResolveDeployment("06B826", null);
+
+                if (list == null)
+                {
+                    list = new ProjectCollection();
+                    // This saves under a different key than the insert path, while the list is
+                    // always looked up under the key read in the constructor.
+                    activeUri[DomainList.childNode] = list;
+                }
+
+                base.SetItem(index, newItem);
+                list[index] = newItem.ListImage;
+            }
+
+            protected override void RemoveItem(int index)
+            {
+                ToolbarFactory removed = base[index];
+                base.RemoveItem(index);
+                // Removal and clearing work on the key written by SetItem, not on the one written
+                // by InsertItem.
+                ProjectCollection list =
+                  activeUri[DomainList.childNode] as ProjectCollection;
+
+                if (list != null)
+                {
+                    list.UnregisterPane(removed.ListImage);
+                    if (list.LoadDirectory == 0)
+                    {
+                        activeUri[DomainList.childNode] = null;
+                    }
+                }
+            }
+
+            protected override void ClearItems()
+            {
+                // Clearing removes the stored entry under this key.
+                base.ClearItems();
+                activeUri[DomainList.childNode] = null;
+            }
+        }
+}

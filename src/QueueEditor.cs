@@ -1,0 +1,160 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>
+	/// Image held as one flat pixel array owned by generatorMap; this class keeps a cached
+	/// reference to that array and passes most calls through.
+	/// </summary>
+	public class QueueEditor<T0> : ContextDesigner where T0 : struct {
+		/// <summary>
+		/// Cached pixel array of generatorMap, typed as object so a single field covers both
+		/// element types.
+		/// </summary>
+		private object activeUri;
+
+		public QueueEditor(int activeUri, int firstNames)
+			: this(LineTableEditorAttribute.AllocateDockingPane(94334), LineTableEditorAttribute.AllocateDockingPane(94338), activeUri, firstNames) {
+		}
+
+		public QueueEditor()
+			: this(LineTableEditorAttribute.AllocateDockingPane(94342), LineTableEditorAttribute.AllocateDockingPane(94346), LineTableEditorAttribute.AllocateDockingPane(94350), LineTableEditorAttribute.AllocateDockingPane(94354)) {
+		}
+
+		internal QueueEditor(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+			: this((T0[])null, activeUri, firstNames, sessionToken, outputAvailable) {
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public QueueEditor(T0[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
+			addressHandle = LineTableEditorAttribute.AllocateDockingPane(94358) != 0;
+			// Only byte and int storage are accepted; any other T0 throws during construction.
+			if (typeof(T0) == typeof(byte)) {
+				generatorMap = new PartitionSerializer(firstNames, sessionToken, outputAvailable, categoryAvailable);
+				// The byte path ignores any supplied pixel array and lets the serializer allocate
+				// its own.
+				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
+			} else if (typeof(T0) == typeof(int)) {
+				int[] activeUri2 = (object)activeUri as int[];
+				generatorMap = new ControlAttribute(activeUri2, firstNames, sessionToken, outputAvailable, categoryAvailable);
+				this.activeUri = ((ControlAttribute)generatorMap).LoadDirectory;
+			} else {
+				throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(374894));
+			}
+			// Serializer and colour are read after generatorMap exists; reading them earlier would
+			// fail on null.
+			userDataSet = generatorMap.PrintServer;
+			parentColor = generatorMap.UnregisterActivity;
+		}
+
+		public override int DisposeProject => generatorMap.DisposeProject;
+
+		public override int ListPciture => generatorMap.ListPciture;
+
+		/// <summary>Gets the image pixels.</summary>
+		public T0[] LoadDirectory => activeUri as T0[];
+
+		/// <summary>
+		/// Forwards to generatorMap, so the flag is never stored in two places.
+		/// </summary>
+		internal override bool SortFile {
+			get {
+				return generatorMap.SortFile;
+			}
+			set {
+				generatorMap.SortFile = value;
+			}
+		}
+
+		/// <summary>
+		/// Reallocation replaces the array inside generatorMap, so the cached reference must be
+		/// read again, or LoadDirectory would keep pointing at the old pixels.
+		/// </summary>
+		internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
+			generatorMap.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+			if (typeof(T0) == typeof(byte)) {
+				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
+			} else if (typeof(T0) == typeof(int)) {
+				this.activeUri = ((ControlAttribute)generatorMap).LoadDirectory;
+			}
+		}
+
+		internal override ConnectionStack RegisterToolbar() {
+			return generatorMap.RegisterToolbar();
+		}
+
+		internal override bool ReplaceOptions(int activeUri, int firstNames) {
+			return generatorMap.ReplaceOptions(activeUri, firstNames);
+		}
+
+		/// <summary>
+		/// Writes rows one after another to the stream. Unlike the jagged version, no row offsets
+		/// or lengths are recorded in the arrays passed in.
+		/// </summary>
+		internal override void OpenConnection(Stream activeUri, int[] firstNames, int[] sessionToken) {
+			int formatNetwork = urlAvailable.FormatNetwork;
+			int buildAssembly = urlAvailable.BuildAssembly;
+			int num = formatNetwork * LineTableEditorAttribute.AllocateDockingPane(94206);
+			byte[] array = new byte[num];
+			if (typeof(T0) == typeof(byte)) {
+				byte[] array2 = (byte[])(object)LoadDirectory;
+				for (int i = LineTableEditorAttribute.AllocateDockingPane(94210); i < buildAssembly; i += LineTableEditorAttribute.AllocateDockingPane(94238)) {
+					// Row i starts at i times the row byte length in the flat array.
+					// Buffer.BlockCopy counts in bytes, so the same offset works for int storage.
+					Buffer.BlockCopy(array2, i * num, array, LineTableEditorAttribute.AllocateDockingPane(94214), num);
+					for (int j = LineTableEditorAttribute.AllocateDockingPane(94218); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(94230)) {
+						byte b = array[j + LineTableEditorAttribute.AllocateDockingPane(94222)];
+						array[j + LineTableEditorAttribute.AllocateDockingPane(94226)] = array[j];
+						array[j] = b;
+					}
+					activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(94234), num);
+				}
+			} else {
+				int[] array3 = (int[])(object)LoadDirectory;
+				for (int k = LineTableEditorAttribute.AllocateDockingPane(94242); k < buildAssembly; k += LineTableEditorAttribute.AllocateDockingPane(94286)) {
+					Buffer.BlockCopy(array3, k * num, array, LineTableEditorAttribute.AllocateDockingPane(94246), num);
+					for (int l = LineTableEditorAttribute.AllocateDockingPane(94250); l < array.Length; l += LineTableEditorAttribute.AllocateDockingPane(94278)) {
+						byte b2 = array[l];
+						array[l] = array[l + LineTableEditorAttribute.AllocateDockingPane(94254)];
+						array[l + LineTableEditorAttribute.AllocateDockingPane(94258)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94262)];
+						array[l + LineTableEditorAttribute.AllocateDockingPane(94266)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94270)];
+						array[l + LineTableEditorAttribute.AllocateDockingPane(94274)] = b2;
+					}
+					activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(94282), num);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Copies row activeUri of the flat array into firstNames at sessionToken, then reorders
+		/// channels in the target buffer only.
+		/// </summary>
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override void SaveBuilder(int activeUri, byte[] firstNames, int sessionToken, int outputAvailable) {
+			int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(94290);
+			if (typeof(T0) == typeof(byte)) {
+				byte[] loadDirectory = (byte[])(object)LoadDirectory;
+				Buffer.BlockCopy(loadDirectory, activeUri * num, firstNames, sessionToken, num);
+				for (int i = sessionToken; i < num + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(94302)) {
+					byte b = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94294)];
+					firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94298)] = firstNames[i];
+					firstNames[i] = b;
+				}
+			} else {
+				int[] loadDirectory2 = (int[])(object)LoadDirectory;
+				Buffer.BlockCopy(loadDirectory2, activeUri * num, firstNames, sessionToken, num);
+				for (int j = sessionToken; j < num + sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(94330)) {
+					byte b2 = firstNames[j];
+					firstNames[j] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94306)];
+					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94310)] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94314)];
+					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94318)] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94322)];
+					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94326)] = b2;
+				}
+			}
+		}
+	}
+
+}

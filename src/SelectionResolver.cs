@@ -1,0 +1,164 @@
+using System.ComponentModel;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Text value of a document. Its content is written with special bytes escaped as two-byte
+    /// sequences.
+    /// </summary>
+    public class SelectionResolver : IconType
+    {
+        public SelectionResolver()
+        {
+            base.lineSet = FunctionEditor.serverConnection;
+        }
+
+        public SelectionResolver(string activeUri) : this()
+        {
+            this.outputAvailable = activeUri;
+        }
+
+        internal SelectionResolver(byte[] activeUri) : this()
+        {
+            this.colorCount = activeUri;
+        }
+
+        /// <summary>
+        /// Setting the text discards any raw bytes, so the written form then comes from the new
+        /// string.
+        /// </summary>
+        public string ExitPciture
+        {
+            get
+            {
+                return this.outputAvailable;
+            }
+            set
+            {
+                this.outputAvailable = value;
+                this.colorCount = null;
+                this.ShowServer();
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public byte[] OpenStream
+        {
+            get
+            {
+                return this.colorCount;
+            }
+            internal set
+            {
+                this.colorCount = value;
+            }
+        }
+
+        public override string ToString()
+        {
+            return this.outputAvailable;
+        }
+
+        /// <summary>
+        /// Raw bytes take precedence over the string. The bytes pass through the writer's reference
+        /// together with the object number before being escaped.
+        /// </summary>
+        internal override void ViewContext(BuilderFactory activeUri, long firstNames)
+        {
+            byte[] bytes = this.colorCount ?? ConfigOptions.DisconnectFile(this.outputAvailable);
+            if (bytes != null)
+            {
+                bytes = activeUri.CloseReference.CloseXmlFile(bytes, (int)firstNames, LineTableEditorAttribute.AllocateDockingPane(1892455));
+            }
+            this.UnregisterXmlFile(activeUri.AttachToolbar, bytes);
+        }
+
+        /// <summary>
+        /// Writes one opening byte and one closing byte around the content. Null content still
+        /// produces both delimiters and nothing between them.
+        /// </summary>
+        internal void UnregisterXmlFile(global::System.IO.Stream activeUri, byte[] firstNames)
+        {
+            activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892459));
+            if (firstNames != null)
+            {
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(1892463); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(1892563))
+                {
+                    // Each listed byte value is replaced by a fixed two-byte sequence. All other
+                    // bytes pass through unchanged, so output length is input length plus one per
+                    // escaped byte plus two delimiters.
+                    if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892467))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892471));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892475));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892479))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892483));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892487));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892491))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892495));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892499));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892503))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892507));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892511));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892515))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892519));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892523));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892527))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892531));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892535));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892539))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892543));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892547));
+                    }
+                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892551))
+                    {
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892555));
+                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892559));
+                    }
+                    else
+                    {
+                        activeUri.WriteByte(firstNames[i]);
+                    }
+                }
+            }
+            activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892567));
+        }
+
+        /// <summary>
+        /// Compares by text only, so two values that differ only in raw bytes still count as equal.
+        /// </summary>
+        protected internal override bool UnregisterActivity(IconType activeUri)
+        {
+            SelectionResolver selectionResolver = activeUri as SelectionResolver;
+            if (selectionResolver == null)
+            {
+                return LineTableEditorAttribute.AllocateDockingPane(1892571) != 0;
+            }
+            return selectionResolver.ExitPciture == this.ExitPciture;
+        }
+
+        /// <summary>
+        /// The copy takes only the string. Raw bytes are not carried over.
+        /// </summary>
+        internal override IconType TogglePackage()
+        {
+            return new SelectionResolver(this.outputAvailable);
+        }
+
+        private string outputAvailable;
+
+        private byte[] colorCount;
+    }
+}

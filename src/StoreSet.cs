@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public class StoreSet : Collection<FunctionSettings>
+    {
+        ProjectCollection activeUri;
+
+        public StoreSet()
+        {
+            activeUri = new ProjectCollection();
+        }
+        /// <summary>
+        /// Items already in the map are reused, so an entry reached twice gives the same
+        /// FunctionSettings object; items that are not dictionaries are skipped.
+        /// </summary>
+        internal StoreSet(ProjectCollection activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
+        {
+            FunctionSettings m = null;
+            this.activeUri = activeUri;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(68841); i < activeUri.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(68845)) {
+                PaneScope svcKey = activeUri[i] as PaneScope;
+                if (svcKey != null) {
+                    if (firstNames.ContainsKey(svcKey))
+                        m = firstNames[svcKey];
+                    else
+                        m = FunctionSettings.OrderStream(svcKey, firstNames);
+                    // The list index is the array index, which assumes every earlier item was a
+                    // dictionary.
+                    base.InsertItem(i, m);
+                }
+            }
+        }
+        internal ProjectCollection ListImage
+        {
+            get { return activeUri; }
+        }
+        protected override void InsertItem(int index, FunctionSettings newAction)
+        {
+            base.InsertItem(index, newAction);
+            // The action is placed in the backing array only if it is not there already, so no
+            // duplicate entry is made.
+            if (activeUri.PrintServer(newAction.CloseReference) == LineTableEditorAttribute.AllocateDockingPane(68837))
+                activeUri.RebuildPlugin(index, newAction.CloseReference);
+        }
+        /// <summary>
+        /// Replaces the Action at the specified index.
+        /// </summary>
+        /// <param name="index">The zero-based index of the Action to replace.</param>
+        /// <param name="action">The Action.</param>
+        protected override void SetItem(int index, FunctionSettings action)
+        {
+            base.SetItem(index, action);
+        }
+        /// <summary>
+        /// Removes the action at the specified index.
+        /// </summary>
+        /// <param name="index">The zero-based index of the action to remove.</param>
+        protected override void RemoveItem(int index)
+        {
+            // The item is read before removal because its reference is what removes it from the
+            // backing array.
+            FunctionSettings removed = this[index];
+            base.RemoveItem(index);
+            activeUri.UnregisterPane(removed.CloseReference);
+        }
+        /// <summary>
+        /// Removes all Actions from the System.Collections.ObjectModel.Collection`1.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            activeUri.DisableEmulator();
+        }
+    }
+}

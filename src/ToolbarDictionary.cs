@@ -1,0 +1,16 @@
+namespace IXVAVIK.Applications.PDFXplorer;
+
+/// <summary>
+/// Bilinear sampler for one byte per pixel, indexing straight into the row.
+/// </summary>
+internal class ToolbarDictionary : ToolboxStack {
+  internal ToolbarDictionary(GroupOptions activeUri, ProjectAttribute firstNames, byte sessionToken) : base(activeUri, firstNames, activeUri.ReplaceOptions, sessionToken) {
+    namesID = LineTableEditorAttribute.AllocateDockingPane(104902);
+  }
+
+  internal override int CloseXmlFile(int activeUri, int firstNames) {
+    byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104898)];
+    // Offset is row times width plus column, with no padding between rows.
+    return data[firstNames * messageID.DeleteConfig + activeUri];
+  }
+}

@@ -1,0 +1,9 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public enum TreeNodeConverter
+    {
+        activeUri,
+        firstNames,
+        sessionToken
+    }
+}

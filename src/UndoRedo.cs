@@ -1,0 +1,777 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraTreeList;
+using IXVAVIK.ExtractCore.Model;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    #region Outlines
+
+    /// <summary>
+    /// Name-keyed lookup tree. A leaf keeps its entries under nextCancel as a flat list of
+    /// alternating key and value: even index is a SelectionResolver key, the next odd index is its
+    /// value. A branch keeps its children under pathInstance. Every node keeps its lowest and
+    /// highest key under colorID as a two-entry list.
+    /// </summary>
+    internal class OutlineEditor
+    {
+        //----------------------------
+        private PaneScope activeUri;
+
+        internal OutlineEditor()
+        {
+            // The starting tree is a root whose only child is one empty leaf. The leaf's two
+            // limits start equal and are widened as keys go in.
+            XmlFile customPicker = new XmlFile();
+            customPicker[DomainList.nextCancel] = new ProjectCollection();
+
+            XmlFile hookedEvent = customPicker;
+            hookedEvent[DomainList.colorID] = new ProjectCollection(new IconType[] { new SelectionResolver(""), new SelectionResolver("") });
+
+            ProjectCollection translationContext = new ProjectCollection();
+            translationContext.ConnectFunction(customPicker);
+
+            activeUri = new XmlFile();
+            activeUri[DomainList.pathInstance] = translationContext;
+        }
+
+        internal OutlineEditor(PaneScope activeUri)
+        {
+            this.activeUri = activeUri;
+        }
+
+        internal PaneScope ListImage
+        {
+            get { return this.activeUri; }
+        }
+        //----------------------------
+
+        internal void AllocateDockingPane(string activeUri, IconType firstNames)
+        {
+            // A node that holds a flat list is treated as a single leaf. This is the state after
+            // OrderStream or EnablePage with one chunk, and the flat list takes priority over any
+            // children.
+            if (this.activeUri[DomainList.nextCancel] != null)
+            {
+                AllocateSymbol(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri, firstNames);
+                return;
+            }
+
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            // This collects the path from the top down to the leaf that should take the key. Its
+            // last entry is that leaf, which is why the leaf is read from the end of the list.
+            List<PaneScope> items = AttachToolbar(column, activeUri);
+            // Limits are widened along the whole path before the insert, so every node on the path
+            // keeps a range that covers the new key.
+            CloseReference(items, activeUri);
+            PaneScope cell = items[items.Count - 1];
+            ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
+
+            // A leaf reached by the descent may not have a list yet. One is created so the insert
+            // always has somewhere to go.
+            if (scopedEvent == null)
+            {
+                scopedEvent = new ProjectCollection();
+
+                cell[DomainList.nextCancel] = scopedEvent;
+            }
+
+            AllocateSymbol(scopedEvent, activeUri, firstNames);
+        }
+
+        internal void DisconnectFile(string activeUri)
+        {
+            if (this.activeUri[DomainList.nextCancel] != null)
+            {
+                ShowToolbox(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri);
+                return;
+            }
+
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            // Unlike the insert, this lookup returns null as its last entry when no child range
+            // contains the key. In that case there is nothing to remove.
+            List<PaneScope> items = FormatTreeNode(column, activeUri);
+            PaneScope cell = items[items.Count - 1];
+
+            if (cell == null)
+                return;
+
+            ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
+            ShowToolbox(scopedEvent, activeUri);
+        }
+
+        internal IconType FormatNetwork(string activeUri)
+        {
+            IconType visible = null;
+
+            if (this.activeUri[DomainList.nextCancel] != null)
+            {
+                visible = PublishTreeNode(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri);
+                return visible;
+            }
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            List<PaneScope> items = FormatTreeNode(column, activeUri);
+            PaneScope cell = items[items.Count - 1];
+
+            if (cell != null)
+            {
+                ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
+                visible = PublishTreeNode(scopedEvent, activeUri);
+            }
+            return visible;
+        }
+
+        /// <summary>
+        /// This merges the other editor's flat list into this one. It is only taken over directly
+        /// when this editor has none. The merged list is not re-sorted here, so Reduce is needed if
+        /// order matters.
+        /// </summary>
+        internal void BuildAssembly(OutlineEditor activeUri)
+        {
+            ProjectCollection projectCollection = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection page = activeUri.ListImage[DomainList.nextCancel] as ProjectCollection;
+
+            if (page != null)
+            {
+                if (projectCollection == null)
+                    this.activeUri[DomainList.nextCancel] = page;
+                else
+                    projectCollection.ToggleReference(page);
+            }
+        }
+
+        /// <summary>
+        /// Keys are compared ordinally. The scan stops only at a key strictly greater than the new
+        /// one, so a duplicate goes after the existing equal keys. For example, inserting "b" into
+        /// a, b, c lands at key index 4, before c. Key and value are inserted as a pair so the even
+        /// and odd alignment holds.
+        /// </summary>
+        private void AllocateSymbol(ProjectCollection activeUri, string firstNames, IconType sessionToken)
+        {
+            int num = 0;
+
+            while (true)
+            {
+                if (num >= activeUri.LoadDirectory)
+                    break;
+
+                SelectionResolver itemExtractor = activeUri[num] as SelectionResolver;
+                if (string.CompareOrdinal(itemExtractor.ExitPciture, firstNames) > 0)
+                    break;
+
+                num += 2;
+            }
+            activeUri.RebuildPlugin(num, new SelectionResolver(firstNames));
+            activeUri.RebuildPlugin(num + 1, sessionToken);
+        }
+
+        /// <summary>
+        /// Only the first pair with an exactly equal key is removed. The value is removed before
+        /// the key so that index i still points at the key when it is removed. An absent key leaves
+        /// the list unchanged.
+        /// </summary>
+        private void ShowToolbox(ProjectCollection activeUri, string firstNames)
+        {
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                SelectionResolver selectionResolver = activeUri[i] as SelectionResolver;
+                if (string.CompareOrdinal(selectionResolver.ExitPciture, firstNames) == 0)
+                {
+                    activeUri.SplitDomain(i + 1);
+                    activeUri.SplitDomain(i);
+                    return;
+                }
+            }
+            return;
+        }
+
+        /// <summary>
+        /// Returns the value of the first equal key, or null when the key is absent.
+        /// </summary>
+        private IconType PublishTreeNode(ProjectCollection activeUri, string firstNames)
+        {
+            IconType visible = null;
+            for (int j = 0; j < activeUri.LoadDirectory; j = j + 2)
+            {
+                SelectionResolver selectionResolver = activeUri[j] as SelectionResolver;
+                if (string.CompareOrdinal(selectionResolver.ExitPciture, firstNames) == 0)
+                {
+                    visible = activeUri[j + 1];
+                    break;
+                }
+            }
+            return visible;
+        }
+
+        private List<PaneScope> AttachToolbar(ProjectCollection activeUri, string firstNames)
+        {
+            List<PaneScope> items = new List<PaneScope>();
+            AttachToolbar(activeUri, firstNames, items);
+            return items;
+        }
+
+        /// <summary>
+        /// This takes the first child whose upper limit is at or above the key. When the key is
+        /// above every upper limit it falls back to the last child. So some leaf is always chosen
+        /// as long as the list is not empty.
+        /// </summary>
+        private void AttachToolbar(ProjectCollection activeUri, string firstNames, List<PaneScope> sessionToken)
+        {
+            PaneScope pane = null;
+
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                // This is reset on each pass so that only the current child can be selected.
+                pane = null;
+                PaneScope pane1 = activeUri[i] as PaneScope;
+                ProjectCollection eventSubscription = pane1[DomainList.colorID] as ProjectCollection;
+                string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
+                string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
+
+                if (string.CompareOrdinal(firstNames, str1) <= 0)
+                    pane = pane1;
+                else if (i == activeUri.LoadDirectory - 2)
+                    pane = pane1;
+
+                if (pane != null)
+                {
+                    sessionToken.Add(pane);
+                    ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
+
+                    if (triangleHandles != null)
+                        AttachToolbar(triangleHandles, firstNames, sessionToken);
+
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each limit is changed only when the key lies outside it, and EditStub is then set on the
+        /// changed limit list. A key already inside the range leaves the node untouched.
+        /// </summary>
+        private void CloseReference(List<PaneScope> activeUri, string firstNames)
+        {
+            for (int i = 0; i < activeUri.Count; i++)
+            {
+                ProjectCollection eventSubscription = activeUri[i][DomainList.colorID] as ProjectCollection;
+                string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
+                string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
+
+                if (string.CompareOrdinal(firstNames, str) < 0)
+                {
+                    (eventSubscription[0] as SelectionResolver).ExitPciture = firstNames;
+
+                    eventSubscription.EditStub = true;
+                }
+
+                if (string.CompareOrdinal(firstNames, str1) > 0)
+                {
+                    (eventSubscription[1] as SelectionResolver).ExitPciture = firstNames;
+
+                    eventSubscription.EditStub = true;
+                }
+            }
+        }
+
+        private List<PaneScope> FormatTreeNode(ProjectCollection activeUri, string firstNames)
+        {
+            List<PaneScope> items = new List<PaneScope>();
+            FormatTreeNode(activeUri, firstNames, items);
+            return items;
+        }
+
+        /// <summary>
+        /// Both limits are inclusive. The first matching child wins.
+        /// </summary>
+        private void FormatTreeNode(ProjectCollection activeUri, string firstNames, List<PaneScope> sessionToken)
+        {
+            bool checkOut = false;
+
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                PaneScope pane = activeUri[i] as PaneScope;
+                ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
+                string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
+                string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
+
+                if (string.CompareOrdinal(firstNames, str) >= 0 && (string.CompareOrdinal(firstNames, str1) <= 0))
+                {
+                    sessionToken.Add(pane);
+                    ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
+
+                    if (triangleHandles != null)
+                        FormatTreeNode(triangleHandles, firstNames, sessionToken);
+
+                    checkOut = true;
+                    break;
+                }
+            }
+
+            // The trailing null marks that the key falls outside every range at this level.
+            if (checkOut == false)
+                sessionToken.Add(null);
+        }
+
+        //----------------------------
+        internal void OrderStream()
+        {
+            ProjectCollection activeUri = new ProjectCollection();
+            BuildSymbol(activeUri, this.activeUri);
+            this.activeUri[DomainList.nextCancel] = activeUri;
+        }
+
+        private void BuildSymbol(ProjectCollection activeUri, PaneScope firstNames)
+        {
+            ProjectCollection projectCollection = firstNames[DomainList.nextCancel] as ProjectCollection;
+
+            if (projectCollection != null)
+            {
+                // i is the number of pairs, so j walks pair by pair. Key and value are read at 2j
+                // and 2j+1.
+                for (int i = projectCollection.LoadDirectory / 2, j = 0; j < i; j++)
+                {
+                    SelectionResolver itemExtractor = projectCollection[2 * j] as SelectionResolver;
+                    PaneScope pane = projectCollection[2 * j + 1] as PaneScope;
+                    if (itemExtractor != null && pane != null)
+                    {
+                        activeUri.ConnectFunction(itemExtractor);
+                        activeUri.ConnectFunction(pane);
+                    }
+                }
+            }
+            ProjectCollection triangleHandles = firstNames[DomainList.pathInstance] as ProjectCollection;
+            if (triangleHandles != null)
+                for (int j = 0; j < triangleHandles.LoadDirectory; j++)
+                {
+                    PaneScope pane = triangleHandles[j] as PaneScope;
+                    BuildSymbol(activeUri, pane);
+                }
+        }
+
+        /// <summary>
+        /// Requires a flat list on the root; it is not created here.
+        /// </summary>
+        internal bool DisablePage()
+        {
+            ProjectCollection activeUri = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+            return activeUri.LoadDirectory == 0;
+        }
+
+        //----------------------------
+        internal void Reduce()
+        {
+            ProjectCollection activeUri = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+
+            bool num = true;
+            while (num == true)
+            {
+                num = false;
+
+                for (int i = 2; i < activeUri.LoadDirectory; i = i + 2)
+                {
+                    if (string.CompareOrdinal((activeUri[i - 2] as SelectionResolver).ExitPciture, (activeUri[i] as SelectionResolver).ExitPciture) > 0)
+                    {
+                        IconType visible = activeUri[i - 2];
+                        activeUri[i - 2] = activeUri[i];
+                        activeUri[i] = visible;
+                        visible = activeUri[i - 1];
+                        activeUri[i - 1] = activeUri[i + 1];
+                        activeUri[i + 1] = visible;
+                        num = true;
+                    }
+                }
+            }
+        }
+
+        //----------------------------
+        internal void EnablePage(int activeUri)
+        {
+            ProjectCollection activeUri2 = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+
+            int num = activeUri2.LoadDirectory / 2;
+
+            List<XmlFile> activeUri3 = new List<XmlFile>();
+            List<XmlFile> respectEvent = new List<XmlFile>();
+            ProjectCollection translationContext = new ProjectCollection();
+
+            // The list is expected to be sorted already, since each leaf's limits are taken from
+            // its first and last entries.
+            XmlFile customPicker = new XmlFile(new IconType[] { DomainList.nextCancel, translationContext });
+
+            for (int i = 0; i < num; i++)
+            {
+                // A new chunk starts every activeUri pairs. The finished chunk is closed with its
+                // limits before the next one begins.
+                if ((i != 0) && (i % activeUri == 0))
+                {
+                    XmlFile xKanriSeisan = customPicker;
+                    // The limits are the first key (index 0) and the last entry of the chunk.
+                    xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 1] });
+
+                    activeUri3.Add(customPicker);
+
+                    translationContext = new ProjectCollection();
+                    customPicker = new XmlFile(new IconType[] { DomainList.nextCancel, translationContext });
+                }
+
+                translationContext.ConnectFunction(activeUri2[2 * i]);
+                translationContext.ConnectFunction(activeUri2[2 * i + 1]);
+            }
+
+            // The last chunk is closed after the loop because it may hold fewer than activeUri
+            // pairs.
+            XmlFile hookedEvent = customPicker;
+            hookedEvent[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 1] });
+
+            activeUri3.Add(customPicker);
+
+            // Each pass groups the current level into parents until a single node is left. With
+            // only one leaf, that leaf itself becomes the root.
+            while (activeUri3.Count > 1)
+            {
+                ProjectCollection bookmarkElement = new ProjectCollection();
+                customPicker = new XmlFile(new IconType[] { DomainList.pathInstance, bookmarkElement });
+
+                for (int i = 0; i < activeUri3.Count; i++)
+                {
+                    if ((i != 0) && (i % activeUri == 0))
+                    {
+                        PaneScope pane1 = bookmarkElement[0] as PaneScope;
+                        ProjectCollection eventSubscription1 = pane1[DomainList.colorID] as ProjectCollection;
+                        SelectionResolver itemExtractor1 = eventSubscription1[0] as SelectionResolver;
+
+                        PaneScope pane = bookmarkElement[bookmarkElement.LoadDirectory - 1] as PaneScope;
+                        ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
+                        SelectionResolver itemExtractor = eventSubscription[1] as SelectionResolver;
+
+                        XmlFile xKanriSeisan = customPicker;
+                        // A parent's range runs from its first child's lower limit to its last
+                        // child's upper limit.
+                        xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { itemExtractor1, itemExtractor });
+
+                        respectEvent.Add(customPicker);
+
+                        customPicker = null;
+
+                        if (i < activeUri3.Count)
+                        {
+                            bookmarkElement = new ProjectCollection();
+                            customPicker = new XmlFile(new IconType[] { DomainList.pathInstance, bookmarkElement });
+                        }
+                    }
+
+                    bookmarkElement.ConnectFunction(activeUri3[i]);
+                }
+
+                // This closes the final, possibly partial group of the level.
+                if (customPicker != null)
+                {
+                    PaneScope page1 = bookmarkElement[0] as PaneScope;
+                    ProjectCollection pageItems1 = page1[DomainList.colorID] as ProjectCollection;
+                    SelectionResolver itemExtractor1 = pageItems1[0] as SelectionResolver;
+
+                    PaneScope page = bookmarkElement[bookmarkElement.LoadDirectory - 1] as PaneScope;
+                    ProjectCollection pageItems = page[DomainList.colorID] as ProjectCollection;
+                    SelectionResolver itemExtractor = pageItems[1] as SelectionResolver;
+
+                    XmlFile xKanriSeisan = customPicker;
+                    xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { itemExtractor1, itemExtractor });
+
+                    respectEvent.Add(customPicker);
+                }
+
+                activeUri3 = respectEvent;
+
+                respectEvent = new List<XmlFile>();
+            }
+            // The rebuilt root replaces the old root, including any flat list it held.
+            this.activeUri = activeUri3[0];
+        }
+    }
+    #endregion
+
+    #region BookmarkSettings
+    
+    /// <summary>
+    /// Number-keyed counterpart of the name tree. Keys are ContextHelper values compared as
+    /// integers, with the same layout of pairs, children and limits, but entries are stored under
+    /// rootUserData.
+    /// </summary>
+    internal class BookmarkSettings
+    {
+        private PaneScope activeUri;
+        internal BookmarkSettings()
+        {
+            // The single starting leaf has both limits at 0, so the first inserts widen them from
+            // 0.
+            XmlFile customPicker = new XmlFile();
+            customPicker[DomainList.rootUserData] = new ProjectCollection();
+
+            ProjectCollection translationContext = new ProjectCollection();
+            translationContext.ConnectFunction(new ContextHelper(0));
+            translationContext.ConnectFunction(new ContextHelper(0));
+            customPicker[DomainList.colorID] = translationContext;
+
+            ProjectCollection localServices = new ProjectCollection();
+            localServices.ConnectFunction(customPicker);
+
+            activeUri = new XmlFile();
+            activeUri[DomainList.pathInstance] = localServices;
+        }
+
+        internal BookmarkSettings(PaneScope activeUri)
+        {
+            this.activeUri = activeUri;
+        }
+
+        internal PaneScope ListImage
+        {
+            get { return this.activeUri; }
+        }
+        //----------------------------
+
+        internal void AllocateDockingPane(int activeUri, IconType firstNames)
+        {
+            // A flat list on the root takes priority over the children, as in the name tree.
+            if (this.activeUri[DomainList.rootUserData] != null)
+            {
+                BuildAssembly(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri, firstNames);
+                return;
+            }
+
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            List<PaneScope> items = PublishTreeNode(column, activeUri);
+
+            // Limits on the whole path are widened before the insert so that later lookups can
+            // reach the key.
+            AttachToolbar(items, activeUri);
+
+            PaneScope pane = items[items.Count - 1];
+            ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
+
+            if (scopedEvent == null)
+            {
+                scopedEvent = new ProjectCollection();
+
+                pane[DomainList.rootUserData] = scopedEvent;
+            }
+            BuildAssembly(scopedEvent, activeUri, firstNames);
+        }
+
+        internal void DisconnectFile(int activeUri)
+        {
+            if (this.activeUri[DomainList.rootUserData] != null)
+            {
+                AllocateSymbol(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri);
+                return;
+            }
+
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+
+            // The last entry is null when no range contains the number, and the removal then does
+            // nothing.
+            List<PaneScope> items = CloseReference(column, activeUri);
+            PaneScope pane = items[items.Count - 1];
+            if (pane == null)
+                return;
+
+            ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
+            AllocateSymbol(scopedEvent, activeUri);
+        }
+
+        internal IconType FormatNetwork(int activeUri)
+        {
+            IconType visible = null;
+
+            if (this.activeUri[DomainList.rootUserData] != null)
+            {
+                visible = ShowToolbox(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri);
+                return visible;
+            }
+            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+
+            List<PaneScope> items = CloseReference(column, activeUri);
+            PaneScope pane = items[items.Count - 1];
+
+            if (pane != null)
+            {
+                ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
+                visible = ShowToolbox(scopedEvent, activeUri);
+            }
+            return visible;
+        }
+
+        /// <summary>
+        /// The scan stops only at a strictly greater key, so equal numbers are inserted after the
+        /// existing ones. For example, inserting 5 into 3, 5, 8 lands at key index 4. Key and value
+        /// go in together.
+        /// </summary>
+        private void BuildAssembly(ProjectCollection activeUri, int firstNames, IconType sessionToken)
+        {
+            int num = 0;
+
+            while (true)
+            {
+                if (num >= activeUri.LoadDirectory)
+                    break;
+
+                ContextHelper contextHelper = activeUri[num] as ContextHelper;
+                if (contextHelper.ExitPciture > firstNames)
+                    break;
+
+                num += 2;
+            }
+            activeUri.RebuildPlugin(num, new ContextHelper(firstNames));
+            activeUri.RebuildPlugin(num + 1, sessionToken);
+        }
+
+        /// <summary>
+        /// Only the first equal key is removed, value first, so index num still holds the key. An
+        /// absent number changes nothing.
+        /// </summary>
+        private void AllocateSymbol(ProjectCollection activeUri, int firstNames)
+        {
+            int num = 0;
+
+            while (true)
+            {
+                if (num >= activeUri.LoadDirectory)
+                    break;
+
+                ContextHelper contextHelper = activeUri[num] as ContextHelper;
+                if (contextHelper.ExitPciture == firstNames)
+                {
+                    activeUri.SplitDomain(num + 1);
+                    activeUri.SplitDomain(num);
+                    return;
+                }
+
+                num += 2;
+            }
+        }
+
+        private IconType ShowToolbox(ProjectCollection activeUri, int firstNames)
+        {
+            IconType visible = null;
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                ContextHelper contextHelper = activeUri[i] as ContextHelper;
+                if (contextHelper.ExitPciture == firstNames)
+                {
+                    visible = activeUri[i + 1];
+                    break;
+                }
+            }
+            return visible;
+        }
+
+        private List<PaneScope> PublishTreeNode(ProjectCollection activeUri, int firstNames)
+        {
+            List<PaneScope> items = new List<PaneScope>();
+            PublishTreeNode(activeUri, firstNames, items);
+            return items;
+        }
+
+        /// <summary>
+        /// Picks the first child whose upper limit is at least the number, or the last child when
+        /// the number is above all of them.
+        /// </summary>
+        private void PublishTreeNode(ProjectCollection activeUri, int firstNames, List<PaneScope> sessionToken)
+        {
+            PaneScope pane = null;
+
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                pane = null;
+                PaneScope pane1 = activeUri[i] as PaneScope;
+                ProjectCollection eventSubscription = pane1[DomainList.colorID] as ProjectCollection;
+                // ExitPciture is cast to int here. The lower limit is read but not used in this
+                // choice.
+                int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
+                int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
+
+                if (firstNames <= visible1)
+                    pane = pane1;
+                else if (i == activeUri.LoadDirectory - 2)
+                    pane = pane1;
+
+                if (pane != null)
+                {
+                    sessionToken.Add(pane);
+                    ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
+                    if (triangleHandles != null)
+                        PublishTreeNode(triangleHandles, firstNames, sessionToken);
+
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A limit is changed and EditStub is set only when the number falls outside the current
+        /// range.
+        /// </summary>
+        private void AttachToolbar(List<PaneScope> activeUri, int firstNames)
+        {
+            for (int i = 0; i < activeUri.Count; i++)
+            {
+                ProjectCollection eventSubscription = activeUri[i][DomainList.colorID] as ProjectCollection;
+                int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
+                int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
+
+                if (firstNames < visible)
+                {
+                    (eventSubscription[0] as ContextHelper).ExitPciture = firstNames;
+
+                    eventSubscription.EditStub = true;
+                }
+
+                if (firstNames > visible1)
+                {
+                    (eventSubscription[1] as ContextHelper).ExitPciture = firstNames;
+
+                    eventSubscription.EditStub = true;
+                }
+            }
+        }
+
+        private List<PaneScope> CloseReference(ProjectCollection activeUri, int firstNames)
+        {
+            List<PaneScope> items = new List<PaneScope>();
+            CloseReference(activeUri, firstNames, items);
+            return items;
+        }
+
+        private void CloseReference(ProjectCollection activeUri, int firstNames, List<PaneScope> sessionToken)
+        {
+            bool checkOut = false;
+
+            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            {
+                PaneScope pane = activeUri[i] as PaneScope;
+                ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
+                int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
+                int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
+
+                // Both limits are inclusive. Children that do not contain the number are skipped.
+                if ((firstNames < visible) || (firstNames > visible1))
+                    continue;
+
+                sessionToken.Add(pane);
+                ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
+                if (triangleHandles != null)
+                    CloseReference(triangleHandles, firstNames, sessionToken);
+
+                checkOut = true;
+                break;
+            }
+
+            if (checkOut == false)
+                sessionToken.Add(null);
+        }
+    }
+
+    #endregion
+}

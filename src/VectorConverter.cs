@@ -1,0 +1,8 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public enum VectorConverter
+    {
+        activeUri,
+        firstNames,
+    }
+}

@@ -1,0 +1,8 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public enum ViewDesigner
+    {
+        activeUri,
+        firstNames
+    }
+}

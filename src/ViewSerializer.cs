@@ -1,0 +1,12 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    internal enum ViewSerializer
+    {
+        activeUri,
+        firstNames,
+        sessionToken,
+        outputAvailable,
+        categoryAvailable,
+        lastSyncObject,
+    }
+}

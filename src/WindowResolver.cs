@@ -1,0 +1,11 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    internal enum WindowResolver
+    {
+        activeUri,
+        firstNames,
+        sessionToken,
+        outputAvailable,
+        categoryAvailable,
+    }
+}

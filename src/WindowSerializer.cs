@@ -1,0 +1,222 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Buffer that keeps all pixels in one flat byte array, row after row, with a fixed number of
+    /// bytes per pixel.
+    /// </summary>
+    public class WindowSerializer : AddinType
+    {
+#pragma warning disable CS0219
+
+        public WindowSerializer(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(95134), LineTableEditorAttribute.AllocateDockingPane(95138), activeUri, firstNames)
+        {
+            // Set after the chained constructor has already allocated storage.
+            addressHandle = LineTableEditorAttribute.AllocateDockingPane(95142) != 0;
+        }
+
+        public WindowSerializer()
+        {
+            ReduceVector(LineTableEditorAttribute.AllocateDockingPane(95146), LineTableEditorAttribute.AllocateDockingPane(95150), LineTableEditorAttribute.AllocateDockingPane(95154), LineTableEditorAttribute.AllocateDockingPane(95158));
+        }
+
+        internal WindowSerializer(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        {
+            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+        }
+
+        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        {
+            // Storage is width times height times bytes per pixel, all in one array. Any previous
+            // contents are discarded.
+            this.activeUri = new byte[sessionToken * outputAvailable * LineTableEditorAttribute.AllocateDockingPane(94918)];
+            parentColor = LineTableEditorAttribute.AllocateDockingPane(94922);
+            userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(94926);
+            // The bounds are kept as the origin plus the opposite corner, so the width and height
+            // are implied rather than stored.
+            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+        }
+
+        internal override void CloseXmlFile(int activeUri)
+        {
+            WindowSerializer serializer = this;
+            // Makes one OutlineTable per entry, each linked back to this buffer. Any earlier array
+            // is replaced.
+            OutlineTable[] tables = new OutlineTable[activeUri];
+            serializer.lastSyncObject = tables;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(94930); i < activeUri; i += LineTableEditorAttribute.AllocateDockingPane(94934))
+            {
+                lastSyncObject[i] = new OutlineTable(this);
+            }
+        }
+
+        /// <summary>
+        /// Exchanges two channels within every pixel, in place. Calling it twice restores the
+        /// original order.
+        /// </summary>
+        public override void OrderEditor()
+        {
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(94938); i < this.activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(94950))
+            {
+                byte oem = this.activeUri[i];
+                this.activeUri[i] = this.activeUri[i + LineTableEditorAttribute.AllocateDockingPane(94942)];
+                this.activeUri[i + LineTableEditorAttribute.AllocateDockingPane(94946)] = oem;
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        {
+            // The crop result has a different type, whose LoadDirectory is indexed here as a flat
+            // byte array.
+            PartitionSerializer partitionSerializer = new PartitionSerializer(activeUri, firstNames, sessionToken, outputAvailable);
+            if (categoryAvailable)
+            {
+                int num = LineTableEditorAttribute.AllocateDockingPane(94954);
+                int num2 = LineTableEditorAttribute.AllocateDockingPane(94958);
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(94962); i < outputAvailable; i += LineTableEditorAttribute.AllocateDockingPane(95006))
+                {
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94966); j < sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(95002))
+                    {
+                        // num2 is the source offset, computed from the full width DisposeProject.
+                        // num is the destination offset, computed from the crop width
+                        // sessionToken. Both are scaled by the per-pixel stride.
+                        num2 = LineTableEditorAttribute.AllocateDockingPane(94970) * ((i + firstNames) * DisposeProject + (j + activeUri));
+                        num = LineTableEditorAttribute.AllocateDockingPane(94974) * (i * sessionToken + j);
+                        partitionSerializer.LoadDirectory[num] = this.activeUri[num2];
+                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94978)] = this.activeUri[num2 + LineTableEditorAttribute.AllocateDockingPane(94982)];
+                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94986)] = this.activeUri[num2 + LineTableEditorAttribute.AllocateDockingPane(94990)];
+                        // The destination has a fourth channel, which is filled with a constant
+                        // because this source has no alpha.
+                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94994)] = (byte)LineTableEditorAttribute.AllocateDockingPane(94998);
+                    }
+                }
+            }
+            return partitionSerializer;
+        }
+
+        /// <summary>
+        /// Only three channels are written per pixel, so outputAvailable is ignored. The parameters
+        /// are stored in reverse order.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override void ReduceMenuItem(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable)
+        {
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(95010); i < this.activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(95022))
+            {
+                this.activeUri[i] = sessionToken;
+                this.activeUri[i + LineTableEditorAttribute.AllocateDockingPane(95014)] = firstNames;
+                this.activeUri[i + LineTableEditorAttribute.AllocateDockingPane(95018)] = activeUri;
+            }
+        }
+
+        internal override void TestRegistry(System.IO.Stream activeUri)
+        {
+            // Writes the raw array in memory order, with no channel reordering, limited to the
+            // size given by width times height.
+            activeUri.Write(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(95026), DisposeProject * ListPciture * LineTableEditorAttribute.AllocateDockingPane(95030));
+        }
+
+        internal override bool ReplaceOptions(int activeUri, int firstNames)
+        {
+            // True only when the requested area fits in the existing array.
+            return (activeUri * firstNames * LineTableEditorAttribute.AllocateDockingPane(95034) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(95038);
+        }
+
+        /// <summary>
+        /// Adopts the caller's array without copying it, so later changes through either reference
+        /// affect both.
+        /// </summary>
+        internal override void SearchToolbox(object activeUri)
+        {
+            this.activeUri = (byte[])activeUri;
+        }
+
+        internal override int ViewContext()
+        {
+            return urlAvailable.BuildAssembly * urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95042);
+        }
+
+        internal override void OpenConnection(System.IO.Stream activeUri, int[] firstNames, int[] sessionToken)
+        {
+            // Writes each row from a single scratch buffer with its channels swapped, and leaves
+            // the stored data as it was.
+            int buildAssembly = urlAvailable.BuildAssembly;
+            int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95046);
+            byte oem;
+            byte[] array = new byte[num];
+            var activeUri2 = LoadDirectory;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(95050); i < buildAssembly; i += LineTableEditorAttribute.AllocateDockingPane(95078))
+            {
+                Buffer.BlockCopy(activeUri2, i * num, array, LineTableEditorAttribute.AllocateDockingPane(95054), num);
+                for (int j = LineTableEditorAttribute.AllocateDockingPane(95058); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(95070))
+                {
+                    oem = array[j + LineTableEditorAttribute.AllocateDockingPane(95062)];
+                    array[j + LineTableEditorAttribute.AllocateDockingPane(95066)] = array[j];
+                    array[j] = oem;
+                }
+                activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(95074), num);
+            }
+        }
+
+        /// <summary>
+        /// The channels are swapped in place before encoding and swapped back afterwards, so the
+        /// stored data is restored. If the encoder throws, the data is left swapped.
+        /// </summary>
+        internal override void UncheckTextFile(System.IO.Stream activeUri, DatabaseSite firstNames, int[] sessionToken, int[] outputAvailable)
+        {
+            byte[] activeUri2 = LoadDirectory;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(95082); i < activeUri2.Length; i += LineTableEditorAttribute.AllocateDockingPane(95094))
+            {
+                byte oem = activeUri2[i];
+                activeUri2[i] = activeUri2[i + LineTableEditorAttribute.AllocateDockingPane(95086)];
+                activeUri2[i + LineTableEditorAttribute.AllocateDockingPane(95090)] = oem;
+            }
+            // One value of firstNames selects CommandFactory. That path moves the stream to the
+            // start position plus the returned length, because it reports that length instead of
+            // guaranteeing where it leaves the position.
+            if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(95098))
+            {
+                long position = activeUri.Position;
+                MemoryStream memoryStream = new MemoryStream(activeUri2);
+                long num = CommandFactory.AttachToolbar(memoryStream, activeUri);
+                activeUri.Position = position + num;
+            }
+            else
+            {
+                // Every other value of firstNames is encoded through MenuContext.
+                MemoryStream stream = new MemoryStream(activeUri2);
+                MenuContext menuContext = new MenuContext(new PaneScope());
+                menuContext.BuildSymbol(stream, activeUri);
+            }
+            for (int j = LineTableEditorAttribute.AllocateDockingPane(95102); j < activeUri2.Length; j += LineTableEditorAttribute.AllocateDockingPane(95114))
+            {
+                byte oem = activeUri2[j];
+                activeUri2[j] = activeUri2[j + LineTableEditorAttribute.AllocateDockingPane(95106)];
+                activeUri2[j + LineTableEditorAttribute.AllocateDockingPane(95110)] = oem;
+            }
+        }
+
+        /// <summary>
+        /// Row a starts at a times the row size in the flat array. The copied bytes then have their
+        /// channels swapped in the destination only.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override void SaveBuilder(int activeUri, byte[] firstNames, int sessionToken, int outputAvailable)
+        {
+            int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95118);
+            Buffer.BlockCopy(LoadDirectory, activeUri * num, firstNames, sessionToken, num);
+            for (int i = sessionToken; i < num + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(95130))
+            {
+                byte oem = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(95122)];
+                firstNames[i + LineTableEditorAttribute.AllocateDockingPane(95126)] = firstNames[i];
+                firstNames[i] = oem;
+            }
+        }
+#pragma warning restore CS0219
+
+    }
+}

@@ -1,0 +1,4 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    internal delegate void XmlFileTable(DialogService gs);
+}

@@ -1,0 +1,26 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+  internal class XmlFileContext : ToolboxInvoker
+  {
+    private AssemblyStack firstNames;
+
+    internal XmlFileContext(AssemblyStack activeUri)
+    {
+      this.outputAvailable = 0;
+      this.firstNames = activeUri;
+      this.sessionToken = 1 != 0;
+    }
+
+    internal override ActivityTable FormatNetwork(int activeUri)
+    {
+      // The int selects a ShowDrive entry, which is cast and wrapped in a new DeploymentManager on
+      // every call.
+      return this.FormatNetwork((EditorManager) (object) this.firstNames.CopyCommand.ShowDrive[activeUri]);
+    }
+
+    internal ActivityTable FormatNetwork(EditorManager activeUri)
+    {
+      return (ActivityTable) new DeploymentManager(activeUri);
+    }
+  }
+}

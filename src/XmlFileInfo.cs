@@ -1,0 +1,188 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    using System.IO;
+
+    /// <summary>
+    /// PDFXplorer 关系控制数据类
+    /// </summary>
+    internal class XmlFileInfo : PackageScope
+    {
+        /// <summary>
+        /// 期望对象大小（引用存储位置）
+        /// </summary>
+        private ushort parentSession;
+
+        /// <summary>
+        /// 内容数据（引用存储位置）
+        /// </summary>
+        private ushort rootUrl;
+
+        /// <summary>
+        /// 内容数据
+        /// </summary>
+        private SolutionDesigner childNames;
+
+        /// <summary>
+        /// 内容数据（偏移）
+        /// </summary>
+        private short dataEnabled;
+
+        /// <summary>
+        /// 用于检查的对象引用数量
+        /// </summary>
+        private ushort firstManager;
+
+        /// <summary>
+        /// 仿射变化对象表
+        /// </summary>
+        private int[] namesMap;
+
+        public XmlFileInfo()
+        {
+        }
+
+        /// <summary>
+        /// 期望对象大小（引用存储位置）
+        /// </summary>
+        internal ushort BuildToolbox { get => this.parentSession; set => this.parentSession = value; }
+
+        /// <summary>
+        /// 内容数据（引用存储位置）
+        /// </summary>
+        internal ushort HideXmlFile { get => this.rootUrl; set => this.rootUrl = value; }
+
+        /// <summary>
+        /// 内容数据
+        /// </summary>
+        internal SolutionDesigner RegisterMenuItem { get => this.childNames; set => this.childNames = value; }
+
+        /// <summary>
+        /// 内容数据（偏移）
+        /// </summary>
+        internal short ClearTemplate { get => this.dataEnabled; set => this.dataEnabled = value; }
+
+        /// <summary>
+        /// 用于检查的对象引用数量
+        /// </summary>
+        internal ushort JoinStore { get => this.firstManager; set => this.firstManager = value; }
+
+        /// <summary>
+        /// 仿射变化对象表
+        /// </summary>
+        internal int[] UncheckServer { get => this.namesMap; set => this.namesMap = value; }
+
+        #region Load and Register
+
+        /// <summary>
+        /// 创建实体
+        /// </summary>
+        /// <param name="activeUri">数据流</param>
+        /// <returns></returns>
+        internal static XmlFileInfo GenerateNetwork(Stream activeUri)
+        {
+            // The content offset read below is relative to this record start.
+            long queueOutput = activeUri.Position;
+            XmlFileInfo chunkUrl = new XmlFileInfo();
+
+            // 期望变化值
+            chunkUrl.parentSession = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            // 变化值
+            chunkUrl.rootUrl = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+
+            // The expected-size field selects the payload: a single signed offset, or a counted
+            // list of reference values. Any other value marks the record as invalid.
+            if (chunkUrl.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687492))
+            {
+                // 数值数据
+                chunkUrl.dataEnabled = ToolboxScope.AllocatePath(activeUri, ref chunkUrl.timerInitialized);
+            }
+            else if (chunkUrl.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687496))
+            {
+                // 数值引用数量
+                chunkUrl.firstManager = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+                // 引用数值列表
+                chunkUrl.namesMap = new int[chunkUrl.firstManager];
+                // The list length is taken from the stream, so a large count allocates a large
+                // array before any data is checked.
+                ToolboxScope.ClearStore(activeUri, chunkUrl.namesMap, ref chunkUrl.timerInitialized);
+            }
+            else
+            {
+                chunkUrl.timerInitialized = LineTableEditorAttribute.AllocateDockingPane(1687500) != 0;
+            }
+
+            // 加载存储数据
+            if (LineTableEditorAttribute.AllocateDockingPane(1687504) < chunkUrl.rootUrl)
+            {
+                // 找到元素位置
+                long menuCreate = activeUri.Seek(queueOutput + chunkUrl.rootUrl, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687508));
+                // 加载数据
+                chunkUrl.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+            }
+
+            return chunkUrl;
+        }
+
+        /// <summary>
+        /// 获取属性变更标识
+        /// </summary>
+        /// <param name="activeUri"></param>
+        /// <returns></returns>
+        internal override bool SortMenu(int activeUri)
+        {
+            // childNames is null when the content offset was zero, so this call requires content
+            // data.
+            return this.childNames.SortMenu(activeUri);
+        }
+
+        #endregion Load and Register
+
+        internal override int ViewProcess(int activeUri)
+        {
+            int exportUpdate = activeUri;
+
+            // In offset mode the signed delta is added, for example 10 + (-3) gives 7. In
+            // reference mode the value is replaced by a table entry chosen through the content
+            // data. Any other mode leaves the value unchanged.
+            if (this.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687512))
+            {
+                // DataValue 数据
+                exportUpdate = activeUri + this.dataEnabled;
+            }
+            else if (this.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687516))
+            {
+                // Reference 数据
+                if (this.childNames != null)
+                {
+                    int archiveInfo = this.childNames.OpenOutline(activeUri);
+                    // 判断数组是否越界
+                    if (archiveInfo < LineTableEditorAttribute.AllocateDockingPane(1687520) ? LineTableEditorAttribute.AllocateDockingPane(1687524) != 0 : archiveInfo < this.namesMap.Length)
+                    {
+                        // An index that fails the bounds check leaves the input value unchanged.
+                        exportUpdate = this.namesMap[archiveInfo];
+                    }
+                }
+            }
+
+            return exportUpdate;
+        }
+
+        /// <summary>
+        /// Maps each element in place, so the caller's array is modified and returned; the result
+        /// is cut back to ushort.
+        /// </summary>
+        internal override ushort[] LoadFunction(params ushort[] activeUri)
+        {
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1687528); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687532))
+            {
+                activeUri[i] = (ushort)this.ViewProcess(activeUri[i]);
+            }
+
+            return activeUri;
+        }
+        public override string ToString()
+        {
+            return ToolboxStream.ListImage(520093);
+        }
+    }
+}

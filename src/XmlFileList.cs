@@ -1,0 +1,9 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    public enum XmlFileList
+    {
+        activeUri,
+        firstNames,
+        sessionToken,
+    }
+}
