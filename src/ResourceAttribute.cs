@@ -21,6 +21,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 
+		[STAThread] static void Main(string[] args) => AllocateDockingPane(args);
+
 		/// The main entry point for the application.
 		[STAThread]
 		static void AllocateDockingPane(string[] args)
