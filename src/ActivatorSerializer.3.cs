@@ -4,8 +4,6 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public partial class ActivatorSerializer : XtraUserControl
     {
-        private PackageResolver activeUri;
-
         /// <summary>
         /// Bounding box of every point in every item of SaveBuilder, grown by a stroke-derived
         /// margin on each side when ExitNetwork is set. With no items, the box collapses to a

@@ -4,11 +4,8 @@ using DevExpress.XtraEditors;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {
-    public class ActivatorSerializer : XtraUserControl
+    public partial class ActivatorSerializer : XtraUserControl
     {
-        private PackageResolver activeUri;
-        private DevExpress.XtraTreeList.TreeList generatorMap;
-
         /// <summary>
         /// Fills the tree with four or more top-level groups: two lookup sections, the condition
         /// values, an optional identifier and three summary rows. It returns the section built from

@@ -4,10 +4,6 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     internal partial class DiskAttribute
     {
-        private static string[] activeUri;
-
-        private static string[] firstNames;
-
         /// <summary>
         /// Looks a key up by position in one array and returns the entry at the same position in
         /// the other; a missing key or a shorter second array gives an empty string.

@@ -6,43 +6,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     public partial class PaneInfo : AssemblyList
     {
         /// <summary>
-        /// Builds a toolbar layout array in which only two slots get values. Each argument is a
-        /// key, not a value. Length, slot positions and slot values are all resolved through
-        /// LineTableEditorAttribute, so the caller never sees the real numbers.
-        /// </summary>
-        private static double[] CreateToolbarValues(int lengthKey, int firstIndexKey, int firstValueKey, int secondIndexKey, int secondValueKey)
-        {
-            // Every slot starts at 0.0, so any position not named by the two index keys stays zero
-            // in the result. A negative resolved length throws OverflowException before any slot
-            // is written.
-            var values = new double[LineTableEditorAttribute.AllocateDockingPane(lengthKey)];
-            // Both positions must resolve to less than the length resolved above, or the write
-            // throws IndexOutOfRangeException and no preset is produced. Lengths are not checked
-            // against positions here.
-            values[LineTableEditorAttribute.AllocateDockingPane(firstIndexKey)] = LineTableEditorAttribute.BuildAssembly(firstValueKey);
-            // This write runs after the first one. If both index keys resolve to the same
-            // position, this value replaces the first one, and the array ends up with one non-zero
-            // slot instead of two.
-            values[LineTableEditorAttribute.AllocateDockingPane(secondIndexKey)] = LineTableEditorAttribute.BuildAssembly(secondValueKey);
-            return values;
-        }
-
-        /// <summary>
-        /// Builds a toolbar layout array whose contents are left entirely to AllocateSymbol. It is
-        /// used by the presets that pass two keys instead of five.
-        /// </summary>
-        private static double[] CreateToolbarValues(int lengthKey, int fillKey)
-        {
-            // A resolved length of zero gives an empty array. This is still passed on to
-            // AllocateSymbol below.
-            var values = new double[LineTableEditorAttribute.AllocateDockingPane(lengthKey)];
-            // The same array instance is returned after this call, so whatever AllocateSymbol
-            // writes into it becomes the preset's layout values.
-            LineTableEditorAttribute.AllocateSymbol(values, fillKey);
-            return values;
-        }
-
-        /// <summary>
         /// Each preset is an expression-bodied property, so every read builds a new PaneInfo,
         /// ImageType, FormTree and array. Changing the array of one instance does not change what
         /// the next read of the same property returns. Comparing two reads by reference never gives

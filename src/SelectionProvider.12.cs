@@ -2,10 +2,8 @@ using System.Collections.Generic;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {
-    internal class SelectionProvider : FormLoader 
+    internal partial class SelectionProvider : FormLoader 
     {
-        static Dictionary<string, int> uriID;
-
         private static void InsertDevice()
         {
             uriID = new Dictionary<string, int>();

@@ -4,10 +4,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     using System.Collections.Generic;
     using DevExpress.XtraTreeList;
 
-    internal class SelectionProvider : FormLoader
+    internal partial class SelectionProvider : FormLoader
     {
-        private static Dictionary<string, int> captionAvailable;
-
         private static void SortTreeNode()
         {
             captionAvailable = new Dictionary<string, int>();
