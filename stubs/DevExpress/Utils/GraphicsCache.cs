@@ -1,0 +1,59 @@
+// Stand-in for DevExpress.Utils.Drawing: a Graphics holder that caches brushes and pens.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace DevExpress.Utils.Drawing
+{
+	public class GraphicsCache : IDisposable
+	{
+		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+		readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
+
+		public GraphicsCache(Graphics graphics)
+		{
+			Graphics = graphics;
+		}
+
+		public Graphics Graphics { get; private set; }
+
+		public SolidBrush GetSolidBrush(Color color)
+		{
+			SolidBrush b;
+			if (!brushes.TryGetValue(color, out b))
+				brushes[color] = b = new SolidBrush(color);
+			return b;
+		}
+
+		public Pen GetPen(Color color)
+		{
+			Pen p;
+			if (!pens.TryGetValue(color, out p))
+				pens[color] = p = new Pen(color);
+			return p;
+		}
+
+		public void FillRectangle(Brush brush, Rectangle rect)
+		{
+			Graphics.FillRectangle(brush, rect);
+		}
+
+		public void DrawRectangle(Pen pen, Rectangle rect)
+		{
+			Graphics.DrawRectangle(pen, rect);
+		}
+
+		public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format)
+		{
+			Graphics.DrawString(text, font, brush, rect, format);
+		}
+
+		public void Dispose()
+		{
+			foreach (var b in brushes.Values) b.Dispose();
+			foreach (var p in pens.Values) p.Dispose();
+			brushes.Clear();
+			pens.Clear();
+		}
+	}
+}
