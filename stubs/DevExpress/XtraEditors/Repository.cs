@@ -135,7 +135,15 @@ namespace DevExpress.XtraEditors.Repository
 			Items.Changed += (s, e) => OnPropertiesChanged();
 		}
 
+		public event EventHandler SelectedIndexChanged;
+
 		public ComboBoxItemCollection Items { get; private set; }
+
+		/// <summary>Raised by the editor that uses these settings when its selection changes.</summary>
+		public void RaiseSelectedIndexChanged(object editor)
+		{
+			SelectedIndexChanged?.Invoke(editor, EventArgs.Empty);
+		}
 
 		public override Control CreateEditor()
 		{
