@@ -116,4 +116,16 @@ namespace DevExpress.XtraEditors.Controls
 	}
 
 	public class RadioGroupItemCollection : ItemList<RadioGroupItem> { }
+
+	public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+
+	/// <summary>The value an in-place editor is about to store; Valid false keeps the editor open.</summary>
+	public class BaseContainerValidateEditorEventArgs : EventArgs
+	{
+		public BaseContainerValidateEditorEventArgs(object value) { Value = value; Valid = true; }
+
+		public object Value { get; set; }
+		public bool Valid { get; set; }
+		public string ErrorText { get; set; }
+	}
 }
