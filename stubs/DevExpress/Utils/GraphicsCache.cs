@@ -43,6 +43,11 @@ namespace DevExpress.Utils.Drawing
 			Graphics.DrawRectangle(pen, rect);
 		}
 
+		public void DrawImage(Image image, int x, int y)
+		{
+			Graphics.DrawImage(image, x, y, image.Width, image.Height);
+		}
+
 		public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format)
 		{
 			Graphics.DrawString(text, font, brush, rect, format);

@@ -42,6 +42,14 @@ namespace DevExpress.XtraBars.Docking2010.Views
 			get { return Page.ImageIndex; }
 			set { Page.ImageIndex = value; }
 		}
+
+		/// <summary>Frees the document's page and its control.</summary>
+		public void Dispose()
+		{
+			Control?.Dispose();
+			Control = null;
+			Page.Dispose();
+		}
 	}
 
 	public class DocumentCollection : List<BaseDocument> { }

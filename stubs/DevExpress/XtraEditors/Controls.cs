@@ -128,4 +128,14 @@ namespace DevExpress.XtraEditors.Controls
 		public bool Valid { get; set; }
 		public string ErrorText { get; set; }
 	}
+
+	public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
+
+	public class OpenLinkEventArgs : EventArgs
+	{
+		public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
+
+		public object EditValue { get; set; }
+		public bool Handled { get; set; }
+	}
 }

@@ -114,14 +114,28 @@ namespace DevExpress.XtraEditors.Repository
 		public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
 	}
 
+	/// <summary>A link text; a click on it raises OpenLink with the shown value.</summary>
 	public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
 	{
+		public event OpenLinkEventHandler OpenLink;
+
 		public override Control CreateEditor()
 		{
 			var box = (TextBox)base.CreateEditor();
+			box.ReadOnly = true;
+			box.Cursor = Cursors.Hand;
 			box.ForeColor = SystemColors.HotTrack;
 			box.Font = new Font(box.Font, FontStyle.Underline);
+			box.Click += (s, e) => RaiseOpenLink(box, box.Text);
 			return box;
+		}
+
+		/// <summary>Raises OpenLink as a click on the link does; true when a handler took it.</summary>
+		public bool RaiseOpenLink(object editor, object editValue)
+		{
+			var args = new OpenLinkEventArgs(editValue);
+			OpenLink?.Invoke(editor, args);
+			return args.Handled;
 		}
 	}
 
