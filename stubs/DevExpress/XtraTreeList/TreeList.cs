@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Menu;
@@ -63,6 +64,8 @@ namespace DevExpress.XtraTreeList
 		public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
 		public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
 		public event CellValueChangedEventHandler CellValueChanged;
+		/// <summary>Raised with the value of an editor before it is stored; Valid false keeps the editor open.</summary>
+		public event BaseContainerValidateEditorEventHandler ValidatingEditor;
 
 		public TreeListNodes Nodes { get; private set; }
 		public TreeListColumnCollection Columns { get; private set; }
@@ -366,14 +369,14 @@ namespace DevExpress.XtraTreeList
 
 		RepositoryItem CellEdit(TreeListNode node, TreeListColumn column)
 		{
-			var e = new GetCustomNodeCellEditEventArgs(column, node, null);
+			var e = new GetCustomNodeCellEditEventArgs(column, node, column.ColumnEdit);
 			CustomNodeCellEdit?.Invoke(this, e);
 			return e.RepositoryItem;
 		}
 
 		string CellText(TreeListNode node, TreeListColumn column)
 		{
-			var item = CustomNodeCellEdit != null ? CellEdit(node, column) : null;
+			var item = CustomNodeCellEdit != null ? CellEdit(node, column) : column.ColumnEdit;
 			return item != null ? item.GetDisplayText(node.GetValue(column)) : node.GetDisplayText(column);
 		}
 
@@ -499,7 +502,7 @@ namespace DevExpress.XtraTreeList
 		{
 			if (node == focusedNode)
 				return;
-			CloseEditor(true);
+			EndEdit();
 			BeforeFocusNode?.Invoke(this, new BeforeFocusNodeEventArgs(node));
 			var old = focusedNode;
 			focusedNode = node;
@@ -685,14 +688,14 @@ namespace DevExpress.XtraTreeList
 
 		protected override void OnScroll(ScrollEventArgs se)
 		{
-			CloseEditor(true);
+			EndEdit();
 			base.OnScroll(se);
 			Invalidate();
 		}
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
-			CloseEditor(true);
+			EndEdit();
 			base.OnMouseWheel(e);
 			Invalidate();
 		}
@@ -723,7 +726,7 @@ namespace DevExpress.XtraTreeList
 				item = defaultEdit ?? (defaultEdit = new RepositoryItemTextEdit());
 			if (item.ReadOnly)
 				return false;
-			CloseEditor(true);
+			EndEdit();
 			var editor = item.CreateEditor();
 			item.SetEditorValue(editor, node.GetValue(column));
 			var bounds = CellBounds(row, column);
@@ -745,8 +748,8 @@ namespace DevExpress.XtraTreeList
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				CloseEditor(true);
-				Focus();
+				if (CloseEditor(true))
+					Focus();
 				e.Handled = true;
 			}
 			else if (e.KeyCode == Keys.Escape)
@@ -759,27 +762,47 @@ namespace DevExpress.XtraTreeList
 
 		void EditorLeave(object sender, EventArgs e)
 		{
-			CloseEditor(true);
+			EndEdit();
 		}
 
-		/// <summary>Closes the open editor; with post set, a changed value is written to the node and CellValueChanged is raised.</summary>
-		void CloseEditor(bool post)
+		/// <summary>Stores the editor's value when it is valid, else drops the edit.</summary>
+		void EndEdit()
+		{
+			if (!CloseEditor(true))
+				CloseEditor(false);
+		}
+
+		/// <summary>
+		/// Closes the open editor. With post set, the editor's value goes through ValidatingEditor
+		/// first: an invalid value keeps the editor open (and false is returned), a valid changed
+		/// value is written to the node and CellValueChanged is raised.
+		/// </summary>
+		bool CloseEditor(bool post)
 		{
 			var editor = activeEditor;
 			if (editor == null)
-				return;
+				return true;
+			object value = null;
+			if (post)
+			{
+				var validate = new BaseContainerValidateEditorEventArgs(activeItem.GetEditorValue(editor));
+				ValidatingEditor?.Invoke(this, validate);
+				if (!validate.Valid)
+					return false;
+				value = validate.Value;
+			}
 			activeEditor = null;
 			editor.KeyDown -= EditorKeyDown;
 			editor.Leave -= EditorLeave;
-			object value = post ? activeItem.GetEditorValue(editor) : null;
 			Controls.Remove(editor);
 			editor.Dispose();
-			if (post && value != null && !Equals(Convert.ToString(value), editNode.GetDisplayText(editColumn)))
+			if (post && !Equals(Convert.ToString(value), editNode.GetDisplayText(editColumn)))
 			{
 				editNode.SetValue(editColumn, value);
 				CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(editNode, value));
 			}
 			Invalidate();
+			return true;
 		}
 	}
 }

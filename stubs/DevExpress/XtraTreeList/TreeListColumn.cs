@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraTreeList.Columns
 {
@@ -62,6 +63,8 @@ namespace DevExpress.XtraTreeList.Columns
 		public string FieldName { get; set; }
 		public TreeListOptionsColumn OptionsColumn { get; private set; }
 		public TreeListOptionsColumnFilter OptionsFilter { get; private set; }
+		/// <summary>The editor of the column's cells, unless CustomNodeCellEdit gives another.</summary>
+		public RepositoryItem ColumnEdit { get; set; }
 		/// <summary>The place of the column in the tree's column list, which is also the index of its node values.</summary>
 		public int AbsoluteIndex
 		{
