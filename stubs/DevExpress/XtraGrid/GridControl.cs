@@ -24,6 +24,7 @@ namespace DevExpress.XtraGrid
 		BaseView mainView;
 		object dataSource;
 		int focusedRow = -1;
+		object focusedItem;
 		bool syncing;
 
 		public GridControl()
@@ -162,12 +163,16 @@ namespace DevExpress.XtraGrid
 				UpdateFocusedRow();
 		}
 
+		/// <summary>Raises FocusedRowChanged when the current row, or the item it shows, changed.</summary>
 		void UpdateFocusedRow()
 		{
 			int row = CurrentCell != null ? CurrentCell.RowIndex : -1;
-			if (row == focusedRow)
+			var list = DataList;
+			object item = list != null && row >= 0 && row < list.Count ? list[row] : null;
+			if (row == focusedRow && Equals(item, focusedItem))
 				return;
 			focusedRow = row;
+			focusedItem = item;
 			if (View != null)
 				View.RaiseFocusedRowChanged();
 		}
