@@ -85,9 +85,6 @@ namespace DevExpress.XtraGrid.Columns
 			this.view = view;
 		}
 
-		public int Count { get { return columns.Count; } }
-		public GridColumn this[int index] { get { return columns[index]; } }
-
 		public void AddRange(GridColumn[] range)
 		{
 			foreach (var column in range)

@@ -58,7 +58,7 @@ namespace DevExpress.XtraTreeList.Columns
 			Name = "";
 		}
 
-		public TreeList TreeList { get; internal set; }
+		internal TreeList TreeList { get; set; }
 		public string Name { get; set; }
 		public string FieldName { get; set; }
 		public TreeListOptionsColumn OptionsColumn { get; private set; }
@@ -66,7 +66,7 @@ namespace DevExpress.XtraTreeList.Columns
 		/// <summary>The editor of the column's cells, unless CustomNodeCellEdit gives another.</summary>
 		public RepositoryItem ColumnEdit { get; set; }
 		/// <summary>The place of the column in the tree's column list, which is also the index of its node values.</summary>
-		public int AbsoluteIndex
+		internal int AbsoluteIndex
 		{
 			get { return TreeList != null ? TreeList.Columns.IndexOf(this) : -1; }
 		}
@@ -132,8 +132,8 @@ namespace DevExpress.XtraTreeList.Columns
 			this.treeList = treeList;
 		}
 
-		public int Count { get { return columns.Count; } }
-		public TreeListColumn this[int index] { get { return columns[index]; } }
+		internal int Count { get { return columns.Count; } }
+		internal TreeListColumn this[int index] { get { return columns[index]; } }
 
 		/// <summary>The column with the field name, or null.</summary>
 		internal TreeListColumn this[string fieldName]

@@ -201,7 +201,7 @@ namespace DevExpress.XtraTreeList.Nodes
 				TreeList.NodesRemoved();
 		}
 
-		public void Remove(TreeListNode node)
+		internal void Remove(TreeListNode node)
 		{
 			if (nodes.Remove(node) && TreeList != null)
 				TreeList.NodesRemoved();
