@@ -286,11 +286,9 @@ namespace DevExpress.XtraBars
 					if (dock != null)
 						dock.AddBar(strip);
 					else
-					{
 						form.Controls.Add(strip);
-						if (bar == MainMenu && form is Form)
-							((Form)form).MainMenuStrip = (MenuStrip)strip;
-					}
+					if (bar == MainMenu && form is Form)
+						((Form)form).MainMenuStrip = (MenuStrip)strip;
 				}
 			}
 		}

@@ -63,7 +63,7 @@ namespace DevExpress.XtraBars.Docking
 			caption = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.InactiveCaptionText };
 			closeButton = new Button { Dock = DockStyle.Right, Width = 20, Text = "\u00d7", FlatStyle = FlatStyle.Flat, TabStop = false };
 			closeButton.FlatAppearance.BorderSize = 0;
-			closeButton.Click += (s, e) => Close();
+			closeButton.Click += (s, e) => (tabs != null && tabs.SelectedTab != null ? (DockPanel)tabs.SelectedTab.Tag : this).Close();
 			header.Controls.Add(caption);
 			header.Controls.Add(closeButton);
 			Controls.Add(header);
@@ -99,6 +99,7 @@ namespace DevExpress.XtraBars.Docking
 			set
 			{
 				dock = value;
+				if (page != null) return;
 				base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom
 					: value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right
 					: value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None;
@@ -115,8 +116,11 @@ namespace DevExpress.XtraBars.Docking
 				if (tabbed && tabs == null)
 				{
 					tabs = new TabControl { Dock = DockStyle.Fill, Alignment = TabAlignment.Bottom };
+					tabs.SelectedIndexChanged += (s, e) => caption.Text = tabs.SelectedTab != null ? tabs.SelectedTab.Text : Text;
 					Controls.Add(tabs);
 					tabs.BringToFront();
+					foreach (var child in Controls.OfType<DockPanel>().ToList())
+						MoveToTab(child);
 				}
 			}
 		}
@@ -136,23 +140,25 @@ namespace DevExpress.XtraBars.Docking
 			base.OnControlAdded(e);
 			var child = e.Control as DockPanel;
 			if (child != null && tabbed)
-			{
-				// A child of a tabbed panel lives in a tab page, without its own caption.
-				Controls.Remove(child);
-				child.header.Visible = false;
-				child.tabs = null;
-				child.page = new TabPage(child.Text) { Tag = child };
-				child.page.ImageIndex = child.ImageOptions.ImageIndex;
-				child.SetDockFill();
-				child.page.Controls.Add(child);
-				child.ownerTabs = tabs;
-				if (child.visibility == DockVisibility.Visible)
-					tabs.TabPages.Add(child.page);
-				if (ActiveChild == child)
-					tabs.SelectedTab = child.page;
-			}
+				MoveToTab(child);
 			else if (e.Control is ControlContainer)
 				e.Control.BringToFront();
+		}
+
+		/// <summary>A child of a tabbed panel lives in a tab page, without its own caption.</summary>
+		void MoveToTab(DockPanel child)
+		{
+			Controls.Remove(child);
+			child.header.Visible = false;
+			child.page = new TabPage(child.Text) { Tag = child };
+			child.page.ImageIndex = child.ImageOptions.ImageIndex;
+			child.SetDockFill();
+			child.page.Controls.Add(child);
+			child.ownerTabs = tabs;
+			if (child.visibility == DockVisibility.Visible)
+				tabs.TabPages.Add(child.page);
+			if (ActiveChild == child)
+				tabs.SelectedTab = child.page;
 		}
 
 		TabControl ownerTabs;

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors.Repository
 {
 	/// <summary>The settings of one editor; editors listen to PropertiesChanged to show them.</summary>
-	public class RepositoryItem : Component
+	public class RepositoryItem : Component, ISupportInitialize
 	{
 		bool readOnly;
 
@@ -28,6 +28,9 @@ namespace DevExpress.XtraEditors.Repository
 		public object Tag { get; set; }
 		public string NullText { get; set; }
 		public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
+
+		public void BeginInit() { }
+		public void EndInit() { OnPropertiesChanged(); }
 
 		protected void OnPropertiesChanged()
 		{
