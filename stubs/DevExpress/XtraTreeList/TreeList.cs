@@ -733,6 +733,8 @@ namespace DevExpress.XtraTreeList
 			if (editor is CheckBox)
 				editor.BackColor = BackColor;
 			editor.Bounds = bounds;
+			if (editor.Height < bounds.Height)
+				editor.Top = bounds.Y + (bounds.Height - editor.Height) / 2;
 			activeEditor = editor;
 			activeItem = item;
 			editNode = node;
