@@ -131,7 +131,19 @@ namespace DevExpress.XtraBars
 			return link;
 		}
 
-		protected IEnumerable<ToolStripItem> Links { get { return links; } }
+		/// <summary>Forgets the links of a ToolStrip list that is being emptied.</summary>
+		internal static void ReleaseLinks(ToolStripItemCollection items)
+		{
+			foreach (ToolStripItem link in items)
+			{
+				var item = link.Tag as BarItem;
+				if (item != null)
+					item.links.Remove(link);
+				var dropDown = link as ToolStripDropDownItem;
+				if (dropDown != null)
+					ReleaseLinks(dropDown.DropDownItems);
+			}
+		}
 
 		protected void UpdateLinks()
 		{
@@ -147,7 +159,9 @@ namespace DevExpress.XtraBars
 			link.ToolTipText = string.IsNullOrEmpty(Hint) ? Caption.Replace("&", "") : Hint;
 			Image image = GetImage();
 			link.Image = image;
-			link.DisplayStyle = image != null && !(link.Owner is MenuStrip) && link is ToolStripButton ? ToolStripItemDisplayStyle.ImageAndText : link.DisplayStyle;
+			// In a toolbar an item with an image shows the image alone, as a menu shows both.
+			if (!(link is ToolStripMenuItem))
+				link.DisplayStyle = image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
 			var menuItem = link as ToolStripMenuItem;
 			if (menuItem != null && ItemShortcut != null)
 				menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();

@@ -339,6 +339,7 @@ namespace DevExpress.XtraBars
 
 		internal void FillInto(ToolStripItemCollection target)
 		{
+			BarItem.ReleaseLinks(target);
 			target.Clear();
 			LinksPersistInfo.FillInto(target, true);
 			Popup?.Invoke(this, EventArgs.Empty);
@@ -352,7 +353,11 @@ namespace DevExpress.XtraBars
 			if (args.Cancel) return;
 			var strip = new ContextMenuStrip();
 			FillInto(strip.Items);
-			strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+			strip.Closed += (s, e) =>
+			{
+				CloseUp?.Invoke(this, EventArgs.Empty);
+				BarItem.ReleaseLinks(strip.Items);
+			};
 			strip.Show(screenPoint);
 		}
 
