@@ -58,17 +58,20 @@ namespace DevExpress.XtraTreeList.Nodes
 			}
 		}
 
+		/// <summary>A node without children that does not claim any (HasChildren false) stays collapsed.</summary>
 		internal void Expand()
 		{
-			if (expanded)
+			if (expanded || !HasChildren)
 				return;
 			if (TreeList != null)
 				TreeList.RaiseBeforeExpand(this);
+			if (!HasChildren)
+				return;
 			expanded = true;
 			if (TreeList != null)
 			{
-				TreeList.RaiseAfterExpand(this);
 				TreeList.LayoutChanged();
+				TreeList.RaiseAfterExpand(this);
 			}
 		}
 
