@@ -84,7 +84,12 @@ namespace DevExpress.XtraTreeList
 		/// <summary>The indent of one tree level, in pixels.</summary>
 		public int TreeLevelWidth { get; set; }
 		/// <summary>The pixels one step of the horizontal scroll bar moves.</summary>
-		public int HorzScrollStep { get; set; }
+		public int HorzScrollStep
+		{
+			get { return HorizontalScroll.SmallChange; }
+			set { HorizontalScroll.SmallChange = value; }
+		}
+		/// <summary>The width of the line that parts fixed columns from the others; no column is fixed here.</summary>
 		public int FixedLineWidth { get; set; }
 		/// <summary>The narrowest the tree lets a column become through BestFitColumns.</summary>
 		public int MinWidth { get; set; }
