@@ -24,7 +24,6 @@ namespace DevExpress.XtraWaitForm
 			Controls.Add(caption);
 		}
 
-		public virtual void SetCaption(string text) { caption.Text = text; }
 		public virtual void SetDescription(string text) { description.Text = text; }
 	}
 }
@@ -42,14 +41,9 @@ namespace DevExpress.XtraSplashScreen
 		{
 			parent = parentForm;
 			this.waitFormType = waitFormType;
-			UseFadeIn = useFadeIn;
-			UseFadeOut = useFadeOut;
 		}
 
-		public bool UseFadeIn { get; private set; }
-		public bool UseFadeOut { get; private set; }
 		public int ClosingDelay { get; set; }
-		public bool IsSplashFormVisible { get { return waitForm != null && waitForm.Visible; } }
 
 		public void ShowWaitForm()
 		{
@@ -60,11 +54,6 @@ namespace DevExpress.XtraSplashScreen
 				waitForm.Location = new Point(parent.Left + (parent.Width - waitForm.Width) / 2, parent.Top + (parent.Height - waitForm.Height) / 2);
 			waitForm.Show(parent);
 			waitForm.Update();
-		}
-
-		public void SetWaitFormCaption(string caption)
-		{
-			(waitForm as XtraWaitForm.WaitForm)?.SetCaption(caption);
 		}
 
 		public void SetWaitFormDescription(string description)

@@ -9,24 +9,17 @@ namespace DevExpress.Utils
 
 	public enum WordWrap { Default, Wrap, NoWrap }
 
-	public enum HorzAlignment { Default, Near, Center, Far }
-
-	public enum VertAlignment { Default, Top, Center, Bottom }
-
 	public class AppearanceOptions
 	{
 		public bool UseBackColor { get; set; }
 		public bool UseForeColor { get; set; }
 		public bool UseFont { get; set; }
 		public bool UseTextOptions { get; set; }
-		public bool UseBorderColor { get; set; }
 	}
 
 	public class TextOptions
 	{
 		public WordWrap WordWrap { get; set; }
-		public HorzAlignment HAlignment { get; set; }
-		public VertAlignment VAlignment { get; set; }
 	}
 
 	/// <summary>Colors, font and text layout of one painted element.</summary>
@@ -43,9 +36,7 @@ namespace DevExpress.Utils
 		public event EventHandler Changed;
 
 		public Color BackColor { get; set; }
-		public Color BackColor2 { get; set; }
 		public Color ForeColor { get; set; }
-		public Color BorderColor { get; set; }
 		public Font Font
 		{
 			get { return font ?? System.Windows.Forms.Control.DefaultFont; }
@@ -76,16 +67,9 @@ namespace DevExpress.Utils
 			var format = new StringFormat();
 			if (TextOptions.WordWrap == WordWrap.NoWrap)
 				format.FormatFlags |= StringFormatFlags.NoWrap;
-			format.Alignment = ToStringAlignment(TextOptions.HAlignment);
-			format.LineAlignment = TextOptions.VAlignment == VertAlignment.Top ? StringAlignment.Near
-				: TextOptions.VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+			format.LineAlignment = StringAlignment.Center;
 			format.Trimming = StringTrimming.EllipsisCharacter;
 			return format;
-		}
-
-		static StringAlignment ToStringAlignment(HorzAlignment a)
-		{
-			return a == HorzAlignment.Center ? StringAlignment.Center : a == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
 		}
 
 		/// <summary>Writes the set colors and font onto a WinForms control.</summary>

@@ -34,7 +34,6 @@ namespace DevExpress.Utils.Menu
 		public string Caption { get; set; }
 		public bool Enabled { get; set; }
 		public bool Visible { get; set; }
-		public bool BeginGroup { get; set; }
 		public object Tag { get; set; }
 		public DXMenuItemImageOptions ImageOptions { get; private set; }
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
@@ -72,8 +71,6 @@ namespace DevExpress.Utils.Menu
 		{
 			foreach (var item in items)
 			{
-				if (item.BeginGroup && target.Count > 0)
-					target.Add(new ToolStripSeparator());
 				target.Add(item.CreateToolStripItem());
 			}
 		}

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.Drawing: a Graphics holder that caches brushes and pens.
+// Stand-in for DevExpress.Utils.Drawing: a Graphics holder that caches brushes.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,7 +8,6 @@ namespace DevExpress.Utils.Drawing
 	public class GraphicsCache : IDisposable
 	{
 		readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
-		readonly Dictionary<Color, Pen> pens = new Dictionary<Color, Pen>();
 
 		public GraphicsCache(Graphics graphics)
 		{
@@ -25,22 +24,9 @@ namespace DevExpress.Utils.Drawing
 			return b;
 		}
 
-		public Pen GetPen(Color color)
-		{
-			Pen p;
-			if (!pens.TryGetValue(color, out p))
-				pens[color] = p = new Pen(color);
-			return p;
-		}
-
 		public void FillRectangle(Brush brush, Rectangle rect)
 		{
 			Graphics.FillRectangle(brush, rect);
-		}
-
-		public void DrawRectangle(Pen pen, Rectangle rect)
-		{
-			Graphics.DrawRectangle(pen, rect);
 		}
 
 		public void DrawImage(Image image, int x, int y)
@@ -56,9 +42,7 @@ namespace DevExpress.Utils.Drawing
 		public void Dispose()
 		{
 			foreach (var b in brushes.Values) b.Dispose();
-			foreach (var p in pens.Values) p.Dispose();
 			brushes.Clear();
-			pens.Clear();
 		}
 	}
 }

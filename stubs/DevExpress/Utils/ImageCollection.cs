@@ -63,8 +63,6 @@ namespace DevExpress.Utils
 			keys[index] = name;
 		}
 
-		public int IndexOfKey(string key) { return keys.IndexOf(key); }
-
 		public IEnumerator<Image> GetEnumerator() { return images.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -94,9 +92,6 @@ namespace DevExpress.Utils
 				imageList = null;
 			}
 		}
-
-		public void AddImage(Image image) { Images.Add(image); imageList = null; }
-		public void AddImage(Image image, string key) { Images.Add(image, key); imageList = null; }
 
 		/// <summary>The images as a WinForms ImageList, for the controls that show them.</summary>
 		public ImageList ToImageList()

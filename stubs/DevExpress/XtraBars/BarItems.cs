@@ -263,20 +263,14 @@ namespace DevExpress.XtraBars
 		{
 			UserDefine = userDefine;
 			Item = item;
-			KeyTip = keyTip;
 			BeginGroup = beginGroup;
-			MostRecentlyUsed = mostRecentlyUsed;
 			Visible = visible;
-			Width = width;
 		}
 
 		public BarItem Item { get; private set; }
 		public bool BeginGroup { get; set; }
 		public BarLinkUserDefines UserDefine { get; private set; }
-		public string KeyTip { get; private set; }
-		public bool MostRecentlyUsed { get; private set; }
 		public bool Visible { get; private set; }
-		public int Width { get; private set; }
 	}
 
 	public class LinksInfo : List<LinkPersistInfo>

@@ -22,8 +22,7 @@ namespace DevExpress.XtraBars.Docking
 
 	public class DockPanelOptions
 	{
-		public DockPanelOptions() { ShowCloseButton = true; ShowMaximizeButton = true; }
-		public bool ShowCloseButton { get; set; }
+		public DockPanelOptions() { ShowMaximizeButton = true; }
 		public bool ShowMaximizeButton { get; set; }
 	}
 

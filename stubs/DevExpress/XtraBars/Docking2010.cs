@@ -190,7 +190,6 @@ namespace DevExpress.XtraBars.Docking2010
 		public BaseViewCollection ViewCollection { get; private set; }
 
 		public Form MdiParent { get { return parent as Form; } set { parent = value; Attach(); } }
-		public Control ContainerControl { get { return parent; } set { parent = value; Attach(); } }
 
 		public BaseView View
 		{

@@ -126,7 +126,6 @@ namespace DevExpress.XtraEditors.Controls
 
 		public object Value { get; set; }
 		public bool Valid { get; set; }
-		public string ErrorText { get; set; }
 	}
 
 	public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
