@@ -159,9 +159,8 @@ namespace DevExpress.XtraBars
 			link.ToolTipText = string.IsNullOrEmpty(Hint) ? Caption.Replace("&", "") : Hint;
 			Image image = GetImage();
 			link.Image = image;
-			// In a toolbar an item with an image shows the image alone, as a menu shows both.
 			if (!(link is ToolStripMenuItem))
-				link.DisplayStyle = image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+				link.DisplayStyle = image != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
 			var menuItem = link as ToolStripMenuItem;
 			if (menuItem != null && ItemShortcut != null)
 				menuItem.ShortcutKeyDisplayString = ItemShortcut.ToString();

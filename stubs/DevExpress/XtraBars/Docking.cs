@@ -162,6 +162,14 @@ namespace DevExpress.XtraBars.Docking
 
 		TabControl ownerTabs;
 
+		/// <summary>Gives the panel's tab page the caption and image set after it was made.</summary>
+		internal void SyncPage()
+		{
+			if (page == null) return;
+			page.Text = Text;
+			page.ImageIndex = ImageOptions.ImageIndex;
+		}
+
 		void SetDockFill() { base.Dock = DockStyle.Fill; }
 
 
@@ -278,7 +286,10 @@ namespace DevExpress.XtraBars.Docking
 		{
 			var panel = control as DockPanel;
 			if (panel != null)
+			{
 				panel.DockManager = this;
+				panel.SyncPage();
+			}
 			var tabs = control as TabControl;
 			if (tabs != null && Images != null)
 				tabs.ImageList = ImageListOf(Images);
