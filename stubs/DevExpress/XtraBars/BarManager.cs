@@ -260,6 +260,8 @@ namespace DevExpress.XtraBars
 			if (built || initializing || form == null) return;
 			built = true;
 			HookKeys();
+			foreach (var dockControl in DockControls)
+				dockControl.FitToBars();
 			foreach (var group in Bars.GroupBy(b => b.DockStyle))
 			{
 				BarDockControl dock = FindDockControl(group.Key);
@@ -314,7 +316,8 @@ namespace DevExpress.XtraBars
 			FitToBars();
 		}
 
-		void FitToBars()
+		/// <summary>Makes the area as thick as its bars, or nothing when it holds none.</summary>
+		internal void FitToBars()
 		{
 			if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
 				Height = Controls.Cast<Control>().Where(c => c.Visible || !IsHandleCreated).Sum(c => c.Height);

@@ -192,8 +192,11 @@ namespace DevExpress.XtraBars.Docking
 			{
 				if (Parent == null && DockManager != null && DockManager.Form != null)
 				{
-					DockManager.Form.Controls.Add(this);
-					SendToBack();
+					// Docked inside the bars' dock controls, before the controls that fill the rest.
+					Control.ControlCollection controls = DockManager.Form.Controls;
+					int index = controls.Cast<Control>().Where(c => c is BarDockControl).Select(c => controls.GetChildIndex(c)).DefaultIfEmpty(controls.Count).Min();
+					controls.Add(this);
+					controls.SetChildIndex(this, index);
 				}
 				base.Visible = true;
 			}
