@@ -96,18 +96,12 @@ namespace DevExpress.Utils.Menu
 	public class DXPopupMenu : DXSubMenuItem
 	{
 		public DXPopupMenu() : base("") { }
-		public DXPopupMenu(EventHandler beforePopup) : base("") { if (beforePopup != null) BeforePopup += beforePopup; }
-
-		public event EventHandler BeforePopup;
-		public event EventHandler CloseUp;
 
 		/// <summary>Builds a ContextMenuStrip of the items and shows it at a point of the control.</summary>
 		public ContextMenuStrip ShowPopup(Control control, Point position)
 		{
-			BeforePopup?.Invoke(this, EventArgs.Empty);
 			var strip = new ContextMenuStrip();
 			Items.FillInto(strip.Items);
-			strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
 			if (strip.Items.Count > 0)
 				strip.Show(control, position);
 			return strip;

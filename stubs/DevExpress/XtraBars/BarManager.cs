@@ -332,10 +332,6 @@ namespace DevExpress.XtraBars
 		public PopupMenu() { LinksPersistInfo = new LinksInfo(); }
 		public PopupMenu(IContainer container) : this() { container?.Add(this); }
 
-		public event CancelEventHandler BeforePopup;
-		public event EventHandler Popup;
-		public event EventHandler CloseUp;
-
 		public LinksInfo LinksPersistInfo { get; private set; }
 		public BarManager Manager { get; set; }
 		public string Name { get; set; }
@@ -345,22 +341,14 @@ namespace DevExpress.XtraBars
 			BarItem.ReleaseLinks(target);
 			target.Clear();
 			LinksPersistInfo.FillInto(target, true);
-			Popup?.Invoke(this, EventArgs.Empty);
 		}
 
 		/// <summary>Shows the links at a screen point.</summary>
 		public void ShowPopup(Point screenPoint)
 		{
-			var args = new CancelEventArgs();
-			BeforePopup?.Invoke(this, args);
-			if (args.Cancel) return;
 			var strip = new ContextMenuStrip();
 			FillInto(strip.Items);
-			strip.Closed += (s, e) =>
-			{
-				CloseUp?.Invoke(this, EventArgs.Empty);
-				BarItem.ReleaseLinks(strip.Items);
-			};
+			strip.Closed += (s, e) => BarItem.ReleaseLinks(strip.Items);
 			strip.Show(screenPoint);
 		}
 

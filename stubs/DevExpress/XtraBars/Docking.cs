@@ -68,7 +68,6 @@ namespace DevExpress.XtraBars.Docking
 			Controls.Add(header);
 		}
 
-		public event DockPanelEventHandler ClosingPanel;
 		public event DockPanelEventHandler ClosedPanel;
 
 		public Guid ID { get; set; }
@@ -177,7 +176,6 @@ namespace DevExpress.XtraBars.Docking
 
 		public new void Show()
 		{
-			bool changed = visibility != DockVisibility.Visible;
 			visibility = DockVisibility.Visible;
 			if (page != null && ownerTabs != null)
 			{
@@ -200,12 +198,10 @@ namespace DevExpress.XtraBars.Docking
 				}
 				base.Visible = true;
 			}
-			if (changed && DockManager != null) DockManager.OnVisibilityChanged(this);
 		}
 
 		public new void Hide()
 		{
-			bool changed = visibility == DockVisibility.Visible;
 			visibility = DockVisibility.Hidden;
 			if (page != null && ownerTabs != null)
 			{
@@ -216,7 +212,6 @@ namespace DevExpress.XtraBars.Docking
 			}
 			else
 				base.Visible = false;
-			if (changed && DockManager != null) DockManager.OnVisibilityChanged(this);
 		}
 
 		/// <summary>Hides a tabbed panel whose tabs are all hidden, keeping its own state.</summary>
@@ -225,7 +220,6 @@ namespace DevExpress.XtraBars.Docking
 		/// <summary>Closes the panel as its close button does.</summary>
 		public void Close()
 		{
-			ClosingPanel?.Invoke(this, new DockPanelEventArgs(this));
 			Hide();
 			ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
 		}
@@ -259,8 +253,6 @@ namespace DevExpress.XtraBars.Docking
 
 		public DockManager(IContainer container) : this() { container?.Add(this); }
 
-		public event DockPanelEventHandler VisibilityChanged;
-
 		public DockPanelCollection RootPanels { get; private set; }
 		public DockPanelCollection HiddenPanels { get; private set; }
 		public List<string> TopZIndexControls { get; private set; }
@@ -268,11 +260,6 @@ namespace DevExpress.XtraBars.Docking
 		public Control Form { get; set; }
 		public object Images { get; set; }
 		public BarManager MenuManager { get; set; }
-
-		internal void OnVisibilityChanged(DockPanel panel)
-		{
-			VisibilityChanged?.Invoke(this, new DockPanelEventArgs(panel));
-		}
 
 		public void BeginInit() { }
 

@@ -60,14 +60,12 @@ namespace DevExpress.XtraBars.Docking2010.Views
 		protected BaseView() { Documents = new DocumentCollection(); }
 
 		public event DocumentEventHandler DocumentClosed;
-		public event DocumentEventHandler DocumentActivated;
 
 		public DocumentCollection Documents { get; private set; }
 		public DocumentManager Manager { get; internal set; }
 		public BaseDocument ActiveDocument { get; protected set; }
 
 		protected void OnDocumentClosed(BaseDocument document) { DocumentClosed?.Invoke(this, new DocumentEventArgs(document)); }
-		protected void OnDocumentActivated(BaseDocument document) { DocumentActivated?.Invoke(this, new DocumentEventArgs(document)); }
 
 		internal abstract Control HostControl { get; }
 
@@ -86,11 +84,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 		public TabbedView()
 		{
 			tabs = new TabControl { Dock = DockStyle.Fill };
-			tabs.SelectedIndexChanged += (s, e) =>
-			{
-				ActiveDocument = tabs.SelectedTab?.Tag as BaseDocument;
-				if (ActiveDocument != null) OnDocumentActivated(ActiveDocument);
-			};
+			tabs.SelectedIndexChanged += (s, e) => ActiveDocument = tabs.SelectedTab?.Tag as BaseDocument;
 			tabs.MouseUp += OnTabsMouseUp;
 		}
 

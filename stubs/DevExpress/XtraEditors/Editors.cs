@@ -65,8 +65,6 @@ namespace DevExpress.XtraEditors
 			properties.Appearance.Changed += (s, e) => ApplyProperties();
 		}
 
-		public event EventHandler EditValueChanged;
-
 		protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
 
 		public RepositoryItemTextEdit Properties { get { return properties; } }
@@ -95,13 +93,6 @@ namespace DevExpress.XtraEditors
 		{
 			base.OnHandleCreated(e);
 			ApplyProperties();
-		}
-
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			EditValueChanged?.Invoke(this, EventArgs.Empty);
-			properties.RaiseEditValueChanged(this);
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -139,8 +130,6 @@ namespace DevExpress.XtraEditors
 			properties.Appearance.Changed += (s, e) => ApplyProperties();
 		}
 
-		public event EventHandler EditValueChanged;
-
 		public RepositoryItemCheckEdit Properties { get { return properties; } }
 		public XtraBars.BarManager MenuManager { get; set; }
 
@@ -168,13 +157,6 @@ namespace DevExpress.XtraEditors
 			base.OnHandleCreated(e);
 			ApplyProperties();
 		}
-
-		protected override void OnCheckedChanged(EventArgs e)
-		{
-			base.OnCheckedChanged(e);
-			EditValueChanged?.Invoke(this, EventArgs.Empty);
-			properties.RaiseEditValueChanged(this);
-		}
 	}
 
 	/// <summary>A drop-down list of ImageComboBoxItems drawn with their images from Properties.SmallImages.</summary>
@@ -188,8 +170,6 @@ namespace DevExpress.XtraEditors
 			DrawMode = DrawMode.OwnerDrawFixed;
 			properties.PropertiesChanged += (s, e) => ApplyProperties();
 		}
-
-		public event EventHandler EditValueChanged;
 
 		public RepositoryItemImageComboBox Properties { get { return properties; } }
 		public XtraBars.BarManager MenuManager { get; set; }
@@ -221,13 +201,6 @@ namespace DevExpress.XtraEditors
 		{
 			base.OnHandleCreated(e);
 			ApplyProperties();
-		}
-
-		protected override void OnSelectedIndexChanged(EventArgs e)
-		{
-			base.OnSelectedIndexChanged(e);
-			EditValueChanged?.Invoke(this, EventArgs.Empty);
-			properties.RaiseEditValueChanged(this);
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e)
@@ -262,8 +235,6 @@ namespace DevExpress.XtraEditors
 			properties.PropertiesChanged += (s, e) => ApplySizeMode();
 		}
 
-		public event EventHandler EditValueChanged;
-
 		public RepositoryItemPictureEdit Properties { get { return properties; } }
 		public XtraBars.BarManager MenuManager { get; set; }
 
@@ -277,7 +248,6 @@ namespace DevExpress.XtraEditors
 				Image = bytes != null ? Image.FromStream(new System.IO.MemoryStream(bytes)) : value as Image;
 				ApplySizeMode();
 				Invalidate();
-				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -322,9 +292,6 @@ namespace DevExpress.XtraEditors
 			properties.Appearance.Changed += (s, e) => properties.Appearance.ApplyTo(this);
 		}
 
-		public event EventHandler EditValueChanged;
-		public event EventHandler SelectedIndexChanged;
-
 		public RepositoryItemRadioGroup Properties { get { return properties; } }
 
 		public int SelectedIndex
@@ -336,8 +303,6 @@ namespace DevExpress.XtraEditors
 				selectedIndex = value;
 				for (int i = 0; i < Controls.Count; i++)
 					((RadioButton)Controls[i]).Checked = i == value;
-				SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 

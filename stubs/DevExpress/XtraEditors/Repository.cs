@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		public event EventHandler PropertiesChanged;
-		public event EventHandler EditValueChanged;
 
 		public AppearanceObject Appearance { get; private set; }
 		public bool AutoHeight { get; set; }
@@ -35,12 +34,6 @@ namespace DevExpress.XtraEditors.Repository
 		protected void OnPropertiesChanged()
 		{
 			PropertiesChanged?.Invoke(this, EventArgs.Empty);
-		}
-
-		/// <summary>Raised by the editor that uses these settings when its value changes.</summary>
-		public void RaiseEditValueChanged(object editor)
-		{
-			EditValueChanged?.Invoke(editor, EventArgs.Empty);
 		}
 
 		/// <summary>The text an editor of this kind shows for a value.</summary>
