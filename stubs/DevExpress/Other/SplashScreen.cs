@@ -5,10 +5,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraWaitForm
 {
-	/// <summary>A small borderless form with a caption and a description line.</summary>
+	/// <summary>A small form with a caption line and a description line.</summary>
 	public class WaitForm : XtraEditors.XtraForm
 	{
-		readonly Label caption;
 		readonly Label description;
 
 		public WaitForm()
@@ -18,7 +17,7 @@ namespace DevExpress.XtraWaitForm
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.Manual;
 			Size = new Size(260, 70);
-			caption = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(Font, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft, Text = "Please Wait" };
+			var caption = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(Font, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft, Text = "Please Wait" };
 			description = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, Text = "Loading ..." };
 			Controls.Add(description);
 			Controls.Add(caption);
@@ -31,7 +30,7 @@ namespace DevExpress.XtraWaitForm
 namespace DevExpress.XtraSplashScreen
 {
 	/// <summary>Shows a wait form of the given type, centred on the parent form, until closed.</summary>
-	public class SplashScreenManager : IDisposable
+	public class SplashScreenManager
 	{
 		readonly Form parent;
 		readonly Type waitFormType;
@@ -61,14 +60,26 @@ namespace DevExpress.XtraSplashScreen
 			(waitForm as XtraWaitForm.WaitForm)?.SetDescription(description);
 		}
 
+		/// <summary>Closes the wait form, after ClosingDelay milliseconds when set.</summary>
 		public void CloseWaitForm()
 		{
-			if (waitForm == null) return;
-			waitForm.Close();
-			waitForm.Dispose();
+			Form form = waitForm;
+			if (form == null) return;
 			waitForm = null;
+			if (ClosingDelay <= 0)
+			{
+				form.Close();
+				form.Dispose();
+				return;
+			}
+			var timer = new Timer { Interval = ClosingDelay };
+			timer.Tick += (s, e) =>
+			{
+				timer.Dispose();
+				form.Close();
+				form.Dispose();
+			};
+			timer.Start();
 		}
-
-		public void Dispose() { CloseWaitForm(); }
 	}
 }
