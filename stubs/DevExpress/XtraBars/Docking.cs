@@ -51,6 +51,7 @@ namespace DevExpress.XtraBars.Docking
 		DockingStyle dock = DockingStyle.Left;
 		DockVisibility visibility = DockVisibility.Visible;
 		TabControl tabs;
+		TabControl ownerTabs;
 		TabPage page;
 		bool tabbed;
 
@@ -159,8 +160,6 @@ namespace DevExpress.XtraBars.Docking
 				tabs.SelectedTab = child.page;
 		}
 
-		TabControl ownerTabs;
-
 		/// <summary>Gives the panel's tab page the caption and image set after it was made.</summary>
 		internal void SyncPage()
 		{
@@ -171,7 +170,6 @@ namespace DevExpress.XtraBars.Docking
 
 		void SetDockFill() { base.Dock = DockStyle.Fill; }
 
-
 		DockPanel FindOwner() { return ownerTabs?.Parent as DockPanel; }
 
 		public new void Show()
@@ -179,6 +177,7 @@ namespace DevExpress.XtraBars.Docking
 			visibility = DockVisibility.Visible;
 			if (page != null && ownerTabs != null)
 			{
+				SyncPage();
 				if (!ownerTabs.TabPages.Contains(page))
 					ownerTabs.TabPages.Add(page);
 				ownerTabs.SelectedTab = page;
