@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.Utils.Menu: popup menu items shown through a WinForms ContextMenuStrip.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,20 +9,15 @@ namespace DevExpress.Utils.Menu
 	public class DXMenuItemImageOptions
 	{
 		public Image Image { get; set; }
-		public Svg.SvgImage SvgImage { get; set; }
 	}
 
 	/// <summary>One clickable menu entry.</summary>
 	public class DXMenuItem
 	{
-		public DXMenuItem() : this("", null) { }
-		public DXMenuItem(string caption) : this(caption, null) { }
-
 		public DXMenuItem(string caption, EventHandler click)
 		{
 			Caption = caption;
 			Enabled = true;
-			Visible = true;
 			ImageOptions = new DXMenuItemImageOptions();
 			if (click != null)
 				Click += click;
@@ -33,60 +27,48 @@ namespace DevExpress.Utils.Menu
 
 		public string Caption { get; set; }
 		public bool Enabled { get; set; }
-		public bool Visible { get; set; }
 		public object Tag { get; set; }
 		public DXMenuItemImageOptions ImageOptions { get; private set; }
-		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 
 		/// <summary>Raises Click as a user click on the item does.</summary>
-		public void PerformClick()
+		internal void PerformClick()
 		{
 			Click?.Invoke(this, EventArgs.Empty);
 		}
 
 		internal virtual ToolStripItem CreateToolStripItem()
 		{
-			var item = new ToolStripMenuItem(Caption, ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+			var item = new ToolStripMenuItem(Caption, ImageOptions.Image) { Enabled = Enabled, Tag = this };
 			item.Click += (s, e) => PerformClick();
 			return item;
 		}
 	}
 
-	public class DXMenuItemCollection : IEnumerable<DXMenuItem>
+	public class DXMenuItemCollection
 	{
 		readonly List<DXMenuItem> items = new List<DXMenuItem>();
 
 		public int Count { get { return items.Count; } }
-		public DXMenuItem this[int index] { get { return items[index]; } }
 
 		public void Add(DXMenuItem item) { items.Add(item); }
-		public void Insert(int index, DXMenuItem item) { items.Insert(index, item); }
-		public void Remove(DXMenuItem item) { items.Remove(item); }
-		public void Clear() { items.Clear(); }
-
-		public IEnumerator<DXMenuItem> GetEnumerator() { return items.GetEnumerator(); }
-		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
 		internal void FillInto(ToolStripItemCollection target)
 		{
 			foreach (var item in items)
-			{
 				target.Add(item.CreateToolStripItem());
-			}
 		}
 	}
 
 	/// <summary>A menu entry that opens further items.</summary>
 	public class DXSubMenuItem : DXMenuItem
 	{
-		public DXSubMenuItem() : this("") { }
 		public DXSubMenuItem(string caption) : base(caption, null) { Items = new DXMenuItemCollection(); }
 
 		public DXMenuItemCollection Items { get; private set; }
 
 		internal override ToolStripItem CreateToolStripItem()
 		{
-			var item = new ToolStripMenuItem(Caption, ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+			var item = new ToolStripMenuItem(Caption, ImageOptions.Image) { Enabled = Enabled, Tag = this };
 			Items.FillInto(item.DropDownItems);
 			return item;
 		}

@@ -17,20 +17,11 @@ namespace DevExpress.XtraBars
 
 	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-	public class BarItemLink
-	{
-		internal BarItemLink(BarItem item, ToolStripItem toolStripItem) { Item = item; ToolStripItem = toolStripItem; }
-
-		public BarItem Item { get; private set; }
-		public ToolStripItem ToolStripItem { get; private set; }
-	}
-
 	public class ItemClickEventArgs : EventArgs
 	{
-		public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+		public ItemClickEventArgs(BarItem item) { Item = item; }
 
 		public BarItem Item { get; private set; }
-		public BarItemLink Link { get; private set; }
 	}
 
 	public class BarShortcut
@@ -84,25 +75,19 @@ namespace DevExpress.XtraBars
 		public string Name { get; set; }
 		public Guid CategoryGuid { get; set; }
 		public string Hint { get; set; }
-		public object Tag { get; set; }
 		public BarItemImageOptions ImageOptions { get; private set; }
 		public BarItemAppearances ItemInMenuAppearance { get; private set; }
 		public BarShortcut ItemShortcut { get; set; }
-		public BarManager Manager { get; set; }
+		public BarManager Manager { get; internal set; }
 		public bool Enabled { get { return enabled; } set { enabled = value; UpdateLinks(); } }
 		public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateLinks(); } }
 
 		internal bool IsShown { get { return visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime; } }
 
 		/// <summary>Acts as a click by the user on the item.</summary>
-		public virtual void PerformClick()
+		internal virtual void OnClick()
 		{
-			OnClick(null);
-		}
-
-		internal virtual void OnClick(ToolStripItem source)
-		{
-			ItemClick?.Invoke(this, new ItemClickEventArgs(this, source != null ? new BarItemLink(this, source) : null));
+			ItemClick?.Invoke(this, new ItemClickEventArgs(this));
 		}
 
 		internal Image GetImage()
@@ -127,7 +112,7 @@ namespace DevExpress.XtraBars
 		protected virtual ToolStripItem CreateToolStripItem(bool inMenu)
 		{
 			ToolStripItem link = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-			link.Click += (s, e) => OnClick((ToolStripItem)s);
+			link.Click += (s, e) => OnClick();
 			return link;
 		}
 
@@ -220,17 +205,17 @@ namespace DevExpress.XtraBars
 				button.DropDownOpening += (s, e) => DropDownControl.FillInto(button.DropDownItems);
 				var split = button as ToolStripSplitButton;
 				if (split != null)
-					split.ButtonClick += (s, e) => OnClick(split);
+					split.ButtonClick += (s, e) => OnClick();
 				return button;
 			}
 			return base.CreateToolStripItem(inMenu);
 		}
 
-		internal override void OnClick(ToolStripItem source)
+		internal override void OnClick()
 		{
 			if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
 				Down = !Down;
-			base.OnClick(source);
+			base.OnClick();
 		}
 	}
 
@@ -243,13 +228,13 @@ namespace DevExpress.XtraBars
 
 		protected override void OnDownChanged()
 		{
-			CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+			CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
 		}
 
-		internal override void OnClick(ToolStripItem source)
+		internal override void OnClick()
 		{
 			Checked = !Checked;
-			base.OnClick(source);
+			base.OnClick();
 		}
 	}
 

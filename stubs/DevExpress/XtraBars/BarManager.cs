@@ -220,7 +220,7 @@ namespace DevExpress.XtraBars
 			{
 				if (item.ItemShortcut != null && item.ItemShortcut.Key == e.KeyData && item.Enabled && item.IsShown)
 				{
-					item.PerformClick();
+					item.OnClick();
 					e.Handled = true;
 					e.SuppressKeyPress = true;
 					return;
