@@ -204,12 +204,9 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
 	{
-		public decimal MinValue { get; set; }
-		public decimal MaxValue { get; set; }
-
 		public override Control CreateEditor()
 		{
-			var spin = new NumericUpDown { Minimum = MinValue == 0 && MaxValue == 0 ? decimal.MinValue : MinValue, Maximum = MaxValue == 0 && MinValue == 0 ? decimal.MaxValue : MaxValue, ReadOnly = ReadOnly, BorderStyle = BorderStyle.None };
+			var spin = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, ReadOnly = ReadOnly, BorderStyle = BorderStyle.None };
 			Appearance.ApplyTo(spin);
 			return spin;
 		}
@@ -217,7 +214,12 @@ namespace DevExpress.XtraEditors.Repository
 		public override void SetEditorValue(Control editor, object value)
 		{
 			decimal d;
-			((NumericUpDown)editor).Value = value != null && decimal.TryParse(Convert.ToString(value), out d) ? d : 0;
+			if (value == null || !decimal.TryParse(Convert.ToString(value), out d))
+				d = 0;
+			var spin = (NumericUpDown)editor;
+			// Enough places for the value's own digits and for the precision of PDF reals.
+			spin.DecimalPlaces = Math.Max(6, Math.Min(28, (decimal.GetBits(d)[3] >> 16) & 0xFF));
+			spin.Value = d;
 		}
 
 		public override object GetEditorValue(Control editor)
