@@ -10,20 +10,30 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum Addin
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
-        urlAvailable = 8,
-        childContainer = 9,
-        addressHandle = 10,
-        namesAvailable = 11,
-        fontCollection = 12,
-        messageID = 13,
+        None = 0,
+        EditParseNum = 1,
+        EditGoWeek = 2,
+        EditAddFile = 3,
+        EditFindRange = 4,
+        EditInsertDateTime = 5,
+        EditListItem = 6,
+        EditQuoteCount = 7,
+        EditEditText = 8,
+        EditRunFile = 9,
+        EditTestCount = 10,
+        EditFormState = 11,
+        EditDocument = 12,
+        HandlePaneLocationChanged = 13,
+        HandleSessionGrpClosed = 14,
+        HandleSessionGrpInserted = 15,
+        HandleSessionGrpRemoved = 16,
+        Adding = 17,
+        Removing = 18,
+        Deleting = 19,
+        AddContext = 20,
+        RemoveContext = 21,
+        ToggleOn = 22,
+        ToggleOff = 23
     }
 
     /// <summary>
@@ -37,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum AddinSite
     {
-        activeUri = 0,
-        firstNames = 1,
+        Up = 0,
+        Down = 1,
     }
 }

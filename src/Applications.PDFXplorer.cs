@@ -823,9 +823,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum IconDictionary
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
+        FormatTreeNode = 0,
+        AttachNetwork = 1,
+        CloseReference = 2,
+        HideQueue = 3
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -836,7 +837,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ImageCollection
     {
-        activeUri = -2,
+        Global1 = -2,
         firstNames = -1,
         sessionToken = 0,
         outputAvailable = 1,
@@ -852,8 +853,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ImageInvoker
     {
-        activeUri = 0,
-        firstNames = 1,
+        Horizontal = 0,
+        Vertical = 1,
         sessionToken = 2,
         outputAvailable = 3,
     }
@@ -903,8 +904,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum LineOptions
     {
-        activeUri = 0,
-        firstNames = 1,
+        tablePart = 0,
+        textPart = 1,
         sessionToken = 2,
     }
 

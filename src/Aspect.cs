@@ -10,8 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum AssemblyLayout
     {
-        activeUri = 2,
-        firstNames = 1,
+        Stub = 2,
+        CloseReference = 1,
+        FormatTreeNode = 3
     }
 
     /// <summary>

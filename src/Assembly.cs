@@ -22,10 +22,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum AssistantQueue
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
+        LOOP = 0,
+        RLE = 1,
+        AAA = 2,
+        BBB = 3,
         categoryAvailable = 4,
         lastSyncObject = 5,
         userDataSet = 6,

@@ -10,10 +10,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     public enum BitmapFactory
     {
         activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 4,
-        categoryAvailable = 8,
+        Synthetic = 1,
+        Anchors = 2,
+        Expression = 4,
+        AcceptBlanks = 8,
         lastSyncObject = 16,
         userDataSet = 32,
     }

@@ -24,8 +24,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum ClientSite
     {
-        activeUri = 0,
-        firstNames = 1,
+        Left = 0,
+        Right = 1,
     }
 
     public enum CommandOptions
@@ -79,10 +79,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ConfigInfo
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
+        categoryList = 0,
+        stateCollection = 1,
+        columnDisposed = 2,
+        lineDisposed = 3,
     }
 
     public enum ConfigLoader

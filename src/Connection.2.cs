@@ -18,11 +18,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public enum ConnectionCollection
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
+        Cancelled = 0,
+        Render = 1,
+        Stop = 2,
+        Merge = 3,
+        Flush = 4,
         lastSyncObject = 5,
         userDataSet = 6,
         parentColor = 7,
@@ -120,9 +120,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ContextTree
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
+        URL = 0,
+        URI = 1,
+        SESSION = 2,
     }
 
     public enum ControlHelper

@@ -31,8 +31,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public enum DatabaseSite
     {
-        activeUri = 1,
-        firstNames = 2,
+        InsertAssembly = 1,
+        Normal = 2,
         sessionToken = 3,
         outputAvailable = 4,
         categoryAvailable = 5,
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum DialogResolver
     {
-        activeUri = 254,
+        Table = 254,
         firstNames = 255,
         sessionToken = 256,
         outputAvailable = 257,

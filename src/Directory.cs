@@ -27,10 +27,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum DirectoryFactory
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
+        StoreLicense = 0,
+        RateAvailable = 1,
+        FullAvailable = 2,
+        OrderImplementation = 3,
         categoryAvailable = 4,
     }
 
@@ -40,20 +40,23 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum DirectoryInvoker
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 12,
-        urlAvailable = 16,
-        childContainer = 17,
-        addressHandle = 19,
-        namesAvailable = 22,
-        fontCollection = 23,
-        messageID = 24,
+        PrintableString = 0,
+        FormatSequence = 1,
+        Integer = 2,
+        FormatPartition = 3,
+        FormatOctetString = 4,
+        FormatText = 5,
+        FormatKeyword = 6,
+        FormatToken = 12,
+        Sequence = 16,
+        FormatLine = 17,
+        FormatNull = 19,
+        FormatObjectIdentifier = 22,
+        FormatInteger = 23,
+        FormatBoolean = 24,
+        FormatBitString = 25,
+        Boolean = 26,
+        BitString = 27
     }
 
     /// <summary>

@@ -7,8 +7,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum DockingPaneResolver
     {
-        activeUri = 0,
-        firstNames = 1,
+        UInt16Bit = 0,
+        ApproxJedi = 1,
         sessionToken = 2,
         outputAvailable = 3,
         categoryAvailable = 4,
@@ -16,11 +16,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum DomainOptions
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
+        Unlimited = 0,
+        ModelAvailable = 1,
+        ObjectAvailable = 2,
+        CertificateAvailable = 3,
+        LineAvailable = 4,
     }
 
     internal enum DomainQueue
@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum DomainResolver
     {
-        activeUri = 0,
+        FormatTask = 0,
         firstNames = 1,
         sessionToken = 2,
     }
@@ -54,18 +54,44 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum DomainSet
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
-        urlAvailable = 8,
-        childContainer = 9,
-        addressHandle = 10,
-        namesAvailable = 11,
+        XmlFileEventArgs = 0,
+        RowVector = 1,
+        MatrixTable = 2,
+        ComplexVector = 3,
+        RealNode = 4,
+        StandardMatrix = 5,
+        OptionsBookmark = 6,
+        ComplexTable = 7,
+        ComplexLayout = 8,
+        MediaStore = 9,
+        LocalObject = 10,
+        OptionsVector = 11,
+        ColumnArray = 12,
+        OptionsAddress = 13,
+        MatrixResolver = 14,
+        Reduction = 15,
+        SetRange = 16,
+        StreamOptions = 17,
+        DockingPaneInfo = 18,
+        VectorContext = 19,
+        PartitionStack = 20,
+        XhtmlFileEventArgs = 21,
+        ActivatorEventArgs = 22,
+        AcroForm = 23,
+        Catalog = 24,
+        Page = 25,
+        ContentStream = 26,
+        ObjectStream = 27,
+        UserProperties = 28,
+        IndirectReference = 29,
+        falseValue = 30,
+        trueValue = 31,
+        remoteSource = 32,
+        csvFile = 33,
+        localFolder = 34,
+        txtFile = 35,
+        exeFile = 36,
+        rarFile = 37
     }
 
     /// <summary>

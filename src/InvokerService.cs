@@ -72,14 +72,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ActivatorService
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
+        Disabled = 0,
+        Name = 1,
+        Dictionary = 2,
+        PdfStream = 3,
+        Bmp = 4,
+        Jpeg = 5,
+        Jpx = 6,
+        Png = 7,
+        Tiff = 8,
+        Wmf = 9
     }
 
     internal enum ActivatorStream

@@ -201,7 +201,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum OptionsToken
     {
-        activeUri,
+        Full,
 
         firstNames,
 
@@ -409,13 +409,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PartitionEventArgs
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames,
+        AllocateTableCell,
 
-        sessionToken,
+        FormatTreeLabel,
 
-        outputAvailable
+        OccurrenceSheet,
+        UnmarkedReference
     }
 
     public enum PartitionList
@@ -431,9 +432,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PartitionTable
     {
-        activeUri,
+        ezfioz,
 
-        firstNames,
+        opengl,
 
         sessionToken
     }
@@ -479,7 +480,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PcitureSerializer
     {
-        activeUri,
+        LittleEndian,
 
         firstNames,
 
@@ -564,49 +565,54 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ProcessSerializer
     {
-        activeUri,
+        None,
 
-        firstNames,
+        queryDisabled,
 
-        sessionToken,
+        libraryDesigner,
 
-        outputAvailable,
+        textToken,
 
-        categoryAvailable,
+        All,
 
-        lastSyncObject,
+        Library,
 
-        userDataSet,
+        Image,
 
-        parentColor,
+        Table,
 
-        urlAvailable,
+        Flower,
 
-        childContainer,
+        Flora,
 
-        addressHandle,
+        Bookmark,
 
-        namesAvailable,
+        Ray,
 
-        fontCollection,
+        Vector,
 
-        messageID,
+        Planner,
 
-        generatorMap,
+        Monitor,
 
-        activeFilter,
+        Shell,
 
-        nodeToken,
+        Recorder,
 
-        valuesEnabled,
+        Wizard,
 
-        namesID,
+        Drawing,
 
-        containerCollection,
+        Canvas,
 
-        rootPath,
+        PolyLine,
 
-        queryDisposed
+        Polygon,
+        Line,
+        createdDisposed,
+        loadedDisposed,
+        Circle,
+        Addin
     }
 
     public enum ProcessSet
@@ -624,9 +630,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     [Flags]
     public enum ProjectConverter
     {
-        activeUri = 1,
+        RuntimePatch = 1,
 
-        firstNames = 2
+        RemovePatch = 2,
+        EnablePatch = 4
     }
 
     /// <summary>
@@ -682,13 +689,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum QueueQueue
     {
-        activeUri,
+        Undefined,
 
-        firstNames,
+        PdfHeroElements,
 
-        sessionToken,
+        Topic,
 
-        outputAvailable
+        DeviceTopic,
+        Encrypt
     }
 
     public enum ReferenceHelper
@@ -709,9 +717,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ReferenceTree
     {
-        activeUri,
+        WindowsPage,
 
-        firstNames,
+        UsageDialog,
 
         sessionToken,
 
@@ -767,9 +775,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum RegistryService
     {
-        activeUri,
+        DesignProperties,
 
-        firstNames
+        ComputeHttps,
+        adSkeleton,
+        emulatorList
     }
 
     public enum ResourceCollection
@@ -787,7 +797,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum ResourceInfo
     {
-        activeUri,
+        isZType,
 
         firstNames,
 
@@ -817,7 +827,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum ResourceTable
     {
-        activeUri,
+        Action,
 
         firstNames,
 
@@ -851,11 +861,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ServerProvider
     {
-        activeUri,
+        localComplex,
 
-        firstNames,
+        stringUri,
 
-        sessionToken,
+        messageCollection,
 
         outputAvailable
     }
@@ -960,36 +970,36 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum SolutionSettings
     {
-        activeUri = 0,
-        firstNames = 1,
+        none = 0,
+        former = 1,
 
-        sessionToken = 2,
+        canvas_0 = 2,
 
-        outputAvailable = 1415671148,
+        where_006 = 1415671148,
 
-        categoryAvailable = 1147500129,
+        crypt_01 = 1147500129,
 
-        lastSyncObject = 1113943655,
+        crypt_02 = 1113943655,
 
-        userDataSet = 1198879349,
+        edit_007 = 1198879349,
 
-        parentColor = 1198877298,
+        optimize_03 = 1198877298,
 
-        urlAvailable = 1332902241,
+        crypt_04 = 1332902241,
 
-        childContainer = 1415933045,
+        crypt_05 = 1415933045,
 
-        addressHandle = 1265525857,
+        former_08 = 1265525857,
 
-        namesAvailable = 1298954605,
+        divide_09 = 1298954605,
 
-        fontCollection = 1098015074,
+        compare = 1098015074,
 
-        messageID = 1214603890,
+        protect_0A = 1214603890,
 
-        generatorMap = 1265134962,
+        redact_0B = 1265134962,
 
-        activeFilter = 1281453935,
+        pass_0C = 1281453935,
 
         nodeToken = 1416126825,
 
@@ -1320,23 +1330,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum StreamLoader
     {
-        activeUri,
+        None,
 
-        firstNames,
+        North,
 
-        sessionToken,
+        NorthWest,
 
-        outputAvailable,
+        West,
 
-        categoryAvailable,
+        SouthWest,
 
-        lastSyncObject,
+        South,
 
-        userDataSet,
+        SouthEast,
 
-        parentColor,
+        East,
 
-        urlAvailable,
+        NorthEast,
 
         childContainer,
 
@@ -1388,25 +1398,33 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum StubContext
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames = 10,
+        AutoScrollSections = 10,
 
-        sessionToken,
+        AllocateError,
 
-        outputAvailable,
+        UpdateBitmaps,
 
-        categoryAvailable,
+        CopyXmlFile,
 
-        lastSyncObject,
+        ExtractValue,
 
-        userDataSet,
+        ConnectSemaphore,
 
-        parentColor,
+        RebuildLines,
 
-        urlAvailable,
+        RefreshTree,
 
-        childContainer = 20
+        High = 20,
+        Off,
+        Minimal,
+        Low,
+        Normal,
+        Verbose,
+        Debug,
+        Diagnostic,
+        All
     }
 
     public enum StubInfo
@@ -1436,15 +1454,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum StubTable
     {
-        activeUri,
+        Undefined,
 
-        firstNames,
+        Compat,
 
-        sessionToken,
+        NoValidation,
 
-        outputAvailable,
+        HasValidation,
 
-        categoryAvailable
+        Inner
     }
 
     internal enum SymbolProvider
@@ -1505,17 +1523,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum TemplateDictionary
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames,
+        NoProject,
 
-        sessionToken,
+        MyDocument,
 
-        outputAvailable,
+        ClassProject,
 
-        categoryAvailable,
+        EventHandler,
 
-        lastSyncObject
+        InterfaceClass,
+        RegionDecode
     }
 
     public enum TemplateStream
@@ -1563,15 +1582,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum TextFileSet
     {
-        activeUri,
+        authenticatorQueue,
 
-        firstNames,
+        changedList,
 
-        sessionToken,
+        errorCollection,
 
-        outputAvailable,
+        parentDisposed,
 
-        categoryAvailable
+        outputsDisposed
     }
 
     public enum TextFileType
@@ -1593,22 +1612,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ToolbarQueue
     {
-        activeUri,
+        EditReport,
 
-        firstNames,
+        EditFunction,
 
-        sessionToken
+        EditTable
     }
 
     public enum ToolbarResolver
     {
-        activeUri = 1,
+        ListBox = 1,
 
-        firstNames,
+        GroupBox,
 
-        sessionToken,
+        ToolBox,
 
-        outputAvailable,
+        FrameBox,
 
         categoryAvailable,
 

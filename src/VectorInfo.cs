@@ -2,8 +2,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public enum VectorInfo
     {
-        activeUri = -1,
-        firstNames,
+        LayoutError = -1,
+        RuntimeError,
         sessionToken,
         outputAvailable,
         categoryAvailable = 101,

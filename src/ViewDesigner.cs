@@ -2,7 +2,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public enum ViewDesigner
     {
-        activeUri,
-        firstNames
+        AllocateSymbol,
+        AllocateTableCell,
+        AllocateWindow
     }
 }

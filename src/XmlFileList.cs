@@ -2,8 +2,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public enum XmlFileList
     {
-        activeUri,
-        firstNames,
-        sessionToken,
+        First,
+        Second,
+        Previous,
+        Next
     }
 }
