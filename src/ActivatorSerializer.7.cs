@@ -128,23 +128,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             int imageIndex = LineTableEditorAttribute.AllocateDockingPane(10704);
             switch (item.LoadDirectory)
             {
-                case NodeSettings.Fonts:
+                case NodeSettings.activeUri:
                     var fontItem = item as ProcessOptions;
                     text = string.Format(ToolboxStream.ListImage(15492), FreeOutline(fontItem));
                     imageIndex = LineTableEditorAttribute.AllocateDockingPane(10708);
                     break;
-                case NodeSettings.Tables:
+                case NodeSettings.firstNames:
                     text = ToolboxStream.ListImage(15525) + item.ToString();
                     imageIndex = LineTableEditorAttribute.AllocateDockingPane(10712);
                     break;
-                case NodeSettings.PDF:
+                case NodeSettings.sessionToken:
                     // Assumes the item really is the type its kind names; a mismatch gives null
                     // here and fails when its members are read.
                     var pdfItem = item as EmulatorScope;
                     text = string.Format(ToolboxStream.ListImage(15538), pdfItem.SearchToolbox.CloseXmlFile, pdfItem.SearchToolbox.DeleteConfig, pdfItem.SearchToolbox.ExitMemory);
                     imageIndex = LineTableEditorAttribute.AllocateDockingPane(10716);
                     break;
-                case NodeSettings.Folder:
+                case NodeSettings.outputAvailable:
                     var folderItem = item as DriveContext;
                     var format = ToolboxStream.ListImage(15585);
                     // Adds one more piece to the format depending on whether the folder's item
@@ -157,7 +157,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     text = string.Format(format, folderItem.TestRegistry, folderItem.EnableActivity.Count);
                     imageIndex = LineTableEditorAttribute.AllocateDockingPane(10728);
                     break;
-                case NodeSettings.FolderItem:
+                case NodeSettings.categoryAvailable:
                     var folderEntry = item as WindowHelper;
                     text = string.Format(ToolboxStream.ListImage(15644), folderEntry.DisposeProject);
                     imageIndex = LineTableEditorAttribute.AllocateDockingPane(10732);
@@ -203,7 +203,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // parent and child together.
                     result.Add(items[index]);
                 }
-                if (items[index].LoadDirectory == NodeSettings.Folder)
+                if (items[index].LoadDirectory == NodeSettings.outputAvailable)
                 {
                     // Folders are searched whether or not their own area holds the point.
                     ExitNetwork((items[index] as DriveContext).EnableActivity, x, y, result);

@@ -748,8 +748,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         namesAvailable = 11,
         fontCollection = 12,
         messageID = 13,
-        generatorMap = 100,
-        activeFilter = 101,
+        Pen = 100,
+        OpenStub = 101,
         nodeToken = 102,
         valuesEnabled = 103,
         namesID = 104,
@@ -800,15 +800,40 @@ namespace IXVAVIK.Applications.PDFXplorer
     public enum FunctionEditor
     {
         activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
-        urlAvailable = 8,
-        childContainer = 10,
+        XmlFile = 1,
+        Reference = 2,
+        PaneSet = 3,
+        Array = 4,
+        Dictionary = 5,
+        Real = 6,
+        Integer = 7,
+        Name = 8,
+        Boolean = 10,
+        String = 11,
+        textEntry = 12,
+        Pcture = 13,
+        Dระ = 14,
+        Deレ = 15,
+        Pcture000000006E = 16,
+        Refresh = 17,
+        Pcture000000008E = 18,
+        Deレ0000000062 = 19,
+        Deレ0000000063 = 20,
+        cloudCaption = 21,
+        cloudCollection = 22,
+        cloudEntity = 23,
+        netwareCollection = 24,
+        phaseActivityName = 25,
+        scopeCaption = 26,
+        keywordEntry = 27,
+        FormatStatement = 28,
+        FormatElement = 29,
+        serverConnection = 30,
+        Document = 31,
+        Object = 32,
+        emptyEntry = 33,
+        Float = 34,
+        valueEntry = 35
     }
 
     internal enum FunctionStream
@@ -888,7 +913,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum LineHelper
     {
-        activeUri = 0,
+        Ignore = 0,
         firstNames = 1,
         sessionToken = 2,
         outputAvailable = 3,
@@ -959,6 +984,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         activeUri = 0,
         firstNames = 1,
         sessionToken = 2,
+        Font = 3,
+        ParagraphStart = 4
     }
 
     internal interface MenuSettings

@@ -59,7 +59,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         firstNames = 1,
         sessionToken = 2,
         outputAvailable = 3,
-        categoryAvailable = 4,
+        AmoutChanged = 4,
     }
 
     /// <summary>

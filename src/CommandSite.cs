@@ -1441,10 +1441,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						}
 						dictionary[key]=value;
 						break;
-					case FunctionEditor.outputAvailable:
+					case FunctionEditor.PaneSet:
 						BatchBuildToolbox(dictionary[key] as PaneScope);
 						break;
-					case FunctionEditor.categoryAvailable:
+					case FunctionEditor.Array:
 						RemoveBookmark(dictionary[key] as ProjectCollection);
 						break;
 				}
@@ -1461,10 +1461,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						}
 						array[index]=value;
 						break;
-					case FunctionEditor.outputAvailable:
+					case FunctionEditor.PaneSet:
 						BatchBuildToolbox(array[index] as PaneScope);
 						break;
-					case FunctionEditor.categoryAvailable:
+					case FunctionEditor.Array:
 						RemoveBookmark(array[index] as ProjectCollection);
 						break;
 				}

@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         firstNames = 1,
         sessionToken = 2,
         outputAvailable = 3,
-        categoryAvailable = 4,
+        anchorX = 4,
         lastSyncObject = 5,
     }
 
@@ -99,6 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         firstNames = 1,
         sessionToken = 2,
         outputAvailable = 3,
+        Undefined = 4
     }
 
     public enum ContextFactory

@@ -16,12 +16,40 @@ namespace IXVAVIK.Applications.PDFXplorer
         lastSyncObject = 5,
         userDataSet = 6,
         parentColor = 7,
+        WindowManager = 8,
+        PathScope = 9,
+        InfoQuery = 10,
+        SchemaQuery = 11,
+        WindowScope = 12,
+        WindowOverview = 13,
+        WindowIndex = 14,
+        None = 15,
+        ActiveSelect = 16,
+        UsingAccess = 17,
+        ConnectionInit = 18,
+        UserDecoding = 19,
+        MyDocuments = 20,
+        navbarCollection = 21,
+        tabCollection = 22,
+        EditorValues = 23,
+        contextActivity = 24,
+        toolHandle = 25,
+        ContextSelect = 26,
+        EditorSettings = 27,
+        valuesEnabled = 28,
+        namesID = 29,
+        containerCollection = 30,
+        uriInstance = 31,
+        rootPath = 32,
+        queryDisposed = 33
     }
 
     public enum DatabaseSettings
     {
-        activeUri = 0,
+        OrderEditor = 0,
         firstNames = 1,
+        former = 2,
+        nonFormer = 3
     }
 
     /// <summary>

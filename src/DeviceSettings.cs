@@ -204,7 +204,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             break;      
                                      
                         // 結構為標準。                           
-                        case LineHelper.activeUri:
+                        case LineHelper.Ignore:
                             break;   
                     }
  

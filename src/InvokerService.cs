@@ -35,6 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         childValues = 26,
         childLog = 27,
         firstMessage = 28,
+        Unprocessed = 29
     }
 
     /// <summary>
@@ -118,21 +119,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         userDataSet = 6,
         parentColor = 7,
         urlAvailable = 8,
-        childContainer = 9,
-        addressHandle = 10,
-        namesAvailable = 11,
-        fontCollection = 12,
-        messageID = 13,
-        generatorMap = 14,
-        activeFilter = 15,
-        nodeToken = 16,
-        valuesEnabled = 17,
-        namesID = 18,
-        containerCollection = 19,
-        rootPath = 20,
-        queryDisposed = 21,
-        uriInstance = 22,
-        categoryInstance = 23,
+        Operator = 9,
+        Expression = 10,
+        EndExpression = 11,
+        Variable = 12,
+        WhiteSpace = 13,
+        IfOperation = 14,
+        ConditionalBegin = 15,
+        Comment = 16,
+        LocalInitializer = 17,
+        MyObjectVar = 18,
+        CryptoStub = 19,
+        MouseBegin = 20,
+        OtherStub = 21,
+        None = 22,
+        Unknown = 23,
+        OriginalSequence = 24,
+        Collections = 25,
+        Locations = 26,
+        Symbols = 27,
+        Abbreviations = 28
     }
 
     /// <summary>

@@ -216,55 +216,55 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         activeUri,
 
-        firstNames,
+        checksumBytes,
 
-        sessionToken,
+        outputPath,
 
-        outputAvailable,
+        content,
 
-        categoryAvailable,
+        disconnectNetwork,
 
-        lastSyncObject,
+        obsoletePathDeleted,
 
-        userDataSet,
+        newPath,
 
-        parentColor,
+        rmsError,
 
-        urlAvailable,
+        fastLogs,
 
-        childContainer,
+        lengthMessages,
 
-        addressHandle,
+        heapSize,
 
-        namesAvailable,
+        sessionStarted,
 
-        fontCollection,
+        configInitialized,
 
-        messageID,
+        validatedParsing,
 
-        generatorMap,
+        propertyCreated,
 
-        activeFilter,
+        sessionReferenceInvalid,
 
-        nodeToken,
+        phiInvalid,
 
-        valuesEnabled,
+        packetsInTransit,
 
-        namesID,
+        userMetadataNotFound,
 
-        containerCollection,
+        userlogsMismatch,
 
-        rootPath,
+        userResourceMissing,
 
-        queryDisposed,
+        sessionPaddingError,
 
-        uriInstance,
+        skipValidation,
 
-        categoryInstance,
+        path,
 
-        uriDisposed,
+        consistencyError,
 
-        activeColor,
+        corsLocked,
 
         childValues,
 
@@ -342,27 +342,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         activeUri = 0,
 
-        firstNames = 1,
+        CurrentUserID = 1,
 
-        sessionToken = 2,
+        ProfileImage = 2,
 
         outputAvailable = 3,
 
-        categoryAvailable = 4,
+        lastImage = 4,
 
-        lastSyncObject = 5,
+        commentID = 5,
 
-        userDataSet = 6,
+        langInput = 6,
 
-        parentColor = 7,
+        lineID = 7,
 
-        urlAvailable = 8,
+        lastID = 8,
 
-        childContainer = 9,
+        currentToken = 9,
 
-        addressHandle = 10,
+        variableName = 10,
 
-        namesAvailable = 11
+        firstClose = 11,
+        quoteType = 12,
+        typesSet = 13
     }
 
     public enum PaneStack
@@ -732,13 +734,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum RegistryContext
     {
-        activeUri,
+        Fill,
 
-        firstNames,
+        Accessibility,
 
         sessionToken,
 
-        outputAvailable
+        outputAvailable,
+        scopeValue,
+        linePort,
+        All
     }
 
     public enum RegistryLoader
@@ -889,7 +894,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         outputAvailable,
 
-        categoryAvailable
+        categoryAvailable,
+        Dashed,
+        Solid,
+        Beveled,
+        Inset,
+        Underline,
+        CustomDash,
+        filtersDisposed,
+        dataDisposed,
+        productDisposed,
+        cachesDisposed,
+        parentsDisposed,
+        queuesDisposed,
+        delegateDisposed,
+        CurveClosed,
+        Drawing,
+        Flag,
+        SlopeLinear,
+        Shading,
+        Undefined,
+        Wire,
+        Normal,
+        NormalHilight,
+        WireHilight,
+        None
     }
 
     /// <summary>
@@ -1545,7 +1574,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         sessionToken,
 
-        outputAvailable
+        ReplaceAssembly,
+        FormatTreeNode,
+        CloseReference,
+        HideQueue
     }
 
     internal enum TextFile
@@ -1554,7 +1586,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The list starts at -1, so firstNames is 0 and parentColor is 6. A default(TextFile)
         /// value is firstNames, not activeUri.
         /// </summary>
-        activeUri = -1,
+        changeInstance = -1,
 
         firstNames,
 

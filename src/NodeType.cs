@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         private Int64 parentColor;
         private Int32 containerCollection;
         public NodeType() {
-            lineSet = FunctionEditor.rangeEntry;
+            lineSet = FunctionEditor.activeUri;
         }
         /// <summary>
         /// Both values are taken as 32-bit integers even though the position is stored as 64-bit.

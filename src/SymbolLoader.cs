@@ -471,16 +471,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return;
             }
             top.ConnectFunction = new System.Collections.Generic.List<MenuItemLoader>();
-            if (activeUri.GenerateLine == DomainSet.OptionsVector)
+            if (activeUri.GenerateLine == FunctionEditor.Array)
             {
                 ProjectCollection optionsPci = activeUri as ProjectCollection;
                 for (int k = 0; k < optionsPci.LoadDirectory; k++)
                 {
-                    if (optionsPci[k].GenerateLine == DomainSet.ColumnArray)
+                    if (optionsPci[k].GenerateLine == FunctionEditor.serverConnection)
                     {
                         OpenPciture(top, optionsPci[k] as SelectionResolver);
                     }
-                    else if (optionsPci[k].GenerateLine == DomainSet.OptionsAddress)
+                    else if (optionsPci[k].GenerateLine == FunctionEditor.valueEntry)
                     {
                         // Numeric adjustments are in thousandths of text space, scaled by font
                         // size; the sign is flipped because positive values move the pen
@@ -489,7 +489,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
             }
-            else if (activeUri.GenerateLine == DomainSet.MatrixResolver)
+            else if (activeUri.GenerateLine == FunctionEditor.serverConnection)
             {
                 SelectionResolver optionsCanvas = activeUri as SelectionResolver;
                 OpenPciture(top, optionsCanvas);

@@ -45,11 +45,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string s = LoadClient.RebuildXmlFile(Constants.TypeInfo, "");
                 if (s == Constants.AppendIcon)
                 {
-                    d = RegistryContext.activeUri;
+                    d = RegistryContext.Fill;
                 }
                 else if (s == Constants.PageInfo)
                 {
-                    d = RegistryContext.firstNames;
+                    d = RegistryContext.Accessibility;
                 }
                 else if (s == Constants.DataEvent)
                 {
@@ -332,7 +332,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 int length = s.OpenDockingPane(containerCollection, 0);
                 switch (ReduceDirectory)
                 {
-                    case RegistryContext.activeUri:
+                    case RegistryContext.Fill:
                         {
                             IconFactory.ConnectPage(selectionData.ReplaceCommand, containerCollection, 0, length, true);
                             // More than two points means a stored outline is used; otherwise the
@@ -363,7 +363,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             break;
                         }
 
-                    case RegistryContext.firstNames:
+                    case RegistryContext.Accessibility:
                         {
                             IconFactory.ListImage(selectionData.ReplaceCommand, Constants.ConvLog);
                             IconFactory.ConnectPage(selectionData.ReplaceCommand, containerCollection, 1, length, true);
