@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal delegate void ContextLayout(PaneScope cosPattern, DialogService gs, bool isStroke);
 
     /// <summary>
-    /// Members are contiguous from 0 to 13.
+    /// Members are contiguous from 0 to 23.
     /// </summary>
     internal enum Addin
     {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
-    /// Contiguous values from 0 to 7.
+    /// Contiguous values from 0 to 33.
     /// </summary>
     public enum DatabaseScope
     {

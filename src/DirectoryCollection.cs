@@ -201,240 +201,240 @@ namespace IXVAVIK.Applications.PDFXplorer
 					break;
 
 
-				case PDFContentStreamOperatorType.BT:
+				case PDFContentStreamOperatorType.BeginText:
 					
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
 
-				case PDFContentStreamOperatorType.BX:
+				case PDFContentStreamOperatorType.BeginCompatibilitySection:
 				
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.q:
+				case PDFContentStreamOperatorType.SaveGraphicsState:
 					
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.r:
+				case PDFContentStreamOperatorType.Rectangle:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.s:
+				case PDFContentStreamOperatorType.CloseStroke:
 					
 					returnStatement = (firstNames[0] == 0  && sessionToken .Count == 0);
 					break;
-				case PDFContentStreamOperatorType.Q:
+				case PDFContentStreamOperatorType.RestoreGraphicsState:
 					
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.ET:
+				case PDFContentStreamOperatorType.EndText:
 					
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.EX:
+				case PDFContentStreamOperatorType.EndCompatibilitySection:
 					
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.d0:
+				case PDFContentStreamOperatorType.SetType3GlyphWidth:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.d1:
+				case PDFContentStreamOperatorType.SetType3GlyphWidthAndBoundingBox:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.c:
+				case PDFContentStreamOperatorType.CCurveTo:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.cm:
+				case PDFContentStreamOperatorType.ConcatenateMatrix:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.cs:
+				case PDFContentStreamOperatorType.SetFillColorSpace:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.cs1:
+				case PDFContentStreamOperatorType.SetStrokeColorSpace:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.cs2:
+				case PDFContentStreamOperatorType.CloseFillNonZeroStroke:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.v:
+				case PDFContentStreamOperatorType.VCurveTo:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.w:
+				case PDFContentStreamOperatorType.SetLineWidth:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.w1:
+				case PDFContentStreamOperatorType.SetClipNonZero:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.w2:
+				case PDFContentStreamOperatorType.SetClipEvenOdd:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken );
 					break;
-				case PDFContentStreamOperatorType.f:
+				case PDFContentStreamOperatorType.FillNonZero:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f1:
+				case PDFContentStreamOperatorType.FillNonZero2:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f2:
+				case PDFContentStreamOperatorType.FillOddEven:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f3:
+				case PDFContentStreamOperatorType.FillNonZeroStroke:
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f4:
+				case PDFContentStreamOperatorType.CloseFillEvenOddStroke:
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f5:
+				case PDFContentStreamOperatorType.FillEvenOddStroke:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.f6:
+				case PDFContentStreamOperatorType.BeginMarkedContentPropertyList:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f7:
+				case PDFContentStreamOperatorType.BeginImage:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count  == 0);
 					break;
-				case PDFContentStreamOperatorType.f8:
+				case PDFContentStreamOperatorType.BeginMarkedContent:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f9:
+				case PDFContentStreamOperatorType.SetLineDashPattern:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f10:
+				case PDFContentStreamOperatorType.DisplayXObject:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.f11:
+				case PDFContentStreamOperatorType.DefineMarkedContentPropertyList:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.f12:
+				case PDFContentStreamOperatorType.EndImage:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.h:
+				case PDFContentStreamOperatorType.CloseSubpath:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.i:
+				case PDFContentStreamOperatorType.SetFlatnessTolerance:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.j:
+				case PDFContentStreamOperatorType.SetLineJoin:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.k:
+				case PDFContentStreamOperatorType.SetCmykFill:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.l:
+				case PDFContentStreamOperatorType.LineTo:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.m:
+				case PDFContentStreamOperatorType.MoveTo:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.n:
+				case PDFContentStreamOperatorType.EndPath:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.n1:
+				case PDFContentStreamOperatorType.EndMarkedContent:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.n2:
+				case PDFContentStreamOperatorType.SetGrayFill:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.n3:
+				case PDFContentStreamOperatorType.SetGrayStroke:
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.n4:
+				case PDFContentStreamOperatorType.SetGraphicsState:
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.n5:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
-					break;
-				case PDFContentStreamOperatorType.n6:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
-					break;
-				case PDFContentStreamOperatorType.n7:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
-					break;
-				case PDFContentStreamOperatorType.n8:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
-					break;
-				case PDFContentStreamOperatorType.n9:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
-					break;
-				case PDFContentStreamOperatorType.n10:
-
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
-					break;
-				case PDFContentStreamOperatorType.n11:
+				case PDFContentStreamOperatorType.BeginImageData:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
 					break;
-				case PDFContentStreamOperatorType.n12:
+				case PDFContentStreamOperatorType.SetLineCap:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.o:
+				case PDFContentStreamOperatorType.SetCmykStroke:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.o1:
+				case PDFContentStreamOperatorType.SetMiterLimit:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.o2:
+				case PDFContentStreamOperatorType.DefineMarkedContent:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
-				case PDFContentStreamOperatorType.o3:
+				case PDFContentStreamOperatorType.SaveGraphicsState2:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					break;
+				case PDFContentStreamOperatorType.SetRgbFill:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					break;
+				case PDFContentStreamOperatorType.SetRgbStroke:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					break;
+				case PDFContentStreamOperatorType.SetRenderingIntent:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					break;
+				case PDFContentStreamOperatorType.Stroke:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					break;
+				case PDFContentStreamOperatorType.SetFillColor:
+
+					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					break;
+				case PDFContentStreamOperatorType.ShowText:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
 					break;
-				case PDFContentStreamOperatorType.o4:
+				case PDFContentStreamOperatorType.ShowText2:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is ProjectCollection);
 					break;
-				case PDFContentStreamOperatorType.o5:
+				case PDFContentStreamOperatorType.ShowText3:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
 					break;
-				case PDFContentStreamOperatorType.o6:
+				case PDFContentStreamOperatorType.ShowText4:
 
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
 					break;
-				case PDFContentStreamOperatorType.o7:
+				case PDFContentStreamOperatorType.SetStrokeColor:
 
 					returnStatement = (firstNames[0] == 0  && sessionToken .Count == 0);
 					break;
-				case PDFContentStreamOperatorType.o8:
+				case PDFContentStreamOperatorType.SetFillColorN:
 					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
 					break;
 

@@ -50,7 +50,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Contiguous values from 0 to 11.
+    /// Contiguous values from 0 to 33.
     /// </summary>
     public enum DomainSet
     {

@@ -33,7 +33,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 switch (activeUri[token].RebuildStore)
                 {
-                    case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VerticalThicknessLine:
+                    case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VCurveTo:
                         if (symbol.Count > 1)
                         {
                             current = symbol.Pop();
@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         },  current, activeUri[token]);
                 switch (activeUri[token].RebuildStore)
                 {
-                    case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.HorizontalThicknessLine:
+                    case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.YCurveTo:
                         temp.HasChildren = true;
                         symbol.Push(temp);
                         break;
@@ -64,12 +64,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             string progressMonitor = ToolboxStream.ListImage(10750);
             switch (activeUri.RebuildStore)
             {
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.FormXObject:
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.ColorMapping:
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SizedGlyph:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.DisplayXObject:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetRenderingIntent:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetType3GlyphWidth:
                     progressMonitor = activeUri.RegisterContext;
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.WidenLinebipolarityXy:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.ConcatenateMatrix:
                     DialogDesigner contentTable = (DialogDesigner)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(10783), contentTable.DeleteRegistry,
                          contentTable.RebuildDeployment,
@@ -78,24 +78,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                          contentTable.AllocateMemory,
                          contentTable.ReduceComponent);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.DefineDitherPattern:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.LineTo:
                     StubType entry = (StubType)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(10945), entry.TestStub,
                         entry.ExitTextFile);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.PaintImageReflection:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.MoveTo:
                     EmulatorEditor pane = (EmulatorEditor)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(11000), pane.TestStub,
                         pane.ExitTextFile);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetColorSpaceStroking:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetCmykStroke:
                     ToolboxContext contentContext = (ToolboxContext)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(11055), contentContext.TestStub,
                         contentContext.ExitTextFile,
                         contentContext.ReplacePlugin,
                         contentContext.DetachOptions);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.RenewShape:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.CCurveTo:
                     ToolboxResolver textFile = (ToolboxResolver)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(11164), textFile.ListResource,
                         textFile.ResolvePane,
@@ -104,12 +104,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                         textFile.CheckRegistry,
                         textFile.RebuildXmlFile);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.HorizontalThicknessLine:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.YCurveTo:
                     MenuItemContext shape = (MenuItemContext)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(11324), shape.ListResource,
                         shape.ResolvePane, shape.CheckRegistry, shape.RebuildXmlFile);
                     break;
-                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VerticalThicknessLine:
+                case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VCurveTo:
                     DriveEditor bin = (DriveEditor)activeUri;
                     progressMonitor = string.Format(ToolboxStream.ListImage(11324), bin.DisableBookmark,
                         bin.PrintQueue, bin.CheckRegistry, bin.RebuildXmlFile);

@@ -1,7 +1,7 @@
 namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
-    /// Contiguous values from 0 to 28, the same names and count as ConnectionCollection, but this
+    /// Contiguous values from 0 to 29, the same count as ConnectionCollection plus Unprocessed, but this
     /// one is visible in the editor.
     /// </summary>
     public enum ActionDesigner
@@ -106,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Contiguous values from 0 to 23.
+    /// Contiguous values from 0 to 28.
     /// </summary>
     internal enum ActivityInfo
     {

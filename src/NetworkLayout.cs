@@ -627,7 +627,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Only the bits 1 and 2 are named. 0 means no flag set, and 3 is both.
+    /// Only the bits 1, 2 and 4 are named. 0 means no flag set.
     /// </summary>
     [Flags]
     public enum ProjectConverter
@@ -1422,8 +1422,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// firstNames jumps to 10 and the members after it count on to 17 (urlAvailable).
-    /// childContainer is then set to 20, so 18 and 19 belong to no member.
+    /// AutoScrollSections jumps to 10 and the members after it count on to 17 (RefreshTree).
+    /// High is then set to 20, so 18 and 19 belong to no member; the members after it count on to 28.
     /// </summary>
     public enum StubContext
     {

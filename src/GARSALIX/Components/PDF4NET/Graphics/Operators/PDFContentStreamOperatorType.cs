@@ -101,6 +101,7 @@ namespace GARSALIX.Components.PDF4NET.Graphics.Operators
         /// character codes 39 and 34.
         /// </summary>
         ShowText3 = (int)'\'', //'''
-        ShowText4 = (int)'"' //'"'
+        ShowText4 = (int)'"', //'"'
+        None = 0
     }
 }
