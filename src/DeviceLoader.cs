@@ -59,14 +59,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public enum DatabaseSite
     {
-        InsertAssembly = 1,
-        Normal = 2,
+        Normal = 1,
+        firstNames = 2,
         sessionToken = 3,
         outputAvailable = 4,
         categoryAvailable = 5,
         lastSyncObject = 6,
         userDataSet = 7,
-        parentColor = 8,
+        InsertAssembly = 8,
         urlAvailable = 32946,
         childContainer = 32773,
     }
@@ -111,12 +111,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum DialogResolver
     {
-        Table = 254,
+        activeUri = 254,
         firstNames = 255,
         sessionToken = 256,
         outputAvailable = 257,
         categoryAvailable = 258,
-        lastSyncObject = 259,
+        Table = 259,
         userDataSet = 262,
         parentColor = 263,
         urlAvailable = 264,

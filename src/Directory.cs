@@ -40,23 +40,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum DirectoryInvoker
     {
-        PrintableString = 0,
-        FormatSequence = 1,
+        activeUri = 0,
+        Boolean = 1,
         Integer = 2,
-        FormatPartition = 3,
+        BitString = 3,
         FormatOctetString = 4,
-        FormatText = 5,
-        FormatKeyword = 6,
-        FormatToken = 12,
-        Sequence = 16,
-        FormatLine = 17,
-        FormatNull = 19,
-        FormatObjectIdentifier = 22,
-        FormatInteger = 23,
-        FormatBoolean = 24,
-        FormatBitString = 25,
-        Boolean = 26,
-        BitString = 27
+        FormatNull = 5,
+        FormatObjectIdentifier = 6,
+        FormatText = 12,
+        FormatSequence = 16,
+        FormatKeyword = 17,
+        PrintableString = 19,
+        FormatPartition = 22,
+        FormatToken = 23,
+        messageID = 24,
     }
 
     /// <summary>

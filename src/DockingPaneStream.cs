@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal DockingPaneStream()
         {
             // An array is written as its tag byte alone. Its members are not part of this token.
-            outputAvailable = DirectoryInvoker.Sequence;
+            outputAvailable = DirectoryInvoker.FormatNull;
             categoryAvailable = new byte[1];
             categoryAvailable[0] = (byte)outputAvailable;
             sessionToken = false;

@@ -294,7 +294,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     switch (directoryInvoker)
                     {
-                        case DirectoryInvoker.FormatLine:
+                        case DirectoryInvoker.PrintableString:
                             {
                                 TextFileDictionary item3 = new TextFileDictionary(activeUri[i].ShowToolbox);
                                 firstNames.Add(item3);
@@ -324,7 +324,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 firstNames.Add(item8);
                                 break;
                             }
-                        case DirectoryInvoker.FormatInteger:
+                        case DirectoryInvoker.Integer:
                             {
                                 IconTree item5 = new IconTree(activeUri[i].ShowToolbox);
                                 firstNames.Add(item5);
@@ -342,13 +342,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 firstNames.Add(item);
                                 break;
                             }
-                        case DirectoryInvoker.FormatBoolean:
+                        case DirectoryInvoker.Boolean:
                             {
                                 FunctionFactory item9 = new FunctionFactory(activeUri[i].ShowToolbox);
                                 firstNames.Add(item9);
                                 break;
                             }
-                        case DirectoryInvoker.FormatBitString:
+                        case DirectoryInvoker.BitString:
                             {
                                 AddinInfo item10 = new AddinInfo(activeUri[i].ShowToolbox);
                                 firstNames.Add(item10);
