@@ -1423,7 +1423,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     /// <summary>
     /// AutoScrollSections jumps to 10 and the members after it count on to 17 (RefreshTree).
-    /// High is then set to 20, so 18 and 19 belong to no member; the members after it count on to 28.
+    /// Off is then set to 20, so 18 and 19 belong to no member; the members after it count on to 28.
     /// </summary>
     public enum StubContext
     {
@@ -1445,11 +1445,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         RefreshTree,
 
-        High = 20,
-        Off,
+        Off = 20,
         Minimal,
         Low,
         Normal,
+        High,
         Verbose,
         Debug,
         Diagnostic,
