@@ -748,8 +748,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         namesAvailable = 11,
         fontCollection = 12,
         messageID = 13,
-        generatorMap = 100,
-        activeFilter = 101,
+        Pen = 100,
+        OpenStub = 101,
         nodeToken = 102,
         valuesEnabled = 103,
         namesID = 104,
@@ -800,15 +800,40 @@ namespace IXVAVIK.Applications.PDFXplorer
     public enum FunctionEditor
     {
         activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
-        urlAvailable = 8,
-        childContainer = 10,
+        XmlFile = 1,
+        Reference = 2,
+        PaneSet = 3,
+        Array = 4,
+        Dictionary = 5,
+        Real = 6,
+        Integer = 7,
+        Name = 8,
+        Boolean = 10,
+        String = 11,
+        textEntry = 12,
+        Pcture = 13,
+        Dระ = 14,
+        Deレ = 15,
+        Pcture000000006E = 16,
+        Refresh = 17,
+        Pcture000000008E = 18,
+        Deレ0000000062 = 19,
+        Deレ0000000063 = 20,
+        cloudCaption = 21,
+        cloudCollection = 22,
+        cloudEntity = 23,
+        netwareCollection = 24,
+        phaseActivityName = 25,
+        scopeCaption = 26,
+        keywordEntry = 27,
+        FormatStatement = 28,
+        FormatElement = 29,
+        serverConnection = 30,
+        Document = 31,
+        Object = 32,
+        emptyEntry = 33,
+        Float = 34,
+        valueEntry = 35
     }
 
     internal enum FunctionStream
@@ -823,9 +848,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum IconDictionary
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
+        FormatTreeNode = 0,
+        AttachNetwork = 1,
+        CloseReference = 2,
+        HideQueue = 3
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -836,7 +862,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ImageCollection
     {
-        activeUri = -2,
+        Global1 = -2,
         firstNames = -1,
         sessionToken = 0,
         outputAvailable = 1,
@@ -852,8 +878,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ImageInvoker
     {
-        activeUri = 0,
-        firstNames = 1,
+        Horizontal = 0,
+        Vertical = 1,
         sessionToken = 2,
         outputAvailable = 3,
     }
@@ -887,7 +913,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum LineHelper
     {
-        activeUri = 0,
+        Ignore = 0,
         firstNames = 1,
         sessionToken = 2,
         outputAvailable = 3,
@@ -903,8 +929,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum LineOptions
     {
-        activeUri = 0,
-        firstNames = 1,
+        tablePart = 0,
+        textPart = 1,
         sessionToken = 2,
     }
 
@@ -958,6 +984,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         activeUri = 0,
         firstNames = 1,
         sessionToken = 2,
+        Font = 3,
+        ParagraphStart = 4
     }
 
     internal interface MenuSettings

@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
-    /// Contiguous values from 0 to 7.
+    /// Contiguous values from 0 to 33.
     /// </summary>
     public enum DatabaseScope
     {
@@ -16,12 +16,40 @@ namespace IXVAVIK.Applications.PDFXplorer
         lastSyncObject = 5,
         userDataSet = 6,
         parentColor = 7,
+        WindowManager = 8,
+        PathScope = 9,
+        InfoQuery = 10,
+        SchemaQuery = 11,
+        WindowScope = 12,
+        WindowOverview = 13,
+        WindowIndex = 14,
+        None = 15,
+        ActiveSelect = 16,
+        UsingAccess = 17,
+        ConnectionInit = 18,
+        UserDecoding = 19,
+        MyDocuments = 20,
+        navbarCollection = 21,
+        tabCollection = 22,
+        EditorValues = 23,
+        contextActivity = 24,
+        toolHandle = 25,
+        ContextSelect = 26,
+        EditorSettings = 27,
+        valuesEnabled = 28,
+        namesID = 29,
+        containerCollection = 30,
+        uriInstance = 31,
+        rootPath = 32,
+        queryDisposed = 33
     }
 
     public enum DatabaseSettings
     {
-        activeUri = 0,
+        OrderEditor = 0,
         firstNames = 1,
+        former = 2,
+        nonFormer = 3
     }
 
     /// <summary>
@@ -31,14 +59,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public enum DatabaseSite
     {
-        activeUri = 1,
+        Normal = 1,
         firstNames = 2,
         sessionToken = 3,
         outputAvailable = 4,
         categoryAvailable = 5,
         lastSyncObject = 6,
         userDataSet = 7,
-        parentColor = 8,
+        InsertAssembly = 8,
         urlAvailable = 32946,
         childContainer = 32773,
     }
@@ -88,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         sessionToken = 256,
         outputAvailable = 257,
         categoryAvailable = 258,
-        lastSyncObject = 259,
+        Table = 259,
         userDataSet = 262,
         parentColor = 263,
         urlAvailable = 264,

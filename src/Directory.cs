@@ -27,10 +27,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public enum DirectoryFactory
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
+        StoreLicense = 0,
+        RateAvailable = 1,
+        FullAvailable = 2,
+        OrderImplementation = 3,
         categoryAvailable = 4,
     }
 
@@ -41,18 +41,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     public enum DirectoryInvoker
     {
         activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 12,
-        urlAvailable = 16,
-        childContainer = 17,
-        addressHandle = 19,
-        namesAvailable = 22,
-        fontCollection = 23,
+        Boolean = 1,
+        Integer = 2,
+        BitString = 3,
+        FormatOctetString = 4,
+        FormatNull = 5,
+        FormatObjectIdentifier = 6,
+        FormatText = 12,
+        FormatSequence = 16,
+        FormatKeyword = 17,
+        PrintableString = 19,
+        FormatPartition = 22,
+        FormatToken = 23,
         messageID = 24,
     }
 

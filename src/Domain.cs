@@ -7,8 +7,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum DockingPaneResolver
     {
-        activeUri = 0,
-        firstNames = 1,
+        UInt16Bit = 0,
+        ApproxJedi = 1,
         sessionToken = 2,
         outputAvailable = 3,
         categoryAvailable = 4,
@@ -16,11 +16,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum DomainOptions
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
+        Unlimited = 0,
+        ModelAvailable = 1,
+        ObjectAvailable = 2,
+        CertificateAvailable = 3,
+        LineAvailable = 4,
     }
 
     internal enum DomainQueue
@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum DomainResolver
     {
-        activeUri = 0,
+        FormatTask = 0,
         firstNames = 1,
         sessionToken = 2,
     }
@@ -50,22 +50,44 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Contiguous values from 0 to 11.
+    /// Contiguous values from 0 to 33.
     /// </summary>
     public enum DomainSet
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
-        urlAvailable = 8,
-        childContainer = 9,
-        addressHandle = 10,
-        namesAvailable = 11,
+        XmlFileEventArgs = 0,
+        RowVector = 1,
+        MatrixTable = 2,
+        ComplexVector = 3,
+        RealNode = 4,
+        StandardMatrix = 5,
+        OptionsBookmark = 6,
+        ComplexTable = 7,
+        ComplexLayout = 8,
+        MediaStore = 9,
+        LocalObject = 10,
+        Reduction = 11,
+        SetRange = 12,
+        StreamOptions = 13,
+        DockingPaneInfo = 14,
+        VectorContext = 15,
+        PartitionStack = 16,
+        XhtmlFileEventArgs = 17,
+        ActivatorEventArgs = 18,
+        AcroForm = 19,
+        Catalog = 20,
+        Page = 21,
+        ContentStream = 22,
+        ObjectStream = 23,
+        UserProperties = 24,
+        IndirectReference = 25,
+        falseValue = 26,
+        trueValue = 27,
+        remoteSource = 28,
+        csvFile = 29,
+        localFolder = 30,
+        txtFile = 31,
+        exeFile = 32,
+        rarFile = 33
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
-    /// Contiguous values from 0 to 28, the same names and count as ConnectionCollection, but this
+    /// Contiguous values from 0 to 29, the same count as ConnectionCollection plus Unprocessed, but this
     /// one is visible in the editor.
     /// </summary>
     public enum ActionDesigner
@@ -35,6 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         childValues = 26,
         childLog = 27,
         firstMessage = 28,
+        Unprocessed = 29
     }
 
     /// <summary>
@@ -72,14 +73,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ActivatorService
     {
-        activeUri = 0,
-        firstNames = 1,
-        sessionToken = 2,
-        outputAvailable = 3,
-        categoryAvailable = 4,
-        lastSyncObject = 5,
-        userDataSet = 6,
-        parentColor = 7,
+        Disabled = 0,
+        Name = 1,
+        Dictionary = 2,
+        PdfStream = 3,
+        Bmp = 4,
+        Jpeg = 5,
+        Jpx = 6,
+        Png = 7,
+        Tiff = 8,
+        Wmf = 9
     }
 
     internal enum ActivatorStream
@@ -103,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Contiguous values from 0 to 23.
+    /// Contiguous values from 0 to 28.
     /// </summary>
     internal enum ActivityInfo
     {
@@ -116,21 +119,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         userDataSet = 6,
         parentColor = 7,
         urlAvailable = 8,
-        childContainer = 9,
-        addressHandle = 10,
-        namesAvailable = 11,
-        fontCollection = 12,
-        messageID = 13,
-        generatorMap = 14,
-        activeFilter = 15,
-        nodeToken = 16,
-        valuesEnabled = 17,
-        namesID = 18,
-        containerCollection = 19,
-        rootPath = 20,
-        queryDisposed = 21,
-        uriInstance = 22,
-        categoryInstance = 23,
+        Operator = 9,
+        Expression = 10,
+        EndExpression = 11,
+        Variable = 12,
+        WhiteSpace = 13,
+        IfOperation = 14,
+        ConditionalBegin = 15,
+        Comment = 16,
+        LocalInitializer = 17,
+        MyObjectVar = 18,
+        CryptoStub = 19,
+        MouseBegin = 20,
+        OtherStub = 21,
+        None = 22,
+        Unknown = 23,
+        OriginalSequence = 24,
+        Collections = 25,
+        Locations = 26,
+        Symbols = 27,
+        Abbreviations = 28
     }
 
     /// <summary>

@@ -201,7 +201,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum OptionsToken
     {
-        activeUri,
+        Full,
 
         firstNames,
 
@@ -216,55 +216,55 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         activeUri,
 
-        firstNames,
+        checksumBytes,
 
-        sessionToken,
+        outputPath,
 
-        outputAvailable,
+        content,
 
-        categoryAvailable,
+        disconnectNetwork,
 
-        lastSyncObject,
+        obsoletePathDeleted,
 
-        userDataSet,
+        newPath,
 
-        parentColor,
+        rmsError,
 
-        urlAvailable,
+        fastLogs,
 
-        childContainer,
+        lengthMessages,
 
-        addressHandle,
+        heapSize,
 
-        namesAvailable,
+        sessionStarted,
 
-        fontCollection,
+        configInitialized,
 
-        messageID,
+        validatedParsing,
 
-        generatorMap,
+        propertyCreated,
 
-        activeFilter,
+        sessionReferenceInvalid,
 
-        nodeToken,
+        phiInvalid,
 
-        valuesEnabled,
+        packetsInTransit,
 
-        namesID,
+        userMetadataNotFound,
 
-        containerCollection,
+        userlogsMismatch,
 
-        rootPath,
+        userResourceMissing,
 
-        queryDisposed,
+        sessionPaddingError,
 
-        uriInstance,
+        skipValidation,
 
-        categoryInstance,
+        path,
 
-        uriDisposed,
+        consistencyError,
 
-        activeColor,
+        corsLocked,
 
         childValues,
 
@@ -342,27 +342,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         activeUri = 0,
 
-        firstNames = 1,
+        CurrentUserID = 1,
 
-        sessionToken = 2,
+        ProfileImage = 2,
 
         outputAvailable = 3,
 
-        categoryAvailable = 4,
+        lastImage = 4,
 
-        lastSyncObject = 5,
+        commentID = 5,
 
-        userDataSet = 6,
+        langInput = 6,
 
-        parentColor = 7,
+        lineID = 7,
 
-        urlAvailable = 8,
+        lastID = 8,
 
-        childContainer = 9,
+        currentToken = 9,
 
-        addressHandle = 10,
+        variableName = 10,
 
-        namesAvailable = 11
+        firstClose = 11,
+        quoteType = 12,
+        typesSet = 13
     }
 
     public enum PaneStack
@@ -409,13 +411,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PartitionEventArgs
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames,
+        AllocateTableCell,
 
-        sessionToken,
+        FormatTreeLabel,
 
-        outputAvailable
+        OccurrenceSheet,
+        UnmarkedReference
     }
 
     public enum PartitionList
@@ -431,9 +434,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PartitionTable
     {
-        activeUri,
+        ezfioz,
 
-        firstNames,
+        opengl,
 
         sessionToken
     }
@@ -479,7 +482,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum PcitureSerializer
     {
-        activeUri,
+        LittleEndian,
 
         firstNames,
 
@@ -564,49 +567,54 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ProcessSerializer
     {
-        activeUri,
+        None,
 
-        firstNames,
+        queryDisabled,
 
-        sessionToken,
+        libraryDesigner,
 
-        outputAvailable,
+        textToken,
 
-        categoryAvailable,
+        All,
 
-        lastSyncObject,
+        Library,
 
-        userDataSet,
+        Image,
 
-        parentColor,
+        Table,
 
-        urlAvailable,
+        Flower,
 
-        childContainer,
+        Flora,
 
-        addressHandle,
+        Bookmark,
 
-        namesAvailable,
+        Ray,
 
-        fontCollection,
+        Vector,
 
-        messageID,
+        Planner,
 
-        generatorMap,
+        Monitor,
 
-        activeFilter,
+        Shell,
 
-        nodeToken,
+        Recorder,
 
-        valuesEnabled,
+        Wizard,
 
-        namesID,
+        Drawing,
 
-        containerCollection,
+        Canvas,
 
-        rootPath,
+        PolyLine,
 
-        queryDisposed
+        Polygon,
+        Line,
+        createdDisposed,
+        loadedDisposed,
+        Circle,
+        Addin
     }
 
     public enum ProcessSet
@@ -619,14 +627,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Only the bits 1 and 2 are named. 0 means no flag set, and 3 is both.
+    /// Only the bits 1, 2 and 4 are named. 0 means no flag set.
     /// </summary>
     [Flags]
     public enum ProjectConverter
     {
-        activeUri = 1,
+        RuntimePatch = 1,
 
-        firstNames = 2
+        RemovePatch = 2,
+        EnablePatch = 4
     }
 
     /// <summary>
@@ -682,13 +691,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum QueueQueue
     {
-        activeUri,
+        Undefined,
 
-        firstNames,
+        PdfHeroElements,
 
-        sessionToken,
+        Topic,
 
-        outputAvailable
+        DeviceTopic,
+        Encrypt
     }
 
     public enum ReferenceHelper
@@ -709,9 +719,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ReferenceTree
     {
-        activeUri,
+        WindowsPage,
 
-        firstNames,
+        UsageDialog,
 
         sessionToken,
 
@@ -724,13 +734,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum RegistryContext
     {
-        activeUri,
+        Fill,
 
-        firstNames,
+        Accessibility,
 
         sessionToken,
 
-        outputAvailable
+        outputAvailable,
+        scopeValue,
+        linePort,
+        All
     }
 
     public enum RegistryLoader
@@ -767,9 +780,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum RegistryService
     {
-        activeUri,
+        DesignProperties,
 
-        firstNames
+        ComputeHttps,
+        adSkeleton,
+        emulatorList
     }
 
     public enum ResourceCollection
@@ -787,7 +802,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum ResourceInfo
     {
-        activeUri,
+        isZType,
 
         firstNames,
 
@@ -817,7 +832,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum ResourceTable
     {
-        activeUri,
+        Action,
 
         firstNames,
 
@@ -851,11 +866,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ServerProvider
     {
-        activeUri,
+        localComplex,
 
-        firstNames,
+        stringUri,
 
-        sessionToken,
+        messageCollection,
 
         outputAvailable
     }
@@ -879,7 +894,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         outputAvailable,
 
-        categoryAvailable
+        categoryAvailable,
+        Dashed,
+        Solid,
+        Beveled,
+        Inset,
+        Underline,
+        CustomDash,
+        filtersDisposed,
+        dataDisposed,
+        productDisposed,
+        cachesDisposed,
+        parentsDisposed,
+        queuesDisposed,
+        delegateDisposed,
+        CurveClosed,
+        Drawing,
+        Flag,
+        SlopeLinear,
+        Shading,
+        Undefined,
+        Wire,
+        Normal,
+        NormalHilight,
+        WireHilight,
+        None
     }
 
     /// <summary>
@@ -960,36 +999,36 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal enum SolutionSettings
     {
-        activeUri = 0,
-        firstNames = 1,
+        none = 0,
+        former = 1,
 
-        sessionToken = 2,
+        canvas_0 = 2,
 
-        outputAvailable = 1415671148,
+        where_006 = 1415671148,
 
-        categoryAvailable = 1147500129,
+        crypt_01 = 1147500129,
 
-        lastSyncObject = 1113943655,
+        crypt_02 = 1113943655,
 
-        userDataSet = 1198879349,
+        edit_007 = 1198879349,
 
-        parentColor = 1198877298,
+        optimize_03 = 1198877298,
 
-        urlAvailable = 1332902241,
+        crypt_04 = 1332902241,
 
-        childContainer = 1415933045,
+        crypt_05 = 1415933045,
 
-        addressHandle = 1265525857,
+        former_08 = 1265525857,
 
-        namesAvailable = 1298954605,
+        divide_09 = 1298954605,
 
-        fontCollection = 1098015074,
+        compare = 1098015074,
 
-        messageID = 1214603890,
+        protect_0A = 1214603890,
 
-        generatorMap = 1265134962,
+        redact_0B = 1265134962,
 
-        activeFilter = 1281453935,
+        pass_0C = 1281453935,
 
         nodeToken = 1416126825,
 
@@ -1320,23 +1359,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal enum StreamLoader
     {
-        activeUri,
+        None,
 
-        firstNames,
+        North,
 
-        sessionToken,
+        NorthWest,
 
-        outputAvailable,
+        West,
 
-        categoryAvailable,
+        SouthWest,
 
-        lastSyncObject,
+        South,
 
-        userDataSet,
+        SouthEast,
 
-        parentColor,
+        East,
 
-        urlAvailable,
+        NorthEast,
 
         childContainer,
 
@@ -1383,30 +1422,38 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// firstNames jumps to 10 and the members after it count on to 17 (urlAvailable).
-    /// childContainer is then set to 20, so 18 and 19 belong to no member.
+    /// AutoScrollSections jumps to 10 and the members after it count on to 17 (RefreshTree).
+    /// Off is then set to 20, so 18 and 19 belong to no member; the members after it count on to 28.
     /// </summary>
     public enum StubContext
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames = 10,
+        AutoScrollSections = 10,
 
-        sessionToken,
+        AllocateError,
 
-        outputAvailable,
+        UpdateBitmaps,
 
-        categoryAvailable,
+        CopyXmlFile,
 
-        lastSyncObject,
+        ExtractValue,
 
-        userDataSet,
+        ConnectSemaphore,
 
-        parentColor,
+        RebuildLines,
 
-        urlAvailable,
+        RefreshTree,
 
-        childContainer = 20
+        Off = 20,
+        Minimal,
+        Low,
+        Normal,
+        High,
+        Verbose,
+        Debug,
+        Diagnostic,
+        All
     }
 
     public enum StubInfo
@@ -1436,15 +1483,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum StubTable
     {
-        activeUri,
+        Undefined,
 
-        firstNames,
+        Compat,
 
-        sessionToken,
+        NoValidation,
 
-        outputAvailable,
+        HasValidation,
 
-        categoryAvailable
+        Inner
     }
 
     internal enum SymbolProvider
@@ -1505,17 +1552,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum TemplateDictionary
     {
-        activeUri,
+        AllocateSymbol,
 
-        firstNames,
+        NoProject,
 
-        sessionToken,
+        MyDocument,
 
-        outputAvailable,
+        ClassProject,
 
-        categoryAvailable,
+        EventHandler,
 
-        lastSyncObject
+        InterfaceClass,
+        RegionDecode
     }
 
     public enum TemplateStream
@@ -1526,7 +1574,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         sessionToken,
 
-        outputAvailable
+        ReplaceAssembly,
+        FormatTreeNode,
+        CloseReference,
+        HideQueue
     }
 
     internal enum TextFile
@@ -1535,7 +1586,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The list starts at -1, so firstNames is 0 and parentColor is 6. A default(TextFile)
         /// value is firstNames, not activeUri.
         /// </summary>
-        activeUri = -1,
+        changeInstance = -1,
 
         firstNames,
 
@@ -1563,15 +1614,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum TextFileSet
     {
-        activeUri,
+        authenticatorQueue,
 
-        firstNames,
+        changedList,
 
-        sessionToken,
+        errorCollection,
 
-        outputAvailable,
+        parentDisposed,
 
-        categoryAvailable
+        outputsDisposed
     }
 
     public enum TextFileType
@@ -1593,22 +1644,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public enum ToolbarQueue
     {
-        activeUri,
+        EditReport,
 
-        firstNames,
+        EditFunction,
 
-        sessionToken
+        EditTable
     }
 
     public enum ToolbarResolver
     {
-        activeUri = 1,
+        ListBox = 1,
 
-        firstNames,
+        GroupBox,
 
-        sessionToken,
+        ToolBox,
 
-        outputAvailable,
+        FrameBox,
 
         categoryAvailable,
 
