@@ -153,7 +153,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The resource name is built as icon name, scale suffix, extension, after a fixed
             // namespace prefix; a missing resource leaves the stream null and loading throws.
             icon = icon + path + ToolboxStream.ListImage(370532);
-            using (Stream resourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(ToolboxStream.ListImage(370541) + icon))
+            using (Stream resourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(ToolboxStream.ListImage(370541) + icon))
             {
                 // The density grows in proportion to the icon scale, so larger scales give a
                 // higher DPI for the bitmap.

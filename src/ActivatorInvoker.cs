@@ -275,7 +275,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (this.addressHandle != null) {
                         PcitureLayout paletteLayout = new PcitureLayout();
                         paletteLayout[DomainList.parentKeywords] = DomainList.nextWrapper;
-                        paletteLayout.ReplaceCommand = CommandFactory.AttachToolbar(new MemoryStream(this.addressHandle));
+                        paletteLayout.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(this.addressHandle));
 
                         ProjectCollection indexed = new ProjectCollection();
                         indexed.ConnectFunction(DomainList.syncObjectInstance);
@@ -353,7 +353,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte[] pixelBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1291554)];
 
             byte[] outputBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1291558)];
-            MemoryStream outputStream = new MemoryStream(outputBuffer);
+            var outputStream = new System.IO.MemoryStream(outputBuffer);
             ComponentConverter encoder = new ComponentConverter(outputStream, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1291562), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1291566));
 
             int pixelCount = LineTableEditorAttribute.AllocateDockingPane(1291570);
@@ -406,7 +406,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     return;
                 }
                 case 4: {
-                    MemoryStream inputStream = new MemoryStream(readBuffer);
+                    var inputStream = new System.IO.MemoryStream(readBuffer);
                     ResourceResolver decoded = new ResourceResolver(LineTableEditorAttribute.AllocateDockingPane(1291874));
                     MenuContext decoder = new MenuContext(null, LineTableEditorAttribute.AllocateDockingPane(1291878) != 0);
                     int[] predictor = new int[LineTableEditorAttribute.AllocateDockingPane(1291882)];
@@ -701,7 +701,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             int channelCount = LineTableEditorAttribute.AllocateDockingPane(1292234);
 
             byte[] outputBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1292238)];
-            MemoryStream outputStream = new MemoryStream(outputBuffer);
+            var outputStream = new System.IO.MemoryStream(outputBuffer);
 
             ComponentConverter encoder = new ComponentConverter(outputStream, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1292242), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1292246));
 
@@ -741,7 +741,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     return;
                 }
                 case 4: {
-                    MemoryStream inputStream = new MemoryStream(readBuffer);
+                    var inputStream = new System.IO.MemoryStream(readBuffer);
                     ResourceResolver decoded = new ResourceResolver(LineTableEditorAttribute.AllocateDockingPane(1292470));
                     MenuContext decoder = new MenuContext(null, LineTableEditorAttribute.AllocateDockingPane(1292474) != 0);
                     int[] predictor = new int[LineTableEditorAttribute.AllocateDockingPane(1292478)];

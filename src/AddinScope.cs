@@ -469,8 +469,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                         // The MemoryStream wraps the row array directly, without copying it, and
                         // reads only row_size bytes of it.
-                        MemoryStream mem_stream =
-                            new MemoryStream(buffer[i], LineTableEditorAttribute.AllocateDockingPane(97614), row_size);
+                        var mem_stream =
+                            new System.IO.MemoryStream(buffer[i], LineTableEditorAttribute.AllocateDockingPane(97614), row_size);
 
                         comp_size =
                             CommandFactory.AttachToolbar(mem_stream, stream);
@@ -489,8 +489,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         offset[i] = (int)stream.Position;
 
-                        MemoryStream mem_stream =
-                            new MemoryStream(buffer[i], LineTableEditorAttribute.AllocateDockingPane(97626), row_size);
+                        var mem_stream =
+                            new System.IO.MemoryStream(buffer[i], LineTableEditorAttribute.AllocateDockingPane(97626), row_size);
 
                         MenuContext comp_stream =
                             new MenuContext(new PaneScope());
@@ -537,7 +537,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                         // Unlike the byte layout, which wraps part of a row array, this wraps the
                         // whole scratch row, which is exactly row_size bytes long.
-                        MemoryStream mem_stream = new MemoryStream(tmp);
+                        var mem_stream = new System.IO.MemoryStream(tmp);
 
                         long comp_size =
                             CommandFactory.AttachToolbar(mem_stream, stream);
@@ -568,7 +568,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             tmp[j + LineTableEditorAttribute.AllocateDockingPane(97722)] = r;
                         }
 
-                        MemoryStream mem_stream = new MemoryStream(tmp);
+                        var mem_stream = new System.IO.MemoryStream(tmp);
 
                         MenuContext comp_stream =
                             new MenuContext(new PaneScope());

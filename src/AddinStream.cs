@@ -833,7 +833,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // The stored bytes are written as they are. A failure is only written to
                         // the console, and the user sees nothing.
-                        File.WriteAllBytes(saveDialog.FileName, target.EditMenuItem);
+                        System.IO.File.WriteAllBytes(saveDialog.FileName, target.EditMenuItem);
                     }
                     catch (Exception ex)
                     {
@@ -851,7 +851,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // The name is set only after the read succeeds, so a failed read changes
                         // neither bytes nor name.
-                        target.EditMenuItem = File.ReadAllBytes(openDialog.FileName);
+                        target.EditMenuItem = System.IO.File.ReadAllBytes(openDialog.FileName);
                         target.SplitIcon = Path.GetFileName(openDialog.FileName);
                     }
                     catch (Exception ex)
@@ -1252,7 +1252,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // and then gets the namespace prefix. A missing resource gives a null stream, and
             // FromStream then throws.
             name = name + sizeSuffix + ToolboxStream.ListImage(370532);
-            using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(ToolboxStream.ListImage(370541) + name))
+            using (Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(ToolboxStream.ListImage(370541) + name))
             {
                 // The resolution scales with the screen dpi, so WinForms draws the bitmap at a
                 // steady logical size. Int arithmetic runs before the float is stored.

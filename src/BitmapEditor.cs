@@ -382,7 +382,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     byte[] colorscale = new byte[LineTableEditorAttribute.AllocateDockingPane(1290186)];
                     byte[] compressedColors = new byte[colorscale.Length * LineTableEditorAttribute.AllocateDockingPane(1290190)];
 
-                    MemoryStream compressedStream = new MemoryStream(compressedColors);
+                    var compressedStream = new System.IO.MemoryStream(compressedColors);
 
                     Stream destinationStream = activeUri.BaseStream;
                     byte[] arrayBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1290194)];
@@ -506,7 +506,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         private long EnableActivity(Stream activeUri, byte[] firstNames, byte[] sessionToken,
-              MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
+              System.IO.MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
             long bmpColorsSize = LineTableEditorAttribute.AllocateDockingPane(1290322);
 
             using (System.IO.Compression.DeflateStream compressionStream = new System.IO.Compression.DeflateStream(
@@ -546,7 +546,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         private long ReduceMenuItem(Stream activeUri, byte[] firstNames, byte[] sessionToken,
-              MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
+              System.IO.MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
             long bmpColorsSize = LineTableEditorAttribute.AllocateDockingPane(1290378);
 
             using (System.IO.Compression.DeflateStream compressionStream = new System.IO.Compression.DeflateStream(

@@ -110,7 +110,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             byte[] v0 = this.LoadDirectory;
 
-            var mStream = new MemoryStream(v0);
+            var mStream = new System.IO.MemoryStream(v0);
             // The whole buffer is encoded as a single image; offsetArray and actuallLen are not
             // written.
             var image = new OptionsSettings(this.urlAvailable.FormatNetwork, this.urlAvailable.BuildAssembly, mStream, addressHandle == true);

@@ -172,7 +172,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			byte[] bufferToCompress = new byte[bufferLength];
 			// Deflate output is collected in this fixed array and then copied to the stream. One
 			// row's compressed output must fit into it, or writing to the MemoryStream will throw.
-			MemoryStream bufferToCompressStream = new MemoryStream(bufferToCompress);
+			var bufferToCompressStream = new System.IO.MemoryStream(bufferToCompress);
 
 			// 'DataVector' is compressed with Deflate along the way
 			if (this.categoryAvailable != null) {
@@ -231,7 +231,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// produced so far are copied out, added to totalRead and the CRC, and the MemoryStream is
 		/// rewound. This lets the one staging array be reused for every row.
 		/// </summary>
-		private long ExitMemory(Stream uri, byte[] buf, byte[] uncodedBuf, MemoryStream uncodedBufStream, XmlFileManager crc32, ref uint checksum1, ref uint checksum2) {
+		private long ExitMemory(Stream uri, byte[] buf, byte[] uncodedBuf, System.IO.MemoryStream uncodedBufStream, XmlFileManager crc32, ref uint checksum1, ref uint checksum2) {
 			long totalRead = 0;
 
 			// leaveOpen is true. Disposing the Deflate stream flushes its final block into the
@@ -264,7 +264,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// This row writer is the same as ExitMemory, except that each row is filled by
 		/// categoryAvailable.SaveBuilder for row index i.
 		/// </summary>
-		private long FreeOutline(Stream uri, byte[] buf, byte[] uncodedBuf, MemoryStream uncodedBufStream, XmlFileManager crc32, ref uint checksum1, ref uint checksum2) {
+		private long FreeOutline(Stream uri, byte[] buf, byte[] uncodedBuf, System.IO.MemoryStream uncodedBufStream, XmlFileManager crc32, ref uint checksum1, ref uint checksum2) {
 			long totalRead = 0;
 
 			using (DeflateStream deflate = new DeflateStream(uncodedBufStream, CompressionMode.Compress, true)) {

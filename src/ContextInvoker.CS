@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	internal class ContextInvoker: ToolboxScope
 	{
 		private const int ReservedFlag =  1 << 2;
-		private MemoryStream		contentStream;
+		private System.IO.MemoryStream		contentStream;
 		internal ContextInvoker ()
 		{
 			this.categoryEnabled = 2;
@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			invoker.colorMap = new byte[(int) size];
 			int bytesRead = (int) stream.Read(invoker.colorMap, 0, (int) size);
-			invoker.contentStream = new MemoryStream (invoker.colorMap);
+			invoker.contentStream = new System.IO.MemoryStream (invoker.colorMap);
 
 			return invoker;
 		}

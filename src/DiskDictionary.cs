@@ -2272,7 +2272,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             int b = Vector.AllocateSymbol(previousOptions, a);
             byte[] e = new byte[b - LineTableEditorAttribute.AllocateDockingPane(1855980)];
             int bv = previousOptions.Read(e, LineTableEditorAttribute.AllocateDockingPane(1855984), e.Length);
-            MemoryStream m = new MemoryStream(e);
+            var m = new System.IO.MemoryStream(e);
             int bw = m.Read(a, LineTableEditorAttribute.AllocateDockingPane(1855988), LineTableEditorAttribute.AllocateDockingPane(1855992));
             if ((byte)(!(a[LineTableEditorAttribute.AllocateDockingPane(1855996)] == LineTableEditorAttribute.AllocateDockingPane(1856000) &&
                          (a[LineTableEditorAttribute.AllocateDockingPane(1856004)] == LineTableEditorAttribute.AllocateDockingPane(1856008) &&

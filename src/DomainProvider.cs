@@ -342,7 +342,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             {
 							outputPdf = new PartitionType();
 
-							MemoryStream ms = new MemoryStream( store.DisposeQueue );
+							var ms = new System.IO.MemoryStream( store.DisposeQueue );
 							ms.Seek( xref[ showContext ], ( SeekOrigin ) LineTableEditorAttribute.AllocateDockingPane( 1679048 ) );
 
 							short byteVal = Vector.ShowToolbox( ms, this.temporaryPath );

@@ -20,11 +20,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public static void ConnectPage(string activeUri, string firstNames, string sessionToken, ImageList outputAvailable, bool categoryAvailable = false)
         {
-            using (FileStream read = File.OpenRead(activeUri))
+            using (FileStream read = System.IO.File.OpenRead(activeUri))
             {
                 // The writer is disposed in finally, so the destination file is closed even if the
                 // rewrite throws.
-                FileStream writer = File.Create(sessionToken);
+                FileStream writer = System.IO.File.Create(sessionToken);
                 try
                 {
                     ConnectPage(read, firstNames, writer, outputAvailable, categoryAvailable);
@@ -75,9 +75,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public static void ListImage(string activeUri, string firstNames, string sessionToken, bool outputAvailable = false)
         {
-            using (FileStream read = File.OpenRead(activeUri))
+            using (FileStream read = System.IO.File.OpenRead(activeUri))
             {
-                FileStream writer = File.Create(sessionToken);
+                FileStream writer = System.IO.File.Create(sessionToken);
                 try
                 {
                     ListImage(read, firstNames, writer, outputAvailable);

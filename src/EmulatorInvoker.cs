@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         : table[LineTableEditorAttribute.AllocateDockingPane(1685004)] == LineTableEditorAttribute.AllocateDockingPane(1685008);
                     if (decodeTable)
                     {
-                        OptionsSet core = CommandFactory.PublishTreeNode(new MemoryStream(table));
+                        OptionsSet core = CommandFactory.PublishTreeNode(new System.IO.MemoryStream(table));
                         table = core.ReduceVector();
                         optionsHandle[i].FreeDirectory = table;
                     }

@@ -191,7 +191,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.DeleteConfig(glyphs);
 			StoreLayout storeLayout = (activeUri.EditIcon(1) as StoreLayout);
 			byte[] glyphData = storeLayout.DisposeQueue;
-			MemoryStream memoryStream = new MemoryStream();
+			var memoryStream = new System.IO.MemoryStream();
 			uint offset = 0u;
 			int glyphIndex = 0;
 			for (int i = 0; i < offsets.Length; i++)
@@ -211,7 +211,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			this.messageID = memoryStream.ToArray();
 			memoryStream = null;
-			MemoryStream memoryStream2 = new MemoryStream();
+			var memoryStream2 = new System.IO.MemoryStream();
 			for (int j = 0; j < offsets.Length; j++)
 			{
 				if (this.addressHandle == 0)

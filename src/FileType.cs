@@ -13,7 +13,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public FileType(string activeUri)
         {
-            using (var stream = File.OpenRead(activeUri))
+            using (var stream = System.IO.File.OpenRead(activeUri))
             {
                 Reduce(stream);
             }

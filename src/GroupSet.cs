@@ -160,7 +160,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 					if (null !=testNode)
 					{
-						if (Control.ModifierKeys.HasFlag((Keys)LineTableEditorAttribute.AllocateDockingPane(74929)))
+						if (System.Windows.Forms.Control.ModifierKeys.HasFlag((Keys)LineTableEditorAttribute.AllocateDockingPane(74929)))
 						{
 							if (lastValues.Contains(testNode))
 							{

@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         int key = fd.InsertActivator;
                         // A file that does not exist is skipped silently and the viewer keeps its
                         // current document.
-                        if (File.Exists(ld.ShowContext))
+                        if (System.IO.File.Exists(ld.ShowContext))
                         {
                             activeUri.LoadAction.EnablePage();
                             activeUri.ReduceOutline = key;

@@ -243,7 +243,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             symbolImage.Write(mem1, LineTableEditorAttribute.AllocateDockingPane(1693694), mem1.Length);
 
-            Version lpVersion = Assembly.GetExecutingAssembly().GetName().Version;
+            Version lpVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
 
             string lpNewLine = String.Format(CultureInfo.InvariantCulture,
                                 ToolboxStream.ListImage(530580), lpVersion.Major, lpVersion.Minor, lpVersion.Build, lpVersion.Revision);

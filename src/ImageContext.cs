@@ -361,7 +361,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // The bytes reach AttachToolbar through a MemoryStream, which is disposed as soon
                 // as that call returns.
-                MemoryStream tempStream = new MemoryStream(value);
+                var tempStream = new System.IO.MemoryStream(value);
 
                 this.parentSession.ReplaceCommand = CommandFactory.AttachToolbar(tempStream);
                 // New pixel data always resets the parentKeywords entry to nextWrapper.

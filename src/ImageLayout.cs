@@ -347,7 +347,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public static ImageLayout TestRegistry(string activeUri)
         {
-            using (var stream = File.OpenRead(activeUri))
+            using (var stream = System.IO.File.OpenRead(activeUri))
             {
                 return TestRegistry(stream);
             }

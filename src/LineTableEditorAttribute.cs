@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             string s = "UERGNERFVi5BcHBsaWNhdGlvbnMuUERGWHBsb3JlciU=";
             byte[] bytes = Convert.FromBase64String(s);
             s = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
-            Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
+            Stream manifestResourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
             LineTableEditorAttribute.activeUri = ActivityOptions.AttachToolbar(97L, manifestResourceStream);
         }
 

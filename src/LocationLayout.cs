@@ -457,7 +457,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			rgb565[DomainList.lastOutput] = bitfields;
 			// The packed buffer is wrapped with the same width and height as the image so the
 			// encoder can interpret the rows.
-			OptionsSettings memoryBuffer = new OptionsSettings(width, height, new MemoryStream(dataBuffer), LineTableEditorAttribute.AllocateDockingPane(85322) != 0);
+			OptionsSettings memoryBuffer = new OptionsSettings(width, height, new System.IO.MemoryStream(dataBuffer), LineTableEditorAttribute.AllocateDockingPane(85322) != 0);
 			rgb565.ReplaceCommand = memoryBuffer.FreeOutline();
 			return rgb565;
 		}

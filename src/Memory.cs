@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       if (handbook != null)
       {
         int maxCanvases = (outputAvailable as PackageResolver).EditIcon;
-        MemoryStream mStream = new MemoryStream(LineTableEditorAttribute.AllocateDockingPane(1454763));
+        var mStream = new System.IO.MemoryStream(LineTableEditorAttribute.AllocateDockingPane(1454763));
         ClientEventArgs.DisablePage(mStream, activeUri.AllocateDockingPane, activeUri.DisconnectFile, activeUri.BuildAssembly, activeUri.AllocateSymbol, maxCanvases);
         // GetBuffer may be larger than the data written, so the byte count comes from Length.
         handbook.SortFile(mStream.GetBuffer(), LineTableEditorAttribute.AllocateDockingPane(1454767), (int)mStream.Length);

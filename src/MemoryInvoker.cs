@@ -247,8 +247,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 long start = stream.Position;
 
-                MemoryStream mem_stream =
-                    new MemoryStream(buffer);
+                var mem_stream =
+                    new System.IO.MemoryStream(buffer);
 
                 long comp_size =
                     CommandFactory.AttachToolbar(mem_stream, stream);
@@ -260,7 +260,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 // This path leaves the stream position wherever BuildSymbol leaves it.
-                MemoryStream mem_stream = new MemoryStream(buffer);
+                var mem_stream = new System.IO.MemoryStream(buffer);
 
                 MenuContext comp_stream = new MenuContext(new PaneScope());
 

@@ -23,7 +23,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 DeploymentType dt = this.solution.ToggleImage.EditIcon(252) as DeploymentType;
                 UInt32[] offTab = dt.AddStore;
                 StoreLayout dtSTG = this.solution.ToggleImage.EditIcon(251) as StoreLayout;
-                MemoryStream stream = new MemoryStream(dtSTG.DisposeQueue);
+                var stream = new System.IO.MemoryStream(dtSTG.DisposeQueue);
                 if (index >= 0 && offTab != null && index < offTab.Length - 1)
                 {
                     UInt32 beginTab = offTab[index];

@@ -1695,7 +1695,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     Byte[] headerData = ResourceService.EnableVector.DeleteIcon(header.ToString());
                     OptionsSet compressed = new OptionsSet();
                     LineLayout compressor = new LineLayout(compressed);
-                    compressor.DisconnectFile((Stream)new MemoryStream(headerData));
+                    compressor.DisconnectFile((Stream)new System.IO.MemoryStream(headerData));
                     // The body must be rewound before it is copied into the compressor, or nothing
                     // would be read from it.
                     body.Position = (long)LineTableEditorAttribute.AllocateDockingPane(1691025);

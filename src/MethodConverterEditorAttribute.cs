@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer{
 							if(expectedToken!=null && expectedToken.Length>LineTableEditorAttribute.AllocateDockingPane(2678344)){
 								byte[] tokenBytes=Convert.FromBase64String(expectedToken);
 								if(tokenBytes!=null){
-									byte[] ownToken=Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
+									byte[] ownToken=System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
 									// Indexes ownToken by the expected token's length. An assembly
 									// with a shorter or empty token makes this throw, which is
 									// then reported as a validation failure.
@@ -87,7 +87,7 @@ namespace IXVAVIK.Applications.PDFXplorer{
 											throw new Exception("Public Key mistmatch");
 								}
 							}
-							string location=Assembly.GetExecutingAssembly().Location;
+							string location=System.Reflection.Assembly.GetExecutingAssembly().Location;
 							// Location is empty for assemblies loaded from bytes, so the
 							// file-based signature check cannot run in that case and verified is
 							// set from a fixed value.
@@ -102,7 +102,7 @@ namespace IXVAVIK.Applications.PDFXplorer{
 							error=ex;
 						}
 						if(!verified){
-							string message="Strong name validation for the assembly '"+Assembly.GetExecutingAssembly().GetName().Name+"'  failed. Assembly not strong-named or is tampered. ";
+							string message="Strong name validation for the assembly '"+System.Reflection.Assembly.GetExecutingAssembly().GetName().Name+"'  failed. Assembly not strong-named or is tampered. ";
 							if(error!=null)
 								message+=error.Message;
 							throw new Exception(message);

@@ -199,7 +199,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     offsetArray[y] = (int)pStream.Position;
 
                     // Read
-                    var mStream = new MemoryStream(valid[y]);
+                    var mStream = new System.IO.MemoryStream(valid[y]);
                     // cLen is the byte count the writer reports. Position is then set to offset
                     // plus cLen so the next row starts straight after this one.
                     var cLen = CommandFactory.AttachToolbar(mStream, pStream);
@@ -219,7 +219,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     offsetArray[y] = (int)pStream.Position;
 
                     // Read
-                    var mStream = new MemoryStream(valid[y]);
+                    var mStream = new System.IO.MemoryStream(valid[y]);
                     var psobj = new PaneScope();
 
                     MenuContext writer = new MenuContext(psobj);

@@ -67,7 +67,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal byte[] ProcessInitRequest(byte[] header)
 		{
 			byte[] result;
-			using (MemoryStream memoryStream = new MemoryStream())
+			using (var memoryStream = new System.IO.MemoryStream())
 			{
 				byte[] array = this.Update(header, 0, header.Length);
 				if (array != null && array.Length > 0)

@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	internal class OutlineProvider : AddinConverter
 	{
 		#region Variables
-		private Control containerCollection = null;
+		private System.Windows.Forms.Control containerCollection = null;
 		private PageQueue rootPath = null;
 		private DatabaseScope queryDisposed;
 		private System.Drawing.Rectangle uriInstance = new System.Drawing.Rectangle();

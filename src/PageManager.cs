@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (scope != null)
             {
                 image = new DatabaseProvider();
-                image.GenerateLine(new MemoryStream(scope.DisposeQueue), true);
+                image.GenerateLine(new System.IO.MemoryStream(scope.DisposeQueue), true);
             }
 
             return image;

@@ -475,7 +475,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			long length = 0;
 			// The file is open only while the factory is built and SplitIcon runs. Everything
 			// after this block works from the factory alone.
-			using (FileStream stream = File.OpenRead(path))
+			using (FileStream stream = System.IO.File.OpenRead(path))
 			{
 				length = stream.Length;
 				sessionToken = new MethodFactory(stream, password);
@@ -1036,7 +1036,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				TreeListNode node = menuItem.Tag as TreeListNode;
 				DiskLayout layout = node.Tag as DiskLayout;
 				PcitureLayout picture = layout.Data as PcitureLayout;
-				using (FileStream stream = File.Create(idEnabled.FileName))
+				using (FileStream stream = System.IO.File.Create(idEnabled.FileName))
 				{
 					// Stream.CopyTo copies from the stream's current position to its end.
 					picture.ReplaceCommand.CopyTo(stream);

@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new System.ArgumentNullException(ToolboxStream.ListImage(648991), ToolboxStream.ListImage(649006));
                 }
 
-                (activeUri as PcitureLayout).ReplaceCommand = CommandFactory.AttachToolbar(new MemoryStream(value));
+                (activeUri as PcitureLayout).ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
                 // This entry is written together with the new stream contents, so the two always
                 // change as a pair.
                 activeUri[DomainList.parentKeywords] = DomainList.nextWrapper;

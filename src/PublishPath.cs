@@ -99,7 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(26472), ToolboxStream.ListImage(26489));
                 }
 
-                this.activeUri.ReplaceCommand = CommandFactory.AttachToolbar(new MemoryStream(value));
+                this.activeUri.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
                 this.activeUri[DomainList.parentKeywords] = DomainList.nextWrapper;
                 // The length recorded is the raw input size, not the size after compression.
                 this.activeUri[DomainList.wrapperDisposed] = new ContextHelper((double)value.Length);

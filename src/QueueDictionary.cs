@@ -368,7 +368,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			int keySize = keyLength / LineTableEditorAttribute.AllocateDockingPane(1708812);
 			encryptionKey = new byte[keySize];
-			MemoryStream memoryStream = new MemoryStream();
+			var memoryStream = new System.IO.MemoryStream();
 			memoryStream.Write(paddedUserPassword, LineTableEditorAttribute.AllocateDockingPane(1708816), paddedUserPassword.Length);
 			memoryStream.Write(uriDisposed, LineTableEditorAttribute.AllocateDockingPane(1708820), uriDisposed.Length);
 			long toggleReference = ToggleReference;
@@ -467,7 +467,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			if ((keyLength != LineTableEditorAttribute.AllocateDockingPane(1709016) ? LineTableEditorAttribute.AllocateDockingPane(1709024) : revision == LineTableEditorAttribute.AllocateDockingPane(1709020) ? 1 : 0) != 0)
 			{
-				MemoryStream memoryStream = new MemoryStream();
+				var memoryStream = new System.IO.MemoryStream();
 				memoryStream.Write(padding, LineTableEditorAttribute.AllocateDockingPane(1709028), padding.Length);
 				if (addressHandle != null)
 				{
@@ -517,7 +517,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			array[LineTableEditorAttribute.AllocateDockingPane(1709128)] = (byte)(activeUri >> LineTableEditorAttribute.AllocateDockingPane(1709132));
 			array[LineTableEditorAttribute.AllocateDockingPane(1709136)] = (byte)firstNames;
 			array[LineTableEditorAttribute.AllocateDockingPane(1709140)] = (byte)(firstNames >> LineTableEditorAttribute.AllocateDockingPane(1709144));
-			MemoryStream memoryStream = new MemoryStream();
+			var memoryStream = new System.IO.MemoryStream();
 			memoryStream.Write(encryptionKey, LineTableEditorAttribute.AllocateDockingPane(1709148), encryptionKey.Length);
 			memoryStream.Write(array, LineTableEditorAttribute.AllocateDockingPane(1709152), array.Length);
 			if (sessionToken != null)

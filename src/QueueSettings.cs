@@ -136,7 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 offsetArray[y] = (int)pStream.Position;
 
-                var mStream = new MemoryStream(imageData[y]);
+                var mStream = new System.IO.MemoryStream(imageData[y]);
                 // Each row is encoded on its own as an image one row high, so its offset and
                 // length can be recorded separately.
                 var image = new OptionsSettings(this.DisposeProject, 1, mStream, addressHandle == true);

@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Holding Shift snaps the segment to the nearest multiple of 45 degrees. tan 22.5 ≈
             // 0.414 and tan 67.5 ≈ 2.414 split the octants. Example: dx=10, dy=30 gives a ratio of
             // 0.33, so the segment snaps vertical.
-            if (Control.ModifierKeys.HasFlag(Keys.Shift))
+            if (System.Windows.Forms.Control.ModifierKeys.HasFlag(Keys.Shift))
             {
                 int signX = Math.Sign(this.sessionToken.X - startingPoint.X), signY = Math.Sign(this.sessionToken.Y - startingPoint.Y), deltaX = Math.Abs(this.sessionToken.X - startingPoint.X), deltaY = Math.Abs(this.sessionToken.Y - startingPoint.Y);
                 // A segment that is already horizontal or vertical needs no snapping, and skipping

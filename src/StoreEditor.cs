@@ -20,7 +20,7 @@ public class StoreEditor {
     {
         // File.Create truncates a file that already exists. The finally block disposes the stream
         // even when writing throws, so the file handle is never left open.
-        var saaMessages = File.Create(columnsList);
+        var saaMessages = System.IO.File.Create(columnsList);
         try
         {
             AllocateSymbol(saaMessages, columnImage, pathId);
@@ -43,7 +43,7 @@ public class StoreEditor {
     /// <param name="columnsList">File to read</param>
     public void ShowToolbox(string columnsList, string columnImage = null)
     {
-        var saaMessages = File.OpenRead(columnsList);
+        var saaMessages = System.IO.File.OpenRead(columnsList);
         try
         {
             ShowToolbox(saaMessages, columnImage);

@@ -443,7 +443,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 return false;
             }
-            this.lastSyncObject = new MemoryStream(array);
+            this.lastSyncObject = new System.IO.MemoryStream(array);
             return true;
         }
 

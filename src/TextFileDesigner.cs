@@ -275,7 +275,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				try
 				{
-					using (Stream streamLib = File.OpenRead(fileEdit.Text))
+					using (Stream streamLib = System.IO.File.OpenRead(fileEdit.Text))
 					{
 						m_stream = new PcitureLayout(data.ResolveMethod);
 						m_stream.ReplaceCommand = new OptionsSet();

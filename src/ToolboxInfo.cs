@@ -108,7 +108,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			PcitureLayout palette = new PcitureLayout();
 			palette[DomainList.parentKeywords] = (IconType) DomainList.nextWrapper;
-			palette.ReplaceCommand = CommandFactory.AttachToolbar((Stream) new MemoryStream(colorTable));
+			palette.ReplaceCommand = CommandFactory.AttachToolbar((Stream) new System.IO.MemoryStream(colorTable));
 			
 			// The colormap
 			ProjectCollection colorSpace = new ProjectCollection();

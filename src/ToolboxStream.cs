@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             string s = "UERGNERFVi5BcHBsaWNhdGlvbnMuUERGWHBsb3JlciQ=";
             byte[] bytes = Convert.FromBase64String(s);
             s = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
-            Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
+            Stream manifestResourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
             ToolboxStream.activeUri = ActivityOptions.AttachToolbar(97L, manifestResourceStream);
         }
 

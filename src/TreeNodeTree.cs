@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public TreeNodeTree(string activeUri, string firstNames = null) {
             // The file stream is disposed as soon as loading returns, so the loader must have read
             // everything it needs from it by then.
-            using (FileStream sourceStream = File.OpenRead(activeUri)) {
+            using (FileStream sourceStream = System.IO.File.OpenRead(activeUri)) {
                 this.DisposeProject(sourceStream, firstNames, null);
             }
         }
@@ -256,7 +256,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Writes the document to a new file, replacing any existing file at that path.
         /// </summary>
         public void RemoveBookmark(string activeUri, ImageList firstNames = null, bool sessionToken = false) {
-            using (FileStream toAdrFileStream = File.Create(activeUri)) {
+            using (FileStream toAdrFileStream = System.IO.File.Create(activeUri)) {
                 // This buffer wraps the file but is never written to: the document is written
                 // straight to the file stream, so flushing the buffer does nothing.
                 BufferedStream bwriter = new BufferedStream(toAdrFileStream, LineTableEditorAttribute.AllocateDockingPane(1691257));

@@ -265,7 +265,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.sessionToken = firstNames;
 			// Shift snaps to 0°, 90° or 45°. The constants are π/12 (15°) and 5π/12 (75°) as
 			// angles from vertical.
-			if (Control.ModifierKeys.HasFlag(Keys.Shift))
+			if (System.Windows.Forms.Control.ModifierKeys.HasFlag(Keys.Shift))
 			{
 				int signX = Math.Sign(this.sessionToken.X - this.firstNames.X);
 				int signY = Math.Sign(this.sessionToken.Y - this.firstNames.Y);

@@ -181,14 +181,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(95098))
             {
                 long position = activeUri.Position;
-                MemoryStream memoryStream = new MemoryStream(activeUri2);
+                var memoryStream = new System.IO.MemoryStream(activeUri2);
                 long num = CommandFactory.AttachToolbar(memoryStream, activeUri);
                 activeUri.Position = position + num;
             }
             else
             {
                 // Every other value of firstNames is encoded through MenuContext.
-                MemoryStream stream = new MemoryStream(activeUri2);
+                var stream = new System.IO.MemoryStream(activeUri2);
                 MenuContext menuContext = new MenuContext(new PaneScope());
                 menuContext.BuildSymbol(stream, activeUri);
             }

@@ -211,7 +211,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The stream is pre-sized to the computed length, so the same sizing must be used by
             // AttachToolbar or the cached bytes will be resized.
-            MemoryStream memoryStream = new MemoryStream(ShowToolbox());
+            var memoryStream = new System.IO.MemoryStream(ShowToolbox());
             AttachToolbar(memoryStream);
             categoryAvailable = memoryStream.ToArray();
         }
