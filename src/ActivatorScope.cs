@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using IXVAVIK.Editor;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

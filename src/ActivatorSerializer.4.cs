@@ -7,9 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using ActiproSoftware.Text;
 using ActiproSoftware.WinUICore;
-using DT.Applications.PDFXplorer.Tools;
-using IXVAVIK.Applications.PDFXplorer.Tools;
-using IXVAVIK.Engines.Xdf;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

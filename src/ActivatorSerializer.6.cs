@@ -1,5 +1,4 @@
 using DevExpress.XtraTreeList.Nodes;
-using PDF4NET;
 using DevExpress.XtraEditors;
 
 namespace IXVAVIK.Applications.PDFXplorer

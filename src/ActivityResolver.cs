@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using IXVAVIK.Editor;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

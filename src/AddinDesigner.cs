@@ -3,7 +3,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-using IXVAVIK.Core;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using GARSALIX.Components.PDF4NET.Graphics.Operators;
 using GARSALIX.Components.PDF4NET;
-using GARSALIX.Components.PDF4NET.PDFFile;
-using GARSALIX.Components.PDF4NET.Barcode.Input;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,5 +1,4 @@
 using System.IO;
-using IXVAVIK.Editor;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

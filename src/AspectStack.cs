@@ -1,4 +1,3 @@
-using IXVAVIK.System.Library.Draw;
 using System.Collections.ObjectModel;
 
 namespace IXVAVIK.Applications.PDFXplorer

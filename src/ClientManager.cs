@@ -1,9 +1,6 @@
 #region Using Directives
 
 using System.Drawing.Imaging;
-using IXVAVIK.Serializers.Codecs.Jbig2;
-using IXVAVIK.Applications.PDFXplorer.XmlStorage;
-using IXVAVIK.Applications.PDFXplorer.Forms;
 
 #endregion
 

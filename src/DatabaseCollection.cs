@@ -1,4 +1,3 @@
-using IXVAVIK.System.Library.Emulator;
 using System;
 
 namespace IXVAVIK.Applications.PDFXplorer

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IXVAVIK.Applications.PDFXplorer.Properties;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

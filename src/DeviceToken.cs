@@ -1,34 +1,7 @@
 using System.Windows.Forms;
-using IXVAVIK.Model;
-using IXVAVIK.Model.DrawingLayer;
-using IXVAVIK.Properties;
-using static IXVAVIK.CommonTools.DisplayComponent;
-using IXVAVIK.HelperClasses;
-using IXVAVIK.ProjectServices;
+using static IXVAVIK.Applications.PDFXplorer.DisplayComponent;
 namespace IXVAVIK.Applications.PDFXplorer
 {
-    using IXVAVIK.Controllers.Commands;
-    using IXVAVIK.Controllers.Common;
-    using IXVAVIK.Controllers.Commands.ContextSensitive.FormFields;
-    using IXVAVIK.CommonTools.Navigation.Classic;
-    using IXVAVIK.CommonTools.Primitives.Path;
-    using IXVAVIK.Model.Annotations;
-    using IXVAVIK.Model.DrawingLayer.Redaction;
-    using IXVAVIK.Model.Signatures;
-    using IXVAVIK.ProjectServices.PropertiesPanel;
-    using IXVAVIK.ProjectServices.TreeViewer;
-    using IXVAVIK.Sdk.AcroFields;
-    using IXVAVIK.ThirdPartyComponents;
-    using IXVAVIK.UI.Modules.AcroFields;
-    using IXVAVIK.UI.Modules.DocumentParts.DrawingLayer;
-    using IXVAVIK.UI.Modules.DocumentParts.DrawingLayer.Redaction;
-    using IXVAVIK.UI.Modules.Navigation;
-    using IXVAVIK.UI.Modules.NavigationExtension.ViewTiles;
-    using IXVAVIK.UI.Modules.NcFt;
-    using IXVAVIK.UI.Modules.Recognition;
-    using IXVAVIK.ViewModel.Annotations.Visuals.Common.UndoRedoCommands;
-    using IXVAVIK.ViewModel.Annotations.Visuals.Helpers.SubForms;
-    using IXVAVIK.ViewModel.Annotations.Visuals.UndoRedo;
 
     /// <summary>
     /// Exporter whose image rotation comes from its own setting or from the nearest parent that has

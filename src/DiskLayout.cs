@@ -1,6 +1,4 @@
 using GARSALIX.Components.PDF4NET;
-using GARSALIX.Components.PDF4NET.Graphics.Fonts.Metrics;
-using GARSALIX.Components.PDF4NET.PDFFile;
 using System;
 
 namespace IXVAVIK.Applications.PDFXplorer

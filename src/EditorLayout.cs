@@ -1,15 +1,5 @@
 using ActiproSoftware.SyntaxEditor;
 using DevExpress.XtraGrid.Columns;
-using IXVAVIK.Common;
-using IXVAVIK.Common.Expression.Data;
-using IXVAVIK.Common.Highlighter.CustomClass;
-using IXVAVIK.Common.PDF;
-using IXVAVIK.Common.PDFService;
-using IXVAVIK.Common.Query;
-using IXVAVIK.Common.Sort;
-using IXVAVIK.Control.AddIn;
-using IXVAVIK.Control.AddIn.Expression.Data;
-using IXVAVIK.Control.AddIn.Sort;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,3 @@
-using IXVAVIK.System.Library.Emulator;
 using System.IO;
 
 namespace IXVAVIK.Applications.PDFXplorer

@@ -1,7 +1,3 @@
-using IXVAVIK.Applications.Parameters;
-using IXVAVIK.Applications.Policies;
-using IXVAVIK.Applications.PDFViewer.Properties;
-using IXVAVIK.Extensions;
 using System.Windows.Forms;
 
 namespace IXVAVIK.Applications.PDFXplorer

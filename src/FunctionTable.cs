@@ -1,4 +1,3 @@
-using GARSALIX.Components.PDF4NET.Barcode.Input;
 using GARSALIX.Components.PDF4NET.Graphics.Operators;
 
 namespace IXVAVIK.Applications.PDFXplorer

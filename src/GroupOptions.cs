@@ -2,7 +2,6 @@ namespace IXVAVIK.Applications.PDFXplorer {
     using System;
     using System.ComponentModel;
     using System.IO;
-    using IXVAVIK.Applications.PDFXplorer.External;
     
     
     public class GroupOptions {

@@ -1,11 +1,7 @@
 #if PLATFORM_WINDOWS
 using System;
 #else
-using IXVAVIK.Render.WASM;
 #endif
-using IXVAVIK.EngineConst;
-using IXVAVIK.Pdf;
-using IXVAVIK.Render.Color;
 using ActiproSoftware.SyntaxEditor;
 
 namespace IXVAVIK.Applications.PDFXplorer

@@ -1,7 +1,6 @@
 #region
 
 using System.Windows.Forms;
-using IXVAVIK.Applications.PDFXplorer.Code.Customizing;
 
 #endregion
 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using IXVAVIK.Serializers.Codecs.Jpeg;
 using GARSALIX.Components.PDF4NET.Core.Xml;
 
 #endregion

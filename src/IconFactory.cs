@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using IXVAVIK.Editor;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,5 +1,3 @@
-using IXVAVIK.System.Library.Draw;
-using IXVAVIK.System.Library.Emulator;
 using System.IO;
 
 namespace IXVAVIK.Applications.PDFXplorer

@@ -1,6 +1,5 @@
 using System;
 
-using IXVAVIK.Editor;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using IXVAVIK.Serializers.Codecs.Jbig2;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using IXVAVIK.Applications.PDFXplorer.AbstractSocket;
 
 using System.Windows.Forms;
 

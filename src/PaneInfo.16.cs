@@ -1,5 +1,3 @@
-using IXVAVIK.Applications.ApplicationModel;
-using IXVAVIK.Applications.ApplicationPanes;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

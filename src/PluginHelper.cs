@@ -3,15 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
 
-using IXVAVIK.Applications.PDFXplorer.toolboxes;
-using IXVAVIK.Applications.PDFXplorer.Windows;
-using IXVAVIK.Applications.PDFXplorer.PdfBuilder;
-using PDFtoolkit.pdf;
-using PDFtoolkit.Resources;
-using PDFtoolkit.parser;
-using PDFtoolkit.interfaces;
-using IXVAVIK.Applications.PDFXplorer.Forms;
-using IXVAVIK.Applications.PDFXplorer.Files;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 
 namespace IXVAVIK.Applications.PDFXplorer

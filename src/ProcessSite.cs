@@ -3,8 +3,6 @@
 using System;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using IXVAVIK.Applications.PDFXplorer.XmlStorage;
-using IXVAVIK.Applications.PDFXplorer.Forms;
 #endregion
 
 namespace IXVAVIK.Applications.PDFXplorer

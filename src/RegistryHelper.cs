@@ -2,15 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using GARSALIX.Components.PDF4NET.Core;
-using GARSALIX.Components.PDF4NET.PDFFile;
-using GARSALIX.Components.PDF4NET.Layers;
 using GARSALIX.Components.PDF4NET;
-using IXVAVIK.Plugins.PDFXplorer;
-using IXVAVIK.Plugins.Interfaces;
-using GARSALIX.Components.PDF4NET.FormElements;
 using System.Globalization;
-using GARSALIX.PDFXplorer.Helpers;
-using PDF4NET;
 using GARSALIX.Components.PDF4NET.Core.Xml;
 using GARSALIX.Components.PDF4NET.Graphics;
 

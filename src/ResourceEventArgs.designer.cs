@@ -4,7 +4,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using IXVAVIK.Properties;
 
     public class ResourceEventArgs : XtraForm, BookmarkQueue
     {

@@ -1,6 +1,4 @@
-using IXVAVIK.Applications.PDFXplorer.Classes;
 using System.Collections.Generic;
-using IXVAVIK.Applications.PDFXplorer.Configuration;
 namespace IXVAVIK.Applications.PDFXplorer
 {
     internal partial class SelectionProvider : FormLoader

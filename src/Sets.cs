@@ -1,26 +1,12 @@
 using System;
 using System.Linq;
 using System.Text;
-using IXVAVIK.PDF;
-using IXVAVIK.Security;
 using System.Windows.Forms;
-using BitMiracle.Jpeg2000;
-using IXVAVIK.Xml;
-using IXVAVIK.PDF.Objects;
-using IXVAVIK.PDF.XObjects;
-using IXVAVIK.Network;
-using IXVAVIK.Objects.PDF.XObjects;
-using IXVAVIK.PDF.Collections;
-using IXVAVIK.GraphicsDevice;
-using IXVAVIK.Fonts;
 using DevExpress.Data.Helpers;
 using DevExpress.XtraPrinting;
-using IXVAVIK.Forms;
 using ActiproSoftware.Windows.Controls.Docking;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using IXVAVIK.Forms.Proc;
-using IXVAVIK.Forms.Proc.Templates;
 using DevExpress.Utils;
 
 namespace IXVAVIK.Applications.PDFXplorer

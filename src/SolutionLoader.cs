@@ -4,13 +4,6 @@ using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using IXVAVIK.Applications.PDFXplorer.Designers;
-using IXVAVIK.Applications.PDFXplorer.Forms;
-using IXVAVIK.Global;
-using IXVAVIK.Global.Interfaces;
-using IXVAVIK.Objects.Core.Interfaces;
-using IXVAVIK.Objects.Core.Structure.SyntaxClasses;
-using IXVAVIK.Objects.Pages;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,6 +1,5 @@
 using System;
 
-using IXVAVIK.Core;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using IXVAVIK.Applications.PDFXplorer.Engines;
 
 namespace IXVAVIK.Applications.PDFXplorer {
 

@@ -2,18 +2,8 @@ using System;
 using System.IO;
 using System.Globalization;
 
-using GARSALIX.Components.PDF4NET.DOM;
 using GARSALIX.Components.PDF4NET.Graphics;
-using GARSALIX.Components.PDF4NET.Graphics.FillPatterns;
-using GARSALIX.Components.PDF4NET.Graphics.Shading;
 
-using GARSALIX.Components.PDF4NET.Shared;
-using GARSALIX.Components.PDF4NET.PDFFile;
-using GARSALIX.Components.PDF4NET.PDFFile.Filter;
-using GARSALIX.Components.PDF4NET.Graphics.Text;
-using GARSALIX.Components.PDF4NET.Graphics.Channels;
-using GARSALIX.Components.PDF4NET.Attachments;
-using GARSALIX.Components.PDF4NET.Threads;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraTreeList;
-using IXVAVIK.ExtractCore.Model;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {
