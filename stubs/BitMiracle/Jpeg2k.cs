@@ -17,6 +17,12 @@ namespace BitMiracle.Jpeg2k
             Name = name;
             Key = key;
         }
+
+        // The licence check stays in force: this stand-in can verify no key, so it accepts none.
+        internal static void Check()
+        {
+            throw new InvalidOperationException("No valid BitMiracle.Jpeg2k licence for '" + Name + "'.");
+        }
     }
 
     public enum J2kColorSpace
@@ -109,6 +115,7 @@ namespace BitMiracle.Jpeg2k
         {
             if (stream == null)
                 throw new ArgumentNullException(nameof(stream));
+            LicenseManager.Check();
 
             var copy = new MemoryStream();
             stream.CopyTo(copy);
