@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ActiproSoftware.Text;
-using ActiproSoftware.WinUICore;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DevExpress.Data.Filtering.Helpers;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -1,10 +1,7 @@
 using System;
-using DevExpress.XtraGrid.Repository;
 using System.Windows.Forms;
 using System.Dynamic;
 using System.Xml.Serialization;
-using DevExpress.XtraTab.Helpers;
-using DevExpress.XtraBars.Navigation;
 using ActiproSoftware.Text;
 using DevExpress.XtraBars;
 using ActiproSoftware.SyntaxEditor;
@@ -14,12 +11,9 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraGrid;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
-using TreeListView = DevExpress.XtraTreeList.Views.Grid.TreeListView;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTextEditor.ViewInfo;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

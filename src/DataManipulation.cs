@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using DevExpress.Data.Helpers;
 
 namespace IXVAVIK.Applications.PDFXplorer {
     #region #MenuItemLayout

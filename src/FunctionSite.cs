@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Ribbon;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

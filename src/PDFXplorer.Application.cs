@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

@@ -7,7 +7,6 @@ using static IXVAVIK.Applications.PDFXplorer.DisplayComponent;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
 using System.Linq;
 using System.Drawing.Printing;
 using static IXVAVIK.Applications.PDFXplorer.Constants;

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
 
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {

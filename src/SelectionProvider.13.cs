@@ -1,6 +1,5 @@
 namespace IXVAVIK.Applications.PDFXplorer
 {
-    using DevExpress.XtraTreeList.Internal;
     using System.Collections.Generic;
     using DevExpress.XtraTreeList;
 

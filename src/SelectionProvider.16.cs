@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraBars;
 using System.Collections.Generic;
 using System.Security.Cryptography;
