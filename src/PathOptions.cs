@@ -1,0 +1,18 @@
+using System.Security.Cryptography;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// SHA-256, the hash of the AES-256 password and key entries.
+    /// </summary>
+    internal class PathOptions : ResourceFactory
+    {
+        internal override byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken)
+        {
+            using (SHA256 hash = SHA256.Create())
+            {
+                return hash.ComputeHash(activeUri, firstNames, sessionToken);
+            }
+        }
+    }
+}

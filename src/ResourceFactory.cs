@@ -1,0 +1,22 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// A message digest. The iterated key hash keeps several of them in one array and picks one
+    /// per round.
+    /// </summary>
+    internal abstract class ResourceFactory
+    {
+        /// <summary>
+        /// Hashes count bytes of the buffer, starting at offset.
+        /// </summary>
+        internal abstract byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken);
+
+        /// <summary>
+        /// Hashes the whole buffer.
+        /// </summary>
+        internal byte[] EnableVector(byte[] activeUri)
+        {
+            return EnableVector(activeUri, 0, activeUri.Length);
+        }
+    }
+}

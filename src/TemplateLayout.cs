@@ -1,0 +1,26 @@
+using System.Security.Cryptography;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// The longer SHA-2 hashes: SHA-384 or SHA-512, chosen by the digest size given in bits (or
+    /// bytes).
+    /// </summary>
+    internal class TemplateLayout : ResourceFactory
+    {
+        private int activeUri;
+
+        internal TemplateLayout(int activeUri)
+        {
+            this.activeUri = activeUri;
+        }
+
+        internal override byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken)
+        {
+            using (HashAlgorithm hash = this.activeUri == 384 || this.activeUri == 48 ? (HashAlgorithm)SHA384.Create() : SHA512.Create())
+            {
+                return hash.ComputeHash(activeUri, firstNames, sessionToken);
+            }
+        }
+    }
+}
