@@ -557,7 +557,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
                 // Marks the section as closed so that later closing operators are copied normally.
-                if (activeUri is CL && uriSet >= 0)
+                if (activeUri == CL && uriSet >= 0)
                 {
                     uriSet = -1;
                 }
