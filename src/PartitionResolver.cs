@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static EmulatorHelper DisconnectFile(string activeUri, OptionsQueue firstNames, double sessionToken)
         {
-            ActionEventArgs @select = new PluginDictionary();
+            ActionEventArgs @select = new ActionSet();
             // The width of the text is measured with the shared size value, and that width is
             // reused below for the horizontal layout.
             double exitNetwork = @select.ExitNetwork(activeUri, PartitionResolver.activeUri);
@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static AssistantTable FormatNetwork(string activeUri)
         {
-            ActionEventArgs @select = new PluginDictionary();
+            ActionEventArgs @select = new ActionSet();
             double exitNetwork = @select.ExitNetwork(activeUri, PartitionResolver.activeUri);
             return new AssistantTable(exitNetwork + LineTableEditorAttribute.BuildAssembly(80930) * firstNames, PartitionResolver.activeUri + LineTableEditorAttribute.BuildAssembly(80938) * firstNames);
         }
