@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// One covered span of a scan line: it starts at column activeUri, is firstNames pixels long,
     /// and its coverage values start at index sessionToken in the line's cover array.
     /// </summary>
-    internal struct ActionSettings
+    public struct ActionSettings
     {
         internal int activeUri;
         internal int firstNames;

@@ -3,7 +3,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// One laid-out line of text: its width decides where it starts, and CloseReference writes it
     /// to a content stream.
     /// </summary>
-    internal abstract class SolutionAttribute
+    public abstract class SolutionAttribute
     {
         /// <summary>
         /// The width of the line.
