@@ -189,12 +189,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
             builder.FormatTreeNode = node.RebuildXmlFile(DomainList.addressLength, "");
           }
           // Each setting falls back to its own default when the node has no value under that key.
-          builder.BuildSymbol = node.CheckRegistry(DomainList.managerAvailable, new QueueList("securityCaption"));
-          builder.DisablePage = node.CheckRegistry(DomainList.keywordsCache, new QueueList("securityModified"));
-          builder.Reduce = node.CheckRegistry(DomainList.rootValues, new QueueList("securityReason"));
-          builder.EnablePage = node.CheckRegistry(DomainList.variableAvailable, new QueueList("latestModified"));
-          builder.DeleteIcon = node.CheckRegistry(DomainList.parentWrapper, new QueueList("latestIdentify"));
-          builder.OpenDockingPane = node.CheckRegistry(DomainList.userDataList, new QueueList("latestName"));
+          builder.BuildSymbol = node.CheckRegistry(DomainList.managerAvailable, builder.BuildSymbol);
+          builder.DisablePage = node.CheckRegistry(DomainList.keywordsCache, builder.DisablePage);
+          builder.Reduce = node.CheckRegistry(DomainList.rootValues, builder.Reduce);
+          builder.EnablePage = node.CheckRegistry(DomainList.variableAvailable, builder.EnablePage);
+          builder.DeleteIcon = node.CheckRegistry(DomainList.parentWrapper, builder.DeleteIcon);
+          builder.OpenDockingPane = node.CheckRegistry(DomainList.userDataList, builder.OpenDockingPane);
           sessionToken.Add(builder);
         }
       }
