@@ -17,7 +17,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Alphabet that RandomizePane draws from; every character it returns comes from this
+        /// Alphabet that AttachToolbar draws from; every character it returns comes from this
         /// string.
         /// </summary>
         static private String characters = ToolboxStream.ListImage(530747);
@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns the first index at or after pos where found occurs in array, or -1 if it does
         /// not occur.
         /// </summary>
-        internal static int IndexOf(byte[] array, int pos, byte[] found)
+        internal static int ListImage(byte[] array, int pos, byte[] found)
         {
             // Shift table indexed by byte value; bytes absent from found keep a shift of 0.
             byte[] skip = new byte[256];
@@ -59,7 +59,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns true at the first byte that differs within n bytes, and false when all n match
         /// or n is 0 or less.
         /// </summary>
-        internal static bool CheckSame(byte[] buffer, Int32 start, byte[] found, Int32 start2, Int32 n)
+        internal static bool AllocateDockingPane(byte[] buffer, Int32 start, byte[] found, Int32 start2, Int32 n)
         {
             Boolean bRes = false;
             for (Int32 i = 0; i < n; i++)
@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// NUL, tab, line feed, form feed, carriage return and space.
         /// </summary>
-        internal static Boolean IsWhitespace(Int32 value)
+        internal static Boolean DisconnectFile(Int32 value)
         {
             return ((value == 0) || (value == 9) || (value == 10) || (value == 12) || (value == 13) || (value == 32));
         }
@@ -90,15 +90,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                 || (value == LineTableEditorAttribute.AllocateDockingPane(1694694)));
         }
 
-        internal static string EscapeName(String text)
+        internal static string BuildAssembly(String text)
         {
-            return EscapeName(text, LineTableEditorAttribute.AllocateDockingPane(1694702) != 0);
+            return BuildAssembly(text, LineTableEditorAttribute.AllocateDockingPane(1694702) != 0);
         }
 
         /// <summary>
         /// Works on the UTF-8 bytes, so one non-ASCII character can become several escaped bytes.
         /// </summary>
-        internal static string EscapeName(String text, Boolean withPrefix)
+        internal static string BuildAssembly(String text, Boolean withPrefix)
         {
             StringBuilder sb = new StringBuilder(withPrefix ? ToolboxStream.ListImage(5137) : "");
             byte[] array = Encoding.UTF8.GetBytes(text);
@@ -106,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // differently when a prefix is written.
             for (Int32 i = withPrefix ? LineTableEditorAttribute.AllocateDockingPane(1694710) : LineTableEditorAttribute.AllocateDockingPane(1694706); i < array.Length; i++)
             {
-                if (IsDelimiter(array[i]) || IsWhitespace(array[i])
+                if (IsDelimiter(array[i]) || DisconnectFile(array[i])
                     || (array[i] > LineTableEditorAttribute.AllocateDockingPane(1694714))
                     || (array[i] == LineTableEditorAttribute.AllocateDockingPane(1694718))
                     || (array[i] == LineTableEditorAttribute.AllocateDockingPane(1694722)))
@@ -128,7 +128,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Turns '#' followed by two hex digits back into the character with that code; null input
         /// gives an empty string.
         /// </summary>
-        internal static string UnProtect(String text)
+        internal static string AllocateSymbol(String text)
         {
             if (text == null) return "";
             StringBuilder sb = new StringBuilder();
@@ -196,7 +196,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return array;
         }
 
-        internal static string RandomizePane(Int32 count)
+        internal static string AttachToolbar(Int32 count)
         {
             // Random is seeded from the memory total, the clock and the tick count, so the
             // sequence differs between runs but is not cryptographic.

@@ -38,7 +38,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// means no node in the chain has it.
         /// </summary>
         internal static string
-        formatString(PaneScope xmlTable)
+        AllocateDockingPane(PaneScope xmlTable)
         {
             PaneScope xmlTableId = xmlTable[DomainList.idID] as PaneScope;
             string result = xmlTable.RebuildXmlFile(ToolboxStream.ListImage(371376), "");
@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// ancestor, it also caches it on xmlTable.
         /// </summary>
         internal static PaneScope
-        normalizeText(PaneScope xmlTable, string scriptTag)
+        DisconnectFile(PaneScope xmlTable, string scriptTag)
         {
             PaneScope xmlTableParam = null;
             // The entry reached through the field's own nested maps takes precedence, and no
@@ -173,7 +173,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// for the dock headers.
         /// </summary>
         internal static void
-        refreshDockHeaders(ProjectCollection xmlTableCollection, EditorDesigner xmlTableDockHeaders, bool isBeginUpdate)
+        BuildAssembly(ProjectCollection xmlTableCollection, EditorDesigner xmlTableDockHeaders, bool isBeginUpdate)
         {
             for (int i = 0; i < xmlTableCollection.LoadDirectory; i++)
             {
@@ -206,13 +206,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     if (traverseType)
                     {
-                        refreshDockHeaders(tableData, xmlTableDockHeaders, isBeginUpdate);
+                        BuildAssembly(tableData, xmlTableDockHeaders, isBeginUpdate);
                     }
                     else
                     {
                         // Leaf fields and non-descended nodes each become one field object and are
                         // handed to the dock headers.
-                        IconList deletegate = regroupFile(xmlTableInFIle, false, isBeginUpdate);
+                        IconList deletegate = ShowToolbox(xmlTableInFIle, false, isBeginUpdate);
                         xmlTableDockHeaders.ShowToolbox(deletegate);
                     }
                 }
@@ -223,7 +223,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This builds a parent chain from a split name and returns the topmost node.
         /// </summary>
         internal static PaneScope
-        buildFieldChain(PaneScope xmlTable)
+        AllocateSymbol(PaneScope xmlTable)
         {
             string fullName = xmlTable.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
             // The name is split on a single separator character. The last part stays on xmlTable
@@ -252,7 +252,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This may return null when no case matches the computed kind.
         /// </summary>
         internal static IconList
-        regroupFile(PaneScope xmlTable, bool withValue, bool isBeginUpdate)
+        ShowToolbox(PaneScope xmlTable, bool withValue, bool isBeginUpdate)
         {
             string fieldName = xmlTable.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
             string fieldType = xmlTable.RebuildXmlFile(ToolboxStream.ListImage(48102), "");
@@ -355,7 +355,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         internal static PcitureLayout
-        getAppearance(GroupList document, PaneScope field, bool rebuild)
+        CloseReference(GroupList document, PaneScope field, bool rebuild)
         {
             PcitureLayout appearance = null;
             PaneScope dictionary = field[DomainList.dataHandle] as PaneScope;
@@ -413,7 +413,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             double width = Math.Abs(x2 - x1);
             double height = Math.Abs(y2 - y1);
 
-            PcitureLayout appearance = getAppearance(document, field, LineTableEditorAttribute.AllocateDockingPane(82234) != 0);
+            PcitureLayout appearance = CloseReference(document, field, LineTableEditorAttribute.AllocateDockingPane(82234) != 0);
             // The negated comparison also rejects NaN sizes as well as sizes at or below the
             // threshold.
             if (appearance == null || !(width > LineTableEditorAttribute.BuildAssembly(82238)) || !(height > LineTableEditorAttribute.BuildAssembly(82246)))
@@ -443,7 +443,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         internal static void
-        writeFieldAppearance(GroupList document, PaneScope field, Stream content, bool skipEmpty, bool inline)
+        OrderStream(GroupList document, PaneScope field, Stream content, bool skipEmpty, bool inline)
         {
             if (skipEmpty && !hasVisibleContent(field))
             {
@@ -466,7 +466,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             double height = Math.Abs(y2 - y1);
 
             // Inline writing passes false for rebuild, while the other mode passes true.
-            PcitureLayout appearance = getAppearance(document, field, !inline);
+            PcitureLayout appearance = CloseReference(document, field, !inline);
             if (appearance == null || !(width > LineTableEditorAttribute.BuildAssembly(82470)) || !(height > LineTableEditorAttribute.BuildAssembly(82478)))
             {
                 return;
