@@ -116,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override int OrderStream
         {
-            get => InsertActivator.PrintQueue(DomainList.notePad, 0);
+            get => InsertActivator.PrintQueue(DomainList.nameHandle, 0);
             set
             {
                 if (value <= 0)
@@ -130,7 +130,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override int BuildSymbol
         {
-            get => InsertActivator.PrintQueue(DomainList.moduleKey, 0);
+            get => InsertActivator.PrintQueue(DomainList.addressID, 0);
             set
             {
                 if (value <= 0)

@@ -66,15 +66,15 @@ namespace IXVAVIK.Applications.PDFXplorer
       {
         // Unrecognised or missing values give 0.
         PartitionTable retImage = 0;
-        string test = activeUri.RebuildXmlFile(DomainList.urlChildren, "");
+        string test = activeUri.RebuildXmlFile(DomainList.activeUrl, "");
 
         switch (test)
         {
-          case DomainList.namesForDomain:
+          case var _ when test == DomainList.containerHeader.ToString():
             retImage = PartitionTable.ezfioz;
             break;
 
-          case DomainList.containersForDomain:
+          case var _ when test == DomainList.parentOptions.ToString():
             retImage = PartitionTable.opengl;
             break;
         }
@@ -109,7 +109,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.futureVariable);
+        return activeUri.RebuildXmlFile(DomainList.userDataCount);
       }
 
       set
@@ -132,7 +132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.attributeAvailable);
+        return activeUri.RebuildXmlFile(DomainList.parentId);
       }
 
       set
@@ -375,7 +375,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.PrintQueue(DomainList.collection);
+        return activeUri.PrintQueue(DomainList.handlerAvailable);
       }
 
       set
@@ -391,7 +391,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.issueDomain, "");
+        return activeUri.RebuildXmlFile(DomainList.managerDisposed, "");
       }
 
       set

@@ -830,6 +830,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         public static StubToken lineInstance = new ConditionLoader(ToolboxStream.ListImage(381700));
         public static StubToken nextQuery = new ConditionLoader(ToolboxStream.ListImage(529529));
 
+        // The values of the names below live in the hidden string table.
+        public static StubToken activeRoot;
+        public static string addressSend;
+        public static string BuildMenu;
+        public static string configHandler;
+        public static string destinationAvailable;
+        public static string formatDatabase;
+        public static string hotelHandler;
+        public static string infoPassword;
+        public static string itemCount;
+        public static string uiUncViolation;
+        public static string optCache;
+        public static string optChecked;
+        public static string optDescription;
+        public static string optEmpty;
+        public static string optNote;
+        public static string optReset;
+        public static string optText;
+        public static string optTreeNode;
+        public static string xClass;
+        public static string xZoom;
+
         static DomainList()
         {
             ClearMethod();

@@ -41,11 +41,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override int OrderStream
         {
-            get => InsertActivator.PrintQueue(DomainList.notePad, 0);
+            get => InsertActivator.PrintQueue(DomainList.nameHandle, 0);
             set
             {
-                // Zero and negative sizes are refused; the value is stored under nameHandle while
-                // the getter reads notePad.
+                // Zero and negative sizes are refused.
                 if (value <= 0)
                 {
                     throw new System.ArgumentOutOfRangeException(nameof(value), "Width must be a value greater than 0");
@@ -57,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override int BuildSymbol
         {
-            get => InsertActivator.PrintQueue(DomainList.moduleKey, 0);
+            get => InsertActivator.PrintQueue(DomainList.addressID, 0);
             set
             {
                 if (value <= 0)

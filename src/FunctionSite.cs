@@ -67,13 +67,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string s = activeUri.RebuildXmlFile(DomainList.optionsCount, DomainList.optChecked);
                 switch (s)
                 {
-                    case DomainList.optChecked:
+                    case var _ when s == DomainList.optChecked:
                         arr = XmlFileList.Second;
                         break;
-                    case DomainList.optCache:
+                    case var _ when s == DomainList.optCache:
                         arr = XmlFileList.Previous;
                         break;
-                    case DomainList.optDescription:
+                    case var _ when s == DomainList.optDescription:
                         arr = XmlFileList.Next;
                             break;
                 }

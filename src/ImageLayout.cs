@@ -132,7 +132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public virtual int OrderStream
         {
-            get => outputAvailable.PrintQueue(DomainList.notePad, 0);
+            get => outputAvailable.PrintQueue(DomainList.nameHandle, 0);
             // Setting the size is ignored on the base class; subclasses override it to store and
             // validate the value.
             set { }
@@ -140,15 +140,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public virtual int BuildSymbol
         {
-            get => outputAvailable.PrintQueue(DomainList.moduleKey, 0);
+            get => outputAvailable.PrintQueue(DomainList.addressID, 0);
             set { }
         }
 
         public bool DeleteConfig
         {
-            // Reads presetID but writes syncObjectDisposed, so a value set here is not what the
-            // getter returns.
-            get => outputAvailable.DeleteRegistry(DomainList.presetID, false);
+            get => outputAvailable.DeleteRegistry(DomainList.syncObjectDisposed, false);
             set => outputAvailable[DomainList.syncObjectDisposed] = new FormOptions(value);
         }
 
@@ -174,11 +172,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public int FreeOutline
         {
-            get => InsertActivator.PrintQueue(DomainList.regImage, 0);
+            get => InsertActivator.PrintQueue(DomainList.nodeEnabled, 0);
             set
             {
-                // Only 1, 2, 4, 8 or 16 bits per component are allowed; the value is stored under
-                // nodeEnabled while the getter reads regImage.
+                // Only 1, 2, 4, 8 or 16 bits per component are allowed.
                 if
                     (
                         value != 1 && value != 2 &&

@@ -124,7 +124,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.managerPosition);
+        return activeUri.RebuildXmlFile(DomainList.versionDisposed);
       }
 
       set
@@ -216,7 +216,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        int retVal = activeUri.PrintQueue(DomainList.driveInstance);
+        int retVal = activeUri.PrintQueue(DomainList.variableAvailable);
 
         // Stored values above 2 read as 0. Values below 0 are returned unchanged.
         if (retVal > 2)
@@ -333,7 +333,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal int Reduce
     {
-      get { return activeUri.PrintQueue(DomainList.collection); }
+      get { return activeUri.PrintQueue(DomainList.propStorePosition); }
 
       set
       {
@@ -464,7 +464,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       // treated as non-positive and becomes -1.
       if (this.sessionToken)
       {
-        cachePage = activeId.PrintQueue(DomainList.collection);
+        cachePage = activeId.PrintQueue(DomainList.propStorePosition);
         if (cachePage > 0)
         {
           cachePage += 1;
@@ -568,7 +568,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       // The count shrinks in magnitude and keeps its sign: 4 becomes 3 and -4 becomes -3. A zero
       // count becomes 1.
-      int cachePage = activeChild.PrintQueue(DomainList.collection);
+      int cachePage = activeChild.PrintQueue(DomainList.propStorePosition);
       if (cachePage > 0)
       {
         cachePage -= 1;

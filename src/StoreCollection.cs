@@ -62,7 +62,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public string ShowToolbox
 		{
-			get { return activeUri.RebuildXmlFile(DomainList.pageStart, ""); }
+			get { return activeUri.RebuildXmlFile(DomainList.optionsInitialized, ""); }
 			set
 			{
 				if (string.IsNullOrEmpty(value))
@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public string PublishTreeNode
 		{
-			get { return activeUri.RebuildXmlFile(DomainList.stringBegin, ""); }
+			get { return activeUri.RebuildXmlFile(DomainList.valuesCount, ""); }
 			set
 			{
 				if (value != null)
