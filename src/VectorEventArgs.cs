@@ -175,7 +175,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (ProcessService)this.activeUri;
+                return (ProcessService)this.info;
             }
         }
 
@@ -218,7 +218,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (ProjectLayout)this.activeUri;
+                return (ProjectLayout)this.info;
             }
         }
 
@@ -308,7 +308,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (ToolbarDesigner)this.activeUri;
+                return (ToolbarDesigner)this.info;
             }
         }
         public string ReduceMenuItem
@@ -424,7 +424,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (ConditionFactory)this.activeUri;
+                return (ConditionFactory)this.info;
             }
         }
 
@@ -540,7 +540,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (MethodContext)this.activeUri;
+                return (MethodContext)this.info;
             }
         }
 
@@ -594,7 +594,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return (NetworkToken)this.activeUri;
+                return (NetworkToken)this.info;
             }
         }
         public string DisposeProject
