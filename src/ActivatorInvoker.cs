@@ -128,7 +128,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private static bool FitsStream(Stream stream, long offset, long length) {
             return offset >= 0 && length >= 0 && offset <= stream.Length && length <= stream.Length - offset;
         }
-        void RebuildBuilder() {
+        internal void DeleteConfig() {
             this.FreeOutline();
 
             if (this.userDataSet != null) {
@@ -240,6 +240,34 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Reads the strip offsets (tag 273) into userDataSet and the strip byte counts (tag 279)
+        /// into parentColor, each as the two readers above read their arrays.
+        /// </summary>
+        void FreeOutline() {
+            DialogResolver[] tags = new DialogResolver[] { DialogResolver.activeFilter, DialogResolver.containerCollection };
+            uint[][] values = new uint[tags.Length][];
+            for (int t = 0; t < tags.Length; t++) {
+                AssemblyQueue entry;
+                if (!this.lastSyncObject.TryGetValue(tags[t], out entry)) {
+                    continue;
+                }
+                if (entry.AttachToolbar == 1) {
+                    values[t] = new uint[] { entry.ShowToolbox };
+                    continue;
+                }
+                if (!FitsStream(this.categoryAvailable.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
+                    continue;
+                }
+                this.categoryAvailable.ShowToolbox.Seek((long)entry.ShowToolbox, SeekOrigin.Begin);
+                values[t] = new uint[entry.AttachToolbar];
+                for (int index = 0; index < entry.AttachToolbar; index++) {
+                    values[t][index] = entry.AllocateSymbol == VectorHelper.firstNames ? this.categoryAvailable.DisconnectFile() : this.categoryAvailable.BuildAssembly();
+                }
+            }
+            this.userDataSet = values[0];
+            this.parentColor = values[1];
         }
         internal PcitureLayout FreeSolution(bool activeUri) {
             AssemblyQueue entry = null;
