@@ -86,6 +86,45 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		}
 
+        /// <summary>
+        /// Shows the stream of the given layout. The node's text names the dictionary file, which
+        /// picks the language of the XML view; the chosen view is filled anew.
+        /// </summary>
+        internal void SplitDrive(PcitureLayout position, DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            this.mXDDthumbnailPosition = position;
+            this.mXDDstream = position.OpenTreeNode;
+            this.mFileName = node != null ? node.GetDisplayText(0) : null;
+            this.mIsModified = false;
+            // Edits in the text view belong to the previous stream and are not carried over.
+            this.activeContentType.Document.Modified = false;
+            this.editItem_EditValueChanged(this.editItem, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Takes edits made in the XML text view back into the dictionary stream and flags the
+        /// document modified. Nothing happens while the text view is hidden or unedited.
+        /// </summary>
+        private void EnableActivity()
+        {
+            if (this.activeContentType.Visible && this.activeContentType.Document.Modified)
+            {
+                byte[] tBytes = System.Text.Encoding.GetEncoding(LineTableEditorAttribute.AllocateDockingPane(12236)).GetBytes(this.activeContentType.Text);
+                this.mXDDstream = new OptionsSet();
+                this.mXDDstream.Write(tBytes, 0, tBytes.Length);
+                this.mXDDstream.Position = 0;
+                this.activeContentType.Document.Modified = false;
+                this.mIsModified = true;
+            }
+        }
+
+        /// <summary>
+        /// Hovering the text view needs no action of its own.
+        /// </summary>
+        private void TestRegistry(object sender, ActiproSoftware.SyntaxEditor.EditorViewMouseEventArgs e)
+        {
+        }
+
         private void repositoryItemComboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
         }
@@ -222,7 +261,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private void mApplyChanges_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.ToggleMenuItem();
+            this.ReduceMenuItem();
         }
 
         private void mSaveToExport_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -372,7 +411,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes the edited dictionary back into the layout only when an edit is flagged and a
         /// stream exists. Otherwise nothing changes.
         /// </summary>
-        internal void ToggleMenuItem()
+        internal void ReduceMenuItem()
         {
             this.EnableActivity();
             if (this.mIsModified && this.mXDDstream != null)
