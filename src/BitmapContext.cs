@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#region ";    package (internal) static methods    ;"
 		
 		// packeage method
-		internal static XmlNode ConnectPage(XmlNode activeUri, XmlName firstNames) {
+		internal static XmlNode AllocateDockingPane(XmlNode activeUri, XmlName firstNames) {
 			
 			// Resolves a reference attribute by walking up the ancestors, looking for a
 			// definitions container with a child whose identifier matches. The search stops at the
@@ -69,6 +69,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return lastNames;
 		}
 		
+		/// <summary>
+		/// Returns the attribute's text from the node or, where the node lacks it, from the nearest
+		/// ancestor that carries it; an empty string when none does.
+		/// </summary>
+		internal static string ShowContext(XmlNode activeUri, XmlName firstNames)
+		{
+			for (var node = activeUri; node != null; node = node.ParentNode)
+			{
+				if (node.Attributes.TryGetValue(firstNames, out string s1))
+				{
+					return s1;
+				}
+			}
+			return "";
+		}
+
 		/// <summary>
 		/// Reads a numeric attribute. A trailing percent-style suffix makes the value be divided by
 		/// the scale set on the lines below. If the text does not parse, a fixed default is used
