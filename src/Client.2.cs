@@ -569,6 +569,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return num + num3;
 		}
 
+		/// <summary>
+		/// Width of the text at the current size: the characters' advances on the 12-point basis of
+		/// SplitDrive, summed and scaled to ViewTreeNode.
+		/// </summary>
+		internal double ReduceVector(string activeUri)
+		{
+			double num = 0.0;
+			foreach (char c in activeUri)
+			{
+				num += this.SplitDrive(c);
+			}
+			return this.ViewTreeNode * num / 12.0;
+		}
+
 		public virtual double SplitDrive(char activeUri)
 		{
 			return 0.0;
