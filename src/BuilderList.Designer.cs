@@ -634,7 +634,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             short[] codewords = RegisterContext();
             if ((this.BatchBuildDevice(codewords, this.valuesEnabled) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1306956))
             {
-                throw new TemplateManager(this.ToolboxStream.ListImage(391410));
+                throw new TemplateManager(ToolboxStream.ListImage(391410));
             }
             int rows = RegisterDisk(codewords);
             int columns = NavigatePlugin(codewords);

@@ -13,6 +13,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// 轉換單位。
         /// </summary>
         private MenuSettings[] activeUri;
+
+         /// <summary>
+        /// 參照圖元陣列。
+        /// </summary>
+        private VectorToken firstNames;
         
         /* -- 操作 -- */ 
         

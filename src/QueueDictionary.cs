@@ -10,6 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private string userPassword;
 		private string ownerPassword;
 		private int keyLength;
+		// Key lengths in bits that ResolveSelection takes, as the names tell.
+		public const int ENCRYPTION_RC4_128 = 128;
+		public const int ENCRYPTION_AES_256 = 256;
 		private int revision;
 		private bool connectFunction;
 		private long permissions;
