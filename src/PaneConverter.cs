@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private MenuSettings[] activeUri;
 
-         /// <summary>
+        /// <summary>
         /// 參照圖元陣列。
         /// </summary>
         private VectorToken firstNames;
