@@ -17,7 +17,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       // The two flags given by the caller go straight to the ActivatorScope. The first argument is
       // fixed.
-      this.categoryAvailable.ReplaceCommand = new ActivatorScope(LineTableEditorAttribute.AllocateDockingPane(1454879) != 0, firstNames, sessionToken);
+      this._sm.ReplaceCommand = new ActivatorScope(LineTableEditorAttribute.AllocateDockingPane(1454879) != 0, firstNames, sessionToken);
       this.userDataSet = (LineTableEditorAttribute.AllocateDockingPane(1454883) != 0);
     }
 
@@ -32,10 +32,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal void LoadDirectory(FileEditor activeUri)
     {
-      ActivatorScope handbook = this.categoryAvailable.ReplaceCommand as ActivatorScope;
+      ActivatorScope handbook = this._sm.ReplaceCommand as ActivatorScope;
       if (handbook != null)
       {
-        int maxCanvases = (outputAvailable as PackageResolver).EditIcon;
+        int maxCanvases = (theForm as PackageResolver).EditIcon;
         MemoryStream mStream = new MemoryStream(LineTableEditorAttribute.AllocateDockingPane(1454763));
         ClientEventArgs.DisablePage(mStream, activeUri.AllocateDockingPane, activeUri.DisconnectFile, activeUri.BuildAssembly, activeUri.AllocateSymbol, maxCanvases);
         // GetBuffer may be larger than the data written, so the byte count comes from Length.
@@ -49,11 +49,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal override void ShowToolbox()
     {
-      (outputAvailable as PackageResolver).PrintServer = (LineTableEditorAttribute.AllocateDockingPane(1454771) != 0);
-      (outputAvailable as PackageResolver).RegisterDisk((StoreQueue)LineTableEditorAttribute.AllocateDockingPane(1454775));
-      (outputAvailable as PackageResolver).HideQueue = null;
+      (theForm as PackageResolver).PrintServer = (LineTableEditorAttribute.AllocateDockingPane(1454771) != 0);
+      (theForm as PackageResolver).RegisterDisk((StoreQueue)LineTableEditorAttribute.AllocateDockingPane(1454775));
+      (theForm as PackageResolver).HideQueue = null;
 
-      ProjectCollection context = outputAvailable.SelectServer[DomainList.sessionInitialized] as ProjectCollection;
+      ProjectCollection context = theForm.SelectServer[DomainList.sessionInitialized] as ProjectCollection;
       context.DisableEmulator();
 
       // A fresh layout is created only after the context is reset, then registered with it.
@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       this.BuildSymbol[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
       this.BuildSymbol.ReplaceCommand = handbook.OpenConnection();
 
-      ProjectCollection context = outputAvailable.SelectServer[DomainList.sessionInitialized] as ProjectCollection;
+      ProjectCollection context = theForm.SelectServer[DomainList.sessionInitialized] as ProjectCollection;
       int index = context.PrintServer(this.BuildSymbol);
 
       this.BuildSymbol = new PcitureLayout();
@@ -91,8 +91,8 @@ namespace IXVAVIK.Applications.PDFXplorer
       ActivatorScope handbook = this.BuildSymbol.ReplaceCommand as ActivatorScope;
       if (handbook != null)
       {
-        this.categoryAvailable[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
-        this.categoryAvailable.ReplaceCommand = handbook.OpenConnection();
+        this._sm[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
+        this._sm.ReplaceCommand = handbook.OpenConnection();
       }
       // Resets the flag even when BuildSymbol has no ActivatorScope.
       this.userDataSet = (LineTableEditorAttribute.AllocateDockingPane(1454811) != 0);
@@ -102,15 +102,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     public void ConnectFunction()
     {
       // Clears the stack before pushing, so only one ConfigService is on it after this call.
-      this.lastSyncObject.Clear();
+      this.stacktbd.Clear();
 
       ConfigService iterContext = new ConfigService();
       iterContext.EditComponent = LineTableEditorAttribute.BuildAssembly(1454815);
       iterContext.CopyCondition = new double[LineTableEditorAttribute.AllocateDockingPane(1454823)];
       iterContext.ExitPciture = (MemoryEditor)LineTableEditorAttribute.AllocateDockingPane(1454827);
       iterContext.ViewTreeNode = (PaneStack)LineTableEditorAttribute.AllocateDockingPane(1454831);
-      this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1454835);
-      this.lastSyncObject.Push(iterContext);
+      this.crc = LineTableEditorAttribute.AllocateDockingPane(1454835);
+      this.stacktbd.Push(iterContext);
 
       this.BuildSymbol = new PcitureLayout();
       BuildSymbol.ReplaceCommand = new ActivatorScope(LineTableEditorAttribute.AllocateDockingPane(1454839) != 0, LineTableEditorAttribute.AllocateDockingPane(1454843) != 0, LineTableEditorAttribute.AllocateDockingPane(1454847) != 0);
@@ -119,10 +119,10 @@ namespace IXVAVIK.Applications.PDFXplorer
       ProjectCollection context = new ProjectCollection();
       // The context must be stored before ShowToolbox or RebuildCondition, which look it up by the
       // same key.
-      outputAvailable.SelectServer[DomainList.sessionInitialized] = (IconType)context;
+      theForm.SelectServer[DomainList.sessionInitialized] = (IconType)context;
 
       context.ConnectFunction(this.BuildSymbol);
-      outputAvailable.SelectServer[DomainList.parentSyncObject] = (IconType)new PaneScope();
+      theForm.SelectServer[DomainList.parentSyncObject] = (IconType)new PaneScope();
       this.userDataSet = (LineTableEditorAttribute.AllocateDockingPane(1454855) != 0);
     }
 
@@ -132,12 +132,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public void ToggleReference(IconCollection activeUri)
     {
-      PackageResolver tmpColcook = outputAvailable as PackageResolver;
+      PackageResolver tmpColcook = theForm as PackageResolver;
       if (tmpColcook.CopyCondition == null)
       {
         throw new InvalidOperationException(ToolboxStream.ListImage(438348));
       }
-      string tmpString = outputAvailable.SaveDevice(activeUri);
+      string tmpString = theForm.SaveDevice(activeUri);
       SelectionSerializer item = activeUri as SelectionSerializer;
       if (item != null)
       {
