@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IXVAVIK.Applications.PDFXplorer
 {
-	internal partial class FormLoader
+	internal abstract partial class FormLoader
 	{
 		private DeviceContext valuesEnabled;
 
@@ -152,6 +152,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.childValues = value;
 			}
 		}
+
+		/// <summary>
+		/// The character map tables of the font, as each kind of font reads them.
+		/// </summary>
+		internal abstract AssemblyDictionary[] ExtractReference { get; }
+
+		/// <summary>
+		/// Builds the glyph for a code; ReplacePage caches what it returns.
+		/// </summary>
+		protected abstract Client RebuildStore(int activeUri, double firstNames, StreamService sessionToken);
 
 		internal virtual AssemblyDictionary NavigatePlugin
 		{
