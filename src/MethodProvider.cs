@@ -19,16 +19,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// When a reply is requested, the nonce is also passed through Update, and that
 				// output is discarded.
-				this.Update(nonce, 0, nonce.Length);
+				this.ListImage(nonce, 0, nonce.Length);
 			}
 		}
 
 		internal byte[] Update(byte[] nonce)
 		{
-			return this.Update(nonce, 0, nonce.Length);
+			return this.ListImage(nonce, 0, nonce.Length);
 		}
 
-		internal byte[] Update(byte[] nonce, int start, int length)
+		internal byte[] ListImage(byte[] nonce, int start, int length)
 		{
 			// Asks the engine for the output size for length input bytes.
 			int num = this.m_osm.ShowToolbox(length);
@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return array;
 		}
 
-		internal byte[] MakeNonce()
+		internal byte[] AllocateDockingPane()
 		{
 			int num = this.m_osm.AllocateSymbol(LineTableEditorAttribute.AllocateDockingPane(1694882));
 			byte[] array = new byte[num];
@@ -64,12 +64,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return array;
 		}
 
-		internal byte[] ProcessInitRequest(byte[] header)
+		internal byte[] DisconnectFile(byte[] header)
 		{
 			byte[] result;
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
-				byte[] array = this.Update(header, 0, header.Length);
+				byte[] array = this.ListImage(header, 0, header.Length);
 				if (array != null && array.Length > 0)
 				{
 					memoryStream.Write(array, 0, array.Length);
@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// Update output, possibly empty.
 				try
 				{
-					byte[] array2 = this.MakeNonce();
+					byte[] array2 = this.AllocateDockingPane();
 					memoryStream.Write(array2, 0, array2.Length);
 				}
 				catch
