@@ -60,7 +60,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Call before showing the dialog; it fills the type list and selects its only item.
 		/// </summary>
-		internal void Init(string strTitle, string strRef, char chMode, DevExpress.Utils.SharedImageCollection images)
+		internal void ExitNetwork(string strTitle, string strRef, char chMode, DevExpress.Utils.SharedImageCollection images)
 		{
 			Text = strTitle;
 			m_chMode = chMode;
