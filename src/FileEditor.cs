@@ -57,6 +57,11 @@ namespace IXVAVIK.Applications.PDFXplorer
       this.activeUri = triple;
     }
 
+    public FileEditor(double llx, double lly, double urx, double ury)
+      : this(new double[] { llx, lly, urx, ury })
+    {
+    }
+
     // 构造函数。
     internal FileEditor(double[] array)
     {
