@@ -518,7 +518,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(14013))
 			{
 				activeUri.EditStream = ToolboxStream.ListImage(14013);
-				activeUri.EditMethod = new PartitionStream(null);
+				activeUri.EditMethod = new PartitionStream((ClientLayout)null);
 				activeUri.EditMethod.DeleteConfig = sessionToken.ExitPciture;
 			}
 			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39907)) {
@@ -605,7 +605,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(14013))
 			{
 				activeUri.BatchBuildToolbox = ToolboxStream.ListImage(14013);
-				activeUri.EnableTemplate = new PartitionStream(null);
+				activeUri.EnableTemplate = new PartitionStream((ClientLayout)null);
 				activeUri.EnableTemplate.DeleteConfig = sessionToken.ExitPciture;
 			}
 			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39907)) {

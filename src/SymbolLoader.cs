@@ -261,7 +261,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (activeImage.ExitPciture == "VPDFDocumentService")
             {
-                activeUri.EditMethod = new PartitionStream(null);
+                activeUri.EditMethod = new PartitionStream((ClientLayout)null);
             }
             else
             {
@@ -336,7 +336,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (activeImage.ExitPciture == "VPDFDocumentService")
             {
-                activeUri.EnableTemplate = new PartitionStream(null);
+                activeUri.EnableTemplate = new PartitionStream((ClientLayout)null);
             }
             else if (activeImage.ExitPciture == "VPDFPagePluginService")
             {
