@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Base of the pixel surfaces a page is rendered into. urlAvailable holds the surface bounds,
+    /// userDataSet its pixel layout, nodeToken the elements per pixel and generatorMap the inner
+    /// surface of a wrapping class. Each pixel operation is a no-op here; the surfaces override
+    /// the ones their layout supports.
+    /// </summary>
+    public abstract class ContextDesigner : IconSite
+    {
+        internal ToolbarLayout urlAvailable = new ToolbarLayout();
+        protected internal PcitureSerializer userDataSet;
+        protected internal int parentColor;
+        protected internal int nodeToken = 4;
+        protected internal bool addressHandle;
+        protected internal ContextDesigner generatorMap;
+        internal NodeTable[] lastSyncObject;
+        /// <summary>Background intensity that transparent pixels are blended against.</summary>
+        protected internal int ToolbarProxy = 255;
+        private bool sortFile;
+
+        /// <summary>Width in pixels.</summary>
+        public virtual int DisposeProject => urlAvailable.FormatNetwork;
+
+        /// <summary>Height in pixels.</summary>
+        public virtual int ListPciture => urlAvailable.BuildAssembly;
+
+        internal int EditStream => urlAvailable.activeUri;
+
+        internal int Resolve => urlAvailable.firstNames;
+
+        internal virtual bool SortFile { get => sortFile; set => sortFile = value; }
+
+        internal PcitureSerializer PrintServer => userDataSet;
+
+        internal int UnregisterActivity => parentColor;
+
+        internal bool EnableTemplate => addressHandle;
+
+        /// <summary>The surface that holds the pixels: the inner one of a wrapper, else this.</summary>
+        internal ContextDesigner SplitIcon => generatorMap ?? this;
+
+        /// <summary>Byte count of the pixel data.</summary>
+        internal virtual long TogglePackage => ViewContext();
+
+        internal virtual int ViewContext()
+        {
+            return urlAvailable.FormatNetwork * urlAvailable.BuildAssembly * nodeToken;
+        }
+
+        /// <summary>Sets the bounds to width sessionToken and height outputAvailable at (activeUri, firstNames).</summary>
+        internal virtual void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        {
+            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+        }
+
+        internal void ReduceVector(int activeUri, int firstNames)
+        {
+            ReduceVector(0, 0, activeUri, firstNames);
+        }
+
+        /// <summary>True when a surface of the given size fits in the current bounds.</summary>
+        internal virtual bool ReplaceOptions(int activeUri, int firstNames)
+        {
+            return activeUri <= DisposeProject && firstNames <= ListPciture;
+        }
+
+        /// <summary>Makes one line converter a row.</summary>
+        internal virtual void CloseXmlFile(int activeUri)
+        {
+            lastSyncObject = new NodeTable[activeUri];
+            for (int i = 0; i < activeUri; i++)
+                lastSyncObject[i] = new NodeTable();
+        }
+
+        public virtual ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        {
+            return null;
+        }
+
+        public virtual void SaveBuilder(int activeUri, byte[] firstNames, int sessionToken, int outputAvailable) { }
+
+        public virtual void ReduceMenuItem(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable) { }
+
+        /// <summary>Fills with a packed ARGB colour.</summary>
+        internal void ReduceMenuItem(int activeUri)
+        {
+            ReduceMenuItem((byte)(activeUri >> 16), (byte)(activeUri >> 8), (byte)activeUri, (byte)(activeUri >> 24));
+        }
+
+        public virtual void RebuildBuilder(int activeUri) { }
+
+        public virtual void DisableFunction(int activeUri) { }
+
+        public virtual void ResolveSelection(byte activeUri) { }
+
+        public virtual void ExitNetwork() { }
+
+        public virtual void OrderEditor() { }
+
+        public virtual void SelectServer() { }
+
+        internal virtual void ExtractActivator() { }
+
+        public virtual StreamSite EditIcon(bool activeUri)
+        {
+            return null;
+        }
+
+        internal virtual ConnectionStack RegisterToolbar()
+        {
+            return null;
+        }
+
+        internal virtual void SearchToolbox(object activeUri) { }
+
+        internal virtual void TestRegistry(Stream activeUri) { }
+
+        /// <summary>Writes the pixels to the stream.</summary>
+        internal void TestRegistry(Stream activeUri, MemoryHelper firstNames, OptionsToken sessionToken)
+        {
+            TestRegistry(activeUri);
+        }
+
+        internal virtual void OpenConnection(Stream activeUri, int[] firstNames, int[] sessionToken) { }
+
+        internal virtual void UncheckTextFile(Stream activeUri, DatabaseSite firstNames, int[] sessionToken, int[] outputAvailable) { }
+    }
+
+    /// <summary>Pixel layouts that ActivityScope routes through a palette or extraction.</summary>
+    internal static class ContextDesignerType
+    {
+        internal static class ControlDesignerType
+        {
+            /// <summary>Layout of the palette surface CommandInvoker builds.</summary>
+            internal const PcitureSerializer TabPage = PcitureSerializer.sessionToken;
+            internal const PcitureSerializer UserControl = PcitureSerializer.firstNames;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Surface held as one array of T a row; a row holds nodeToken elements a pixel.
+    /// </summary>
+    public class DockingPaneToken<T> : ContextDesigner where T : struct
+    {
+        protected T[][] activeUri;
+
+        internal DockingPaneToken(T[][] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        {
+            this.activeUri = activeUri;
+            urlAvailable = new ToolbarLayout(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable);
+        }
+
+        /// <summary>Gets the pixel rows.</summary>
+        public T[][] LoadDirectory => activeUri;
+
+        /// <summary>Sets the bounds and allocates a new row array for them.</summary>
+        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        {
+            base.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            this.activeUri = new T[outputAvailable][];
+            for (int i = 0; i < outputAvailable; i++)
+                this.activeUri[i] = new T[sessionToken * nodeToken];
+        }
+    }
+}
