@@ -174,8 +174,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Builds a greyscale image of the same bounds. Grey is a weighted sum of three colour
         /// channels, and the alpha byte is copied across unchanged.
         /// </summary>
-        internal BuilderAttribute SplitDomain() {
-            BuilderAttribute aggregatedBitmap = new BuilderAttribute(urlAvailable.activeUri, urlAvailable.firstNames, urlAvailable.FormatNetwork, urlAvailable.BuildAssembly);
+        internal WindowSerializer SplitDomain() {
+            WindowSerializer aggregatedBitmap = new WindowSerializer(urlAvailable.activeUri, urlAvailable.firstNames, urlAvailable.FormatNetwork, urlAvailable.BuildAssembly);
             byte[] aggregatedBitmapData = aggregatedBitmap.LoadDirectory;
             int pixels = DisposeProject * ListPciture;
             for (int i = LineTableEditorAttribute.AllocateDockingPane(93058); i < pixels; i += LineTableEditorAttribute.AllocateDockingPane(93126)) {
