@@ -1,0 +1,25 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// A shading painted on the page: the name of its resource and the shading itself.
+    /// </summary>
+    public class WindowHelper : PaneTree
+    {
+        private ProcessLayout activeUri;
+
+        internal string DisposeProject;
+        internal BookmarkSet ListPciture;
+
+        internal WindowHelper(ProcessLayout activeUri)
+        {
+            this.activeUri = activeUri;
+        }
+
+        internal override NodeSettings LoadDirectory { get { return NodeSettings.categoryAvailable; } }
+
+        /// <summary>
+        /// The area the shading fills.
+        /// </summary>
+        internal override ProcessLayout FreeSolution { get { return activeUri; } }
+    }
+}
