@@ -164,7 +164,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             this.saveImageButton.Caption = "Save Image";
             this.saveImageButton.Id = 5;
-            this.saveImageButton.ImageOptions.SvgImage = global::IXVAVIK.Applications.PDFXplorer.Properties.ActivityQueue.Save;
+            this.saveImageButton.ImageOptions.SvgImage = global::IXVAVIK.Applications.PDFXplorer.ActivityQueue.Save;
             this.saveImageButton.Name = "cancelToken";
             this.saveImageButton.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
             this.saveImageButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveImageButtonClick);
