@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (stream == null)
                 return null;
-            using (MemoryStream buffer = new MemoryStream())
+            using (System.IO.MemoryStream buffer = new System.IO.MemoryStream())
             {
                 stream.CopyTo(buffer);
                 return buffer.ToArray();
