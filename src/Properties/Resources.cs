@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string CaseListImage { get { return "Case"; } }
 		internal static string CheckListImage { get { return "Check"; } }
 		internal static string CodeSetListImage { get { return "Code Set"; } }
-		internal static string CollapseRibbon_10563_ImageUri { get { return "Collapse Ribbon"; } }
+		internal static string CollapseRibbon_10563_ImageUri { get { return "CollapseRibbon"; } }
 		internal static string ConditionFormatString { get { return "[{0}, {1}, {2}, {3}, {4}, {5}]"; } }
 		internal static string ContentListImage { get { return "Content"; } }
 		internal static string DomainListImage { get { return "Domain"; } }
@@ -23,20 +23,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string HandlerListImage { get { return "Handler"; } }
 		internal static string HandlingListImage { get { return "Handling"; } }
 		internal static string ImageIcons_Bar_3758_32 { get { return " [{0}]"; } }
-		internal static string ImageIcons_ButtonLink_3738_32 { get { return "Button Link"; } }
+		internal static string ImageIcons_ButtonLink_3738_32 { get { return "ButtonLink"; } }
 		internal static string ImageIcons_Cell_4052_32 { get { return " ({0} items)"; } }
 		internal static string ImageIcons_Cell_4088_32 { get { return " ({0} {1} R)"; } }
-		internal static string ImageIcons_ColumnQuadTextbox_3630_32 { get { return "Column Quad Textbox"; } }
+		internal static string ImageIcons_ColumnQuadTextbox_3630_32 { get { return "ColumnQuadTextbox"; } }
 		internal static string ImageIcons_Combobox_3640_32 { get { return "{0} {1} R"; } }
-		internal static string ImageIcons_DatePicker_3705_32 { get { return "Date Picker"; } }
+		internal static string ImageIcons_DatePicker_3705_32 { get { return "DatePicker"; } }
 		internal static string ImageIcons_Grid_4390_32 { get { return "Last child ({0} {1} R)"; } }
 		internal static string ImageIcons_Grid_4502_32 { get { return "Grid"; } }
 		internal static string ImageIcons_Grid_4526_32 { get { return "Grid"; } }
 		internal static string ImageIcons_Grid_4537_32 { get { return "Grid"; } }
 		internal static string ImageIcons_MenuItemSet_3042_32 { get { return "Menu Item Set"; } }
-		internal static string ImageIcons_MiscText_3773_32 { get { return "Misc Text"; } }
+		internal static string ImageIcons_MiscText_3773_32 { get { return "MiscText"; } }
 		internal static string ImageIcons_StringEdit_4359_32 { get { return "First child ({0} {1} R)"; } }
-		internal static string ImageIcons_TreeMap_3716_32 { get { return "Tree Map"; } }
+		internal static string ImageIcons_TreeMap_3716_32 { get { return "TreeMap"; } }
 		internal static string ImageIcons_Watch_4156_32 { get { return " = "; } }
 		internal static string ImageIcons_Watch_4165_32 { get { return ""; } }
 		internal static string InitialListImage { get { return "Initial"; } }
@@ -74,7 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string ValueFormatString { get { return "{0}"; } }
 		internal static string WorkbookListImage { get { return "Workbook"; } }
 		internal static string WrapperListImage { get { return "Wrapper"; } }
-		internal static string breakerText { get { return "Breaker Text"; } }
+		internal static string breakerText { get { return "BreakerText"; } }
 		internal static string btnCopy2 { get { return "Copy2"; } }
 		internal static string btnInfo { get { return "Info"; } }
 		internal static string dlgCreateCaption { get { return "Enter a name for the new object."; } }
@@ -93,14 +93,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string exprProperties { get { return "Properties"; } }
 		internal static string exprProperty { get { return "Property"; } }
 		internal static string idPaint { get { return "Skin"; } }
-		internal static string nodeRootAssembly { get { return "Node Root Assembly"; } }
+		internal static string nodeRootAssembly { get { return "NodeRootAssembly"; } }
 		internal static string txtA1 { get { return "?"; } }
 		internal static string txtAIC { get { return "Save stream..."; } }
 		internal static string txtAICTitle { get { return "Save the stream to a file"; } }
 		internal static string txtAIconColor { get { return "6ffd1fb7-7ba1-4f27-9d1b-3b9c7c1a4a01"; } }
 		internal static string txtAIconOptions { get { return "AIcon Options"; } }
-		internal static string txtAPropBlack { get { return "AProp Black"; } }
-		internal static string txtAPropLight { get { return "AProp Light"; } }
+		internal static string txtAPropBlack { get { return "APropBlack"; } }
+		internal static string txtAPropLight { get { return "APropLight"; } }
 		internal static string txtASC { get { return "Save as..."; } }
 		internal static string txtASD { get { return "Delete"; } }
 		internal static string txtASE { get { return "Rename"; } }
@@ -113,32 +113,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string txtAssocTitle { get { return "Properties of object {0} {1} R"; } }
 		internal static string txtAtem { get { return "(empty)"; } }
 		internal static string txtBIr { get { return "6ffd1fb7-7ba1-4f27-9d1b-3b9c7c1a4a04"; } }
-		internal static string txtBaseImg { get { return "Base Img"; } }
-		internal static string txtBookColor { get { return "Book Color"; } }
-		internal static string txtBookmarkManager { get { return "Bookmark Manager"; } }
-		internal static string txtBookmarkName { get { return "Bookmark Name"; } }
-		internal static string txtBookmarkUri { get { return "Bookmark Uri"; } }
-		internal static string txtBookmarksManage { get { return "Bookmarks Manage"; } }
-		internal static string txtBootstrapImage { get { return "Bootstrap Image"; } }
+		internal static string txtBaseImg { get { return "BaseImg"; } }
+		internal static string txtBookColor { get { return "BookColor"; } }
+		internal static string txtBookmarkManager { get { return "BookmarkManager"; } }
+		internal static string txtBookmarkName { get { return "BookmarkName"; } }
+		internal static string txtBookmarkUri { get { return "BookmarkUri"; } }
+		internal static string txtBookmarksManage { get { return "BookmarksManage"; } }
+		internal static string txtBootstrapImage { get { return "BootstrapImage"; } }
 		internal static string txtCAssociation { get { return "CAssociation"; } }
 		internal static string txtCD { get { return "Replace stream..."; } }
 		internal static string txtCDTitle { get { return "Load the stream from a file"; } }
 		internal static string txtCF { get { return "Go to ("; } }
 		internal static string txtCIconValue { get { return "6ffd1fb7-7ba1-4f27-9d1b-3b9c7c1a4a02"; } }
 		internal static string txtCTag { get { return "CTag"; } }
-		internal static string txtClearButton { get { return "Clear Button"; } }
+		internal static string txtClearButton { get { return "ClearButton"; } }
 		internal static string txtClosesupport { get { return "Closesupport"; } }
 		internal static string txtCmd { get { return "txt"; } }
 		internal static string txtCmdFilter { get { return "Text files (*.txt)|*.txt|All files (*.*)|*.*"; } }
-		internal static string txtCoboletIndex { get { return "Cobolet Index"; } }
+		internal static string txtCoboletIndex { get { return "CoboletIndex"; } }
 		internal static string txtCoboletKey { get { return "Cobolet Key"; } }
 		internal static string txtCoboletLabel { get { return "Cobolet Label"; } }
 		internal static string txtCoboletManager { get { return "Cobolet Manager"; } }
-		internal static string txtCoboletResult { get { return "Cobolet Result"; } }
-		internal static string txtCoboletSetting { get { return "Cobolet Setting"; } }
+		internal static string txtCoboletResult { get { return "CoboletResult"; } }
+		internal static string txtCoboletSetting { get { return "CoboletSetting"; } }
 		internal static string txtCoboletValue { get { return "Cobolet Value"; } }
 		internal static string txtColor { get { return "Color"; } }
-		internal static string txtConnectWhite { get { return "Connect White"; } }
+		internal static string txtConnectWhite { get { return "ConnectWhite"; } }
 		internal static string txtDIr { get { return "6ffd1fb7-7ba1-4f27-9d1b-3b9c7c1a4a05"; } }
 		internal static string txtDStat { get { return " ({0} items)"; } }
 		internal static string txtDefaultFont { get { return "Tahoma"; } }
@@ -150,76 +150,76 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string txtEditorColor { get { return "Editor Color"; } }
 		internal static string txtExistingPayload { get { return "{0}[{1}] -> {2} 0 R"; } }
 		internal static string txtExplorerColor { get { return "Explorer Color"; } }
-		internal static string txtExtractlImage { get { return "Extractl Image"; } }
-		internal static string txtFetchLang { get { return "Fetch Lang"; } }
+		internal static string txtExtractlImage { get { return "ExtractlImage"; } }
+		internal static string txtFetchLang { get { return "FetchLang"; } }
 		internal static string txtGit { get { return "Git"; } }
-		internal static string txtGitBlue { get { return "Git Blue"; } }
-		internal static string txtGitOrange { get { return "Git Orange"; } }
+		internal static string txtGitBlue { get { return "GitBlue"; } }
+		internal static string txtGitOrange { get { return "GitOrange"; } }
 		internal static string txtH { get { return "/"; } }
 		internal static string txtHyperGen { get { return "Help"; } }
-		internal static string txtHyperTran { get { return "Hyper Tran"; } }
-		internal static string txtIconNavView { get { return "Icon Nav View"; } }
+		internal static string txtHyperTran { get { return "HyperTran"; } }
+		internal static string txtIconNavView { get { return "IconNavView"; } }
 		internal static string txtIdIcon { get { return "$this.Icon"; } }
-		internal static string txtImageWork { get { return "Image Work"; } }
+		internal static string txtImageWork { get { return "ImageWork"; } }
 		internal static string txtImgCSS { get { return "namesID.ImageStream"; } }
 		internal static string txtKeyframeName { get { return "ProjectDesigner"; } }
 		internal static string txtKnownChecksum { get { return "The file could not be opened: "; } }
-		internal static string txtLanguageImage { get { return "Language Image"; } }
-		internal static string txtLibraryLink { get { return "Library Link"; } }
-		internal static string txtLibraryProp { get { return "Library Prop"; } }
-		internal static string txtLinkColor { get { return "Link Color"; } }
+		internal static string txtLanguageImage { get { return "LanguageImage"; } }
+		internal static string txtLibraryLink { get { return "LibraryLink"; } }
+		internal static string txtLibraryProp { get { return "LibraryProp"; } }
+		internal static string txtLinkColor { get { return "LinkColor"; } }
 		internal static string txtMenuItemData { get { return "Document"; } }
 		internal static string txtMonitorIndex { get { return " (in object stream)"; } }
 		internal static string txtMsgBox8 { get { return "{0}[{1}] = {2}"; } }
-		internal static string txtNativePayload { get { return "Native Payload"; } }
-		internal static string txtNativePayload2 { get { return "Native Payload2"; } }
-		internal static string txtNullSpellingAreaElement { get { return "Null Spelling Area Element"; } }
-		internal static string txtNullSpellingClose { get { return "Null Spelling Close"; } }
-		internal static string txtNullSpellingElementCollection { get { return "Null Spelling Element Collection"; } }
-		internal static string txtNullSpellingEnvironment { get { return "Null Spelling Environment"; } }
-		internal static string txtNullSpellingEnvironmentMap { get { return "Null Spelling Environment Map"; } }
-		internal static string txtNullSpellingHelp { get { return "Null Spelling Help"; } }
-		internal static string txtNullSpellingHelpInfos { get { return "Null Spelling Help Infos"; } }
-		internal static string txtNullSpellingInfos { get { return "Null Spelling Infos"; } }
-		internal static string txtNullSpellingNameArray { get { return "Null Spelling Name Array"; } }
-		internal static string txtNullSpellingOptions { get { return "Null Spelling Options"; } }
-		internal static string txtNullSpellingParentElement { get { return "Null Spelling Parent Element"; } }
-		internal static string txtNullSpellingReferenceBase { get { return "Null Spelling Reference Base"; } }
-		internal static string txtNullSpellingResource { get { return "Null Spelling Resource"; } }
-		internal static string txtNullSpellingSettings { get { return "Null Spelling Settings"; } }
-		internal static string txtNullSpellingShowInformations { get { return "Null Spelling Show Informations"; } }
-		internal static string txtNullSpellingShowOptions { get { return "Null Spelling Show Options"; } }
-		internal static string txtNullSpellingShowProperties { get { return "Null Spelling Show Properties"; } }
+		internal static string txtNativePayload { get { return "NativePayload"; } }
+		internal static string txtNativePayload2 { get { return "NativePayload2"; } }
+		internal static string txtNullSpellingAreaElement { get { return "Area Element"; } }
+		internal static string txtNullSpellingClose { get { return "Close"; } }
+		internal static string txtNullSpellingElementCollection { get { return "Element Collection"; } }
+		internal static string txtNullSpellingEnvironment { get { return "Environment"; } }
+		internal static string txtNullSpellingEnvironmentMap { get { return "Environment Map"; } }
+		internal static string txtNullSpellingHelp { get { return "Help"; } }
+		internal static string txtNullSpellingHelpInfos { get { return "Help Infos"; } }
+		internal static string txtNullSpellingInfos { get { return "Infos"; } }
+		internal static string txtNullSpellingNameArray { get { return "Name Array"; } }
+		internal static string txtNullSpellingOptions { get { return "Options"; } }
+		internal static string txtNullSpellingParentElement { get { return "Parent Element"; } }
+		internal static string txtNullSpellingReferenceBase { get { return "Reference Base"; } }
+		internal static string txtNullSpellingResource { get { return "Resource"; } }
+		internal static string txtNullSpellingSettings { get { return "Settings"; } }
+		internal static string txtNullSpellingShowInformations { get { return "Show Informations"; } }
+		internal static string txtNullSpellingShowOptions { get { return "Show Options"; } }
+		internal static string txtNullSpellingShowProperties { get { return "Show Properties"; } }
 		internal static string txtOTE { get { return "OTE"; } }
 		internal static string txtOTMText { get { return "OTMText"; } }
 		internal static string txtObjectManager { get { return "Object Manager"; } }
 		internal static string txtOpenResource { get { return "Open Resource"; } }
-		internal static string txtOpenSource { get { return "Open Source"; } }
+		internal static string txtOpenSource { get { return "OpenSource"; } }
 		internal static string txtOptionID { get { return "rootPath.ImageOptions.SvgImage"; } }
 		internal static string txtOptions { get { return "Value"; } }
 		internal static string txtOptionsInfo { get { return "Options Info"; } }
 		internal static string txtOrganization { get { return "Organization"; } }
 		internal static string txtPDFXApp { get { return "$this.IconOptions.Image"; } }
 		internal static string txtPDFXLocation { get { return "PDF Explorer"; } }
-		internal static string txtPrintIconColor { get { return "Print Icon Color"; } }
-		internal static string txtPropColor { get { return "Prop Color"; } }
-		internal static string txtPropModif { get { return "Prop Modif"; } }
+		internal static string txtPrintIconColor { get { return "PrintIconColor"; } }
+		internal static string txtPropColor { get { return "PropColor"; } }
+		internal static string txtPropModif { get { return "PropModif"; } }
 		internal static string txtProperties { get { return "6ffd1fb7-7ba1-4f27-9d1b-3b9c7c1a4a06"; } }
-		internal static string txtPropertiesDark { get { return "Properties Dark"; } }
-		internal static string txtPropertyKey { get { return "Property Key"; } }
-		internal static string txtPropertyName { get { return "Property Name"; } }
-		internal static string txtPropertyValue { get { return "Property Value"; } }
+		internal static string txtPropertiesDark { get { return "PropertiesDark"; } }
+		internal static string txtPropertyKey { get { return "PropertyKey"; } }
+		internal static string txtPropertyName { get { return "PropertyName"; } }
+		internal static string txtPropertyValue { get { return "PropertyValue"; } }
 		internal static string txtReferenceBase { get { return "Page"; } }
-		internal static string txtSaveLang { get { return "Save Lang"; } }
-		internal static string txtSelectImage { get { return "Select Image"; } }
-		internal static string txtSelectionBlue { get { return "Selection Blue"; } }
+		internal static string txtSaveLang { get { return "SaveLang"; } }
+		internal static string txtSelectImage { get { return "SelectImage"; } }
+		internal static string txtSelectionBlue { get { return "SelectionBlue"; } }
 		internal static string txtSelectionCaption { get { return "containerCollection.ImageOptions.SvgImage"; } }
-		internal static string txtStashImage { get { return "Stash Image"; } }
-		internal static string txtThemeColor { get { return "Theme Color"; } }
+		internal static string txtStashImage { get { return "StashImage"; } }
+		internal static string txtThemeColor { get { return "ThemeColor"; } }
 		internal static string txtTinyCommentField { get { return "Loading..."; } }
-		internal static string txtTitleButton { get { return "Title Button"; } }
-		internal static string txtTitleCustomize { get { return "Title Customize"; } }
-		internal static string txtTitleLanguage { get { return "Title Language"; } }
+		internal static string txtTitleButton { get { return "TitleButton"; } }
+		internal static string txtTitleCustomize { get { return "TitleCustomize"; } }
+		internal static string txtTitleLanguage { get { return "TitleLanguage"; } }
 		internal static string txtToggleLabel { get { return "Loading page {0}..."; } }
 		internal static string txtUAFirstChild { get { return "First child ({0} {1} R)"; } }
 		internal static string txtUALastFirstChild { get { return "Last child ({0} {1} R)"; } }
