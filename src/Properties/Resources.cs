@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string CaseListImage { get { return "Case"; } }
 		internal static string CheckListImage { get { return "Check"; } }
 		internal static string CodeSetListImage { get { return "Code Set"; } }
-		internal static string CollapseRibbon_10563_ImageUri { get { return "CollapseRibbon"; } }
+		internal static string CollapseRibbon_10563_ImageUri { get { return "promptLabel"; } }
 		internal static string ConditionFormatString { get { return "[{0}, {1}, {2}, {3}, {4}, {5}]"; } }
 		internal static string ContentListImage { get { return "Content"; } }
 		internal static string DomainListImage { get { return "Domain"; } }
@@ -23,20 +23,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string HandlerListImage { get { return "Handler"; } }
 		internal static string HandlingListImage { get { return "Handling"; } }
 		internal static string ImageIcons_Bar_3758_32 { get { return " [{0}]"; } }
-		internal static string ImageIcons_ButtonLink_3738_32 { get { return "ButtonLink"; } }
+		internal static string ImageIcons_ButtonLink_3738_32 { get { return "cancelButton"; } }
 		internal static string ImageIcons_Cell_4052_32 { get { return " ({0} items)"; } }
 		internal static string ImageIcons_Cell_4088_32 { get { return " ({0} {1} R)"; } }
-		internal static string ImageIcons_ColumnQuadTextbox_3630_32 { get { return "ColumnQuadTextbox"; } }
+		internal static string ImageIcons_ColumnQuadTextbox_3630_32 { get { return "nameTextEdit"; } }
 		internal static string ImageIcons_Combobox_3640_32 { get { return "{0} {1} R"; } }
-		internal static string ImageIcons_DatePicker_3705_32 { get { return "DatePicker"; } }
+		internal static string ImageIcons_DatePicker_3705_32 { get { return "parentLabel"; } }
 		internal static string ImageIcons_Grid_4390_32 { get { return "Last child ({0} {1} R)"; } }
-		internal static string ImageIcons_Grid_4502_32 { get { return "Grid"; } }
-		internal static string ImageIcons_Grid_4526_32 { get { return "Grid"; } }
-		internal static string ImageIcons_Grid_4537_32 { get { return "Grid"; } }
-		internal static string ImageIcons_MenuItemSet_3042_32 { get { return "Menu Item Set"; } }
-		internal static string ImageIcons_MiscText_3773_32 { get { return "MiscText"; } }
+		internal static string ImageIcons_Grid_4502_32 { get { return "objectTreeList"; } }
+		internal static string ImageIcons_Grid_4526_32 { get { return "Name"; } }
+		internal static string ImageIcons_Grid_4537_32 { get { return "nameColumn"; } }
+		internal static string ImageIcons_MenuItemSet_3042_32 { get { return "Dictionary"; } }
+		internal static string ImageIcons_MiscText_3773_32 { get { return "ResourceEventArgs"; } }
 		internal static string ImageIcons_StringEdit_4359_32 { get { return "First child ({0} {1} R)"; } }
-		internal static string ImageIcons_TreeMap_3716_32 { get { return "TreeMap"; } }
+		internal static string ImageIcons_TreeMap_3716_32 { get { return "okButton"; } }
 		internal static string ImageIcons_Watch_4156_32 { get { return " = "; } }
 		internal static string ImageIcons_Watch_4165_32 { get { return ""; } }
 		internal static string InitialListImage { get { return "Initial"; } }
