@@ -13,7 +13,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private Stream activeUri;
         private ActivatorStream firstNames;
         private OptionsLoader sessionToken;
-        private MemoryStream outputAvailable = new MemoryStream();
+        private System.IO.MemoryStream outputAvailable = new System.IO.MemoryStream();
 
         internal ComponentConverter(Stream activeUri, ActivatorStream firstNames, OptionsLoader sessionToken)
         {
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (data.Length > 2)
             {
-                using (DeflateStream inflate = new DeflateStream(new MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress))
+                using (DeflateStream inflate = new DeflateStream(new System.IO.MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress))
                     inflate.CopyTo(activeUri);
             }
         }
