@@ -1,0 +1,61 @@
+namespace IXVAVIK.Applications.PDFXplorer;
+
+/// <summary>
+/// One scan line handed to the span renderers: the row it lies on, its covered spans and the
+/// coverage bytes those spans index into.
+/// </summary>
+internal class TreeNodeEventArgs {
+  /// <summary>
+  /// The covered spans; only the first OpenDockingPane() entries are in use.
+  /// </summary>
+  internal ActionSettings[] addressHandle;
+
+  /// <summary>
+  /// Coverage values of all spans, one byte per pixel.
+  /// </summary>
+  internal byte[] childContainer;
+
+  /// <summary>
+  /// The value passed to the blenders along with the covers of each span.
+  /// </summary>
+  internal int namesAvailable;
+
+  private int activeUri;
+
+  private int firstNames;
+
+  private int sessionToken;
+
+  /// <summary>
+  /// Gets or sets the row the spans lie on.
+  /// </summary>
+  internal int DeleteIcon {
+    get => sessionToken;
+    set => sessionToken = value;
+  }
+
+  /// <summary>
+  /// Makes the line ready for columns activeUri to firstNames: room for every span and cover of
+  /// that range, and no spans yet. A cover array that is given and large enough is used as it is.
+  /// </summary>
+  internal void OrderStream(int activeUri, int firstNames, byte[] sessionToken) {
+    this.activeUri = activeUri;
+    int width = firstNames - activeUri + 2;
+    if (addressHandle == null || addressHandle.Length < width) {
+      addressHandle = new ActionSettings[width];
+    }
+    if (sessionToken != null && sessionToken.Length >= width) {
+      childContainer = sessionToken;
+    } else if (childContainer == null || childContainer.Length < width) {
+      childContainer = new byte[width];
+    }
+    this.firstNames = 0;
+  }
+
+  /// <summary>
+  /// Returns the number of spans on the line.
+  /// </summary>
+  internal int OpenDockingPane() {
+    return firstNames;
+  }
+}
