@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The same four corners are stored in a different order for each direction, so the
                 // first stored point matches the side the figure points from. Directions not
                 // listed here keep the previous points.
-                switch (HideQueue)
+                switch ((DropDownDirections)HideQueue)
                 {
                     case DropDownDirections.directionTop:
                         LoadClient[DomainList.firstReason] = new ProjectCollection(value.AllocateDockingPane, value.AllocateSymbol, value.BuildAssembly, value.AllocateSymbol, value.AllocateDockingPane, value.DisconnectFile, value.BuildAssembly, value.DisconnectFile);
