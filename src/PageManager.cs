@@ -51,7 +51,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // This returns null when the reader has no table under that key, and no
             // DatabaseProvider is built.
-            ToolboxScope scope = this.windowPosition.ToggleImage.EditIcon(KeyboardDevice.ApproxJedi);
+            ToolboxScope scope = this.windowPosition.ToggleImage.EditIcon((int)DockingPaneResolver.ApproxJedi);
             if (scope != null)
             {
                 image = new DatabaseProvider();

@@ -320,5 +320,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             return -1;
         }
+
+        /// <summary>
+        /// Replacement text of each symbol FindSymbolIndex finds. Like MemorySet and
+        /// ToolbarContext, the table's content comes from the embedded tables; declared here
+        /// without content of its own.
+        /// </summary>
+        private static class StoreToken
+        {
+            internal static readonly string[] activeUri;
+        }
+
+        /// <summary>
+        /// Order table read by GetOrder: a row index per high byte (firstNames) and one row of
+        /// orders per low byte (activeUri). Declared without content, as StoreToken.
+        /// </summary>
+        private static class FileStream
+        {
+            internal static readonly int[] firstNames;
+            internal static readonly int[,] activeUri;
+        }
     }
 }

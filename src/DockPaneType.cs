@@ -1,0 +1,14 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+    /// <summary>
+    /// Kinds of the three device colour spaces (DomainLayout, EditorToken, StreamOptions), which
+    /// SolutionEditor.RegisterToolbar leaves under their own name. Each kind is the one the space
+    /// itself reports.
+    /// </summary>
+    internal static class DockPaneType
+    {
+        internal static DomainSet ActivityFile => new DomainLayout().ReduceMenuItem;
+        internal static DomainSet Column => new EditorToken().ReduceMenuItem;
+        internal static DomainSet Empty => new StreamOptions().ReduceMenuItem;
+    }
+}
