@@ -17,7 +17,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class TextAlignment
     {
-        internal const TemplateStream Left = (TemplateStream)0;
         internal const TemplateStream Center = (TemplateStream)1;
         internal const TemplateStream Right = (TemplateStream)2;
     }
