@@ -62,6 +62,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             get { return this.outputAvailable; }
         }
 
+        /// <summary>
+        /// The output side; the same array as FreeOutline unless the output had to move out.
+        /// </summary>
+        internal DeploymentInvoker[] OutputRecords
+        {
+            get { return this.categoryAvailable; }
+        }
+
         internal int RebuildBuilder
         {
             get { return this.lastSyncObject; }
