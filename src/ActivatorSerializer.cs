@@ -121,5 +121,199 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             return activityManager;
         }
+
+        /// <summary>
+        /// The first top-level node whose part covers the point, or null when none does. Nodes
+        /// without a part as their tag are passed over.
+        /// </summary>
+        private TreeListNode SaveBuilder(TreeListNodes nodes, double x, double y)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                PaneTree part = node.Tag as PaneTree;
+                if (part != null && part.FreeSolution.CloseReference(x, y))
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Creates the controls: a toolbar with the toggle that rebuilds the parts tree, the parts
+        /// tree above and the detail tree below a splitter, and the label that heads the parts.
+        /// </summary>
+        private void DisposeProject()
+        {
+            this.outputAvailable = new System.ComponentModel.Container();
+            this.categoryAvailable = new DevExpress.XtraBars.BarManager(this.outputAvailable);
+            this.lastSyncObject = new DevExpress.XtraBars.Bar();
+            this.addressHandle = new DevExpress.XtraBars.BarButtonItem();
+            this.userDataSet = new DevExpress.XtraBars.BarDockControl();
+            this.parentColor = new DevExpress.XtraBars.BarDockControl();
+            this.urlAvailable = new DevExpress.XtraBars.BarDockControl();
+            this.childContainer = new DevExpress.XtraBars.BarDockControl();
+            this.namesAvailable = new DevExpress.XtraEditors.SplitContainerControl();
+            this.fontCollection = new DevExpress.XtraTreeList.TreeList();
+            this.messageID = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.namesID = new System.Windows.Forms.Label();
+            this.generatorMap = new DevExpress.XtraTreeList.TreeList();
+            this.activeFilter = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.nodeToken = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.valuesEnabled = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
+            this.containerCollection = new DevExpress.Utils.SharedImageCollection(this.outputAvailable);
+            ((System.ComponentModel.ISupportInitialize)(this.categoryAvailable)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namesAvailable)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fontCollection)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.generatorMap)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.containerCollection)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // categoryAvailable
+            // 
+            this.categoryAvailable.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.lastSyncObject});
+            this.categoryAvailable.DockControls.Add(this.userDataSet);
+            this.categoryAvailable.DockControls.Add(this.parentColor);
+            this.categoryAvailable.DockControls.Add(this.urlAvailable);
+            this.categoryAvailable.DockControls.Add(this.childContainer);
+            this.categoryAvailable.Form = this;
+            this.categoryAvailable.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.addressHandle});
+            this.categoryAvailable.MaxItemId = 1;
+            // 
+            // lastSyncObject
+            // 
+            this.lastSyncObject.BarName = "Tools";
+            this.lastSyncObject.DockCol = 0;
+            this.lastSyncObject.DockRow = 0;
+            this.lastSyncObject.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.lastSyncObject.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.addressHandle)});
+            this.lastSyncObject.OptionsBar.AllowQuickCustomization = false;
+            this.lastSyncObject.OptionsBar.DisableClose = true;
+            this.lastSyncObject.OptionsBar.DisableCustomization = true;
+            this.lastSyncObject.Text = "Tools";
+            // 
+            // addressHandle
+            // 
+            this.addressHandle.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.addressHandle.Caption = "Parts at point";
+            this.addressHandle.Id = 0;
+            this.addressHandle.Name = "addressHandle";
+            this.addressHandle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditIcon);
+            // 
+            // userDataSet
+            // 
+            this.userDataSet.CausesValidation = false;
+            this.userDataSet.Dock = System.Windows.Forms.DockStyle.Top;
+            this.userDataSet.Manager = this.categoryAvailable;
+            // 
+            // parentColor
+            // 
+            this.parentColor.CausesValidation = false;
+            this.parentColor.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.parentColor.Manager = this.categoryAvailable;
+            // 
+            // urlAvailable
+            // 
+            this.urlAvailable.CausesValidation = false;
+            this.urlAvailable.Dock = System.Windows.Forms.DockStyle.Left;
+            this.urlAvailable.Manager = this.categoryAvailable;
+            // 
+            // childContainer
+            // 
+            this.childContainer.CausesValidation = false;
+            this.childContainer.Dock = System.Windows.Forms.DockStyle.Right;
+            this.childContainer.Manager = this.categoryAvailable;
+            // 
+            // namesAvailable
+            // 
+            this.namesAvailable.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.namesAvailable.Horizontal = false;
+            this.namesAvailable.Name = "namesAvailable";
+            this.namesAvailable.Panel1.Controls.Add(this.fontCollection);
+            this.namesAvailable.Panel1.Controls.Add(this.namesID);
+            this.namesAvailable.Panel2.Controls.Add(this.generatorMap);
+            this.namesAvailable.TabIndex = 0;
+            // 
+            // namesID
+            // 
+            this.namesID.Dock = System.Windows.Forms.DockStyle.Top;
+            this.namesID.Name = "namesID";
+            this.namesID.Text = "Parts";
+            // 
+            // fontCollection
+            // 
+            this.fontCollection.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.messageID});
+            this.fontCollection.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fontCollection.MenuManager = this.categoryAvailable;
+            this.fontCollection.Name = "fontCollection";
+            this.fontCollection.OptionsBehavior.ReadOnly = true;
+            this.fontCollection.StateImageList = this.containerCollection;
+            this.fontCollection.TabIndex = 1;
+            this.fontCollection.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.EnableActivity);
+            // 
+            // messageID
+            // 
+            this.messageID.Caption = "Part";
+            this.messageID.Name = "messageID";
+            this.messageID.Visible = true;
+            this.messageID.VisibleIndex = 0;
+            // 
+            // generatorMap
+            // 
+            this.generatorMap.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.activeFilter,
+            this.nodeToken});
+            this.generatorMap.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.generatorMap.MenuManager = this.categoryAvailable;
+            this.generatorMap.Name = "generatorMap";
+            this.generatorMap.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.valuesEnabled});
+            this.generatorMap.TabIndex = 0;
+            this.generatorMap.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.SelectServer);
+            // 
+            // activeFilter
+            // 
+            this.activeFilter.Caption = "Name";
+            this.activeFilter.Name = "activeFilter";
+            this.activeFilter.OptionsColumn.AllowEdit = false;
+            this.activeFilter.Visible = true;
+            this.activeFilter.VisibleIndex = 0;
+            // 
+            // nodeToken
+            // 
+            this.nodeToken.Caption = "Value";
+            this.nodeToken.ColumnEdit = this.valuesEnabled;
+            this.nodeToken.Name = "nodeToken";
+            this.nodeToken.Visible = true;
+            this.nodeToken.VisibleIndex = 1;
+            // 
+            // valuesEnabled
+            // 
+            this.valuesEnabled.Name = "valuesEnabled";
+            this.valuesEnabled.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OrderEditor);
+            // 
+            // containerCollection
+            // 
+            this.containerCollection.ParentControl = this;
+            // 
+            // ActivatorSerializer
+            // 
+            this.Controls.Add(this.namesAvailable);
+            this.Controls.Add(this.urlAvailable);
+            this.Controls.Add(this.childContainer);
+            this.Controls.Add(this.parentColor);
+            this.Controls.Add(this.userDataSet);
+            this.Name = "ActivatorSerializer";
+            ((System.ComponentModel.ISupportInitialize)(this.categoryAvailable)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.namesAvailable)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fontCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.generatorMap)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.containerCollection)).EndInit();
+            this.ResumeLayout(false);
+        }
 	}
 }
