@@ -68,7 +68,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             ActivityList list = this.activeUri.InsertActivator;
             this.firstNames = activeUri;
             this.sessionToken = list.RebuildBuilder;
-            this.lastSyncObject = this.urlAvailable && activeUri == list.FreeSolution ? list.UncheckTextFile().InsertActivator : 0;
+            this.lastSyncObject = this.urlAvailable && activeUri == list.FreeSolution && activeUri < list.RebuildBuilder ? list.UncheckTextFile().InsertActivator : 0;
         }
 
         /// <summary>
