@@ -242,7 +242,7 @@ namespace IXVAVIK.Applications.PDFXplorer
  
                     // 將系列節點設為起始。
                     uxmlElements[shouldEnableWhenNodeSelected].BuildSymbol = 
-                        (byte)PluginSet.firstNames;
+                        (byte)PluginSetFlag.firstNames;
 
                     // OrderStream stores the signed distance from the start entry to the end
                     // entry, so a negative value points backward.

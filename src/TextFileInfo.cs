@@ -217,7 +217,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 (int)Math.Round(outputParamSelected -  
                     outputParamOriginal);
 
-            uxmlElement.BuildSymbol = (byte)PluginSet.firstNames;
+            uxmlElement.BuildSymbol = (byte)PluginSetFlag.firstNames;
 
             // A negative distance back to the inserted entry, taken before FreeSolution moves
             // forward by 2.
@@ -284,7 +284,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 (int)Math.Round(outputParamSelected -  
                     outputParamOriginal);
 
-            uxmlElement.BuildSymbol = (byte)PluginSet.firstNames;
+            uxmlElement.BuildSymbol = (byte)PluginSetFlag.firstNames;
 
             uxmlElement.OrderStream = 
                 (short)(categoryAvailable - orderStream.FreeSolution);
