@@ -399,7 +399,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             switch (activeUri)
             {
-                case W:
+                case DisplayXObject:
                 {
                     var usedLayout = sessionToken[0] as StubToken;
                     // A nested drawing is only searched when its status is "succeeded". Its
@@ -429,7 +429,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // Skips over the text object without interpreting it. A leading "%%" is consumed
                 // as a unit.
-                case BT:
+                case BeginText:
                 {
                     var newConnection = childData.ShowToolbox(pathAvailable, 0, 1);
                     var previousGeneration = childData.DisconnectFile.ReadByte();
@@ -460,7 +460,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                case CL:
+                case BeginMarkedContentPropertyList:
                 {
                     // Only a section whose properties say "succeeded" contributes, and its
                     // "parent" value is taken as the identifier. An empty value is ignored.
@@ -495,7 +495,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             var range = messageDisposed - nameSet;
             switch (activeUri)
             {
-                case W:
+                case DisplayXObject:
                 {
                     // Inside a section every nested opening operator raises the depth. Outside
                     // one, only a "succeeded" opening starts a section and records its offset.
@@ -521,7 +521,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                case BT:
+                case BeginText:
                 {
                     if (messageCollection > 0)
                     {
@@ -529,7 +529,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                case CL:
+                case BeginMarkedContentPropertyList:
                 {
                     if (messageCollection > 0)
                     {
@@ -542,7 +542,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The closing operator of a tracked section is not copied, which strips the
                 // section's end marker from the output.
-                if (activeUri != CL || uriSet < 0)
+                if (activeUri != BeginMarkedContentPropertyList || uriSet < 0)
                 {
                     base.HideQueue(activeUri, firstNames, sessionToken);
                     childData.DisconnectFile.Position = nameSet;
@@ -557,7 +557,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
                 // Marks the section as closed so that later closing operators are copied normally.
-                if (activeUri == CL && uriSet >= 0)
+                if (activeUri == BeginMarkedContentPropertyList && uriSet >= 0)
                 {
                     uriSet = -1;
                 }
