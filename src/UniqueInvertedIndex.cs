@@ -427,9 +427,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                // Skips over the text object without interpreting it. A leading "%%" is consumed
+                // Skips over the inline image data without interpreting it. A leading "%%" is consumed
                 // as a unit.
-                case BeginText:
+                case BeginImageData:
                 {
                     var newConnection = childData.ShowToolbox(pathAvailable, 0, 1);
                     var previousGeneration = childData.DisconnectFile.ReadByte();
@@ -495,7 +495,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             var range = messageDisposed - nameSet;
             switch (activeUri)
             {
-                case DisplayXObject:
+                case BeginMarkedContentPropertyList:
                 {
                     // Inside a section every nested opening operator raises the depth. Outside
                     // one, only a "succeeded" opening starts a section and records its offset.
@@ -521,7 +521,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                case BeginText:
+                case BeginMarkedContent:
                 {
                     if (messageCollection > 0)
                     {
@@ -529,7 +529,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     break;
                 }
-                case BeginMarkedContentPropertyList:
+                case EndMarkedContent:
                 {
                     if (messageCollection > 0)
                     {
@@ -542,7 +542,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The closing operator of a tracked section is not copied, which strips the
                 // section's end marker from the output.
-                if (activeUri != BeginMarkedContentPropertyList || uriSet < 0)
+                if (activeUri != EndMarkedContent || uriSet < 0)
                 {
                     base.HideQueue(activeUri, firstNames, sessionToken);
                     childData.DisconnectFile.Position = nameSet;
@@ -557,7 +557,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
                 // Marks the section as closed so that later closing operators are copied normally.
-                if (activeUri == BeginMarkedContentPropertyList && uriSet >= 0)
+                if (activeUri == EndMarkedContent && uriSet >= 0)
                 {
                     uriSet = -1;
                 }
