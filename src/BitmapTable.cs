@@ -144,7 +144,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ConnectFunction(ActivatorLoader activeUri)
         {
             activeUri.CloseReference.EnablePage(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789FD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A01), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A05)));
-            activeUri.CloseReference.DeleteIcon(new DriveScope.AssemblyTable());
+            activeUri.CloseReference.DeleteIcon(new ReferenceAttribute());
         }
 
         internal static IconDesigner[] childValues;

@@ -23,12 +23,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		protected int addressHandle;
 		protected int allowedOutside;
-		protected int space;
+		protected int fontCollection;
 
 		internal EmulatorManager(int addressHandle, int fontCollection)
 		{
 			this.addressHandle = addressHandle;
-			this.space = fontCollection;
+			this.fontCollection = fontCollection;
 			// Margin in pixels. The selection box is grown by it, and the middle handles are
 			// shifted back by it.
 			this.allowedOutside = 10;

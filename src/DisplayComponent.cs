@@ -6,5 +6,16 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static partial class DisplayComponent
     {
+        /// <summary>
+        /// The default font of the details box. Its value is not known here: it stays at the
+        /// default until the hidden table it comes from is available.
+        /// </summary>
+        internal static readonly int backPlugins;
+
+        /// <summary>
+        /// The default size of the details box font; the box also marks a value of 1. Its value
+        /// is not known here, like backPlugins.
+        /// </summary>
+        internal static readonly int dialogAgent;
     }
 }

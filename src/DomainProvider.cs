@@ -158,6 +158,47 @@ namespace IXVAVIK.Applications.PDFXplorer
 			temporaryPath = temporaryPath - newYVal;
 			}
 
+		/// <summary>
+		/// The origin of a glyph for horizontal layout. The font holds no origins of its own, so
+		/// this is the glyph's own origin.
+		/// </summary>
+		internal void UnregisterActivity ( int showContext, ref int valuesEnabled, ref int temporaryPath )
+			{
+			valuesEnabled = 0;
+			temporaryPath = 0;
+			}
+
+		/// <summary>
+		/// The origin of a glyph for vertical layout: the horizontal origin moved by the offset
+		/// LoadDirectory estimates between the two.
+		/// </summary>
+		internal void SaveDevice ( int showContext, ref int valuesEnabled, ref int temporaryPath )
+			{
+			this.UnregisterActivity( showContext, ref valuesEnabled, ref temporaryPath );
+			int deltaX = 0;
+			int deltaY = 0;
+			this.LoadDirectory( showContext, ref deltaX, ref deltaY );
+			valuesEnabled = valuesEnabled + deltaX;
+			temporaryPath = temporaryPath + deltaY;
+			}
+
+		/// <summary>
+		/// The glyph the font maps a character code to: the first character map that holds the
+		/// code decides, and a code no map holds gets glyph 0.
+		/// </summary>
+		internal int EditStream ( int showContext, ClientFactory valuesEnabled )
+			{
+			if( this.freeOutline == null || this.freeOutline.DetachConnection == null )
+				return 0;
+			foreach( AssemblyDictionary map in this.freeOutline.DetachConnection )
+				{
+				int paperId;
+				if( map != null && map.CloseDomain != null && map.CloseDomain.TryGetValue( showContext, out paperId ) )
+					return paperId;
+				}
+			return 0;
+			}
+
 		internal void LoadDirectory ( int showContext, ref int valuesEnabled, ref int temporaryPath )
             {
 			valuesEnabled = this.DisposeProject( showContext )

@@ -275,5 +275,49 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.RebuildBuilder(optionsSet);
 			return optionsSet;
 		}
+		private int[] ListTables ()
+		{
+			return this.generatorMap ? this.sessionToken : this.firstNames;
+		}
+		private byte[] TableData (int table)
+		{
+			if (this.generatorMap && table == 0 && this.fontCollection != null)
+				return this.fontCollection;
+			if (this.generatorMap && table == 1 && this.messageID != null)
+				return this.messageID;
+			return this.activeUri.SplitDrive[table].DisposeQueue;
+		}
+		/// <summary>
+		/// Writes one directory entry per table: its key, check sum, offset and length. The data
+		/// follows the directory in the same order, each table padded to four bytes.
+		/// </summary>
+		private void FreeOutline (Stream stream)
+		{
+			int[] tables = this.ListTables();
+			int offset = 12 + 16 * tables.Length;
+			for (int i = 0; i < tables.Length; i++)
+			{
+				byte[] data = this.TableData(tables[i]);
+				this.CopyIcon(stream, tables[i]);
+				// The sum is taken over the padded data, as the table is stored.
+				byte[] padded = new byte[(data.Length + 3) & ~3];
+				Array.Copy(data, padded, data.Length);
+				this.CopyIcon(stream, this.ShowContext(padded));
+				this.CopyIcon(stream, offset);
+				this.CopyIcon(stream, data.Length);
+				offset += (data.Length + 3) & ~3;
+			}
+		}
+		private void RebuildBuilder (Stream stream)
+		{
+			int[] tables = this.ListTables();
+			for (int i = 0; i < tables.Length; i++)
+			{
+				byte[] data = this.TableData(tables[i]);
+				stream.Write(data, 0, data.Length);
+				for (int pad = data.Length; (pad & 3) != 0; pad++)
+					stream.WriteByte(0);
+			}
+		}
 	}
 }
