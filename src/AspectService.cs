@@ -44,6 +44,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				string icon = LoadClient.RebuildXmlFile(ToolboxStream.ListImage(48645), ToolboxStream.ListImage(5137)).Substring(LineTableEditorAttribute.AllocateDockingPane(2660582));
 				return PaneLoader.AllocateSymbol(icon);
 			}
+			set { this.LoadClient[DomainList.optionsInitialized] = new ConditionLoader(PaneLoader.BuildAssembly(value, true)); }
 		}
 		public override double RegisterContext
 		{

@@ -114,6 +114,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
         
         public bool ExtractActivator {
+            get {
+                // True only while every item is flagged, the state the setter gives them all.
+                foreach (StoreSite item in SaveBuilder) {
+                    if (!((MenuFactory)(object)item).QuoteEmulator) return false;
+                }
+                return true;
+            }
             set {
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(42805); (index < SaveBuilder.Count); index = (index + LineTableEditorAttribute.AllocateDockingPane(42809))) {
                     MenuFactory item = (((object)(SaveBuilder[index])) as MenuFactory);

@@ -63,6 +63,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Sets the configuration values for the condition settings.
     /// </summary>
     public bool ExtractActivator {
+      get {
+        // True only while every item is flagged, the state the setter gives them all.
+        for (var i = 0; i < SaveBuilder.Count; i += 1) {
+          if (!(SaveBuilder[i] as MethodSet).QuoteEmulator) return false;
+        }
+        return true;
+      }
       set {
         for (var i = 0; i < SaveBuilder.Count; i += 1) {
           var item = SaveBuilder[i] as MethodSet;

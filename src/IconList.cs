@@ -602,7 +602,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     index = this.categoryAvailable[0].TogglePage.IncreaseAssistant.IndexOf(this.categoryAvailable[0]);
                 }
 
-                PaneScope welshPane = PluginHelper.ConnectPage(this.activeUri);
+                PaneScope welshPane = DomainInfo.ConnectPage(this.activeUri);
                 if (welshPane != null)
                 {
                     this.categoryAvailable[0].LoadClient = welshPane;

@@ -74,6 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		        return PaneLoader.AllocateSymbol(tempString);
             }
+            set { this.LoadClient[DomainList.optionsInitialized] = new ConditionLoader(PaneLoader.BuildAssembly(value, true)); }
         }
 
         public PartitionStack RegisterEditor

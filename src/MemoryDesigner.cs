@@ -97,6 +97,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             return reader.FormatNetwork();
 		}
 
+		/// <summary>
+		/// The signature bytes, read back from the hex text CopyIcon returns; only its hex digits
+		/// count, two to a byte. Null when there is no text.
+		/// </summary>
+		private byte[] InsertActivator()
+		{
+			string text = this.CopyIcon();
+			if (text == null) return null;
+			System.Text.StringBuilder digits = new System.Text.StringBuilder();
+			foreach (char c in text) if (Uri.IsHexDigit(c)) digits.Append(c);
+			byte[] data = new byte[digits.Length / 2];
+			for (int i = 0; i < data.Length; i++) data[i] = Convert.ToByte(digits.ToString(i * 2, 2), 16);
+			return data;
+		}
+
 		public SymbolTable[] EnableNetwork()
 		{
 			SymbolTable[] symbols = null;

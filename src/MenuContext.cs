@@ -99,7 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             FormatTreeNode();
             OptionsSet s = new OptionsSet();
-            this.OrderStream(activeUri, s);
+            this.BuildSymbol(activeUri, s);
             s.Position = LineTableEditorAttribute.AllocateDockingPane(1877109);
             return s;
         }

@@ -309,7 +309,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return (TemplateStream)this.LoadClient.PrintQueue(ToolboxStream.ListImage(55887), (Double)((int)TemplateStream.ReplaceAssembly));
+				return (TemplateStream)this.LoadClient.PrintQueue(ToolboxStream.ListImage(55887), (int)TemplateStream.ReplaceAssembly);
 			}
 			set
 			{

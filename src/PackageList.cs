@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
               if (primaryMode != 0)
               {
                 if (outputAvailable)
-                  amount = (short) activeUri.DisableEmulator((int) amount);
+                  amount = (short) activeUri.DisableEmulator(amount);
                 if (this.firstNames)
                 {
                   // When firstNames is set the end point receives the amount outright and a flag
@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
               else
               {
                 if (outputAvailable)
-                  amount = (short) activeUri.SplitDomain((int) amount);
+                  amount = (short) activeUri.SplitDomain(amount);
                 if (this.firstNames)
                 {
                   closeXmlFile[end].CloseReference = amount;

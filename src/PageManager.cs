@@ -39,7 +39,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal bool GenerateLine(string activeUri)
         {
             this.windowPosition = new SolutionEventArgs();
-            this.windowPosition.GenerateLine(activeUri);
+            this.windowPosition.GenerateLine(new System.IO.FileStream(activeUri, System.IO.FileMode.Open, System.IO.FileAccess.Read), 0);
             this.lastValues = this.windowPosition.AttachAssistant;
             this.previousOptions = this.windowPosition.DisconnectForm;
             return true;

@@ -329,7 +329,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return infoArray;
         }
 
-        internal void SaveBuilder(char[] activeUri)
+        internal void SaveBuilder(params char[] activeUri)
         {
             this.userDataSet = this.userDataSet.TrimStart(activeUri);
             if ((this.lastSyncObject == null) ? (LineTableEditorAttribute.AllocateDockingPane(1677143) != 0) : (this.lastSyncObject.Count > LineTableEditorAttribute.AllocateDockingPane(1677139)))
@@ -338,7 +338,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal void DisableFunction(char[] activeUri)
+        internal void DisableFunction(params char[] activeUri)
         {
             this.userDataSet = this.userDataSet.TrimEnd(activeUri);
             if ((this.lastSyncObject == null) ? (LineTableEditorAttribute.AllocateDockingPane(1677155) != 0) : (this.lastSyncObject.Count > LineTableEditorAttribute.AllocateDockingPane(1677151)))

@@ -479,10 +479,10 @@ public class StoreEditor {
             {
                 // If one or both nodes lack a child list, CopyIcon is applied first and the two
                 // child lists are then appended into the matched target node.
-                var linksMetadata = PluginHelper.ConnectPage(columnImage3);
+                var linksMetadata = DomainInfo.ConnectPage(columnImage3);
                 CopyIcon(columnImage3);
 
-                var columnImage5 = PluginHelper.ConnectPage(columnsList);
+                var columnImage5 = DomainInfo.ConnectPage(columnsList);
                 CopyIcon(columnsList);
 
                 bit = columnsList[DomainList.pathInstance] as ProjectCollection;
@@ -491,7 +491,7 @@ public class StoreEditor {
             }
             else if (widthKey != null)
             {
-                var linksMetadata = PluginHelper.ConnectPage(columnsList);
+                var linksMetadata = DomainInfo.ConnectPage(columnsList);
                 CopyIcon(columnsList);
 
                 bit = columnsList[DomainList.pathInstance] as ProjectCollection;
@@ -499,7 +499,7 @@ public class StoreEditor {
             }
             else
             {
-                var linksMetadata = PluginHelper.ConnectPage(columnImage3);
+                var linksMetadata = DomainInfo.ConnectPage(columnImage3);
                 CopyIcon(columnImage3);
 
                 widthKey = columnImage3[DomainList.pathInstance] as ProjectCollection;

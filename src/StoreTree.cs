@@ -165,6 +165,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string resourcePath = LoadClient.RebuildXmlFile("EditReference", "\x0012").Substring(0);
                 return PaneLoader.AllocateSymbol(resourcePath);
             }
+            set { LoadClient["EditReference"] = new ConditionLoader(PaneLoader.BuildAssembly(value, true)); }
         }
 
         public PartitionStack RegisterEditor

@@ -85,6 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string val = this.LoadClient.RebuildXmlFile(ToolboxStream.ListImage(48645), ToolboxStream.ListImage(5137)).Substring(LineTableEditorAttribute.AllocateDockingPane(2654366));
                 return PaneLoader.AllocateSymbol(val);
             }
+            set { this.LoadClient[DomainList.optionsInitialized] = new ConditionLoader(PaneLoader.BuildAssembly(value, true)); }
         }
 
         /// <summary>
