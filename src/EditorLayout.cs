@@ -181,13 +181,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 verticalOffset = LineTableEditorAttribute.BuildAssembly(38709);
             }
 
-            ConditionStack textLayout = ConditionStack.DisablePage(text, font, urlAvailable.ExitNetwork);
+            DialogSet textLayout = DialogSet.CopyIcon(text, font, urlAvailable.ExitNetwork);
             // When ExitNetwork is zero, x comes from a scaled margin with a floor. Otherwise x is
             // the width minus a margin, a fixed gap and the measured text width, so the text ends
             // that far from the page edge.
             double horizontalOffset = (int)urlAvailable.ExitNetwork == 0
                 ? Math.Max(margins[LineTableEditorAttribute.AllocateDockingPane(38729)] * LineTableEditorAttribute.BuildAssembly(38733), LineTableEditorAttribute.BuildAssembly(38741))
-                : width - (margins[LineTableEditorAttribute.AllocateDockingPane(38717)] + LineTableEditorAttribute.BuildAssembly(38721)) - textLayout.ShowToolbox();
+                : width - (margins[LineTableEditorAttribute.AllocateDockingPane(38717)] + LineTableEditorAttribute.BuildAssembly(38721)) - textLayout.AttachToolbar(false);
 
             ActivityResolver output = cancelToken.HideQueue.BuildSymbol.ReplaceCommand;
             // The array holds x and then y for the text position.
@@ -197,7 +197,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             IconFactory.AllocateDockingPane((Stream)output, position);
 
             IconFactory.ListImage(cancelToken.HideQueue.BuildSymbol.ReplaceCommand, ToolboxStream.ListImage(52742));
-            textLayout.AttachToolbar(cancelToken.HideQueue.BuildSymbol.ReplaceCommand, cancelToken.HideQueue.AttachToolbar, cancelToken.HideQueue.CloseReference, LineTableEditorAttribute.BuildAssembly(38761));
+            textLayout.FormatTreeNode(cancelToken.HideQueue.BuildSymbol.ReplaceCommand, cancelToken.HideQueue.AttachToolbar, cancelToken.HideQueue.CloseReference, LineTableEditorAttribute.BuildAssembly(38761));
             IconFactory.ListImage(cancelToken.HideQueue.BuildSymbol.ReplaceCommand, ToolboxStream.ListImage(52749));
             cancelToken.HideQueue.PublishTreeNode();
         }

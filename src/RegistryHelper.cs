@@ -671,7 +671,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
             font.EnableActivity(text);
-            ConditionStack textLayout = ConditionStack.DisablePage(text, font, _textAlignment);
+            DialogSet textLayout = DialogSet.CopyIcon(text, font, _textAlignment);
 
             PaneScope fonts = resources[DomainList.windowAvailable] as PaneScope;
             if (fonts == null)
@@ -691,7 +691,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             CommandType layoutOptions = new CommandType();
             layoutOptions.EnablePage = width;
             layoutOptions.ShowContext = _textAlignment;
-            PcitureOptions lines = textLayout.PublishTreeNode(layoutOptions);
+            PcitureOptions lines = textLayout.CloseReference(layoutOptions);
             // The first baseline sits one font size below the top, clamped to a lower bound so
             // that a small field still gets a positive offset.
             top = height - font.ViewTreeNode;

@@ -230,7 +230,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // relative to the previous row's start.
             for (int i = columnStart; (i > columnEnd ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(41569); i += LineTableEditorAttribute.AllocateDockingPane(41565))
             {
-                var editorVisitor = ConditionStack.DisablePage(ProcessStub.RebuildPlugin[i].DisconnectFile, fontOwner, urlAvailable.ExitNetwork);
+                var editorVisitor = DialogSet.CopyIcon(ProcessStub.RebuildPlugin[i].DisconnectFile, fontOwner, urlAvailable.ExitNetwork);
 
                 var moveWriter = cancelToken.HideQueue.BuildSymbol.ReplaceCommand;
                 var moveOperands = new double[LineTableEditorAttribute.AllocateDockingPane(41529)];
@@ -239,7 +239,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 IconFactory.AllocateDockingPane(moveWriter, moveOperands);
                 IconFactory.ListImage(cancelToken.HideQueue.BuildSymbol.ReplaceCommand, ToolboxStream.ListImage(52742));
 
-                bool textWritten = editorVisitor.AttachToolbar(cancelToken.HideQueue.BuildSymbol.ReplaceCommand,
+                bool textWritten = editorVisitor.FormatTreeNode(cancelToken.HideQueue.BuildSymbol.ReplaceCommand,
                                                                cancelToken.HideQueue.AttachToolbar,
                                                                cancelToken.HideQueue.CloseReference,
                                                                LineTableEditorAttribute.BuildAssembly(41541));
@@ -248,7 +248,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The writer returns how far it shifted the text position. Moving back by that
                     // amount puts the next row's relative move on the same left edge. The operand
                     // not set here stays zero.
-                    double textShift = editorVisitor.ShowToolbox();
+                    double textShift = editorVisitor.AttachToolbar(false);
                     var shiftWriter = cancelToken.HideQueue.BuildSymbol.ReplaceCommand;
                     var shiftOperands = new double[LineTableEditorAttribute.AllocateDockingPane(41549)];
                     shiftOperands[LineTableEditorAttribute.AllocateDockingPane(41553)] = -textShift;

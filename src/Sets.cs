@@ -30,8 +30,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             queryPosition = true;
             namesToken = true;
             messageDisposed = new int[] {1067572304,1067595301};
-            nameInitialized= true;
-            rootQuery=true;
+            nameInitialized= 1;
+            rootQuery=1;
 
 
         }
@@ -64,8 +64,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             queryPosition = true;
             namesToken = true;
             messageDisposed = new int[] {1067572591,1067595596};
-            nameInitialized= true;
-            rootQuery=true;
+            nameInitialized= 1;
+            rootQuery=1;
 
 
         }

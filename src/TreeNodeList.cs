@@ -194,9 +194,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Only the three listed pixel formats are accepted; anything else throws
                     // before the stored colour is touched.
-                    if ((value.RebuildBuilder.ReduceMenuItem != System.Drawing.Imaging.PixelFormat.Format16bppRgb555) &&
-                        (value.RebuildBuilder.ReduceMenuItem != System.Drawing.Imaging.PixelFormat.Format16bppRgb565) &&
-                        (value.RebuildBuilder.ReduceMenuItem != System.Drawing.Imaging.PixelFormat.Format32bppRgb))
+                    if ((value.RebuildBuilder.ReduceMenuItem != ColorSpace.ColorType.Rgb) &&
+                        (value.RebuildBuilder.ReduceMenuItem != ColorSpace.ColorType.DeviceRgb) &&
+                        (value.RebuildBuilder.ReduceMenuItem != ColorSpace.ColorType.Indexed))
                     {
                         throw new ArgumentOutOfRangeException(Constants.PageLabel, Constants.LoadCommand);
                     }

@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       // Only a first entry whose BuildToolbox is 3 is dispatched; every other kind is ignored.
       if (activeUri.ListEditor[0].BuildToolbox == (byte) 3)
       {
-        bool handled = this.BuildAssembly(activeUri);
+        bool handled = this.BuildAssembly(activeUri.ListEditor[0]);
       }
     }
 

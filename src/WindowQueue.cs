@@ -108,5 +108,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
         }
+
+        /// <summary>
+        /// Two entries count as equal when the model's own comparison of the objects says so.
+        /// </summary>
+        private static bool AllocateDockingPane(PcitureLayout activeUri, PcitureLayout firstNames)
+        {
+            return activeUri.UnregisterActivity(firstNames);
+        }
     }
 }
