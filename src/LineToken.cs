@@ -35,6 +35,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.lineSet = null;
 		}
 
+		/// <summary>
+		/// Reads the drawing from the stream and arms it for one rendering.
+		/// </summary>
+		private void ReplaceCommand(Stream activeUri)
+		{
+			this.childLog = new XmlDocument();
+			this.childLog.Load(activeUri);
+			this.firstMessage = new XmlNameCache();
+			this.lastValues = new Dictionary<XmlNode, bool>();
+			this.previousOptions = true;
+		}
+
 		internal bool InsertWindow
 		{
 			get
