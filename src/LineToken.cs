@@ -203,6 +203,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
+		/// Draws one element with its three passes. The children of a group ("g" or "svg") are
+		/// drawn between its first and closing pass, so the state the group opens wraps them.
+		/// </summary>
+		private void ChangePage(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		{
+			this.OpenEditor(activeUri, firstNames);
+			sessionToken = this.DetachDomain(activeUri, firstNames, sessionToken);
+			string localName = firstNames.Name.LocalName;
+			if (localName == "g" || localName == "svg")
+			{
+				for (int i = 0; i < firstNames.ChildNodes.Count; i++)
+				{
+					this.ChangePage(activeUri, firstNames.ChildNodes[i], sessionToken);
+				}
+			}
+			this.ReplaceMenu(activeUri, firstNames);
+		}
+
+		/// <summary>
 		/// First pass over an element: every shape opens its graphics state and applies transform,
 		/// clip and opacity before drawing.
 		/// </summary>
