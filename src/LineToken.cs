@@ -35,6 +35,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.lineSet = null;
 		}
 
+		/// <summary>
+		/// Reads the drawing from the stream and arms it for one rendering.
+		/// </summary>
+		private void ReplaceCommand(Stream activeUri)
+		{
+			this.childLog = new XmlDocument();
+			this.childLog.Load(activeUri);
+			this.firstMessage = new XmlNameCache();
+			this.lastValues = new Dictionary<XmlNode, bool>();
+			this.previousOptions = true;
+		}
+
 		internal bool InsertWindow
 		{
 			get
@@ -188,6 +200,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 					this.ChangePage(conditionDictionary, activeUri.ChildNodes[i], assistantTable);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Draws one element with its three passes. The children of a group ("g" or "svg") are
+		/// drawn between its first and closing pass, so the state the group opens wraps them.
+		/// </summary>
+		private void ChangePage(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		{
+			this.OpenEditor(activeUri, firstNames);
+			sessionToken = this.DetachDomain(activeUri, firstNames, sessionToken);
+			string localName = firstNames.Name.LocalName;
+			if (localName == "g" || localName == "svg")
+			{
+				for (int i = 0; i < firstNames.ChildNodes.Count; i++)
+				{
+					this.ChangePage(activeUri, firstNames.ChildNodes[i], sessionToken);
+				}
+			}
+			this.ReplaceMenu(activeUri, firstNames);
 		}
 
 		/// <summary>
