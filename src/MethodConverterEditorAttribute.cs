@@ -32,6 +32,43 @@ namespace IXVAVIK.Applications.PDFXplorer{
 		}
 
 		/// <summary>
+		/// Throws if the token or the signature check fails, as BuildAssembly does, but verifies
+		/// the signature through the StrongNameSignatureVerificationEx export (ConnectPage) with
+		/// forced verification. The signature counts as verified only when the call succeeds and
+		/// reports that it really checked it; an assembly without a file location cannot be
+		/// checked and fails.
+		/// </summary>
+		static private void CloseXmlFile(string expectedToken){
+			bool verified=false;
+			Exception error=null;
+			try{
+				if(expectedToken!=null && expectedToken.Length>0){
+					byte[] tokenBytes=Convert.FromBase64String(expectedToken);
+					byte[] ownToken=System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
+					// As in BuildAssembly, a shorter or empty own token throws here and is reported
+					// as a validation failure.
+					for(int i=0;i<tokenBytes.Length;i++)
+						if(tokenBytes[i]!=ownToken[i])
+							throw new Exception("Public Key mistmatch");
+				}
+				string location=System.Reflection.Assembly.GetExecutingAssembly().Location;
+				bool wasVerified=false;
+				verified=location!=null && location.Length!=0 && ConnectPage(location, true, ref wasVerified) && wasVerified;
+				if(!verified)
+					throw new Exception("Verification via API failed.");
+			}catch(Exception ex){
+				verified=false;
+				error=ex;
+			}
+			if(!verified){
+				string message="Strong name validation for the assembly '"+System.Reflection.Assembly.GetExecutingAssembly().GetName().Name+"'  failed. Assembly not strong-named or is tampered. ";
+				if(error!=null)
+					message+=error.Message;
+				throw new Exception(message);
+			}
+		}
+
+		/// <summary>
 		/// Verifies the strong name through the CLR hosting interfaces (meta host, runtime info,
 		/// strong-name interface) obtained via CLRCreateInstance.
 		/// </summary>

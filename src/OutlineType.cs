@@ -396,6 +396,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 		
+		/// <summary>
+		/// Draws the border and background into the appearance, then the custom data object at the
+		/// size of AttachAssistant inside the returned margins, and finishes the content. The
+		/// state decides the down look of the border, as in the other fields.
+		/// </summary>
+		private void DetachOptions(ResourceHelper itemSymbol, String relativeName)
+		{
+			this.ResolvePane(itemSymbol);
+			Double[] margins = this.DisableBookmark(itemSymbol, relativeName == DomainList.outputMap.ExitPciture);
+			if (this.indexesPath != null && this.loadText != null)
+			{
+				String name = itemSymbol.SortFile(this.indexesPath.SelectServer);
+				this.ExitResource(itemSymbol.HideQueue.BuildSymbol.ReplaceCommand, name, margins[0], margins[1], this.loadText.AllocateDockingPane, this.loadText.DisconnectFile);
+			}
+			itemSymbol.HideQueue.PublishTreeNode();
+		}
+
 		private void ExitResource(Stream itemSymbol, String relativeName, Double transactionSymbol, Double previousSymbol, Double handlerSymbol, Double logSymbol)
 		{
 			IconFactory.ListImage(itemSymbol, ToolboxStream.ListImage(55899));

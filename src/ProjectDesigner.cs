@@ -766,7 +766,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (table != null && table.Owner == null)
 			{
 				var scope = table.Data as PaneScope;
-				if (scope.EditComponent == DomainList.outputAvailable)
+				if (scope.EditComponent == '=')
 					return;
 			}
 			// Batching the appends keeps the tree from redrawing for each new node. Every path
@@ -1725,6 +1725,24 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 
 			cancelToken.ActivateDocument(directory);
+		}
+
+		/// <summary>
+		/// Gives the unbound cells of the cross-reference grid from its ConfigContext rows: the key
+		/// column the row's position in the table (its object number, as QuoteConnection counts
+		/// it), the value column the entry's offset and the label column its type character.
+		/// </summary>
+		private void DetachOptions(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+		{
+			ConfigContext row = e.Row as ConfigContext;
+			if (!e.IsGetData || row == null)
+				return;
+			if (e.Column == categorySet)
+				e.Value = e.ListSourceRowIndex;
+			else if (e.Column == nextNames)
+				e.Value = row.FormatNetwork;
+			else if (e.Column == firstFont)
+				e.Value = row.AllocateSymbol.ToString();
 		}
 	}
 }
