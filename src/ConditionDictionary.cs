@@ -861,6 +861,52 @@ namespace IXVAVIK.Applications.PDFXplorer
             else CloseXmlFile(shW, driveModel, wp_, propFile);
         }
 
+        /// <summary>
+        /// Lays the text out in the box of wp_: BuildSymbol and Reduce are its corner, EnablePage
+        /// its width, DeleteIcon its height and OpenDockingPane its angle. The text is broken into
+        /// lines of the box width, ComponentQueue keeps the lines that fit the height for the
+        /// vertical alignment and gives the first baseline, and each kept line is drawn as a single
+        /// line one line height (ExitMemory plus the gap CopyIcon) below the one before. Its anchor
+        /// sits on the box's left edge, centre or right edge for the horizontal alignment, as in
+        /// QueueFactory, and is raised by the offset the vertical alignment adds to a single line,
+        /// so the line's baseline lands on its place in the box. The anchors turn with the box
+        /// about its corner.
+        /// </summary>
+        private void CloseXmlFile(string shW, StubDesigner driveModel, CommandType wp_, StreamCollection propFile)
+        {
+            PluginTable font = driveModel.DisconnectFile;
+            DialogSet text = DialogSet.CopyIcon(shW, font, wp_.ShowContext);
+            PcitureOptions all = text.CloseReference(wp_);
+            List<string> lineTexts = ComponentQueue.FormatNetwork(text.DeleteIcon, font, wp_);
+            double baseline;
+            PcitureOptions kept = ComponentQueue.BuildAssembly(all, driveModel, wp_, out baseline);
+
+            double anchorX = wp_.BuildSymbol;
+            switch (wp_.FormatTreeNode)
+            {
+                case TemplateStream.firstNames:
+                    anchorX += wp_.EnablePage / 2;
+                    break;
+                case TemplateStream.sessionToken:
+                    anchorX += wp_.EnablePage;
+                    break;
+            }
+            // The vertical offset a single line adds to its anchor for this alignment, read at the
+            // origin with no turn.
+            double alignX = 0, alignY = 0;
+            ComponentQueue.AllocateDockingPane(0, font, wp_.FormatTreeNode, wp_.OrderStream, ref alignX, ref alignY, 0);
+
+            double lineY = wp_.Reduce + baseline;
+            for (int i = 0; i < kept.Count; i++)
+            {
+                if (i > 0)
+                    lineY += font.ExitMemory + wp_.CopyIcon;
+                double x, y;
+                ClientEventArgs.ConnectPage(wp_.BuildSymbol, wp_.Reduce, anchorX, lineY - alignY, wp_.OpenDockingPane, out x, out y);
+                ExtractActivator(lineTexts[all.IndexOf(kept[i])], font, driveModel.FormatNetwork, driveModel.BuildAssembly, x, null, y, wp_.OpenDockingPane, wp_.FormatTreeNode, wp_.OrderStream, wp_.ShowContext, propFile);
+            }
+        }
+
         public void FreeSolution(DomainLoader src, double imgCompX, double imgCompY)
         { // overload to simplify call
             FreeSolution(src, imgCompX, imgCompY, LineTableEditorAttribute.BuildAssembly(1451955));
