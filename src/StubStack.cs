@@ -158,6 +158,29 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
+        /// <summary>
+        /// Whether the rule would apply to the ids of activeUri. Where no context is given, a rule
+        /// with records before (categoryAvailable) or after (lastSyncObject) the run never applies.
+        /// The ids after the first must match the firstNames values of sessionToken from slot
+        /// outputAvailable, through the run's matcher.
+        /// </summary>
+        protected
+        bool EnablePage(ConditionLayout activeUri, int firstNames, int[] sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int[] userDataSet, ToolbarTree parentColor)
+        {
+            if (activeUri.AttachToolbar && (categoryAvailable != 0 || lastSyncObject != 0))
+                return false;
+            if (activeUri.PublishTreeNode != firstNames + 1)
+                return false;
+            DeploymentInvoker record = new DeploymentInvoker();
+            for (int i = 1; i <= firstNames; i++)
+            {
+                record.DisablePage = activeUri.AllocateSymbol[activeUri.ShowToolbox + i];
+                if (!parentColor.PublishTreeNode.AllocateDockingPane(record, sessionToken[outputAvailable + i - 1], parentColor.AttachToolbar))
+                    return false;
+            }
+            return true;
+        }
+
         protected
         virtual WindowAttribute.TemplateProvider AllocateSymbol()
         {
