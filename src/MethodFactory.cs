@@ -204,6 +204,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
+		/// Gets the named destinations of the document, with a lookup by name; read from the
+		/// catalog on each call.
+		/// </summary>
+		public ActivatorList LoadDirectory
+		{
+			get
+			{
+				return this.firstNames.ExtractActivator(true);
+			}
+		}
+		/// <summary>
 		/// Gets or sets the writer that pages use to write themselves; null while no page-by-page
 		/// save is under way.
 		/// </summary>
