@@ -1501,19 +1501,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 switch (this.EditComponent.RebuildXmlFile(DomainList.queryMap, string.Empty))
                 {
-                    case StringTable.customBehavior:
+                    case string name when name == StringTable.customBehavior:
                         renderValidation = StubTable.Undefined;
                         break;
-                    case StringTable.createContext:
+                    case string name when name == StringTable.createContext:
                         renderValidation = StubTable.Compat;
                         break;
-                    case StringTable.repoService:
+                    case string name when name == StringTable.repoService:
                         renderValidation = StubTable.NoValidation;
                         break;
-                    case StringTable.currentPane:
+                    case string name when name == StringTable.currentPane:
                         renderValidation = StubTable.HasValidation;
                         break;
-                    case StringTable.watcherFactory:
+                    case string name when name == StringTable.watcherFactory:
                         renderValidation = StubTable.Inner;
                         break;
                 }
