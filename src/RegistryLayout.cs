@@ -589,6 +589,144 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Reads the indirect object that starts at the current position of the PDF file stream:
+        /// its object number, its generation number, the keyword that opens it, its value and, for
+        /// a dictionary followed by stream data, the data.
+        /// </summary>
+        /// <param name="activeUri">A <see cref="Byte"/> buffer the tokens are read into.</param>
+        /// <param name="firstNames">A <see cref="bool"/> which tells to leave the data of a stream
+        /// unread; its position is kept in InsertWindow either way.</param>
+        /// <param name="sessionToken">A <see cref="string"/> passed on by the callers; every
+        /// caller passes an empty one.</param>
+        /// <returns>A <see cref="IconType"/> object, or null when no object stands there.</returns>
+        internal IconType CloseReference(byte[] activeUri, bool firstNames, string sessionToken)
+        {
+            ActivityInfo tokenType;
+            // The object number and the generation number are integer tokens, and the token bytes
+            // stand at the start of the buffer.
+            int length = this.firstNames.CloseReference(activeUri, out tokenType);
+            if (length < 0 || tokenType != ActivityInfo.activeUri)
+            {
+                return null;
+            }
+
+            long number = (long)ConfigOptions.ShowToolbox(activeUri, 0, length);
+            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            if (length < 0 || tokenType != ActivityInfo.activeUri)
+            {
+                return null;
+            }
+
+            int generation = (int)ConfigOptions.ShowToolbox(activeUri, 0, length);
+
+            // The keyword that opens the object is kept: the keyword that closes it ends with the
+            // same bytes, which tells it apart from the keyword that opens stream data.
+            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            if (length <= 0)
+            {
+                return null;
+            }
+
+            byte[] opening = new byte[length];
+            Array.Copy(activeUri, opening, length);
+
+            // The kind of the value's first token tells the plain values apart. Any other token
+            // opens a dictionary or an array, which are parsed with the numbers of this object so
+            // that their strings are decoded with them.
+            long start = this.activeUri.Position;
+            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            if (length < 0)
+            {
+                return null;
+            }
+
+            IconType value = null;
+            long afterFirst = this.activeUri.Position;
+            switch (tokenType)
+            {
+                case ActivityInfo.activeUri:
+                case ActivityInfo.firstNames:
+                case ActivityInfo.outputAvailable:
+                case ActivityInfo.categoryAvailable:
+                case ActivityInfo.urlAvailable:
+                    break;
+
+                default:
+                    Dictionary<StubToken, IconType> entries = this.PublishTreeNode(activeUri, number, generation);
+                    if (entries != null)
+                    {
+                        value = new XmlFile(entries);
+                    }
+                    else
+                    {
+                        this.activeUri.Position = afterFirst;
+                        value = this.AllocateSymbol(activeUri, number, generation);
+                    }
+
+                    break;
+            }
+
+            if (value == null)
+            {
+                this.activeUri.Position = start;
+                value = this.AttachToolbar(activeUri, (int)number);
+            }
+
+            XmlFile dictionary = value as XmlFile;
+            if (dictionary == null)
+            {
+                return value;
+            }
+
+            dictionary.ReduceComponent = number;
+            dictionary.ExtractReference = number;
+            dictionary.AllocateMemory = generation;
+
+            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            bool closing = length >= opening.Length;
+            for (int index = 0; closing && index < opening.Length; index++)
+            {
+                closing = activeUri[length - opening.Length + index] == opening[index];
+            }
+
+            if (length <= 0 || closing)
+            {
+                return dictionary;
+            }
+
+            // Stream data starts after the end of line that follows its keyword: a carriage
+            // return and a line feed, or a line feed alone.
+            PcitureLayout stream = dictionary.ToggleSymbol();
+            stream.ReduceComponent = number;
+            stream.ExtractReference = number;
+            stream.AllocateMemory = generation;
+            this.activeUri.Seek(-1, System.IO.SeekOrigin.Current);
+            int previous = this.activeUri.ReadByte();
+            if (!PaneLoader.DisconnectFile(previous) || previous == '\r')
+            {
+                int next = this.activeUri.ReadByte();
+                if (next == '\r' && previous != '\r')
+                {
+                    next = this.activeUri.ReadByte();
+                }
+
+                if (next != '\n' && next >= 0)
+                {
+                    this.activeUri.Seek(-1, System.IO.SeekOrigin.Current);
+                }
+            }
+
+            stream.InsertWindow = this.activeUri.Position;
+            ContextHelper size = stream[DomainList.rootMessage] as ContextHelper;
+            if (!firstNames && size != null)
+            {
+                stream.ReplaceCommand = this.FormatTreeNode((int)size.ExitPciture, (int)number, generation, this.sessionToken, activeUri);
+            }
+
+            return stream;
+        }
+
+        /// <summary>
         /// Gets the array object of a PDF file.
         /// </summary>
         /// <param name="activeUri">A <see cref="Int32"/> which holds binary data length.</param>
