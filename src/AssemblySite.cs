@@ -561,6 +561,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Finds the node whose named child holds the given content; when none does, a new option
+        /// node is appended and returned.
+        /// </summary>
+        private XmlNode TestRegistry(List<XmlNode> nodes, string childName, string content, XmlNameCache names)
+        {
+            foreach (XmlNode node in nodes)
+            {
+                XmlNode child = node.SelectSingleNode(childName);
+                if (child != null && child.Content == content)
+                    return node;
+            }
+            return AddOptionNode(nodes, names);
+        }
+
+        /// <summary>
         /// This always appends a new option node carrying a fixed attribute and never checks for an
         /// existing one. Unlike the other helpers, it does not set a parent link.
         /// </summary>
