@@ -150,7 +150,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Stream items pick one of three designer sources depending on the mode passed in.
                 ResourceHelper alwaysDesigner = services == LineTableEditorAttribute.AllocateDockingPane(88790)
-                    ? memoryStream.QuoteEmulator
+                    ? memoryStream.QuoteEmulator ? memoryStream.ClearRegistry : memoryStream.SortTextFile
                     : services == LineTableEditorAttribute.AllocateDockingPane(88794)
                         ? memoryStream.ClearRegistry
                         : memoryStream.SortTextFile;
@@ -335,7 +335,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (services.EditMethod != null)
             {
-                if ((services.EditMethod.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(88986)) &&
+                if (((int)services.EditMethod.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(88986)) &&
                     (services.UnregisterActivity != null))
                 {
                     if (services.UnregisterActivity.BuildSymbol != null)
@@ -367,7 +367,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (services.EnableTemplate != null)
             {
-                if ((services.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(89014)) &&
+                if (((int)services.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(89014)) &&
                     (services.SaveDevice != null))
                 {
                     if (services.SaveDevice.BuildSymbol != null)
