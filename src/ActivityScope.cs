@@ -168,8 +168,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// is doubled and divided by the page extent. For example a 998 pixel width on a
 				// page extent of 500 gives (998 + 2) * 2 / 500 = 4. This is integer division, so
 				// the result is truncated.
-				int cb = sessionToken.RegisterToolbar.AllocateDockingPane + 2;
-				int cc = sessionToken.RegisterToolbar.DisconnectFile + 2;
+				int cb = (int)sessionToken.RegisterToolbar.AllocateDockingPane + 2;
+				int cc = (int)sessionToken.RegisterToolbar.DisconnectFile + 2;
 				// When a side is over 2048, only that side's resolution is kept and is used for
 				// both axes, so the aspect ratio holds. When both sides are over, the width wins.
 				if (cb <= 2048 && cc <= 2048)
@@ -493,7 +493,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 
 				OutlineOptions y = new OutlineOptions(m);
-				this.sessionToken.InsertActivator(activeUri, y, 1920, 1080, firstNames, e, sessionToken);
+				this.sessionToken.EnableNetwork(activeUri, y, 1920, 1080, firstNames, e, sessionToken);
 				FormLayout @as = new FormLayout(y.DisposeProject);
 				@as.DisconnectFile = this.activeUri.EditIcon;
 				lastSyncObject = null;
@@ -534,8 +534,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			if (outputAvailable.RegisterToolbar != null)
 			{
-				int bu = outputAvailable.RegisterToolbar.AllocateDockingPane + 2;
-				int bv = outputAvailable.RegisterToolbar.DisconnectFile + 2;
+				int bu = (int)outputAvailable.RegisterToolbar.AllocateDockingPane + 2;
+				int bv = (int)outputAvailable.RegisterToolbar.DisconnectFile + 2;
 				if (bu <= 2048 && bv <= 2048)
 				{
 					outputAvailable.ExtractActivator = bu * 2 / e.PublishTreeNode;

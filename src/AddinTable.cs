@@ -382,7 +382,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if(lockScope != null)
                 {
-                    hasBehaviorNode = lockScope.PrintQueue(DomainList.timerPosition, base.queryDisposed) > 0;
+                    hasBehaviorNode = lockScope.PrintQueue(DomainList.timerPosition, (int)base.queryDisposed) > 0;
                 }
 
                 if(hasBehaviorNode == true)

@@ -44,6 +44,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				string icon = LoadClient.RebuildXmlFile(ToolboxStream.ListImage(48645), ToolboxStream.ListImage(5137)).Substring(LineTableEditorAttribute.AllocateDockingPane(2660582));
 				return PaneLoader.AllocateSymbol(icon);
 			}
+			set
+			{
+				// Stored escaped with its prefix, as names are; the appearance is rebuilt as for a
+				// size change.
+				LoadClient[DomainList.optionsInitialized] = new StubToken(PaneLoader.BuildAssembly(value, true));
+				if (ClientHelper.InsertActivator(ListDrive))
+				{
+					UncheckOptions(true);
+				}
+			}
 		}
 		public override double RegisterContext
 		{

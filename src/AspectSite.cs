@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             InsertActivator[DomainList.windowSet] = pdfxPlDatFile;
 
-            ShowContext = pdfStrucFile.EnableConnection;
+            ShowContext = (ToolbarResolver)pdfStrucFile.EnableConnection;
             OrderStream = pdfStrucFile.UnregisterActivity;
             BuildSymbol = pdfStrucFile.SaveDevice;
             InsertActivator[DomainList.nodeEnabled] = new ContextHelper(1);

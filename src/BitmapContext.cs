@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			var returnNames2 = outputAvailable;
 
-			var info = BuildAssembly(activeUri, firstNames);
+			var info = AllocateDockingPane(activeUri, firstNames);
 			if (info != null)
 			{
 				if (info.Name.Value == ToolboxStream.ListImage(443915))
@@ -394,7 +394,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				sizes = numsList.ToArray();
 			}
 			
-			var fgColor = OptionsQueue.RegisterToolbar;
+			PartitionStack fgColor = OptionsQueue.RegisterToolbar;
 			var returnNames3 = sizes;
 			var p2 = ShowContext(activeUri, sessionToken);
 			if (p2.StartsWith(ToolboxStream.ListImage(444079)))
@@ -488,6 +488,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			bool parsed;
 			return DisablePage(activeUri, firstNames, out parsed);
+		}
+		
+		/// <summary>
+		/// Reads a number; where the text does not parse, the default passed in is returned and the
+		/// flag is false.
+		/// </summary>
+		internal static double DisablePage(string activeUri, double firstNames, out bool sessionToken)
+		{
+			double query;
+			sessionToken = double.TryParse(activeUri, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out query);
+			return sessionToken ? query : firstNames;
 		}
 		
 		internal static double Reduce(XmlNode activeUri, XmlName firstNames, double sessionToken)

@@ -156,6 +156,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.propStoreHandle = this.lastKeywords.EditComponent[DomainList.idID] as PaneScope;
 		}
 
+		/// <summary>
+		/// Reads the document-level record and the named item pairs from the catalog.
+		/// </summary>
+		private void QuoteEmulator()
+		{
+			this.sessionMap = new FunctionSite(this.firstNames.OrderEditor);
+			this.captionCount = new ActionType(this.firstNames.OrderEditor);
+		}
+
 		#endregion
 
 		#region Properties

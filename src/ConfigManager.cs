@@ -94,6 +94,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns></returns>
         internal abstract bool SortMenu(int activeUri);
 
+        /// <summary>
+        /// Maps one value through the entry; an entry that maps nothing hands it back unchanged.
+        /// </summary>
+        internal virtual int ViewProcess(int activeUri)
+        {
+            return activeUri;
+        }
+
         #region Load and Register
 
         /// <summary>

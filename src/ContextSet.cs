@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		public double ShowToolbox {
-			get { return context.ResolvePane(DomainList.childCaption, 0); }
+			get { return context.DisableBookmark(DomainList.childCaption, 0); }
 			set {
 				// Zero is accepted; only negative widths throw.
 				if (value < 0)

@@ -520,13 +520,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (firstCancel.PublishTreeNode != null && zoom > 1.0)
 			{
 				int buildAssembly = firstCancel.PublishTreeNode.OpenDockingPane(containerCollection, 1);
-				IconFactory.ConnectPage(pcitureLayout.ReplaceCommand, containerCollection, 0, buildAssembly, activeUri: false);
+				IconFactory.ConnectPage(pcitureLayout.ReplaceCommand, containerCollection, 0, buildAssembly, false);
 				endingIndex = 2;
 			}
 			if (RegisterEditor != null)
 			{
 				int buildAssembly2 = RegisterEditor.OpenDockingPane(containerCollection, 2);
-				IconFactory.ConnectPage(pcitureLayout.ReplaceCommand, containerCollection, 1, buildAssembly2, activeUri: false);
+				IconFactory.ConnectPage(pcitureLayout.ReplaceCommand, containerCollection, 1, buildAssembly2, false);
 				endingIndex++;
 			}
 			// The scale operator is emitted only when zooming in, so at zoom 1 the stream holds no

@@ -526,7 +526,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       if (newItem == null)
       {
-        throw new ArgumentNullException(DomainList.messageEnabled);
+        throw new ArgumentNullException(DomainList.messageEnabled.ToString());
       }
 
       base.InsertItem(index, newItem);
@@ -546,7 +546,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       if (newItem == null)
       {
-        throw new ArgumentNullException(DomainList.messageEnabled);
+        throw new ArgumentNullException(DomainList.messageEnabled.ToString());
       }
 
       base.SetItem(index, newItem);

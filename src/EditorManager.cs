@@ -136,7 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Packages are applied in order, each one taking the previous one's output, so reordering
         /// wrapperID changes the result.
         /// </summary>
-        internal int ViewProcess(int activeUri)
+        internal override int ViewProcess(int activeUri)
         {
             int exportUpdate = activeUri;
 

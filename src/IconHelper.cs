@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Each subclass answers this for its own kind of entry; the base has no entry to test.
         /// </summary>
-        internal virtual bool SortMenu(int activeUri)
+        internal override bool SortMenu(int activeUri)
         {
             throw new NotImplementedException();
         }

@@ -38,6 +38,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             return null;
         }
 
+        /// <summary>
+        /// Each subclass answers this for its own kind of entry; the base has no entry to test.
+        /// </summary>
+        internal virtual Boolean SortMenu(Int32 activeUri)
+        {
+            throw new NotImplementedException();
+        }
+
         #endregion Internal Methods
     }
 }

@@ -227,7 +227,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			return this[activeUri] is ContextHelper secondLine ? (int)secondLine.ExitPciture : firstNames;
 		}
 
-		internal int PrintQueue(StubToken activeUri, int firstNames) {
+		internal int PrintQueue(StubToken activeUri, int firstNames = 0) {
 			return this[activeUri] is ContextHelper secondLine ? (int)secondLine.ExitPciture : firstNames;
 		}
 
@@ -241,7 +241,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			return this[activeUri] is IconType secondLine ? secondLine.ToString() : firstNames;
 		}
 
-		public string RebuildXmlFile(StubToken activeUri, string firstNames) {
+		public string RebuildXmlFile(StubToken activeUri, string firstNames = null) {
 			return this[activeUri] is IconType secondLine ? secondLine.ToString() : firstNames;
 		}
 
