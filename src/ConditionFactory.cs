@@ -111,6 +111,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     return null;
                 }
             }
+            set {
+                // Selects the first item whose EditVector matches, as a value set by name does.
+                EnableVector(value);
+            }
         }
         
         public bool ExtractActivator {

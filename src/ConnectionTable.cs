@@ -79,13 +79,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void HandleKeyShortcut(object sender, AssistantStream e)
         {
-            if (e.CopyIcon == Keys.E)
+            if ((Keys)e.CopyIcon == Keys.E)
                 structureView.EnableNetwork(e.DeleteIcon);
         }
 
         private void HandlePathShortcut(object sender, PathInvoker e)
         {
-            if (e.CloseReference == Keys.F6)
+            if ((Keys)e.CloseReference == Keys.F6)
                 structureView.EnableNetwork(e.PublishTreeNode);
         }
 

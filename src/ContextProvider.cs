@@ -700,8 +700,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int outputAvailable = 0; outputAvailable < matches.Count;
                 ++outputAvailable)
             {
-                PluginType item = new PluginType(matches[outputAvailable].AllocateSymbol);
-                item.BuildAssembly = matches[outputAvailable].AttachToolbar;
+                // The hit's area is the page-space corners of every run it covers; its text is
+                // the text found.
+                List<XmlFileLoader> corners = new List<XmlFileLoader>();
+                if (matches[outputAvailable].AttachToolbar != null)
+                {
+                    foreach (ImageAttribute run in matches[outputAvailable].AttachToolbar)
+                    {
+                        corners.AddRange(run.EnableVector);
+                    }
+                }
+                PluginType item = new PluginType(corners.ToArray());
+                item.BuildAssembly = matches[outputAvailable].AllocateSymbol;
                 items.Add(item);
             }
 

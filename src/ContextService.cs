@@ -115,5 +115,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
         }
+
+        private static bool AllocateDockingPane(IconType activeUri, IconType firstNames)
+        {
+            return activeUri.UnregisterActivity(firstNames);
+        }
     }
 }

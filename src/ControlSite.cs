@@ -240,6 +240,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
 		//---------------------------------------------------------------
+        // DiskEventArgs Class OrderStream method
+		//---------------------------------------------------------------
+        protected void OrderStream(bool activeUri)
+        {
+            // Disposing drops the parsed results so they can be collected; the strings stay.
+            if (activeUri)
+            {
+                this.outputAvailable = null;
+                this.categoryAvailable = null;
+            }
+        }
+
+
+		//---------------------------------------------------------------
         // DiskEventArgs Class BuildSymbol method
 		//---------------------------------------------------------------
         protected void BuildSymbol(Stream activeUri)

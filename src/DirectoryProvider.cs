@@ -48,6 +48,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Puts a released tile back into the cache under its key, replacing any entry there.
+        /// </summary>
+        internal void ShowToolbox(MenuItemAttribute te)
+        {
+            sessionToken[te.SplitDrive] = new ActionLoader(te);
+        }
+
+        /// <summary>
         /// Returns the cached tile if its key matches and its extra value is unchanged; otherwise a
         /// fresh or recycled tile with its flags cleared.
         /// </summary>

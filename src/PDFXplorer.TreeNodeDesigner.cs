@@ -8,6 +8,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		public TreeNodeDesigner()
 		{
 		}
+
+		/// <summary>
+		/// The flag is kept for TestRegistry.
+		/// </summary>
+		internal TreeNodeDesigner(bool activeUri)
+		{
+			this.addressHandle = activeUri;
+		}
 		/// <summary>
 		/// Overrides have no effect on this map.
 		/// </summary>

@@ -165,6 +165,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string resourcePath = LoadClient.RebuildXmlFile("EditReference", "\x0012").Substring(0);
                 return PaneLoader.AllocateSymbol(resourcePath);
             }
+            set
+            {
+                // An empty value removes the entry, so the getter falls back again.
+                LoadClient["EditReference"] = string.IsNullOrEmpty(value) ? null : new StubToken(value);
+            }
         }
 
         public PartitionStack RegisterEditor
