@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using System;
 using System.IO;
 using System.Linq;
-using static IXVAVIK.Applications.PDFXplorer.MainForm;
+using static IXVAVIK.Applications.PDFXplorer.ProjectDesigner;
 using Font = System.Drawing.Font;
 using FontFamily = System.Drawing.FontFamily;
 using FontStyle = System.Drawing.FontStyle;

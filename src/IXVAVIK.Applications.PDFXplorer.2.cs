@@ -90,7 +90,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// Both parts are written through one context. The type takes index 0 and the method
 			// takes index 1. ShowContext uses 1 and 2 instead, so these indexes must not be
 			// swapped between the two methods.
-			BuilderFactory context = new BuilderFactory (ControllerToken.MethodReference, activeUri.BuildSymbol.ReplaceCommand, new MemoryList (), true);
+			BuilderFactory context = new BuilderFactory (ControllerToken.MethodReference, this.activeUri.BuildSymbol.ReplaceCommand, new MemoryList (), true);
 			activeUri.ViewContext (context, 0);
 			firstNames.ViewContext (context, 1);
 			IconFactory.ListImage (this.activeUri.BuildSymbol.ReplaceCommand, IcId.CtToken);

@@ -332,6 +332,70 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
         }
 
         /// <summary>
+        /// writes the node with its attributes and children; a text node writes its content
+        /// </summary>
+        /// <param name="xtw"></param>
+        internal virtual void Save(XmlWriter xtw)
+        {
+            if (type == XmlNodeType.Text)
+            {
+                xtw.WriteString(content);
+                return;
+            }
+
+            // A prefix with no declaration in scope is dropped, since the writer cannot bind it.
+            string elementNamespace = LookupNamespace(name.Prefix);
+            if (name.Prefix != "" && elementNamespace == null)
+            {
+                xtw.WriteStartElement(name.LocalName);
+            }
+            else
+            {
+                xtw.WriteStartElement(name.Prefix, name.LocalName, elementNamespace);
+            }
+
+            foreach (KeyValuePair<XmlName, string> attribute in attributes)
+            {
+                XmlName key = attribute.Key;
+                if (key.Prefix == "" || key.Prefix == "xmlns" || key.Prefix == "xml")
+                {
+                    xtw.WriteAttributeString(key.Prefix == "" ? null : key.Prefix, key.LocalName, null, attribute.Value);
+                }
+                else
+                {
+                    string attributeNamespace = LookupNamespace(key.Prefix);
+                    xtw.WriteAttributeString(attributeNamespace == null ? null : key.Prefix, key.LocalName, attributeNamespace, attribute.Value);
+                }
+            }
+
+            for (int i = 0; i < childNodes.Count; i++)
+            {
+                childNodes[i].Save(xtw);
+            }
+
+            xtw.WriteEndElement();
+        }
+
+        /// <summary>
+        /// finds the namespace declared for a prefix on this node or its ancestors; null if none
+        /// </summary>
+        private string LookupNamespace(string prefix)
+        {
+            for (XmlNode node = this; node != null; node = node.ParentNode)
+            {
+                foreach (KeyValuePair<XmlName, string> attribute in node.attributes)
+                {
+                    if (prefix == "" ? attribute.Key.Value == "xmlns" : (attribute.Key.Prefix == "xmlns" && attribute.Key.LocalName == prefix))
+                    {
+                        return attribute.Value;
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
         /// string representation
         /// </summary>
         /// <returns></returns>
