@@ -36,8 +36,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             if ((countByte >> 5) == 7)
             {
                 // Long form: a 29 bit count followed by one retention bit a segment plus one.
-                if (outputAvailable < 9)
-                    return null;
                 referredCount = ProcessCollection.ListImage(firstNames, sessionToken + 5) & 0x1fffffff;
                 offset = 9 + (referredCount + 1 + 7) / 8;
             }
