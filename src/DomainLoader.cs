@@ -312,6 +312,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             return objectCount;
         }
 
+        /// <summary>
+        /// Counts the leading lines of the cached layout that fit one above the other in the
+        /// given height; firstNames receives the height those lines take.
+        /// </summary>
+        internal int CopyIcon(double activeUri, out double firstNames)
+        {
+            firstNames = 0;
+            int count = 0;
+            while (sessionToken != null && count < sessionToken.Count && firstNames + sessionToken[count].DisablePage <= activeUri)
+            {
+                firstNames += sessionToken[count].DisablePage;
+                count++;
+            }
+            return count;
+        }
+
         public override string ToString()
         {
             string dataString = "";

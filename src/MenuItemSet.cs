@@ -811,6 +811,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
+        /// <summary>
+        /// Reads the object with the given number through the reader; null when the number names
+        /// no object in use.
+        /// </summary>
+        private IconType DeleteIcon(UInt32 objectNumber, Boolean deferData)
+        {
+            ConfigContext[] entries = reader.UnregisterActivity;
+            if (entries == null || objectNumber >= entries.Length || entries[objectNumber] == null)
+            {
+                return null;
+            }
+            NodeType reference = new NodeType((Int32)objectNumber, entries[objectNumber].BuildAssembly);
+            return reader.EditStream(reference, reader.DisposeProject, deferData, "");
+        }
+
         internal CommandSite SearchToolbox
         {
             get
@@ -1117,7 +1132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 encryption = handler.ReduceMenuItem();
                 objectNumber = encryption.SaveDevice(writer, objectNumber);
             }
-            LinkedList<MemoryType> objects = catalog.EditVector(writer);
+            Dictionary<MemoryType, Boolean>.KeyCollection objects = catalog.EditVector().Keys;
             foreach (MemoryType item in objects)
             {
                 objectNumber = item.SortFile(writer, objectNumber);

@@ -32,6 +32,24 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
         
         /// <summary>
+        /// Builds the field over a dictionary read from a document, as the other field kinds do;
+        /// the kind is the one PluginHelper builds this class for.
+        /// </summary>
+        internal MethodContext(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable) :
+                base(activeUri) {
+            DisableFunction = DatabaseScope.userDataSet;
+            TestRegistry = firstNames;
+            if ((firstNames[DomainList.lastData] is PaneScope seed)) {
+                this.rootPath = new EditorQueue(seed);
+            }
+            if (sessionToken) {
+                parentColor = activeUri;
+                ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
+            }
+            EnableConnection(outputAvailable);
+        }
+        
+        /// <summary>
         /// The setter keeps addressLength in TestRegistry in step with the stored value, removing
         /// the entry on null, and then calls RebuildBuilder so the pane matches.
         /// </summary>
