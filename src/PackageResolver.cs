@@ -724,6 +724,89 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Attaches the layouts stored in this dictionary to the tracked set of layouts.
+        /// </summary>
+        /// <param name="activeUri">The reader to resolve stored references through, or null when the entries are held in place.</param>
+        internal void RemoveBookmark(CommandSite activeUri)
+        {
+            // Nothing is tracked without a set of layouts.
+            if (this.parentColor == null)
+            {
+                return;
+            }
+
+            // Get the stored layouts, resolving the collection itself through the reader if needed.
+            ProjectCollection layouts = this.sessionToken[DomainList.queryHandle] as ProjectCollection;
+            if (layouts == null && activeUri != null && this.sessionToken[DomainList.queryHandle] is NodeType layoutsReference)
+            {
+                layouts = activeUri.EditStream(layoutsReference, activeUri.DisposeProject, false, string.Empty) as ProjectCollection;
+                if (layouts != null)
+                {
+                    this.sessionToken[DomainList.queryHandle] = layouts;
+                }
+            }
+
+            if (layouts == null)
+            {
+                return;
+            }
+
+            // Traverse all stored layouts; the layouts already stored are not stored a second time when tracked.
+            for (int index = 0; index < layouts.LoadDirectory; index++)
+            {
+                PaneScope layout = layouts[index] as PaneScope;
+                if (layout == null && activeUri != null && layouts[index] is NodeType layoutReference)
+                {
+                    layout = activeUri.EditStream(layoutReference, activeUri.DisposeProject, false, string.Empty) as PaneScope;
+                    if (layout != null)
+                    {
+                        layouts[index] = layout;
+                    }
+                }
+
+                if (layout != null)
+                {
+                    this.parentColor.Add(GroupList.DisconnectDomain(layout));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Establishes the state of the sub-layouts from the default configuration of the given properties.
+        /// </summary>
+        /// <param name="activeUri">The properties holding the default configuration.</param>
+        internal void Resolve(PaneScope activeUri)
+        {
+            // Get the three collections of the default configuration; a missing one leaves the default state.
+            PaneScope configuration = activeUri[DomainList.outputMap] as PaneScope;
+            ProjectCollection first = configuration?[DomainList.lastNames] as ProjectCollection;
+            ProjectCollection second = configuration?[DomainList.activeOutput] as ProjectCollection;
+            ProjectCollection third = configuration?[DomainList.cancelInstance] as ProjectCollection;
+
+            // Traverse all sub-layouts, including those grouped within a membership.
+            for (int index = 0; index < this.namesID.Count; index++)
+            {
+                if (this.namesID[index] is SelectionSerializer group)
+                {
+                    if (group.DisconnectFile is XmlFile)
+                    {
+                        this.EnableTemplate(group, first, second, third);
+                    }
+                }
+                else if (this.namesID[index] is StubTree membership && membership.FormatNetwork != null)
+                {
+                    for (int member = 0; member < membership.FormatNetwork.Count; member++)
+                    {
+                        if (membership.FormatNetwork[member] is SelectionSerializer memberGroup && memberGroup.DisconnectFile is XmlFile)
+                        {
+                            this.EnableTemplate(memberGroup, first, second, third);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Establishes the shared layout attributes.
         /// </summary>
         /// <param name="activeUri">The service to query for values.</param>
