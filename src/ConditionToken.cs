@@ -855,6 +855,32 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
+        /// <summary>
+        /// Gives the element name for a field path: the path itself when it is a valid XML name,
+        /// else the path without the characters a name cannot hold, or an empty string when none
+        /// of it can stand in a name.
+        /// </summary>
+        private string ExtractActivator(string activeUri)
+        {
+            try
+            {
+                return System.Xml.XmlConvert.VerifyNCName(activeUri);
+            }
+            catch (System.Xml.XmlException)
+            {
+            }
+
+            var name = new StringBuilder();
+            foreach (char c in activeUri)
+            {
+                if (name.Length == 0 ? System.Xml.XmlConvert.IsStartNCNameChar(c) : System.Xml.XmlConvert.IsNCNameChar(c))
+                {
+                    name.Append(c);
+                }
+            }
+            return name.ToString();
+        }
+
         public void CloseXmlFile()
         {
             // Every page gets false first, and the structure tree is reset after that.

@@ -1389,6 +1389,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
+		/// Centers the selected objects on the page, horizontally and then vertically
+		/// </summary>
+		internal void DisposeStub()
+		{
+			ReplaceCommand();
+			OpenTreeNode();
+		}
+
+		/// <summary>
 		/// Distributes the selected objects horizontally with equal spacing
 		/// </summary>
 		internal void EnableForm()
