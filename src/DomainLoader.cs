@@ -313,6 +313,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Rebuilds the parts from the lines left in the cached layout, so the text that moved to
+        /// another loader is no longer held here. The lines of one part go back into one part
+        /// with that part's settings, in their order.
+        /// </summary>
+        private void DeleteIcon()
+        {
+            ComponentProvider parts = new ComponentProvider();
+            DiskFactory source = null;
+            DiskFactory part = null;
+            for (int idx = 0; idx < sessionToken.Count; idx++)
+            {
+                StoreResolver line = sessionToken[idx];
+                if (part == null || !ReferenceEquals(line.InsertActivator, source))
+                {
+                    source = line.InsertActivator;
+                    part = source != null ? new DiskFactory(source) : new DiskFactory();
+                    part.Reduce.Clear();
+                    parts.Add(part);
+                }
+                for (int item = 0; item < line.BuildSymbol.Count; item++)
+                {
+                    part.Reduce.Add(line.BuildSymbol[item]);
+                }
+            }
+            activeUri = parts;
+        }
+
+        /// <summary>
         /// Counts the leading lines of the cached layout that fit one above the other in the
         /// given height; firstNames receives the height those lines take.
         /// </summary>
