@@ -149,5 +149,80 @@ namespace IXVAVIK.Applications.PDFXplorer
             return ReplaceOptions(activeUri, LineTableEditorAttribute.AllocateDockingPane(1356022));
         }
 
+        /// <summary>
+        /// Builds the colour space a PDF object names: a device space name, or an array whose first
+        /// entry names the family. The names are the ones the spaces are built on (DomainList and
+        /// StringResources). firstNames is the cache slot count handed to the Separation and
+        /// DeviceN spaces. Anything else gives null.
+        /// </summary>
+        internal static DockingPaneInfo ReplaceOptions(IconType activeUri, int firstNames)
+        {
+            StubToken name = activeUri as StubToken;
+            if (name != null)
+            {
+                if (name.Equals(DomainList.lastReason))
+                {
+                    return new DomainLayout();
+                }
+                if (name.Equals(DomainList.rootUrl))
+                {
+                    return new EditorToken();
+                }
+                if (name.Equals(DomainList.managerLength))
+                {
+                    return new StreamOptions();
+                }
+                if (name.Equals(DomainList.logHandle))
+                {
+                    return new PartitionStream((ClientLayout)null);
+                }
+                return null;
+            }
+            ProjectCollection array = activeUri as ProjectCollection;
+            if (array == null || array.LoadDirectory == 0)
+            {
+                return null;
+            }
+            StubToken family = array[0] as StubToken;
+            if (family == null)
+            {
+                return null;
+            }
+            if (family.Equals(DomainList.addressList))
+            {
+                return new NetworkCollection(array);
+            }
+            if (family.Equals(DomainList.syncObjectInstance))
+            {
+                return new VectorContext(array);
+            }
+            if (family.Equals(DomainList.versionToken))
+            {
+                return new ImageType(array, firstNames);
+            }
+            if (family.ExitPciture == StringResources.FontServices)
+            {
+                return new CommandInfo(array, firstNames);
+            }
+            if (family.Equals(DomainList.categoryCount))
+            {
+                return new AddinInvoker(array);
+            }
+            if (family.Equals(DomainList.firstWindow))
+            {
+                return new PageEditor(array);
+            }
+            if (family.Equals(DomainList.pathDisposed))
+            {
+                return new ActionService(array);
+            }
+            if (family.Equals(DomainList.logHandle))
+            {
+                return new PartitionStream(array);
+            }
+            // A one-entry array holding a device space name stands for that name.
+            return array.LoadDirectory == 1 ? ReplaceOptions(family, firstNames) : null;
+        }
+
     }
 }

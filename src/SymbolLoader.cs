@@ -530,6 +530,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 	    /// <summary>
+	    /// Records the glyph at the current pen position (the translation of DisableEmulator), then
+	    /// moves the pen by the glyph's width (thousandths of text space, scaled by font size) plus
+	    /// the character spacing.
+	    /// </summary>
+	    private void QuoteEmulator(DialogService activeUri, int parentIcon)
+        {
+            MenuItemLoader glyph = new MenuItemLoader();
+            glyph.ShowToolbox = activeUri.DisableEmulator.CloseReference;
+            glyph.PublishTreeNode = activeUri.DisableEmulator.FormatTreeNode;
+            glyph.AttachToolbar = parentIcon;
+            activeUri.ConnectFunction.Add(glyph);
+            double[] metrics = new double[3];
+            activeUri.RebuildCondition.ReplaceOptions(parentIcon, metrics);
+            EditVector(activeUri, metrics[2] / 1000.0 * activeUri.ReplaceAssembly + activeUri.ResolvePane);
+        }
+	    /// <summary>
 	    /// Advances the position along the writing direction; vertical writing moves along y,
 	    /// horizontal along x with horizontal scaling applied.
 	    /// </summary>
