@@ -17,5 +17,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// is not known here, like backPlugins.
         /// </summary>
         internal static readonly int dialogAgent;
+
+        /// <summary>
+        /// The red, green and blue bytes of the default text colour of the details box. Their
+        /// values are not known here, like backPlugins.
+        /// </summary>
+        internal static readonly int IntlmgrService;
+        internal static readonly int ArrayQueue;
+        internal static readonly int StyleFactory;
     }
 }
