@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (value != null)
                     {
-                        Tag tag = value.RebuildBuilder.ReduceMenuItem;
+                        DomainSet tag = value.RebuildBuilder.ReduceMenuItem;
                         // Interior colours of these tags are rejected, because only plain colour
                         // components can be stored here.
                         if (tag == Tag.Rotation || tag == Tag.Opacity || tag == Tag.Matrix)
