@@ -6,6 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	public class MemoryStream : StoreSite
 	{
 		private int mTab;
+		private NodeEditor mStyle;
 		private ProjectCollection mNames;
 		protected string sessionToken;
 		private ResourceHelper mSortTextFile;
@@ -120,8 +121,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public NodeEditor OpenPciture
 		{
+			// The last style assigned; an item loaded from a file keeps the first value until a
+			// style is assigned.
+			get
+			{
+				return mStyle;
+			}
 			set
 			{
+				mStyle = value;
 				// Values above the threshold store a style selector. The fallback string also
 				// covers values that match no branch. Other values remove the selector and drop
 				// the container once its count equals the tested value.
