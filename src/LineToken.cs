@@ -384,6 +384,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			activeUri.EditIcon();
 		}
 
+		/// <summary>
+		/// Drawing pass of a group: its width and height become the reference size for percentage
+		/// coordinates of its children. A side the group does not give (or gives as zero) is taken
+		/// from the drawing's own size.
+		/// </summary>
+		private AssistantTable RebuildToolbox(ConditionDictionary activeUri, XmlNode firstNames)
+		{
+			double width = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), 0.0);
+			return new AssistantTable(width > 0.0 ? width : this.DisableFunction, height > 0.0 ? height : this.ExitNetwork);
+		}
+
 		private void AllocateAspect(ConditionDictionary activeUri, XmlNode firstNames)
 		{
 			this.FormatXmlFile(activeUri, firstNames);
@@ -1021,6 +1033,39 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.InsertDevice(activeUri, firstNames);
 		}
 
+		/// <summary>
+		/// Drawing pass of an image: the picture file the element refers to (relative to the
+		/// drawing's folder when the drawing was read from a file) is placed at x, y in a box of
+		/// width by height; a side not given follows the picture's aspect ratio. Nothing is drawn
+		/// when neither side is given or the file is missing or of no known picture format.
+		/// </summary>
+		private void AddToolbox(ConditionDictionary activeUri, XmlNode firstNames)
+		{
+			string reference = null;
+			if (!firstNames.Attributes.TryGetValue(this.firstMessage.GetName("xlink:href"), out reference))
+			{
+				firstNames.Attributes.TryGetValue(this.firstMessage.GetName("href"), out reference);
+			}
+			double x = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x"), 0.0);
+			double y = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y"), 0.0);
+			double width = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), 0.0);
+			if (string.IsNullOrEmpty(reference) || (width <= 0.0 && height <= 0.0))
+			{
+				return;
+			}
+			string path = (this.lineSet != null && !Path.IsPathRooted(reference)) ? this.lineSet + reference : reference;
+			if (!File.Exists(path))
+			{
+				return;
+			}
+			ImageLayout image = ImageLayout.TestRegistry(path);
+			if (image != null)
+			{
+				activeUri.RebuildBuilder(image, x, y, width, height);
+			}
+		}
+
 		private void AllocateAddin(ConditionDictionary activeUri, XmlNode firstNames)
 		{
 			this.FormatXmlFile(activeUri, firstNames);
@@ -1056,6 +1101,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void PublishMethod(ConditionDictionary activeUri, XmlNode firstNames)
 		{
 			this.InsertDevice(activeUri, firstNames);
+		}
+
+		/// <summary>
+		/// The font of a text run. A bold weight (bold, bolder or 600 and up) and an italic or
+		/// oblique style, on the run or an ancestor, pick the bold (DisposeStub), italic (EnableForm)
+		/// or bold italic (OpenStream) font; the regular font (OpenTreeNode) is used when no such
+		/// style is asked for or its font is not set.
+		/// </summary>
+		private PluginTable EnableAssistant(XmlNode activeUri)
+		{
+			string weight = BitmapContext.ShowContext(activeUri, this.firstMessage.GetName("font-weight"));
+			string style = BitmapContext.ShowContext(activeUri, this.firstMessage.GetName("font-style"));
+			double weightValue = 0.0;
+			bool bold = weight == "bold" || weight == "bolder" || (double.TryParse(weight, NumberStyles.Float, CultureInfo.InvariantCulture, out weightValue) && weightValue >= 600.0);
+			bool italic = style == "italic" || style == "oblique";
+			PluginTable pluginTable = bold ? (italic ? this.captionCount : this.propStoreHandle) : (italic ? this.lastKeywords : null);
+			return pluginTable ?? this.sessionMap;
 		}
 
 		private AssistantTable TogglePage(ConditionDictionary activeUri, XmlNode firstNames, double sessionToken, double outputAvailable)
