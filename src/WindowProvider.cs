@@ -256,6 +256,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 this.queryDisposed = value;
             }
         }
+
+        /// <summary>
+        /// The flags PluginStream writes into the font descriptor, with the bit values PDF gives
+        /// them: Nonsymbolic (32) always, as the widths are looked up by character, and Italic (64)
+        /// when the italic angle (ExitMemory, the value stored beside it) is not zero.
+        /// </summary>
+        internal int SaveBuilder {
+            get {
+                int flags = 32;
+                if (this.ExitMemory != 0) {
+                    flags |= 64;
+                }
+                return flags;
+            }
+        }
     }
 
     internal class ProcessContext {
