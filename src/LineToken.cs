@@ -1055,7 +1055,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return;
 			}
 			string path = (this.lineSet != null && !Path.IsPathRooted(reference)) ? this.lineSet + reference : reference;
-			if (!File.Exists(path))
+			if (!System.IO.File.Exists(path))
 			{
 				return;
 			}
