@@ -465,5 +465,54 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 		}
+
+		/// <summary>
+		/// Builds the loader that fits a font. A stream is read from its current position by the
+		/// first reader whose header check accepts it: the outline-table reader (whose compact
+		/// outline data, when it holds some, goes on to the compact reader), the text-header reader,
+		/// and else the compact reader. Without a stream the font is built from its name: a font
+		/// without a name is one of its own glyph procedures, any other name a built-in font.
+		/// </summary>
+		internal static FormLoader FreeDevice(System.IO.Stream activeUri, string firstNames, string sessionToken, int outputAvailable, bool categoryAvailable, bool lastSyncObject)
+		{
+			if (activeUri == null)
+			{
+				if (string.IsNullOrEmpty(sessionToken))
+				{
+					return new ConfigInvoker();
+				}
+				SelectionProvider builtIn = new SelectionProvider();
+				builtIn.GenerateLine(sessionToken);
+				return builtIn;
+			}
+			long start = activeUri.Position;
+			if (SolutionEventArgs.BuildControl(activeUri))
+			{
+				activeUri.Position = start;
+				SolutionEventArgs outlines = new SolutionEventArgs();
+				byte[] compactData = outlines.GenerateLine(activeUri, outputAvailable);
+				if (compactData == null)
+				{
+					return outlines;
+				}
+				activeUri = new System.IO.MemoryStream(compactData);
+				start = 0;
+			}
+			else
+			{
+				activeUri.Position = start;
+				if (SelectionEventArgs.EditContext(activeUri))
+				{
+					activeUri.Position = start;
+					SelectionEventArgs textFont = new SelectionEventArgs();
+					textFont.GenerateLine(activeUri);
+					return textFont;
+				}
+			}
+			activeUri.Position = start;
+			DatabaseProvider compact = new DatabaseProvider();
+			compact.GenerateLine(activeUri, categoryAvailable);
+			return compact;
+		}
 	}
 }

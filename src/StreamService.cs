@@ -26,6 +26,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         private double userDataSet;
         private double parentColor;
 
+        /// <summary>
+        /// The glyph matrix entries (a, b, c, d, e, f) that DeviceType hands on with each outline.
+        /// They start as the identity, so only the source's scale is applied.
+        /// </summary>
+        internal double ToolboxStream { get; set; } = 1.0;
+        internal double QueueAssembly { get; set; }
+        internal double Dirtyflag { get; set; }
+        internal double LineHandle { get; set; } = 1.0;
+        internal double TextMetrics { get; set; }
+        internal double AppearanceOriginId { get; set; }
+
         public StreamService()
         {
             generatorMap = new double[LineTableEditorAttribute.AllocateDockingPane(100194)];

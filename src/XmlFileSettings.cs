@@ -103,7 +103,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     
                     // Picks the entry for this pane and scale: pane index times the per-pane
                     // count, plus the scale.
-                    mdlCon = dx12Act.BuildAssembly[dx12Act.FormatNetwork.Count * actInd + pxScale];
+                    mdlCon = dx12Act.BuildAssembly[2 * actInd + pxScale];
                 }
                 //new Dx11 (downloaded), must create a new Dx12 counterpart
                 outputAvailable = EnablePage(actPropT);
