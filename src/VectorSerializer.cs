@@ -60,5 +60,14 @@ namespace IXVAVIK.Applications.PDFXplorer
       new PackageList(activeUri, activeUri.LoadPane).AllocateDockingPane(this.firstNames, this.sessionToken, this.activeUri.ReduceVector, this.outputAvailable != 0);
       return true;
     }
+
+    /// <summary>
+    /// A type 4 entry carries no data beyond the kerning pairs PaneHelper reads for every entry,
+    /// so it goes through the same pair walk, with the same checks, as type 0.
+    /// </summary>
+    private bool ShowToolbox(PaneHelper activeUri)
+    {
+      return this.AllocateSymbol(activeUri);
+    }
   }
 }
