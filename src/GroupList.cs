@@ -608,6 +608,41 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.ResolveDeployment(null);
         }
 
+        /// <summary>
+        /// Takes the object off its page (the page list clears TogglePage as it removes it). When a
+        /// structure element is given, the kid that refers to this object's dictionary is dropped
+        /// from that element as well.
+        /// </summary>
+        public virtual void ResolveDeployment(StreamCollection collection)
+        {
+            if (this.propStoreHandle != null)
+            {
+                this.propStoreHandle.IncreaseAssistant.Remove(this);
+            }
+            if (collection == null)
+            {
+                return;
+            }
+            DatabaseToken single = collection.EnableVector as DatabaseToken;
+            if (single != null && single.OpenDockingPane == this.categoryInstance)
+            {
+                collection.EnableVector = null;
+                return;
+            }
+            OptionsDesigner kids = collection.EnableVector as OptionsDesigner;
+            if (kids != null)
+            {
+                for (int i = kids.Count - 1; i >= 0; i--)
+                {
+                    DatabaseToken kid = kids[i] as DatabaseToken;
+                    if (kid != null && kid.OpenDockingPane == this.categoryInstance)
+                    {
+                        kids.RemoveAt(i);
+                    }
+                }
+            }
+        }
+
         public void OpenDialog(bool activeUri)
         {
             PaneScope dictionary = this.categoryInstance[DomainList.dataHandle] as PaneScope;
