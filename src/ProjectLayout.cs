@@ -403,5 +403,55 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             this.SortFile = previousSortFile;
         }
+
+        /// <summary>
+        /// Fills the option list and the selection from the field data once both are in place. The
+        /// stored option array is swapped out while the list is filled, so the list's own syncing
+        /// writes nothing back into it; entries are read as value first and display text second,
+        /// and a single text entry serves as both.
+        /// </summary>
+        internal void EnableTemplate()
+        {
+            ProjectCollection options = this.TestRegistry[DomainList.@lock] as ProjectCollection;
+            if (options == null)
+            {
+                return;
+            }
+            this.TestRegistry[DomainList.@lock] = new ProjectCollection();
+            this.nodeToken.Clear();
+            for (int i = 0; i < options.LoadDirectory; i++)
+            {
+                ProjectCollection entry = options[i] as ProjectCollection;
+                string value = entry != null
+                    ? (entry.LoadDirectory > 0 ? entry.EnableTemplate(0) : null)
+                    : (options[i] != null ? options[i].ToString() : null);
+                if (value == null)
+                {
+                    continue;
+                }
+                string text = entry != null && entry.LoadDirectory > 1 ? entry.EnableTemplate(1) : value;
+                this.nodeToken.Add(new ClientQueue(text, value));
+            }
+            this.TestRegistry[DomainList.@lock] = options;
+
+            ProjectCollection selected = this.TestRegistry[DomainList.timerPosition] as ProjectCollection;
+            if (selected != null)
+            {
+                List<int> indices = new List<int>();
+                foreach (int index in selected.EditMenuItem())
+                {
+                    if (index >= 0 && index < this.nodeToken.Count)
+                    {
+                        indices.Add(index);
+                    }
+                }
+                if (indices.Count > 0)
+                {
+                    indices.Sort();
+                    this.namesID = indices.ToArray();
+                    this.valuesEnabled = this.namesID[0];
+                }
+            }
+        }
     }
 }
