@@ -486,6 +486,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return builtIn;
 			}
 			long start = activeUri.Position;
+			bool wrapped = false;
 			if (SolutionEventArgs.BuildControl(activeUri))
 			{
 				activeUri.Position = start;
@@ -495,8 +496,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					return outlines;
 				}
+				// As PageManager.JoinMenuItem does, compact data taken out of the outline-table
+				// font is read with the flag set.
 				activeUri = new System.IO.MemoryStream(compactData);
 				start = 0;
+				wrapped = true;
 			}
 			else
 			{
@@ -511,7 +515,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			activeUri.Position = start;
 			DatabaseProvider compact = new DatabaseProvider();
-			compact.GenerateLine(activeUri, categoryAvailable);
+			compact.GenerateLine(activeUri, wrapped);
 			return compact;
 		}
 	}
