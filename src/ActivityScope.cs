@@ -349,7 +349,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// A run that stopped while evaluating scripts is raised as MemoryFactory. The
 					// same happens for any result when EditIcon forbids system calls or dialogs.
-					if (cw.FormatNetwork == OutlineSite.OutlineBuilderPhase.EvaluatingScripts)
+					if (cw.FormatNetwork == VectorInfo.EvaluatingScripts)
 					{
 						throw new MemoryFactory(cw.BuildAssembly);
 					}
@@ -365,7 +365,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				List<PageTable> cx = cv.EnableNetwork();
 				for (int dj = 0; dj < cx.Count; dj++)
 				{
-					if (cx[dj].FormatNetwork == OutlineSite.OutlineBuilderPhase.EvaluatingScripts)
+					if (cx[dj].FormatNetwork == VectorInfo.EvaluatingScripts)
 					{
 						throw new MemoryFactory(cx[dj].BuildAssembly);
 					}

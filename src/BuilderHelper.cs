@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
                     // The model and lastSyncObject change only after both checks pass; a throw
                     // leaves sessionToken already changed while the model stays the old one.
-                    InsertActivator = invoker.FreeSolution();
+                    InsertActivator = invoker.FreeSolution(false);
 
                     lastSyncObject = DockingPaneInfo.ReplaceOptions(InsertActivator[DomainList.variableList]);
                 }

@@ -485,6 +485,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Mask of the low part of parentColor. Its value is in the hidden tables and is not known
+        /// here, so it stays at the default until those are available.
+        /// </summary>
+        internal static readonly int lowPartMask;
+
+        /// <summary>
+        /// Low part of parentColor as UnregisterPane and EditMethod wrote it, without the fixed
+        /// value SplitDomain returns when the EditStream bit is set.
+        /// </summary>
+        internal int DisableEmulator()
+        {
+            return (int)this.parentColor & lowPartMask;
+        }
+
+        /// <summary>
         /// Low part of parentColor. It is replaced by a fixed value whenever the EditStream bit is
         /// set.
         /// </summary>

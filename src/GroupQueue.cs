@@ -56,6 +56,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             return output;
             }
 
+	    /// <summary>
+	    /// Connects the output from a nested scope: a scope that carries its own stream is loaded
+	    /// from those bytes, any other scope by the name alone.
+	    /// </summary>
+	    private static void AllocateDockingPane(DeviceContext activeUri, PaneScope firstNames, string sessionToken, string outputAvailable, bool categoryAvailable, PcitureToken lastSyncObject)
+	    {
+            PcitureLayout program = firstNames as PcitureLayout;
+            if (program != null && program.OpenTreeNode != null && BuildAssembly(activeUri, sessionToken, outputAvailable, program, categoryAvailable)) {
+                return;
+                }
+            FormatNetwork(activeUri, sessionToken, outputAvailable, categoryAvailable, categoryAvailable);
+	    }
+
 	    private static void DisconnectFile(DeviceContext activeUri, string firstNames, bool sessionToken, bool outputAvailable)
 	    {
             //connect output Group

@@ -141,6 +141,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
+        /// <summary>
+        /// Builds every layout of the page in turn onto the given collection, with the same size,
+        /// options and page properties for each. The target surface is the one the collection
+        /// already draws into.
+        /// </summary>
+        internal void CopyIcon(MethodSite lineID, FormCollection services, double childValues, double deleteOutline, MemoryHelper valuesEnabled, Dictionary<string, string> updateNow)
+        {
+            for (int index = 0; index < this.updateNow.IncreaseAssistant.Count; index++)
+            {
+                EnableNetwork(this.updateNow.IncreaseAssistant[index], services, childValues, deleteOutline, valuesEnabled, updateNow, subDomains);
+            }
+        }
+
         private void InsertActivator(GroupList lineID, int services)
         {
             PcitureLayout startDesigner = null;

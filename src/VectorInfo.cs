@@ -11,5 +11,6 @@ namespace IXVAVIK.Applications.PDFXplorer
         userDataSet = 103,
         parentColor = 201,
         urlAvailable,
+        EvaluatingScripts,
     }
 }
