@@ -27,6 +27,11 @@ internal class TreeNodeEventArgs {
   private int sessionToken;
 
   /// <summary>
+  /// Column of the last cover written; the next cover right of it extends the current span.
+  /// </summary>
+  private int lastX = int.MinValue;
+
+  /// <summary>
   /// Gets or sets the row the spans lie on.
   /// </summary>
   internal int DeleteIcon {
@@ -50,6 +55,42 @@ internal class TreeNodeEventArgs {
       childContainer = new byte[width];
     }
     this.firstNames = 0;
+    lastX = int.MinValue;
+  }
+
+  /// <summary>
+  /// Drops the spans of the previous row; the cover array and the column range stay.
+  /// </summary>
+  internal void ResetSpans() {
+    firstNames = 0;
+    lastX = int.MinValue;
+  }
+
+  /// <summary>
+  /// Adds one pixel at column x with the given cover, joining it to the current span when it
+  /// follows straight on.
+  /// </summary>
+  internal void AddCell(int x, int cover) {
+    AddSpan(x, 1, cover);
+  }
+
+  /// <summary>
+  /// Adds length pixels from column x, all with the same cover.
+  /// </summary>
+  internal void AddSpan(int x, int length, int cover) {
+    int index = x - activeUri;
+    for (int i = 0; i < length; i++) {
+      childContainer[index + i] = (byte)cover;
+    }
+    if (firstNames > 0 && x == lastX + 1) {
+      addressHandle[firstNames - 1].firstNames += length;
+    } else {
+      addressHandle[firstNames].activeUri = x;
+      addressHandle[firstNames].firstNames = length;
+      addressHandle[firstNames].sessionToken = index;
+      firstNames++;
+    }
+    lastX = x + length - 1;
   }
 
   /// <summary>
