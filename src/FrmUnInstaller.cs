@@ -688,7 +688,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				stat[i] = new StubSet();
 				stat[i].FormatTreeNode = activeUri[i];
-				byte value = EditorOptions.EnablePage(activeUri[i]);
+				byte value = (byte)StoreStream.DisconnectFile(activeUri[i]);
 				stat[i].OrderStream = (ControlResolver) (value & LineTableEditorAttribute.AllocateDockingPane(1556338));
 				// A non-zero length field means the code has a counterpart at a signed offset; the
 				// sign bit picks the factor and the marking for the pair.
