@@ -269,6 +269,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.userDataSet = values[0];
             this.parentColor = values[1];
         }
+        /// <summary>
+        /// Builds the image dictionary for this section: subtype, width, height and bits per
+        /// component, with the data filter that OrderEditor writes. Fax-coded sections are one bit
+        /// deep; the colour space is set by the caller.
+        /// </summary>
+        PcitureLayout TestRegistry(DatabaseSite activeUri, int firstNames, WindowScope sessionToken, bool outputAvailable) {
+            PcitureLayout layout = new PcitureLayout();
+            layout[DomainList.cancelMap] = DomainList.rootSyncObject;
+            layout[DomainList.nameHandle] = new ContextHelper((double)this.CopyIcon);
+            layout[DomainList.addressID] = new ContextHelper((double)this.InsertActivator);
+            int bits = 1;
+            if (activeUri != DatabaseSite.firstNames && activeUri != DatabaseSite.sessionToken && activeUri != DatabaseSite.outputAvailable && this.namesAvailable != null && this.namesAvailable.Length > 0) {
+                bits = (int)this.namesAvailable[0];
+            }
+            layout[DomainList.nodeEnabled] = new ContextHelper((double)bits);
+            layout[DomainList.parentKeywords] = DomainList.nextWrapper;
+            return layout;
+        }
         internal PcitureLayout FreeSolution(bool activeUri) {
             AssemblyQueue entry = null;
 

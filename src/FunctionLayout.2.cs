@@ -410,6 +410,59 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
         }
+        /// <summary>
+        /// Decodes fax rows from the stream into the result, one row of bytes per decoded row,
+        /// until the data runs out, a row fails to decode or an end code stops a row.
+        /// </summary>
+        internal void TogglePackage(Stream stream, OptionsSet result)
+        {
+            while (RegisterToolbar(stream) != 0 || childContainer < 32)
+            {
+                // The row just decoded becomes the reference row of the next one.
+                byte[] reference = nodeToken;
+                nodeToken = activeFilter;
+                activeFilter = reference;
+                Array.Clear(activeFilter, 0, activeFilter.Length);
+                addressHandle = 0;
+                messageID = false;
+                bool twoDimensional = this.activeUri < 0;
+                valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
+                if (this.activeUri > 0)
+                {
+                    // In mixed coding a tag bit before each row tells one- from two-dimensional.
+                    twoDimensional = (generatorMap >> 31) == 0;
+                    SortFile(1);
+                    valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
+                }
+                int idle = 0;
+                bool ok = true;
+                while (addressHandle < categoryAvailable && idle < 8)
+                {
+                    if (RegisterToolbar(stream) == 0 && childContainer >= 32)
+                    {
+                        ok = false;
+                        break;
+                    }
+                    int before = addressHandle;
+                    ok = twoDimensional ? UncheckTextFile() : ViewContext();
+                    if (!ok)
+                    {
+                        break;
+                    }
+                    idle = addressHandle == before ? idle + 1 : 0;
+                }
+                if (!ok || addressHandle == 0)
+                {
+                    break;
+                }
+                UnregisterActivity(outputAvailable, activeFilter, result);
+                if (sessionToken)
+                {
+                    // Rows start on a byte boundary of the coded data.
+                    SortFile((8 - (childContainer & 7)) & 7);
+                }
+            }
+        }
         internal OptionsSet TogglePackage(Stream stream)
         {
             OptionsSet result = new OptionsSet();

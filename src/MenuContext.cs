@@ -14,6 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int lastSyncObject;
         private int userDataSet;
         private int parentColor;
+        private bool dataEnded;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public MenuContext(PaneScope activeUri) : this(activeUri, LineTableEditorAttribute.AllocateDockingPane(1877249) != 0)
@@ -93,6 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             lastSyncObject = (int)this.activeUri.DisablePage;
             userDataSet = (int)this.activeUri.Reduce;
             parentColor = LineTableEditorAttribute.AllocateDockingPane(1877105);
+            dataEnded = false;
         }
 
         internal OptionsSet OrderStream(Stream activeUri)
@@ -102,6 +104,95 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.BuildSymbol(activeUri, s);
             s.Position = LineTableEditorAttribute.AllocateDockingPane(1877109);
             return s;
+        }
+
+        /// <summary>
+        /// LZW-decodes the codes in the given input into the output. The code width, next code and
+        /// previous code stay in the state between calls, so the input may come in pieces; a code
+        /// that is not yet complete is left for the next piece.
+        /// </summary>
+        internal void OrderStream(Stream activeUri, Stream firstNames)
+        {
+            AspectSettings[] table = this.activeUri.EnablePage;
+            this.firstNames.FormatNetwork(activeUri);
+
+            while (!this.dataEnded && this.firstNames.AllocateSymbol >= this.outputAvailable)
+            {
+                int code = this.firstNames.BuildAssembly(this.outputAvailable);
+
+                if (code == 256)
+                {
+                    this.outputAvailable = 9;
+                    this.categoryAvailable = 258;
+                    this.lastSyncObject = -1;
+                    continue;
+                }
+                if (code == 257)
+                {
+                    this.dataEnded = true;
+                    break;
+                }
+
+                int previous = this.lastSyncObject;
+                if (code > this.categoryAvailable || (code == this.categoryAvailable && previous < 0) || code >= table.Length)
+                {
+                    // A code that the table cannot hold yet ends the data.
+                    this.dataEnded = true;
+                    break;
+                }
+
+                byte first;
+                if (code < this.categoryAvailable)
+                {
+                    first = this.WriteEntry(code, firstNames);
+                }
+                else
+                {
+                    first = table[previous].AllocateSymbol;
+                    this.WriteEntry(previous, firstNames);
+                    firstNames.WriteByte(first);
+                }
+
+                if (previous >= 0 && this.categoryAvailable < table.Length)
+                {
+                    AspectSettings entry = table[this.categoryAvailable];
+                    entry.AllocateSymbol = table[previous].AllocateSymbol;
+                    entry.ShowToolbox = first;
+                    entry.BuildAssembly = (ushort)(table[previous].BuildAssembly + 1);
+                    entry.FormatNetwork = previous;
+                    this.categoryAvailable++;
+                }
+
+                if (this.categoryAvailable + this.activeUri.FormatTreeNode >= (1 << this.outputAvailable) && this.outputAvailable < 12)
+                {
+                    this.outputAvailable++;
+                }
+                this.lastSyncObject = code;
+            }
+
+            this.activeUri.OrderStream = this.outputAvailable;
+            this.activeUri.BuildSymbol = this.categoryAvailable;
+            this.activeUri.DisablePage = this.lastSyncObject;
+            this.activeUri.Reduce = this.userDataSet;
+        }
+
+        // Writes the bytes of one table entry in order and returns its first byte.
+        private byte WriteEntry(int code, Stream firstNames)
+        {
+            AspectSettings[] table = this.activeUri.EnablePage;
+            int length = table[code].BuildAssembly;
+            byte[] buffer = this.activeUri.DeleteIcon;
+            if (buffer.Length < length)
+            {
+                buffer = new byte[length];
+            }
+            for (int i = length - 1, c = code; i >= 0; i--)
+            {
+                buffer[i] = table[c].ShowToolbox;
+                c = table[c].FormatNetwork;
+            }
+            firstNames.Write(buffer, 0, length);
+            return table[code].AllocateSymbol;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
