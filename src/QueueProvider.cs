@@ -35,6 +35,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
         }
+        /// <summary>
+        /// True when the image's colour space has four components, so the decoder converts the
+        /// CMYK samples it reads.
+        /// </summary>
+        internal static bool AllocateSymbol(PaneScope activeUri)
+        {
+            IconType colorSpace = activeUri[DomainList.variableList];
+            if (colorSpace == null)
+            {
+                return false;
+            }
+            DockingPaneInfo info = DockingPaneInfo.ReplaceOptions(colorSpace);
+            return info != null && info.InsertActivator == 4;
+        }
         internal bool BuildAssembly
         {
             set { this.categoryAvailable = value; }
