@@ -848,5 +848,143 @@ namespace IXVAVIK.Applications.PDFXplorer
         activeUri.Write(buffer, LineTableEditorAttribute.AllocateDockingPane(1859007), categoryAvailable);
       }
     }
+
+    /// <summary>
+    /// Gathers the filter names and their decode parameters from the image dictionary into the
+    /// two collections, in filter order. A single name or parameter dictionary becomes a
+    /// one-item collection.
+    /// </summary>
+    internal static void ConnectPage(PcitureLayout activeUri, ProjectCollection firstNames, ProjectCollection sessionToken)
+    {
+      AddItems(activeUri[DomainList.parentKeywords], firstNames);
+      AddItems(activeUri[DomainList.lastOutput], sessionToken);
+    }
+    private static void AddItems(IconType activeUri, ProjectCollection firstNames)
+    {
+      ProjectCollection list = activeUri as ProjectCollection;
+      if (list == null)
+      {
+        if (activeUri != null)
+        {
+          firstNames.ConnectFunction(activeUri);
+        }
+        return;
+      }
+      for (int i = 0; i < list.LoadDirectory; i++)
+      {
+        if (list[i] != null)
+        {
+          firstNames.ConnectFunction(list[i]);
+        }
+      }
+    }
+
+    /// <summary>
+    /// Runs the data through the filters in order and returns the decoded data. The chain stops
+    /// before an image codec (DCT, JPX, JBIG2), whose data is handed back as it stands. For an
+    /// inline image the source position is left just after the data.
+    /// </summary>
+    internal static ActivityResolver ListImage(ActivityResolver activeUri, ProjectCollection firstNames, ProjectCollection sessionToken, bool outputAvailable)
+    {
+      int index;
+      return DecodeChain(activeUri, firstNames, sessionToken, outputAvailable, true, out index);
+    }
+
+    /// <summary>
+    /// Decodes the image data into a sample buffer of categoryAvailable bytes per row and
+    /// lastSyncObject rows. With sessionToken false the decode parameters (predictors) are not
+    /// applied. With userDataSet set, data left under an image codec makes the call return null,
+    /// so the caller decodes it another way. lastSyncObject comes back as the count of whole rows
+    /// the data held, parentColor as the count of decoded bytes.
+    /// </summary>
+    internal static MenuItemLayout AllocateDockingPane(ActivityResolver activeUri, ProjectCollection firstNames, ProjectCollection sessionToken, bool outputAvailable, bool userDataSet, bool urlAvailable, int categoryAvailable, ref int lastSyncObject, ref int parentColor)
+    {
+      int stopped;
+      ActivityResolver data = DecodeChain(activeUri, firstNames, sessionToken, userDataSet, outputAvailable, out stopped);
+      if (stopped >= 0 && urlAvailable)
+      {
+        return null;
+      }
+      int rowLength = Math.Max(categoryAvailable, 1);
+      int rows = Math.Max(lastSyncObject, 1);
+      MenuItemLayout pixels = new MenuItemLayout(rowLength, rows);
+      byte[] buffer = new byte[4096];
+      long total = 0;
+      int read = data.Read(buffer, 0, buffer.Length);
+      while (read > 0 && total < (long)rowLength * rows)
+      {
+        pixels.Write(buffer, 0, read);
+        total += read;
+        read = data.Read(buffer, 0, buffer.Length);
+      }
+      pixels.Position = 0;
+      total = Math.Min(total, (long)rowLength * rows);
+      lastSyncObject = (int)(total / rowLength);
+      parentColor = (int)total;
+      return pixels;
+    }
+
+    // Decodes filter by filter; outputAvailable reports the index of the first filter left
+    // undecoded, or -1.
+    private static ActivityResolver DecodeChain(ActivityResolver activeUri, ProjectCollection firstNames, ProjectCollection sessionToken, bool categoryAvailable, bool lastSyncObject, out int outputAvailable)
+    {
+      ActivityResolver data = activeUri;
+      outputAvailable = -1;
+      for (int i = 0; i < firstNames.LoadDirectory; i++)
+      {
+        StubToken filter = firstNames[i] as StubToken;
+        PaneScope parameters = (lastSyncObject && i < sessionToken.LoadDirectory) ? sessionToken[i] as PaneScope : null;
+        string name = filter == null ? "" : filter.ExitPciture.TrimStart('/');
+        bool shared = categoryAvailable && i == 0;
+        switch (name)
+        {
+          case "FlateDecode":
+          case "Fl":
+            data = shared ? ShowToolbox(data) : PublishTreeNode(data);
+            break;
+          case "LZWDecode":
+          case "LZW":
+            {
+              MenuContext decoder = new MenuContext(parameters);
+              decoder.FormatTreeNode();
+              OptionsSet decoded = new OptionsSet();
+              decoder.OrderStream(data, decoded);
+              decoded.Position = 0;
+              data = decoded;
+              break;
+            }
+          case "ASCIIHexDecode":
+          case "AHx":
+            data = FormatNetwork(data);
+            break;
+          case "ASCII85Decode":
+          case "A85":
+            data = BuildAssembly(data);
+            break;
+          case "RunLengthDecode":
+          case "RL":
+            data = DisconnectFile(data);
+            break;
+          case "CCITTFaxDecode":
+          case "CCF":
+            {
+              OptionsSet decoded = new FunctionLayout(parameters).TogglePackage(data);
+              decoded.Position = 0;
+              data = decoded;
+              parameters = null;
+              break;
+            }
+          default:
+            // Image codecs and unknown filters end the chain; their data stays as it is.
+            outputAvailable = i;
+            return data;
+        }
+        if (parameters != null)
+        {
+          data = CloseReference(data, parameters);
+        }
+      }
+      return data;
+    }
   }
 }
