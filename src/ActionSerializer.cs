@@ -290,6 +290,162 @@ namespace IXVAVIK.Applications.PDFXplorer
             return enabled;
         }
 
+        // Writes one codeword when a slot is free beyond the two kept for the check values.
+        private static bool WriteCodeword(byte[] activeUri, ref int firstNames, ref int sessionToken, int outputAvailable)
+        {
+            if (sessionToken <= 2)
+            {
+                return false;
+            }
+            activeUri[firstNames] = (byte) outputAvailable;
+            firstNames++;
+            sessionToken--;
+            return true;
+        }
+
+        // Number of digits in a row starting at the given position.
+        private static int CountDigits(byte[] activeUri, int firstNames)
+        {
+            int count = 0;
+            while (firstNames + count < activeUri.Length && activeUri[firstNames + count] >= (byte) '0' && activeUri[firstNames + count] <= (byte) '9')
+            {
+                count++;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Writes the start mode into the first codeword (A, B or C; the row count is added later)
+        /// and returns the code set to encode in.
+        /// </summary>
+        private TextFile InsertDevice(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        {
+            int digits = CountDigits(outputAvailable, categoryAvailable);
+            int mode;
+            TextFile state;
+            if (digits >= 4 || (digits >= 2 && digits == outputAvailable.Length - categoryAvailable && digits % 2 == 0))
+            {
+                mode = 2;
+                state = TextFile.outputAvailable;
+            }
+            else if (categoryAvailable < outputAvailable.Length && outputAvailable[categoryAvailable] < 32)
+            {
+                mode = 0;
+                state = TextFile.firstNames;
+            }
+            else
+            {
+                mode = 1;
+                state = TextFile.sessionToken;
+            }
+            if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, mode))
+            {
+                return TextFile.changeInstance;
+            }
+            return state;
+        }
+
+        /// <summary>
+        /// Encodes in code set A (controls, digits, capitals) until a run of digits or a lower-case
+        /// run calls for another set; a single lower-case character is shifted.
+        /// </summary>
+        private TextFile SortTreeNode(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        {
+            while (categoryAvailable < outputAvailable.Length)
+            {
+                byte current = outputAvailable[categoryAvailable];
+                if (current > 127)
+                {
+                    return TextFile.changeInstance;
+                }
+                if (CountDigits(outputAvailable, categoryAvailable) >= 4)
+                {
+                    return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
+                }
+                if (current >= 96)
+                {
+                    bool single = categoryAvailable + 1 >= outputAvailable.Length || outputAvailable[categoryAvailable + 1] < 96;
+                    if (!single)
+                    {
+                        return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 100) ? TextFile.sessionToken : TextFile.changeInstance;
+                    }
+                    if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, 98) || !WriteCodeword(activeUri, ref firstNames, ref sessionToken, current - 32))
+                    {
+                        return TextFile.changeInstance;
+                    }
+                }
+                else if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, current < 32 ? current + 64 : current - 32))
+                {
+                    return TextFile.changeInstance;
+                }
+                categoryAvailable++;
+            }
+            return TextFile.firstNames;
+        }
+
+        /// <summary>
+        /// Encodes in code set B (printable characters) until a run of digits or of control
+        /// characters calls for another set; a single control character is shifted.
+        /// </summary>
+        private TextFile BuildTextFile(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        {
+            while (categoryAvailable < outputAvailable.Length)
+            {
+                byte current = outputAvailable[categoryAvailable];
+                if (current > 127)
+                {
+                    return TextFile.changeInstance;
+                }
+                if (CountDigits(outputAvailable, categoryAvailable) >= 4)
+                {
+                    return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
+                }
+                if (current < 32)
+                {
+                    bool single = categoryAvailable + 1 >= outputAvailable.Length || outputAvailable[categoryAvailable + 1] >= 32;
+                    if (!single)
+                    {
+                        return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 101) ? TextFile.firstNames : TextFile.changeInstance;
+                    }
+                    if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, 98) || !WriteCodeword(activeUri, ref firstNames, ref sessionToken, current + 64))
+                    {
+                        return TextFile.changeInstance;
+                    }
+                }
+                else if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, current - 32))
+                {
+                    return TextFile.changeInstance;
+                }
+                categoryAvailable++;
+            }
+            return TextFile.sessionToken;
+        }
+
+        /// <summary>
+        /// Encodes pairs of digits in code set C and switches to A or B when no pair is left.
+        /// </summary>
+        private TextFile SplitPciture(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        {
+            while (CountDigits(outputAvailable, categoryAvailable) >= 2)
+            {
+                int value = (outputAvailable[categoryAvailable] - '0') * 10 + (outputAvailable[categoryAvailable + 1] - '0');
+                if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, value))
+                {
+                    return TextFile.changeInstance;
+                }
+                categoryAvailable += 2;
+            }
+            if (categoryAvailable >= outputAvailable.Length)
+            {
+                return TextFile.outputAvailable;
+            }
+            if (outputAvailable[categoryAvailable] < 32)
+            {
+                return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 101) ? TextFile.firstNames : TextFile.changeInstance;
+            }
+            return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 100) ? TextFile.sessionToken : TextFile.changeInstance;
+        }
+
         /// <summary>
         /// This draws the symbol. Encoding must succeed first, because the loops below rely on
         /// placement and on the firstCancel value that BatchBuildPackage sets.
