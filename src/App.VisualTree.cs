@@ -18,6 +18,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Prepares a password before it is encoded (SASLprep, RFC 4013): the non-ASCII spaces
+        /// of RFC 3454 table C.1.2 become a plain space, the characters of table B.1 are removed,
+        /// and the text is normalised to form KC.
+        /// </summary>
+        internal static string ConnectPage(string activeUri)
+        {
+            StringBuilder firstNames = new StringBuilder(activeUri);
+            char[] spaces = { '\u00A0', '\u1680', '\u2000', '\u2001', '\u2002', '\u2003', '\u2004', '\u2005', '\u2006', '\u2007', '\u2008', '\u2009', '\u200A', '\u200B', '\u202F', '\u205F', '\u3000' };
+            string[] space = new string[spaces.Length];
+            for (int x = 0; x < space.Length; x++)
+            {
+                space[x] = " ";
+            }
+            DisconnectFile(firstNames, spaces, space);
+            AllocateDockingPane(firstNames, new char[][] { new[] { '\u00AD' }, new[] { '\u034F' }, new[] { '\u1806' }, new[] { '\u180B', '\u180D' }, new[] { '\u200B', '\u200D' }, new[] { '\u2060' }, new[] { '\uFE00', '\uFE0F' }, new[] { '\uFEFF' } });
+            return firstNames.ToString().Normalize(NormalizationForm.FormKC);
+        }
+
+        /// <summary>
         /// Returns true as soon as any character of firstNames occurs anywhere in activeUri.
         /// Returns false when either is empty. Cost is firstNames.Length times activeUri.Length
         /// comparisons.

@@ -135,8 +135,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // re-parented through idID; the incoming pane itself is not added.
                             if (outputAvailable + 1 == activeSheet.Count)
                             {
-                                var rosPane = PluginHelper.ConnectPage(pane);
-                                var iosPane = PluginHelper.ConnectPage(activeSheet[outputAvailable]);
+                                var rosPane = DomainInfo.ConnectPage(pane);
+                                var iosPane = DomainInfo.ConnectPage(activeSheet[outputAvailable]);
                                 var children = pane[DomainList.pathInstance] as ProjectCollection;
                                 var pages = activeSheet[outputAvailable][DomainList.pathInstance] as ProjectCollection;
                                 for (int i = 0; i < pages.LoadDirectory; i++)

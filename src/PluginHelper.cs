@@ -210,6 +210,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Gives the field dictionary a widget stands for: a copy of its entries, completed with
+        /// the entries it inherits from its parent chain (the nearest parent first; the chain
+        /// stops at the form, firstNames, and its child lists are not taken over). Returns null
+        /// when neither the widget nor a parent gives a field type.
+        /// </summary>
+        internal static PaneScope
+        FormatNetwork(PaneScope xmlTable, PaneScope firstNames)
+        {
+            if (xmlTable == null)
+            {
+                return null;
+            }
+            PaneScope result = DomainInfo.ListImage(xmlTable);
+            for (PaneScope node = xmlTable[DomainList.idID] as PaneScope; node != null && !object.ReferenceEquals(node, firstNames); node = node[DomainList.idID] as PaneScope)
+            {
+                foreach (var entry in node.ResolveMethod)
+                {
+                    if (!entry.Key.Equals(DomainList.pathInstance) && !entry.Key.Equals(DomainList.idID) && result[entry.Key] == null)
+                    {
+                        result[entry.Key] = entry.Value;
+                    }
+                }
+                if (object.ReferenceEquals(node[DomainList.idID], node))
+                {
+                    break;
+                }
+            }
+            return result[DomainList.addressToken] == null ? null : result;
+        }
+
+        /// <summary>
         /// This builds a parent chain from a split name and returns the topmost node.
         /// </summary>
         internal static PaneScope

@@ -854,6 +854,51 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
+		/// Names of the owner and user key entries that VectorDictionary.ReduceMenuItem writes. The
+		/// program reads them from its hidden table; they are declared here without a value.
+		/// </summary>
+		internal static readonly StubToken ownerKeyName;
+		internal static readonly StubToken userKeyName;
+
+		/// <summary>
+		/// Builds the handler an encryption dictionary describes: version, revision, key length,
+		/// permissions and the metadata flag are read from it, firstNames (the first document id)
+		/// and the password (tried as user and as owner password) are set. The stored entries are
+		/// handed out in the order user entry, owner entry, user key, owner key, permissions.
+		/// </summary>
+		internal static QueueDictionary RemoveBookmark(PaneScope activeUri, byte[] firstNames, string sessionToken, out byte[] outputAvailable, out byte[] categoryAvailable, out byte[] lastSyncObject, out byte[] userDataSet, out byte[] parentColor)
+		{
+			int version = (int)RemoveBookmark(activeUri, DomainList.addressLength, 0);
+			QueueDictionary result = version >= 5 ? (QueueDictionary)new VectorDictionary() : new ConnectionList();
+			FormOptions metadata = activeUri[DomainList.lockLength] as FormOptions;
+			result.SortFile = metadata == null || metadata.ExitPciture;
+			result.ResolveSelection = version >= 5 ? ENCRYPTION_AES_256 : version <= 1 ? 40 : (int)RemoveBookmark(activeUri, DomainList.rootMessage, 40);
+			result.RebuildCondition = (int)RemoveBookmark(activeUri, DomainList.childHandler, 0);
+			result.ToggleReference = (long)RemoveBookmark(activeUri, DomainList.managerDisposed, 0);
+			result.ListPciture = firstNames;
+			result.RegisterToolbar = sessionToken;
+			result.OpenConnection = sessionToken;
+			outputAvailable = RemoveBookmark(activeUri, DomainList.nextLog);
+			categoryAvailable = RemoveBookmark(activeUri, DomainList.lastLine);
+			lastSyncObject = RemoveBookmark(activeUri, userKeyName);
+			userDataSet = RemoveBookmark(activeUri, ownerKeyName);
+			parentColor = RemoveBookmark(activeUri, DomainList.syncObjectCount);
+			return result;
+		}
+
+		private static double RemoveBookmark(PaneScope activeUri, StubToken firstNames, double sessionToken)
+		{
+			ContextHelper value = activeUri[firstNames] as ContextHelper;
+			return value == null ? sessionToken : value.ExitPciture;
+		}
+
+		private static byte[] RemoveBookmark(PaneScope activeUri, StubToken firstNames)
+		{
+			SelectionResolver value = firstNames == null ? null : activeUri[firstNames] as SelectionResolver;
+			return value == null ? null : value.OpenStream;
+		}
+
+		/// <summary>
 		/// Opens a document's encryption. A null activeUri yields a MemoryList. Otherwise the user
 		/// password is tried first and the owner password only if that fails. If both fail, it
 		/// throws.
