@@ -64,6 +64,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		internal bool DisablePage => this.userDataSet;
+
+		/// <summary>
+		/// The tags of the font tables the layout features need on top of the ones always read:
+		/// the glyph substitution and glyph positioning tables (OpenType tags GSUB and GPOS) when
+		/// any feature is on, none otherwise.
+		/// </summary>
+		internal int[] Reduce()
+		{
+			if (!(activeUri || firstNames || sessionToken || outputAvailable || categoryAvailable || lastSyncObject || userDataSet))
+			{
+				return new int[0];
+			}
+			return new int[] { ('G' << 24) | ('S' << 16) | ('U' << 8) | 'B', ('G' << 24) | ('P' << 16) | ('O' << 8) | 'S' };
+		}
 	}
 
 	public abstract partial class PluginTable

@@ -838,6 +838,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
+		/// Writes the font name again with the style the two flags ask for, in the form PDF gives
+		/// a TrueType font without a face of its own for it (",Bold", ",Italic", ",BoldItalic");
+		/// the subset prefix follows the subset flag as before.
+		/// </summary>
+		private void RegisterToolbar()
+		{
+			string style = activeFilter ? (nodeToken ? ",BoldItalic" : ",Bold") : (nodeToken ? ",Italic" : "");
+			LoadDirectory(new StubToken((userDataSet ?? "") + style));
+			EnableConnection(lastSyncObject);
+		}
+
+		/// <summary>
 		/// The same token is written at the top level, into the first descendant when there is one,
 		/// and into its descriptor, so all three stay in step.
 		/// </summary>

@@ -31,6 +31,54 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal static int[] outputAvailable;
 
+		/// <summary>
+		/// The whole file of the installed font with the given family name and style (a
+		/// System.Drawing.FontStyle value), read through GDI (GetFontData with table 0). Null when
+		/// the font data can't be had, for instance where there is no GDI.
+		/// </summary>
+		[SecuritySafeCritical]
+		internal static Stream InsertActivator(string activeUri, int firstNames)
+		{
+			try
+			{
+				using (System.Drawing.Font font = new System.Drawing.Font(activeUri, 12f, (System.Drawing.FontStyle)firstNames))
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+				{
+					IntPtr dc = graphics.GetHdc();
+					IntPtr hfont = font.ToHfont();
+					IntPtr old = OpenDockingPane(dc, hfont);
+					try
+					{
+						uint size = CopyIcon(dc, 0, 0, null, 0);
+						if (size == 0 || size == uint.MaxValue)
+						{
+							return null;
+						}
+						byte[] data = new byte[size];
+						if (CopyIcon(dc, 0, 0, data, size) != size)
+						{
+							return null;
+						}
+						return new System.IO.MemoryStream(data);
+					}
+					finally
+					{
+						OpenDockingPane(dc, old);
+						DeleteIcon(hfont);
+						graphics.ReleaseHdc(dc);
+					}
+				}
+			}
+			catch (DllNotFoundException)
+			{
+				return null;
+			}
+			catch (EntryPointNotFoundException)
+			{
+				return null;
+			}
+		}
+
 		protected int[] categoryAvailable = null;
 
 		protected Stream lastSyncObject;
