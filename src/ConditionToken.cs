@@ -634,6 +634,98 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
+        /// <summary>
+        /// Writes the form as an FDF file (the counterpart of the import through ImageHelper): one
+        /// object holding the FDF dictionary with the file name, the field names and values (with
+        /// EnablePatch) and the annotations with their page index (with RemovePatch), and a
+        /// trailer naming it the root.
+        /// </summary>
+        private void SplitDrive(System.IO.Stream activeUri, string firstNames, ProjectConverter sessionToken)
+        {
+            PaneScope fdf = new PaneScope();
+            if (!string.IsNullOrEmpty(firstNames))
+            {
+                fdf[DomainList.variableAvailable] = new SelectionResolver(firstNames);
+            }
+            if ((sessionToken & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
+            {
+                ProjectCollection fields = new ProjectCollection();
+                var activePane = CloseReference[DomainList.versionHeader] as ProjectCollection;
+                if (activePane != null)
+                {
+                    for (int i = 0; i < activePane.LoadDirectory; i++)
+                    {
+                        if (activePane[i] is PaneScope field)
+                        {
+                            fields.ConnectFunction(SplitDrive(field));
+                        }
+                    }
+                }
+                fdf[DomainList.versionHeader] = fields;
+            }
+            if ((sessionToken & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
+            {
+                ProjectCollection annotations = new ProjectCollection();
+                for (int i = 0; i < categoryAvailable.SaveDevice.Count; i++)
+                {
+                    var activePage = categoryAvailable.SaveDevice[i];
+                    for (int j = 0; j < activePage.IncreaseAssistant.Count; j++)
+                    {
+                        // Entries that stand as objects of the document (references, streams)
+                        // have no place in the FDF file and are left out.
+                        PaneScope annotation = new PaneScope();
+                        foreach (var entry in activePage.IncreaseAssistant[j].LoadClient.ResolveMethod)
+                        {
+                            if (!(entry.Value is MemoryType) && !(entry.Value is NodeType))
+                            {
+                                annotation[entry.Key] = entry.Value;
+                            }
+                        }
+                        annotation[DomainList.activeNames] = new ContextHelper(i);
+                        annotations.ConnectFunction(annotation);
+                    }
+                }
+                fdf[DomainList.queryHandle] = annotations;
+            }
+            PaneScope root = new PaneScope();
+            root[DomainList.fontLength] = fdf;
+            IconFactory.ListImage(activeUri, "%FDF-1.2\n1 0 obj\n");
+            root.ViewContext(new BuilderFactory(1, activeUri, new MemoryList(), true), 1);
+            IconFactory.ListImage(activeUri, "\nendobj\ntrailer\n<</Root 1 0 R>>\n%%EOF\n");
+            activeUri.Flush();
+        }
+
+        /// <summary>
+        /// The FDF entry of a field: its partial name, its value and the entries of its kids.
+        /// </summary>
+        private PaneScope SplitDrive(PaneScope activeUri)
+        {
+            PaneScope result = new PaneScope();
+            if (activeUri[DomainList.rootOptions] != null)
+            {
+                result[DomainList.rootOptions] = activeUri[DomainList.rootOptions];
+            }
+            IconType value = activeUri[DomainList.addressLength];
+            if (value != null && !(value is MemoryType) && !(value is NodeType))
+            {
+                result[DomainList.addressLength] = value;
+            }
+            var kids = activeUri[DomainList.pathInstance] as ProjectCollection;
+            if (kids != null)
+            {
+                ProjectCollection children = new ProjectCollection();
+                for (int i = 0; i < kids.LoadDirectory; i++)
+                {
+                    if (kids[i] is PaneScope kid)
+                    {
+                        children.ConnectFunction(SplitDrive(kid));
+                    }
+                }
+                result[DomainList.pathInstance] = children;
+            }
+            return result;
+        }
+
         private void DeleteConfig(ProjectCollection activeUri, PaneScope firstNames)
         {
             var parsingError = firstNames[DomainList.rootOptions];

@@ -850,6 +850,36 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
+        /// Takes the form-field widgets off the page's annotations. With activeUri set, the
+        /// widgets of the fields the page still lists stay; without it, every widget goes.
+        /// </summary>
+        internal void TestPciture(bool activeUri)
+        {
+            for (int index = this.parentColor.Count - 1; index >= 0; index--)
+            {
+                if (this.parentColor[index] is StoreSite widget)
+                {
+                    bool listed = false;
+                    if (activeUri && this.urlAvailable != null)
+                    {
+                        foreach (IconList field in this.urlAvailable)
+                        {
+                            if (field.SaveBuilder.Contains(widget))
+                            {
+                                listed = true;
+                                break;
+                            }
+                        }
+                    }
+                    if (!listed)
+                    {
+                        this.parentColor.RemoveAt(index);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Establishes the shared caches.
         /// </summary>
         /// <param name="activeUri">The amount of sub-layouts to be affected by this pagination.</param>
