@@ -397,6 +397,118 @@ public class DiskFactory
 		}
 	}
 
+	/// <summary>
+	/// Lays the paragraph out in lines of the given width and adds them to firstNames. The text
+	/// segments are broken into words (RegistryInfo.EditIcon) and the words are set on a line
+	/// while they fit; a word wider than a whole line is split where it stops fitting, and any
+	/// other segment goes on a line as a whole. The label (DeleteConfig) leads the first line.
+	/// Each line is trimmed at its end and its neighbouring items of one kind are merged; it gets
+	/// the paragraph, the marks of a paragraph's first (OpenDockingPane) and last (CopyIcon) line
+	/// and its start (StoreResolver.EnableNetwork), and its text items get their width
+	/// (DeleteIcon).
+	/// </summary>
+	internal void CloseXmlFile(double activeUri, WindowOptions firstNames)
+	{
+		var items = new List<ActivatorSite>();
+		foreach (ActivatorSite item in this.activeUri)
+		{
+			var registryInfo = item as RegistryInfo;
+			List<RegistryInfo> words = registryInfo != null && !(item is DriveStream) ? registryInfo.EditIcon(generatorMap) : null;
+			if (words != null && words.Count > 0)
+			{
+				items.AddRange(words);
+			}
+			else
+			{
+				items.Add(item);
+			}
+		}
+		var line = CloseXmlFile(true);
+		double used = 0.0;
+		if (addressHandle != null)
+		{
+			line.AttachToolbar(addressHandle);
+			used = addressHandle.EnablePage;
+		}
+		for (int i = 0; i < items.Count; i++)
+		{
+			double room = CloseXmlFile(line, activeUri);
+			ActivatorSite item = items[i];
+			bool empty = line.BuildSymbol.Count == 0 || (line.OpenDockingPane && addressHandle != null && line.BuildSymbol.Count == 1);
+			if (used + item.EnablePage <= room)
+			{
+				line.AttachToolbar(item);
+				used += item.EnablePage;
+				continue;
+			}
+			if (empty)
+			{
+				var registryInfo = item as RegistryInfo;
+				RegistryInfo[] parts = registryInfo != null ? registryInfo.EnableNetwork(room - used) : null;
+				if (parts != null && parts.Length > 1 && parts[0].TestRegistry.Length > 0)
+				{
+					line.AttachToolbar(parts[0]);
+					items.Insert(i + 1, parts[1]);
+				}
+				else
+				{
+					line.AttachToolbar(item);
+				}
+			}
+			else
+			{
+				i--;
+			}
+			CloseXmlFile(line, activeUri, firstNames);
+			line = CloseXmlFile(false);
+			used = 0.0;
+		}
+		line.CopyIcon = true;
+		CloseXmlFile(line, activeUri, firstNames);
+	}
+
+	private StoreResolver CloseXmlFile(bool activeUri)
+	{
+		return new StoreResolver
+		{
+			InsertActivator = this,
+			OpenDockingPane = activeUri
+		};
+	}
+
+	/// <summary>
+	/// The width a line of this paragraph has for its items: the width less both indents, the
+	/// label's width on the lines after the first, and a first-line indent of 1 or more.
+	/// </summary>
+	private double CloseXmlFile(StoreResolver activeUri, double firstNames)
+	{
+		double room = firstNames - EnableVector - EnableNetwork;
+		if (addressHandle != null && !activeUri.OpenDockingPane)
+		{
+			room -= addressHandle.EnablePage;
+		}
+		if (activeUri.OpenDockingPane && ShowContext >= 1.0)
+		{
+			room -= ShowContext;
+		}
+		return room;
+	}
+
+	private static void CloseXmlFile(StoreResolver activeUri, double firstNames, WindowOptions sessionToken)
+	{
+		activeUri.FormatTreeNode();
+		activeUri.SplitDrive();
+		foreach (ActivatorSite item in activeUri.BuildSymbol)
+		{
+			if (item is RegistryInfo registryInfo)
+			{
+				registryInfo.DeleteIcon = registryInfo.EnablePage;
+			}
+		}
+		activeUri.ShowContext = StoreResolver.EnableNetwork(activeUri, firstNames);
+		sessionToken.Add(activeUri);
+	}
+
 	private List<DialogSet> EnableActivity()
 	{
 		var list = new List<DialogSet>();
