@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using IXVAVIK.Applications.PDFXplorer;
+using Xunit;
+
+// The main window as the entry point creates it once the strong-name check has passed. Opening a
+// document reads the hidden tables, so these jobs run without one: the menus work through the
+// items a user clicks.
+public class MainWindowTests
+{
+	static ProjectDesigner Open()
+	{
+		var form = new ProjectDesigner(null);
+		form.Show();
+		Application.DoEvents();
+		return form;
+	}
+
+	static ToolStripItem Item(Form form, string text)
+	{
+		var strips = new[] { form }.SelectMany(Descendants).OfType<ToolStrip>();
+		return strips.SelectMany(s => Items(s.Items)).First(i => i.Text == text);
+	}
+
+	static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+		control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+	static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+		items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Items(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+	static T Field<T>(object form, string name) =>
+		(T)typeof(ProjectDesigner).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+	[Fact]
+	public void MainWindowOpensWithItsMenusTreesAndPanels()
+	{
+		using (var form = Open())
+		{
+			Assert.True(form.Visible);
+			Assert.Equal("Close", Item(form, "Close").Text);
+			Assert.NotNull(Field<DevExpress.XtraTreeList.TreeList>(form, "lineSet"));
+			Assert.Equal(DockVisibility.Visible, Field<DockPanel>(form, "previousOptions").Visibility);
+		}
+	}
+
+	[Fact]
+	public void OptionsMenuShowsAndHidesThePanels()
+	{
+		using (var form = Open())
+		{
+			// Opening the Options menu sets each item's check from its panel; a click then flips it.
+			var menu = (ToolStripDropDownItem)Item(form, "Options");
+			var panels = new[] { ("Show Options", "previousOptions"), ("Show Properties", "colorCount"), ("Show Informations", "idDisposed") };
+			foreach (var (caption, panel) in panels)
+			{
+				menu.ShowDropDown();
+				Item(form, caption).PerformClick();
+				Assert.Equal(DockVisibility.Hidden, Field<DockPanel>(form, panel).Visibility);
+			}
+			menu.ShowDropDown();
+			Assert.False(Field<DevExpress.XtraBars.BarCheckItem>(form, "messageCollection").Checked);
+			Item(form, "Show Properties").PerformClick();
+			Assert.Equal(DockVisibility.Visible, Field<DockPanel>(form, "colorCount").Visibility);
+			menu.HideDropDown();
+		}
+	}
+
+	[Fact]
+	public void CloseItemClosesTheMainWindow()
+	{
+		var form = Open();
+		Item(form, "Close").PerformClick();
+		Application.DoEvents();
+		Assert.True(form.IsDisposed);
+	}
+}
