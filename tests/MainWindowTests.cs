@@ -75,4 +75,23 @@ public class MainWindowTests
 		Application.DoEvents();
 		Assert.True(form.IsDisposed);
 	}
+
+	[Fact]
+	public void InformationItemShowsItsDialogModally()
+	{
+		using (var form = Open())
+		{
+			string shown = null;
+			System.EventHandler close = (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<OptionsCollection>().FirstOrDefault();
+				if (dialog != null && dialog.Visible) { shown = dialog.Text; dialog.Close(); }
+			};
+			Application.Idle += close;
+			try { Item(form, "Resource").PerformClick(); }
+			finally { Application.Idle -= close; }
+			Assert.NotNull(shown);
+			Assert.Empty(Application.OpenForms.OfType<OptionsCollection>());
+		}
+	}
 }
