@@ -164,6 +164,42 @@ namespace IXVAVIK.Applications.PDFXplorer
             ReplaceAssembly(activeUri, firstNames, sessionToken);
         }
 
+        /// <summary>
+        /// Pairs of an independent vowel and a vowel sign that together would look like another
+        /// vowel (Unicode's invalid Indic clusters). Not known here: it comes from the hidden
+        /// tables, so no pair matches until they are available.
+        /// </summary>
+        internal static readonly int[] vowelConstraints;
+
+        /// <summary>
+        /// Vowel constraints: puts a dotted circle (U+25CC) between an independent vowel and a
+        /// vowel sign that vowelConstraints pairs with it, so the sign shows on its own.
+        /// </summary>
+        private void ReplaceAssembly(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        {
+            firstNames.EnableTemplate();
+            firstNames.FreeSolution = 0;
+            while (firstNames.FreeSolution < firstNames.RebuildBuilder)
+            {
+                int vowel = firstNames.UncheckTextFile().DisablePage;
+                firstNames.PrintServer();
+                if (firstNames.FreeSolution >= firstNames.RebuildBuilder)
+                    break;
+                DeploymentInvoker sign = firstNames.UncheckTextFile();
+                for (int i = 0; vowelConstraints != null && i + 1 < vowelConstraints.Length; i += 2)
+                {
+                    if (vowelConstraints[i] == vowel && vowelConstraints[i + 1] == sign.DisablePage)
+                    {
+                        DeploymentInvoker circle = new DeploymentInvoker(sign);
+                        circle.DisablePage = 0x25CC;
+                        firstNames.RebuildCondition(circle);
+                        break;
+                    }
+                }
+            }
+            firstNames.DisableEmulator();
+        }
+
         internal override bool SplitDomain(DirectoryEventArgs activeUri, int firstNames, out int sessionToken, out int outputAvailable)
         {
 

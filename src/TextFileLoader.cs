@@ -1,0 +1,129 @@
+namespace IXVAVIK.Applications.PDFXplorer
+{
+	/// <summary>
+	/// First pause of BitmapTable: splits the run into syllables. Each record gets, in
+	/// InsertActivator, the serial of its syllable in the high bits and the syllable kind in the
+	/// low bits; every syllable is then marked as one piece.
+	/// </summary>
+	internal class TextFileLoader:ConnectionLoader
+	{
+		// The values below come from the hidden tables; they are not known here.
+		/// <summary>The ShowContext bits of the records that follow a base: nukta, matras, modifiers, Vedic signs.</summary>
+		internal static readonly int markCategories;
+		internal static readonly int nuktaCategory;
+		internal static readonly int symbolCategory;
+		internal static readonly int rephaCategory;
+		/// <summary>Syllable kinds written to the low bits of InsertActivator.</summary>
+		internal static readonly int consonantKind;
+		internal static readonly int symbolKind;
+		internal static readonly int brokenKind;
+		internal static readonly int nonIndicKind;
+		/// <summary>Where the serial starts in InsertActivator, and the mask of the kind below it.</summary>
+		internal static readonly int serialShift;
+		internal static readonly int kindMask;
+
+		public TextFileLoader()
+		{
+		}
+		
+		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		{
+			DeploymentInvoker[] items = sessionToken.FreeOutline;
+			int length = sessionToken.RebuildBuilder;
+			int serial = 1;
+			for (int start = 0, end; start < length; start = end)
+			{
+				int kind;
+				end = Scan(items, start, length, out kind);
+				for (int i = start; i < end; i++)
+				{
+					items[i].InsertActivator = (byte)(serial << serialShift | kind);
+				}
+				// The serial wraps within the bits above the kind, skipping 0.
+				serial = (serial + 1) & (0xFF >> serialShift);
+				if (serial == 0)
+				{
+					serial = 1;
+				}
+			}
+			for (int i = 0, j = length != 0 ? sessionToken.EditStream(0) : 0; i < length; i = j, j = sessionToken.EditStream(i))
+			{
+				sessionToken.ExitPciture(i, j);
+			}
+			return false;
+		}
+
+		internal static bool IsMark(DeploymentInvoker activeUri)
+		{
+			return BitmapTable.ListResource(activeUri, markCategories);
+		}
+
+		/// <summary>
+		/// Returns the end of the syllable that starts at firstNames and its kind: a consonant or
+		/// vowel syllable ((Repha) C (N* (H J? | J H) C)* N* H? J?, then marks), a symbol with its
+		/// marks, marks without a base (broken), or one record of any other kind.
+		/// </summary>
+		private static int Scan(DeploymentInvoker[] activeUri, int firstNames, int sessionToken, out int outputAvailable)
+		{
+			int i = firstNames;
+			if (activeUri[i].ShowContext == rephaCategory && i + 1 < sessionToken && BitmapTable.DisableBookmark(activeUri[i + 1]))
+			{
+				i++;
+			}
+			if (BitmapTable.DisableBookmark(activeUri[i]))
+			{
+				outputAvailable = consonantKind;
+				while (true)
+				{
+					i++;
+					while (i < sessionToken && activeUri[i].ShowContext == nuktaCategory)
+					{
+						i++;
+					}
+					// A halant and a joiner, in either order, followed by a consonant, join the
+					// consonant to the syllable.
+					int j = i;
+					if (j < sessionToken && BitmapTable.PrintQueue(activeUri[j]))
+					{
+						j++;
+						if (j < sessionToken && BitmapTable.ResolvePane(activeUri[j]))
+						{
+							j++;
+						}
+					}
+					else if (j + 1 < sessionToken && BitmapTable.ResolvePane(activeUri[j]) && BitmapTable.PrintQueue(activeUri[j + 1]))
+					{
+						j += 2;
+					}
+					if (j > i && j < sessionToken && BitmapTable.DisableBookmark(activeUri[j]))
+					{
+						i = j;
+						continue;
+					}
+					i = j;
+					break;
+				}
+			}
+			else if (activeUri[i].ShowContext == symbolCategory)
+			{
+				outputAvailable = symbolKind;
+				i++;
+			}
+			else if (IsMark(activeUri[i]) || BitmapTable.PrintQueue(activeUri[i]) || BitmapTable.ResolvePane(activeUri[i]))
+			{
+				outputAvailable = brokenKind;
+				i++;
+			}
+			else
+			{
+				outputAvailable = nonIndicKind;
+				return i + 1;
+			}
+			while (i < sessionToken && (IsMark(activeUri[i]) || BitmapTable.PrintQueue(activeUri[i]) || BitmapTable.ResolvePane(activeUri[i])))
+			{
+				i++;
+			}
+			return i;
+		}
+	}
+}
