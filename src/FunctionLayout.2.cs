@@ -118,9 +118,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         private int RegisterToolbar(Stream stream)
         {
-            // Keeps at least 8 valid bits buffered by appending whole bytes below those already
-            // held.
-            while (childContainer > 24)
+            // Keeps at least 25 valid bits buffered (a code word is up to 13 bits long) by
+            // appending whole bytes below those already held.
+            while (childContainer > 7)
             {
                 int next = stream.ReadByte();
                 if (next == -1)

@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using IXVAVIK.Applications.PDFXplorer;
+using MemoryStream = System.IO.MemoryStream;
+using Xunit;
+
+// The stream and filter code whose paths read no hidden table: the JBIG2 arithmetic decoder, the
+// zlib coder behind FlateDecode, the fax code words and row fill, and the block stream that holds
+// a stream's data. The expected values come from the formats' standards.
+public class StreamTests
+{
+	const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+	static Type Type(string name) => typeof(OptionsSet).Assembly.GetType("IXVAVIK.Applications.PDFXplorer." + name, true);
+
+	static object Call(Type type, object target, string name, params object[] args) =>
+		type.GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length
+			&& m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok)).Invoke(target, args);
+
+	static byte[] Hex(string hex) =>
+		hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
+
+	[Fact]
+	public void ArithmeticDecoderDecodesTheJbig2TestSequence()
+	{
+		// ITU-T T.88 Annex H.2: 256 bits coded with one context; the data holds a stuffed 0xFF
+		// (FF 88) and ends with the FF AC marker.
+		byte[] coded = Hex("84 C7 3B FC E1 A1 43 04 02 20 00 00 41 0D BB 86 F4 31 7F FF 88 FF 37 47 1A DB 6A DF FF AC");
+		byte[] plain = Hex("00 02 00 51 00 00 00 C0 03 52 87 2A AA AA AA AA 82 C0 20 00 FC D7 9E F6 BF 7F ED 90 4F 46 A3 BF");
+		Type decoder = Type("StubList");
+		byte[] input = new byte[] { 0x55, 0x55 }.Concat(coded).ToArray();
+		object state = Call(decoder, null, "AllocateDockingPane", input, 2);
+		byte[] contexts = new byte[1];
+		byte[] decoded = new byte[plain.Length];
+		for (int i = 0; i < decoded.Length * 8; i++)
+		{
+			int bit = (int)Call(decoder, null, "ShowToolbox", state, contexts, 0);
+			decoded[i >> 3] |= (byte)(bit << (7 - (i & 7)));
+		}
+		Assert.Equal(plain, decoded);
+	}
+
+	static byte[] Zlib(int direction, int level, params byte[][] pieces)
+	{
+		Type coder = Type("ComponentConverter");
+		var output = new MemoryStream();
+		object converter = coder.GetConstructors(Any).Single().Invoke(new object[]
+		{
+			output, Enum.ToObject(Type("ActivatorStream"), direction), Enum.ToObject(Type("OptionsLoader"), level)
+		});
+		foreach (byte[] piece in pieces)
+		{
+			Assert.Equal(0, (int)Call(coder, converter, "OrderStream", piece, 0, piece.Length));
+		}
+		Call(coder, converter, "BuildSymbol");
+		return output.ToArray();
+	}
+
+	[Fact]
+	public void FlateCoderWritesAndReadsZlibData()
+	{
+		// RFC 1950: zlib data fed in two pieces (header, then deflate data and Adler-32) inflates.
+		byte[] coded = Hex("78 9C 2B 2E 29 4A 4D CC 55 48 49 2C 49 04 00 1A 7F 04 47");
+		byte[] inflated = Zlib(1, 0, coded.Take(2).ToArray(), coded.Skip(2).ToArray());
+		Assert.Equal("stream data", Encoding.ASCII.GetString(inflated));
+
+		// Compressing frames the deflate data with the 78 9C header and the big-endian Adler-32
+		// of the input (RFC 1950's example: "Wikipedia" sums to 0x11E60398).
+		byte[] deflated = Zlib(0, 6, Encoding.ASCII.GetBytes("Wikipedia"));
+		Assert.Equal(new byte[] { 0x78, 0x9C }, deflated.Take(2));
+		Assert.Equal(0, (deflated[0] << 8 | deflated[1]) % 31);
+		Assert.Equal(new byte[] { 0x11, 0xE6, 0x03, 0x98 }, deflated.Skip(deflated.Length - 4));
+		using (var inflate = new DeflateStream(new MemoryStream(deflated, 2, deflated.Length - 6), CompressionMode.Decompress))
+		using (var text = new StreamReader(inflate, Encoding.ASCII))
+		{
+			Assert.Equal("Wikipedia", text.ReadToEnd());
+		}
+		Assert.Equal("Wikipedia", Encoding.ASCII.GetString(Zlib(1, 0, deflated)));
+	}
+
+	[Fact]
+	public void FaxCodeWordsGiveTheirRunLengthsAndRunsFillBitsFromTheLeft()
+	{
+		// ITU-T T.4 code words, read through the decoder's own bit buffer after its reset; the
+		// constructor reads hidden values, so the reader starts from ListPciture.
+		Type fax = Type("FunctionLayout");
+		object reader = FormatterServices.GetUninitializedObject(fax);
+		object white = fax.GetField("cancelToken", Any).GetValue(null);
+		object black = fax.GetField("urlHandle", Any).GetValue(null);
+		object modes = fax.GetField("messageEnabled", Any).GetValue(null);
+		var codes = new[]
+		{
+			Tuple.Create(white, 8, "00110101", 0), Tuple.Create(white, 8, "0111", 2), Tuple.Create(white, 8, "00110100", 63),
+			Tuple.Create(white, 8, "11011", 64), Tuple.Create(white, 8, "00000001101", 1920), Tuple.Create(black, 8, "11", 2),
+			Tuple.Create(black, 8, "0000110111", 0), Tuple.Create(black, 8, "000001100111", 63), Tuple.Create(black, 8, "000011001000", 128),
+			Tuple.Create(black, 8, "000000011111", 2560), Tuple.Create(white, 8, "000000000001", -1),
+			Tuple.Create(modes, 12, "1", 0x10F), Tuple.Create(modes, 12, "001", 0x107), Tuple.Create(modes, 12, "0001", 0x108),
+			Tuple.Create(modes, 12, "0000011", 0x10C), Tuple.Create(modes, 12, "0000010", 0x112), Tuple.Create(modes, 12, "011", 0x10E),
+		};
+		string bits = string.Concat(codes.Select(c => c.Item3));
+		bits = bits.PadRight((bits.Length + 7) / 8 * 8 + 32, '0');
+		var data = new MemoryStream(Enumerable.Range(0, bits.Length / 8).Select(i => Convert.ToByte(bits.Substring(i * 8, 8), 2)).ToArray());
+		Call(fax, reader, "ListPciture");
+		foreach (var code in codes)
+		{
+			Assert.Equal(1, (int)Call(fax, reader, "RegisterToolbar", data));
+			Assert.Equal(code.Item4, (int)Call(fax, reader, "OpenConnection", code.Item1, code.Item2));
+		}
+
+		// A run fills pixels [start, end) of the row, the first pixel in a byte's high bit.
+		byte[] row = new byte[3];
+		Call(fax, null, "DisposeProject", row, 0, 3, 13);
+		Assert.Equal(new byte[] { 0x1F, 0xF8, 0x00 }, row);
+		Call(fax, null, "DisposeProject", row, 0, 17, 19);
+		Call(fax, null, "DisposeProject", row, 0, 20, 20);
+		Assert.Equal(new byte[] { 0x1F, 0xF8, 0x60 }, row);
+		Call(fax, null, "DisposeProject", row, 0, 8, 24);
+		Assert.Equal(new byte[] { 0x1F, 0xFF, 0xFF }, row);
+	}
+
+	[Fact]
+	public void BlockStreamKeepsDataAcrossBlocksAndSavesAndCopiesAllOfIt()
+	{
+		byte[] data = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7 % 251)).ToArray();
+		var stream = new OptionsSet();
+		stream.Write(data, 0, 1000);
+		stream.Write(data, 1000, 2000);
+		Assert.Equal(3000, stream.Length);
+
+		// A read across the 1024-byte block boundary, and one cut at the end.
+		stream.Seek(1000, SeekOrigin.Begin);
+		byte[] part = new byte[100];
+		Assert.Equal(100, stream.Read(part, 0, 100));
+		Assert.Equal(data.Skip(1000).Take(100), part);
+		stream.Position = 2990;
+		Assert.Equal(10, stream.Read(new byte[100], 0, 100));
+		Assert.Equal(0, stream.Read(new byte[100], 0, 100));
+		Assert.Equal(-1, stream.ReadByte());
+
+		// Bytes written one by one grow the stream into a new block at 3072.
+		foreach (byte b in data.Take(100))
+		{
+			stream.WriteByte(b);
+		}
+		byte[] all = data.Concat(data.Take(100)).ToArray();
+		Assert.Equal(3100, stream.Length);
+		stream.Position = 3071;
+		Assert.Equal(all[3071], stream.ReadByte());
+		Assert.Equal(all[3072], stream.ReadByte());
+
+		// Saving writes the whole stream whatever the position; a copy starts at 0.
+		var saved = new MemoryStream();
+		stream.WriteTo(saved);
+		Assert.Equal(all, saved.ToArray());
+		Assert.Equal(all, stream.ReduceVector());
+		var copy = stream.TestRegistry();
+		Assert.Equal(0, copy.Position);
+		byte[] copied = new byte[3200];
+		Assert.Equal(3100, copy.Read(copied, 0, copied.Length));
+		Assert.Equal(all, copied.Take(3100));
+
+		// A stream made from another copies the rest of it from its position and starts at 0.
+		var source = new MemoryStream(data);
+		source.Position = 1;
+		var loaded = new OptionsSet(source);
+		Assert.Equal(0, loaded.Position);
+		Assert.Equal(data.Skip(1), loaded.ReduceVector());
+	}
+}
