@@ -33,7 +33,7 @@ public class StreamTests
 		byte[] coded = Hex("84 C7 3B FC E1 A1 43 04 02 20 00 00 41 0D BB 86 F4 31 7F FF 88 FF 37 47 1A DB 6A DF FF AC");
 		byte[] plain = Hex("00 02 00 51 00 00 00 C0 03 52 87 2A AA AA AA AA 82 C0 20 00 FC D7 9E F6 BF 7F ED 90 4F 46 A3 BF");
 		Type decoder = Type("StubList");
-		byte[] input = new byte[] { 0x55, 0x55 }.Concat(coded).ToArray();
+		byte[] input = new byte[] { 0x55, 0x55 }.Concat(coded).Concat(new byte[] { 0x00, 0x30 }).ToArray();
 		object state = Call(decoder, null, "AllocateDockingPane", input, 2);
 		byte[] contexts = new byte[1];
 		byte[] decoded = new byte[plain.Length];
@@ -43,6 +43,14 @@ public class StreamTests
 			decoded[i >> 3] |= (byte)(bit << (7 - (i & 7)));
 		}
 		Assert.Equal(plain, decoded);
+
+		// Past the data the decoder reads 1-bits from the FF AC marker without passing its FF, so
+		// the bytes that follow (the next segment) stay unread.
+		for (int i = 0; i < 64; i++)
+		{
+			Call(decoder, null, "ShowToolbox", state, contexts, 0);
+		}
+		Assert.Equal(2 + coded.Length - 2, (int)state.GetType().GetField("categoryAvailable", Any).GetValue(state));
 	}
 
 	static byte[] Zlib(int direction, int level, params byte[][] pieces)
@@ -112,12 +120,13 @@ public class StreamTests
 			Assert.Equal(code.Item4, (int)Call(fax, reader, "OpenConnection", code.Item1, code.Item2));
 		}
 
-		// A run fills pixels [start, end) of the row, the first pixel in a byte's high bit.
+		// A run fills pixels [start, end) of the row, the first pixel in a byte's high bit; a reversed
+		// range (a vertical mode left of the position) fills nothing.
 		byte[] row = new byte[3];
 		Call(fax, null, "DisposeProject", row, 0, 3, 13);
 		Assert.Equal(new byte[] { 0x1F, 0xF8, 0x00 }, row);
 		Call(fax, null, "DisposeProject", row, 0, 17, 19);
-		Call(fax, null, "DisposeProject", row, 0, 20, 20);
+		Call(fax, null, "DisposeProject", row, 0, 23, 2);
 		Assert.Equal(new byte[] { 0x1F, 0xF8, 0x60 }, row);
 		Call(fax, null, "DisposeProject", row, 0, 8, 24);
 		Assert.Equal(new byte[] { 0x1F, 0xFF, 0xFF }, row);
