@@ -9,9 +9,10 @@ using IXVAVIK.Applications.PDFXplorer;
 using MemoryStream = System.IO.MemoryStream;
 using Xunit;
 
-// The stream and filter code whose paths read no hidden table: the JBIG2 arithmetic decoder, the
-// zlib coder behind FlateDecode, the fax code words and row fill, and the block stream that holds
-// a stream's data. The expected values come from the formats' standards.
+// The stream and filter code whose paths read no hidden table: the JBIG2 arithmetic decoder and
+// generic region decoder, the zlib coder behind FlateDecode, the fax code words and row fill, and
+// the block stream that holds a stream's data. The expected values come from the formats'
+// standards.
 public class StreamTests
 {
 	const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -51,6 +52,50 @@ public class StreamTests
 			Call(decoder, null, "ShowToolbox", state, contexts, 0);
 		}
 		Assert.Equal(2 + coded.Length - 2, (int)state.GetType().GetField("categoryAvailable", Any).GetValue(state));
+	}
+
+	[Fact]
+	public void GenericRegionDecodesEachTemplateWithTypicalPrediction()
+	{
+		// A 24 x 12 region coded (T.88 6.2.5, TPGDON on, nominal AT pixels) with each template;
+		// rows 4, 9 and 10 repeat the row above and are coded as typical, and in template 2 a
+		// pixel's context is the one the typical-prediction bit shares.
+		string[] rows =
+		{
+			"101000100001100010000100", "001100100010000111111100", "001111100101011001111100", "110011111011001001001110",
+			"110011111011001001001110", "111001111101100001001000", "001000101111001111100011", "100010010110101000100110",
+			"000000000000000000000000", "000000000000000000000000", "000000000000000000000000", "001001100001001001101110",
+		};
+		string[] coded =
+		{
+			"3E 4A 3A D8 2A C6 20 25 67 D5 42 49 C3 F1 EB 7F 8E C7 BA C8 1F 9B 9E B3 FF 2A 58 0D D9 FF AC",
+			"38 BC 7A 2B 63 18 80 95 9D 2D EE 4E 1F 8F 5B FC 45 9C 2B 20 7E 6B D4 C7 FE CF 6D 42 B3 FF AC",
+			"31 F3 4D 6D C2 20 79 59 E9 7F E2 E9 B6 E3 F6 D7 9C 42 32 D4 2D 84 80 2C 19 56 51 12 23 7F FF AC",
+			"3E 4A 3A D8 2A C6 20 28 4D 29 B8 D7 1A F2 E0 C4 AB 2E 57 AE 66 7E 04 D6 D9 33 81 BB 3F FF AC",
+		};
+		sbyte[][] adaptive = { new sbyte[] { 3, -1, -3, -1, 2, -2, -2, -2 }, new sbyte[] { 3, -1 }, new sbyte[] { 2, -1 }, new sbyte[] { 2, -1 } };
+		byte[] expected = rows.SelectMany(r => Enumerable.Range(0, 3).Select(b => Convert.ToByte(r.Substring(b * 8, 8), 2))).ToArray();
+		Type region = Type("DeploymentConverter");
+		for (int template = 0; template < 4; template++)
+		{
+			object parameters = Activator.CreateInstance(Type("LineTree"), true);
+			Type("LineTree").GetField("firstNames", Any).SetValue(parameters, template);
+			Type("LineTree").GetField("sessionToken", Any).SetValue(parameters, true);
+			byte[] at = (byte[])Type("LineTree").GetField("categoryAvailable", Any).GetValue(parameters);
+			for (int i = 0; i < adaptive[template].Length; i++)
+			{
+				at[i] = (byte)adaptive[template][i];
+			}
+			object bitmap = Activator.CreateInstance(Type("StubQueue"), true);
+			Type("StubQueue").GetField("activeUri", Any).SetValue(bitmap, 24);
+			Type("StubQueue").GetField("firstNames", Any).SetValue(bitmap, rows.Length);
+			Type("StubQueue").GetField("sessionToken", Any).SetValue(bitmap, 3);
+			Type("StubQueue").GetField("outputAvailable", Any).SetValue(bitmap, new byte[3 * rows.Length]);
+			object state = Call(Type("StubList"), null, "AllocateDockingPane", Hex(coded[template]), 0);
+			byte[] contexts = new byte[(int)Call(region, null, "ConnectPage", template)];
+			region.GetMethod("DisablePage", Any).Invoke(null, new[] { null, null, parameters, state, bitmap, contexts });
+			Assert.Equal(expected, (byte[])Type("StubQueue").GetField("outputAvailable", Any).GetValue(bitmap));
+		}
 	}
 
 	static byte[] Zlib(int direction, int level, params byte[][] pieces)
