@@ -35,12 +35,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
 			BackColor = SystemColors.Window;
-			Font = new Font(FontFamily.GenericMonospace, 9f);
 			scrollBar = new VScrollBar();
 			scrollBar.Dock = DockStyle.Right;
 			scrollBar.Visible = false;
 			scrollBar.Scroll += (s, e) => { firstLine = scrollBar.Value; Invalidate(); };
 			Controls.Add(scrollBar);
+			Font = new Font(FontFamily.GenericMonospace, 9f);
 			builtInMenu = new LineTable(this);
 		}
 

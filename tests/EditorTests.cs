@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraTreeList;
+using IXVAVIK.Applications.PDFXplorer;
+using Xunit;
+
+// Mono's Windows Forms keeps one set of open forms and idle handlers for all threads, so test classes
+// that show windows must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The main window's document side: the raw-stream page, the password prompt of a load, and the
+// export of a stream. Objects are built in memory, as the parser would leave them; the handlers are
+// called as their context-menu items call them (the item's Tag holds the tree node).
+public class EditorTests
+{
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+	static ProjectDesigner Open(string path = null)
+	{
+		var form = new ProjectDesigner(path);
+		form.Show();
+		Application.DoEvents();
+		return form;
+	}
+
+	static object New(string type, params object[] args) =>
+		Activator.CreateInstance(typeof(ProjectDesigner).Assembly.GetType("IXVAVIK.Applications.PDFXplorer." + type), Any, null, args, null);
+
+	static object Get(object target, string name)
+	{
+		for (var type = target.GetType(); type != null; type = type.BaseType)
+		{
+			var field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
+			if (field != null) return field.GetValue(target);
+		}
+		return target.GetType().GetProperty(name, Any).GetValue(target);
+	}
+
+	static void Set(object target, string name, object value) => target.GetType().GetProperty(name, Any).SetValue(target, value);
+
+	static void Click(ProjectDesigner form, string handler, object tag) =>
+		typeof(ProjectDesigner).GetMethod(handler, Any).Invoke(form, new object[] { new DXMenuItem("item", null) { Tag = tag }, EventArgs.Empty });
+
+	// Runs the action while every modal form that shows up is handed to the answer.
+	static void Answering(Action<Form> answer, Action action)
+	{
+		EventHandler idle = (s, e) =>
+		{
+			foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+				answer(dialog);
+		};
+		Application.Idle += idle;
+		try { action(); }
+		finally { Application.Idle -= idle; }
+	}
+
+	[Fact]
+	public void AssociatedStreamShowsItsRawBytesInOnePageThatIsReused()
+	{
+		using (var form = Open())
+		{
+			var tree = new TreeList();
+			var owner = new XmlFile();
+			Set(owner, "ExtractReference", 12L);
+			Set(owner, "AllocateMemory", 3L);
+			var parent = tree.AppendNode(new object[] { "owner" }, null, New("DiskLayout", null, owner));
+			var bytes = new byte[] { 0x41, 0xE9, 0xFF, 0x80, 0x7E };
+			var entry = tree.AppendNode(new object[] { "entry" }, parent, New("DiskLayout", owner, New("SelectionResolver", bytes)));
+
+			Click(form, "ToggleSymbol", entry);
+			var document = (BaseDocument)Get(form, "categoryAvailable");
+			var page = Assert.IsType<PageInfo>(document.Control);
+			// One character a byte, the byte's own code (Latin-1), whatever the system's code page.
+			Assert.Equal("A\u00e9\u00ff\u0080~", ((Control)Get(page, "contentMemoEdit")).Text);
+			Assert.Equal("Properties of object 12 3 R", document.Caption);
+
+			// A second stream replaces the text of the same page.
+			var other = tree.AppendNode(new object[] { "other" }, parent, New("DiskLayout", owner, New("SelectionResolver", new byte[] { 0x42 })));
+			Click(form, "ToggleSymbol", other);
+			Assert.Same(document, Get(form, "categoryAvailable"));
+			Assert.Equal(1, ((BaseView)Get(form, "cancelToken")).Documents.Count(d => d.Control is PageInfo));
+			Assert.Equal("B", ((Control)Get(page, "contentMemoEdit")).Text);
+		}
+	}
+
+	[Fact]
+	public void UnreadableFileIsReportedOnceWithoutAPasswordPrompt()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N") + ".pdf");
+		var shown = new System.Collections.Generic.List<Form>();
+		using (var form = Open())
+		{
+			// A stream node of the previous document still follows its object.
+			var tree = new TreeList();
+			var value = New("SelectionResolver", "old");
+			var layouts = (System.Collections.IList)Get(form, "parentColor");
+			layouts.Add(New("StreamLayout", value, tree.AppendNode(new object[] { "old" }, null), "old"));
+
+			Answering(dialog => { shown.Add(dialog); dialog.DialogResult = DialogResult.Cancel; },
+				() => form.GetType().GetMethod("TestPciture", Any).Invoke(form, new object[] { path }));
+
+			// Only the error box, no password dialog, and its text is the exception's.
+			var box = Assert.Single(shown);
+			Assert.IsNotType<ReferenceType>(box);
+			Assert.Contains(Path.GetFileName(path), (string)Get(box, "msgbox_text"));
+			Assert.Equal(path, Get(form, "firstNames"));
+			Assert.Empty(layouts);
+			Assert.Null(Get(value, "br"));
+		}
+	}
+
+	[Fact]
+	public void PasswordDialogGivesTheTypedPasswordOnlyOnOk()
+	{
+		using (var dialog = new ReferenceType())
+		{
+			Answering(d => { ((Control)Get(d, "passwordTextEdit")).Text = "s3cret"; Press(d, Keys.Enter); }, () =>
+				Assert.Equal(DialogResult.OK, dialog.ShowDialog()));
+			Assert.Equal("s3cret", Get(dialog, "AllocateSymbol"));
+		}
+		using (var dialog = new ReferenceType())
+		{
+			Answering(d => Press(d, Keys.Escape), () => Assert.Equal(DialogResult.Cancel, dialog.ShowDialog()));
+		}
+	}
+
+	static void Press(Form form, Keys key) => typeof(Form).GetMethod("ProcessDialogKey", Any).Invoke(form, new object[] { key });
+
+	[Fact]
+	public void SaveStreamWritesTheRawBytesFromTheStreamPosition()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "stream-" + Guid.NewGuid().ToString("N") + ".bin");
+		using (var form = Open())
+		{
+			var tree = new TreeList();
+			var picture = new PcitureLayout();
+			var stream = (Stream)New("OptionsSet");
+			stream.Write(new byte[] { 1, 2, 3, 4, 5 }, 0, 5);
+			stream.Position = 2;
+			picture.ReplaceCommand = (ActivityResolver)stream;
+			var node = tree.AppendNode(new object[] { "stream" }, null, New("DiskLayout", null, picture));
+
+			// Cancel writes nothing.
+			Answering(dialog => All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick(),
+				() => Click(form, "DeleteRegistry", node));
+			Assert.False(System.IO.File.Exists(path));
+
+			Answering(dialog =>
+			{
+				Assert.Equal("Save as...", dialog.Text);
+				dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+				All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+			}, () => Click(form, "DeleteRegistry", node));
+			try { Assert.Equal(new byte[] { 3, 4, 5 }, System.IO.File.ReadAllBytes(path)); }
+			finally { System.IO.File.Delete(path); }
+		}
+	}
+
+	static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
+		control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+}
