@@ -85,6 +85,11 @@ public class EditorTests
 			Assert.Same(document, Get(form, "categoryAvailable"));
 			Assert.Equal(1, ((BaseView)Get(form, "cancelToken")).Documents.Count(d => d.Control is PageInfo));
 			Assert.Equal("B", ((Control)Get(page, "contentMemoEdit")).Text);
+
+			// A value held as text has no raw bytes: the page is emptied.
+			var text = tree.AppendNode(new object[] { "text" }, parent, New("DiskLayout", owner, New("SelectionResolver", "plain")));
+			Click(form, "ToggleSymbol", text);
+			Assert.Equal("", ((Control)Get(page, "contentMemoEdit")).Text);
 		}
 	}
 
@@ -101,7 +106,13 @@ public class EditorTests
 			var layouts = (System.Collections.IList)Get(form, "parentColor");
 			layouts.Add(New("StreamLayout", value, tree.AppendNode(new object[] { "old" }, null), "old"));
 
-			Answering(dialog => { shown.Add(dialog); dialog.DialogResult = DialogResult.Cancel; },
+			Answering(dialog =>
+				{
+					// A second dialog fails the test at once instead of looping on.
+					Assert.DoesNotContain(shown, f => f != dialog);
+					if (!shown.Contains(dialog)) shown.Add(dialog);
+					dialog.DialogResult = DialogResult.Cancel;
+				},
 				() => form.GetType().GetMethod("TestPciture", Any).Invoke(form, new object[] { path }));
 
 			// Only the error box, no password dialog, and its text is the exception's.
@@ -129,7 +140,12 @@ public class EditorTests
 		}
 	}
 
-	static void Press(Form form, Keys key) => typeof(Form).GetMethod("ProcessDialogKey", Any).Invoke(form, new object[] { key });
+	// A key the dialog does not take leaves it open; it is then closed with Abort, not left hanging.
+	static void Press(Form form, Keys key)
+	{
+		typeof(Form).GetMethod("ProcessDialogKey", Any).Invoke(form, new object[] { key });
+		if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Abort;
+	}
 
 	[Fact]
 	public void SaveStreamWritesTheRawBytesFromTheStreamPosition()
@@ -139,27 +155,33 @@ public class EditorTests
 		{
 			var tree = new TreeList();
 			var picture = new PcitureLayout();
-			var stream = (Stream)New("OptionsSet");
+			var stream = new OptionsSet();
 			stream.Write(new byte[] { 1, 2, 3, 4, 5 }, 0, 5);
 			stream.Position = 2;
-			picture.ReplaceCommand = (ActivityResolver)stream;
+			picture.ReplaceCommand = stream;
 			var node = tree.AppendNode(new object[] { "stream" }, null, New("DiskLayout", null, picture));
 
-			// Cancel writes nothing.
-			Answering(dialog => All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick(),
-				() => Click(form, "DeleteRegistry", node));
+			// Cancel writes nothing, whatever name was typed.
+			Answering(dialog =>
+			{
+				FileName(dialog).Text = path;
+				All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+			}, () => Click(form, "DeleteRegistry", node));
 			Assert.False(System.IO.File.Exists(path));
 
 			Answering(dialog =>
 			{
 				Assert.Equal("Save as...", dialog.Text);
-				dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+				FileName(dialog).Text = path;
 				All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
 			}, () => Click(form, "DeleteRegistry", node));
 			try { Assert.Equal(new byte[] { 3, 4, 5 }, System.IO.File.ReadAllBytes(path)); }
 			finally { System.IO.File.Delete(path); }
 		}
 	}
+
+	// Mono's file dialog: the file name box is the last plain combo box (the file type box comes first).
+	static ComboBox FileName(Form dialog) => dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox));
 
 	static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
 		control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
