@@ -11,8 +11,6 @@ namespace IXVAVIK.Applications.PDFXplorer;
 internal class AddinService {
   private const int SubpixelShift = 8;
 
-  private const int Subpixel = 1 << SubpixelShift;
-
   /// <summary>
   /// The cells of the outline and their bounds in whole pixels.
   /// </summary>
