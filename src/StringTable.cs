@@ -5,16 +5,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class StringTable
     {
-        // Parameter names of the members that throw with them.
-        internal const string obsolescence = "activeUri";
-        internal const string mutexFactory = "value";
-        internal const string tape = "value";
-        internal const string tuiDirectory = "value";
-        internal const string tuiWriter = "value";
-        internal const string parentAddress = "value";
-        internal const string monotone = "value";
-
-        // The values of the names below live in the hidden string table.
+        // The values of these names live in the hidden string table.
+        internal static string obsolescence;
+        internal static string mutexFactory;
+        internal static string tape;
+        internal static string tuiDirectory;
+        internal static string tuiWriter;
+        internal static string parentAddress;
+        internal static string monotone;
         internal static string createContext;
         internal static string currentPane;
         internal static string customBehavior;
