@@ -184,7 +184,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // lastSyncObject
             // 
-            this.lastSyncObject.BarName = "Tools";
             this.lastSyncObject.DockCol = 0;
             this.lastSyncObject.DockRow = 0;
             this.lastSyncObject.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
@@ -193,12 +192,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.lastSyncObject.OptionsBar.AllowQuickCustomization = false;
             this.lastSyncObject.OptionsBar.DisableClose = true;
             this.lastSyncObject.OptionsBar.DisableCustomization = true;
-            this.lastSyncObject.Text = "Tools";
             // 
             // addressHandle
             // 
             this.addressHandle.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-            this.addressHandle.Caption = "Parts at point";
             this.addressHandle.Id = 0;
             this.addressHandle.Name = "addressHandle";
             this.addressHandle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditIcon);
@@ -241,7 +238,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             this.namesID.Dock = System.Windows.Forms.DockStyle.Top;
             this.namesID.Name = "namesID";
-            this.namesID.Text = "Parts";
             // 
             // fontCollection
             // 
@@ -257,7 +253,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // messageID
             // 
-            this.messageID.Caption = "Part";
             this.messageID.Name = "messageID";
             this.messageID.Visible = true;
             this.messageID.VisibleIndex = 0;
@@ -277,7 +272,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // activeFilter
             // 
-            this.activeFilter.Caption = "Name";
             this.activeFilter.Name = "activeFilter";
             this.activeFilter.OptionsColumn.AllowEdit = false;
             this.activeFilter.Visible = true;
@@ -285,7 +279,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // nodeToken
             // 
-            this.nodeToken.Caption = "Value";
             this.nodeToken.ColumnEdit = this.valuesEnabled;
             this.nodeToken.Name = "nodeToken";
             this.nodeToken.Visible = true;

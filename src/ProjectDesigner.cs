@@ -762,7 +762,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (e.Node.Nodes.Count > 0)
 				return;
 			var table = e.Node.Tag as FunctionTable;
-			// An ownerless scope whose EditComponent equals outputAvailable is never filled.
+			// An ownerless scope whose EditComponent is '=' is never filled.
 			if (table != null && table.Owner == null)
 			{
 				var scope = table.Data as PaneScope;
