@@ -44,14 +44,6 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        /// <summary>
-        /// Each subclass answers this for its own kind of entry; the base has no entry to test.
-        /// </summary>
-        internal override bool SortMenu(int activeUri)
-        {
-            throw new NotImplementedException();
-        }
-
         internal static IconHelper GenerateNetwork(Stream activeUri, AssemblyStack firstNames)
         {
             Int64 start = activeUri.Position;
