@@ -7,6 +7,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class ActivatorCollection
     {
-        internal static readonly TemplateStream EnableScene;
+        internal static readonly TemplateStream? EnableScene;
     }
 }

@@ -7,8 +7,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class CalculationMode
     {
-        internal static readonly DomainSet 此账户已经被禁用;
-        internal static readonly DomainSet 启动失败;
-        internal static readonly DomainSet 匿名用户不能启动该软件;
+        internal static readonly DomainSet? 此账户已经被禁用;
+        internal static readonly DomainSet? 启动失败;
+        internal static readonly DomainSet? 匿名用户不能启动该软件;
     }
 }

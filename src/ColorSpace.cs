@@ -18,8 +18,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// The other grey and RGB spaces; no space in the program states which kind they
             /// report, so they are declared without a value of their own.
             /// </summary>
-            internal static readonly DomainSet Gray;
-            internal static readonly DomainSet Rgb;
+            internal static readonly DomainSet? Gray;
+            internal static readonly DomainSet? Rgb;
         }
     }
 }

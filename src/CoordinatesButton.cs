@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal static DomainSet CheckDomain => new DomainLayout().ReduceMenuItem;
         internal static DomainSet TruncateDevice => new EditorToken().ReduceMenuItem;
         internal const DomainSet DescribeToolbar = DomainSet.VectorContext;
-        internal static readonly DomainSet ReplaceQueue;
-        internal static readonly DomainSet IdentifyValue;
+        internal static readonly DomainSet? ReplaceQueue;
+        internal static readonly DomainSet? IdentifyValue;
     }
 }

@@ -8,9 +8,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class DeleteTree
     {
-        internal static readonly DomainSet AppendAttribute;
-        internal static readonly DomainSet UpdateClassMember;
-        internal static readonly DomainSet DebuggerControl;
-        internal static readonly DomainSet StaticTreeMethodRange;
+        internal static readonly DomainSet? AppendAttribute;
+        internal static readonly DomainSet? UpdateClassMember;
+        internal static readonly DomainSet? DebuggerControl;
+        internal static readonly DomainSet? StaticTreeMethodRange;
     }
 }

@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class DisplayPciture
     {
-        internal static readonly DomainSet None;
-        internal static readonly DomainSet ServlyType;
-        internal static readonly DomainSet CompressFile;
+        internal static readonly DomainSet? None;
+        internal static readonly DomainSet? ServlyType;
+        internal static readonly DomainSet? CompressFile;
     }
 }

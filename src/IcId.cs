@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class ControllerLine
     {
-        internal static readonly FunctionEditor Constructor;
-        internal static readonly FunctionEditor TypeInitializer;
+        internal static readonly FunctionEditor? Constructor;
+        internal static readonly FunctionEditor? TypeInitializer;
     }
 }

@@ -24,6 +24,6 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The four-point segment whose corners are rebuilt as an ordered box. PartitionHelperType
         /// names no such member yet, so its value is left to the enum.
         /// </summary>
-        internal static readonly PartitionHelperType varTemplate;
+        internal static readonly PartitionHelperType? varTemplate;
     }
 }

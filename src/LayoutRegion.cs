@@ -7,9 +7,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class LayoutRegion
     {
-        internal static readonly DomainSet Text;
-        internal static readonly DomainSet Carrier;
-        internal static readonly DomainSet FormatBuilder;
-        internal static readonly DomainSet Resource;
+        internal static readonly DomainSet? Text;
+        internal static readonly DomainSet? Carrier;
+        internal static readonly DomainSet? FormatBuilder;
+        internal static readonly DomainSet? Resource;
     }
 }

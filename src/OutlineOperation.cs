@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class OutlineOperation
     {
-        internal static readonly ReferenceTree DisableSystem;
-        internal static readonly ReferenceTree DisableDialogs;
+        internal static readonly ReferenceTree? DisableSystem;
+        internal static readonly ReferenceTree? DisableDialogs;
     }
 }

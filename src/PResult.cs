@@ -8,9 +8,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class PResult
     {
-        internal static readonly DomainSet Clean;
-        internal static readonly DomainSet OpenMode;
-        internal static readonly DomainSet Attach;
-        internal static readonly DomainSet BankAttributes;
+        internal static readonly DomainSet? Clean;
+        internal static readonly DomainSet? OpenMode;
+        internal static readonly DomainSet? Attach;
+        internal static readonly DomainSet? BankAttributes;
     }
 }

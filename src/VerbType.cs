@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class VerbType
     {
-        internal static readonly DomainSet Zero;
-        internal static readonly DomainSet One;
-        internal static readonly DomainSet Two;
+        internal static readonly DomainSet? Zero;
+        internal static readonly DomainSet? One;
+        internal static readonly DomainSet? Two;
     }
 }
