@@ -18,22 +18,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override ProcessLayout FreeSolution
         {
-            get
-            {
-                XmlFileLoader[] corners = SortFile != null ? SortFile.EnableVector : null;
-                if (corners == null || corners.Length == 0)
-                    return new ProcessLayout();
-                double minX = corners[0].AllocateDockingPane, maxX = minX;
-                double minY = corners[0].DisconnectFile, maxY = minY;
-                for (int i = 1; i < corners.Length; i++)
-                {
-                    minX = Math.Min(minX, corners[i].AllocateDockingPane);
-                    maxX = Math.Max(maxX, corners[i].AllocateDockingPane);
-                    minY = Math.Min(minY, corners[i].DisconnectFile);
-                    maxY = Math.Max(maxY, corners[i].DisconnectFile);
-                }
-                return new ProcessLayout(minX, minY, maxX - minX, maxY - minY);
-            }
+            get { return FreeSolutionOf(SortFile != null ? SortFile.EnableVector : null); }
         }
 
         public override string ToString()
