@@ -128,6 +128,41 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal virtual void OpenConnection(Stream activeUri, int[] firstNames, int[] sessionToken) { }
 
         internal virtual void UncheckTextFile(Stream activeUri, DatabaseSite firstNames, int[] sessionToken, int[] outputAvailable) { }
+
+        /// <summary>
+        /// A grey surface masked by two others on the rectangle, into a new surface of its kind:
+        /// each pixel is the product of the three grey values scaled back to 0..255. Pixels outside
+        /// a surface count as 0; a missing mask lets every pixel through.
+        /// </summary>
+        protected static StreamSite MaskOf(StreamSite surface, StreamSite activeUri, StreamSite firstNames, ToolbarLayout sessionToken)
+        {
+            StreamSite result = surface.InsertActivator(sessionToken);
+            for (int y = sessionToken.firstNames; y < sessionToken.outputAvailable; y++)
+            {
+                for (int x = sessionToken.activeUri; x < sessionToken.sessionToken; x++)
+                {
+                    int value = surface.SplitDrive(x, y)[0];
+                    if (activeUri != null)
+                        value = value * activeUri.SplitDrive(x, y)[0] / 255;
+                    if (firstNames != null)
+                        value = value * firstNames.SplitDrive(x, y)[0] / 255;
+                    result.EnableNetwork(x, y, 1, 1, value);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>Each grey value mapped through the function, taking 0..255 as 0..1.</summary>
+        protected static byte[] GreyMapOf(TreeNodeSerializer activeUri)
+        {
+            byte[] map = new byte[256];
+            for (int i = 0; i < map.Length; i++)
+            {
+                double[] output = activeUri.AllocateSymbol(new double[] { i / 255.0 });
+                map[i] = output == null || output.Length == 0 ? (byte)i : (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, output[0])) * 255.0);
+            }
+            return map;
+        }
     }
 
     /// <summary>Pixel layouts that ActivityScope routes through a palette or extraction.</summary>

@@ -42,26 +42,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             return ShowContext(activeUri, null, firstNames);
         }
 
-        /// <summary>
-        /// This surface masked by two others on the rectangle: each pixel is the product of the
-        /// three grey values scaled back to 0..255. Pixels outside a surface count as 0.
-        /// </summary>
+        /// <summary>This surface masked by two others on the rectangle (see MaskOf).</summary>
         public StreamSite ShowContext(StreamSite activeUri, StreamSite firstNames, ToolbarLayout sessionToken)
         {
-            ServerLayout result = (ServerLayout)InsertActivator(sessionToken);
-            for (int y = sessionToken.firstNames; y < sessionToken.outputAvailable; y++)
-            {
-                for (int x = sessionToken.activeUri; x < sessionToken.sessionToken; x++)
-                {
-                    int value = SplitDrive(x, y)[0];
-                    if (activeUri != null)
-                        value = value * activeUri.SplitDrive(x, y)[0] / 255;
-                    if (firstNames != null)
-                        value = value * firstNames.SplitDrive(x, y)[0] / 255;
-                    result.EnableNetwork(x, y, 1, 1, value);
-                }
-            }
-            return result;
+            return MaskOf(this, activeUri, firstNames, sessionToken);
         }
 
         /// <summary>This surface masked by two others over its own bounds.</summary>
@@ -110,12 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>Maps every grey value through the function, taking 0..255 as 0..1.</summary>
         public void ExitMemory(TreeNodeSerializer activeUri)
         {
-            byte[] map = new byte[256];
-            for (int i = 0; i < map.Length; i++)
-            {
-                double[] output = activeUri.AllocateSymbol(new double[] { i / 255.0 });
-                map[i] = output == null || output.Length == 0 ? (byte)i : (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, output[0])) * 255.0);
-            }
+            byte[] map = GreyMapOf(activeUri);
             foreach (byte[] row in this.activeUri)
                 for (int x = 0; x < row.Length; x++)
                     row[x] = map[row[x]];
