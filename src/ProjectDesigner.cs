@@ -428,7 +428,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 					}
 					if (found == null)
 						break;
-					if (level == chain.Count - 1)
+					// Every level but the last goes on among the items of the found node's /Kids.
+					if (level < chain.Count - 1)
 					{
 						found.Expanded = true;
 						nodes = found.Nodes[0].Nodes;
@@ -1665,13 +1666,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		/// <summary>
 		/// Remembers the node under the context menu for GenerateLine. Only device nodes, whose tag
-		/// is object[], get the jump item.
+		/// is object[], get the jump item and the editor item. ShowServer reads the device's XmlFile
+		/// at [0], or the resolver that NavigatePlugin caches at [1].
 		/// </summary>
 		private void ReplacePlugin(object sender, PopupMenuShowingEventArgs e) {
 			if (e.Menu is TreeListNodeMenu) {
 				activeUri = ((TreeListNodeMenu)e.Menu).Node;
-				if (activeUri.Tag is object[]) {
+				if (activeUri.Tag is object[] tag) {
 					e.Menu.Items.Add(new DXMenuItem(Resources.txtUH, GenerateLine));
+					e.Menu.Items.Add(new DXMenuItem(Resources.txtEditPage, ShowServer) { Tag = new object[] { tag[1] as XmlFile, tag[1] } });
 				}
 			}
 		}

@@ -77,7 +77,7 @@ public class EditorTests
 			var page = Assert.IsType<PageInfo>(document.Control);
 			// One character a byte, the byte's own code (Latin-1), whatever the system's code page.
 			Assert.Equal("A\u00e9\u00ff\u0080~", ((Control)Get(page, "contentMemoEdit")).Text);
-			Assert.Equal("Properties of object 12 3 R", document.Caption);
+			Assert.Equal("Raw bytes of 12 3 R", document.Caption);
 
 			// A second stream replaces the text of the same page.
 			var other = tree.AppendNode(new object[] { "other" }, parent, New("DiskLayout", owner, New("SelectionResolver", new byte[] { 0x42 })));
@@ -171,12 +171,34 @@ public class EditorTests
 
 			Answering(dialog =>
 			{
-				Assert.Equal("Save as...", dialog.Text);
+				Assert.Equal("Save stream as...", dialog.Text);
 				FileName(dialog).Text = path;
 				All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
 			}, () => Click(form, "DeleteRegistry", node));
 			try { Assert.Equal(new byte[] { 3, 4, 5 }, System.IO.File.ReadAllBytes(path)); }
 			finally { System.IO.File.Delete(path); }
+		}
+	}
+
+	[Fact]
+	public void PageNodeMenuOffersTheJumpAndThePageEditor()
+	{
+		using (var form = Open())
+		{
+			// A page node as the pages tree fills it: [index, the page's object]. Its menu is built by
+			// the handler the tree raises on a right-click; the editor's own path reads the hidden
+			// tables, so only the item and the tag it hands to ShowServer are checked.
+			var tree = (TreeList)Get(form, "uriSet");
+			var page = new XmlFile();
+			var node = tree.AppendNode(new object[] { "Page 1" }, null, new object[] { 0, page });
+			var menu = new DevExpress.XtraTreeList.Menu.TreeListNodeMenu(node);
+			typeof(ProjectDesigner).GetMethod("ReplacePlugin", Any).Invoke(form, new object[] { tree, new PopupMenuShowingEventArgs(menu) });
+			using (var strip = menu.ShowPopup(tree, System.Drawing.Point.Empty))
+			{
+				Assert.Equal(new[] { "Show in object tree", "Open page in editor" }, strip.Items.Cast<ToolStripItem>().Select(i => i.Text));
+				var tag = (object[])((DXMenuItem)strip.Items[1].Tag).Tag;
+				Assert.Same(page, tag[0]);
+			}
 		}
 	}
 

@@ -52,7 +52,7 @@ public class MainWindowTests
 		{
 			// Opening the Options menu sets each item's check from its panel; a click then flips it.
 			var menu = (ToolStripDropDownItem)Item(form, "Options");
-			var panels = new[] { ("Show Options", "previousOptions"), ("Show Properties", "colorCount"), ("Show Informations", "idDisposed") };
+			var panels = new[] { ("Object Tree", "previousOptions"), ("Pages", "colorCount"), ("Cross-Reference Table", "idDisposed") };
 			foreach (var (caption, panel) in panels)
 			{
 				menu.ShowDropDown();
@@ -61,7 +61,7 @@ public class MainWindowTests
 			}
 			menu.ShowDropDown();
 			Assert.False(Field<DevExpress.XtraBars.BarCheckItem>(form, "messageCollection").Checked);
-			Item(form, "Show Properties").PerformClick();
+			Item(form, "Pages").PerformClick();
 			Assert.Equal(DockVisibility.Visible, Field<DockPanel>(form, "colorCount").Visibility);
 			menu.HideDropDown();
 		}
@@ -88,7 +88,7 @@ public class MainWindowTests
 				if (dialog != null && dialog.Visible) { shown = dialog.Text; dialog.Close(); }
 			};
 			Application.Idle += close;
-			try { Item(form, "Resource").PerformClick(); }
+			try { Item(form, "About...").PerformClick(); }
 			finally { Application.Idle -= close; }
 			Assert.NotNull(shown);
 			Assert.Empty(Application.OpenForms.OfType<OptionsCollection>());
