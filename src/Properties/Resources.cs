@@ -3,26 +3,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	internal static class Resources
 	{
-		internal static string ArrangementListImage { get { return "Arrangement"; } }
-		internal static string CaseListImage { get { return "Case"; } }
-		internal static string CheckListImage { get { return "Check"; } }
-		internal static string CodeSetListImage { get { return "Code Set"; } }
+		internal static string ArrangementListImage { get { return "d"; } }
+		internal static string CaseListImage { get { return "Clipping path"; } }
+		internal static string CheckListImage { get { return "b"; } }
+		internal static string CodeSetListImage { get { return "Transformation matrix"; } }
 		internal static string CollapseRibbon_10563_ImageUri { get { return "promptLabel"; } }
 		internal static string ConditionFormatString { get { return "[{0}, {1}, {2}, {3}, {4}, {5}]"; } }
-		internal static string ContentListImage { get { return "Content"; } }
-		internal static string DomainListImage { get { return "Domain"; } }
-		internal static string EditsListImage { get { return "Edits"; } }
-		internal static string EmitListImage { get { return "Emit"; } }
-		internal static string EntryListImage { get { return "Entry"; } }
-		internal static string EveryListImage { get { return "Every"; } }
-		internal static string ExtensionListImage { get { return "Extension"; } }
-		internal static string ExtractListImage { get { return "Extract"; } }
-		internal static string FactorListImage { get { return "Factor"; } }
-		internal static string FormatListImage { get { return "Format"; } }
+		internal static string ContentListImage { get { return "Segments"; } }
+		internal static string DomainListImage { get { return "Bounding box"; } }
+		internal static string EditsListImage { get { return "c"; } }
+		internal static string EmitListImage { get { return "Fill"; } }
+		internal static string EntryListImage { get { return "Top"; } }
+		internal static string EveryListImage { get { return "/ColorSpace"; } }
+		internal static string ExtensionListImage { get { return "e"; } }
+		internal static string ExtractListImage { get { return "f"; } }
+		internal static string FactorListImage { get { return "Line join"; } }
+		internal static string FormatListImage { get { return "Y"; } }
 		internal static string GroupFormatString { get { return "[{0}, {1}, {2}, {3}]"; } }
-		internal static string HandlerListImage { get { return "Handler"; } }
-		internal static string HandlingListImage { get { return "Handling"; } }
-		internal static string ImageIcons_Bar_3758_32 { get { return " [{0}]"; } }
+		internal static string HandlerListImage { get { return "Right"; } }
+		internal static string HandlingListImage { get { return "Graphics state"; } }
+		internal static string ImageIcons_Bar_3758_32 { get { return "[{0}]"; } }
 		internal static string ImageIcons_ButtonLink_3738_32 { get { return "cancelButton"; } }
 		internal static string ImageIcons_Cell_4052_32 { get { return " ({0} items)"; } }
 		internal static string ImageIcons_Cell_4088_32 { get { return " ({0} {1} R)"; } }
@@ -39,41 +39,41 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal static string ImageIcons_TreeMap_3716_32 { get { return "okButton"; } }
 		internal static string ImageIcons_Watch_4156_32 { get { return " = "; } }
 		internal static string ImageIcons_Watch_4165_32 { get { return ""; } }
-		internal static string InitialListImage { get { return "Initial"; } }
-		internal static string LayoutListImage { get { return "Layout"; } }
-		internal static string LocalListImage { get { return "Local"; } }
-		internal static string LoggingListImage { get { return "Logging"; } }
-		internal static string MappedTypeListImage { get { return "Mapped Type"; } }
-		internal static string MappingListImage { get { return "Mapping"; } }
+		internal static string InitialListImage { get { return "/Pattern"; } }
+		internal static string LayoutListImage { get { return "Height"; } }
+		internal static string LocalListImage { get { return "No"; } }
+		internal static string LoggingListImage { get { return ""; } }
+		internal static string MappedTypeListImage { get { return "a"; } }
+		internal static string MappingListImage { get { return ""; } }
 		internal static string ModificationArray { get { return "Array"; } }
 		internal static string ModificationBoolean { get { return "Boolean"; } }
 		internal static string ModificationFloat { get { return "Number"; } }
-		internal static string ModificationFunction { get { return "Dictionary"; } }
+		internal static string ModificationFunction { get { return "Array"; } }
 		internal static string ModificationName { get { return "Name"; } }
-		internal static string ModificationNote { get { return "Stream"; } }
+		internal static string ModificationNote { get { return "Indirect object"; } }
 		internal static string ModificationPreview { get { return "Reference"; } }
 		internal static string ModificationString { get { return "String"; } }
 		internal static string NumberFormatString { get { return "{0:0.###} "; } }
-		internal static string OperationListImage { get { return "Operation"; } }
+		internal static string OperationListImage { get { return "Line width"; } }
 		internal static string PDF4V_Text64_All { get { return "Encryption"; } }
 		internal static string Planet_10391_Title { get { return "Add dictionary entry"; } }
-		internal static string PolicyListImage { get { return "Policy"; } }
-		internal static string PreferenceListImage { get { return "Preference"; } }
+		internal static string PolicyListImage { get { return "Yes"; } }
+		internal static string PreferenceListImage { get { return "X"; } }
 		internal static string ProcessFormatString { get { return "{0}"; } }
-		internal static string ProviderListImage { get { return "Provider"; } }
-		internal static string ReasonListImage { get { return "Reason"; } }
-		internal static string ReceiverListImage { get { return "Receiver"; } }
-		internal static string ReferenceListImage { get { return "Reference"; } }
-		internal static string ResourceListImage { get { return "Resource"; } }
-		internal static string ScopeListImage { get { return "Scope"; } }
-		internal static string SegmentListImage { get { return "Segment"; } }
-		internal static string StuffListImage { get { return "Stuff"; } }
-		internal static string TrimListImage { get { return "Trim"; } }
+		internal static string ProviderListImage { get { return "Left"; } }
+		internal static string ReasonListImage { get { return "Color"; } }
+		internal static string ReceiverListImage { get { return "Width"; } }
+		internal static string ReferenceListImage { get { return "Bottom"; } }
+		internal static string ResourceListImage { get { return "Line cap"; } }
+		internal static string ScopeListImage { get { return "Color space"; } }
+		internal static string SegmentListImage { get { return "PDF coordinates"; } }
+		internal static string StuffListImage { get { return "Fill rule"; } }
+		internal static string TrimListImage { get { return "Stroke"; } }
 		internal static string UADisk { get { return "Page {0}"; } }
-		internal static string ValidateListImage { get { return "Validate"; } }
+		internal static string ValidateListImage { get { return "/ExtGState"; } }
 		internal static string ValueFormatString { get { return "{0}"; } }
-		internal static string WorkbookListImage { get { return "Workbook"; } }
-		internal static string WrapperListImage { get { return "Wrapper"; } }
+		internal static string WorkbookListImage { get { return "Segment "; } }
+		internal static string WrapperListImage { get { return "Screen coordinates"; } }
 		internal static string breakerText { get { return "BreakerText"; } }
 		internal static string btnCopy2 { get { return "Object"; } }
 		internal static string btnInfo { get { return "Page"; } }
