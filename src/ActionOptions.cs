@@ -123,7 +123,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Coverage is only a gate here. The set is chosen by the glyph's input class, not
                 // by the coverage index.
                 int currentReason = childNames.OpenOutline(validationResultRaw[maximumHeight]);
-                if (currentReason != -1 && currentReason < rootPropStore.Length)
+                if (currentReason != -1)
                 {
                     // The class index is checked against the number of sets because the class
                     // table can hold classes that have no set.
@@ -184,6 +184,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     if (versionRaw == propertyRequiresUpdate.OpenPane.Length)
                                     {
                                         int[] minWidth = propertyRequiresUpdate.ExitLine;
+                                        ushort[] inputGlyphs = new ushort[propertyRequiresUpdate.UpdateMenu.Length + 1];
+                                        System.Array.Copy(validationResultRaw, maximumHeight, inputGlyphs, 0, inputGlyphs.Length);
                                         versionRaw = 0;
                                         while (versionRaw + 1 < minWidth.Length)
                                         {
@@ -201,12 +203,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                                             {
                                                 continue;
                                             }
-                                            // For positions above 0 this passes the class value
-                                            // stored in the rule, not the glyph from the run.
-                                            int eventRaw = maxRaw == 0 ? validationResultRaw[maximumHeight] : propertyRequiresUpdate.UpdateMenu[maxRaw - 1];
+                                            // Each position passes the current glyph from the run.
+                                            int eventRaw = inputGlyphs[maxRaw];
                                             eventRaw = (ushort)lookupEditor.ViewProcess(eventRaw);
-                                            parentClass.Add((ushort)eventRaw);
+                                            inputGlyphs[maxRaw] = (ushort)eventRaw;
                                         }
+                                        parentClass.AddRange(inputGlyphs);
                                         middleCheck = true;
                                         // Skips the rest of the matched input. Glyphs in the
                                         // backtrack and lookahead are left for later positions.
