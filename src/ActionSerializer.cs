@@ -213,9 +213,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     enabled = null;
                     break;
                 }
-                // If watchStatement is not zero, or input is left over, the input did not fit the
+                // If watchStatement is zero while input is left over, the input did not fit the
                 // grid. The result is then null rather than a truncated symbol.
-                if (watchStatement != 0 || registryValue < lastIndex.Length)
+                if (watchStatement == 0 && registryValue < lastIndex.Length)
                 {
                     enabled = null;
                     break;
