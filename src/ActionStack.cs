@@ -8,12 +8,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Forwards to PublishTreeNode. The run length and the output offset come from table values
-        /// rather than from the caller.
+        /// Forwards to PublishTreeNode. The run length comes from a table value and the output
+        /// offset from the caller, moved by a table value.
         /// </summary>
         internal override void ShowToolbox(int activeUri, int firstNames, byte[] sessionToken, int outputAvailable)
         {
-            PublishTreeNode(activeUri, firstNames, LineTableEditorAttribute.AllocateDockingPane(115952), sessionToken, LineTableEditorAttribute.AllocateDockingPane(115956));
+            PublishTreeNode(activeUri, firstNames, LineTableEditorAttribute.AllocateDockingPane(115952), sessionToken, outputAvailable + LineTableEditorAttribute.AllocateDockingPane(115956));
         }
 
         /// <summary>
