@@ -60,8 +60,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			set
 			{
                 AddinInvoker argument = this.RebuildBuilder as AddinInvoker;
-                // The third component is bounded by range entries 4 and 5.
-                if (argument.OpenConnection == null || value < argument.OpenConnection[4] || value > argument.OpenConnection[5])
+                // The third component is bounded by range entries 2 and 3.
+                if (argument.OpenConnection == null || value < argument.OpenConnection[2] || value > argument.OpenConnection[3])
                 {
                     throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(38036), ToolboxStream.ListImage(397481));
                 }
