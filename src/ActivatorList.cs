@@ -111,10 +111,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (dictionary != null) {
                 count = dictionary.LoadDirectory;
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(68349); i < count; i += LineTableEditorAttribute.AllocateDockingPane(68353)) {
-                    // A child that is not a dictionary is still passed to the recursive call as
-                    // null.
+                    // A child that is not a dictionary is skipped and not passed to the recursive
+                    // call.
                     PaneScope items = dictionary[i] as PaneScope;
-                    BuildAssembly(activeUri, items);
+                    if (items != null)
+                        BuildAssembly(activeUri, items);
                 }
             }
         }
