@@ -529,7 +529,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     readBlock = firstDataBlock;
                 }
 
-                while ((offset < readBlock.Count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1693232))
+                while ((offset < readBlock.Count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1693232) && readBlock.Next != null)
                 {
                     offset -= readBlock.Count;
                     readBlock = readBlock.Next;
