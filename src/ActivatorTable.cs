@@ -8,6 +8,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		private List<ActivatorInvoker> entries;
 
+		private long baseOffset;
+
 		internal ActivatorTable()
 		{
 			this.entries = new List<ActivatorInvoker>();
@@ -34,6 +36,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal void AllocateDockingPane(Stream activeUri, long firstNames, bool sessionToken, bool outputAvailable)
 		{
 			PluginEventArgs reader = null;
+			this.baseOffset = firstNames;
+			HashSet<long> visitedOffsets = new HashSet<long>();
 			// The first two bytes pick the reader for the file's byte order. Any other pair throws
 			// before anything else is read.
 			int num = activeUri.ReadByte();
@@ -67,6 +71,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 					break;
 				}
 				if ((firstNames + offset < activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1289510))
+				{
+					break;
+				}
+				if (!visitedOffsets.Add(firstNames + offset))
 				{
 					break;
 				}
@@ -152,7 +160,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// entry is read from the right place. The value is set only when the denominator
 				// passes the check.
 				long position = activeUri.ShowToolbox.Position;
-				activeUri.ShowToolbox.Seek((long)num2, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1289598));
+				activeUri.ShowToolbox.Seek(this.baseOffset + (long)num2, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1289598));
 				uint num4 = activeUri.BuildAssembly();
 				uint num5 = activeUri.BuildAssembly();
 				activeUri.ShowToolbox.Position = position;
