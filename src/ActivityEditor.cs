@@ -239,6 +239,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                      index1 < dictionaryArray.Length; index1 += LineTableEditorAttribute.AllocateDockingPane(71325))
                 {
                     var asset = dictionaryArray[index1];
+                    if (asset == null)
+                    {
+                        continue;
+                    }
                     
                     foreach (var widthWhiteBox in asset)
                     {
