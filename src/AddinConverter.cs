@@ -243,8 +243,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private Point firstMessage = new Point();
 		internal WindowLayout(TreeNodeContext activeUri) : base(activeUri)
 		{
-			// Starts out dragging, so moves already scroll before any press has set a start point.
-			this.activeUri = true;
+			// Starts out not dragging, so moves do not scroll until a press has set a start point.
+			this.activeUri = false;
 		}
 		/// <summary>
 		/// Returning true claims every press, whatever the point or button.
