@@ -126,9 +126,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 case SeekOrigin.End:
                     {
-                        // SeekOrigin.End takes the offset as a distance back from the end: an
-                        // offset of 10 in a window of 100 moves to 90.
-                        Position = size - offset;
+                        // SeekOrigin.End takes a negative offset as added to the end and a positive
+                        // offset as a distance back from the end: -10 or 10 in a window of 100 moves to 90.
+                        Position = offset < 0 ? size + offset : size - offset;
                         break;
                     }
             }
