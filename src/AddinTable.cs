@@ -63,10 +63,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 layer = new GroupInfo( values[0]);
                                 break;
                         case 3:
-                                // Each component is scaled by 4 and has 0.5 added before the byte
-                                // cast truncates, so it rounds half up: 0.5 gives 2.5 and becomes
-                                // 2, 1.0 gives 4.5 and becomes 4.
-                                layer = new OptionsQueue((byte)(4 * values[0] + 0.5), (byte)(4 * values[1] + 0.5), (byte)(4 * values[2] + 0.5));
+                                // Each component is scaled by 255 and has 0.5 added before the byte
+                                // cast truncates, so it rounds half up: 0.5 gives 128 and 1.0
+                                // gives 255.
+                                layer = new OptionsQueue((byte)(255 * values[0] + 0.5), (byte)(255 * values[1] + 0.5), (byte)(255 * values[2] + 0.5));
                                 break;
                         case 4:
                                 layer = new OutlineTree( values[0], values[1], values[2], values[3]);
@@ -358,7 +358,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     activeUri.WriteAttributeString("SecondaryLayer", secondHorizonLayer.CopyIcon().OpenAddin());
                 }
 
-                activeUri.WriteAttributeString("AlphaThreshold", string.Format( CultureInfo.InvariantCulture, "{0:D3}", this.urlHandle.ShowToolbox));
+                activeUri.WriteAttributeString("AlphaThreshold", string.Format( CultureInfo.InvariantCulture, "{0:R}", this.urlHandle.ShowToolbox));
 
                 double[] cascadeQueue = this.urlHandle.AllocateSymbol;
 
@@ -366,9 +366,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     StringBuilder stringSearchEngine = new StringBuilder();
 
-                    for( int i = 0; i < cascadeQueue.Length; i += 2)
+                    for( int i = 0; i < cascadeQueue.Length; i++)
                     {
-                        stringSearchEngine.AppendFormat ( CultureInfo.InvariantCulture, "{00000}", cascadeQueue[i]);
+                        if(i > 0) stringSearchEngine.Append(';');
+                        stringSearchEngine.AppendFormat ( CultureInfo.InvariantCulture, "{0:R}", cascadeQueue[i]);
                     }
 
                     activeUri.WriteAttributeString ("AlphaLimits", stringSearchEngine.ToString());
@@ -435,8 +436,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 double[] limits = new double[limitParts.Length];
 
-                // Only even positions are parsed. Values at odd positions stay 0 in the array.
-                for( int i = 0; i < limitParts.Length; i += 2)
+                // Every position is parsed. A value that fails to parse stays 0 in the array.
+                for( int i = 0; i < limitParts.Length; i++)
                 {
                     double.TryParse( limitParts[i], NumberStyles.Float, CultureInfo.InvariantCulture, out limits[i]);
                 }
