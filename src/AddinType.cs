@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Only pixels whose fourth byte exceeds 32 are recoloured; the copy overwrites the
                 // first three bytes and leaves that fourth byte as it was.
                 if (this.activeUri[index + 3] > 32)
-                    Buffer.BlockCopy(localAlpha, 0, this.activeUri, index, 3);
+                    Buffer.BlockCopy(localAlpha, 1, this.activeUri, index, 3);
             }
         }
 
