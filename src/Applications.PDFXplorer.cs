@@ -660,7 +660,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         firstMessage = 28,
         previousOptions = 29,
         lastValues = 30,
-        lineSet = 21,
+        lineSet = 31,
     }
 
     public enum EditorInfo
