@@ -837,7 +837,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             MemoryQueue sessionToken;
             bool outputAvailable = AllocateDockingPane(1139550) != 0;
-            while (firstMessage < this.activeUri)
+            while (!outputAvailable && firstMessage < this.activeUri)
             {
                 if ((SplitDomain(out sessionToken, AllocateDockingPane(1139554)) ? 1 : 0) == AllocateDockingPane(1139558))
                 {
