@@ -176,7 +176,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                     }
                     BuildAssembly(tokenDef, true);
-                    if (ProjectPath != null || firstNames != null)
+                    if (ProjectPath != null && firstNames != null)
                     {
                         for (int i = 0; i < firstNames.Count; i++)
                         {
@@ -196,7 +196,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (noEncoding || sccHilighting != null)
             {
                 ProjectPath = new XmlFileDictionary(ProjectPath as ProcessInfo);
-                AllocateSymbol(sccHilighting);
+                if (sccHilighting != null)
+                    AllocateSymbol(sccHilighting);
             }
 
             if (encoding == "Encoding" && sccHilighting == null)
