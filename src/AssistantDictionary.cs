@@ -300,6 +300,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Called before writing, as in the other entry points that touch the
                     // dictionary stream.
                     this.EnableActivity();
+                    if (this.mXDDstream == null)
+                    {
+                        return;
+                    }
                     //write a dictionary file
                     try
                     {
