@@ -699,8 +699,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 table.EditMemory = (position + size > stream.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681599);
             }
 
-            table.colorMap = new byte[(int)size];
-            stream.Read(table.colorMap, LineTableEditorAttribute.AllocateDockingPane(1681603), (int)size);
+            long available = Math.Max(0L, stream.Length - stream.Position);
+            table.colorMap = new byte[(int)Math.Min((long)size, available)];
+            stream.Read(table.colorMap, LineTableEditorAttribute.AllocateDockingPane(1681603), table.colorMap.Length);
 
             return table;
         }
