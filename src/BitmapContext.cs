@@ -181,6 +181,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				yMax = firstNames.BuildAssembly + firstNames.ShowToolbox * yMax;
 			}
 			var vector = CloseReference(activeUri);
+			if (vector == null)
+			{
+				return null;
+			}
 			var psb2 = new ConfigStack() {
 				OrderStream = LineTableEditorAttribute.AllocateDockingPane(1670202) != 0,
 				BuildSymbol = LineTableEditorAttribute.AllocateDockingPane(1670206) != 0,
@@ -217,6 +221,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				xMax = firstNames.BuildAssembly + firstNames.ShowToolbox * xMax;
 			}
 			var vector = CloseReference(activeUri);
+			if (vector == null)
+			{
+				return null;
+			}
 			var psb2 = new MemoryScope() {
 				OrderStream = LineTableEditorAttribute.AllocateDockingPane(1670254) != 0,
 				BuildSymbol = LineTableEditorAttribute.AllocateDockingPane(1670258) != 0,
@@ -264,8 +272,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				listTwo.Add(container);
 			}
 			
-			// This indexes the first stop without a count check, so a gradient node with no
-			// children fails here.
+			// A gradient node with no stop children yields no function.
+			if (listOne.Count == 0)
+			{
+				return query;
+			}
 			if (listOne[LineTableEditorAttribute.AllocateDockingPane(1670298)] > LineTableEditorAttribute.BuildAssembly(1670302))
 			{
 				listOne.Insert(LineTableEditorAttribute.AllocateDockingPane(1670310), LineTableEditorAttribute.BuildAssembly(1670314));
@@ -830,10 +841,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// offset from the chord midpoint.
 			var cx = (maxX1 + maxX2) / LineTableEditorAttribute.BuildAssembly(1673134) + (cos * cxd - sin * cyd);
 			var cy = (minY1 + minY2) / LineTableEditorAttribute.BuildAssembly(1673142) + (sin * cxd + cos * cyd);
-			var ux = x1 - cxd;
-			var uy = y1 - cyd;
-			var vx = -x1 - cxd;
-			var vy = -y1 - cyd;
+			var ux = (x1 - cxd) / sessionToken;
+			var uy = (y1 - cyd) / outputAvailable;
+			var vx = (-x1 - cxd) / sessionToken;
+			var vy = (-y1 - cyd) / outputAvailable;
 			var n = Math.Sqrt(ux * ux + uy * uy);
 			var p = ux;
 			// Acos only returns values from 0 to pi. The sign of uy restores the lower half-plane,
