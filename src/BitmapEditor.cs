@@ -492,7 +492,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 // whole buffer.
                 if (this.categoryAvailable != null) {
                     int bmpLineSize = OrderEditor();
-                    byte[] rowBuffer = new byte[this.activeUri * bmpLineSize];
+                    byte[] rowBuffer = new byte[(this.activeUri * bmpLineSize * this.sessionToken + LineTableEditorAttribute.AllocateDockingPane(1290170)) / LineTableEditorAttribute.AllocateDockingPane(1290174)];
 
                     for (int iH = LineTableEditorAttribute.AllocateDockingPane(1290306); iH < this.firstNames; iH += LineTableEditorAttribute.AllocateDockingPane(1290318)) {
                         this.categoryAvailable.SaveBuilder(iH, rowBuffer, LineTableEditorAttribute.AllocateDockingPane(1290310), rowBuffer.Length);
