@@ -1,6 +1,7 @@
 namespace IXVAVIK.Applications.PDFXplorer {
   using System.ComponentModel;
   using System.Diagnostics;
+  using System.Threading;
 
   using GARSALIX.Components.PDF4NET.Graphics;
 
@@ -89,10 +90,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
       [EditorBrowsable(EditorBrowsableState.Never)]
       public override BitmapList ConnectPage(BitmapList activeUri) {
 
-        for (; activeUri.valuesEnabled == null;) {
+        for (var spinner = new SpinWait(); Volatile.Read(ref activeUri.valuesEnabled) == null;) {
+          spinner.SpinOnce();
         }
 
-        return activeUri.valuesEnabled;
+        return Volatile.Read(ref activeUri.valuesEnabled);
       }
     }
 
