@@ -358,8 +358,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 int header1 = x.EnableVector;
                 int header2 = y.EnableVector;
 
-                // Only "x greater than y" gives the first result. Equal and smaller values both
-                // give the second, so ties are not told apart from the smaller case.
+                // Only "x greater than y" gives the first result. Equal values give zero, and
+                // smaller values give the second.
+                if (header1 == header2)
+                {
+                    return 0;
+                }
                 return header1 > header2 ? LineTableEditorAttribute.AllocateDockingPane(0x28DC68) : LineTableEditorAttribute.AllocateDockingPane(0x28DC6C);
             }
         }
