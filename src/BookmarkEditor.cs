@@ -459,6 +459,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int num = (int)this.activeUri;
 			if (num < LineTableEditorAttribute.AllocateDockingPane(1407027))
 			{
+				this.rootPath = null;
 				result = new XmlFile();
 				result[DomainList.dataInstance] = (IconType)DomainList.windowAvailable;
 				result[DomainList.cancelMap] = (IconType)DomainList.dataDisposed;
@@ -472,8 +473,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else
 			{
-				// rootPath is only ever set here and never cleared, so switching back to a table
-				// variant keeps delegating to the old backing object.
+				// rootPath is set here and cleared in the table branch, so switching back to a table
+				// variant stops delegating to the old backing object.
 				this.rootPath = new VectorAttribute(this.activeUri, this.ViewTreeNode);
 				result = (this.rootPath.BatchBuildToolbox as XmlFile);
 				this.namesAvailable = new ConnectionStream(LineTableEditorAttribute.AllocateDockingPane(1407035) != 0);
