@@ -13,9 +13,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 throw new ArgumentNullException(StringResources.CommandInfoNull, StringResources.CommandInfoNull);
             }
 
-            // Starts with four components. Assigning through ResolveSelection requires the length
+            // Starts with one component per colorant. Assigning through ResolveSelection requires the length
             // to match the colorant count.
-            childContainer = new double[4];
+            childContainer = new double[activeUri.DisableFunction.Count];
 
         }
 
