@@ -616,7 +616,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 else
                 {
                     widths[position] = run;
-                    position -= LineTableEditorAttribute.AllocateDockingPane(1306932);
+                    position += LineTableEditorAttribute.AllocateDockingPane(1306932);
                     run = (byte)LineTableEditorAttribute.AllocateDockingPane(1306936);
                 }
                 previous = current;
