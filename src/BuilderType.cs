@@ -318,7 +318,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (shadingIndex != null)
                 {
                     System.Text.StringBuilder posIndex = new System.Text.StringBuilder();
-                    for (int source = 0; source < shadingIndex.Length; source += 2)
+                    for (int source = 0; source < shadingIndex.Length; source++)
                     {
                         posIndex.AppendFormat(CultureInfo.InvariantCulture, ToolboxStream.ListImage(650406), shadingIndex[source]);
                     }
@@ -370,7 +370,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // zero values.
                 string[] shadingIndex = lists.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 double[] stencilIndex = new double[shadingIndex.Length];
-                for (int i = 0; i < shadingIndex.Length; i += 2)
+                for (int i = 0; i < shadingIndex.Length; i++)
                 {
                     bool radius = double.TryParse(shadingIndex[i],
                         System.Globalization.NumberStyles.Float,
