@@ -477,10 +477,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int num3 = 0;
 			double num4 = 0.0;
 			char[] trimChars = new char[1] { ' ' };
-			// Break points are space, form feed, hyphen, line feed and tab. A carriage return is
-			// not among them, so a leading "\r" only counts as a break when some other break
-			// character follows it.
-			char[] anyOf = new char[5] { ' ', '\f', '-', '\n', '\t' };
+			// Break points are space, form feed, hyphen, carriage return, line feed and tab.
+			char[] anyOf = new char[6] { ' ', '\f', '-', '\r', '\n', '\t' };
 			string text;
 			bool flag = false;
 			bool flag2 = true;
