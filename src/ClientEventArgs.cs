@@ -1370,8 +1370,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 coordTransListTMP.RemoveRange(coordTransListTMP.Count - LineTableEditorAttribute.AllocateDockingPane(84410), LineTableEditorAttribute.AllocateDockingPane(84414));
             }
 
-            // Reverses the list in place, so the first values written come from the former end.
+            // Reverses the list in place pair by pair, so the first points written come from the former end.
             coordTransListTMP.Reverse();
+            for (int j = 0; j + 1 < coordTransListTMP.Count; j += 2)
+            {
+                double pairValue = coordTransListTMP[j];
+                coordTransListTMP[j] = coordTransListTMP[j + 1];
+                coordTransListTMP[j + 1] = pairValue;
+            }
 
             int i = LineTableEditorAttribute.AllocateDockingPane(84418);
 
