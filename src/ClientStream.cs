@@ -192,7 +192,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			// array.
 			this.generatorMap[url].Keys.CopyTo(keys, 0);
 			for (int index = generatorMap[url].Count - 1; index >= 0; index -= 1) {
-				if (visibleTiles.ContainsKey(keys[index]) == true) {
+				if (visibleTiles.ContainsKey(keys[index]) == false) {
 					// A tile removed from the map is first handed back through ShowToolbox.
 					this.messageID.HideMenuItem.AllocateSymbol.ShowToolbox(generatorMap[url][keys[index]]);
 					generatorMap[url].Remove(keys[index]);
@@ -241,7 +241,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			// 100x100 group at (-50,0) in a 200x200 buffer keeps 50x100, so the ratio is 5000 /
 			// 10000 = 0.5. A zero width or height makes the divisor zero.
 			Int32 left = Math.Max(nodeToken, 0), top = Math.Max(valuesEnabled, 0), right = Math.Min(nodeToken + namesID, url.Width), bottom = Math.Min(valuesEnabled + containerCollection, url.Height);
-			return (Double)((right - left) * (bottom - top)) / (namesID * containerCollection);
+			return (Double)(Math.Max(right - left, 0) * Math.Max(bottom - top, 0)) / (namesID * containerCollection);
 		}
 		/// <summary>
 		/// Converts the passed logical rectangle to device rectangle.
