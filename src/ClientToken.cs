@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         NetworkQueue elem =
                           new NetworkQueue(scope);
 
-                        Add(elem);
+                        Items.Add(elem);
                     }
                 }
             }
