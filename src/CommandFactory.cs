@@ -786,6 +786,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             int bit = (bits & LineTableEditorAttribute.AllocateDockingPane(1858834)) >> (shifts[shiftIndex] & LineTableEditorAttribute.AllocateDockingPane(1858838));
             last |= bit;
             bits <<= LineTableEditorAttribute.AllocateDockingPane(1858842);
+            shiftIndex++;
+            remaining--;
           }
           activeUri.WriteByte((byte)last);
         }
@@ -832,6 +834,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             int bit = (bits & LineTableEditorAttribute.AllocateDockingPane(1858967)) >> (shifts[shiftIndex] & LineTableEditorAttribute.AllocateDockingPane(1858971));
             last |= bit;
             bits <<= LineTableEditorAttribute.AllocateDockingPane(1858975);
+            shiftIndex++;
+            remaining--;
           }
           activeUri.WriteByte((byte)last);
         }
