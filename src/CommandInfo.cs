@@ -123,7 +123,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 return namesAvailable;
             }
             set {
-                if (value != null || SearchToolbox.LoadDirectory == 1) {
+                if (value == null && SearchToolbox.LoadDirectory > 1) {
                     SearchToolbox.SplitDomain(1);
                 }
 
@@ -164,7 +164,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 } else {
                     double[] intervals = urlAvailable.AllocateSymbol(activeUri);
                     addressHandle.EnableVector(
-                            intervals, 1, sessionToken, outputAvailable);
+                            intervals, 0, sessionToken, outputAvailable);
                     byte[] cached = new byte[3];
                     for (int i = 0; i < 3; i += 1) {
                         cached[i] = sessionToken[outputAvailable + i];
@@ -222,7 +222,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 outputAvailable[categoryAvailable + 2] = currentLib[2];
             } else {
                 double[] intervals = urlAvailable.AllocateSymbol(generatorMap);
-                addressHandle.EnableVector(intervals, 5, outputAvailable, categoryAvailable);
+                addressHandle.EnableVector(intervals, 0, outputAvailable, categoryAvailable);
                 // Only the first three bytes of a cached entry are read back.
                 byte[] channelInfo = new byte[4];
                 channelInfo[0] = outputAvailable[categoryAvailable];
