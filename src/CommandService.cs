@@ -240,6 +240,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			using (DeflateStream deflate = new DeflateStream(uncodedBufStream, CompressionMode.Compress, true)) {
 				for (int i = 0; i < this.firstNames; i += LineTableEditorAttribute.AllocateDockingPane(1137008)) {
 					int size = this.outputAvailable.Read(buf, LineTableEditorAttribute.AllocateDockingPane(1136968), buf.Length - LineTableEditorAttribute.AllocateDockingPane(1136972));
+					int rowLength = buf.Length - LineTableEditorAttribute.AllocateDockingPane(1136972);
+					while (size < rowLength) {
+						int more = this.outputAvailable.Read(buf, LineTableEditorAttribute.AllocateDockingPane(1136968) + size, rowLength - size);
+						if (more <= 0) {
+							break;
+						}
+						size += more;
+					}
 
 					deflate.Write(buf, 0, buf.Length);
 					uri.Write(uncodedBuf, 0, (int)uncodedBufStream.Position);
@@ -432,6 +440,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 								cidOfPalette = LineTableEditorAttribute.AllocateDockingPane(1137341);
 							}
 							uri.ReadByte();
+						}
+					}
+					if (label != LineTableEditorAttribute.AllocateDockingPane(1137317)) {
+						int blockSize = uri.ReadByte();
+						while (blockSize > 0) {
+							for (int k = 0; k < blockSize; k++) {
+								uri.ReadByte();
+							}
+							blockSize = uri.ReadByte();
 						}
 					}
 				}
