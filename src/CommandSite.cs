@@ -22,6 +22,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private List<long>				nameMap;
 		private int						fontFilter;
 		private byte[]					configRename=new byte[LineTableEditorAttribute.AllocateDockingPane(1689825)];
+		private HashSet<long>			sectionOffsets=new HashSet<long>();
 
 		internal CommandSite(Stream stream) {
 			baseSession=new ControlStack(stream);
@@ -1188,26 +1189,33 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		internal bool RebuildPlugin(byte[] buffer,long offset,int headerOffset) {
-			if(DisableEmulator(buffer,offset,headerOffset)) {
-				PaneScope trailer=executeAvailable[executeAvailable.Count-LineTableEditorAttribute.AllocateDockingPane(1688674)];
-				long previousOffset=(long)trailer.ResolvePane(ToolboxStream.ListImage(520575),LineTableEditorAttribute.BuildAssembly(1688678));
-				if(previousOffset>LineTableEditorAttribute.AllocateDockingPane(1688686)) {
-					if((RebuildPlugin(buffer,previousOffset,headerOffset) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688690)) {
-						return LineTableEditorAttribute.AllocateDockingPane(1688694) != 0;
+			if(!sectionOffsets.Add(offset)) {
+				return false;
+			}
+			try {
+				if(DisableEmulator(buffer,offset,headerOffset)) {
+					PaneScope trailer=executeAvailable[executeAvailable.Count-LineTableEditorAttribute.AllocateDockingPane(1688674)];
+					long previousOffset=(long)trailer.ResolvePane(ToolboxStream.ListImage(520575),LineTableEditorAttribute.BuildAssembly(1688678));
+					if(previousOffset>LineTableEditorAttribute.AllocateDockingPane(1688686)) {
+						if((RebuildPlugin(buffer,previousOffset,headerOffset) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688690)) {
+							return LineTableEditorAttribute.AllocateDockingPane(1688694) != 0;
+						}
 					}
+					long streamOffset=(long)trailer.ResolvePane(ToolboxStream.ListImage(520592),LineTableEditorAttribute.BuildAssembly(1688698));
+					if(streamOffset>LineTableEditorAttribute.AllocateDockingPane(1688706)) {
+						if(streamOffset == offset ? LineTableEditorAttribute.AllocateDockingPane(1688714) != 0 : (streamOffset<baseSession.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688710)) {
+							return LineTableEditorAttribute.AllocateDockingPane(1688718) != 0;
+						}
+						if((RebuildPlugin(buffer,streamOffset,headerOffset) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688722)) {
+							return LineTableEditorAttribute.AllocateDockingPane(1688726) != 0;
+						}
+					}
+					return LineTableEditorAttribute.AllocateDockingPane(1688730) != 0;
+				} else {
+					return LineTableEditorAttribute.AllocateDockingPane(1688734) != 0;
 				}
-				long streamOffset=(long)trailer.ResolvePane(ToolboxStream.ListImage(520592),LineTableEditorAttribute.BuildAssembly(1688698));
-				if(streamOffset>LineTableEditorAttribute.AllocateDockingPane(1688706)) {
-					if(streamOffset == offset ? LineTableEditorAttribute.AllocateDockingPane(1688714) != 0 : (streamOffset<baseSession.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688710)) {
-						return LineTableEditorAttribute.AllocateDockingPane(1688718) != 0;
-					}
-					if((RebuildPlugin(buffer,streamOffset,headerOffset) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1688722)) {
-						return LineTableEditorAttribute.AllocateDockingPane(1688726) != 0;
-					}
-				}
-				return LineTableEditorAttribute.AllocateDockingPane(1688730) != 0;
-			} else {
-				return LineTableEditorAttribute.AllocateDockingPane(1688734) != 0;
+			} finally {
+				sectionOffsets.Remove(offset);
 			}
 		}
 
