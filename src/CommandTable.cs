@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Weights alternate 2, 7, 2, ... starting from the rightmost character, and each character
         /// is taken as its ASCII code minus 48. Example: for "12" the sum is 2*2 + 1*7 = 11, and 11
-        /// % 11 = 0 gives '0' + (11 - 0), which is ';', not a digit. Returns null when captionToken
+        /// % 11 = 0 gives '0' + (11 - 0) % 11, which is '0'. Returns null when captionToken
         /// is false.
         /// </summary>
         protected internal override char[] QuoteConnection()
@@ -48,13 +48,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     value = value + codePoint * multiplier;
                     shouldFlush = !shouldFlush;
                 }
-                // A remainder of 10 is written as 'X' (code 88) rather than as a digit.
-                if (value % 11 == 10)
+                // A check value of 10 (remainder 1) is written as 'X' (code 88) rather than as a digit.
+                if (value % 11 == 1)
                 {
                     mode[0] = (char)88; }
                 else
                 {
-                    mode[0] = (char)(48 + (11 - (char)(value % 11)));
+                    mode[0] = (char)(48 + (11 - value % 11) % 11);
                 }
                 return mode;
             }
