@@ -31,9 +31,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public ComponentOptions(string activeUri)
 		{
-			// OpenOrCreate with FileShare.None: a missing file is created, and no other reader or
-			// writer may share it while it loads.
-			FileStream a = new FileStream(activeUri, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+			// Read-only open of an existing file; no other writer may share it while it loads.
+			FileStream a = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
 			try
 			{
 				this.firstNames = new MenuItemSet(a, null, null);
