@@ -29,8 +29,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// This constructor overwrites both timestamps with the current time, so dates already
-        /// stored in the loaded dictionary are replaced.
+        /// This constructor sets both timestamps to the current time only when the loaded
+        /// dictionary has no embedded content entry; dates already stored are kept.
         /// </summary>
         internal ComponentService(PaneScope activeUri)
         {
@@ -45,9 +45,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
 
-            DateTime curTime = DateTime.Now;
-            CloseReference = curTime;
-            FormatTreeNode = curTime;
+            if ((this.activeUri.BuildAssembly == null) || (this.activeUri.BuildAssembly.DisconnectFile == null))
+            {
+                DateTime curTime = DateTime.Now;
+                CloseReference = curTime;
+                FormatTreeNode = curTime;
+            }
         }
 
         internal ComponentService(byte[] activeUri)
