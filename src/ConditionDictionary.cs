@@ -1153,7 +1153,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                         DriveStream formle = obj as DriveStream;
                         // For this cell type the width runs to the table edge: path minus the
                         // current position.
-                        if (formle != null) _h = path - _y;
+                        double _lw = _h;
+                        if (formle != null) _lw = path - _y;
                         PackageResolver tbd = theForm as PackageResolver;
                         if (tbd != null) {
                             EmulatorStack li = new EmulatorStack();
@@ -1163,7 +1164,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             li.DisableActivity.PublishTreeNode = null;
                             li.FreeWindow = obj.DeleteConfig;
                             li.SelectPciture = (ConfigInfo) LineTableEditorAttribute.AllocateDockingPane(1452939);
-                            li.DeleteRegistry = new ProcessLayout(posX + _y, posY + _yprev - pdfInf[i].DisablePage, _h,
+                            li.DeleteRegistry = new ProcessLayout(posX + _y, posY + _yprev - pdfInf[i].DisablePage, _lw,
                                                                pdfInf[i].DisablePage);
                             li.RebuildXmlFile = obj.TestRegistry;
                             // The link owner is chosen from the cell, then the row, then the
