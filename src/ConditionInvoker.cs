@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     // Stops at the image's right edge; remaining columns repeat the last sample
                     // read.
-                    columnLimit = Math.Min(sessionToken, userDataSet - activeUri - index);
+                    columnLimit = Math.Min(sessionToken, userDataSet - activeUri);
                     for (; index < columnLimit; index += LineTableEditorAttribute.AllocateDockingPane(100978))
                     {
                         column = activeUri + index;
