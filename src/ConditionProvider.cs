@@ -118,18 +118,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		/// <summary>
-		/// Replacing keeps the tree in step: the new node takes the same slot in the root array,
-		/// its parent is set to the root, and the root count is recomputed from the array length.
+		/// Replacing keeps the tree in step: the new node takes the old node's slot in its parent
+		/// array and its parent is set to that node; one page replaces one, so no count changes.
 		/// </summary>
 		protected override void SetItem ( int index, PackageResolver newItem ) {
 			if ( newItem.CopyCondition != null ) {
 				throw new InvalidOperationException ( ToolboxStream.ListImage( 39714 ) );
 			}
+			PackageResolver oldItem = base[ index ];
 			base.SetItem ( index, newItem );
-			ProjectCollection structPath = this.firstNames[ DomainList.pathInstance ] as ProjectCollection;
-			structPath[ index ] = newItem.SelectServer;
-			newItem.SelectServer[ DomainList.idID ] = this.firstNames;
-			this.firstNames[ DomainList.propStorePosition ] = new ContextHelper( structPath.LoadDirectory );
+			PaneScope parent = oldItem.EditComponent[ DomainList.idID ] as PaneScope;
+			ProjectCollection structPath = parent[ DomainList.pathInstance ] as ProjectCollection;
+			structPath[ structPath.PrintServer( oldItem.EditComponent ) ] = newItem.SelectServer;
+			newItem.SelectServer[ DomainList.idID ] = parent;
+			oldItem.EditComponent[ DomainList.idID ] = null;
+			oldItem.CopyCondition = null;
 			newItem.CopyCondition = editFilter;
 		}
 
