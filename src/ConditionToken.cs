@@ -188,7 +188,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     pane[DomainList.idID] = null;
                     pages.UnregisterPane(pane);
-                    if (pages.LoadDirectory > 1)
+                    if (pages.LoadDirectory > 0)
                     {
                         // The parent keeps other children, so the climb ends and nothing is
                         // removed from the root.
