@@ -117,9 +117,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns></returns>
         internal override bool SortMenu(int activeUri)
         {
-            // childNames is only loaded when its offset is nonzero, so this call assumes content
-            // data was present.
-            return this.childNames.SortMenu(activeUri);
+            // childNames is only loaded when its offset is nonzero; without content data there is
+            // no change flag to report.
+            return this.childNames != null && this.childNames.SortMenu(activeUri);
         }
 
         #endregion Load and Regiser
