@@ -113,7 +113,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 catch
                 {
-
+                    throw;
                 }
 
                 if(firstNames.Length < outputAvailable * categoryAvailable * j2k.ComponentsInfo.Count)
