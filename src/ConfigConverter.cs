@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override bool EditMethod(KeyEventArgs activeUri)
         {
-            if (activeUri.Control && activeUri.KeyCode == Keys.C)
+            if (activeUri.Control && activeUri.KeyCode == Keys.C && !string.IsNullOrEmpty(nodeLength))
             {
                 // Clipboard.SetText throws on an empty string, and nodeLength starts out empty.
                 Clipboard.SetText(nodeLength);
