@@ -85,11 +85,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Replacing an item does not touch the owner's list and raises no notification.
+        /// Replacing an item attaches it and mirrors it into the owner's list, but raises no notification.
         /// </summary>
         protected override void SetItem(int index, PageQueue item)
         {
             base.SetItem(index, item);
+
+            item.RebuildCondition = activeUri;
+
+            activeUri.PublishTreeNode.IncreaseAssistant[index] = item.LoadDirectory;
         }
 
         protected override void ClearItems()
