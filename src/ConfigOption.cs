@@ -244,7 +244,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.SetItem(index, newItem);
 
-            this.activeUri[index * 2] = newItem.DisconnectFile;
+            this.activeUri[index * 2] = string.IsNullOrEmpty(newItem.FormatNetwork) ? new SelectionResolver(System.DateTime.Now.Ticks + index.ToString()) : newItem.DisconnectFile;
             this.activeUri[(index * 2) + 1] = newItem.AllocateDockingPane;
         }
 
