@@ -116,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         DatabaseTree[] ruleSet = this.optionsEnabled[classValue];
 
                         DatabaseTree rule;
-                        for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686356); ruleIndex < ruleSet.Length; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686404))
+                        for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686356); ruleSet != null && ruleIndex < ruleSet.Length; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686404))
                         {
                             rule = ruleSet[ruleIndex];
                             Int32 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686360);
@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     Int32 sequenceIndex = records[componentIndex];
                                     Int32 lookupIndex = records[componentIndex + LineTableEditorAttribute.AllocateDockingPane(1686388)];
-                                    Int32 glyph = sequenceIndex == 0 ? activeUri[position] : rule.UpdateMenu[sequenceIndex - LineTableEditorAttribute.AllocateDockingPane(1686392)];
+                                    Int32 glyph = sequenceIndex == 0 ? activeUri[position] : activeUri[position + sequenceIndex];
 
                                     glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
                                     output.Add((UInt16)glyph);
