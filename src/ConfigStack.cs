@@ -344,7 +344,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// Only in the matching state is InsertActivator passed to the linked object and then
 			// replaced with a new DomainLayout.
 			DomainSet state = this.InsertActivator.ReduceMenuItem;
-			if ((int)state == LineTableEditorAttribute.AllocateDockingPane(1455599))
+			if ((int)state == LineTableEditorAttribute.AllocateDockingPane(1455599) && this.activeUri != null)
 			{
 				this.activeUri.ShowToolbox(this.InsertActivator);
 				this.InsertActivator = new DomainLayout();
