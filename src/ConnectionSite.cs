@@ -57,9 +57,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.abortedEvent = abortedEvent;
 
 			// Stops the render in progress so the worker reaches the abort check promptly.
-			if (activeScope != null)
+			ActivityScope scope = activeScope;
+			if (scope != null)
 			{
-				activeScope.EnablePage();
+				scope.EnablePage();
 			}
 
 			aborted = true;
@@ -116,35 +117,49 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 						// Bitmap slots follow the pair layout: 2*i for the context itself and
 						// 2*i+1 for the second pass only when that slot exists.
-						for (int i = 0; i < renderingItem.ShowToolbox.IncreaseAssistant.Count; i++)
+						try
 						{
-							memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * i];
-							FormLayout bitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[i], memoryHelper, 0);
-
-							if (renderingItem.AttachToolbar.BuildAssembly[2 * i + 1] != null)
+							for (int i = 0; i < renderingItem.ShowToolbox.IncreaseAssistant.Count; i++)
 							{
-								memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * i + 1];
-								FormLayout contextBitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[i], memoryHelper, 1);
+								memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * i];
+								FormLayout bitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[i], memoryHelper, 0);
+
+								if (renderingItem.AttachToolbar.BuildAssembly[2 * i + 1] != null)
+								{
+									memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * i + 1];
+									FormLayout contextBitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[i], memoryHelper, 1);
+								}
 							}
+
+							ContextProvider contextProvider = new ContextProvider(renderingItem.ShowToolbox);
+
+							renderingItem.AttachToolbar.AllocateSymbol = contextProvider.FormatTreeNode(emulatorService);
 						}
-
-						ContextProvider contextProvider = new ContextProvider(renderingItem.ShowToolbox);
-
-						renderingItem.AttachToolbar.AllocateSymbol = contextProvider.FormatTreeNode(emulatorService);
+						catch (Exception ex)
+						{
+							renderingItem.CloseReference = ex;
+						}
 
 						emulatorService.PublishTreeNode();
 					}
 					else
 					{
-						int index = renderingItem.ShowToolbox.IncreaseAssistant.IndexOf(renderingItem.PublishTreeNode);
-
-						memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * index];
-						FormLayout bitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[index], memoryHelper, 0);
-
-						if (renderingItem.AttachToolbar.BuildAssembly[2 * index + 1] != null)
+						try
 						{
-							memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * index + 1];
-							FormLayout contextBitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[index], memoryHelper, 1);
+							int index = renderingItem.ShowToolbox.IncreaseAssistant.IndexOf(renderingItem.PublishTreeNode);
+
+							memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * index];
+							FormLayout bitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[index], memoryHelper, 0);
+
+							if (renderingItem.AttachToolbar.BuildAssembly[2 * index + 1] != null)
+							{
+								memoryHelper.OpenConnection.ShowToolbox = renderingItem.AttachToolbar.BuildAssembly[2 * index + 1];
+								FormLayout contextBitmapList = this.activeScope.Reduce(renderingItem.ShowToolbox.IncreaseAssistant[index], memoryHelper, 1);
+							}
+						}
+						catch (Exception ex)
+						{
+							renderingItem.CloseReference = ex;
 						}
 					}
 
