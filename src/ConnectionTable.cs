@@ -62,6 +62,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         private ConditionService overlayRenderer;
         private QueueStack parsedStructure;
         private XmlFileLoader anchorPoint;
+        private readonly object parseLock = new object();
+        private int parseGeneration;
 
         /// <summary>
         /// All overlay colours share alpha 160, so the page stays visible beneath outlines and
@@ -220,6 +222,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             overlayRenderer = null;
             pageView.ReduceOutline = pageIndex;
+            lock (parseLock) { parseGeneration++; parsedStructure = null; }
             if (documentContext.OrderStream == null)
             {
                 documentContext.Reduce(document);
@@ -231,8 +234,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void ParseStructure()
         {
+            int generation;
+            lock (parseLock) { generation = parseGeneration; }
             var provider = new ContextProvider(documentContext.DisablePage[pageView.ReduceOutline].PublishTreeNode);
-            parsedStructure = provider.ShowToolbox(true, false);
+            var result = provider.ShowToolbox(true, false);
+            lock (parseLock) { if (generation == parseGeneration) parsedStructure = result; }
         }
 
 
