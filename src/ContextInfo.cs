@@ -13,8 +13,8 @@ public class ContextInfo : DiskManager {
     captionToken=LineTableEditorAttribute.AllocateDockingPane(1351626)!=0;
   }
   protected internal override char[] QuoteConnection() {
-    // With captionToken false the method returns null; EnableAssistant checks for that, but
-    // GenerateEmulator indexes the result straight away.
+    // With captionToken false the method returns null; EnableAssistant and GenerateEmulator
+    // check for that.
     if(captionToken) {char[] nameList=new char[LineTableEditorAttribute.AllocateDockingPane(1351630)];
     int source=LineTableEditorAttribute.AllocateDockingPane(1351634);
     bool i1=LineTableEditorAttribute.AllocateDockingPane(1351638)!=0;
@@ -56,7 +56,7 @@ public class ContextInfo : DiskManager {
   /// </summary>
   protected override string GenerateEmulator() {string displayClasses=uriID!='\0' && nameSet?new string(uriID,LineTableEditorAttribute.AllocateDockingPane(1351714)):"";string monitoringNode=urlList!='\0' && nameSet?new string(urlList,LineTableEditorAttribute.AllocateDockingPane(1351718)):"";string assertionSizes=new string((char)LineTableEditorAttribute.AllocateDockingPane(1351722),LineTableEditorAttribute.AllocateDockingPane(1351726));
     char[] nameList=QuoteConnection();
-    string valueExtension=new string(nameList[LineTableEditorAttribute.AllocateDockingPane(1351730)],LineTableEditorAttribute.AllocateDockingPane(1351734));
+    string valueExtension=nameList!=null?new string(nameList[LineTableEditorAttribute.AllocateDockingPane(1351730)],LineTableEditorAttribute.AllocateDockingPane(1351734)):"";
     string[] parts=new string[LineTableEditorAttribute.AllocateDockingPane(1351738)];
     parts[LineTableEditorAttribute.AllocateDockingPane(1351742)]=displayClasses;
     parts[LineTableEditorAttribute.AllocateDockingPane(1351746)]=assertionSizes;
