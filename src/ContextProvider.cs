@@ -926,9 +926,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     int pos = caseInsensTerm.IndexOf(tempPage, positionInString, StringComparison.Ordinal);
 
                     // An entry can reach past the end of the match, so its text is shortened from
-                    // the right until a prefix is found. An entry that shrinks to nothing ends the
-                    // scan.
-                    while (pos == -1 && tempPage.Length > 0)
+                    // the right until a prefix is found. An entry whose first character is not
+                    // found ends the scan.
+                    while (pos == -1 && tempPage.Length > 1)
                     {
                         tempPage = tempPage.Substring(0, tempPage.Length - 1);
                         pos = caseInsensTerm.IndexOf(tempPage, positionInString, StringComparison.Ordinal);
