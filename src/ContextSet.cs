@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				if (value != null)
 					context[DomainList.outputMap] = new ProjectCollection(value);
 				else
-					context.UnregisterPane("DocumentGroup");
+					context[DomainList.outputMap] = null;
 			}
 		}
 
