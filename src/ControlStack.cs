@@ -191,11 +191,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			int count = 0;
 			int value = -1;
-			// Stops at a full array or at a line end; at the end of the stream the -1 is stored as
-			// 0xFF and the loop goes on until the array is full.
+			// Stops at a full array, at a line end or at the end of the stream, where the -1 is not
+			// stored.
 			while (count < activeUri.Length && value != '\n')
 			{
 				value = ReadByte();
+				if (value == -1)
+				{
+					break;
+				}
 				activeUri[count] = (byte)value;
 				count++;
 				if (value == '\r')
@@ -204,8 +208,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 					if (value == '\n')
 					{
 						value = ReadByte();
-						activeUri[count] = (byte)value;
-						count++;
+						if (count < activeUri.Length)
+						{
+							activeUri[count] = (byte)value;
+							count++;
+						}
 					}
 					else
 					{
