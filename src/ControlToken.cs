@@ -117,8 +117,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 if (grp.AttachToolbar[i].ConnectFunction == 0) { grp.AttachToolbar[i].ConnectFunction = sessionToken.OpenDockingPane(); }
             }
 
-            // The insert notification is sent only while the flag is set.
-            if (this.AllocateDockingPane)
+            // The insert notification is sent only while the flag is clear.
+            if (!this.AllocateDockingPane)
             {
                 sessionToken.EnableNetwork(new ProcessFactory(Addin.HandleSessionGrpInserted, grp, index), null);
             }
