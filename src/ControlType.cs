@@ -32,9 +32,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 buffer[4 * i + 2] = (byte)((colors[colorOffset+i] >> 8) & 0x000000FF);
                 buffer[4 * i + 3] = (byte)(colors[colorOffset+i] & 0x000000FF);
             }
-            // The buffer offset is colorOffset*4, even though the buffer was filled starting at
+            // The buffer offset is zero, since the buffer was filled starting at
             // index zero.
-            this.lastSyncObject.ConnectPage(surface.LoadDirectory[y - surface.urlAvailable.firstNames], (x - surface.urlAvailable.activeUri) * 1, length, buffer, colorOffset*4, covers, coverOffset);
+            this.lastSyncObject.ConnectPage(surface.LoadDirectory[y - surface.urlAvailable.firstNames], (x - surface.urlAvailable.activeUri) * 1, length, buffer, 0, covers, coverOffset);
         }
         internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset) {
             byte[][] sourceRows = (source as DockingPaneToken<byte>).LoadDirectory;
