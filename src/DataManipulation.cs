@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// to the other. Only the position is independent.
         /// </summary>
         internal MenuItemLayout(MenuItemLayout doc) {
-            this.pageSize = (int)doc.maxGridIndex;
+            this.pageSize = doc.pageSize;
             this.chunkCount = doc.chunkCount;
             this.chunkMap = doc.chunkMap;
             this.gridOffset = LineTableEditorAttribute.AllocateDockingPane(1693004);
@@ -348,7 +348,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             if((c > LineTableEditorAttribute.AllocateDockingPane(1693036) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1693040))
                 return;
             Buffer.BlockCopy(buffer, offset, this.data, (int)this.position, c);
-            this.position += count;
+            this.position += c;
         }
         public override void WriteByte(byte value) {
             // Unlike the block stream, a write at the end neither stores the byte nor moves the
