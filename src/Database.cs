@@ -226,7 +226,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int dim = LineTableEditorAttribute.AllocateDockingPane(36285);
                 dim < inputDimension; dim += LineTableEditorAttribute.AllocateDockingPane(36293))
             {
-                cubeSize[dim] = cubeSize[dim - LineTableEditorAttribute.AllocateDockingPane(36289)] * dimensions[dim];
+                cubeSize[dim] = cubeSize[dim - LineTableEditorAttribute.AllocateDockingPane(36289)] * dimensions[dim - LineTableEditorAttribute.AllocateDockingPane(36289)];
             }
             for (int who = LineTableEditorAttribute.AllocateDockingPane(36297);
                     who < outputDimension; who += LineTableEditorAttribute.AllocateDockingPane(36529))
