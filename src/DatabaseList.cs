@@ -112,6 +112,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 throw new ArgumentNullException(@"newItem");
             }
+            if (activeUri == null && firstNames != null)
+            {
+                activeUri = new ProjectCollection();
+                activeUri.ConnectFunction(firstNames);
+                firstNames = null;
+            }
             newItem = newItem.Trim();
             base.SetItem(index, newItem);
             if (!newItem.StartsWith(@"\"))
@@ -119,8 +125,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 newItem = @"\" + newItem;
             }
             newItem = PaneLoader.BuildAssembly(newItem, true);
-            // Assumes the stored list exists; a single-item instance is only promoted by an
-            // insert.
+            // A single-item instance has already been promoted to a list above.
             activeUri[index] = new StubToken(newItem);
         }
 
@@ -129,15 +134,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="index"> 0-based index of the element in the collection. </param>
         protected override void RemoveItem(int index)
         {
+            if (activeUri == null && firstNames != null)
+            {
+                activeUri = new ProjectCollection();
+                activeUri.ConnectFunction(firstNames);
+                firstNames = null;
+            }
             base.RemoveItem(index);
-            // Also assumes the stored list exists, which holds after construction from a list or
-            // after any insert.
+            // The stored list exists here, as a single-item instance is promoted above.
             activeUri.SplitDomain(index);
         }
 
         /// <summary> Remove all items from the list. </summary>
         protected override void ClearItems()
         {
+            if (activeUri == null && firstNames != null)
+            {
+                activeUri = new ProjectCollection();
+                activeUri.ConnectFunction(firstNames);
+                firstNames = null;
+            }
             base.ClearItems();
             activeUri.DisableEmulator();
         }
