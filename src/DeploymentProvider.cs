@@ -33,19 +33,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Loading path: firstCancel is created only when the source holds a container entry or a
-		/// lastName entry. Otherwise it stays null, and members that read its zoom would throw.
+		/// Loading path: firstCancel is created from the container entry when the source holds
+		/// one, and otherwise starts as a new empty container.
 		/// </summary>
 		internal DeploymentProvider(PaneScope activeUri)
 			: base(activeUri)
 		{
 			queryDisposed = ProcessSerializer.Line;
 			PaneScope containerScope = activeUri[DomainList.currentContainer] as PaneScope;
-			if (containerScope != null || activeUri[DomainList.lastName] != null)
-			{
-				firstCancel = ((containerScope == null) ? new ContextSet() : new ContextSet(containerScope));
-				firstCancel.FormatNetwork = this;
-			}
+			firstCancel = ((containerScope == null) ? new ContextSet() : new ContextSet(containerScope));
+			firstCancel.FormatNetwork = this;
 		}
 
 		/// <summary>
@@ -169,9 +166,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 						projectCollection.ConnectFunction(new StubToken("start"));
 						LoadClient[DomainList.activeVersion] = projectCollection;
 					}
-					// The token is built from the enum name, so the stored text is whatever
-					// ToString returns for that member.
-					projectCollection[0] = new StubToken("delimiters, " + value.ToString());
+					// The token is built from the marker name that the getter reads back.
+					projectCollection[0] = new StubToken(GetMarkerName(value));
 					UncheckOptions(activeUri: true);
 				}
 			}
@@ -216,9 +212,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 						LoadClient[DomainList.activeVersion] = projectCollection;
 					}
 					// Only index 1 is replaced; the begin marker keeps its value.
-					projectCollection[1] = new StubToken("delimiters, " + value.ToString());
+					projectCollection[1] = new StubToken(GetMarkerName(value));
 					UncheckOptions(activeUri: true);
 				}
+			}
+		}
+
+		private static string GetMarkerName(ContextEditor value)
+		{
+			switch (value)
+			{
+			case ContextEditor.outputAvailable:
+				return "start";
+			case ContextEditor.activeUri:
+				return "startReverse";
+			case ContextEditor.sessionToken:
+				return "end";
+			case ContextEditor.firstNames:
+				return "endReverse";
+			default:
+				return value.ToString();
 			}
 		}
 
@@ -549,8 +562,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				XmlFileLoader xmlFileLoader2 = new XmlFileLoader(projectCollection2.EditStream(2) - fileBasedNodeBuilder.AllocateDockingPane, projectCollection2.EditStream(3) - fileBasedNodeBuilder.DisconnectFile);
 				// Markers are drawn first. The line then runs between the points they return, so
 				// it stops at the marker edge instead of crossing it.
-				XmlFileLoader xmlFileLoader3 = AttachMethod(pcitureLayout.ReplaceCommand, xmlFileLoader, xmlFileLoader2);
-				XmlFileLoader xmlFileLoader4 = AttachDialog(pcitureLayout.ReplaceCommand, xmlFileLoader, xmlFileLoader2);
+				XmlFileLoader xmlFileLoader3 = AttachMethod(pcitureLayout.ReplaceCommand, xmlFileLoader, xmlFileLoader2) ?? xmlFileLoader;
+				XmlFileLoader xmlFileLoader4 = AttachDialog(pcitureLayout.ReplaceCommand, xmlFileLoader, xmlFileLoader2) ?? xmlFileLoader2;
 				IconFactory.AllocateDockingPane(pcitureLayout.ReplaceCommand, new double[2]
 				{
 					xmlFileLoader3.AllocateDockingPane,
