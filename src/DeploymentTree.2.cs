@@ -33,9 +33,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             int index = source.IndexOfAny(separators);
             if ((index == LineTableEditorAttribute.AllocateDockingPane(1893267) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1893271))
             {
-                // Cuts the name down to the part from the first separator found, so the lookup and
+                // Cuts the name down to the part before the first separator found, so the lookup and
                 // prefix checks see only that part.
-                name = name.Substring(index);
+                name = name.Substring(0, index);
             }
             char known = (char)LineTableEditorAttribute.AllocateDockingPane(1893275);
             // A table hit wins over any numeric reading of the same name.
