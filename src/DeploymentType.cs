@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
           ToolboxScope.FindOutline(activeUri, result.reasonSet, ref result.timerInitialized);
           if ((byte) (!wasValid ? 1 : result.timerInitialized ? 1 : 0) == 1)
           {
-            result.timerInitialized  = 1 != 0;
+            result.timerInitialized  = wasValid && result.timerInitialized;
           }
           break;
           
