@@ -96,7 +96,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				uriID.Clear();
 
-				urlList[1] = 0;
+				urlList[0] = 0;
 			}
 
 			IconType objectValue = null;
@@ -147,8 +147,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 						uriID.Add(objectValue);
 						break;
 					case ActivityInfo.CryptoStub:
-						urlList[1]++;
-						urlList[(int)urlList[1]] = ConfigOptions.ShowToolbox(pathAvailable, 0, interactionLength);
+						urlList[0]++;
+						if ((int)urlList[0] >= urlList.Length)
+						{
+							Array.Resize(ref urlList, urlList.Length * 2);
+						}
+						urlList[(int)urlList[0]] = ConfigOptions.ShowToolbox(pathAvailable, 0, interactionLength);
 						break;
 					case ActivityInfo.MouseBegin:
 						byte[] temp = new byte[interactionLength];
@@ -163,7 +167,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						PDFContentStreamOperatorType tokenType = DriveList.OpenPciture(pathAvailable, interactionLength);
 						HideQueue(tokenType, urlList, uriID);
 						uriID.Clear();
-						urlList[1] = 0x00;
+						urlList[0] = 0x00;
 						break;
 				}
 			}
@@ -447,7 +451,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		protected void OpenFile(ConfigService activeUri, double[] firstNames)
 		{
-			MenuItemCollection matrixValue = new MenuItemCollection( firstNames[0],firstNames[1],firstNames[2],firstNames[3],firstNames[4],firstNames[5]);
+			MenuItemCollection matrixValue = new MenuItemCollection( firstNames[1],firstNames[2],firstNames[3],firstNames[4],firstNames[5],firstNames[6]);
 			activeUri.UncheckOptions.OpenDockingPane(matrixValue);
 			return;
 		}
@@ -691,15 +695,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		protected void ShowPath(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.EditMenuItem = firstNames[0];
+			activeUri.EditMenuItem = firstNames[1];
 		}
 		protected void AllocateAspect(ConfigService activeUri, double[] firstNames)
 		{
-            activeUri.ExitPciture = (MemoryEditor)(int)firstNames[0];
+            activeUri.ExitPciture = (MemoryEditor)(int)firstNames[1];
 		}
 		protected void QuoteMenu(ConfigService activeUri, double[] firstNames)
 		{
-            activeUri.ViewTreeNode = (PaneStack)(int)firstNames[0];
+            activeUri.ViewTreeNode = (PaneStack)(int)firstNames[1];
 		}
 		protected void LoadControl(ConfigService activeUri, double[] firstNames, List<IconType> sessionToken)
 		{
@@ -730,49 +734,49 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		protected void AttachAssistant(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.ResolveDeployment = new MenuItemCollection(firstNames[0], firstNames[1], firstNames[2], firstNames[3], firstNames[4], firstNames[5]);
+			activeUri.ResolveDeployment = new MenuItemCollection(firstNames[1], firstNames[2], firstNames[3], firstNames[4], firstNames[5], firstNames[6]);
 
 			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
 		}
 		protected void BatchBuildDevice(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.ResolveDeployment.CopyIcon(firstNames[0], firstNames[1]);
+			activeUri.ResolveDeployment.CopyIcon(firstNames[1], firstNames[2]);
 			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
 		}
 		protected void InsertContext(ConfigService activeUri, double[] firstNames)
 		{
 			BatchBuildDevice(activeUri, firstNames);
 
-			activeUri.CheckRegistry = -firstNames[0];
+			activeUri.CheckRegistry = -firstNames[2];
 		}
 		protected void ExitResource(ConfigService activeUri)
 		{
-			activeUri.ResolveDeployment.CopyIcon(1, -activeUri.CheckRegistry);
+			activeUri.ResolveDeployment.CopyIcon(0, -activeUri.CheckRegistry);
 			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
 		}
 		protected void BatchBuildPackage(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.ResolvePane = firstNames[0];
+			activeUri.ResolvePane = firstNames[1];
 		}
 		protected void DisposeCommand(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.DisableBookmark = firstNames[0];
+			activeUri.DisableBookmark = firstNames[1];
 		}
 		protected void BuildPage(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.PrintQueue = firstNames[0] / 2;
+			activeUri.PrintQueue = firstNames[1] / 2;
 		}
 		protected void DisableOutline(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.CheckRegistry = firstNames[0];
+			activeUri.CheckRegistry = firstNames[1];
 		}
 		protected void FreeDevice(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.RebuildXmlFile = (SolutionFactory)(int)firstNames[0];
+			activeUri.RebuildXmlFile = (SolutionFactory)(int)firstNames[1];
 		}
 		protected void FormatServer(ConfigService activeUri, double[] firstNames)
 		{
-			activeUri.DeleteRegistry = firstNames[0];
+			activeUri.DeleteRegistry = firstNames[1];
 		}
 
 		protected GroupOptions ReplacePage(SolutionEditor activeUri, PaneScope firstNames, bool sessionToken, TreeNodeLoader outputAvailable)
@@ -914,7 +918,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 							}
 						default:
 							{
-								numBits = widthData * pixelSize;
+								numBits = (widthData * pixelSize * bitConvert + 7) / 8;
 								break;
 							}
 					}
@@ -924,7 +928,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 
-			while (internalChar != (int)'s')
+			while (internalChar != (int)'s' && internalChar != -1)
 			{
 				if (internalChar == (int)'B')
 				{
