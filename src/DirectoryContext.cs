@@ -134,6 +134,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 if (versionRaw == propertyRequiresUpdate.OpenPane.Length)
                                 {
                                     int[] minWidth = propertyRequiresUpdate.ExitLine;
+                                    ushort[] matchedRun = new ushort[propertyRequiresUpdate.UpdateMenu.Length + 1];
+                                    System.Array.Copy(validationResultRaw, maximumHeight, matchedRun, 0, matchedRun.Length);
                                     versionRaw = 0;
                                     // ExitLine holds pairs of position and lookup index. An odd
                                     // trailing value is ignored.
@@ -157,8 +159,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                                         // rule's input entry n-1, not the glyph in the run.
                                         int eventRaw = maxRaw == 0 ? validationResultRaw[maximumHeight] : propertyRequiresUpdate.UpdateMenu[maxRaw - 1];
                                         eventRaw = (ushort)lookupEditor.ViewProcess(eventRaw);
-                                        parentClass.Add((ushort)eventRaw);
+                                        matchedRun[maxRaw] = (ushort)eventRaw;
                                     }
+                                    parentClass.AddRange(matchedRun);
                                     middleCheck = true;
                                     // Jumps past the glyphs the input consumed. The loop increment
                                     // then passes over the first glyph.
