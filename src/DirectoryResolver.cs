@@ -245,9 +245,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal ActionResolver(ProjectCollection activeUri)
     {
       this.activeUri = activeUri;
-      // Only even positions of the stored array hold entries and odd positions are skipped. The
+      // Each position of the stored array holds one entry. The
       // base insert is used so the array is not written back while it is being read.
-      for (int i = 0; i < activeUri.LoadDirectory; i += 2)
+      for (int i = 0; i < activeUri.LoadDirectory; i++)
       {
         if (activeUri[i] is PaneScope xmlNode)
         {
@@ -469,9 +469,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       if (xmlnodes1 != null)
       {
-        // Entries are read in steps of three starting at a number, with the mapped node one
-        // position after it. The bound LoadDirectory - 2 keeps i + 1 inside the array.
-        for (int i = 0; i < xmlnodes1.LoadDirectory - 2; i += 3)
+        // Entries are read in steps of two starting at a number, with the mapped node one
+        // position after it. The bound LoadDirectory - 1 keeps i + 1 inside the array.
+        for (int i = 0; i < xmlnodes1.LoadDirectory - 1; i += 2)
         {
           int command = xmlnodes1.Resolve(i);
           PaneScope value = xmlnodes1[i + 1] as PaneScope;
