@@ -150,6 +150,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				double offsetReplace = value.BuildAssembly - base.DeleteRegistry.BuildAssembly;
 
 				XmlFileLoader[] generatorVirtualEnabled = this.EnableMenuItem;
+				if (generatorVirtualEnabled == null)
+				{
+					base.DeleteRegistry = value;
+					return;
+				}
 				for (int loadQueue = 0; loadQueue < generatorVirtualEnabled.Length; loadQueue += 1)
 				{
 					generatorVirtualEnabled[loadQueue].AllocateDockingPane = generatorVirtualEnabled[loadQueue].AllocateDockingPane + offsetFind;
