@@ -77,7 +77,17 @@ namespace IXVAVIK.Applications.PDFXplorer
       StoreSite storeSite = this[index];
       // The replaced panel loses its owner, but its registry entry stays.
       storeSite.EnableAssistant = (IconList) null;
-      base.SetItem(index, newItem);
+      base.RemoveItem(index);
+      try
+      {
+        this.InsertItem(index, newItem);
+      }
+      catch
+      {
+        base.InsertItem(index, storeSite);
+        storeSite.EnableAssistant = this.activeUri;
+        throw;
+      }
       newItem.EnableAssistant = this.activeUri;
     }
 
@@ -95,6 +105,10 @@ namespace IXVAVIK.Applications.PDFXplorer
       base.RemoveItem(index);
     }
 
-    protected override void ClearItems() => base.ClearItems();
+    protected override void ClearItems()
+    {
+      while (this.Count > 0)
+        this.RemoveItem(this.Count - 1);
+    }
   }
 }
