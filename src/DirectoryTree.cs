@@ -16,9 +16,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		
 		public DirectoryTree(int textAlignment)
 		{
-			// Negative counts become 1. A count of 0 passes, and it would cause a division by zero
-			// below.
-			if (textAlignment < 0)
+			// Counts below 1 become 1, so the column count used in the divisions
+			// below is never 0.
+			if (textAlignment < 1)
 				textAlignment = 1;
 			this.groupCount = textAlignment;
 		}
