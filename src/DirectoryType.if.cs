@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PcitureLayout pdfFile = firstNames as PcitureLayout;
                 if (pdfFile != null)
                 {
-                    this.outputAvailable.PanelVisibility = SplitPanelVisibility.Panel2;
+                    this.outputAvailable.PanelVisibility = SplitPanelVisibility.Both;
                     this.urlAvailable.SplitDrive(pdfFile, this.activeUri);
                 }
                 else
