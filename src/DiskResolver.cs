@@ -28,13 +28,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             set
             {
-                // Captured before assigning the array, which may change the layout.
-                activeFilter = containerCollection.DeleteRegistry;
+                // Captured before assigning the array, which may change the layout. While the
+                // change is deferred, the layout from before the first change is kept.
+                if (activeFilter == null)
+                {
+                    activeFilter = containerCollection.DeleteRegistry;
+                }
                 containerCollection.EnableMenuItem = value;
 
                 Dictionary<PageQueue, ProcessLayout> routingSlip = new Dictionary<PageQueue, ProcessLayout>();
                 routingSlip[this] = activeFilter;
                 EditMethod((Addin)LineTableEditorAttribute.AllocateDockingPane(80630), routingSlip);
+                if (!firstNames)
+                {
+                    activeFilter = null;
+                }
             }
         }
 
