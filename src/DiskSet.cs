@@ -167,7 +167,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             : (int)categoryAvailable[next].ShowToolbox == LineTableEditorAttribute.AllocateDockingPane(1910375))
                         {
                             bool allNew = OrderStream(categoryAvailable[lastValid].PublishTreeNode);
-                            allNew |= OrderStream(categoryAvailable[next].PublishTreeNode);
+                            allNew &= OrderStream(categoryAvailable[next].PublishTreeNode);
                             // The merge happens only if both pushes succeeded. Otherwise the next
                             // entry is kept separately.
                             if ((allNew ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1910383))
