@@ -57,12 +57,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public static void AttachToolbar(MethodFactory activeUri, string firstNames, Drive sessionToken)
 		{
-            // FileMode.Create truncates an existing file before validation runs, so a refused save
-            // still leaves an empty file at that path.
-            FileStream fileStream = new FileStream(firstNames, FileMode.Create, FileAccess.Write, FileShare.Write);
+            // FileMode.OpenOrCreate leaves an existing file untouched until validation has passed;
+            // the file is trimmed to the written length afterwards.
+            FileStream fileStream = new FileStream(firstNames, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write);
 		    try
 		    {
 		        AttachToolbar(activeUri, fileStream, sessionToken);
+                fileStream.SetLength(fileStream.Position);
 
                 fileStream.Flush();
                 fileStream.Close();
@@ -155,6 +156,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The set of visited resources is reset on every pass; otherwise entries seen in an
             // earlier run would be skipped for good.
             this.activeUri.Clear();
+            this.categoryAvailable = false;
+            this.lastSyncObject = false;
 
             // These two checks apply only to a single level each; the three checks that follow run
             // for every level.
@@ -165,8 +168,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             Reduce(root, sessionToken);
 
             // Must run before DeleteIcon: it sets categoryAvailable and lastSyncObject, which
-            // FreeSolution and OrderEditor read while the pages are walked. Both flags are only
-            // ever set to true, so they persist across later passes.
+            // FreeSolution and OrderEditor read while the pages are walked. Both flags are reset
+            // at the start of every pass.
             EnablePage(root);
             DeleteIcon(root, fullCheck, this.firstNames, sessionToken);
         }
