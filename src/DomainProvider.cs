@@ -96,6 +96,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			short limitValue = ( short ) LineTableEditorAttribute.AllocateDockingPane( 1678571 );
 			int toolId = ( showContext << LineTableEditorAttribute.AllocateDockingPane( 1678575 ) ) + messageID;
 			IconScope iconScope = this.EditIcon( LineTableEditorAttribute.AllocateDockingPane( 1678579 ) ) as IconScope;
+			if( iconScope == null )
+				return ( short ) LineTableEditorAttribute.AllocateDockingPane( 1678591 );
 			for( int j = LineTableEditorAttribute.AllocateDockingPane( 1678583 ); j < iconScope.ListEditor.Length; j += LineTableEditorAttribute.AllocateDockingPane( 1678587 ) )
                 {
 				if( iconScope.ListEditor[ j ].ReplaceComponent.TryGetValue( toolId, out limitValue ) )
@@ -585,16 +587,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 			while( ( flags & LineTableEditorAttribute.AllocateDockingPane( 1679360 ) ) > LineTableEditorAttribute.AllocateDockingPane( 1679364 ) );
 
-			double firstValues = LineTableEditorAttribute.BuildAssembly( 1679368 );
-			double yRatio = LineTableEditorAttribute.BuildAssembly( 1679376 );
-			double xRatio = LineTableEditorAttribute.BuildAssembly( 1679384 );
-			double yAspectRatio = LineTableEditorAttribute.BuildAssembly( 1679392 );
-			double pointVal = LineTableEditorAttribute.BuildAssembly( 1679400 );
-			double otherVal = LineTableEditorAttribute.BuildAssembly( 1679408 );
-
 			for( int i = LineTableEditorAttribute.AllocateDockingPane( 1679416 ); i < rec.Count; i += LineTableEditorAttribute.AllocateDockingPane( 1679464 ) )
             {
 				fields = rec[ i ];
+				double firstValues = LineTableEditorAttribute.BuildAssembly( 1679368 );
+				double yRatio = LineTableEditorAttribute.BuildAssembly( 1679376 );
+				double xRatio = LineTableEditorAttribute.BuildAssembly( 1679384 );
+				double yAspectRatio = LineTableEditorAttribute.BuildAssembly( 1679392 );
+				double pointVal = LineTableEditorAttribute.BuildAssembly( 1679400 );
+				double otherVal = LineTableEditorAttribute.BuildAssembly( 1679408 );
 				if( ( fields.activeUri & LineTableEditorAttribute.AllocateDockingPane( 1679420 ) ) == LineTableEditorAttribute.AllocateDockingPane( 1679424 ) )
                 {
 					pointVal = fields.sessionToken;
