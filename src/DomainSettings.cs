@@ -49,7 +49,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 buffer[4 * i + 1] = a; // alpha
             }
             rows = surface.LoadDirectory;
-            this.lastSyncObject.AllocateDockingPane(rows[y - surface.urlAvailable.firstNames], (x - surface.urlAvailable.activeUri) * 1, length, buffer, colorOffset*4, covers, coverOffset);
+            this.lastSyncObject.AllocateDockingPane(rows[y - surface.urlAvailable.firstNames], (x - surface.urlAvailable.activeUri) * 1, length, buffer, 0, covers, coverOffset);
         }
         internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset) {
             byte[][] sourceRows = (source as OptionsHelper).LoadDirectory;
