@@ -44,7 +44,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             // row stride rounds the width up the same way.
             if (mode == LineTableEditorAttribute.AllocateDockingPane(116288))
             {
-                buffer = new byte[(sessionToken + LineTableEditorAttribute.AllocateDockingPane(116296)) / LineTableEditorAttribute.AllocateDockingPane(116300)];
+                int bitOffset = activeUri % LineTableEditorAttribute.AllocateDockingPane(116312);
+                buffer = new byte[(sessionToken + bitOffset + LineTableEditorAttribute.AllocateDockingPane(116296)) / LineTableEditorAttribute.AllocateDockingPane(116300)];
                 int newLength = (userDataSet.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(116304)) / LineTableEditorAttribute.AllocateDockingPane(116308);
                 userDataSet.TestRegistry.Position = firstNames * newLength + activeUri / LineTableEditorAttribute.AllocateDockingPane(116312);
                 int result = userDataSet.TestRegistry.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(116316), buffer.Length);
@@ -53,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Picks the bit for this index out of its byte, counting from the high end,
                     // and scales it to an output byte. Each pixel takes a pair of output bytes.
-                    outputAvailable[categoryAvailable] = (byte)(((buffer[index / LineTableEditorAttribute.AllocateDockingPane(116324)] >> ((LineTableEditorAttribute.AllocateDockingPane(116328) - index % LineTableEditorAttribute.AllocateDockingPane(116332)) & LineTableEditorAttribute.AllocateDockingPane(116336))) & LineTableEditorAttribute.AllocateDockingPane(116340)) * LineTableEditorAttribute.AllocateDockingPane(116344));
+                    outputAvailable[categoryAvailable] = (byte)(((buffer[(index + bitOffset) / LineTableEditorAttribute.AllocateDockingPane(116324)] >> ((LineTableEditorAttribute.AllocateDockingPane(116328) - (index + bitOffset) % LineTableEditorAttribute.AllocateDockingPane(116332)) & LineTableEditorAttribute.AllocateDockingPane(116336))) & LineTableEditorAttribute.AllocateDockingPane(116340)) * LineTableEditorAttribute.AllocateDockingPane(116344));
                     outputAvailable[categoryAvailable + LineTableEditorAttribute.AllocateDockingPane(116348)] = (byte)LineTableEditorAttribute.AllocateDockingPane(116352);
                     categoryAvailable += LineTableEditorAttribute.AllocateDockingPane(116356);
                 }
