@@ -556,8 +556,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // is kept as data.
                             activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824676);
                             index += LineTableEditorAttribute.AllocateDockingPane(1824672);
-                            activeUri[index] = (byte)code;
-                            index += LineTableEditorAttribute.AllocateDockingPane(1824680);
+                            if (index < activeUri.Length)
+                            {
+                                activeUri[index] = (byte)code;
+                                index += LineTableEditorAttribute.AllocateDockingPane(1824680);
+                            }
                             isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824684) != 0;
                             isOffset = true;
                         }
@@ -587,8 +590,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824692);
                         index += LineTableEditorAttribute.AllocateDockingPane(1824688);
-                        activeUri[index] = (byte)code;
-                        index += LineTableEditorAttribute.AllocateDockingPane(1824696);
+                        if (index < activeUri.Length)
+                        {
+                            activeUri[index] = (byte)code;
+                            index += LineTableEditorAttribute.AllocateDockingPane(1824696);
+                        }
                         isSign = LineTableEditorAttribute.AllocateDockingPane(1824700) != 0;
                     }
 
@@ -606,8 +612,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824760);
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824756);
-                                    activeUri[index] = (byte)code;
-                                    index += LineTableEditorAttribute.AllocateDockingPane(1824764);
+                                    if (index < activeUri.Length)
+                                    {
+                                        activeUri[index] = (byte)code;
+                                        index += LineTableEditorAttribute.AllocateDockingPane(1824764);
+                                    }
                                     isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824768) != 0;
                                     isState = true;
                                 }
@@ -634,10 +643,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                             {
                                 activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824776);
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824772);
-                                activeUri[index] = (byte)code;
-                                index += LineTableEditorAttribute.AllocateDockingPane(1824780);
-                                activeUri[index] = (byte)low;
-                                index += LineTableEditorAttribute.AllocateDockingPane(1824784);
+                                if (index < activeUri.Length)
+                                {
+                                    activeUri[index] = (byte)code;
+                                    index += LineTableEditorAttribute.AllocateDockingPane(1824780);
+                                }
+                                if (index < activeUri.Length)
+                                {
+                                    activeUri[index] = (byte)low;
+                                    index += LineTableEditorAttribute.AllocateDockingPane(1824784);
+                                }
                             }
                         }
                         if (!isTypeValue)
@@ -647,7 +662,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // byte.
                             if ((offset == LineTableEditorAttribute.AllocateDockingPane(1824788)
                                 ? LineTableEditorAttribute.AllocateDockingPane(1824800)
-                                : ((stateBuf == LineTableEditorAttribute.AllocateDockingPane(1824792) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824796) ? 1 : 0)) != 0)
+                                : ((stateBuf == LineTableEditorAttribute.AllocateDockingPane(1824792) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824796) ? 1 : 0)) != 0
+                                && index < activeUri.Length)
                             {
                                 activeUri[index] = (byte)(offset + stateBuf);
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824804);
