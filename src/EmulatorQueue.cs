@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // before disposal.
             using (var bitmap = new System.Drawing.Bitmap(activeUri))
             {
-                if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Indexed)
+                if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
                 {
                     throw new ArgumentOutOfRangeException("imagePath", "Pixel format is not indexed.");
                 }
@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             using (var bitmap = new System.Drawing.Bitmap(activeUri))
             {
-                if (bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Indexed)
+                if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
                 {
                     throw new ArgumentOutOfRangeException("imageStream", "Pixel format is not indexed.");
                 }
@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public EmulatorQueue(System.Drawing.Bitmap activeUri)
         {
-            if (activeUri.PixelFormat == System.Drawing.Imaging.PixelFormat.Indexed)
+            if ((activeUri.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
             {
                 throw new ArgumentOutOfRangeException("bitmap", "Pixel format is not indexed.");
             }
