@@ -735,8 +735,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 string nodeName = maxEdges.Name.Value;
                 if ((nodeName == ToolboxStream.ListImage(659023))) {
                     result = new PageDesigner();
-                    if ((maxEdges.ChildNodes.Count > 0)) {
-                        GARSALIX.Components.PDF4NET.Core.Xml.XmlNode depthObject = maxEdges.ChildNodes[0];
+                    if (((maxEdges.ChildNodes.Count > 0) 
+                                && (maxEdges.ChildNodes[0].ChildNodes.Count > 0))) {
+                        GARSALIX.Components.PDF4NET.Core.Xml.XmlNode depthObject = maxEdges.ChildNodes[0].ChildNodes[0];
                         IconType objID = this.ReplaceDisk(depthObject, firstNames);
                         result.CloseReference[DomainList.childUri] = objID;
                     }
@@ -745,11 +746,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     if ((nodeName == ToolboxStream.ListImage(659032))) {
                         result = new FileStack();
                         string valueType;
-                        bool tempBool = activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(659043)), out valueType);
+                        bool tempBool = maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(659043)), out valueType);
                         ((FileStack)(result)).EnableNetwork = (valueType == ToolboxStream.ListImage(659062));
                         for (int i = 0; (i < maxEdges.ChildNodes.Count); i = (i + 1)) {
-                            if ((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658923))) {
-                                IconType rgbRef = this.ReplaceDisk(maxEdges.ChildNodes[i], firstNames);
+                            if (((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658923)) 
+                                        && (maxEdges.ChildNodes[i].ChildNodes.Count > 0))) {
+                                IconType rgbRef = this.ReplaceDisk(maxEdges.ChildNodes[i].ChildNodes[0], firstNames);
                                 result.CloseReference[DomainList.childUri] = rgbRef;
                             }
                             if ((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(7084))) {
@@ -776,7 +778,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             if ((nodeName == ToolboxStream.ListImage(37554))) {
                                 result = new ComponentEditor();
                                 string catalogItems;
-                                if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems)) {
+                                if (maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems)) {
                                     ((ComponentEditor)(result)).SelectServer = catalogItems;
                                 }
                             }
@@ -784,7 +786,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                                 if ((nodeName == ToolboxStream.ListImage(658957))) {
                                     result = new ActionToken();
                                     string catalogItems;
-                                    bool tempBool = activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems);
+                                    bool tempBool = maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems);
                                     // A value that matches none of the known names leaves
                                     // SplitDrive at its default.
                                     if ((string.IsNullOrEmpty(catalogItems) != true)) {
