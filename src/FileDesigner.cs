@@ -151,14 +151,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 num2 = LineTableEditorAttribute.AllocateDockingPane(2671519);
             }
-            // This is gated on EditMethod and ViewContext, yet the first branch below reads
-            // EnableTemplate and UncheckTextFile. Those must also be set when this branch is
-            // taken.
+            // This is gated on EditMethod and ViewContext, and both branches below read
+            // EditMethod and ViewContext.
             if ((byte)num2 != 0 && (byte)((firstNames.EditMethod == null) ? LineTableEditorAttribute.AllocateDockingPane(2671523) : ((firstNames.ViewContext != null) ? 1 : 0)) != 0)
             {
-                if ((int)firstNames.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2671527))
+                if ((int)firstNames.EditMethod.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2671527))
                 {
-                    activeUri.FreeOutline = new ToolbarInfo((object)firstNames.EnableTemplate.SplitDrive(firstNames.UncheckTextFile) as ToolbarCollection, firstNames.EditMenuItem);
+                    activeUri.FreeOutline = new ToolbarInfo((object)firstNames.EditMethod.SplitDrive(firstNames.ViewContext) as ToolbarCollection, firstNames.EditMenuItem);
                 }
                 else
                 {
