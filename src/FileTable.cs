@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             string text = txtStatusText.Text.Trim();
             if (text.StartsWith("pdfh3[http://"))
             {
-                text = text.Substring(7);
+                text = text.Substring("pdfh3[http://".Length);
             }
 
             RegistryLayout parser = new RegistryLayout(new ResourceResolver(System.Text.Encoding.UTF8.GetBytes(text)));
