@@ -28,9 +28,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="activeUri"> The underlying instance. </param>
         internal FileToken(PaneScope activeUri)
         {
-            // This constructor leaves the local dictionary unset, so the indexer fails on this
-            // instance.
+            // This constructor starts with an empty local dictionary.
             firstNames = new OutlineEditor(activeUri);
+            this.activeUri = new Dictionary<string, StreamCollection>();
         }
         #endregion
 
