@@ -799,7 +799,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             double allocateSymbol = activeUri.PublishTreeNode();
             double pageIndex = activeUri.PublishTreeNode();
             firstNames.OrderEditor(activeUri1, LineTableEditorAttribute.BuildAssembly(122258), firstNames1, sessionToken, outputAvailable, LineTableEditorAttribute.BuildAssembly(122266));
-            firstNames.OrderEditor(categoryAvailable, LineTableEditorAttribute.BuildAssembly(122274), allocateSymbol, LineTableEditorAttribute.BuildAssembly(122282), pageIndex, LineTableEditorAttribute.BuildAssembly(122290));
+            firstNames.OrderEditor(categoryAvailable, LineTableEditorAttribute.BuildAssembly(122274), allocateSymbol, LineTableEditorAttribute.BuildAssembly(122282) - sessionToken, pageIndex, LineTableEditorAttribute.BuildAssembly(122290));
             activeUri.AttachToolbar();
         }
 
@@ -807,7 +807,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Two curves from eleven operands. The last operand becomes a delta on whichever axis
         /// moved further overall, comparing absolute sums of the x-like and y-like deltas. For
         /// example, deltas summing to 40 on one axis and 10 on the other put it on the first axis
-        /// and make the other a constant.
+        /// and make the other the negated sum of that axis's deltas.
         /// </summary>
         private void SplitDrive(QueueStream activeUri, StreamService firstNames)
         {
@@ -824,8 +824,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             double num1 = activeUri1 + sessionToken + categoryAvailable + pageIndex + childIndex2;
             double num2 = firstNames1 + outputAvailable + allocateSymbol + childIndex1 + reduceMenuItem;
             double num3 = activeUri.PublishTreeNode();
-            double num4 = LineTableEditorAttribute.BuildAssembly(122298);
-            double num5 = LineTableEditorAttribute.BuildAssembly(122306);
+            double num4 = LineTableEditorAttribute.BuildAssembly(122298) - num1;
+            double num5 = LineTableEditorAttribute.BuildAssembly(122306) - num2;
             // A tie goes to the second axis, because the comparison is strictly greater.
             if (Math.Abs(num1) > Math.Abs(num2))
                 num4 = num3;
@@ -837,8 +837,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Two curves from nine operands. The middle join and the end share fixed deltas on one
-        /// axis.
+        /// Two curves from nine operands. The middle join has fixed deltas on one axis, and the end
+        /// returns to the starting coordinate on that axis.
         /// </summary>
         private void DeleteConfig(QueueStream activeUri, StreamService firstNames)
         {
@@ -852,7 +852,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             double childIndex1 = activeUri.PublishTreeNode();
             double childIndex2 = activeUri.PublishTreeNode();
             firstNames.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, LineTableEditorAttribute.BuildAssembly(122314));
-            firstNames.OrderEditor(allocateSymbol, LineTableEditorAttribute.BuildAssembly(122322), pageIndex, childIndex1, childIndex2, LineTableEditorAttribute.BuildAssembly(122330));
+            firstNames.OrderEditor(allocateSymbol, LineTableEditorAttribute.BuildAssembly(122322), pageIndex, childIndex1, childIndex2, LineTableEditorAttribute.BuildAssembly(122330) - (firstNames1 + outputAvailable + childIndex1));
             activeUri.AttachToolbar();
         }
 
