@@ -127,6 +127,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputAvailable = Rectangle.Union(outputAvailable, clientBounds);
                 }
             }
+            else
+            {
+                outputAvailable = clientBounds;
+            }
             int bounds = 0;
             if (nodeToken.BuildAssembly != null)
             {
