@@ -100,11 +100,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.path = null;
 			}
 
-			this.path = path;
 			// The file stays open with read sharing so a later save to the same path can write
 			// through it.
-			this.stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-			Reduce(this.stream, password);
+			Stream newStream;
+			try
+			{
+				newStream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+			}
+			catch (System.Exception ex) when (ex is System.UnauthorizedAccessException || ex is IOException)
+			{
+				// A file that cannot be written is still opened for reading.
+				newStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+			}
+			Reduce(newStream, password);
+			this.path = path;
+			this.stream = newStream;
 		}
 
 		public void Reduce(Stream stream, string password = null)
