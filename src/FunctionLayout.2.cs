@@ -63,9 +63,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // The next byte's difference includes the carried-in last bit of the byte just
                 // passed, shifted into the high position.
-                bit = next & 0x80;
+                bit = next & 0x01;
                 next = activeUri[sessionToken];
-                bit = ((bit << 1) ^ next ^ (next >> 1));
+                bit = ((bit << 7) ^ next ^ (next >> 1));
             }
             return (sessionToken << 3) + previousGenerator[bit];
         }
