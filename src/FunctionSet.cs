@@ -360,9 +360,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				var s = k;
 				var cc = BatchBuildToolbox.PrintQueue(@"<cid", 0);
-				// Each group of three entries yields one single-code range; the code starts from
-				// the cid value and goes up by one per group.
-				for (var i = 0; i < s.LoadDirectory; i += 3)
+				// Each entry yields one single-code range; the code starts from
+				// the cid value and goes up by one per entry.
+				for (var i = 0; i < s.LoadDirectory; i++)
 				{
 					var x = (ushort)s.EditStream(i);
 
@@ -529,7 +529,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return base.ResolveSelection(namesAvailable, firstNames, sessionToken, outputAvailable);
 			}
 
-			var sb = new StringBuilder(@"BT ");
+			var sb = new StringBuilder(@"BT [");
 
 			if (this.firstNames != null)
 			{
@@ -542,7 +542,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						if (enc[i] >= 0)
 						{
-							sb.AppendFormat(CultureInfo.InvariantCulture, @"<{0:X2}{1:X2}> Tj ", (enc[i] >> 8) & 0xFF, enc[i] & 0xFF);
+							sb.AppendFormat(CultureInfo.InvariantCulture, @"<{0:X2}{1:X2}>", (enc[i] >> 8) & 0xFF, enc[i] & 0xFF);
 						}
 					}
 				}
@@ -576,7 +576,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 								// it gives -(6 - 0 - 5) * 1000 / 10 = -100, which moves the next
 								// glyph 1 unit right.
 								var dxKern = -(dx - x - wx) * 1000 / ViewTreeNode;
-								sb.AppendFormat(@"{0}", dxKern);
+								sb.AppendFormat(CultureInfo.InvariantCulture, @"{0}", dxKern);
 								sb.Append(@" [");
 							}
 							x = dx;
@@ -591,7 +591,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				res = namesAvailable.DeleteIcon(firstNames);
 				for (var i = 0; i < res.Length; i++)
 				{
-					sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X}", res[i]);
+					sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X2}", res[i]);
 				}
 			}
 
@@ -627,9 +627,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// size 10 this is 1000 * 10 / 2 / 10 = 500. It is not computed when there are
 					// no blanks, which avoids dividing by zero.
 					var width = 1000 * (firstNames - ReduceVector(activeUri)) / spaceCount / ViewTreeNode;
-					space = string.Format(CultureInfo.InvariantCulture, @" {0} ", width);
+					space = string.Format(CultureInfo.InvariantCulture, @"> {0} <", -width);
 				}
-				var sb = new StringBuilder(@"<");
+				var sb = new StringBuilder(@"[<");
 				if (sessionToken && activeUri.Length > 0)
 				{
 					var enc = this.firstNames.EditMethod(activeUri[0], this.sessionToken);
@@ -674,7 +674,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						sb.AppendFormat(CultureInfo.InvariantCulture, @"{0:X2}{1:X2}", (enc >> 8) & 0xFF, enc & 0xFF);
 					}
 				}
-				sb.Append(@"> Tj ");
+				sb.Append(@">] TJ ");
 
 				res = ResourceService.EnableVector.DeleteIcon(sb.ToString());
 			}
@@ -736,9 +736,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 							res = true;
 							break;
 						}
-						// These adjustments, together with the loop's step of three, set how far
-						// the scan moves past each entry form.
-						i -= 2;
+						// The triple form moves by the loop's step of three; the pair form below
+						// steps back by one so it moves by two.
 					}
 					else if (firstNames[i + 1] is ProjectCollection mm)
 					{
