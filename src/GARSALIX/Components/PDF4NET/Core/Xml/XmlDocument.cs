@@ -188,7 +188,7 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
                                 // The value is the text between the first and second ':'.
                                 string[] valAux = strAux[j].Split(new char[] { ':' });
                                 val = valAux[0].Trim();
-                                if (val != "")
+                                if (val != "" && valAux.Length > 1)
                                 {
                                     // A property repeated within one rule keeps its last value.
                                     styleDictAux[val] = valAux[1].Trim();
@@ -254,7 +254,7 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
                             {
                                 string[] valAux = strAux[j].Split(new char[] { ':' });
                                 val = valAux[0].Trim();
-                                if (val != "")
+                                if (val != "" && valAux.Length > 1)
                                 {
                                     styleDictAux[val] = valAux[1].Trim();
                                 }
