@@ -213,9 +213,9 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
                         string val = "";
                         for (int j = 0; j < itemAux.Length; j++)
                         {
-                            string[] valAux = itemAux[j].Split(new char[] { ':' });
+                            string[] valAux = itemAux[j].Split(new char[] { ':' }, 2);
                             val = valAux[0].Trim();
-                            if (val != "")
+                            if (val != "" && valAux.Length > 1)
                             {
                                 style[val] = valAux[1].Trim();
                             }
