@@ -147,6 +147,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // Runs the parsed program on a stack that holds only the clamped inputs, in input
             // order, so the last input is on top.
+            DeleteIcon();
             CopyIcon(firstNames, stack);
             // Outputs are taken from the top of the stack, so the last output is popped first and
             // the loop fills results from the end. When the program leaves too few values, the
