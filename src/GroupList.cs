@@ -1294,6 +1294,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     double y2;
                     double.TryParse(parts[LineTableEditorAttribute.AllocateDockingPane(2653210)], (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(2653214), System.Globalization.CultureInfo.InvariantCulture, out y2);
                     box.AllocateSymbol = y2;
+                    this.ReplaceAssembly = box;
                     // captionCount is dropped so it is recomputed from the newly read box rather
                     // than an older layout.
                     this.captionCount = null;
