@@ -199,6 +199,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // rectangle, so the rectangle follows the points.
                 XmlFileLoader[][] pointLists = EnableMenuItem;
 
+                if (pointLists == null)
+                {
+                    return;
+                }
+
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(2656102); i < pointLists.Length; i += LineTableEditorAttribute.AllocateDockingPane(2656114))
                 {
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(2656106); j < pointLists[i].Length; j += LineTableEditorAttribute.AllocateDockingPane(2656110))
@@ -490,12 +495,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 double[] matrix = ClientEventArgs.AllocateDockingPane(size, rotation);
                 appearance[DomainList.messageAvailable] = new ProjectCollection(matrix);
 
-                double lineWidth = border.ShowToolbox;
+                double lineWidth = border != null ? border.ShowToolbox : 0;
 
                 // Strokes are emitted only when the border has a colour and a width above the
                 // threshold. Otherwise the appearance carries just the setup operators and no
                 // path.
-                if (border.PublishTreeNode == null
+                if (border == null || border.PublishTreeNode == null
                     ? LineTableEditorAttribute.AllocateDockingPane(2656462) != 0
                     : lineWidth > LineTableEditorAttribute.BuildAssembly(2656454))
                 {
@@ -603,6 +608,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected override void PrintQueue(XmlWriter writer)
         {
             base.PrintQueue(writer);
+
+            if (border == null)
+            {
+                return;
+            }
+
             PartitionStack color = border.PublishTreeNode;
 
             if (color != null)
