@@ -141,12 +141,12 @@ namespace IXVAVIK.Applications.PDFXplorer
        activeUri.outputAvailable = lastSyncObject;
        activeUri.categoryAvailable = categoryAvailable;
 
-       activeUri.lastSyncObject = 12;
+       activeUri.lastSyncObject = 0;
 
        // Fill the accumulator with the first bytes of the data
-       for (i = 12; i < lastSyncObject && i < 12 + 4; i++)
+       for (i = categoryAvailable; i < lastSyncObject && i < categoryAvailable + 4; i++)
        {
-        accumulator |= (uint)(outputAvailable[i] << ((12 + 4 - 1 - i) * 8));
+        accumulator |= (uint)(outputAvailable[i] << ((categoryAvailable + 4 - 1 - i) * 8));
        }
         activeUri.userDataSet = accumulator;
      }
@@ -154,7 +154,7 @@ namespace IXVAVIK.Applications.PDFXplorer
      // Drop bits from the accumulator and refill it from the data
      internal static void BuildAssembly(DirectoryEditor activeUri, int firstNames)
      {
-       activeUri.userDataSet <<= (firstNames & 0x07);
+       activeUri.userDataSet <<= firstNames;
         activeUri.lastSyncObject += firstNames;
        while (activeUri.lastSyncObject >= 8)
        {
@@ -181,15 +181,15 @@ namespace IXVAVIK.Applications.PDFXplorer
        }
        else
        {
-         i = activeUri[firstNames + (sessionToken >> 3)] >> (8 - (sessionToken & 0x07)) & 1;
+         i = activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07)) & 1;
          sessionToken++;
        }
 
        while (sessionToken < outputAvailable)
        {
-         int j = activeUri[firstNames + (sessionToken >> 3)] >> (8 - (sessionToken & 0x07)) & 1; // Get next bit from input
+         int j = activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07)) & 1; // Get next bit from input
 
-         if (i == j)
+         if (i != j)
            break;
 
          sessionToken = sessionToken + 1;      // Increment the bit marker
@@ -205,7 +205,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
        sessionToken = AllocateSymbol(activeUri, firstNames, sessionToken, outputAvailable);
 
-       if (sessionToken >= outputAvailable || ((activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07))) & 1) != categoryAvailable)
+       if (sessionToken < outputAvailable && ((activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07))) & 1) != categoryAvailable)
        {
          sessionToken = AllocateSymbol(activeUri, firstNames, sessionToken, outputAvailable);
        }
@@ -229,7 +229,8 @@ namespace IXVAVIK.Applications.PDFXplorer
          activeUri[firstNames + firstByte] |= GroupStream.sessionToken[firstBit];
          for (int i = firstByte + 1; i < lastByte; i += 1)
            activeUri[firstNames + i] = 0xff;
-         activeUri[firstNames + lastByte] |= GroupStream.outputAvailable[lastBit];
+         if (lastBit != 0)
+           activeUri[firstNames + lastByte] |= GroupStream.outputAvailable[lastBit];
        }
      }
 
@@ -263,7 +264,7 @@ namespace IXVAVIK.Applications.PDFXplorer
        {
          n = AttachToolbar(activeUri, firstNames, sessionToken);
          count += n;
-       } while (n >= 2);
+       } while (n >= 64);
 
        return count;
      }
@@ -286,7 +287,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if (accumulator >> (32 - 19) == 0xfffe0)
          {
            BuildAssembly(activeUri, 19);
-           if (x == 0) { x = 1; } // Avoid creating zero width bitmap
+           if (x < 0) { x = 0; } // Keep the run start inside the row
 
            if (!saveRl)
            {
@@ -302,8 +303,8 @@ namespace IXVAVIK.Applications.PDFXplorer
            }
            else
            {
-             dp = CloseReference(activeUri, GroupStream.firstNames, 22);
-             cp = CloseReference(activeUri, GroupStream.activeUri, 16);
+             dp = CloseReference(activeUri, GroupStream.firstNames, 16);
+             cp = CloseReference(activeUri, GroupStream.activeUri, 22);
              rl = x + dp;
              code = rl + cp;
              if (rl > activeUri.activeUri) rl = activeUri.activeUri;
