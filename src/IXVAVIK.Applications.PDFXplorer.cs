@@ -505,6 +505,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
+                    urlAvailable = value;
                     ProjectCollection signal = CloseReference[DomainList.versionHeader] as ProjectCollection;
                     if (signal != null)
                     {
@@ -747,6 +748,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
+                    urlAvailable = value;
                     ProjectCollection signal = CloseReference[DomainList.versionHeader] as ProjectCollection;
                     if (signal != null)
                     {
