@@ -50,7 +50,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     bitIndex = 8;
                 }
             }
-            if (bitIndex > 0)
+            if (bitIndex < 8)
             {
                 buffer.Add(current);
             }
@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Layout is tag, length prefix, the bitIndex byte, then the packed bits.
             categoryAvailable[0] = (byte)outputAvailable;
             Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
-            categoryAvailable[1 + prefix.Length] = (byte)bitIndex;
+            categoryAvailable[1 + prefix.Length] = (byte)(bitIndex % 8);
             Array.Copy(this.bits, 0, categoryAvailable, 1 + prefix.Length + 1, this.bits.Length);
             sessionToken = false;
         }
@@ -87,7 +87,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
             Array.Copy(values, 0, categoryAvailable, 1 + prefix.Length, values.Length);
             sessionToken = false;
-            this.bits = values;
+            this.bits = new byte[Math.Max(values.Length - 1, 0)];
+            Array.Copy(values, values.Length - this.bits.Length, this.bits, 0, this.bits.Length);
         }
 
         /// <summary>
