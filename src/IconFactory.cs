@@ -202,7 +202,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // added from the original value.
                     while ((ulong)lValue > (ulong)(long)LineTableEditorAttribute.AllocateDockingPane(1693631))
                     {
-                        byte lbByte = (byte)(lValue % LineTableEditorAttribute.AllocateDockingPane(1693615));
+                        byte lbByte = (byte)Math.Abs(lValue % LineTableEditorAttribute.AllocateDockingPane(1693615));
 
                         lValue /= LineTableEditorAttribute.AllocateDockingPane(1693619);
                         liLast -= LineTableEditorAttribute.AllocateDockingPane(1693623);
