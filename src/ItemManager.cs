@@ -242,7 +242,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					VectorService key = new VectorService(elPropertyBag);
 					// Calls the base method directly so that the override does not add the
 					// dictionary to the list a second time.
-					base.InsertItem(i, key);
+					base.InsertItem(Count, key);
 				}
 			}
 		}
@@ -269,8 +269,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		protected override void SetItem(int index, VectorService viewport)
 		{
-			// Only the collection slot changes here. The backing list is not updated.
+			// The old dictionary is replaced in the backing list at its own position.
+			VectorService replaced = base[index];
+			int listIndex = activeUri.PrintServer(replaced.ListImage);
 			base.SetItem(index, viewport);
+			if (listIndex != LineTableEditorAttribute.AllocateDockingPane(32872))
+			{
+				activeUri.UnregisterPane(replaced.ListImage);
+				activeUri.RebuildPlugin(listIndex, viewport.ListImage);
+			}
 		}
 
 		/// <summary>
