@@ -147,10 +147,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					viewMinX = BitmapContext.DisablePage(parts[0], 0.0);
 					viewMinY = BitmapContext.DisablePage(parts[1], 0.0);
-					// The third and fourth viewBox values are used as maximum coordinates, and the
-					// extent is max minus min.
-					viewMaxX = BitmapContext.DisablePage(parts[2], 100.0);
-					viewMaxY = BitmapContext.DisablePage(parts[3], 100.0);
+					// The third and fourth viewBox values are the extent; the maximum coordinates
+					// are min plus extent.
+					viewMaxX = viewMinX + BitmapContext.DisablePage(parts[2], 100.0);
+					viewMaxY = viewMinY + BitmapContext.DisablePage(parts[3], 100.0);
 				}
 			}
 			if (width <= 0.0)
@@ -678,9 +678,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void RebuildConnection(PartitionType activeUri, string firstNames)
 		{
 			char command = 'M';
-			// At most 12 values are buffered per command, so a single command carrying more than
-			// 12 numbers overruns this array.
-			double[] values = new double[12];
+			// Every number takes at least one character, so a buffer the length of the data
+			// holds all values of any single command.
+			double[] values = new double[firstNames.Length + 1];
 			int count = 0;
 			bool inNumber = false;
 			bool inExponent = false;
@@ -1216,8 +1216,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				stubDesigner.DisconnectFile = pluginTable;
 				stubDesigner.BuildAssembly = viewStream;
 				stubDesigner.FormatNetwork = processTree;
-				activeUri.ExtractActivator(firstNames.Content + "_blur", stubDesigner, commandType);
-				double advance = pluginTable.ReduceVector(firstNames.Content + "_blur");
+				activeUri.ExtractActivator(firstNames.Content, stubDesigner, commandType);
+				double advance = pluginTable.ReduceVector(firstNames.Content);
 				assistantTable.AllocateDockingPane = offsetX + advance;
 				assistantTable.DisconnectFile = offsetY;
 				pluginTable.ViewTreeNode = previousSize;
