@@ -50,6 +50,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				// time.
 				byte twoHundred = (byte)(LineTableEditorAttribute.BuildAssembly(84782) * firstNames + LineTableEditorAttribute.BuildAssembly(84790));
 				for (int byteToWrite = LineTableEditorAttribute.AllocateDockingPane(84798); byteToWrite < colorStream.Length; byteToWrite += LineTableEditorAttribute.AllocateDockingPane(84806)) {
+					colorStream.Position = byteToWrite;
 					if ((uint)colorStream.Peek() > (uint)LineTableEditorAttribute.AllocateDockingPane(84802)) {
 						colorStream.WriteByte( twoHundred );
 					}
@@ -445,7 +446,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			bitfields[DomainList.lastWindow] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(85286));
 			// An extra flag is added to the bitfield settings only when the red component of the
 			// palette entry read here matches the test value.
-			if (activeUri.Palette.Entries[LineTableEditorAttribute.AllocateDockingPane(85294)].R == LineTableEditorAttribute.AllocateDockingPane(85298)) {
+			if (activeUri.Palette.Entries.Length > LineTableEditorAttribute.AllocateDockingPane(85294) && activeUri.Palette.Entries[LineTableEditorAttribute.AllocateDockingPane(85294)].R == LineTableEditorAttribute.AllocateDockingPane(85298)) {
 				bitfields[DomainList.messageCache] = new FormOptions(LineTableEditorAttribute.AllocateDockingPane(85302) != 0);
 			}
 			double[] colormapValues = new double[LineTableEditorAttribute.AllocateDockingPane(85306)];
