@@ -31,6 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 		   	byte[] rasterDataOffsets = reader.ReadBytes(LineTableEditorAttribute.AllocateDockingPane(1137906));
 			int rasterDataSize = reader.ReadInt32();
+			long infoHeaderStart = inStream.Position;
 			int commentOffset = reader.ReadInt32();
 			
             width = reader.ReadInt32();
@@ -57,6 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			bitsPerPixel = reader.ReadInt16();
 			
 			byte[] unused = reader.ReadBytes(LineTableEditorAttribute.AllocateDockingPane(1137934));
+			inStream.Seek(infoHeaderStart + commentOffset, SeekOrigin.Begin);
 			
 			if(((bitsPerPixel == LineTableEditorAttribute.AllocateDockingPane(1137938) || bitsPerPixel == LineTableEditorAttribute.AllocateDockingPane(1137942)) ? LineTableEditorAttribute.AllocateDockingPane(1137950) : (bitsPerPixel == LineTableEditorAttribute.AllocateDockingPane(1137946) ? 1 : 0)) != 0){
 				// Computer the palette size
