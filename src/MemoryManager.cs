@@ -341,12 +341,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                         newChunk.outputAvailable = (sbyte)Vector.ConnectPage(cache);
                     }
 
-                    if ((chunkFlag & 0x20) == 0x20)
+                    if ((chunkFlag & 0x30) == 0x20)
                     {
                         newChunk.categoryAvailable = Vector.ListImage(cache, this.buffer);
                         newChunk.lastSyncObject = newChunk.categoryAvailable;
                     }
-                    else if ((chunkFlag & 16) == 16) // flag & 0x10
+                    else if ((chunkFlag & 48) == 16) // flag & 0x10
                     {
                         newChunk.categoryAvailable = Vector.ListImage(cache, this.buffer);
                         newChunk.lastSyncObject = Vector.ListImage(cache, this.buffer);
