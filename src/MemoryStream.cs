@@ -193,7 +193,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			set
 			{
-				if ((sessionToken == null ? LineTableEditorAttribute.AllocateDockingPane(37637) : (sessionToken.Length == LineTableEditorAttribute.AllocateDockingPane(37633) ? 1 : 0)) != 0)
+				if ((value == null ? LineTableEditorAttribute.AllocateDockingPane(37637) : (value.Length == LineTableEditorAttribute.AllocateDockingPane(37633) ? 1 : 0)) != 0)
 				{
 					throw new ArgumentException(ToolboxStream.ListImage(50668));
 				}
