@@ -785,7 +785,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             XmlFileLoader[] centre = 
             {
-                new XmlFileLoader(0L, 0L),
+                new XmlFileLoader(1L, 0L),
             };
 
             XmlFileLoader[] ud = 
