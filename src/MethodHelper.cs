@@ -105,9 +105,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (alpha == 0)
                         {
-                            // Transparent pixels become opaque but keep their stored colour, which
-                            // differs from the byte-based version that turns them white.
-                            activeUri[index] = (255 << 24) + (activeUri[index] & 0x00FFFFFF);
+                            // Transparent pixels become opaque and take the background colour.
+                            activeUri[index] = (255 << 24) + (ToolbarProxy << 16) + (ToolbarProxy << 8) + ToolbarProxy;
                         }
                         else
                         {
@@ -256,11 +255,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             Buffer.BlockCopy(LoadDirectory, activeUri * rowWidth, firstNames, sessionToken, rowWidth);
 
             Byte temp;
-            // Swaps the first two bytes of each four-byte pixel; the last two stay where they are.
+            // Swaps the first and third bytes of each four-byte pixel; the other two stay where they are.
             for (Int32 index = sessionToken; index < rowWidth + sessionToken; index += 4)
             {
-                temp = firstNames[index + 1];
-                firstNames[index + 1] = firstNames[index];
+                temp = firstNames[index + 2];
+                firstNames[index + 2] = firstNames[index];
                 firstNames[index] = temp;
             }
         }
