@@ -22,7 +22,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // at the front, and the next left-to-right item goes in after it.
                     if (parentColor != null && parentColor.FreeSolution[0].EnablePage == TextDirection.RightToLeft) {
                         this.activeUri.Insert(0, node);
-                        urlAvailable = 0;
+                        urlAvailable = 1;
                     } else {
                         // Advancing the index keeps consecutive left-to-right items in their
                         // reading order.
@@ -47,8 +47,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     node.SaveBuilder();
 
                     if (node.TestRegistry == string.Empty) {
-                        if (index > 1)
+                        if (index > 1) {
                             activeUri.RemoveAt(index);
+                            index--;
+                        }
                     } else
                         break;
                 }
@@ -76,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int index = activeUri.Count - 1; index >= 0; index--) {
                 RegistryInfo node = activeUri[index] as RegistryInfo;
 
-                if (node != null) {
+                if (node != null && node.FreeSolution.Count > 0) {
                     if (node.FreeSolution[0].EnablePage == TextDirection.LeftToRight) {
                         result.Add(node);
                     } else {
