@@ -356,8 +356,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     this.EditComponent = (activeUri.DisablePage & LineTableEditorAttribute.AllocateDockingPane( 43713 )) == LineTableEditorAttribute.AllocateDockingPane( 43717 );
                     this.ResolveMethod = ((activeUri.DisablePage & LineTableEditorAttribute.AllocateDockingPane( 43721 )) == LineTableEditorAttribute.AllocateDockingPane( 43725 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43729 );
                     this.InsertIcon = ((activeUri.DisablePage & LineTableEditorAttribute.AllocateDockingPane( 43733 )) == LineTableEditorAttribute.AllocateDockingPane( 43737 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43741 );
-                    // This line reads BuildSymbol, not DisablePage as the four lines above it do.
-                    this.CopyCondition = (activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43745 )) == LineTableEditorAttribute.AllocateDockingPane( 43749 );
+                    // This line reads DisablePage, as the four lines above it do.
+                    this.CopyCondition = (activeUri.DisablePage & LineTableEditorAttribute.AllocateDockingPane( 43745 )) == LineTableEditorAttribute.AllocateDockingPane( 43749 );
                 }
                 if ((activeUri.Reduce == LineTableEditorAttribute.DisconnectFile( 43753 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43761 ))
                 {
