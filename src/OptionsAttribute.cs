@@ -113,16 +113,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					for (int k = LineTableEditorAttribute.AllocateDockingPane(115160); k < count; k += LineTableEditorAttribute.AllocateDockingPane(115208))
 					{
-						// The shift uses x, but x never changes in this loop, so every pixel in
-						// the run takes its sample from the same spot in its byte.
-						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115164) * k] = (byte)((data2[k / LineTableEditorAttribute.AllocateDockingPane(115168)] >> (LineTableEditorAttribute.AllocateDockingPane(115172) * (LineTableEditorAttribute.AllocateDockingPane(115176) - x % LineTableEditorAttribute.AllocateDockingPane(115180)) & LineTableEditorAttribute.AllocateDockingPane(115184)) & LineTableEditorAttribute.AllocateDockingPane(115188)) * LineTableEditorAttribute.AllocateDockingPane(115192));
+						// The shift uses k, so each pixel in the run takes its sample from its
+						// own spot in its byte.
+						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115164) * k] = (byte)((data2[k / LineTableEditorAttribute.AllocateDockingPane(115168)] >> (LineTableEditorAttribute.AllocateDockingPane(115172) * (LineTableEditorAttribute.AllocateDockingPane(115176) - k % LineTableEditorAttribute.AllocateDockingPane(115180)) & LineTableEditorAttribute.AllocateDockingPane(115184)) & LineTableEditorAttribute.AllocateDockingPane(115188)) * LineTableEditorAttribute.AllocateDockingPane(115192));
 						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115196) * k + LineTableEditorAttribute.AllocateDockingPane(115200)] = (byte)LineTableEditorAttribute.AllocateDockingPane(115204);
 					}
 					return;
 				}
 				for (int i2 = LineTableEditorAttribute.AllocateDockingPane(115212); i2 < count; i2 += LineTableEditorAttribute.AllocateDockingPane(115244))
 				{
-					buffer[offset + i2] = (byte)((data2[i2 / LineTableEditorAttribute.AllocateDockingPane(115216)] >> (LineTableEditorAttribute.AllocateDockingPane(115220) * (LineTableEditorAttribute.AllocateDockingPane(115224) - x % LineTableEditorAttribute.AllocateDockingPane(115228)) & LineTableEditorAttribute.AllocateDockingPane(115232)) & LineTableEditorAttribute.AllocateDockingPane(115236)) * LineTableEditorAttribute.AllocateDockingPane(115240));
+					buffer[offset + i2] = (byte)((data2[i2 / LineTableEditorAttribute.AllocateDockingPane(115216)] >> (LineTableEditorAttribute.AllocateDockingPane(115220) * (LineTableEditorAttribute.AllocateDockingPane(115224) - i2 % LineTableEditorAttribute.AllocateDockingPane(115228)) & LineTableEditorAttribute.AllocateDockingPane(115232)) & LineTableEditorAttribute.AllocateDockingPane(115236)) * LineTableEditorAttribute.AllocateDockingPane(115240));
 				}
 				return;
 			}
@@ -140,10 +140,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// This depth takes its bit position from the loop index l and not from x,
 						// so it assumes the run starts on a byte boundary.
 						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115276) * l] = (byte)(data3[l / LineTableEditorAttribute.AllocateDockingPane(115280)] >> (LineTableEditorAttribute.AllocateDockingPane(115284) * (LineTableEditorAttribute.AllocateDockingPane(115288) - l % LineTableEditorAttribute.AllocateDockingPane(115292)) & LineTableEditorAttribute.AllocateDockingPane(115296)) & LineTableEditorAttribute.AllocateDockingPane(115300));
-						// The sample just written is replaced by the value of that shift
-						// expression; the shift binds more loosely than the addition, so the sum
-						// is shifted.
-						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115304) * l] = (byte)(buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115308) * l] + buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115312) * l] << LineTableEditorAttribute.AllocateDockingPane(115316));
+						// The sample just written is replaced by itself plus itself shifted,
+						// which stretches it to the 8-bit range.
+						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115304) * l] = (byte)(buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115308) * l] + (buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115312) * l] << LineTableEditorAttribute.AllocateDockingPane(115316)));
 						buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115320) * l + LineTableEditorAttribute.AllocateDockingPane(115324)] = (byte)LineTableEditorAttribute.AllocateDockingPane(115328);
 					}
 					return;
@@ -151,7 +150,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				for (int i3 = LineTableEditorAttribute.AllocateDockingPane(115336); i3 < count; i3 += LineTableEditorAttribute.AllocateDockingPane(115368))
 				{
 					buffer[offset + i3] = (byte)(data3[i3 / LineTableEditorAttribute.AllocateDockingPane(115340)] >> (LineTableEditorAttribute.AllocateDockingPane(115344) * (LineTableEditorAttribute.AllocateDockingPane(115348) - i3 % LineTableEditorAttribute.AllocateDockingPane(115352)) & LineTableEditorAttribute.AllocateDockingPane(115356)) & LineTableEditorAttribute.AllocateDockingPane(115360));
-					buffer[offset + i3] = (byte)(buffer[offset + i3] + buffer[offset + i3] << LineTableEditorAttribute.AllocateDockingPane(115364));
+					buffer[offset + i3] = (byte)(buffer[offset + i3] + (buffer[offset + i3] << LineTableEditorAttribute.AllocateDockingPane(115364)));
 				}
 				return;
 			}
