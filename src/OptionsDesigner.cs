@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // The base insert is used so the array being read is not changed while
                     // loading.
-                    base.InsertItem(i, item);
+                    base.InsertItem(Count, item);
                 }
             }
         }
@@ -73,6 +73,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         protected override void SetItem(int index, AspectEventArgs newItem)
         {
+            if (newItem is OptionsDesigner)
+            {
+                throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(49920));
+            }
             base.SetItem(index, newItem);
             generatorMap[index] = newItem.Reduce;
 
