@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal OptionsHelper(byte[][] array, int width, int height, int horizontalResolution, int verticalResolution) : base(array, width, height, horizontalResolution, verticalResolution)
         {
             userDataSet = (PcitureSerializer)4;
-            nodeToken = 6;
+            nodeToken = 2;
 
             if (array is null)
             {
