@@ -327,9 +327,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else
 			{
-                // Only Length changes here; the block count stays, and every block is zeroed,
-                // including the data below the new Length.
+                // Only Length changes here; blocks are added only when the new Length needs more,
+                // and every block is zeroed, including the data below the new Length.
                 this.sessionToken = activeUri;
+
+				while ((long)this.parentColor.Count * userDataSet < this.sessionToken)
+				{
+					this.parentColor.Add(new byte[userDataSet]);
+				}
 
 				if (this.outputAvailable > this.sessionToken)
 				{
