@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 buffer[4 * i + 1] = a; // alpha
             }
             rows = surface.LoadDirectory;
-            this.lastSyncObject.ListImage(rows[y - surface.urlAvailable.firstNames], x - surface.urlAvailable.activeUri, length, buffer, colorOffset*4, covers, coverOffset);
+            this.lastSyncObject.ListImage(rows[y - surface.urlAvailable.firstNames], x - surface.urlAvailable.activeUri, length, buffer, 0, covers, coverOffset);
         }
         internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset) {
             // The source must be an OptionsHelper; any other type makes the cast null, and the
