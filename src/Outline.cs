@@ -288,7 +288,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.RemoveItem(index);
 
             ProjectCollection outlineDictionaryCollection =
-                  activeUri.DisconnectFile[DomainList.reasonHeader] as
+                  activeUri.DisconnectFile[DomainList.propStoreCollection] as
                   ProjectCollection;
             outlineDictionaryCollection.SplitDomain(index);
         }
@@ -301,7 +301,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Clearing drops the whole backing entry by setting it to null, rather than emptying
             // it. It is created again on demand by the next insert.
-            activeUri.DisconnectFile[DomainList.reasonHeader] = (IconType)null;
+            activeUri.DisconnectFile[DomainList.propStoreCollection] = (IconType)null;
             base.ClearItems();
         }
     }
