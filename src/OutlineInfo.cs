@@ -31,9 +31,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				if (b != null)
 				{
 					MemorySerializer m = new MemorySerializer(b);
-					// Inserts at the array slot a rather than the item count; for a = 4 after one
-					// skipped pair, this is past the list's end.
-					base.InsertItem(a, m);
+					// Appends at the current item count, so skipped pairs leave no gap.
+					base.InsertItem(base.Count, m);
 				}
 			}
 		}
