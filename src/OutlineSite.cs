@@ -527,6 +527,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     DeleteConfig(imageFrame);
 
+                    try
+                    {
                     try {
                         imageFrame.DisposeStub(lineID.OpenTreeNode,
                             LineTableEditorAttribute.AllocateDockingPane(89158) != 0,
@@ -543,12 +545,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
                     imageFrame.ResolveDeployment();
+                    }
+                    finally
+                    {
+                        // Detach before removal so no handler outlives the loader.
+                        ExitMemory(imageFrame);
+                        bool removed = replaceTemplate.Remove(imageFrame);
 
-                    // Detach before removal so no handler outlives the loader.
-                    ExitMemory(imageFrame);
-                    bool removed = replaceTemplate.Remove(imageFrame);
-
-                    RebuildBuilder(newServices);
+                        RebuildBuilder(newServices);
+                    }
 
                     if (primaryOptions != null)
                     {
