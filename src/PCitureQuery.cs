@@ -113,10 +113,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             heightArray = new int[rowNum];
 
             int pageSize = this.widthAvailable * autoWidth;
-            // The page shown is the one holding item outputArray, rounded up: with the default 21
-            // x 14 grid a page holds 294 items, so outputArray 300 gives (300 + 293) / 294 = 2.
+            // The page shown is the one holding item outputArray: with the default 21
+            // x 14 grid a page holds 294 items, so outputArray 300 gives 300 / 294 = 1.
             // Positions are then computed only for that page's items.
-            categoryAvailable = (int)((outputArray + pageSize - 1) / pageSize);
+            categoryAvailable = (int)(outputArray / pageSize);
 
             int pageStart = categoryAvailable * pageSize;
             int pageEnd = Math.Min(topSetting.Count, pageStart + pageSize);
@@ -663,8 +663,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // entries and must not get them a second time.
                 base.InsertItem(i, tabPageNode);
 
-                for (int j = 0; j < tabPageNode.CloseReference.Count; j = j + 1)
-                    centralWindow.BuildAssembly(tabPageNode.CloseReference[j]);
+                if (centralWindow != null)
+                    for (int j = 0; j < tabPageNode.CloseReference.Count; j = j + 1)
+                        centralWindow.BuildAssembly(tabPageNode.CloseReference[j]);
             }
         }
         /// <summary>
@@ -740,6 +741,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 this.textType.PublishTreeNode.ReplaceAssembly.Clear();
                 this.textType.AttachToolbar.FormatNetwork(candidateList);
             }
+            else
+                base.ClearItems();
         }
     }
     public class ActivityStream : PageQueue
@@ -865,6 +868,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentNullException(ToolboxStream.ListImage(12808));
 
             base.InsertItem(index, item);
+
+            this.textType.PublishTreeNode.SaveBuilder.Insert(index, item.EnableActivity);
         }
         protected override void RemoveItem(int index)
         {
