@@ -137,9 +137,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 							if (p == null ? LineTableEditorAttribute.AllocateDockingPane(2650645) != 0 : p.ExitPciture.Length > LineTableEditorAttribute.AllocateDockingPane(2650641))
 							{
 								char c = (char)DeploymentTree.AllocateDockingPane(p.ExitPciture.Substring(LineTableEditorAttribute.AllocateDockingPane(2650649)));
-								// The code is not advanced after a name, so several names after
-								// one number all write the same code.
+								// The code is advanced after each name, so names after one number
+								// write consecutive codes.
 								cultureInfo.CopyIcon(prefix, c.ToString());
+								prefix++;
 							}
 						}
 					}
