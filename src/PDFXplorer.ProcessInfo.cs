@@ -82,9 +82,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				return LineTableEditorAttribute.AllocateDockingPane(2650757);
 			}
-			// The count is limited by the whole array length, not the space left after the offset,
-			// so a non-zero offset can overflow.
-			int length = Math.Min(activeUri.Length, firstNames.Length);
+			// The count is limited by the space left in the array after the offset.
+			int length = Math.Min(activeUri.Length, firstNames.Length - sessionToken);
 			for (int i = LineTableEditorAttribute.AllocateDockingPane(2650761); i < length; i += LineTableEditorAttribute.AllocateDockingPane(2650777))
 			{
 				int p = namesAvailable.IndexOf(activeUri[i]);
