@@ -81,6 +81,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 					if (isLeadByte)
 					{
+						if (i + LineTableEditorAttribute.AllocateDockingPane(2568191) >= activeUri.Length)
+						{
+							break;
+						}
 						segment = new DialogStack();
 						// Pair code is lead byte scaled plus trailing byte; a code absent from the
 						// pair table throws KeyNotFoundException.
@@ -139,8 +143,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 					if (isLeadByte)
 					{
-						// Same pair lookup as DisablePage; a lead byte in last place reads past
-						// the end.
+						// Same pair lookup as DisablePage; a lead byte in last place is dropped.
+						if (i + LineTableEditorAttribute.AllocateDockingPane(2568275) >= activeUri.Length)
+						{
+							break;
+						}
 						sb.Append((char)parentColor[activeUri[i] * LineTableEditorAttribute.AllocateDockingPane(2568271) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568275)]]);
 						i += LineTableEditorAttribute.AllocateDockingPane(2568279);
 					}
