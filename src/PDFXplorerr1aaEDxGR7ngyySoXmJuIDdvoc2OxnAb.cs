@@ -116,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="buffer">An array of bytes. When this method returns, the buffer contains the specified byte array with the values between offset and (offset + count - 1) replaced by the bytes read from the current source.</param>
         /// <param name="offset">The zero-based byte offset in buffer at which to begin storing the data read from the current stream.</param>
         /// <param name="count">The maximum number of bytes to be read from the current stream.</param>
-        /// <returns>The total number of bytes requested from the parts that were read, or zero (0) if the end of the stream has been reached.</returns>
+        /// <returns>The total number of bytes read from the parts, or zero (0) if the end of the stream has been reached.</returns>
         public override int Read(byte[] buffer, int offset, int count)
         {
             ///read bytes
@@ -132,11 +132,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             int bytesActuallyRead = this.baseStream.Read(buffer, offset, countToRead);
 
-            offset += countToRead;
-            int totalRead = countToRead;
+            offset += bytesActuallyRead;
+            int totalRead = bytesActuallyRead;
 
             // go to next object if needed.
-            if (countToRead < count)
+            if (bytesActuallyRead == countToRead && countToRead < count)
             {
                 this.curObject = this.curObject + 1;
                 if (this.curObject < (this.chidlren.Length / 3))
@@ -148,7 +148,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     int moreBytesToRead = (int)Math.Min(curTotal - this.baseStream.Position, count - countToRead);
                     int moreBytesActuallyRead = this.baseStream.Read(buffer, offset, moreBytesToRead);
 
-                    totalRead += moreBytesToRead;
+                    totalRead += moreBytesActuallyRead;
 
                 }
             }
@@ -281,17 +281,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="values">The values.</param>
         internal IconTree(byte[] values)
         {
-            // Empty input is rejected because the decoding below reads the last element.
+            // Empty input is rejected because the decoding below reads the first element.
             if (values == null || values.Length == 0)
                 throw new System.ArgumentNullException("values");
             outputAvailable = DirectoryInvoker.Integer;
             if (values.Length <= 8)
             {
-                // Decoding treats the first byte as the least significant. For example {0x01,
-                // 0x02} gives 0x0201, which is 513.
-                long value = values[values.Length - 1];
+                // Decoding treats the first byte as the most significant. For example {0x01,
+                // 0x02} gives 0x0102, which is 258.
+                long value = values[0];
 
-                for (int index = values.Length - 2; index >= 0; index--)
+                for (int index = 1; index < values.Length; index++)
                 {
                     value = (value * 0x100) + values[index];
                 }
@@ -406,7 +406,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                return this.rawValue.GetHashCode();
+                int hash = 17;
+                foreach (byte b in this.rawValue)
+                {
+                    hash = (hash * 31) + b;
+                }
+                return hash;
             }
         }
     }
