@@ -539,7 +539,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         }
                     }
                     if (hasAlpha) {
-                        image = OpenDockingPane(image, palette);
+                        if ((bits == LineTableEditorAttribute.AllocateDockingPane(1133431))) {
+                            image = Reduce(image, palette);
+                        }
+                        else {
+                            image = OpenDockingPane(image, palette);
+                        }
                     }
                     else {
                         image.ReplaceOptions = palette;
@@ -1261,7 +1266,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     int count = (softMask.DeleteConfig * softMask.ExitMemory);
                     byte[] filled = new byte[(count * LineTableEditorAttribute.AllocateDockingPane(1135423))];
                     for (int i = LineTableEditorAttribute.AllocateDockingPane(1135427); (i < count); i += LineTableEditorAttribute.AllocateDockingPane(1135439)) {
-                        Buffer.BlockCopy(data, LineTableEditorAttribute.AllocateDockingPane(1135431), filled, i, LineTableEditorAttribute.AllocateDockingPane(1135435));
+                        Buffer.BlockCopy(data, LineTableEditorAttribute.AllocateDockingPane(1135431), filled, (i * LineTableEditorAttribute.AllocateDockingPane(1135423)), LineTableEditorAttribute.AllocateDockingPane(1135435));
                     }
                     data = filled;
                     pixels.SelectServer[LineTableEditorAttribute.AllocateDockingPane(1135443)] = data;
