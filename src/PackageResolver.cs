@@ -1789,6 +1789,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Only the entries at even positions are written. Each one is followed by a
                     // zero byte as a separator, and all of them go into one buffer.
                     PcitureLayout layout = layouts[index] as PcitureLayout;
+                    if (layout == null)
+                    {
+                        continue;
+                    }
 
                     // Store the layout in the buffer.
                     layout.OpenTreeNode.WriteTo(buffer);
@@ -2030,6 +2034,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Iterate though the table.
             long position = this.lastSyncObject.RegisterToolbar.OrderStream;
             ProjectCollection layoutTable = this.sessionToken[DomainList.sessionInitialized] as ProjectCollection;
+            if (layoutTable == null)
+            {
+                layoutTable = new ProjectCollection();
+                if (this.sessionToken[DomainList.sessionInitialized] is PcitureLayout singleLayout)
+                {
+                    layoutTable.ConnectFunction(singleLayout);
+                }
+            }
             // Every entry at an even index is visited, but only PcitureLayout entries marked with
             // parentKeywords are measured and written.
             for (int index = 0; index < layoutTable.LoadDirectory; index += 2)
