@@ -176,14 +176,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Whole 64-byte blocks are compressed in place without copying; a stops at the
                 // first byte of the leftover tail.
                 for (; a + 63 < sessionToken - firstNames; a += 64)
-                    TestRegistry(activeUri, a);
+                    TestRegistry(activeUri, firstNames + a);
                 b = 0;
             }
             else
                 a = 0;
             // Whatever is left, fewer than 64 bytes, is kept in the buffer for the next call or
             // for the final padding.
-            EnableActivity(containerCollection, b, activeUri, a, sessionToken - firstNames - a);
+            EnableActivity(containerCollection, b, activeUri, firstNames + a, sessionToken - firstNames - a);
         }
 
         private byte[] FreeSolution()
