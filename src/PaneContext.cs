@@ -100,9 +100,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             double e = Math.Max(a, b);
             e = Math.Max(e, c);
             e = Math.Max(e, d) + 12.0;
-            // The height is 1.1 times the line height whatever the number of lines, so a line
-            // height of 10 gives 11.
-            EmulatorHelper visualSvg = new EmulatorHelper(e, style.ViewTreeNode * 1.1);
+            // The height is 1.1 times the line height for each non-empty line (at least one), so
+            // a single line with a line height of 10 gives 11.
+            int lineCount = Math.Max(1, (bs.Length > 0 ? 1 : 0) + (bt.Length > 0 ? 1 : 0) + (bu.Length > 0 ? 1 : 0) + (s.Length > 0 ? 1 : 0));
+            EmulatorHelper visualSvg = new EmulatorHelper(e, style.ViewTreeNode * 1.1 * lineCount);
             visualSvg.SelectServer[DomainList.optionsInitialized] = new StubToken(ToolboxStream.ListImage(56377));
             // Lines start 3 from the top and 5 from the left. Only non-empty lines move the
             // position down, so skipped lines leave no gap.
