@@ -112,8 +112,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         if (pairCount > maxPairs){
           pairCount = maxPairs;
         }
-        // Seeks to absolute offset 28 from the start of the stream, not relative to start.
-        long position = activeUri.Seek(28, SeekOrigin.Begin);
+        // Seeks to offset 28 relative to start.
+        long position = activeUri.Seek(start + 28, SeekOrigin.Begin);
         
         for (int index = 0; index < pairCount; index += LineTableEditorAttribute.AllocateDockingPane(1682983)){
           ushort left  = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
