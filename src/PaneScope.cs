@@ -119,7 +119,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						// Nested XmlFile values print as their stream offset rather than their
 						// contents, falling back to the parent offset while JoinTreeNode is still
 						// 0.
-						activeUri.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1}/{2},", firstNames.Key, secondLine.JoinTreeNode != 0 ? secondLine.JoinTreeNode : secondLine.ReduceComponent);
+						activeUri.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", firstNames.Key, secondLine.JoinTreeNode != 0 ? secondLine.JoinTreeNode : secondLine.ReduceComponent);
 						break;
 					default:
 						activeUri.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", firstNames.Key, firstNames.Value.ToString());
