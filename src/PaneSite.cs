@@ -30,7 +30,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 buffer[4 * i + 2] = (byte)((colors[colorOffset+i] >> 8) & 0x000000FF);
                 buffer[4 * i + 3] = (byte)(colors[colorOffset+i] & 0x000000FF);
             }
-            this.lastSyncObject.ConnectPage(surface.LoadDirectory, ((y - surface.urlAvailable.firstNames) * surface.DisposeProject + (x - surface.urlAvailable.activeUri)) * 1, length, buffer, colorOffset*4, covers, coverOffset);
+            this.lastSyncObject.ConnectPage(surface.LoadDirectory, ((y - surface.urlAvailable.firstNames) * surface.DisposeProject + (x - surface.urlAvailable.activeUri)) * 1, length, buffer, 0, covers, coverOffset);
         }
         internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset) {
             byte[] sourceData = (source as AddinType).LoadDirectory;
@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 maskData = (mask as ProjectTable).LoadDirectory;
             }
             for (int row = 0; row < height; row++)
-                this.lastSyncObject.ConnectPage(surface.LoadDirectory, ((row + targetY-surface.urlAvailable.firstNames)*surface.DisposeProject + (targetX-surface.urlAvailable.activeUri)) * 1, width, sourceData, ((row+sourceY-source.urlAvailable.firstNames)*source.DisposeProject + sourceX) * 1, maskData, row * maskStep + maskX );
+                this.lastSyncObject.ConnectPage(surface.LoadDirectory, ((row + targetY-surface.urlAvailable.firstNames)*surface.DisposeProject + (targetX-surface.urlAvailable.activeUri)) * 1, width, sourceData, ((row+sourceY-source.urlAvailable.firstNames)*source.DisposeProject + sourceX) * 1, maskData, maskOffset + row * maskStep + maskX );
         }
     }
 }
