@@ -97,6 +97,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			internal set
 			{
 				managerCount = value;
+				LoadClient[DomainList.generatorCollection] = managerCount?.DisconnectFile;
 			}
 		}
 
