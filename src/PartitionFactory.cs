@@ -78,11 +78,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     byte[] array2 = array[i];
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(94366); j < array2.Length; j += LineTableEditorAttribute.AllocateDockingPane(94382))
                     {
-                        // The parameter written to each slot does not follow the parameter order.
-                        // Callers must pass components in the order this layout expects, not the
-                        // order the names suggest.
+                        // Writes the four bytes in the order given, one parameter per slot.
                         array2[j] = a;
-                        array2[j + LineTableEditorAttribute.AllocateDockingPane(94370)] = sessionToken;
+                        array2[j + LineTableEditorAttribute.AllocateDockingPane(94370)] = firstNames;
                         array2[j + LineTableEditorAttribute.AllocateDockingPane(94374)] = sessionToken;
                         array2[j + LineTableEditorAttribute.AllocateDockingPane(94378)] = outputAvailable;
                     }
