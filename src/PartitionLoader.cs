@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ConnectPage(int[] activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
             byte coorderAssigned, coorderTao, coorderStrategy, coorderSeq, importerAssigned, importerTao, importerStrategy, importerSeq;
-            for (int i = 0; i < sessionToken; i += 2)
+            for (int i = 0; i < sessionToken; i++)
             {
                 if (lastSyncObject[userDataSet + i] > 0)
                 {
@@ -68,7 +68,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ConnectPage(int[] activeUri, int firstNames, int sessionToken, int outputAvailable, byte[] categoryAvailable, int lastSyncObject)
         {
             byte coorderAssigned, coorderTao, coorderStrategy, coorderSeq, importerAssigned, importerTao, importerStrategy, importerSeq;
-            for (int i = 0; i < sessionToken; i += 5)
+            for (int i = 0; i < sessionToken; i++)
             {
                 if (categoryAvailable[lastSyncObject + i] > 0)
                 {
@@ -119,7 +119,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         byte importerStrategy;
         byte importerSeq;
         for (int i = 0; (i < sessionToken);
-        i = (i + 4)) {
+        i = (i + 1)) {
             if ((lastSyncObject[(userDataSet + i)] > 0)) {
                 importerTao = outputAvailable[(categoryAvailable + (0 + (i * 4)))];
                 importerStrategy = outputAvailable[(categoryAvailable + (1 + (i * 4)))];
@@ -181,7 +181,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         byte importerStrategy;
         byte importerSeq;
         for (int i = 0; (i < sessionToken);
-        i = (i + 4)) {
+        i = (i + 1)) {
             if ((categoryAvailable[(lastSyncObject + i)] > 0)) {
                 // Re-read for every pixel because the mask scaling overwrites it on the previous
                 // pass.
