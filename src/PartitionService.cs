@@ -44,8 +44,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // area stays bounded.
             if (a * b > childLog)
             {
-                a = a * childLog / (a * b);
-                b = b * childLog / (a * b);
+                double product = a * b;
+                a = a * childLog / product;
+                b = b * childLog / product;
             }
             // Each factor is clamped to a floor and to childLog before the multipliers are
             // applied.
