@@ -167,6 +167,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			if (points == null || points.Length == LineTableEditorAttribute.AllocateDockingPane(1450115)) throw new ArgumentNullException(ToolboxStream.ListImage(436124), ToolboxStream.ListImage(436182));
 			ClientEventArgs.SaveBuilder(path, points[LineTableEditorAttribute.AllocateDockingPane(1450123)].AllocateDockingPane, points[LineTableEditorAttribute.AllocateDockingPane(1450127)].DisconnectFile);
+			FormatTreeNode(points[LineTableEditorAttribute.AllocateDockingPane(1450123)].AllocateDockingPane, points[LineTableEditorAttribute.AllocateDockingPane(1450127)].DisconnectFile);
 			for (int i = LineTableEditorAttribute.AllocateDockingPane(1450131); i < points.Length; i += LineTableEditorAttribute.AllocateDockingPane(1450135))
 			{
 				ClientEventArgs.DisableFunction(path, points[i].AllocateDockingPane, points[i].DisconnectFile);
