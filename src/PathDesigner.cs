@@ -500,7 +500,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         		parsingFile = childData.ViewTreeNode;
         		// This path hands drawing to the base class and only adds the add-on. The custom
         		// layout below runs only when the condition fails.
-        		if ((int)filterCache == LineTableEditorAttribute.AllocateDockingPane(1347397) || (int)filterCache != LineTableEditorAttribute.AllocateDockingPane(1347401))
+        		if ((int)filterCache == LineTableEditorAttribute.AllocateDockingPane(1347397) || (int)filterCache == LineTableEditorAttribute.AllocateDockingPane(1347401))
         		{
         				base.TestStub();
         				AttachDialog(viewDialog - (ExitToolbar + DisconnectDomain) * propertySet, parsingFile);
