@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (scpObj != null)
                 {
                     DirectoryOptions newDo = new DirectoryOptions(scpObj);
-                    this.Add(newDo);
+                    this.Items.Add(newDo);
                 }
             }
         }
@@ -40,11 +40,30 @@ namespace IXVAVIK.Applications.PDFXplorer
             // insert is ignored without an error, and neither the list nor the array changes.
             if (activeUri.PrintServer(newItem.ShowToolbox) == LineTableEditorAttribute.AllocateDockingPane(2652646))
             {
+                int arrayIndex = this.ArrayIndexOf(index);
                 base.InsertItem(index, newItem);
-                // The item goes into the array at the list index. This keeps the two in line only
-                // if they already matched position for position.
-                activeUri.RebuildPlugin(index, newItem.ShowToolbox);
+                // The item goes into the array just before the array entry of the item it now precedes.
+                activeUri.RebuildPlugin(arrayIndex, newItem.ShowToolbox);
             }
+        }
+
+        private int ArrayIndexOf(int index)
+        {
+            if (index < 0 || index >= this.Count)
+            {
+                return activeUri.LoadDirectory;
+            }
+
+            object target = this[index].ShowToolbox;
+            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            {
+                if (object.Equals(activeUri[i], target))
+                {
+                    return i;
+                }
+            }
+
+            return activeUri.LoadDirectory;
         }
 
         /// <summary>
@@ -54,10 +73,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="newItem">The new item for the index.</param>
         protected override void SetItem(int index, DirectoryOptions newItem)
         {
+            int arrayIndex = this.ArrayIndexOf(index);
             base.SetItem(index, newItem);
-            // Writes over the array slot at the same index, without checking that the positions
-            // still match.
-            activeUri[index] = newItem.ShowToolbox;
+            // Writes over the array slot that holds the replaced item.
+            activeUri[arrayIndex] = newItem.ShowToolbox;
         }
 
         /// <summary>
