@@ -266,13 +266,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return LineTableEditorAttribute.AllocateDockingPane(1892435) != 0;
             }
             bool compareLengths = restoreLibrary.ReplaceCommand == null
-                ? LineTableEditorAttribute.AllocateDockingPane(1892439) != 0
+                ? this.ReplaceCommand == null
                 : this.ReplaceCommand != null;
             if (!compareLengths)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892451) != 0;
             }
-            if ((restoreLibrary.ReplaceCommand.Length == this.ReplaceCommand.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892443))
+            if (restoreLibrary.ReplaceCommand != null && (restoreLibrary.ReplaceCommand.Length == this.ReplaceCommand.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892443))
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892447) != 0;
             }
