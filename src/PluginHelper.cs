@@ -444,6 +444,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             PaneScope resources;
             PaneScope xObjects = getPageXObjects(field, out resources);
+            if (xObjects == null)
+            {
+                return;
+            }
             MenuItemCollection matrix = readMatrix(appearance);
             double[] transform = getTransform(appearance, matrix, left, bottom, width, height);
 
@@ -495,6 +499,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             PaneScope resources;
             PaneScope xObjects = getPageXObjects(field, out resources);
+            if (xObjects == null)
+            {
+                return;
+            }
             MenuItemCollection matrix = readMatrix(appearance);
             double[] transform = getTransform(appearance, matrix, left, bottom, width, height);
 
@@ -616,6 +624,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         getPageXObjects(PaneScope field, out PaneScope resources)
         {
             PaneScope page = field[DomainList.managerDisposed] as PaneScope;
+            if (page == null)
+            {
+                resources = null;
+                return null;
+            }
             // Resources come from the page first, then from the nearest ancestor that has them. An
             // inherited map is shared, so entries added to it show up on that ancestor.
             resources = page[DomainList.parentSyncObject] as PaneScope;
