@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             using (var inputStream = new FileStream(path, (FileMode)LineTableEditorAttribute.AllocateDockingPane(1447683), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(1447687), (FileShare)LineTableEditorAttribute.AllocateDockingPane(1447691)))
             using (var alphaChannelStream = new FileStream(form, (FileMode)LineTableEditorAttribute.AllocateDockingPane(1447695), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(1447699), (FileShare)LineTableEditorAttribute.AllocateDockingPane(1447703)))
             {
-                return IncreaseAssistant(inputStream, alphaChannelStream, scale, useCompression);
+                return ReplaceAssembly(inputStream, alphaChannelStream, scale, useCompression);
             }
         }
 
