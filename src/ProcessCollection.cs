@@ -211,6 +211,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case ViewSerializer.lastSyncObject:
                             if (activeUri.categoryAvailable == activeUri.lastSyncObject)
                                 return LineTableEditorAttribute.AllocateDockingPane(1877673);
+                            activeUri.categoryAvailable = activeUri.lastSyncObject;
                             break;
                     }
             }
