@@ -256,7 +256,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <returns>A hash code for this instance.</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = activeUri.GetHashCode();
+				hash = (hash * 397) ^ firstNames.GetHashCode();
+				hash = (hash * 397) ^ sessionToken.GetHashCode();
+				hash = (hash * 397) ^ outputAvailable.GetHashCode();
+				return hash;
+			}
 		}
 	}
 }
