@@ -407,9 +407,8 @@ internal class Project : DirectoryCollection
                 owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27016)] as StubToken;
             }
 
-            // This index is not guarded by the Count check above, so an empty argumentsStack
-            // throws here.
-            processorContext = new ClientLoader(owner, argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27020)]);
+            // This index has its own Count check, so a missing operand is passed on as null.
+            processorContext = new ClientLoader(owner, argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27020) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27020)] : null);
         }
 
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27024))
@@ -433,8 +432,8 @@ internal class Project : DirectoryCollection
                 owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27044)] as StubToken;
             }
 
-            // Same as above: the second read from argumentsStack happens outside the Count guard.
-            processorContext = new WindowInvoker(owner, argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27048)]);
+            // Same as above: the second read from argumentsStack has its own Count check.
+            processorContext = new WindowInvoker(owner, argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27048) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27048)] : null);
         }
 
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27052))
@@ -467,11 +466,11 @@ internal class Project : DirectoryCollection
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27080))
         {
             string name = null;
-            // Unlike most branches, this one reads argumentsStack without a Count check.
-            var owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27084)] as StubToken;
+            // Each read from argumentsStack in this branch is preceded by a Count check.
+            var owner = argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27084) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27084)] as StubToken : null;
 
             var parent = optionsCount as SolutionEditor;
-            var contentFile = parent.RebuildCondition(owner) as PcitureLayout;
+            var contentFile = owner != null ? parent.RebuildCondition(owner) as PcitureLayout : null;
 
             EmulatorScope emulatorInfo = null;
             if (this.pagePanel != null && this.pagePanel.AllocateAddin.Count > LineTableEditorAttribute.AllocateDockingPane(27088))
@@ -491,17 +490,17 @@ internal class Project : DirectoryCollection
                 // MenuItemManager, which keeps only the token.
                 if (name == ToolboxStream.ListImage(17536))
                 {
-                    processorContext = new ProcessScope(argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27100)] as StubToken, contentFile, emulatorInfo);
+                    processorContext = new ProcessScope(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27100) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27100)] as StubToken : null, contentFile, emulatorInfo);
                 }
                 else
                 {
-                    processorContext = new MenuItemManager(argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27104)] as StubToken);
+                    processorContext = new MenuItemManager(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27104) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27104)] as StubToken : null);
                 }
             }
 
             else
             {
-                processorContext = new ProcessScope(argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27108)] as StubToken, null, emulatorInfo);
+                processorContext = new ProcessScope(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27108) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27108)] as StubToken : null, null, emulatorInfo);
             }
 
             // Set once after either branch, so all three object types carry the same parent.
