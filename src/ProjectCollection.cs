@@ -287,9 +287,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Each item goes through ConnectFunction, so the null and self-reference rules apply
-            // per item. The count is read on every pass, so appending a collection to itself keeps
-            // growing it.
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1891315); i < value.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(1891319))
+            // per item. The count is read once before the loop, so appending a collection to itself
+            // copies only its original items.
+            int count = value.LoadDirectory;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1891315); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1891319))
             {
                 ConnectFunction(value[i]);
             }
