@@ -683,7 +683,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			this.Controls.Add(this.generatorMap);
 			this.IconOptions.Icon = ((System.Drawing.Icon)(notificationEmpty.GetObject(Resources.txtIdIcon)));
 			this.IconOptions.Image = ((System.Drawing.Image)(notificationEmpty.GetObject(Resources.txtPDFXApp)));
-			this.IsMdiContainer = false;
+			this.IsMdiContainer = true;
 			this.Name = Resources.txtKeyframeName;
 			this.Text = Resources.txtPDFXLocation;
 			// FormClosing saves the open disk sheet. Shown loads the startup file once the window
