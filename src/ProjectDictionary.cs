@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     list = new ProjectCollection();
                     // The stored list is created on the first insert and saved under this key.
-                    activeUri[DomainList.parentNames] = list;
+                    activeUri[DomainList.childNode] = list;
                 }
 
                 // Duplicates are ignored, so no entry appears twice in either list.
@@ -61,7 +61,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (list == null)
                 {
                     list = new ProjectCollection();
-                    // This saves under a different key than the insert path, while the list is
+                    // This saves under the same key as the insert path, while the list is
                     // always looked up under the key read in the constructor.
                     activeUri[DomainList.childNode] = list;
                 }
@@ -74,8 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 ToolbarFactory removed = base[index];
                 base.RemoveItem(index);
-                // Removal and clearing work on the key written by SetItem, not on the one written
-                // by InsertItem.
+                // Removal and clearing work on the key written by SetItem and InsertItem.
                 ProjectCollection list =
                   activeUri[DomainList.childNode] as ProjectCollection;
 
