@@ -217,6 +217,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 						this.namesID = null;
                     }
                 }
+                else
+                {
+					this.valuesEnabled = LineTableEditorAttribute.AllocateDockingPane(41705);
+					this.namesID = null;
+                }
 
                 // These entries are written even when the value is null, which clears both the
                 // index entry and the value entry.
