@@ -199,7 +199,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // the loop exits and null is returned.
                         if (uriDisposed == null)
                         {
-                            queryDisposed = queryDisposed[DomainList.idID] as PaneScope;
+                            queryDisposed = queryDisposed == null ? null : queryDisposed[DomainList.idID] as PaneScope;
                             parentFormalKey = queryDisposed != null;
                         }
                     }
