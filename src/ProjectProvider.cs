@@ -159,9 +159,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             set
             {
-                // Any value below 7.09 is rejected; the error message states a different range
-                // than this check enforces.
-                if ((value < 7.09) || (value == 0))
+                // Values outside the (0; 72) range are rejected, as the error message states.
+                if ((value <= 0) || (value >= 72))
                 {
                     throw new ArgumentOutOfRangeException("value", "Property 'ThumbnailScale' must be in the [0.0; 72.0] range exclusively");
                 }
