@@ -122,17 +122,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (componentIndex == rule.UpdateMenu.Length)
                         {
                             Int32[] records = rule.ExitLine;
+                            UInt16[] matchedRun = new UInt16[rule.UpdateMenu.Length + 1];
+                            Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
                             componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686256);
                             while (componentIndex < records.Length)
                             {
                                 Int32 sequenceIndex = records[componentIndex];
                                 Int32 lookupIndex = records[componentIndex + LineTableEditorAttribute.AllocateDockingPane(1686260)];
-                                Int32 glyph = sequenceIndex == 0 ? activeUri[position] : rule.UpdateMenu[sequenceIndex - LineTableEditorAttribute.AllocateDockingPane(1686264)];
+                                Int32 glyph = matchedRun[sequenceIndex];
 
                                 glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
-                                output.Add((UInt16)glyph);
+                                matchedRun[sequenceIndex] = (UInt16)glyph;
                                 componentIndex += LineTableEditorAttribute.AllocateDockingPane(1686268);
                             }
+                            output.AddRange(matchedRun);
 
                             substituted = LineTableEditorAttribute.AllocateDockingPane(1686272) != 0;
                             position += rule.UpdateMenu.Length;

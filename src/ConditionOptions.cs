@@ -96,17 +96,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (coverageIndex == this.addressHeader.Length)
                 {
+                    UInt16[] matchedRun = new UInt16[this.addressHeader.Length];
+                    Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
                     coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686468);
                     while (coverageIndex < this.nextFont.Length)
                     {
                         Int32 sequenceIndex = this.nextFont[coverageIndex];
                         Int32 lookupIndex = this.nextFont[coverageIndex + LineTableEditorAttribute.AllocateDockingPane(1686472)];
-                        Int32 glyph = activeUri[position + sequenceIndex];
+                        Int32 glyph = matchedRun[sequenceIndex];
 
                         glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
-                        output.Add((UInt16)glyph);
+                        matchedRun[sequenceIndex] = (UInt16)glyph;
                         coverageIndex += LineTableEditorAttribute.AllocateDockingPane(1686476);
                     }
+                    output.AddRange(matchedRun);
 
                     substituted = LineTableEditorAttribute.AllocateDockingPane(1686480) != 0;
                     position = position + this.addressHeader.Length - LineTableEditorAttribute.AllocateDockingPane(1686484);

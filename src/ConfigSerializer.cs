@@ -107,7 +107,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686336) != 0;
                 Int32 coverageIndex = this.childNames.OpenOutline(activeUri[position]);
 
-                if (coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686340) ? LineTableEditorAttribute.AllocateDockingPane(1686344) != 0 : coverageIndex < this.optionsEnabled.Length)
+                if ((coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686340) ? LineTableEditorAttribute.AllocateDockingPane(1686344) : 1) != 0)
                 {
                     Int32 classValue = this.currentQuery.InsertDatabase(activeUri[position]);
 
@@ -137,17 +137,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                             if (componentIndex == rule.UpdateMenu.Length)
                             {
                                 Int32[] records = rule.ExitLine;
+                                UInt16[] matchedRun = new UInt16[rule.UpdateMenu.Length + 1];
+                                Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
                                 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686384);
                                 while (componentIndex < records.Length)
                                 {
                                     Int32 sequenceIndex = records[componentIndex];
                                     Int32 lookupIndex = records[componentIndex + LineTableEditorAttribute.AllocateDockingPane(1686388)];
-                                    Int32 glyph = sequenceIndex == 0 ? activeUri[position] : activeUri[position + sequenceIndex];
+                                    Int32 glyph = matchedRun[sequenceIndex];
 
                                     glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
-                                    output.Add((UInt16)glyph);
+                                    matchedRun[sequenceIndex] = (UInt16)glyph;
                                     componentIndex += LineTableEditorAttribute.AllocateDockingPane(1686396);
                                 }
+                                output.AddRange(matchedRun);
 
                                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686400) != 0;
                                 position += rule.UpdateMenu.Length;

@@ -155,9 +155,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                                         {
                                             continue;
                                         }
-                                        // Position 0 is the first glyph, and position n is the
-                                        // rule's input entry n-1, not the glyph in the run.
-                                        int eventRaw = maxRaw == 0 ? validationResultRaw[maximumHeight] : propertyRequiresUpdate.UpdateMenu[maxRaw - 1];
+                                        // Each position passes the current glyph from the run.
+                                        int eventRaw = matchedRun[maxRaw];
                                         eventRaw = (ushort)lookupEditor.ViewProcess(eventRaw);
                                         matchedRun[maxRaw] = (ushort)eventRaw;
                                     }

@@ -167,17 +167,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                         if (coverageIndex == this.windowList.Length)
                         {
+                            UInt16[] matchedRun = new UInt16[this.messageLength.Length];
+                            Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
                             coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686104);
                             while (coverageIndex < this.nextFont.Length)
                             {
                                 Int32 sequenceIndex = this.nextFont[coverageIndex] & LineTableEditorAttribute.AllocateDockingPane(1686108);
                                 Int32 lookupIndex = this.nextFont[coverageIndex + LineTableEditorAttribute.AllocateDockingPane(1686112)] & LineTableEditorAttribute.AllocateDockingPane(1686116);
-                                Int32 glyph = activeUri[position + sequenceIndex];
+                                Int32 glyph = matchedRun[sequenceIndex];
 
                                 glyph = this.PublishVector.CopyCommand.ShowDrive[lookupIndex].ViewProcess(glyph);
-                                output.Add((UInt16)glyph);
+                                matchedRun[sequenceIndex] = (UInt16)glyph;
                                 coverageIndex += LineTableEditorAttribute.AllocateDockingPane(1686120);
                             }
+                            output.AddRange(matchedRun);
 
                             substituted = LineTableEditorAttribute.AllocateDockingPane(1686124) != 0;
                             position += this.messageLength.Length - LineTableEditorAttribute.AllocateDockingPane(1686128);
