@@ -179,8 +179,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 					this.Position = this.Position + offset;
 					break;
 				case System.IO.SeekOrigin.End:
-					// The offset is subtracted from Length, as in OptionsSet.Seek.
-					this.Position = urlAvailable.Length - offset;
+					// A negative offset is added to Length and a positive one subtracted, as in OptionsSet.Seek.
+					this.Position = offset < 0 ? urlAvailable.Length + offset : urlAvailable.Length - offset;
 					break;
 			}
 			return this.Position;

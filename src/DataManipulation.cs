@@ -184,7 +184,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             switch(origin) {
                 case SeekOrigin.Begin: this.gridOffset = offset; break;
                 case SeekOrigin.Current: this.gridOffset += offset; break;
-                case SeekOrigin.End: this.gridOffset = this.maxGridIndex - offset; break;
+                case SeekOrigin.End: this.gridOffset = offset < 0 ? this.maxGridIndex + offset : this.maxGridIndex - offset; break;
             }
             if(this.gridOffset < LineTableEditorAttribute.AllocateDockingPane(1692864))
                 this.gridOffset = LineTableEditorAttribute.AllocateDockingPane(1692868);
@@ -381,7 +381,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             switch(origin) {
                 case SeekOrigin.Begin: this.position = offset; break;
                 case SeekOrigin.Current: this.position += offset; break;
-                case SeekOrigin.End: this.position = this.data.Length - offset; break;
+                case SeekOrigin.End: this.position = offset < 0 ? this.data.Length + offset : this.data.Length - offset; break;
             }
             if(this.position < LineTableEditorAttribute.AllocateDockingPane(1693060))
                 this.position = LineTableEditorAttribute.AllocateDockingPane(1693064);

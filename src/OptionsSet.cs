@@ -369,9 +369,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					this.outputAvailable += offset;
 					break;
 				case System.IO.SeekOrigin.End:
-					// With SeekOrigin.End the offset is subtracted, so Seek(10, End) on 100 bytes
-					// goes to 90; the result is always cut to 0..Length.
-					this.outputAvailable = this.sessionToken - offset;
+					// With SeekOrigin.End a negative offset is added and a positive one subtracted, so
+					// Seek(-10, End) or Seek(10, End) on 100 bytes goes to 90; the result is always cut to 0..Length.
+					this.outputAvailable = offset < 0 ? this.sessionToken + offset : this.sessionToken - offset;
 					break;
 			}
 			if (this.outputAvailable < 0)

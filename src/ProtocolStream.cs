@@ -526,7 +526,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     position += offset;
                     break;
                 case SeekOrigin.End:
-                    position = values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164) - offset;
+                    position = offset < 0 ? values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164) + offset : values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164) - offset;
                     break;
             }
             // The position is clamped below at the start.
