@@ -230,7 +230,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         internal override bool SortMenu(int DisputeFlows)
         {
-            return childNames.SortMenu(DisputeFlows);
+            return childNames != null && childNames.SortMenu(DisputeFlows);
         }
         public override string ToString()
         {

@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override bool SortMenu(int activeUri)
         {
-            return this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(activeUri);
         }
 
         public override string ToString()

@@ -120,7 +120,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         
         internal override bool SortMenu(int activeUri)
         {
-            return this.propStoreCollection.SortMenu(activeUri);
+            return this.propStoreCollection != null && this.propStoreCollection.SortMenu(activeUri);
         }
 
         public override string ToString()

@@ -122,7 +122,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         internal override bool SortMenu(int rowCategory)
         {
-            return timerCache.SortMenu(rowCategory);
+            return timerCache != null && timerCache.SortMenu(rowCategory);
         }
         public override string ToString()
         {
@@ -183,7 +183,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          * **************/
         internal override bool SortMenu(int activeUri)
         {
-            return childNames.SortMenu(activeUri);
+            return childNames != null && childNames.SortMenu(activeUri);
         }
         /// <summary>
         /// Returns the index the coverage data in childNames assigns to the glyph, which the
@@ -437,7 +437,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         // Métodos
         internal override bool SortMenu(int rowCategory)
         {
-            return childNames.SortMenu(rowCategory);
+            return childNames != null && childNames.SortMenu(rowCategory);
         }
     }
 
@@ -858,7 +858,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override bool SortMenu(int activeUri)
         {
-            return childNames.SortMenu(activeUri);
+            return childNames != null && childNames.SortMenu(activeUri);
         }
         /// <summary>
         /// Rewrites glyphs by ligatures. At each covered glyph, the ligatures in its set are tried
