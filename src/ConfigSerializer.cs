@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override Boolean SortMenu(Int32 activeUri)
         {
-            return this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(activeUri);
         }
 
         internal override UInt16[] LoadFunction(params UInt16[] activeUri)

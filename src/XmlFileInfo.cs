@@ -130,9 +130,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns></returns>
         internal override bool SortMenu(int activeUri)
         {
-            // childNames is null when the content offset was zero, so this call requires content
-            // data.
-            return this.childNames.SortMenu(activeUri);
+            // childNames is null when the content offset was zero; without content data there is
+            // no change flag to report.
+            return this.childNames != null && this.childNames.SortMenu(activeUri);
         }
 
         #endregion Load and Register
