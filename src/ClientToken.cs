@@ -50,8 +50,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // neither list.
             if (list.PrintServer(newItem.ListImage) == -1)
             {
+                int arrayIndex = index < Count ? list.PrintServer(base[index].ListImage) : list.LoadDirectory;
                 base.InsertItem(index, newItem);
-                list.RebuildPlugin(index, newItem.ListImage);
+                list.RebuildPlugin(arrayIndex, newItem.ListImage);
             }
         }
 
@@ -66,10 +67,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeUri[DomainList.nextId] = list;
             }
 
+            int arrayIndex = list.PrintServer(base[index].ListImage);
             base.SetItem(index, newItem);
-            // Stored and wrapped lists share indices, which holds only while the skipped items
-            // above do not shift them.
-            list[index] = newItem.ListImage;
+            // The stored slot is the one that holds the replaced item.
+            list[arrayIndex] = newItem.ListImage;
         }
 
         protected override void RemoveItem(int index)

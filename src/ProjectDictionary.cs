@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             ToolbarFactory elem =
                               new ToolbarFactory(scope);
 
-                            Add(elem);
+                            Items.Add(elem);
                         }
                     }
                 }
@@ -48,8 +48,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Duplicates are ignored, so no entry appears twice in either list.
                 if (list.PrintServer(newItem.ListImage) == -1)
                 {
+                    int arrayIndex = index < Count ? list.PrintServer(base[index].ListImage) : list.LoadDirectory;
                     base.InsertItem(index, newItem);
-                    list.RebuildPlugin(index, newItem.ListImage);
+                    list.RebuildPlugin(arrayIndex, newItem.ListImage);
                 }
             }
 
@@ -66,8 +67,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     activeUri[DomainList.childNode] = list;
                 }
 
+                int arrayIndex = list.PrintServer(base[index].ListImage);
                 base.SetItem(index, newItem);
-                list[index] = newItem.ListImage;
+                list[arrayIndex] = newItem.ListImage;
             }
 
             protected override void RemoveItem(int index)
