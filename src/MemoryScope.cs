@@ -382,7 +382,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             DomainSet localDomain;
             DomainSet domain = InsertActivator.ReduceMenuItem;
             localDomain = domain;
-            if ((((int)(localDomain)) != LineTableEditorAttribute.AllocateDockingPane(1456163))) return;
+            if ((((int)(localDomain)) != LineTableEditorAttribute.AllocateDockingPane(1456163)) || this.activeUri == null) return;
             // The context is handed the current activator before it is replaced, so the order of
             // these two lines matters.
             this.activeUri.ShowToolbox(InsertActivator);
