@@ -85,10 +85,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             var uric = !(urlList != 0 && nameSet) ? "" : new string(urlList, 1);
 
             var returnChar = new string((char)13, 1);
-            // The result is read without a null check, so this path expects captionToken to be
-            // true.
+            // The result is null when captionToken is false; no check character is added then.
             var c = QuoteConnection();
-            var cs = new string(c[0], 1);
+            var cs = c != null ? new string(c[0], 1) : "";
 
             string uria = string.Concat(
                 mirrorText,

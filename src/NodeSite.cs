@@ -157,7 +157,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// The checked code is computed once and passed through InsertWindow. This is the only
 			// piece that depends on the code's contents.
 			pieces[LineTableEditorAttribute.AllocateDockingPane(1353234)]	= InsertWindow(leftContext);
-			pieces[LineTableEditorAttribute.AllocateDockingPane(1353238)]	= _stored_image[LineTableEditorAttribute.AllocateDockingPane(1353242)].ToString();
+			pieces[LineTableEditorAttribute.AllocateDockingPane(1353238)]	= _stored_image != null ? _stored_image[LineTableEditorAttribute.AllocateDockingPane(1353242)].ToString() : "";
 			pieces[LineTableEditorAttribute.AllocateDockingPane(1353246)]	= _link_string;
 			leftContext	= string.Concat(pieces);
 			return leftContext;
