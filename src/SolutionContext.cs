@@ -29,13 +29,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             set
             {
                 // The old layout is taken before the assignment, because the element's
-                // DeleteRegistry may change along with the data.
-                activeFilter = generatorMap.DeleteRegistry;
+                // DeleteRegistry may change along with the data. While the change is deferred,
+                // the layout from before the first change is kept.
+                if (activeFilter == null)
+                {
+                    activeFilter = generatorMap.DeleteRegistry;
+                }
                 generatorMap.EnableMenuItem = value;
 
                 Dictionary<PageQueue, ProcessLayout> routingSlip = new Dictionary<PageQueue, ProcessLayout>();
                 routingSlip[this] = activeFilter;
                 EditMethod((Addin)LineTableEditorAttribute.AllocateDockingPane(80474), routingSlip);
+                if (!firstNames)
+                {
+                    activeFilter = null;
+                }
             }
         }
 
