@@ -150,6 +150,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputAvailable = Rectangle.Union(outputAvailable, area);
                 }
             }
+            else
+            {
+                outputAvailable = area;
+            }
 
             // Draw it
             int focusRegion = 0;

@@ -110,6 +110,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputAvailable = Rectangle.Union(outputAvailable, clientBounds);
                 }
             }
+            else
+            {
+                outputAvailable = clientBounds;
+            }
             int bounds = 0;
             if (urlAvailable.BuildAssembly != null)
             {
