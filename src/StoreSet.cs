@@ -26,9 +26,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                         m = firstNames[svcKey];
                     else
                         m = FunctionSettings.OrderStream(svcKey, firstNames);
-                    // The list index is the array index, which assumes every earlier item was a
-                    // dictionary.
-                    base.InsertItem(i, m);
+                    // Appends at the current item count, so skipped entries leave no gap.
+                    base.InsertItem(base.Count, m);
                 }
             }
         }
