@@ -69,7 +69,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				else
 				{
 					// The two-byte code is the lead byte scaled plus the next byte; a lead byte in
-					// last place reads past the end and throws.
+					// last place is dropped.
+					if (i + LineTableEditorAttribute.AllocateDockingPane(2568103) >= activeUri.Length)
+					{
+						break;
+					}
 					s.AllocateSymbol = activeUri[i]*LineTableEditorAttribute.AllocateDockingPane(2568099) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568103)];
 					s.PublishTreeNode = LineTableEditorAttribute.AllocateDockingPane(2568107);
 					s.AttachToolbar = new string(EnablePage(s.AllocateSymbol));
@@ -95,6 +99,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else
 				{
+					if (i + LineTableEditorAttribute.AllocateDockingPane(2568131) >= activeUri.Length)
+					{
+						break;
+					}
 					sb.Append(EnablePage(activeUri[i]*LineTableEditorAttribute.AllocateDockingPane(2568127) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568131)]));
 					i += LineTableEditorAttribute.AllocateDockingPane(2568135);
 				}
