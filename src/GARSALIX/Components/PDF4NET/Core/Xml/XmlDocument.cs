@@ -185,8 +185,8 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
                             for (int j = 0; j < strAux.Length; j++)
                             {
                                 // Blank names, such as the one after a trailing ';', are skipped.
-                                // The value is the text between the first and second ':'.
-                                string[] valAux = strAux[j].Split(new char[] { ':' });
+                                // The value is the text after the first ':'.
+                                string[] valAux = strAux[j].Split(new char[] { ':' }, 2);
                                 val = valAux[0].Trim();
                                 if (val != "" && valAux.Length > 1)
                                 {
@@ -252,7 +252,7 @@ namespace GARSALIX.Components.PDF4NET.Core.Xml
                             string val = "";
                             for (int j = 0; j < strAux.Length; j++)
                             {
-                                string[] valAux = strAux[j].Split(new char[] { ':' });
+                                string[] valAux = strAux[j].Split(new char[] { ':' }, 2);
                                 val = valAux[0].Trim();
                                 if (val != "" && valAux.Length > 1)
                                 {
