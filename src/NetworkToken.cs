@@ -361,11 +361,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 if ((activeUri.Reduce == LineTableEditorAttribute.DisconnectFile( 43753 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43761 ))
                 {
-                    this.TestPciture = ((activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43765 )) == LineTableEditorAttribute.AllocateDockingPane( 43769 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43773 );
-                    this.EditComponent = ((activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43777 )) == LineTableEditorAttribute.AllocateDockingPane( 43781 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43785 );
-                    this.ResolveMethod = (activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43789 )) == LineTableEditorAttribute.AllocateDockingPane( 43793 );
-                    this.InsertIcon = (activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43797 )) == LineTableEditorAttribute.AllocateDockingPane( 43801 );
-                    this.CopyCondition = ((activeUri.BuildSymbol & LineTableEditorAttribute.AllocateDockingPane( 43805 )) == LineTableEditorAttribute.AllocateDockingPane( 43809 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43813 );
+                    this.TestPciture = ((activeUri.Reduce & LineTableEditorAttribute.AllocateDockingPane( 43765 )) == LineTableEditorAttribute.AllocateDockingPane( 43769 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43773 );
+                    this.EditComponent = ((activeUri.Reduce & LineTableEditorAttribute.AllocateDockingPane( 43777 )) == LineTableEditorAttribute.AllocateDockingPane( 43781 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43785 );
+                    this.ResolveMethod = (activeUri.Reduce & LineTableEditorAttribute.AllocateDockingPane( 43789 )) == LineTableEditorAttribute.AllocateDockingPane( 43793 );
+                    this.InsertIcon = (activeUri.Reduce & LineTableEditorAttribute.AllocateDockingPane( 43797 )) == LineTableEditorAttribute.AllocateDockingPane( 43801 );
+                    this.CopyCondition = ((activeUri.Reduce & LineTableEditorAttribute.AllocateDockingPane( 43805 )) == LineTableEditorAttribute.AllocateDockingPane( 43809 ) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43813 );
                 }
             }
         }
