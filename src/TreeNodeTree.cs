@@ -77,6 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         if (newMenus[j2] is PaneScope newMenu) {
                             string type = newMenu.RebuildXmlFile(DomainList.cancelMap, String.Empty);
                             if (type == ToolboxStream.ListImage(38775)) {
+                                newMenu[DomainList.managerDisposed] = (IconType)pane;
                                 PluginHelper.OrderStream(null, newMenu, newGroup.ReplaceCommand, LineTableEditorAttribute.AllocateDockingPane(1691093) != 0, LineTableEditorAttribute.AllocateDockingPane(1691097) != 0);
                                 clear = LineTableEditorAttribute.AllocateDockingPane(1691101) != 0;
                                 newMenus.UnregisterPane(newMenu);
