@@ -69,10 +69,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 urlAvailable = urlAvailable + 1;
             }
 
-            // The source offset is categoryAvailable * 4 into the scratch row, yet the loop above
-            // fills the scratch row from index 0. The two only line up when categoryAvailable is
-            // 0, which is the value PaneManager.DisconnectFile passes.
-            this.lastSyncObject.AllocateDockingPane(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4, sessionToken, this.firstNames, categoryAvailable * 4, lastSyncObject, userDataSet);
+            // The source offset is 0, since the loop above fills the scratch row from index 0.
+            this.lastSyncObject.AllocateDockingPane(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
@@ -170,7 +168,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 urlAvailable = urlAvailable + 1;
             }
 
-            this.lastSyncObject.ListImage(this.activeUri.LoadDirectory, (firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri), sessionToken, this.firstNames, categoryAvailable * 4, lastSyncObject, userDataSet);
+            this.lastSyncObject.ListImage(this.activeUri.LoadDirectory, (firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri), sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
@@ -410,7 +408,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 urlAvailable = urlAvailable + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory[firstNames - this.activeUri.urlAvailable.firstNames], (activeUri - this.activeUri.urlAvailable.activeUri) * 4 + 0, sessionToken, this.firstNames, categoryAvailable * 4, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory[firstNames - this.activeUri.urlAvailable.firstNames], (activeUri - this.activeUri.urlAvailable.activeUri) * 4 + 0, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
@@ -487,7 +485,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 urlAvailable = urlAvailable + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4 + 0, sessionToken, this.firstNames, categoryAvailable * 4, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4 + 0, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
