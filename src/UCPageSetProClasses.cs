@@ -481,6 +481,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				this.outputAvailable = Rectangle.Union(this.outputAvailable, bounds);
 			}
+			else if (this.outputAvailable.IsEmpty)
+			{
+				this.outputAvailable = bounds;
+			}
 			int margin = 0;
 			if (this.messageID.BuildAssembly != null)
 			{
