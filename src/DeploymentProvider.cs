@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else
 				{
-					LoadClient.UnregisterPane("annotations");
+					LoadClient[DomainList.currentContainer] = null;
 				}
 			}
 		}
