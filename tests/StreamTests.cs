@@ -10,9 +10,9 @@ using MemoryStream = System.IO.MemoryStream;
 using Xunit;
 
 // The stream and filter code whose paths read no hidden table: the JBIG2 arithmetic decoder and
-// generic region decoder, the zlib coder behind FlateDecode, the fax code words and row fill, and
-// the block stream that holds a stream's data. The expected values come from the formats'
-// standards.
+// generic region decoder, the zlib coder behind FlateDecode, the fax code words, row fill and
+// runs, the block stream that holds a stream's data, the parser's line reader, the MD5 digest and
+// image rows. The expected values come from the formats' standards.
 public class StreamTests
 {
 	const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -175,6 +175,15 @@ public class StreamTests
 		Assert.Equal(new byte[] { 0x1F, 0xF8, 0x60 }, row);
 		Call(fax, null, "DisposeProject", row, 0, 8, 24);
 		Assert.Equal(new byte[] { 0x1F, 0xFF, 0xFF }, row);
+
+		// The next colour change after a run of whole set bytes, and in the run decoder's row: the
+		// first change, and set bits that end on a byte end.
+		Assert.Equal(24, (int)Call(fax, null, "EditIcon", new byte[] { 0x00, 0xFF, 0xFF, 0x00, 0x00 }, 0, 8, 40));
+		Type runs = Type("GroupStream");
+		Assert.Equal(4, (int)Call(runs, null, "AllocateSymbol", new byte[] { 0xF0 }, 0, 0, 8));
+		row = new byte[2];
+		Call(runs, null, "PublishTreeNode", row, 0, 4, 16);
+		Assert.Equal(new byte[] { 0x0F, 0xFF }, row);
 	}
 
 	[Fact]
@@ -191,6 +200,7 @@ public class StreamTests
 		byte[] part = new byte[100];
 		Assert.Equal(100, stream.Read(part, 0, 100));
 		Assert.Equal(data.Skip(1000).Take(100), part);
+		Assert.Equal(2990, stream.Seek(-10, SeekOrigin.End));
 		stream.Position = 2990;
 		Assert.Equal(10, stream.Read(new byte[100], 0, 100));
 		Assert.Equal(0, stream.Read(new byte[100], 0, 100));
@@ -224,5 +234,48 @@ public class StreamTests
 		var loaded = new OptionsSet(source);
 		Assert.Equal(0, loaded.Position);
 		Assert.Equal(data.Skip(1), loaded.ReduceVector());
+
+		// A length set without resizing still reads as zeros up to its end.
+		var sized = new OptionsSet();
+		sized.SaveBuilder(3000, false);
+		sized.Position = 2500;
+		Assert.Equal(0, sized.ReadByte());
+	}
+
+	[Fact]
+	public void ParserLinesStopAtTheStreamEndAndTheArrayEnd()
+	{
+		// The document parser reads its lines through ControlStack.
+		Type lines = Type("ControlStack");
+		Func<string, object> open = text => Activator.CreateInstance(lines, Any, null, new object[] { new MemoryStream(Encoding.ASCII.GetBytes(text)) }, null);
+		Assert.Equal(2, (int)Call(lines, open("ab"), "EditIcon", new byte[10]));
+		object stack = open("ab\r\nc");
+		Assert.Equal(3, (int)Call(lines, stack, "EditIcon", new byte[3]));
+		Assert.Equal('c', (int)Call(lines, stack, "ReadByte"));
+	}
+
+	[Fact]
+	public void DigestOfARangeIsTheMd5OfThoseBytes()
+	{
+		// The digest behind the document's encryption keys, over a range that is not at the start.
+		Type digest = Type("PackageTree");
+		byte[] data = Enumerable.Range(0, 200).Select(i => (byte)(i * 7)).ToArray();
+		byte[] got = (byte[])Call(digest, Activator.CreateInstance(digest, true), "SelectServer", data, 5, 150);
+		Assert.Equal(System.Security.Cryptography.MD5.Create().ComputeHash(data, 5, 145), got);
+	}
+
+	[Fact]
+	public void ImageRowsAreRgbaAndTransparentPixelsTakeTheBackground()
+	{
+		Type image = Type("MethodHelper");
+		object pixels = Activator.CreateInstance(image, new int[] { unchecked((int)0x80112233) }, 0, 0, 1, 1);
+		byte[] row = new byte[4];
+		Call(image, pixels, "SaveBuilder", 0, row, 0, 4);
+		Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x80 }, row);
+
+		object clear = Activator.CreateInstance(image, new int[] { 0x00AABBCC }, 0, 0, 1, 1);
+		image.GetProperty("SortFile", Any).SetValue(clear, true);
+		Call(image, clear, "ExitNetwork");
+		Assert.Equal(unchecked((int)0xFFFFFFFF), ((int[])image.GetProperty("LoadDirectory", Any).GetValue(clear))[0]);
 	}
 }
