@@ -66,6 +66,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         #endregion
         
         #region Collection Event Handling
+        /// <summary>
+        /// The first change to a single-item instance promotes that item to a list before the
+        /// list is changed.
+        /// </summary>
+        private void PromoteSingleItem()
+        {
+            if (activeUri == null && firstNames != null)
+            {
+                activeUri = new ProjectCollection();
+                activeUri.ConnectFunction(firstNames);
+                firstNames = null;
+            }
+        }
+
         /// <summary> Inserts an item at the specified index. </summary>
         ///
         /// <param name="index"> 0-based index of the element in the collection. </param>
@@ -79,14 +93,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 throw new ArgumentNullException(@"newItem");
             }
-            // The first insert into a single-item instance promotes that item to a list before
-            // appending to it.
-            if (activeUri == null && firstNames != null)
-            {
-                activeUri = new ProjectCollection();
-                activeUri.ConnectFunction(firstNames);
-                firstNames = null;
-            }
+            PromoteSingleItem();
             // The visible list keeps the trimmed text without the backslash; only the stored copy
             // gets the prefix and conversion.
             newItem = newItem.Trim();
@@ -112,12 +119,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 throw new ArgumentNullException(@"newItem");
             }
-            if (activeUri == null && firstNames != null)
-            {
-                activeUri = new ProjectCollection();
-                activeUri.ConnectFunction(firstNames);
-                firstNames = null;
-            }
+            PromoteSingleItem();
             newItem = newItem.Trim();
             base.SetItem(index, newItem);
             if (!newItem.StartsWith(@"\"))
@@ -134,12 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="index"> 0-based index of the element in the collection. </param>
         protected override void RemoveItem(int index)
         {
-            if (activeUri == null && firstNames != null)
-            {
-                activeUri = new ProjectCollection();
-                activeUri.ConnectFunction(firstNames);
-                firstNames = null;
-            }
+            PromoteSingleItem();
             base.RemoveItem(index);
             // The stored list exists here, as a single-item instance is promoted above.
             activeUri.SplitDomain(index);
@@ -148,12 +145,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary> Remove all items from the list. </summary>
         protected override void ClearItems()
         {
-            if (activeUri == null && firstNames != null)
-            {
-                activeUri = new ProjectCollection();
-                activeUri.ConnectFunction(firstNames);
-                firstNames = null;
-            }
+            PromoteSingleItem();
             base.ClearItems();
             activeUri.DisableEmulator();
         }

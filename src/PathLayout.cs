@@ -49,21 +49,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private int ArrayIndexOf(int index)
         {
-            if (index < 0 || index >= this.Count)
-            {
-                return activeUri.LoadDirectory;
-            }
-
-            object target = this[index].ShowToolbox;
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
-            {
-                if (object.Equals(activeUri[i], target))
-                {
-                    return i;
-                }
-            }
-
-            return activeUri.LoadDirectory;
+            int arrayIndex = index >= 0 && index < this.Count ? activeUri.PrintServer(this[index].ShowToolbox) : -1;
+            return arrayIndex < 0 ? activeUri.LoadDirectory : arrayIndex;
         }
 
         /// <summary>
