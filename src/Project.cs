@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using GARSALIX.Components.PDF4NET.Graphics.Operators;
 using System;
 namespace IXVAVIK.Applications.PDFXplorer;
@@ -407,8 +408,8 @@ internal class Project : DirectoryCollection
                 owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27016)] as StubToken;
             }
 
-            // This index has its own Count check, so a missing operand is passed on as null.
-            processorContext = new ClientLoader(owner, argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27020) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27020)] : null);
+            // A missing operand at this index is passed on as null.
+            processorContext = new ClientLoader(owner, argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27020)));
         }
 
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27024))
@@ -432,8 +433,8 @@ internal class Project : DirectoryCollection
                 owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27044)] as StubToken;
             }
 
-            // Same as above: the second read from argumentsStack has its own Count check.
-            processorContext = new WindowInvoker(owner, argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27048) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27048)] : null);
+            // Same as above: a missing second operand is passed on as null.
+            processorContext = new WindowInvoker(owner, argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27048)));
         }
 
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27052))
@@ -466,8 +467,8 @@ internal class Project : DirectoryCollection
         else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27080))
         {
             string name = null;
-            // Each read from argumentsStack in this branch is preceded by a Count check.
-            var owner = argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27084) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27084)] as StubToken : null;
+            // Each read from argumentsStack in this branch gives null for a missing operand.
+            var owner = argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27084)) as StubToken;
 
             var parent = optionsCount as SolutionEditor;
             var contentFile = owner != null ? parent.RebuildCondition(owner) as PcitureLayout : null;
@@ -490,17 +491,17 @@ internal class Project : DirectoryCollection
                 // MenuItemManager, which keeps only the token.
                 if (name == ToolboxStream.ListImage(17536))
                 {
-                    processorContext = new ProcessScope(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27100) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27100)] as StubToken : null, contentFile, emulatorInfo);
+                    processorContext = new ProcessScope(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27100)) as StubToken, contentFile, emulatorInfo);
                 }
                 else
                 {
-                    processorContext = new MenuItemManager(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27104) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27104)] as StubToken : null);
+                    processorContext = new MenuItemManager(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27104)) as StubToken);
                 }
             }
 
             else
             {
-                processorContext = new ProcessScope(argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27108) ? argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27108)] as StubToken : null, null, emulatorInfo);
+                processorContext = new ProcessScope(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27108)) as StubToken, null, emulatorInfo);
             }
 
             // Set once after either branch, so all three object types carry the same parent.

@@ -526,7 +526,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     position += offset;
                     break;
                 case SeekOrigin.End:
-                    position = offset < 0 ? values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164) + offset : values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164) - offset;
+                    long end = values.Length * LineTableEditorAttribute.AllocateDockingPane(1692164);
+                    position = offset < 0 ? end + offset : end - offset;
                     break;
             }
             // The position is clamped below at the start.
