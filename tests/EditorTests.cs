@@ -20,14 +20,6 @@ public class EditorTests
 {
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-	static ProjectDesigner Open(string path = null)
-	{
-		var form = new ProjectDesigner(path);
-		form.Show();
-		Application.DoEvents();
-		return form;
-	}
-
 	static object New(string type, params object[] args) =>
 		Activator.CreateInstance(typeof(ProjectDesigner).Assembly.GetType("IXVAVIK.Applications.PDFXplorer." + type), Any, null, args, null);
 
@@ -62,7 +54,7 @@ public class EditorTests
 	[Fact]
 	public void AssociatedStreamShowsItsRawBytesInOnePageThatIsReused()
 	{
-		using (var form = Open())
+		using (var form = MainWindowTests.Open())
 		{
 			var tree = new TreeList();
 			var owner = new XmlFile();
@@ -98,7 +90,7 @@ public class EditorTests
 	{
 		string path = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N") + ".pdf");
 		var shown = new System.Collections.Generic.List<Form>();
-		using (var form = Open())
+		using (var form = MainWindowTests.Open())
 		{
 			// A stream node of the previous document still follows its object.
 			var tree = new TreeList();
@@ -151,7 +143,7 @@ public class EditorTests
 	public void SaveStreamWritesTheRawBytesFromTheStreamPosition()
 	{
 		string path = Path.Combine(Path.GetTempPath(), "stream-" + Guid.NewGuid().ToString("N") + ".bin");
-		using (var form = Open())
+		using (var form = MainWindowTests.Open())
 		{
 			var tree = new TreeList();
 			var picture = new PcitureLayout();
@@ -165,7 +157,7 @@ public class EditorTests
 			Answering(dialog =>
 			{
 				FileName(dialog).Text = path;
-				All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+				MainWindowTests.Descendants(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
 			}, () => Click(form, "DeleteRegistry", node));
 			Assert.False(System.IO.File.Exists(path));
 
@@ -173,7 +165,7 @@ public class EditorTests
 			{
 				Assert.Equal("Save stream as...", dialog.Text);
 				FileName(dialog).Text = path;
-				All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+				MainWindowTests.Descendants(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
 			}, () => Click(form, "DeleteRegistry", node));
 			try { Assert.Equal(new byte[] { 3, 4, 5 }, System.IO.File.ReadAllBytes(path)); }
 			finally { System.IO.File.Delete(path); }
@@ -183,7 +175,7 @@ public class EditorTests
 	[Fact]
 	public void PageNodeMenuOffersTheJumpAndThePageEditor()
 	{
-		using (var form = Open())
+		using (var form = MainWindowTests.Open())
 		{
 			// A page node as the pages tree fills it: [index, the page's object]. Its menu is built by
 			// the handler the tree raises on a right-click; the editor's own path reads the hidden
@@ -204,7 +196,4 @@ public class EditorTests
 
 	// Mono's file dialog: the file name box is the last plain combo box (the file type box comes first).
 	static ComboBox FileName(Form dialog) => dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox));
-
-	static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
-		control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 }

@@ -10,7 +10,7 @@ using Xunit;
 // items a user clicks.
 public class MainWindowTests
 {
-	static ProjectDesigner Open()
+	internal static ProjectDesigner Open()
 	{
 		var form = new ProjectDesigner(null);
 		form.Show();
@@ -24,7 +24,7 @@ public class MainWindowTests
 		return strips.SelectMany(s => Items(s.Items)).First(i => i.Text == text);
 	}
 
-	static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+	internal static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
 		control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
 	static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
