@@ -95,9 +95,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get { Stream s = Data; return s == null ? 0 : s.Length; }
 		}
 
+		// Measured once per font; OnFontChanged clears it.
+		private Size charSize;
+
 		private Size CharSize
 		{
-			get { return TextRenderer.MeasureText("0", Font, Size.Empty, TextFormatFlags.NoPadding); }
+			get
+			{
+				if (charSize.IsEmpty)
+					charSize = TextRenderer.MeasureText("0", Font, Size.Empty, TextFormatFlags.NoPadding);
+				return charSize;
+			}
 		}
 
 		private int OffsetWidth
@@ -153,6 +161,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		protected override void OnFontChanged(EventArgs e)
 		{
+			charSize = Size.Empty;
 			base.OnFontChanged(e);
 			UpdateScrollBar();
 			Invalidate();
@@ -343,8 +352,6 @@ namespace IXVAVIK.Applications.PDFXplorer
 				default: return;
 			}
 			caret = Math.Max(0, Math.Min(caret, DataLength - 1));
-			if (caret < 0)
-				return;
 			if (!e.Shift || anchor < 0)
 				anchor = caret;
 			Select(anchor, caret);

@@ -877,7 +877,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             PluginTable font = driveModel.DisconnectFile;
             DialogSet text = DialogSet.CopyIcon(shW, font, wp_.ShowContext);
             PcitureOptions all = text.CloseReference(wp_);
-            List<string> lineTexts = ComponentQueue.FormatNetwork(text.DeleteIcon, font, wp_);
             double baseline;
             PcitureOptions kept = ComponentQueue.BuildAssembly(all, driveModel, wp_, out baseline);
 
@@ -903,7 +902,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     lineY += font.ExitMemory + wp_.CopyIcon;
                 double x, y;
                 ClientEventArgs.ConnectPage(wp_.BuildSymbol, wp_.Reduce, anchorX, lineY - alignY, wp_.OpenDockingPane, out x, out y);
-                ExtractActivator(lineTexts[all.IndexOf(kept[i])], font, driveModel.FormatNetwork, driveModel.BuildAssembly, x, null, y, wp_.OpenDockingPane, wp_.FormatTreeNode, wp_.OrderStream, wp_.ShowContext, propFile);
+                ExtractActivator(((XmlFileResolver)kept[i]).Text, font, driveModel.FormatNetwork, driveModel.BuildAssembly, x, null, y, wp_.OpenDockingPane, wp_.FormatTreeNode, wp_.OrderStream, wp_.ShowContext, propFile);
             }
         }
 

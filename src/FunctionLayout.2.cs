@@ -426,14 +426,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 addressHandle = 0;
                 messageID = false;
                 bool twoDimensional = this.activeUri < 0;
-                valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
                 if (this.activeUri > 0)
                 {
                     // In mixed coding a tag bit before each row tells one- from two-dimensional.
                     twoDimensional = (generatorMap >> 31) == 0;
                     SortFile(1);
-                    valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
                 }
+                valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
                 int idle = 0;
                 bool ok = true;
                 while (addressHandle < categoryAvailable && idle < 8)

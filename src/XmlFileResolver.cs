@@ -15,6 +15,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
             this.sessionToken = sessionToken;
         }
 
+        /// <summary>
+        /// The text of this wrapped line.
+        /// </summary>
+        internal string Text
+        {
+            get { return this.activeUri; }
+        }
+
         internal override double PublishTreeNode
         {
             get { return this.sessionToken.AllocateSymbol; }
