@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				return new int[0];
 			}
-			return new int[] { ('G' << 24) | ('S' << 16) | ('U' << 8) | 'B', ('G' << 24) | ('P' << 16) | ('O' << 8) | 'S' };
+			return new int[] { GARSALIX.Components.PDF4NET.Graphics.Fonts.Otf.OtfTableTag.Gsub, GARSALIX.Components.PDF4NET.Graphics.Fonts.Otf.OtfTableTag.Gpos };
 		}
 	}
 

@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class CoordinatesButton
     {
-        internal static DomainSet CheckDomain => new DomainLayout().ReduceMenuItem;
-        internal static DomainSet TruncateDevice => new EditorToken().ReduceMenuItem;
+        internal const DomainSet CheckDomain = DockPaneType.ActivityFile;
+        internal static DomainSet TruncateDevice => DockPaneType.Column;
         internal const DomainSet DescribeToolbar = DomainSet.VectorContext;
         internal static readonly DomainSet? ReplaceQueue;
         internal static readonly DomainSet? IdentifyValue;

@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class Impossibility
     {
-        internal static DomainSet DeleteNode => new DomainLayout().ReduceMenuItem;
-        internal static DomainSet CopyFile => new EditorToken().ReduceMenuItem;
-        internal static DomainSet ValidateName => new StreamOptions().ReduceMenuItem;
+        internal const DomainSet DeleteNode = DockPaneType.ActivityFile;
+        internal static DomainSet CopyFile => DockPaneType.Column;
+        internal static DomainSet ValidateName => DockPaneType.Empty;
     }
 }

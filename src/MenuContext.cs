@@ -101,7 +101,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             FormatTreeNode();
             OptionsSet s = new OptionsSet();
-            this.BuildSymbol(activeUri, s);
+            this.OrderStream(activeUri, s);
             s.Position = LineTableEditorAttribute.AllocateDockingPane(1877109);
             return s;
         }

@@ -9,13 +9,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         internal readonly DomainSet reduceMenuItem;
 
-        private ProcessTypeToken(DockingPaneInfo space)
+        private ProcessTypeToken(DomainSet kind)
         {
-            reduceMenuItem = space.ReduceMenuItem;
+            reduceMenuItem = kind;
         }
 
-        internal static ProcessTypeToken CreatePage => new ProcessTypeToken(new DomainLayout());
-        internal static ProcessTypeToken RGBAlpha => new ProcessTypeToken(new EditorToken());
-        internal static ProcessTypeToken RGBHex => new ProcessTypeToken(new StreamOptions());
+        internal static ProcessTypeToken CreatePage => new ProcessTypeToken(DockPaneType.ActivityFile);
+        internal static ProcessTypeToken RGBAlpha => new ProcessTypeToken(DockPaneType.Column);
+        internal static ProcessTypeToken RGBHex => new ProcessTypeToken(DockPaneType.Empty);
     }
 }

@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             nodeToken = 1;
             this.activeUri = new Byte[sessionToken * outputAvailable];
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            base.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
         }
 
         /// <summary>The pixel store: one flat byte array, row after row.</summary>

@@ -868,13 +868,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal static QueueDictionary RemoveBookmark(PaneScope activeUri, byte[] firstNames, string sessionToken, out byte[] outputAvailable, out byte[] categoryAvailable, out byte[] lastSyncObject, out byte[] userDataSet, out byte[] parentColor)
 		{
-			int version = (int)RemoveBookmark(activeUri, DomainList.addressLength, 0);
+			int version = activeUri.PrintQueue(DomainList.addressLength, 0);
 			QueueDictionary result = version >= 5 ? (QueueDictionary)new VectorDictionary() : new ConnectionList();
-			FormOptions metadata = activeUri[DomainList.lockLength] as FormOptions;
-			result.SortFile = metadata == null || metadata.ExitPciture;
-			result.ResolveSelection = version >= 5 ? ENCRYPTION_AES_256 : version <= 1 ? 40 : (int)RemoveBookmark(activeUri, DomainList.rootMessage, 40);
-			result.RebuildCondition = (int)RemoveBookmark(activeUri, DomainList.childHandler, 0);
-			result.ToggleReference = (long)RemoveBookmark(activeUri, DomainList.managerDisposed, 0);
+			result.SortFile = activeUri.DeleteRegistry(DomainList.lockLength, true);
+			result.ResolveSelection = version >= 5 ? ENCRYPTION_AES_256 : version <= 1 ? 40 : activeUri.PrintQueue(DomainList.rootMessage, 40);
+			result.RebuildCondition = activeUri.PrintQueue(DomainList.childHandler, 0);
+			result.ToggleReference = activeUri.CheckRegistry(DomainList.managerDisposed, 0);
 			result.ListPciture = firstNames;
 			result.RegisterToolbar = sessionToken;
 			result.OpenConnection = sessionToken;
@@ -884,12 +883,6 @@ namespace IXVAVIK.Applications.PDFXplorer
 			userDataSet = RemoveBookmark(activeUri, ownerKeyName);
 			parentColor = RemoveBookmark(activeUri, DomainList.syncObjectCount);
 			return result;
-		}
-
-		private static double RemoveBookmark(PaneScope activeUri, StubToken firstNames, double sessionToken)
-		{
-			ContextHelper value = activeUri[firstNames] as ContextHelper;
-			return value == null ? sessionToken : value.ExitPciture;
 		}
 
 		private static byte[] RemoveBookmark(PaneScope activeUri, StubToken firstNames)
