@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			if (this.userDataSet.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(115656))
 			{
-				int length2 = (count + LineTableEditorAttribute.AllocateDockingPane(115660)) / LineTableEditorAttribute.AllocateDockingPane(115664);
+				int length2 = (count + x % LineTableEditorAttribute.AllocateDockingPane(115696) + LineTableEditorAttribute.AllocateDockingPane(115660)) / LineTableEditorAttribute.AllocateDockingPane(115664);
 				byte[] data2 = new byte[length2];
 				this.streamPosition = y * this.rowStride + x / LineTableEditorAttribute.AllocateDockingPane(115668);
 				this.userDataSet.TestRegistry.Position = (long)this.streamPosition;
@@ -81,7 +81,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// This depth adds x to the index, so a run that starts mid-byte picks the
 					// right sub-byte position.
-					buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115680) * j] = (byte)(data2[j / LineTableEditorAttribute.AllocateDockingPane(115684)] >> (LineTableEditorAttribute.AllocateDockingPane(115688) * (LineTableEditorAttribute.AllocateDockingPane(115692) - (j + x) % LineTableEditorAttribute.AllocateDockingPane(115696)) & LineTableEditorAttribute.AllocateDockingPane(115700)) & LineTableEditorAttribute.AllocateDockingPane(115704));
+					buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115680) * j] = (byte)(data2[(j + x % LineTableEditorAttribute.AllocateDockingPane(115696)) / LineTableEditorAttribute.AllocateDockingPane(115684)] >> (LineTableEditorAttribute.AllocateDockingPane(115688) * (LineTableEditorAttribute.AllocateDockingPane(115692) - (j + x) % LineTableEditorAttribute.AllocateDockingPane(115696)) & LineTableEditorAttribute.AllocateDockingPane(115700)) & LineTableEditorAttribute.AllocateDockingPane(115704));
 					// This test is the same inclusive range check as the other depths, written as
 					// the negation of "below low or above high".
 					buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115708) * j + LineTableEditorAttribute.AllocateDockingPane(115712)] = (byte)(!(buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115716) * j] < range[LineTableEditorAttribute.AllocateDockingPane(115720)] || buffer[offset + LineTableEditorAttribute.AllocateDockingPane(115724) * j] > range[LineTableEditorAttribute.AllocateDockingPane(115728)]) ? LineTableEditorAttribute.AllocateDockingPane(115736) : LineTableEditorAttribute.AllocateDockingPane(115732));
