@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             set
             {
                 string checkCode = PaneLoader.BuildAssembly(value);
-                this.activeUri[DomainList.cancelMap] = new StubToken(string.Concat(ToolboxStream.ListImage(5137), value));
+                this.activeUri[DomainList.cancelMap] = new StubToken(string.Concat(ToolboxStream.ListImage(5137), checkCode));
             }
         }
 
