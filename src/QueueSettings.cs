@@ -93,9 +93,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int y = default; y < imageData.Length; y += 1)
             {
                 var u8Linebuffer = imageData[y];
-                // The loop steps by nodeToken (6), so only bytes 0, 6, 12 and so on of each row
-                // are set.
-                for (var x = default(int); x < u8Linebuffer.Length; x += this.nodeToken)
+                // The loop steps by one byte, so every byte of each row
+                // is set.
+                for (var x = default(int); x < u8Linebuffer.Length; x += 1)
                 {
                     u8Linebuffer[x] = fill;
                 }
