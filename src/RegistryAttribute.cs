@@ -93,9 +93,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (!WindowAttribute.CopyIcon(stack, filings.ToggleCondition.Length, filings.ToggleCondition, 0, new WindowAttribute.ViewToken(), null, ref mdIndex, nsContext, extent))
                 {
                     // When the sequence is not found, only the bookmark at the current position is
-                    // recorded, but the match still counts as handled.
+                    // recorded, and the match fails so later candidates are tried.
                     stack.InsertActivator.InsertIcon(stack.InsertActivator.FreeSolution, mdIndex);
-                    return true;
+                    return false;
                 }
                 FreeOutline(stack, filings.ToggleCondition.Length, nsContext, mdIndex, filings.ProcessToolbar, extent[0]);
                 return true;
