@@ -630,7 +630,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// Without a pane factory, a node is built here. The entry under
 					// DomainList.parentKeywords is reset after ReplacePage and before the node is
 					// handed over, so the serializer never sees that entry.
-					PaneScope currentNode = childData.ShowToolbox(pathAvailable, LineTableEditorAttribute.AllocateDockingPane(2676308), LineTableEditorAttribute.AllocateDockingPane(2676312));
+					PaneScope currentNode = childData.ShowToolbox(pathAvailable, LineTableEditorAttribute.AllocateDockingPane(2676308), LineTableEditorAttribute.AllocateDockingPane(2676312)) ?? new PaneScope();
 					ReplacePage(optionsCount as SolutionEditor, currentNode, LineTableEditorAttribute.AllocateDockingPane(2676316) != 0, null);
 					currentNode[DomainList.parentKeywords] = null;
 					bundleHandle.TestPciture(currentNode, null);

@@ -631,7 +631,7 @@ internal class Project : DirectoryCollection
                 var parent = optionsCount as SolutionEditor;
                 // Reads the dictionary for this instruction. Its entries supply the subject token,
                 // the extra data and the body that is copied below.
-                var dataPane = childData.ShowToolbox(pathAvailable, LineTableEditorAttribute.AllocateDockingPane(27248), LineTableEditorAttribute.AllocateDockingPane(27252));
+                var dataPane = childData.ShowToolbox(pathAvailable, LineTableEditorAttribute.AllocateDockingPane(27248), LineTableEditorAttribute.AllocateDockingPane(27252)) ?? new PaneScope();
                 var subject = dataPane[DomainList.previousFont] as StubToken;
 
                 var copyOptions = ReplacePage(parent, dataPane, LineTableEditorAttribute.AllocateDockingPane(27256) != 0, null);

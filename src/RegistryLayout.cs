@@ -275,9 +275,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>A <see cref="PaneScope"/> object.</returns>
         internal PaneScope ShowToolbox(byte[] activeUri, long firstNames, int sessionToken)
         {
-            // When the entries cannot be parsed, the null result is still wrapped in a PaneScope.
-            // This method therefore never returns null itself.
+            // When the entries cannot be parsed, null is returned instead of a PaneScope.
             Dictionary<StubToken, IconType> DictionaryObject = this.PublishTreeNode(activeUri, firstNames, sessionToken);
+            if (DictionaryObject == null)
+            {
+                return null;
+            }
+
             return new PaneScope(DictionaryObject);
         }
 
