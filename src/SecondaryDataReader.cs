@@ -19,20 +19,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override short ReadInt16()
 		{
 			// Fills the shared buffer, which the next line then combines.
-			int num = base.stream.Read(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694422), LineTableEditorAttribute.AllocateDockingPane(1694426));
+			this.ReadFully(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694422), LineTableEditorAttribute.AllocateDockingPane(1694426));
 			// Cast to short, so only the low 16 bits of the int sum are returned.
 			return (short)((int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694430)] + (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694434)] * LineTableEditorAttribute.AllocateDockingPane(1694438));
 		}
 
 		internal override ushort ReadUInt16()
 		{
-			base.stream.Read(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694442), LineTableEditorAttribute.AllocateDockingPane(1694446));
+			this.ReadFully(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694442), LineTableEditorAttribute.AllocateDockingPane(1694446));
 			return (ushort)((int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694450)] + (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694454)] * LineTableEditorAttribute.AllocateDockingPane(1694458));
 		}
 
 		internal override int ReadInt32()
 		{
-			base.stream.Read(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694462), LineTableEditorAttribute.AllocateDockingPane(1694466));
+			this.ReadFully(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694462), LineTableEditorAttribute.AllocateDockingPane(1694466));
 			// Evaluated as int in the default unchecked context, so an overflowing product wraps
 			// instead of throwing.
 			return (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694470)] + (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694474)] * LineTableEditorAttribute.AllocateDockingPane(1694478) + (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694482)] * LineTableEditorAttribute.AllocateDockingPane(1694486) * LineTableEditorAttribute.AllocateDockingPane(1694490) + (int)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694494)] * LineTableEditorAttribute.AllocateDockingPane(1694498) * LineTableEditorAttribute.AllocateDockingPane(1694502) * LineTableEditorAttribute.AllocateDockingPane(1694506);
@@ -40,7 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal override uint ReadUInt32()
 		{
-			int num = base.stream.Read(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694510), LineTableEditorAttribute.AllocateDockingPane(1694514));
+			this.ReadFully(this.buffer, LineTableEditorAttribute.AllocateDockingPane(1694510), LineTableEditorAttribute.AllocateDockingPane(1694514));
 			// Summed as ulong so the byte products cannot overflow before the final cast to uint.
 			return (uint)((ulong)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694518)] + (ulong)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694522)] * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694526)) + (ulong)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694530)] * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694534)) * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694538)) + (ulong)this.buffer[LineTableEditorAttribute.AllocateDockingPane(1694542)] * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694546)) * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694550)) * (ulong)((long)LineTableEditorAttribute.AllocateDockingPane(1694554)));
 		}
