@@ -49,9 +49,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			bitmapList.valuesEnabled = new BitmapList(ConnectionCollection.Cancelled);
 
-			// Steps by two because only the even slots are visited; odd slots are left as they
-			// are.
-			for (int i = 0; i < this.contextBitmaps.Count; i += 2)
+			// Visits every slot, including the optional second layers in the odd slots; null
+			// slots are skipped.
+			for (int i = 0; i < this.contextBitmaps.Count; i++)
 			{
 				if (contextBitmaps[i] != null)
 				{
