@@ -182,12 +182,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             RectangleF area = new RectangleF(left, top, width, height);
             // The old preview rectangle is merged in so the redraw erases the previous segment.
             // The first frame starts from Empty and skips the union.
-            if (!outputAvailable.IsEmpty)
+            if (outputAvailable != RectangleF.Empty)
             {
                 if (!outputAvailable.Contains(area))
                 {
                     outputAvailable = RectangleF.Union(outputAvailable, area);
                 }
+            }
+            else
+            {
+                outputAvailable = area;
             }
             // Margin is the pen width plus 2, so antialiased strokes on the edge are repainted
             // too. The +1 on the buffer size covers truncating the float width.
