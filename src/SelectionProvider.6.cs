@@ -132,7 +132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             #region Implementation
             if (activeUri.StartsWith("Error/"))
             {
-                activeUri = activeUri.Substring(7);
+                activeUri = activeUri.Substring(6);
             }
             // Any "!" is removed before matching, so "Uri!" and "Uri" count as the same category.
             activeUri = activeUri.Replace("!", "");
