@@ -150,11 +150,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// The copy takes only the string. Raw bytes are not carried over.
+        /// The copy takes the string and a copy of any raw bytes.
         /// </summary>
         internal override IconType TogglePackage()
         {
-            return new SelectionResolver(this.outputAvailable);
+            SelectionResolver copy = new SelectionResolver(this.outputAvailable);
+            copy.colorCount = this.colorCount == null ? null : (byte[])this.colorCount.Clone();
+            return copy;
         }
 
         private string outputAvailable;
