@@ -630,18 +630,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Both codes 0 and 1 consume one point and make it the current point (a, b).
                     case 0:
-                        sb.AppendFormat(ToolboxStream.ListImage( 374379), p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90826)]);
+                        sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage( 374379), p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90826)]);
                         a = p[j]; j += LineTableEditorAttribute.AllocateDockingPane( 90830);
                         b = p[j]; j += LineTableEditorAttribute.AllocateDockingPane( 90834);
                         break;
                     case 1:
-                        sb.AppendFormat(ToolboxStream.ListImage( 374432), p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90838)]);
+                        sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage( 374432), p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90838)]);
                         a = p[j]; j += LineTableEditorAttribute.AllocateDockingPane( 90842);
                         b = p[j]; j += LineTableEditorAttribute.AllocateDockingPane( 90846);
                         break;
                     case 2:
                         sb.AppendFormat(
-                            ToolboxStream.ListImage( 374485), p[j]
+                            System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage( 374485), p[j]
                             , p[j + LineTableEditorAttribute.AllocateDockingPane( 90862)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90870)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90878)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90886)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90894)]
                                 );
                         // The end point of the curve becomes the current point for the next
@@ -653,7 +653,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // This curve form takes its first control point from the current point (a,
                         // b), so it uses fewer values from p than case 2.
                         sb.AppendFormat(
-                            ToolboxStream.ListImage( 374485), a, b
+                            System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage( 374485), a, b
                             , p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90930)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90938)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90946)]
                             );
                         a = p[j + LineTableEditorAttribute.AllocateDockingPane( 90950)]; b = p[j + LineTableEditorAttribute.AllocateDockingPane( 90954)];
@@ -661,7 +661,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                     case 4:
                         sb.AppendFormat(
-                            ToolboxStream.ListImage( 374485)
+                            System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage( 374485)
                             , p[j], p[j + LineTableEditorAttribute.AllocateDockingPane( 90974)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90982)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90990)], p[j + LineTableEditorAttribute.AllocateDockingPane( 90998)], p[j + LineTableEditorAttribute.AllocateDockingPane( 91006)]
                                 );
                         a = p[j + LineTableEditorAttribute.AllocateDockingPane( 91010)]; b = p[j + LineTableEditorAttribute.AllocateDockingPane( 91014)];
@@ -685,6 +685,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         static string SelectServer(MenuItemCollection source)
         {
             return String.Format(
+            System.Globalization.CultureInfo.InvariantCulture,
             ToolboxStream.ListImage( 374648),
             source.AllocateSymbol,
             source.ShowToolbox,
