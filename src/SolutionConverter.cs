@@ -148,7 +148,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             Buffer.BlockCopy((Array)generatorMap, 0, (Array)firstNames, 0, generatorMap.Length * 8);
             Buffer.BlockCopy((Array)activeUri.DisableFunction, activeUri.ExitNetwork * 8, (Array)firstNames, generatorMap.Length * 8, activeUri.EditIcon * 8);
             generatorMap = firstNames;
-            byte[] sessionToken = new byte[namesAvailable.Length + activeUri.ReplaceOptions.Length];
+            byte[] sessionToken = new byte[namesAvailable.Length + activeUri.SaveBuilder];
             Buffer.BlockCopy((Array)namesAvailable, 0, (Array)sessionToken, 0, namesAvailable.Length);
             Buffer.BlockCopy((Array)activeUri.ReplaceOptions, activeUri.SearchToolbox, (Array)sessionToken, namesAvailable.Length, activeUri.SaveBuilder);
             namesAvailable = sessionToken;
@@ -283,11 +283,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     bool attrName = false;
                     if (rootSymbolTable == false)
                     {
-                        messageAvailable = namesAvailable[versionAvailable + 1] != (byte)'\u0004' ? true : versionAvailable + 1 == fontCollection + messageID;
-                        renderAvailable = namesAvailable[versionAvailable + 1] != '\0' ? true : versionAvailable + 1 == fontCollection + messageID;
+                        messageAvailable = namesAvailable[versionAvailable + 1] == (byte)'\u0004' ? true : versionAvailable + 1 == fontCollection + messageID;
+                        renderAvailable = namesAvailable[versionAvailable + 1] == '\0' ? true : versionAvailable + 1 == fontCollection + messageID;
                         if (versionAvailable + 2 < fontCollection + messageID)
                         {
-                            attrName = (namesAvailable[versionAvailable + 2] != '\0' || namesAvailable[versionAvailable + 3] != (byte)'\u0002') ? true : versionAvailable + 2 == fontCollection + messageID;
+                            attrName = (namesAvailable[versionAvailable + 2] != '\0' || (versionAvailable + 3 < fontCollection + messageID && namesAvailable[versionAvailable + 3] != (byte)'\u0002')) ? true : versionAvailable + 2 == fontCollection + messageID;
                         }
                     }
                     activeTasks = rootSymbolTable || messageAvailable || renderAvailable || attrName;
