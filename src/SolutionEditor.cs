@@ -421,11 +421,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			PaneScope bs = sessionToken;
 			while (m == null)
 			{
-				bs = bs[DomainList.idID] as PaneScope;
-				if (bs == null)
+				PaneScope y = bs[DomainList.idID] as PaneScope;
+				if (y == null || y == bs)
 				{
 					break;
 				}
+				bs = y;
 				m = bs[DomainList.parentSyncObject] as PaneScope;
 			}
 			return m;
