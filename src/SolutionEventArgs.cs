@@ -191,8 +191,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (driveStore != null)
             {
                 // The underline position is shifted down by half its thickness, since
-                // thickness/256 is taken as half of the stored value.
-                this.cancelToken = (short)(driveStore.SortConfig - (driveStore.CloneAssembly / 0x0100));
+                // the stored position marks the top of the underline stroke.
+                this.cancelToken = (short)(driveStore.SortConfig - (driveStore.CloneAssembly / 0x02));
                 this.urlHandle = driveStore.CloneAssembly;
             }
 
