@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             double Max = Math.Max(activeUri, Math.Max(firstNames, sessionToken));
 
             outputAvailable = 0;
-            lastSyncObject = (Max - Min) / 255d;
+            lastSyncObject = (Max + Min) / 2;
             // Equal channels have no hue or saturation, so both are set to 0.
             if (Max == Min)
             {
@@ -31,10 +31,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 double Satur = Max - Min;
-                if (lastSyncObject <= 127)
+                if (lastSyncObject <= 0.5)
                     categoryAvailable = Satur / (Max + Min);
                 else
-                    categoryAvailable = Satur / (510 - Max - Min);
+                    categoryAvailable = Satur / (2 - Max - Min);
 
                 // Hue in degrees comes from whichever channel is largest. For example, pure green
                 // (0, 1, 0) gives 60 * (0 + 2) = 120, which becomes 1/3 after dividing by 360.
@@ -79,9 +79,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Only a single wrap is applied, so inputs are expected within one turn of 0..360.
             if (sessionToken < 0) sessionToken += 360;
             if (sessionToken > 360) sessionToken -= 360;
-            if (sessionToken < 60) return activeUri + (firstNames - activeUri) * 6 * sessionToken;
+            if (sessionToken < 60) return activeUri + (firstNames - activeUri) * sessionToken / 60;
             if (sessionToken < 180) return firstNames;
-            if (sessionToken < 240) return activeUri + (firstNames - activeUri) * (240 - sessionToken) * 6;
+            if (sessionToken < 240) return activeUri + (firstNames - activeUri) * (240 - sessionToken) / 60;
 
             return activeUri;
         }
@@ -154,7 +154,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             FormatNetwork(outputAvailable / 255d, categoryAvailable / 255d, lastSyncObject / 255d
             , out out_hue, out out_saturation, out out_value);
 
-            BuildAssembly(out_hue, in_saturation, in_value
+            BuildAssembly(out_hue * 360, in_saturation, in_value
                 , out userDataSet, out parentColor, out urlAvailable);
         }
         internal static void BuildSymbol(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable, byte categoryAvailable, byte lastSyncObject, out byte userDataSet, out byte parentColor, out byte urlAvailable)
@@ -182,7 +182,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // When this branch runs, the channels are pulled toward the target luma Y in 16.16
             // fixed point, so the result keeps that luma and stays within range.
-            if (((red | green | Blue) & 0x1FF) != 0)
+            if (((red | green | Blue) & ~0xFF) != 0)
             {
                 Y = outputAvailable * 76 +
                     categoryAvailable * 150 +
