@@ -43,13 +43,14 @@ namespace IXVAVIK.Applications.PDFXplorer
          if (i >= activeUri.generatorMap)
          {
            // We must create a new array element
-           for (int j = i; j < activeUri.generatorMap; j++)
+           for (int j = activeUri.generatorMap; j <= i; j++)
            {
              activeUri.activeFilter.Add(new StoreFactory());
-             activeUri.activeFilter[j].activeUri = (ResourceInfo)1;
+             activeUri.activeFilter[j].activeUri = (ResourceInfo)0;
              activeUri.activeFilter[j].firstNames = 0;
              activeUri.activeFilter[j].addressHandle = null;
            }
+           activeUri.generatorMap = i + 1;
          }
        }
 
