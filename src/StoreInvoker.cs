@@ -37,7 +37,8 @@ namespace IXVAVIK.Applications.PDFXplorer{
 		/// unchanged.
 		/// </summary>
 		public void DisconnectFile(byte value){
-			List.Remove(value);
+			if(List.Contains(value))
+				List.Remove(value);
 		}
 
 		public void FormatNetwork(int index, int count){
