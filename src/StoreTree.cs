@@ -424,6 +424,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 switch (registryMap)
                 {
+                    case "application/pdf":
+                        DisableNode = ActivatorService.PdfStream;
+                        break;
                     case "CT_PDFDictionary":
                         DisableNode = ActivatorService.Dictionary;
                         break;
