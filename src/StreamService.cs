@@ -69,12 +69,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private double CopyIcon
         {
-            get { return generatorMap[nodeToken - LineTableEditorAttribute.AllocateDockingPane(99758)]; }
+            get { return generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99758)]; }
         }
 
         private double InsertActivator
         {
-            get { return generatorMap[nodeToken - LineTableEditorAttribute.AllocateDockingPane(99762)]; }
+            get { return generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99762)]; }
         }
 
         internal void ShowContext()
@@ -124,7 +124,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if ((activeFilter + nodeToken) + activeUri > generatorMap.Length)
             {
-                double[] grownValues = new double[generatorMap.Length + LineTableEditorAttribute.AllocateDockingPane(99850)];
+                double[] grownValues = new double[generatorMap.Length + LineTableEditorAttribute.AllocateDockingPane(99850) + activeUri];
                 // Buffer.BlockCopy counts in bytes, not elements. The offset and length in doubles
                 // are scaled to bytes here, while the byte array below needs no scaling.
                 System.Buffer.BlockCopy(generatorMap, activeFilter * LineTableEditorAttribute.AllocateDockingPane(99854), grownValues,
@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if ((fontCollection + messageID) + firstNames > namesAvailable.Length)
             {
-                byte[] grownTypes = new byte[namesAvailable.Length + LineTableEditorAttribute.AllocateDockingPane(99870)];
+                byte[] grownTypes = new byte[namesAvailable.Length + LineTableEditorAttribute.AllocateDockingPane(99870) + firstNames];
                 System.Buffer.BlockCopy(namesAvailable, fontCollection, grownTypes, LineTableEditorAttribute.AllocateDockingPane(99874),
                                         messageID);
                 namesAvailable = grownTypes;
@@ -195,7 +195,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void OpenDockingPane()
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(99930), LineTableEditorAttribute.AllocateDockingPane(99934));
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(99942);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(99942);
             messageID += LineTableEditorAttribute.AllocateDockingPane(99938);
         }
 
@@ -212,11 +212,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void FreeOutline(double activeUri, double firstNames)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(99946), LineTableEditorAttribute.AllocateDockingPane(99950));
-            generatorMap[nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = activeUri;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(99954);
-            generatorMap[nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = firstNames;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(99958);
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(99966);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(99966);
             messageID += LineTableEditorAttribute.AllocateDockingPane(99962);
         }
 
@@ -227,10 +227,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void RebuildBuilder(double activeUri, double firstNames)
         {
-            if ((byte) (messageID <= LineTableEditorAttribute.AllocateDockingPane(99970) ? LineTableEditorAttribute.AllocateDockingPane(99982) : namesAvailable[messageID - LineTableEditorAttribute.AllocateDockingPane(99974)] == LineTableEditorAttribute.AllocateDockingPane(99978) ? (byte) 1 : (byte) 0) != 0)
+            if ((byte) (messageID <= LineTableEditorAttribute.AllocateDockingPane(99970) ? LineTableEditorAttribute.AllocateDockingPane(99982) : namesAvailable[fontCollection + messageID - LineTableEditorAttribute.AllocateDockingPane(99974)] == LineTableEditorAttribute.AllocateDockingPane(99978) ? (byte) 1 : (byte) 0) != 0)
             {
-                generatorMap[nodeToken - LineTableEditorAttribute.AllocateDockingPane(99986)] = activeUri;
-                generatorMap[nodeToken - LineTableEditorAttribute.AllocateDockingPane(99990)] = firstNames;
+                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99986)] = activeUri;
+                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99990)] = firstNames;
             }
             else
             {
@@ -251,11 +251,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void ExtractActivator(double activeUri, double firstNames)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100002), LineTableEditorAttribute.AllocateDockingPane(100006));
-            generatorMap[nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = activeUri;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100010);
-            generatorMap[nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = firstNames;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100014);
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100022);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100022);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100018);
         }
 
@@ -274,49 +274,49 @@ namespace IXVAVIK.Applications.PDFXplorer
                                    double categoryAvailable, double lastSyncObject)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100026), LineTableEditorAttribute.AllocateDockingPane(100030));
-            generatorMap[nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = activeUri;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100034);
-            generatorMap[nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = firstNames;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100038);
-            generatorMap[nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = sessionToken;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100042);
-            generatorMap[nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = outputAvailable;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100046);
-            generatorMap[nodeToken] = categoryAvailable;
+            generatorMap[activeFilter + nodeToken] = categoryAvailable;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100050);
-            generatorMap[nodeToken] = lastSyncObject;
+            generatorMap[activeFilter + nodeToken] = lastSyncObject;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100054);
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100062);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100062);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100058);
         }
 
         internal void TestRegistry(double activeUri, double firstNames, double sessionToken, double outputAvailable)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100066), LineTableEditorAttribute.AllocateDockingPane(100070));
-            generatorMap[nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = activeUri;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100074);
-            generatorMap[nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = firstNames;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100078);
-            generatorMap[nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = sessionToken;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100082);
-            generatorMap[nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = outputAvailable;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100086);
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100094);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100094);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100090);
         }
 
         internal void ReduceVector(double activeUri, double firstNames, double sessionToken, double outputAvailable)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100098), LineTableEditorAttribute.AllocateDockingPane(100102));
-            generatorMap[nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = activeUri;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100106);
-            generatorMap[nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = firstNames;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100110);
-            generatorMap[nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = sessionToken;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100114);
-            generatorMap[nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = outputAvailable;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100118);
-            namesAvailable[messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100126);
+            namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100126);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100122);
         }
 
