@@ -47,6 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // same stride.
             Buffer.BlockCopy(firstNames.outputAvailable, LineTableEditorAttribute.AllocateDockingPane(1884837), array, LineTableEditorAttribute.AllocateDockingPane(1884841), Math.Min(firstNames.outputAvailable.Length, array.Length));
             firstNames.outputAvailable = array;
+            firstNames.sessionToken = bytesPerRow;
             return firstNames;
         }
 
@@ -116,10 +117,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         for (column = LineTableEditorAttribute.AllocateDockingPane(1884929); column < width; column += LineTableEditorAttribute.AllocateDockingPane(1884933))
                         {
-                            // XNOR inverts every bit of the int, but the pixel writer shifts it
-                            // into one bit under a mask. Even so, it relies on the writer to
-                            // discard the extra high bits.
-                            StubQueue.CloseReference(firstNames, column + outputAvailable, row + categoryAvailable, ~(StubQueue.AttachToolbar(sessionToken, column + sourceX, row + sourceY) ^ StubQueue.AttachToolbar(firstNames, column + outputAvailable, row + categoryAvailable)));
+                            // XNOR inverts every bit of the int, so the result is masked to its
+                            // lowest bit before the pixel writer shifts it into place.
+                            StubQueue.CloseReference(firstNames, column + outputAvailable, row + categoryAvailable, ~(StubQueue.AttachToolbar(sessionToken, column + sourceX, row + sourceY) ^ StubQueue.AttachToolbar(firstNames, column + outputAvailable, row + categoryAvailable)) & 1);
                         }
                     }
                     break;
@@ -145,7 +145,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static int ShowToolbox(DialogTable activeUri, StubQueue firstNames, StubQueue sessionToken, int outputAvailable, int categoryAvailable, DialogSettings lastSyncObject)
         {
-            if ((uint)lastSyncObject > (uint)LineTableEditorAttribute.AllocateDockingPane(1884961))
+            if ((uint)lastSyncObject > (uint)LineTableEditorAttribute.AllocateDockingPane(1884961) || outputAvailable < LineTableEditorAttribute.AllocateDockingPane(1884965) || categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(1884973))
             {
                 return StubQueue.AllocateSymbol(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
             }
@@ -154,9 +154,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             int width = sessionToken.activeUri;
             int height = sessionToken.firstNames;
             byte[] sourceBytes = sessionToken.outputAvailable;
-            // This differs from the per-pixel routine. A negative offset shrinks the width but
-            // does not advance the source start, so the source is still read from its first column
-            // and row.
+            // A negative offset is passed to the per-pixel routine above, which advances the
+            // source start, so these branches are not reached.
             if (outputAvailable < LineTableEditorAttribute.AllocateDockingPane(1884965))
             {
                 width += outputAvailable;
