@@ -342,9 +342,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     num4 -= num3;
                                 }
 
-                                // Copies from the top down, so that moving entries to higher slots
-                                // doesn't overwrite slots that haven't been read yet.
+                                // Copies from the top down when moving entries to higher slots, and
+                                // from the bottom up when moving them to lower slots, so that no
+                                // slot is overwritten before it has been read.
+                                if ( num3 > LineTableEditorAttribute.AllocateDockingPane( 1526715 ) )
                                 for ( int num5 = count - num4 - LineTableEditorAttribute.AllocateDockingPane( 1526723 ); ( num5 < LineTableEditorAttribute.AllocateDockingPane( 1526731 ) ? 1 : 0 ) == LineTableEditorAttribute.AllocateDockingPane( 1526735 ); num5 -= LineTableEditorAttribute.AllocateDockingPane( 1526727 ) )
+                                {
+                                    table[ num4 + num3 + num5 ] = table[ num4 + num5 ];
+                                }
+                                else
+                                for ( int num5 = 0; num5 < count - num4; num5++ )
                                 {
                                     table[ num4 + num3 + num5 ] = table[ num4 + num5 ];
                                 }
@@ -633,6 +640,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             MenuItemStack a = firstNames.DisableOptions;
             int index = a.InsertDatabase(activeUri.InsertActivator.UncheckTextFile().DisablePage);
+            if (index >= firstNames.OpenForm.Length)
+            {
+                return false;
+            }
             DatabaseTree[] list = firstNames.OpenForm[index];
             ToolbarTree uncheckDockingPane = new ToolbarTree((StubStack.ComponentCollection)null, null, new StubStack.MenuStream(), a, null, null);
 
