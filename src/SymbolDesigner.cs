@@ -90,12 +90,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         GroupOptions imageInfo;
                         imageInfo = null;
                         XmlFileLoader[] corners;
-                        // The full path may return null, and the code after this assumes a
-                        // non-null record.
+                        // The full path may return null, in which case the record is built
+                        // from the dictionary as without the full path.
                         if (this.generatorEnabled) {
                             imageInfo = PackageLayout.ConnectPage(xObject, (LineTableEditorAttribute.AllocateDockingPane(2666019) == 0) == false, (LineTableEditorAttribute.AllocateDockingPane(2666023) == 0) == false, (LineTableEditorAttribute.AllocateDockingPane(2666027) == 0) == false, ((TreeNodeLoader)(null)));
                         }
-                        else {
+                        if ((imageInfo == null)) {
                             imageInfo = new GroupOptions();
                             imageInfo.EnableActivity = xObject.PrintQueue(DomainList.nodeEnabled, LineTableEditorAttribute.AllocateDockingPane(2666031));
                             IconType colorSpace;
@@ -136,7 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         if ((imageInfo.ReduceVector != null)) {
                             imageInfo.ReduceVector.FreeOutline = imageInfo.FreeOutline;
                             imageInfo.ReduceVector.RebuildBuilder = imageInfo.RebuildBuilder;
-                            imageInfo.FreeSolution = corners;
+                            imageInfo.ReduceVector.FreeSolution = corners;
                             if ((((imageInfo.ReduceVector.FreeOutline == LineTableEditorAttribute.BuildAssembly(2666163)) 
                                         ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(2666171))) {
                                 imageInfo.ReduceVector.ResolveSelection = ((imageInfo.ReduceVector.DeleteConfig 
