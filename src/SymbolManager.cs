@@ -377,7 +377,7 @@ namespace IXVAVIK.Applications.PDFXplorer
  
         /// <summary>
         /// Looks up a key on the node and then up its parent chain. It returns null if the key is
-        /// not found, and also returns null when a node names itself as its own parent, so the loop
+        /// not found, and also returns null when the parent chain comes back to a node already seen, so the loop
         /// does not run forever.
         /// </summary>
         internal static IconType ShowToolbox(PaneScope activeUri, StubToken firstNames)
@@ -388,6 +388,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (value == null)
             {
                 suffix = activeUri[DomainList.idID] as PaneScope;
+                HashSet<PaneScope> visited = new HashSet<PaneScope> { activeUri, suffix };
                 while (suffix != null)
                 {
                     value = suffix[firstNames];
@@ -396,7 +397,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                     }
                     PaneScope node = suffix[DomainList.idID] as PaneScope;
-                    if (node == suffix)
+                    if (node == suffix || (node != null && !visited.Add(node)))
                     {
                         value = null;
                         break;
