@@ -65,9 +65,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // start holds the index of the last character with order 0. It is the only
                 // character that a later one can merge into.
                 int order = GetOrder(intermediate[i]);
-                // A merge is tried only when this character has the same non-zero order as the one
-                // just before it.
-                if (i > 0 && previous != 0 && previous == order)
+                // A merge is tried only when the character just before this one has order 0 or a
+                // lower order than this one.
+                if (i > 0 && (previous == 0 || previous < order))
                 {
                     char first = intermediate[start];
                     char second = intermediate[i];
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (i == start)
                             previous = 0;
                         else
-                            previous = GetOrder(intermediate[i - 1]);
+                            previous = GetOrder(intermediate[i]);
                         continue;
                     }
                 }
@@ -197,9 +197,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         //     to Unicode scope.
         private static int GetUnicodeBlock(char symbol)
         {
-            // The top four bits choose a row, and the low byte chooses the entry. Bits 8 to 11 are
-            // not used. A missing or zero row gives block 0.
-            var block = symbol >> 12;
+            // The high byte chooses a row, and the low byte chooses the entry. A missing or zero
+            // row gives block 0.
+            var block = symbol >> 8;
             if (block >= MemorySet.userDataSet.Length)
                 return 0;
             var bloc = MemorySet.userDataSet[block];
@@ -278,12 +278,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             var sb = new StringBuilder();
             var c1 = (char)(4352 + (code / VowelTrailingCount));
             var c2 = (char)(4449 + ((code % VowelTrailingCount) / 28));
-            // The trailing letter is written as 4520 plus the remainder. CombineHangul subtracts
-            // the same 4520, so the two stay consistent.
-            var c3 = (char)(4520 + (code % 28));
+            // The trailing letter is written as 4519 plus the remainder. CombineHangul subtracts
+            // the same 4519, so the two stay consistent.
+            var c3 = (char)(4519 + (code % 28));
             sb.Append(c1);
             sb.Append(c2);
-            if (c3 != 4520)
+            if (c3 != 4519)
                 sb.Append(c3);
             return sb.ToString();
         }
@@ -314,8 +314,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             // a trailing letter.
             if (firstHarmonized >= 0 && firstHarmonized < SyllableCount && firstHarmonized % 28 == 0)
             {
-                var secondHarmonized = second - 4520;
-                if (secondHarmonized >= 0 && secondHarmonized <= 28)
+                var secondHarmonized = second - 4519;
+                if (secondHarmonized > 0 && secondHarmonized < 28)
                     return first + secondHarmonized;
             }
             return -1;
