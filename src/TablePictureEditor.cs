@@ -310,8 +310,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             DialogSite.parentSession = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
             DialogSite.handlerCache = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
             DialogSite.addressCollection = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
+            long nextRecord = activeUri.Position;
             activeUri.Seek(sessionToken + DialogSite.addressCollection, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682303));
             DialogSite.nextOptions = FormEditor.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682307));
+            activeUri.Position = nextRecord;
             return DialogSite;
         }
     }
