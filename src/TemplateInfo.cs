@@ -283,10 +283,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     sugarTeamSolution.RegisterMenuItem.EnableContext(ids[i]);
                 }
+                sugarTeam.Add(sapQuery.ToArray());
             }
 
-            // sugarTeam is never added to in this method, so this check always sees a count of
-            // zero.
+            // sugarTeam holds one child list per accepted id, so this check sees a count of zero
+            // only when no id was accepted.
             if (sugarTeam.Count == LineTableEditorAttribute.AllocateDockingPane(1543473))
             {
                 return null;
