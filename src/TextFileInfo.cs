@@ -74,7 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // A candidate is rejected when the entry before it continues the same series,
                     // or when it has no ConnectDevice index.
-                    if (this.FormatTreeNode(firstNames, categoryAvailable - 2) || 
+                    if (this.FormatTreeNode(firstNames, categoryAvailable - 1) || 
                         -1 == this.activeUri.ConnectDevice.OpenOutline(
                         firstNames.FreeOutline[categoryAvailable - 1].
                             DisablePage))
