@@ -611,7 +611,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // so the attribute is always present.
             xmlStream.WriteAttributeString(ToolboxStream.ListImage(650624), sizCert == null ? ToolboxStream.ListImage(1305) : sizCert.Length.ToString());
 
-            if (this.messageEnabled.BuildAssembly.DisconnectFile != null)
+            if (this.messageEnabled != null && this.messageEnabled.BuildAssembly != null && this.messageEnabled.BuildAssembly.DisconnectFile != null)
             {
                 System.DateTime dtCertCreationTime = this.messageEnabled.BuildAssembly.DisconnectFile.BuildAssembly;
                 // DateTime.MinValue marks an unset date, and no attribute is written for it. On
@@ -653,7 +653,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             xmlStream.WriteAttributeString(ToolboxStream.ListImage(650701), ToolboxStream.ListImage(530725));
 
             xmlStream.WriteAttributeString(ToolboxStream.ListImage(650710), ToolboxStream.ListImage(650727));
-            if (this.messageEnabled.BuildAssembly.DisconnectFile != null)
+            if (this.messageEnabled != null && this.messageEnabled.BuildAssembly != null && this.messageEnabled.BuildAssembly.DisconnectFile != null)
             {
                 // Takes the raw bytes of the appearance stream. Their count is written before the
                 // encoded content so a reader knows the size.
