@@ -171,12 +171,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                   activeUri[DomainList.pathInitialized] as ProjectCollection;
 
                 // The setter stores four items, a text followed by three fractions, so the
-                // three-item check here never matches what this property writes.
-                if (collection != null && collection.LoadDirectory == 3)
+                // fractions are read from indices 1 to 3.
+                if (collection != null && collection.LoadDirectory == 4)
                 {
-                    byte a = (byte)(collection.EditStream(0) * 255 + 0.5);
-                    byte r = (byte)(collection.EditStream(1) * 255 + 0.5);
-                    byte g = (byte)(collection.EditStream(2) * 255 + 0.5);
+                    byte a = (byte)(collection.EditStream(1) * 255 + 0.5);
+                    byte r = (byte)(collection.EditStream(2) * 255 + 0.5);
+                    byte g = (byte)(collection.EditStream(3) * 255 + 0.5);
 
                     value = new OptionsQueue(a, r, g);
                 }
@@ -232,13 +232,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ProjectCollection collection =
                   activeUri[DomainList.lastOptions] as ProjectCollection;
 
-                // As with the other colour, the setter writes four items and this getter accepts
-                // only three.
-                if (collection != null && collection.LoadDirectory == 3)
+                // As with the other colour, the setter writes four items and this getter reads
+                // the three fractions after the leading text.
+                if (collection != null && collection.LoadDirectory == 4)
                 {
-                    byte a = (byte)(collection.EditStream(0) * 255 + 0.5);
-                    byte r = (byte)(collection.EditStream(1) * 255 + 0.5);
-                    byte g = (byte)(collection.EditStream(2) * 255 + 0.5);
+                    byte a = (byte)(collection.EditStream(1) * 255 + 0.5);
+                    byte r = (byte)(collection.EditStream(2) * 255 + 0.5);
+                    byte g = (byte)(collection.EditStream(3) * 255 + 0.5);
 
                     value = new OptionsQueue(a, r, g);
                 }
