@@ -13,7 +13,7 @@ internal class ToolbarType
   /// <summary>
   /// Returns false, leaving the reader unset, when the stream lacks a dictionary, has zero
   /// coordinate or component bits, has more than 255 components, or has a decode array whose length
-  /// is not componentCount*4.
+  /// is not 4+componentCount*2.
   /// </summary>
   internal bool         EnablePage(MethodLayout source)
   {
@@ -27,27 +27,27 @@ internal class ToolbarType
    componentCount      =source.DeleteIcon.InsertActivator;
    if(componentCount>255)
     {return false;}
-   // With more than one transform, a single component is read per vertex.
-   if(source.ExitMemory.Length>1)
+   // With one or more transforms, a single component is read per vertex.
+   if(source.ExitMemory.Length>0)
     {componentCount=1;}
    // This is the largest raw value for the bit width. For example, 24 bits give 16777215.
    coordinateScale      =(coordinateBits==0?1:(1<<coordinateBits)-1);
    componentScale    =(1<<componentBits)-1;
-   if(dictionary[DomainList.windowSet] is not ProjectCollection decode || decode.LoadDirectory!=0+componentCount*4)
+   if(dictionary[DomainList.windowSet] is not ProjectCollection decode || decode.LoadDirectory!=4+componentCount*2)
     {return false;}
-   // The x and y bounds are picked from pairs offset by componentCount. For example, with one
-   // component, xMin/xMax sit at 0/1 and yMin/yMax at 8/9.
-   xMin =decode.EditStream( 2*(componentCount-1));
-   xMax =decode.EditStream( 2*(componentCount-1)+1);
-   yMin=decode.EditStream(8+2*(componentCount-1));
-   yMax=decode.EditStream(8+2*(componentCount-1)+1);
+   // The x and y bounds are the first two pairs: xMin/xMax sit at 0/1
+   // and yMin/yMax at 2/3.
+   xMin =decode.EditStream(0);
+   xMax =decode.EditStream(1);
+   yMin=decode.EditStream(2);
+   yMax=decode.EditStream(3);
    componentMin=new double[componentCount];
    componentMax=new double[componentCount];
    for(int i=0;i<componentCount;i++)
    {
-     // The bounds for component i start at index 16, four apart.
-     componentMin[i]   =decode.EditStream(i*4+16);
-     componentMax[i]   =decode.EditStream(i*4+16+1);
+     // The bounds for component i start at index 4, two apart.
+     componentMin[i]   =decode.EditStream(i*2+4);
+     componentMax[i]   =decode.EditStream(i*2+4+1);
    }
    reader=new(dictionary.OpenTreeNode);
    reader.AttachToolbar();
@@ -73,9 +73,9 @@ internal class ToolbarType
    }
    byte[] rgb=new byte[3];
    // Only the last transform is applied to the components.
-   if(transforms.Length>1)
+   if(transforms.Length>0)
     {components=transforms[transforms.Length-1].AllocateSymbol(components);}
-   colorSpace.EnableVector(components,2,rgb,0,option);
+   colorSpace.EnableVector(components,0,rgb,0,option);
    red=rgb[0]/255.0;
    green=rgb[1]/255.0;
    blue=rgb[2]/255.0;
