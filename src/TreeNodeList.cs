@@ -429,10 +429,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     IconFactory.ListImage(selectionData.ReplaceCommand, Constants.ConvNameGlyph);
 
                                     // The angle comes from the vector between the second and third
-                                    // points, with the x difference passed first to Atan2 and
+                                    // points, with the y difference passed first to Atan2 and
                                     // converted from radians to degrees; two points with equal
                                     // coordinates give Atan2(0, 0), which is 0 degrees.
-                                    double angle = 180.0 * Math.Atan2(pts[k + 2] - pts[k + 4], pts[k + 3] - pts[k + 5]) / Math.PI;
+                                    double angle = 180.0 * Math.Atan2(pts[k + 3] - pts[k + 5], pts[k + 2] - pts[k + 4]) / Math.PI;
                                     MenuItemCollection rotation = MenuItemCollection.CloseXmlFile(angle);
                                     IconFactory.AllocateDockingPane((Stream)selectionData.ReplaceCommand, rotation.AllocateSymbol, rotation.ShowToolbox, rotation.PublishTreeNode, rotation.AttachToolbar, rotation.CloseReference, rotation.FormatTreeNode);
                                     IconFactory.ListImage(selectionData.ReplaceCommand, Constants.ConvNameGlyph);
