@@ -62,6 +62,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 lastSyncObject = new BookmarkSettings(setting);
             }
+            else
+            {
+                lastSyncObject = new BookmarkSettings();
+                activeUri[DomainList.propStoreHeader] = lastSyncObject.ListImage;
+            }
 
             PaneScope file = activeUri[DomainList.managerCount] as PaneScope;
             if (file != null)
