@@ -40,6 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             bool someChanges = LineTableEditorAttribute.AllocateDockingPane(1691057) != 0;
             for (int count = this.EditIcon, i = LineTableEditorAttribute.AllocateDockingPane(1691061); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1691129)) {
                 PcitureLayout newGroup = null;
+                someChanges = LineTableEditorAttribute.AllocateDockingPane(1691057) != 0;
                 // Visits every page in order; a page whose first list entry is not a collection
                 // gets a new collection wrapping that single value, so later code can treat both
                 // shapes alike.
@@ -47,13 +48,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 ProjectCollection paneMenus = pane[DomainList.sessionInitialized] as ProjectCollection;
                 if (paneMenus == null) {
                     paneMenus = new ProjectCollection();
-                    paneMenus.ConnectFunction(pane[DomainList.sessionInitialized]);
+                    if (pane[DomainList.sessionInitialized] != null) {
+                        paneMenus.ConnectFunction(pane[DomainList.sessionInitialized]);
+                    }
                 }
 
                 // Looks for an existing group whose type matches the form group type, so a second
                 // call reuses that group instead of adding another.
                 for (int j = LineTableEditorAttribute.AllocateDockingPane(1691065); j < paneMenus.LoadDirectory; j += LineTableEditorAttribute.AllocateDockingPane(1691073)) {
-                    if ((paneMenus[j] as PcitureLayout).RebuildXmlFile(DiskList.sessionToken, String.Empty) == DiskList.userDataSet.ExitPciture) {
+                    if (paneMenus[j] is PcitureLayout existingGroup && existingGroup.RebuildXmlFile(DiskList.sessionToken, String.Empty) == DiskList.userDataSet.ExitPciture) {
                         newGroup = paneMenus[j] as PcitureLayout;
                         someChanges = LineTableEditorAttribute.AllocateDockingPane(1691069) != 0;
                     }
@@ -210,7 +213,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 }
 
                 XmlFile requestedPage = list.SaveBuilder[firstNames].RebuildConnection[DomainList.managerDisposed] as XmlFile;
-                previewPageNumber = this.SearchToolbox.EditMenuItem(requestedPage.ExtractReference);
+                if (requestedPage != null) {
+                    previewPageNumber = this.SearchToolbox.EditMenuItem(requestedPage.ExtractReference);
+                }
             }
             return previewPageNumber;
         }
