@@ -319,7 +319,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// outputAvailable still holds the previous frame's box. The union makes the repaint
 			// cover both the old and the new line, so the old one is erased. On the very first
 			// move it is empty and only the new box is used.
-			if (!this.outputAvailable.IsEmpty && !this.outputAvailable.Contains(bounds))
+			if (this.outputAvailable == RectangleF.Empty)
+			{
+				this.outputAvailable = bounds;
+			}
+			else if (!this.outputAvailable.Contains(bounds))
 			{
 				this.outputAvailable = RectangleF.Union(this.outputAvailable, bounds);
 			}
@@ -330,8 +334,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				margin = (int)this.addressHandle.BuildAssembly.Width + 1;
 			}
-			int width = (int)this.outputAvailable.Width + 1 * margin * 2;
-			int height = (int)this.outputAvailable.Height + 1 * margin * 2;
+			int width = (int)this.outputAvailable.Width + 1 + margin * 2;
+			int height = (int)this.outputAvailable.Height + 1 + margin * 2;
 			using (Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb))
 			{
 				using (Graphics bufferGraphics = Graphics.FromImage(bitmap))
@@ -490,12 +494,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				margin = (int)this.messageID.BuildAssembly.Width + 1;
 			}
-			using (Bitmap bitmap = new Bitmap(this.outputAvailable.Width + 1 * margin * 2, this.outputAvailable.Height + 1 * margin * 2, PixelFormat.Format32bppArgb))
+			using (Bitmap bitmap = new Bitmap(this.outputAvailable.Width + 1 + margin * 2, this.outputAvailable.Height + 1 + margin * 2, PixelFormat.Format32bppArgb))
 			{
 				using (Graphics bufferGraphics = Graphics.FromImage(bitmap))
 				{
 					bufferGraphics.TranslateTransform((float)(-(float)this.outputAvailable.X + (float)margin), (float)(-(float)this.outputAvailable.Y + (float)margin));
-					this.uriDisposed.DetachOutline(bufferGraphics, new Rectangle(this.outputAvailable.X - margin, this.outputAvailable.Y - margin, this.outputAvailable.Width + 1 * margin * 2, this.outputAvailable.Height + 1 * margin * 2), true, null);
+					this.uriDisposed.DetachOutline(bufferGraphics, new Rectangle(this.outputAvailable.X - margin, this.outputAvailable.Y - margin, this.outputAvailable.Width + 1 + margin * 2, this.outputAvailable.Height + 1 + margin * 2), true, null);
 					if (sessionToken)
 					{
 						this.RebuildPlugin(bufferGraphics);
