@@ -219,7 +219,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             PaneScope pane = null;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < activeUri.LoadDirectory; i++)
             {
                 // This is reset on each pass so that only the current child can be selected.
                 pane = null;
@@ -230,7 +230,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (string.CompareOrdinal(firstNames, str1) <= 0)
                     pane = pane1;
-                else if (i == activeUri.LoadDirectory - 2)
+                else if (i == activeUri.LoadDirectory - 1)
                     pane = pane1;
 
                 if (pane != null)
@@ -260,14 +260,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (string.CompareOrdinal(firstNames, str) < 0)
                 {
-                    (eventSubscription[0] as SelectionResolver).ExitPciture = firstNames;
+                    eventSubscription[0] = new SelectionResolver(firstNames);
 
                     eventSubscription.EditStub = true;
                 }
 
                 if (string.CompareOrdinal(firstNames, str1) > 0)
                 {
-                    (eventSubscription[1] as SelectionResolver).ExitPciture = firstNames;
+                    eventSubscription[1] = new SelectionResolver(firstNames);
 
                     eventSubscription.EditStub = true;
                 }
@@ -288,7 +288,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             bool checkOut = false;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < activeUri.LoadDirectory; i++)
             {
                 PaneScope pane = activeUri[i] as PaneScope;
                 ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
@@ -406,8 +406,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if ((i != 0) && (i % activeUri == 0))
                 {
                     XmlFile xKanriSeisan = customPicker;
-                    // The limits are the first key (index 0) and the last entry of the chunk.
-                    xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 1] });
+                    // The limits are the first key (index 0) and the last key of the chunk.
+                    xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 2] });
 
                     activeUri3.Add(customPicker);
 
@@ -422,7 +422,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The last chunk is closed after the loop because it may hold fewer than activeUri
             // pairs.
             XmlFile hookedEvent = customPicker;
-            hookedEvent[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 1] });
+            hookedEvent[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 2] });
 
             activeUri3.Add(customPicker);
 
@@ -681,7 +681,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             PaneScope pane = null;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < activeUri.LoadDirectory; i++)
             {
                 pane = null;
                 PaneScope pane1 = activeUri[i] as PaneScope;
@@ -693,7 +693,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (firstNames <= visible1)
                     pane = pane1;
-                else if (i == activeUri.LoadDirectory - 2)
+                else if (i == activeUri.LoadDirectory - 1)
                     pane = pane1;
 
                 if (pane != null)
@@ -747,7 +747,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             bool checkOut = false;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < activeUri.LoadDirectory; i++)
             {
                 PaneScope pane = activeUri[i] as PaneScope;
                 ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
