@@ -134,9 +134,29 @@ namespace IXVAVIK.Applications.PDFXplorer
                 root.OpenTreeNode = activeUri.SelectServer;
                 root.TestStub = true;
                 var memory = new OptionsSet();
-                var usedStart = 0;
+                var usedStart = -1;
                 var usedEnd = 0;
                 var numberCleared = 0;
+                // Parses the buffered run once and puts the output, as a single block, in the
+                // run's first slot.
+                void MergeRun()
+                {
+                    memory.Position = 0;
+                    root.ExitTextFile = new OptionsSet();
+                    root.DisposeStub(memory, true, false);
+                    root.ExitTextFile.Position = 0;
+                    var colorState = new PcitureLayout();
+                    colorState[DomainList.parentKeywords] = DomainList.nextWrapper;
+                    colorState.ReplaceCommand = CommandFactory.AttachToolbar(root.ExitTextFile);
+                    // Removes all but one block of the run, so that the single remaining slot at
+                    // usedStart can be overwritten by the merged block.
+                    while (numberCleared > 1)
+                    {
+                        fontServer.SplitDomain(usedStart);
+                        numberCleared--;
+                    }
+                    fontServer[usedStart] = colorState;
+                }
                 // Runs of consecutive blocks flagged by GenerateEmulator are concatenated into
                 // memory and then replaced by a single merged block.
                 for (var colorIndex = usedEnd;colorIndex < fontServer.LoadDirectory;colorIndex++)
@@ -145,7 +165,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (colorState.GenerateEmulator == true)
                         {
-                            if (usedStart == 0)
+                            if (usedStart < 0)
                             {
                                 usedStart = colorIndex;
                             }
@@ -158,23 +178,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // are parsed once and the output becomes a new block.
                             if (memory.Position > 0)
                             {
-                                memory.Position = 0;
-                                root.ExitTextFile = new OptionsSet();
-                                root.DisposeStub(memory, true, false);
-                                root.ExitTextFile.Position = 0;
-                                colorState = new PcitureLayout();
-                                colorState[DomainList.parentKeywords] = DomainList.nextWrapper;
-                                colorState.ReplaceCommand = CommandFactory.AttachToolbar(root.ExitTextFile);
-                                // Removes all but one block of the run, so that the single
-                                // remaining slot at usedStart can be overwritten by the merged
-                                // block.
-                                while (numberCleared > 1)
-                                {
-                                    fontServer.SplitDomain(usedStart);
-                                    numberCleared--;
-                                }
-                                fontServer.RebuildPlugin(usedStart, colorState);
-                                usedStart = 0;
+                                MergeRun();
+                                colorIndex = usedStart;
+                                usedStart = -1;
+                                numberCleared = 0;
                                 // Resets the buffer so the next run starts out empty.
                                 memory.SetLength(0);
                             }
@@ -197,6 +204,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                             }
                         }
                     }
+                }
+                if (memory.Position > 0)
+                {
+                    MergeRun();
                 }
             }
         }
