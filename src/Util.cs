@@ -97,7 +97,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
 
-                return ToolboxList.ShowToolbox(activeUri, p);
+                return ToolboxList.ShowToolbox(activeUri, p - ProcessEditor.namesAvailable);
             }
         }
         /// <summary>
