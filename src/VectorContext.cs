@@ -188,7 +188,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return 3;
+                return 1;
             }
         }
         internal override DomainSet ShowContext
