@@ -115,10 +115,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             byte[] aryValidationHash = objHashAlgorithm.EnableVector(aryK1);
 
-            // The extra EnableTemplate pass depends on the metadata flag here, while SelectServer
-            // applies it only when RebuildCondition is 6. The two must agree for a written file to
-            // open again.
-            if (this.m_bUseEncryptionMetado)
+            // The extra EnableTemplate pass runs for AES-256, which is always written as revision 6,
+            // while SelectServer applies it only when RebuildCondition is 6. The two must agree for
+            // a written file to open again.
+            if (base.ResolveSelection == QueueDictionary.ENCRYPTION_AES_256)
             {
                 aryValidationHash = EnableTemplate(aryKey, aryValidationHash, null);
             }
@@ -136,7 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             System.Array.Copy(arySalt, 8, aryK1, nPasswordLength, 8);
 
             aryValidationHash = objHashAlgorithm.EnableVector(aryK1);
-            if (this.m_bUseEncryptionMetado)
+            if (base.ResolveSelection == QueueDictionary.ENCRYPTION_AES_256)
             {
                 aryValidationHash = EnableTemplate(aryKey, aryValidationHash, null);
             }
@@ -190,7 +190,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             PathOptions objHashAlgorithm = new PathOptions();
 
             byte[] aryValidationHash = objHashAlgorithm.EnableVector(aryK1);
-            if (this.m_bUseEncryptionMetado)
+            if (base.ResolveSelection == QueueDictionary.ENCRYPTION_AES_256)
             {
                 aryValidationHash = EnableTemplate(aryKey, aryValidationHash, childValues);
             }
@@ -207,7 +207,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             System.Array.Copy(childValues, 0, aryK1, nPasswordLength + 8, childValues.Length);
 
             aryValidationHash = objHashAlgorithm.EnableVector(aryK1);
-            if (this.m_bUseEncryptionMetado)
+            if (base.ResolveSelection == QueueDictionary.ENCRYPTION_AES_256)
             {
                 aryValidationHash = EnableTemplate(aryKey, aryValidationHash, childValues);
             }
@@ -432,10 +432,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     }
                 }
 
-                // The loop ends at the first read shorter than the buffer, so it assumes Read only
-                // returns less than 4096 bytes at the end of the stream. Input of exactly 4096
-                // bytes takes one more read that returns 0.
-                if (nCountRead < aryBuffer.Length) {
+                // The loop ends when Read returns 0, so shorter reads before the end of the stream
+                // are handled. Input of exactly 4096 bytes takes one more read that returns 0.
+                if (nCountRead <= 0) {
                     break;
                 }
             }
@@ -483,7 +482,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         }
                     }
 
-                    if (nCountRead < aryBuffer.Length) {
+                    if (nCountRead <= 0) {
                         break;
                     }
                 }
