@@ -503,7 +503,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Turning this on while it is already on does nothing. When it is turned on, the
                 // item at the current index is read before the flag changes and then announced
                 // again after the general notification. An index of 0 means no item to reselect.
-                if (this.ExtractActivator.QuoteEmulator)
+                if (this.ExtractActivator.QuoteEmulator && value)
                 {
                 }
                 else if (value)
@@ -652,6 +652,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public PcitureSet(TreeNodeContext activeUri)
         {
             this.activeUri = activeUri;
+            this.firstNames = new List<FunctionToken>();
             this.outputAvailable = 0;
         }
         public CommandToken FormatNetwork(string activeUri)
