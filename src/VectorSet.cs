@@ -31,11 +31,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 double num = LineTableEditorAttribute.BuildAssembly(1446902);
                 PaneScope paneScope = null;
                 ProjectCollection rebuildRoot = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
-                PaneScope rebuildRoot2 = (rebuildRoot[LineTableEditorAttribute.AllocateDockingPane(1446910)] as PaneScope);
-                paneScope = (rebuildRoot2[DomainList.containerInitialized] as PaneScope);
-                num = paneScope.ResolvePane(ToolboxStream.ListImage(429857), LineTableEditorAttribute.BuildAssembly(1446914));
+                PaneScope rebuildRoot2 = (rebuildRoot == null ? null : rebuildRoot[LineTableEditorAttribute.AllocateDockingPane(1446910)] as PaneScope);
+                paneScope = (rebuildRoot2 == null ? null : rebuildRoot2[DomainList.containerInitialized] as PaneScope);
+                num = paneScope == null ? num : paneScope.ResolvePane(ToolboxStream.ListImage(429857), LineTableEditorAttribute.BuildAssembly(1446914));
                 if (num < LineTableEditorAttribute.BuildAssembly(1446922)) {
-                    num = paneScope.ResolvePane(ToolboxStream.ListImage(429808), LineTableEditorAttribute.BuildAssembly(1446930));
+                    num = paneScope == null ? num : paneScope.ResolvePane(ToolboxStream.ListImage(429808), LineTableEditorAttribute.BuildAssembly(1446930));
                     if (num < LineTableEditorAttribute.BuildAssembly(1446938)) {
                         num = LineTableEditorAttribute.BuildAssembly(1446946);
                     }
@@ -139,7 +139,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal override byte[] ResolveSelection(ActivatorManager formatter, string filename, double[] grid, bool flag) {
             string text = this.SplitIcon(filename);
             byte[] array = new byte[text.Length * LineTableEditorAttribute.AllocateDockingPane(1447094) + LineTableEditorAttribute.AllocateDockingPane(1447098)];
-            ConnectionStream.EnableNetwork.DeleteIcon(filename, array, LineTableEditorAttribute.AllocateDockingPane(1447102));
+            ConnectionStream.EnableNetwork.DeleteIcon(text, array, LineTableEditorAttribute.AllocateDockingPane(1447102));
             array[LineTableEditorAttribute.AllocateDockingPane(1447106)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1447110);
             array[array.Length - LineTableEditorAttribute.AllocateDockingPane(1447114)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1447118);
             return array;
