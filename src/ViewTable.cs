@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					TreeNodeSerializer serverCommand = TreeNodeSerializer.Reduce( activeUribuildPrefix );
 					// The base insert is called so loading does not write the stages back into the
 					// native array.
-					base.InsertItem( index, serverCommand );
+					base.InsertItem( Count, serverCommand );
 				}
 			}
 		}
