@@ -604,7 +604,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // the next glyph back; the result is in thousandths of text space, so
                             // it is scaled and divided by the font size.
                             double adjustment = -(current - previous - expected) * LineTableEditorAttribute.BuildAssembly(1402970) / ViewTreeNode;
-                            builder.AppendFormat(ToolboxStream.ListImage(429988), (object)adjustment);
+                            builder.AppendFormat((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture, ToolboxStream.ListImage(429988), (object)adjustment);
                             builder.Append(ToolboxStream.ListImage(4837));
                         }
 
