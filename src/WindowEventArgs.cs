@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					for (int j = LineTableEditorAttribute.AllocateDockingPane(93650); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(93666))
 					{
 						array[j] = a;
-						array[j + LineTableEditorAttribute.AllocateDockingPane(93654)] = sessionToken;
+						array[j + LineTableEditorAttribute.AllocateDockingPane(93654)] = firstNames;
 						array[j + LineTableEditorAttribute.AllocateDockingPane(93658)] = sessionToken;
 						array[j + LineTableEditorAttribute.AllocateDockingPane(93662)] = outputAvailable;
 					}
