@@ -293,10 +293,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
             WindowProvider WindowProvider = new WindowProvider();
             bool flag = false;
             while ((text = streamReader.ReadLine()) != null) {
-                // Empty parts are removed. This means a line such as "key=" gives only one
-                // element, and reading the value index then throws IndexOutOfRangeException. A
+                // Empty parts are removed. A line such as "key=" gives only one element, so an
+                // empty value is added after the key. A
                 // value that itself contains '=' is cut at the first '='.
                 string[] array = text.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                if (array.Length == 1) {
+                    array = new string[] { array[0], string.Empty };
+                }
                 if (array.Length > 0) {
                     string key = array[LineTableEditorAttribute.AllocateDockingPane(1447319)];
                     if (key == ToolboxStream.ListImage(434037)) {
