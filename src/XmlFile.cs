@@ -252,12 +252,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public override void OpenConnection(object activeUri, long firstNames) {
 
-			// The data block is sized by the ProcessSite count and zero-filled before writing.
-			int num = activeFilter.ShowToolbox();
+			// With a ProcessSite, the data block is sized by its count and zero-filled before writing;
+			// otherwise the copied data is kept.
 			BuilderFactory corpus = activeUri as BuilderFactory;
 			string selectIcon;
-			selectIcon = ConfigOptions.BuildAssembly(new byte[num]);
-			this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(selectIcon);
+			if(activeFilter != null) {
+				int num = activeFilter.ShowToolbox();
+				selectIcon = ConfigOptions.BuildAssembly(new byte[num]);
+				this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(selectIcon);
+			}
 			this[DomainList.generatorHandle] = (IconType)new ProcessHelper("true");
 			corpus.FormatTreeNode[JoinTreeNode] = corpus.AttachToolbar.Position;
 			IconFactory.DisconnectFile(corpus.AttachToolbar, JoinTreeNode);
