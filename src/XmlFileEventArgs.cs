@@ -34,9 +34,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			set
 			{
                 VectorContext bs = this.RebuildBuilder as VectorContext;
-                // The bounds test uses the current index, not the incoming value, so the new value
-                // itself is stored without checking against TogglePackage.
-                if (this.namesAvailable < 0 || this.namesAvailable >= bs.TogglePackage)
+                // The incoming value is checked against TogglePackage before it is stored.
+                if (value < 0 || value >= bs.TogglePackage)
                 {
                     throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(396818), ToolboxStream.ListImage(396839));
                 }
