@@ -195,7 +195,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int wp = fPropT[2] - fPropT[0];
             int hp = fPropT[3] - fPropT[1];
-            if (outputAvailable == null || outputAvailable.Length < wp * hp)
+            if (outputAvailable == null || outputAvailable.Length < (wp + 1) * (hp + 1))
             {
                 // Sized one larger on each side than the box, and only grown, never shrunk, so the
                 // buffer is reused across batches.
