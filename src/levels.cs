@@ -323,6 +323,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             newpicture.CopyIcon = _Current_Volume_Value;
             newpicture.FreeOutline = _category;
             newpicture.RebuildBuilder = _BookmarkSettings;
+            newpicture.FreeSolution = m_oActivities;
+            newpicture.ExtractActivator = m_ondisk;
 
             List<DialogStack> lst = new List<DialogStack>();
             for (int i = index; i < index + count; i++)
