@@ -488,7 +488,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // The count is limited to the bytes that remain, so a read never runs past the array.
             int bytes = (int)Math.Min(values.Length * LineTableEditorAttribute.AllocateDockingPane(1692144) - position, count);
-            Buffer.BlockCopy(values, (int)position / LineTableEditorAttribute.AllocateDockingPane(1692148), buffer, offset, bytes);
+            Buffer.BlockCopy(values, (int)position, buffer, offset, bytes);
             // The position is counted in bytes, not in array elements.
             position += bytes;
             return bytes;
@@ -501,7 +501,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             long current = position;
             position = current + LineTableEditorAttribute.AllocateDockingPane(1692160);
-            return values[current];
+            return Buffer.GetByte(values, (int)current);
         }
         public override void Write(byte[] buffer, int offset, int count)
         {
@@ -537,17 +537,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (position > values.Length * LineTableEditorAttribute.AllocateDockingPane(1692176))
             {
-                position = values.Length;
+                position = values.Length * bytesPerValue;
             }
             return position;
         }
         public override int Peek()
         {
-            if (position == values.Length)
+            if (position == values.Length * bytesPerValue)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1692180);
             }
-            else return values[position];
+            else return Buffer.GetByte(values, (int)position);
         }
         public override void WriteTo(Stream stream)
         {
