@@ -50,7 +50,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="action">The Action.</param>
         protected override void SetItem(int index, FunctionSettings action)
         {
+            int pos = activeUri.PrintServer(this[index].CloseReference);
             base.SetItem(index, action);
+            if (pos != LineTableEditorAttribute.AllocateDockingPane(68837))
+                activeUri[pos] = action.CloseReference;
         }
         /// <summary>
         /// Removes the action at the specified index.
