@@ -41,9 +41,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // line.
                 PaneScope uri = this.LoadClient[DomainList.idID] as PaneScope;
                 int degree = this.LoadClient.PrintQueue(DomainList.handlerLength, (int)ExportEnum.defaultValue);
+                var visited = new System.Collections.Generic.HashSet<PaneScope> { this.LoadClient };
                 // The walk stops at the first value other than defaultValue, or when there is no
                 // parent left.
-                while (degree == (int)ExportEnum.defaultValue && uri != null)
+                while (degree == (int)ExportEnum.defaultValue && uri != null && visited.Add(uri))
                 {
                     degree = uri.PrintQueue(DomainList.handlerLength, (int)ExportEnum.defaultValue);
                     // A node that is its own parent ends the walk, because otherwise the loop

@@ -342,9 +342,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 this.outputAvailable.Add(new BitmapSerializer(OutlineStream.fastLogs, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42953) + standardName + ToolboxStream.ListImage(40152)));
             }
             PaneScope current = annotation[DomainList.idID] as PaneScope;
+            HashSet<PaneScope> visited = new HashSet<PaneScope> { annotation };
             // Follows the idID chain from each element to the next. Every element that has a
             // keywordsMap entry adds its own finding, so one annotation can add several.
-            while (current != null)
+            while (current != null && visited.Add(current))
             {
                 PaneScope keywords = current[DomainList.keywordsMap] as PaneScope;
                 if (keywords != null)

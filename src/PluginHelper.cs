@@ -32,9 +32,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             PaneScope xmlTableId = xmlTable[DomainList.idID] as PaneScope;
             string result = xmlTable.RebuildXmlFile(ToolboxStream.ListImage(371376), "");
+            var visited = new System.Collections.Generic.HashSet<PaneScope> { xmlTable };
             // Ancestors are consulted only while no value has been found, so the nearest non-empty
             // value wins.
-            while (result == "" && xmlTableId != null)
+            while (result == "" && xmlTableId != null && visited.Add(xmlTableId))
             {
                 result = xmlTableId.RebuildXmlFile(ToolboxStream.ListImage(371376), "");
                 // A self-referencing parent stops the climb. Otherwise the loop would retry the
@@ -88,7 +89,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The increment sets inherited after the first step up, and the flag is never
                 // reset between keys. A hit on xmlTable itself for a later key therefore still
                 // counts as inherited if an earlier key walked into ancestors.
-                for (PaneScope node = xmlTable; node != null; node = node[DomainList.idID] as PaneScope, inherited = true)
+                var visited = new System.Collections.Generic.HashSet<PaneScope>();
+                for (PaneScope node = xmlTable; node != null && visited.Add(node); node = node[DomainList.idID] as PaneScope, inherited = true)
                 {
                     PaneScope nodeResources = node[DomainList.logToken] as PaneScope;
                     if (nodeResources != null)
@@ -223,7 +225,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return null;
             }
             PaneScope result = DomainInfo.ListImage(xmlTable);
-            for (PaneScope node = xmlTable[DomainList.idID] as PaneScope; node != null && !object.ReferenceEquals(node, firstNames); node = node[DomainList.idID] as PaneScope)
+            var visited = new System.Collections.Generic.HashSet<PaneScope> { xmlTable };
+            for (PaneScope node = xmlTable[DomainList.idID] as PaneScope; node != null && !object.ReferenceEquals(node, firstNames) && visited.Add(node); node = node[DomainList.idID] as PaneScope)
             {
                 foreach (var entry in node.ResolveMethod)
                 {
@@ -636,10 +639,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 PaneScope node = page;
                 PaneScope inheritedResources = node[DomainList.parentSyncObject] as PaneScope;
+                var visited = new System.Collections.Generic.HashSet<PaneScope> { node };
                 while (inheritedResources == null)
                 {
                     node = node[DomainList.idID] as PaneScope;
-                    if (node == null)
+                    if (node == null || !visited.Add(node))
                     {
                         break;
                     }

@@ -380,7 +380,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			// The chain is built from the object up through the idID links and ordered root first.
 			// For example, object C with parent B and grandparent A gives [A, B, C].
 			XmlFile parent = activeUri[DomainList.idID] as XmlFile;
-			while (parent != null)
+			while (parent != null && !chain.Contains(parent))
 			{
 				// Insert at the front keeps the chain ordered from root to leaf.
 				chain.Insert(0, parent);

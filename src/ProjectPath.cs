@@ -160,6 +160,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The search starts at the editor's scope and climbs to enclosing scopes
                     // through the idID entry.
                     PaneScope queryDisposed = ExtractReference.SelectServer;
+                    var visited = new System.Collections.Generic.HashSet<PaneScope> { queryDisposed };
                     while (parentFormalKey)
                     {
                         PaneScope mKey = queryDisposed[DomainList.parentSyncObject] as PaneScope;
@@ -168,7 +169,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         while (parentFormalKey && mKey == null)
                         {
                             queryDisposed = queryDisposed[DomainList.idID] as PaneScope;
-                            if (queryDisposed == null)
+                            if (queryDisposed == null || !visited.Add(queryDisposed))
                             {
                                 parentFormalKey = LineTableEditorAttribute.AllocateDockingPane(1674318) != 0;
                             }
@@ -200,7 +201,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (uriDisposed == null)
                         {
                             queryDisposed = queryDisposed == null ? null : queryDisposed[DomainList.idID] as PaneScope;
-                            parentFormalKey = queryDisposed != null;
+                            parentFormalKey = queryDisposed != null && visited.Add(queryDisposed);
                         }
                     }
                 }

@@ -419,10 +419,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			PaneScope m = sessionToken[DomainList.parentSyncObject] as PaneScope;
 			PaneScope bs = sessionToken;
+			var visited = new System.Collections.Generic.HashSet<PaneScope> { bs };
 			while (m == null)
 			{
 				PaneScope y = bs[DomainList.idID] as PaneScope;
-				if (y == null || y == bs)
+				if (y == null || !visited.Add(y))
 				{
 					break;
 				}
@@ -441,6 +442,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			PaneScope bs = null;
 			PaneScope outputAvailable = activeUri[DomainList.parentSyncObject] as PaneScope;
 			PaneScope e = activeUri;
+			var visited = new System.Collections.Generic.HashSet<PaneScope> { e };
 			while (m == null)
 			{
 				if (outputAvailable != null)
@@ -463,9 +465,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 					PaneScope y = e[DomainList.idID] as PaneScope;
 
-					// Stops at the root, or at a scope that names itself as its parent, so the
-					// loop cannot run forever.
-					if (y == null || y == e)
+					// Stops at the root, or at a scope already passed (such as one that names
+					// itself as its parent), so the loop cannot run forever.
+					if (y == null || !visited.Add(y))
 					{
 						break;
 					}
