@@ -456,7 +456,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       if (xmlnodes != null)
       {
-        for (int i = 0; i < xmlnodes.LoadDirectory; i += 2)
+        for (int i = 0; i < xmlnodes.LoadDirectory; i++)
         {
           if (xmlnodes[i] is PaneScope xmlMap)
           {
