@@ -205,17 +205,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 				else
 				{
 					var cs = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
-					var ns = cs[0] as PaneScope;
-					p = ns[DomainList.containerInitialized] as PaneScope;
+					var ns = cs == null ? null : cs[0] as PaneScope;
+					p = ns == null ? null : ns[DomainList.containerInitialized] as PaneScope;
 				}
 
 				// The fallback chain ends in a constant, so res is never negative when it is
 				// scaled.
-				res = p.ResolvePane(@"B", 0xb0);
+				res = p == null ? res : p.ResolvePane(@"B", 0xb0);
 
 				if (res < 0)
 				{
-					res = p.ResolvePane(@"fy", 0x6c);
+					res = p == null ? res : p.ResolvePane(@"fy", 0x6c);
 					if (res < 0)
 					{
 						res = 0x6c;
