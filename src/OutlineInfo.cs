@@ -64,7 +64,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		protected override void SetItem(int index, MemorySerializer viewport)
 		{
+			int pos = this.activeUri.PrintServer(base[index].FormatNetwork);
 			base.SetItem(index, viewport);
+			if (pos != LineTableEditorAttribute.AllocateDockingPane(32992))
+				this.activeUri[pos] = viewport.FormatNetwork;
 		}
 
 		protected override void RemoveItem(int index)
