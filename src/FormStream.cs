@@ -136,7 +136,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 bounds = (int)(nodeToken.BuildAssembly.Width + 2);
             }
-            using (Bitmap displayBounds = new Bitmap(outputAvailable.Width + 2 * bounds, outputAvailable.Height + 2 * bounds, PixelFormat.Format32bppArgb))
+            using (Bitmap displayBounds = new Bitmap(outputAvailable.Width + 2 * bounds + 1, outputAvailable.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
             {
                 using (Graphics parent = Graphics.FromImage(displayBounds))
                 {

@@ -165,8 +165,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             Bitmap bitmap = new Bitmap(
-                outputAvailable.Width + 2 * focusRegion,
-                outputAvailable.Height + 2 * focusRegion,
+                outputAvailable.Width + 2 * focusRegion + 1,
+                outputAvailable.Height + 2 * focusRegion + 1,
                 PixelFormat.Format32bppArgb);
             // Draws offscreen first and copies the result in one step, so the page does not
             // flicker while the rectangle changes.
