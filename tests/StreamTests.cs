@@ -278,4 +278,13 @@ public class StreamTests
 		Call(image, clear, "ExitNetwork");
 		Assert.Equal(unchecked((int)0xFFFFFFFF), ((int[])image.GetProperty("LoadDirectory", Any).GetValue(clear))[0]);
 	}
+
+	[Fact]
+	public void OneBitImageFillSetsEveryByteOfEachRow()
+	{
+		// 20 pixels a row at 1 bit each is 3 bytes; filling with black sets all of them.
+		QueueSettings image = new QueueSettings(20, 2);
+		image.ReduceMenuItem(0, 0, 0, 0);
+		Assert.All(image.LoadDirectory, row => Assert.Equal(new byte[] { 255, 255, 255 }, row));
+	}
 }
