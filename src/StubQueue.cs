@@ -154,18 +154,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             int width = sessionToken.activeUri;
             int height = sessionToken.firstNames;
             byte[] sourceBytes = sessionToken.outputAvailable;
-            // A negative offset is passed to the per-pixel routine above, which advances the
-            // source start, so these branches are not reached.
-            if (outputAvailable < LineTableEditorAttribute.AllocateDockingPane(1884965))
-            {
-                width += outputAvailable;
-                outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1884969);
-            }
-            if (categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(1884973))
-            {
-                height += categoryAvailable;
-                categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1884977);
-            }
+            // A negative offset has gone to the per-pixel routine above, which advances the source
+            // start, so only the far edges are clipped here.
             width = ((outputAvailable + width < firstNames.activeUri) ? width : (firstNames.activeUri - outputAvailable));
             height = ((categoryAvailable + height < firstNames.firstNames) ? height : (firstNames.firstNames - categoryAvailable));
             // These are the first and last target byte columns the span touches, plus the bit
