@@ -93,8 +93,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int y = default; y < imageData.Length; y += 1)
             {
                 var u8Linebuffer = imageData[y];
-                // The loop steps by one byte, so every byte of each row
-                // is set.
+                // The loop steps by one byte, so every byte of each row is set.
                 for (var x = default(int); x < u8Linebuffer.Length; x += 1)
                 {
                     u8Linebuffer[x] = fill;

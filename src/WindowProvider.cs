@@ -294,8 +294,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
             bool flag = false;
             while ((text = streamReader.ReadLine()) != null) {
                 // Empty parts are removed. A line such as "key=" gives only one element, so an
-                // empty value is added after the key. A
-                // value that itself contains '=' is cut at the first '='.
+                // empty value is added after the key. A value that itself contains '=' is cut at
+                // the first '='.
                 string[] array = text.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
                 if (array.Length == 1) {
                     array = new string[] { array[0], string.Empty };
