@@ -68,24 +68,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static void FormatNetwork(MethodLayout source, MethodHelper image, MenuItemCollection matrix, int alpha, int option)
         {
-            if (source.DeleteIcon == null || source.ExitMemory.Length == 0)
+            var setup = Setup(source, matrix, 4, alpha, option);
+            if (setup == null)
             {
                 return;
             }
-            double[] coords = Numbers(source.DisablePage, DomainList.firstQuery, 4, null);
-            if (coords == null)
-            {
-                return;
-            }
-            bool extendStart, extendEnd;
-            Extend(source.DisablePage, out extendStart, out extendEnd);
-            int?[] colours = Ramp(source, option, alpha);
-            MenuItemCollection inverse = new MenuItemCollection(matrix);
-            if (inverse.Reduce)
-            {
-                return;
-            }
-            inverse.DeleteIcon();
+            var (coords, extendStart, extendEnd, colours, inverse) = setup.Value;
             double dx = coords[2] - coords[0];
             double dy = coords[3] - coords[1];
             double length = dx * dx + dy * dy;
@@ -113,24 +101,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static void BuildAssembly(MethodLayout source, MethodHelper image, MenuItemCollection matrix, int alpha, int option)
         {
-            if (source.DeleteIcon == null || source.ExitMemory.Length == 0)
+            var setup = Setup(source, matrix, 6, alpha, option);
+            if (setup == null)
             {
                 return;
             }
-            double[] coords = Numbers(source.DisablePage, DomainList.firstQuery, 6, null);
-            if (coords == null)
-            {
-                return;
-            }
-            bool extendStart, extendEnd;
-            Extend(source.DisablePage, out extendStart, out extendEnd);
-            int?[] colours = Ramp(source, option, alpha);
-            MenuItemCollection inverse = new MenuItemCollection(matrix);
-            if (inverse.Reduce)
-            {
-                return;
-            }
-            inverse.DeleteIcon();
+            var (coords, extendStart, extendEnd, colours, inverse) = setup.Value;
             double cdx = coords[3] - coords[0];
             double cdy = coords[4] - coords[1];
             double dr = coords[5] - coords[2];
@@ -325,6 +301,34 @@ namespace IXVAVIK.Applications.PDFXplorer
                     image.LoadDirectory[y * width + x] = Pixel(rgb, alpha);
                 }
             }
+        }
+
+        /// <summary>
+        /// What the axial and radial shadings share: the count numbers of Coords, the Extend flags,
+        /// the colour ramp and the inverse of the matrix. Null where the shading draws nothing: no
+        /// colour space or function, missing Coords or a singular matrix.
+        /// </summary>
+        private static (double[] coords, bool extendStart, bool extendEnd, int?[] colours, MenuItemCollection inverse)? Setup(MethodLayout source, MenuItemCollection matrix, int count, int alpha, int option)
+        {
+            if (source.DeleteIcon == null || source.ExitMemory.Length == 0)
+            {
+                return null;
+            }
+            double[] coords = Numbers(source.DisablePage, DomainList.firstQuery, count, null);
+            if (coords == null)
+            {
+                return null;
+            }
+            bool extendStart, extendEnd;
+            Extend(source.DisablePage, out extendStart, out extendEnd);
+            int?[] colours = Ramp(source, option, alpha);
+            MenuItemCollection inverse = new MenuItemCollection(matrix);
+            if (inverse.Reduce)
+            {
+                return null;
+            }
+            inverse.DeleteIcon();
+            return (coords, extendStart, extendEnd, colours, inverse);
         }
 
         /// <summary>
