@@ -9,13 +9,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         #region private fields.
 
-        private long activeUri;
+        private long offset;
 
-        private int firstNames;
+        private int generation;
 
-        private char sessionToken;
+        private char kind;
 
-        private IconType outputAvailable;
+        private IconType resolved;
 
         #endregion
 
@@ -23,20 +23,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         /// <summary>Initializes a new instance of the <see cref="ConfigContext"/> class.
         /// </summary>
-        public ConfigContext(long activeUri, int firstNames, char sessionToken) {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+        public ConfigContext(long offset, int generation, char kind) {
+            this.offset = offset;
+            this.generation = generation;
+            this.kind = kind;
         }
 
         /// <summary>Initializes a new instance of the <see cref="ConfigContext"/> class.
         /// </summary>
-        /// <param name="activeUri">The instance to copy.</param>
-        public ConfigContext(ConfigContext activeUri) {
-            this.activeUri = activeUri.activeUri;
-            this.firstNames = activeUri.firstNames;
-            this.sessionToken = activeUri.sessionToken;
-            this.outputAvailable = activeUri.ShowToolbox;
+        /// <param name="other">The instance to copy.</param>
+        public ConfigContext(ConfigContext other) {
+            this.offset = other.offset;
+            this.generation = other.generation;
+            this.kind = other.kind;
+            this.resolved = other.ShowToolbox;
         }
 
         #endregion
@@ -45,28 +45,28 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         public long FormatNetwork {
             get {
-                return this.activeUri;
+                return this.offset;
             }
         }
 
         public int BuildAssembly {
             get {
-                return this.firstNames;
+                return this.generation;
             }
         }
 
         public char AllocateSymbol {
             get {
-                return this.sessionToken;
+                return this.kind;
             }
         }
 
         public IconType ShowToolbox {
             get {
-                return this.outputAvailable;
+                return this.resolved;
             }
             set {
-                this.outputAvailable = value;
+                this.resolved = value;
             }
         }
         #endregion
