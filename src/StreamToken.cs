@@ -8,8 +8,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class StreamToken
     {
-        private PaneScope activeUri;
-        private SelectionResolver firstNames;
+        private PaneScope settings;
+        private SelectionResolver name;
 
         /// <summary>
         /// Every instance starts with an empty data object and an empty name, so the getters can
@@ -19,54 +19,54 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             PcitureLayout image = new PcitureLayout();
 
-            this.activeUri = new XmlFile();
+            this.settings = new XmlFile();
 
-            this.activeUri[DomainList.activeUrl] = DomainList.currentGenerator;
-            this.activeUri[DomainList.keywordsAvailable] = image;
-            this.firstNames = new SelectionResolver();
+            this.settings[DomainList.activeUrl] = DomainList.currentGenerator;
+            this.settings[DomainList.keywordsAvailable] = image;
+            this.name = new SelectionResolver();
         }
 
-        public StreamToken(string activeUri)
+        public StreamToken(string data)
             : this()
         {
-            this.BuildAssembly = activeUri;
+            this.BuildAssembly = data;
         }
 
         /// <summary>
         /// Starts from a fresh object and takes only the data entry from the one passed in. Data
         /// stored as plain text is moved into a new data object; a missing entry gets an empty one.
         /// </summary>
-        internal StreamToken(PaneScope activeUri)
+        internal StreamToken(PaneScope source)
             : this()
         {
-            IconType keywordsCount = activeUri[DomainList.keywordsAvailable];
+            IconType keywordsCount = source[DomainList.keywordsAvailable];
 
             if (keywordsCount == null)
             {
                 keywordsCount = new PcitureLayout();
-                this.activeUri[DomainList.keywordsAvailable] = keywordsCount;
+                this.settings[DomainList.keywordsAvailable] = keywordsCount;
             }
             else if (keywordsCount is SelectionResolver statistics)
             {
                 keywordsCount = new PcitureLayout();
-                this.activeUri[DomainList.keywordsAvailable] = keywordsCount;
+                this.settings[DomainList.keywordsAvailable] = keywordsCount;
                 this.BuildAssembly = statistics.ExitPciture;
             }
             else
             {
-                this.activeUri[DomainList.keywordsAvailable] = keywordsCount;
+                this.settings[DomainList.keywordsAvailable] = keywordsCount;
             }
         }
 
         internal PaneScope AllocateDockingPane
         {
-            get { return this.activeUri; }
+            get { return this.settings; }
         }
 
         internal SelectionResolver DisconnectFile
         {
-            get { return this.firstNames; }
-            set { this.firstNames = value; }
+            get { return this.name; }
+            set { this.name = value; }
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstNames.ExitPciture;
+                return this.name.ExitPciture;
             }
 
             set
@@ -86,7 +86,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new System.ArgumentNullException(ToolboxStream.ListImage(14564));
                 }
 
-                this.firstNames.ExitPciture = value;
+                this.name.ExitPciture = value;
             }
         }
 
@@ -99,7 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 string serializedDate = string.Empty;
 
-                PcitureLayout image = this.activeUri[DomainList.keywordsAvailable] as PcitureLayout;
+                PcitureLayout image = this.settings[DomainList.keywordsAvailable] as PcitureLayout;
 
                 // Assumes the data object holds an OptionsSet; any other content leaves a null
                 // reference here.
@@ -125,7 +125,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 config.Write(configBytes, 0, configBytes.Length);
 
-                PcitureLayout image = this.activeUri[DomainList.keywordsAvailable] as PcitureLayout;
+                PcitureLayout image = this.settings[DomainList.keywordsAvailable] as PcitureLayout;
 
                 // Only non-empty content is compressed and marked as filtered, so empty data is
                 // never flagged as compressed.
@@ -146,31 +146,31 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PathScope : Collection<StreamToken>
     {
-        private ProjectCollection activeUri;
+        private ProjectCollection pairs;
 
         /// <summary>
         /// Mirrors the pair layout of the first collection: the name sits at an even slot and its
         /// settings follow at the next odd slot.
         /// </summary>
-        internal PathScope(PaneScope activeUri)
+        internal PathScope(PaneScope source)
         {
-            if (activeUri[DomainList.nextCancel] is PaneScope setting && setting[DomainList.currentGenerator] is PaneScope subSetting)
+            if (source[DomainList.nextCancel] is PaneScope setting && setting[DomainList.currentGenerator] is PaneScope subSetting)
             {
-                this.activeUri = this.AllocateDockingPane(subSetting);
+                this.pairs = this.AllocateDockingPane(subSetting);
             }
 
-            if (this.activeUri == null)
+            if (this.pairs == null)
             {
-                this.activeUri = new ProjectCollection();
+                this.pairs = new ProjectCollection();
             }
 
-            for (int i = 0; i < this.activeUri.LoadDirectory; i += 2)
+            for (int i = 0; i < this.pairs.LoadDirectory; i += 2)
             {
-                PaneScope newItemSettings = this.activeUri[i + 1] as PaneScope;
+                PaneScope newItemSettings = this.pairs[i + 1] as PaneScope;
 
                 StreamToken newItem = new StreamToken(newItemSettings)
                 {
-                    DisconnectFile = this.activeUri[i] as SelectionResolver
+                    DisconnectFile = this.pairs[i] as SelectionResolver
                 };
 
                 base.InsertItem(i / 2, newItem);
@@ -179,21 +179,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal ProjectCollection ListImage
         {
-            get { return this.activeUri; }
+            get { return this.pairs; }
         }
 
-        private ProjectCollection AllocateDockingPane(PaneScope activeUri)
+        private ProjectCollection AllocateDockingPane(PaneScope source)
         {
             ProjectCollection themeSet = new ProjectCollection();
 
-            this.DisconnectFile(themeSet, activeUri);
+            this.DisconnectFile(themeSet, source);
 
             return themeSet;
         }
 
-        private void DisconnectFile(ProjectCollection activeUri, PaneScope firstNames)
+        private void DisconnectFile(ProjectCollection target, PaneScope source)
         {
-            if (firstNames[DomainList.nextCancel] is ProjectCollection controlSet)
+            if (source[DomainList.nextCancel] is ProjectCollection controlSet)
             {
                 // Counts whole pairs, so a trailing slot without a partner is ignored. For
                 // example, 5 slots give 2 pairs.
@@ -201,19 +201,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (controlSet[2 * i] is SelectionResolver tag && controlSet[(2 * i) + 1] is PaneScope control)
                     {
-                        activeUri.ConnectFunction(tag);
-                        activeUri.ConnectFunction(control);
+                        target.ConnectFunction(tag);
+                        target.ConnectFunction(control);
                     }
                 }
             }
 
-            if (firstNames[DomainList.pathInstance] is ProjectCollection subControlSets)
+            if (source[DomainList.pathInstance] is ProjectCollection subControlSets)
             {
                 for (int i = 0; i < subControlSets.LoadDirectory; i++)
                 {
                     if (subControlSets[i] is PaneScope subControlSet)
                     {
-                        this.DisconnectFile(activeUri, subControlSet);
+                        this.DisconnectFile(target, subControlSet);
                     }
                 }
             }
@@ -229,14 +229,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // stays empty.
                 if (string.IsNullOrEmpty(newItem.FormatNetwork))
                 {
-                    this.activeUri.RebuildPlugin(index * 2, new SelectionResolver(System.DateTime.Now.Ticks + Count.ToString()));
+                    this.pairs.RebuildPlugin(index * 2, new SelectionResolver(System.DateTime.Now.Ticks + Count.ToString()));
                 }
                 else
                 {
-                    this.activeUri.RebuildPlugin(index * 2, newItem.DisconnectFile);
+                    this.pairs.RebuildPlugin(index * 2, newItem.DisconnectFile);
                 }
 
-                this.activeUri.RebuildPlugin((index * 2) + 1, newItem.AllocateDockingPane);
+                this.pairs.RebuildPlugin((index * 2) + 1, newItem.AllocateDockingPane);
             }
         }
 
@@ -244,8 +244,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.SetItem(index, newItem);
 
-            this.activeUri[index * 2] = string.IsNullOrEmpty(newItem.FormatNetwork) ? new SelectionResolver(System.DateTime.Now.Ticks + index.ToString()) : newItem.DisconnectFile;
-            this.activeUri[(index * 2) + 1] = newItem.AllocateDockingPane;
+            this.pairs[index * 2] = string.IsNullOrEmpty(newItem.FormatNetwork) ? new SelectionResolver(System.DateTime.Now.Ticks + index.ToString()) : newItem.DisconnectFile;
+            this.pairs[(index * 2) + 1] = newItem.AllocateDockingPane;
         }
 
         protected override void RemoveItem(int index)
@@ -254,13 +254,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             // entry.
             base.RemoveItem(index);
 
-            this.activeUri.SplitDomain((index * 2) + 1);
-            this.activeUri.SplitDomain(index * 2);
+            this.pairs.SplitDomain((index * 2) + 1);
+            this.pairs.SplitDomain(index * 2);
         }
 
         protected override void ClearItems()
         {
-            this.activeUri.DisableEmulator();
+            this.pairs.DisableEmulator();
 
             base.ClearItems();
         }
@@ -296,11 +296,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Wraps the text in a new unnamed entry, which then gets a generated name in the list when
         /// it is inserted.
         /// </summary>
-        public void BuildAssembly(string activeUri)
+        public void BuildAssembly(string text)
         {
             StreamToken option = new StreamToken();
 
-            option.BuildAssembly = activeUri;
+            option.BuildAssembly = text;
 
             this.Add(option);
         }
@@ -308,17 +308,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gets the <see cref="StreamToken"/> by its name.
         /// </summary>
-        /// <param name="activeUri">The name of the entry.</param>
+        /// <param name="name">The name of the entry.</param>
         /// <returns>An instance of the <see cref="StreamToken"/> class.</returns>
         [IndexerName("AllocateSymbol")]
-        public StreamToken this[string activeUri]
+        public StreamToken this[string name]
         {
             get
             {
                 StreamToken clientType = null;
                 for (int i = 0; i < Count; i++)
                 {
-                    if (base[i].FormatNetwork == activeUri)
+                    if (base[i].FormatNetwork == name)
                     {
                         clientType = base[i];
                         break;
