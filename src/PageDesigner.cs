@@ -2,46 +2,46 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class PageDesigner : FunctionSettings
     {
-        PaneQueue lastSyncObject = null;
+        PaneQueue pane = null;
 
         public PageDesigner()
             : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68877))
         {
             CloseReference[DomainList.activeUrl] = (IconType)DomainList.currentUrl;
         }
-        internal PageDesigner(PaneScope activeUri, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68881), activeUri, firstNames)
+        internal PageDesigner(PaneScope node, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68881), node, map)
         {
             // An array whose first entry is a number becomes an ActivatorHelper, and any other
             // array becomes PartitionSettings.
-            ProjectCollection dictionary = activeUri[DomainList.outputMap] as ProjectCollection;
+            ProjectCollection dictionary = node[DomainList.outputMap] as ProjectCollection;
             if (dictionary != null) {
-                if (dictionary[LineTableEditorAttribute.AllocateDockingPane(68885)] is ContextHelper) lastSyncObject = new ActivatorHelper(dictionary);
-                else lastSyncObject = new PartitionSettings(dictionary);
+                if (dictionary[LineTableEditorAttribute.AllocateDockingPane(68885)] is ContextHelper) pane = new ActivatorHelper(dictionary);
+                else pane = new PartitionSettings(dictionary);
             }
             else {
                 // A name in the slot becomes a CommandEventArgs that only carries that name.
-                SelectionResolver service = activeUri[DomainList.outputMap] as SelectionResolver;
+                SelectionResolver service = node[DomainList.outputMap] as SelectionResolver;
                 if (service != null) {
-                    lastSyncObject = new CommandEventArgs();
-                    (lastSyncObject as CommandEventArgs).CloseReference = service;
+                    pane = new CommandEventArgs();
+                    (pane as CommandEventArgs).CloseReference = service;
                 }
             }
         }
         public PaneQueue DeleteIcon
         {
-            get { return lastSyncObject; }
+            get { return pane; }
             set
             {
                 // A CommandEventArgs is stored by its name reference, other panes by their backing
                 // array, and null removes the entry.
-                if ((ReferenceEquals(lastSyncObject, value) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68873)) {
-                    lastSyncObject = value;
-                    if (lastSyncObject == null) CloseReference[DomainList.outputMap] = null;
+                if ((ReferenceEquals(pane, value) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68873)) {
+                    pane = value;
+                    if (pane == null) CloseReference[DomainList.outputMap] = null;
                     else {
-                        CommandEventArgs a = lastSyncObject as CommandEventArgs;
+                        CommandEventArgs a = pane as CommandEventArgs;
                         if (a != null) CloseReference[DomainList.outputMap] = a.CloseReference;
-                        else CloseReference[DomainList.outputMap] = lastSyncObject.ShowToolbox;
+                        else CloseReference[DomainList.outputMap] = pane.ShowToolbox;
                     }
                 }
             }

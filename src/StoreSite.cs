@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		protected IconList urlAvailable;
 		private FunctionSettings childContainer;
 		private FunctionSettings addressHandle;
-		private PluginTable namesAvailable;
+		private PluginTable font;
 		protected PluginTable fontCollection;
 
 		/// <summary>
@@ -371,7 +371,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				}
 				// The current font is passed back in so that changing the colour keeps the font
 				// part of the text.
-				ProcessPackage(namesAvailable,value);
+				ProcessPackage(font,value);
 				UncheckOptions(LineTableEditorAttribute.AllocateDockingPane(39800) != 0);
 			}
 		}
@@ -412,19 +412,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		public PluginTable ChangePage {
 			get {
-				return namesAvailable;
+				return font;
 			}
 			// The font is stored first, then the text is rebuilt from it and the colour read back
 			// from the old text, so a new font keeps the existing colour.
 			set {
-				namesAvailable=value;
-				FunctionSet smt=namesAvailable as FunctionSet;
+				font=value;
+				FunctionSet smt=font as FunctionSet;
 				if(smt!=null) {
 					smt.EditIcon=LineTableEditorAttribute.AllocateDockingPane(39840) != 0;
 				}
 				// OpenFile still parses the old text here, because ProcessPackage overwrites that
 				// text only after the colour has been read.
-				ProcessPackage(namesAvailable,OpenFile);
+				ProcessPackage(font,OpenFile);
 				UncheckOptions(LineTableEditorAttribute.AllocateDockingPane(39844) != 0);
 			}
 		}
@@ -577,9 +577,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if(name!="") {
 				PaneScope resource=PluginHelper.DisconnectFile(LoadClient,name);
 				if(resource!=null) {
-					namesAvailable=PluginTable.EditComponent(resource);
-					if(namesAvailable!=null) {
-						namesAvailable.ViewTreeNode=size;
+					font=PluginTable.EditComponent(resource);
+					if(font!=null) {
+						font.ViewTreeNode=size;
 					}
 				}
 			}

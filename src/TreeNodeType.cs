@@ -41,19 +41,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		///<summary> Initializes a new instance of the <see cref="TreeNodeType" /> class.</summary>
-		///<param name="activeUri">The value given to every option.</param>
-		internal TreeNodeType(Boolean activeUri)
+		///<param name="enabled">The value given to every option.</param>
+		internal TreeNodeType(Boolean enabled)
 		{
-			userDataSet = activeUri;
-			categoryAvailable = activeUri;
-			lastSyncObject = activeUri;
-			parentColor = activeUri;
-			outputAvailable = activeUri;
-			childContainer = activeUri;
-			urlAvailable = activeUri;
-			sessionToken = activeUri;
-			firstNames = activeUri;
-			this.activeUri = activeUri;
+			userDataSet = enabled;
+			categoryAvailable = enabled;
+			lastSyncObject = enabled;
+			parentColor = enabled;
+			outputAvailable = enabled;
+			childContainer = enabled;
+			urlAvailable = enabled;
+			sessionToken = enabled;
+			firstNames = enabled;
+			this.activeUri = enabled;
 		}
 
 		public Boolean FormatTreeNode { get => activeUri; set => activeUri = value; }
