@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         private bool activeUri;
         private Dictionary<string, object> firstNames;
         private ResourceProvider sessionToken;
-        private PaneScope outputAvailable;
-        private MethodFactory categoryAvailable;
+        private PaneScope tree;
+        private MethodFactory document;
         private EditorDesigner lastSyncObject;
         private ProcessSettings userDataSet;
 
@@ -45,11 +45,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public PaneScope CloseReference
         {
-            get { return outputAvailable; }
-            internal set { outputAvailable = value; }
+            get { return tree; }
+            internal set { tree = value; }
         }
 
-        internal MethodFactory FormatTreeNode { get { return categoryAvailable; } }
+        internal MethodFactory FormatTreeNode { get { return document; } }
 
         public EditorDesigner OrderStream { get { return lastSyncObject; } }
 
@@ -58,21 +58,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         public bool DisablePage
         {
             // Reads as true when the entry is absent.
-            get { return outputAvailable.DeleteRegistry(DomainList.reasonPosition, true); }
-            set { outputAvailable[DomainList.reasonPosition] = new FormOptions(value); }
+            get { return tree.DeleteRegistry(DomainList.reasonPosition, true); }
+            set { tree[DomainList.reasonPosition] = new FormOptions(value); }
         }
 
-        internal ConditionToken(MethodFactory categoryAvailable, PaneScope firstNames)
+        internal ConditionToken(MethodFactory document, PaneScope dictionary)
         {
-            this.categoryAvailable = categoryAvailable;
+            this.document = document;
             // Reuse a tree already stored in the dictionary. Otherwise create an empty one and
             // store it back, so the document and this object share one root.
-            this.outputAvailable = firstNames[DomainList.reasonLength] as PaneScope;
-            if (this.outputAvailable == null)
+            this.tree = dictionary[DomainList.reasonLength] as PaneScope;
+            if (this.tree == null)
             {
-                this.outputAvailable = new XmlFile();
-                this.outputAvailable[DomainList.versionHeader] = new ProjectCollection();
-                firstNames[DomainList.reasonLength] = this.outputAvailable;
+                this.tree = new XmlFile();
+                this.tree[DomainList.versionHeader] = new ProjectCollection();
+                dictionary[DomainList.reasonLength] = this.tree;
             }
             lastSyncObject = new EditorDesigner(this);
             userDataSet = new ProcessSettings(this);
@@ -80,36 +80,36 @@ namespace IXVAVIK.Applications.PDFXplorer
             sessionToken = new ResourceProvider();
         }
 
-        internal void Reduce(IconList activeUri, string firstNames)
+        internal void Reduce(IconList element, string name)
         {
-            if (lastSyncObject[firstNames] != null)
+            if (lastSyncObject[name] != null)
             {
-                var activeNames = lastSyncObject[firstNames];
+                var activeNames = lastSyncObject[name];
                 activeNames.SaveDevice();
-                activeUri.SaveDevice();
-                for (int outputAvailable = 0; outputAvailable < activeUri.SaveBuilder.Count; outputAvailable++)
+                element.SaveDevice();
+                for (int i = 0; i < element.SaveBuilder.Count; i++)
                 {
                     // Clear EnableAssistant on each moved item before it joins the existing list,
                     // so it keeps no link back to the incoming element.
-                    activeUri.SaveBuilder[outputAvailable].EnableAssistant = null;
-                    activeNames.SaveBuilder.Add(activeUri.SaveBuilder[outputAvailable]);
+                    element.SaveBuilder[i].EnableAssistant = null;
+                    activeNames.SaveBuilder.Add(element.SaveBuilder[i]);
                 }
             }
             else
             {
                 PaneScope pane = null;
-                ProjectCollection activePages = this.outputAvailable[DomainList.versionHeader] as ProjectCollection;
-                List<PaneScope> activeSheet = activeUri.OrderEditor;
+                ProjectCollection activePages = this.tree[DomainList.versionHeader] as ProjectCollection;
+                List<PaneScope> activeSheet = element.OrderEditor;
                 // The walk runs only when the first pane of the incoming path is not already a
                 // direct entry of the root collection.
                 if (activePages.PrintServer(activeSheet[0]) == -1)
                 {
-                    for (int outputAvailable = 0; outputAvailable < activeSheet.Count; outputAvailable++)
+                    for (int level = 0; level < activeSheet.Count; level++)
                     {
                         bool matched = false;
                         // Panes are matched by the string stored under this key, with "" when it
                         // is absent. Two panes that both lack it therefore count as a match.
-                        string path = activeSheet[outputAvailable].RebuildXmlFile(ToolboxStream.ListImage(48437), "");
+                        string path = activeSheet[level].RebuildXmlFile(ToolboxStream.ListImage(48437), "");
                         for (int i = 0; i < activePages.LoadDirectory; i++)
                         {
                             var activePane = activePages[i] as PaneScope;
@@ -133,12 +133,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // On the last level of the path, both panes stand for the same node.
                             // The incoming pane's children are appended to the existing pane and
                             // re-parented through idID; the incoming pane itself is not added.
-                            if (outputAvailable + 1 == activeSheet.Count)
+                            if (level + 1 == activeSheet.Count)
                             {
                                 var rosPane = DomainInfo.ConnectPage(pane);
-                                var iosPane = DomainInfo.ConnectPage(activeSheet[outputAvailable]);
+                                var iosPane = DomainInfo.ConnectPage(activeSheet[level]);
                                 var children = pane[DomainList.pathInstance] as ProjectCollection;
-                                var pages = activeSheet[outputAvailable][DomainList.pathInstance] as ProjectCollection;
+                                var pages = activeSheet[level][DomainList.pathInstance] as ProjectCollection;
                                 for (int i = 0; i < pages.LoadDirectory; i++)
                                 {
                                     var page = pages[i] as PaneScope;
@@ -163,13 +163,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // parent when nothing matched. The walk then stops.
                             if (pane != null)
                             {
-                                activeSheet[outputAvailable][DomainList.idID] = pane;
+                                activeSheet[level][DomainList.idID] = pane;
                             }
                             else
                             {
-                                activeSheet[outputAvailable][DomainList.idID] = null;
+                                activeSheet[level][DomainList.idID] = null;
                             }
-                            activePages.ConnectFunction(activeSheet[outputAvailable]);
+                            activePages.ConnectFunction(activeSheet[level]);
                             break;
                         }
                     }
@@ -177,9 +177,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal void EnablePage(IconList activeUri)
+        internal void EnablePage(IconList element)
         {
-            PaneScope pane = activeUri.TestRegistry;
+            PaneScope pane = element.TestRegistry;
             PaneScope parent = pane[DomainList.idID] as PaneScope;
             while (parent != null)
             {
@@ -222,42 +222,42 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void DeleteIcon()
         {
-            if (outputAvailable == null)
+            if (tree == null)
             {
                 return;
             }
             lastSyncObject.Clear();
-            ProjectCollection activePages = outputAvailable[DomainList.versionHeader] as ProjectCollection;
+            ProjectCollection activePages = tree[DomainList.versionHeader] as ProjectCollection;
             // Iterate backwards because SplitDomain removes by index, and removing an entry would
             // shift the entries not yet visited.
-            for (int outputAvailable = activePages.LoadDirectory - 1; outputAvailable >= 0; outputAvailable--)
+            for (int i = activePages.LoadDirectory - 1; i >= 0; i--)
             {
-                PaneScope page = activePages[outputAvailable] as PaneScope;
+                PaneScope page = activePages[i] as PaneScope;
                 if (page != null)
                 {
                     // Top-level panes are re-parented to the root pane and have EditStub cleared.
                     // The CopyIcon pass at the end sets the flag again.
-                    page[DomainList.idID] = this.outputAvailable;
+                    page[DomainList.idID] = this.tree;
                     page.EditStub = false;
                 }
                 else
                 {
-                    activePages.SplitDomain(outputAvailable);
+                    activePages.SplitDomain(i);
                 }
             }
 
             PluginHelper.BuildAssembly(activePages, lastSyncObject, false);
 
-            for (int outputAvailable = 0; outputAvailable < lastSyncObject.Count; outputAvailable++)
+            for (int i = 0; i < lastSyncObject.Count; i++)
             {
-                IconList activeNames = lastSyncObject[outputAvailable];
+                IconList activeNames = lastSyncObject[i];
                 activeNames.SearchToolbox = this;
                 for (int output = 0; output < activeNames.SaveBuilder.Count; output++)
                 {
                     int AddSolutionFolderCmd = -1;
-                    for (int threadID = 0; threadID < categoryAvailable.SaveDevice.Count; threadID++)
+                    for (int threadID = 0; threadID < document.SaveDevice.Count; threadID++)
                     {
-                        PaneScope page = categoryAvailable.SaveDevice[threadID].SelectServer;
+                        PaneScope page = document.SaveDevice[threadID].SelectServer;
                         ProjectCollection children = page[DomainList.queryHandle] as ProjectCollection;
                         if (children == null)
                         {
@@ -266,7 +266,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             NodeType representing = page[DomainList.queryHandle] as NodeType;
                             if (representing != null)
                             {
-                                children = categoryAvailable.ExitNetwork.SearchToolbox.EditStream(representing, categoryAvailable.ExitNetwork.SearchToolbox.DisposeProject, true, "") as ProjectCollection;
+                                children = document.ExitNetwork.SearchToolbox.EditStream(representing, document.ExitNetwork.SearchToolbox.DisposeProject, true, "") as ProjectCollection;
                             }
                         }
 
@@ -306,15 +306,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
 
                     // Items that match no page are left without a TogglePage.
-                    if (AddSolutionFolderCmd >= 0 && AddSolutionFolderCmd < categoryAvailable.SaveDevice.Count)
+                    if (AddSolutionFolderCmd >= 0 && AddSolutionFolderCmd < document.SaveDevice.Count)
                     {
-                        categoryAvailable.SaveDevice[AddSolutionFolderCmd].ReplaceAssembly.ShowToolbox(activeNames);
-                        activeNames.SaveBuilder[output].TogglePage = categoryAvailable.SaveDevice[AddSolutionFolderCmd];
+                        document.SaveDevice[AddSolutionFolderCmd].ReplaceAssembly.ShowToolbox(activeNames);
+                        activeNames.SaveBuilder[output].TogglePage = document.SaveDevice[AddSolutionFolderCmd];
                     }
                 }
             }
 
-            activePages = outputAvailable[DomainList.versionHeader] as ProjectCollection;
+            activePages = tree[DomainList.versionHeader] as ProjectCollection;
             Dictionary<PaneScope, bool> activeSteelProjects = new Dictionary<PaneScope, bool>();
             // A fresh random value goes into CopyIcon on each rebuild, so every rebuild hands
             // EnableConnection a new value.
@@ -325,34 +325,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void OpenDockingPane()
         {
             lastSyncObject.Clear();
-            outputAvailable = new XmlFile();
-            outputAvailable[DomainList.versionHeader] = new ProjectCollection();
-            categoryAvailable.ExitNetwork.OrderEditor[DomainList.reasonLength] = outputAvailable;
+            tree = new XmlFile();
+            tree[DomainList.versionHeader] = new ProjectCollection();
+            document.ExitNetwork.OrderEditor[DomainList.reasonLength] = tree;
         }
 
-        internal void CopyIcon(ProjectCollection activeUri, bool firstNames, Dictionary<PaneScope, bool> sessionToken, int outputAvailable)
+        internal void CopyIcon(ProjectCollection pages, bool enabled, Dictionary<PaneScope, bool> visited, int stamp)
         {
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            for (int i = 0; i < pages.LoadDirectory; i++)
             {
-                var page = activeUri[i] as PaneScope;
-                if (page != null && !sessionToken.ContainsKey(page))
+                var page = pages[i] as PaneScope;
+                if (page != null && !visited.ContainsKey(page))
                 {
-                    page.EditStub = firstNames;
-                    sessionToken[page] = true;
+                    page.EditStub = enabled;
+                    visited[page] = true;
                     var formOption = page[DomainList.pathInstance] as ProjectCollection;
                     if (formOption != null)
                     {
-                        CopyIcon(formOption, firstNames, sessionToken, outputAvailable);
+                        CopyIcon(formOption, enabled, visited, stamp);
                     }
                     var metadata = page[DomainList.dataHandle] as PaneScope;
                     if (metadata != null)
                     {
-                        metadata.EnableConnection(firstNames, outputAvailable);
+                        metadata.EnableConnection(enabled, stamp);
                         var formOptions = metadata[DomainList.wrapperInstance] as PaneScope;
                         if (formOptions != null)
                         {
-                            formOptions.EditStub = firstNames;
-                            formOptions.EnableConnection(firstNames, outputAvailable);
+                            formOptions.EditStub = enabled;
+                            formOptions.EnableConnection(enabled, stamp);
                         }
                     }
                 }
@@ -360,12 +360,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
 
-        public void InsertActivator(string activeUri, ToolbarQueue firstNames)
+        public void InsertActivator(string path, ToolbarQueue format)
         {
-            InsertActivator(activeUri, firstNames, ProjectConverter.RuntimePatch);
+            InsertActivator(path, format, ProjectConverter.RuntimePatch);
         }
 
-        public void InsertActivator(string activeUri, ToolbarQueue firstNames, ProjectConverter sessionToken)
+        public void InsertActivator(string path, ToolbarQueue format, ProjectConverter options)
         {
             System.IO.FileStream fs = null;
             try
@@ -373,8 +373,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // FileShare.ReadWrite lets the file be read while another process still has it
                 // open for writing. The finally block closes the stream whether or not the import
                 // throws.
-                fs = new System.IO.FileStream(activeUri, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                InsertActivator(fs, firstNames, sessionToken);
+                fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                InsertActivator(fs, format, options);
             }
             catch
             {
@@ -389,38 +389,38 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public void InsertActivator(System.IO.Stream activeUri, ToolbarQueue firstNames)
+        public void InsertActivator(System.IO.Stream input, ToolbarQueue format)
         {
-            InsertActivator(activeUri, firstNames, ProjectConverter.RuntimePatch);
+            InsertActivator(input, format, ProjectConverter.RuntimePatch);
         }
 
-        public void InsertActivator(System.IO.Stream activeUri, ToolbarQueue firstNames, ProjectConverter sessionToken)
+        public void InsertActivator(System.IO.Stream input, ToolbarQueue format, ProjectConverter options)
         {
-            if (firstNames == ToolbarQueue.EditReport)
+            if (format == ToolbarQueue.EditReport)
             {
-                var activeNames = ImageHelper.AttachToolbar(activeUri);
-                InsertActivator(activeNames, sessionToken);
+                var activeNames = ImageHelper.AttachToolbar(input);
+                InsertActivator(activeNames, options);
             }
 
-            if (firstNames == ToolbarQueue.EditFunction)
+            if (format == ToolbarQueue.EditFunction)
             {
-                var activeNames = DiskEventArgs.CloseReference(activeUri);
-                InsertActivator(activeNames, sessionToken);
+                var activeNames = DiskEventArgs.CloseReference(input);
+                InsertActivator(activeNames, options);
             }
 
-            if (firstNames == ToolbarQueue.EditTable)
+            if (format == ToolbarQueue.EditTable)
             {
-                ShowContext(activeUri);
+                ShowContext(input);
             }
         }
 
-        internal void InsertActivator(ImageHelper activeUri, ProjectConverter firstNames)
+        internal void InsertActivator(ImageHelper source, ProjectConverter options)
         {
-            if ((firstNames & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
+            if ((options & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
             {
-                for (int i = 0; i < activeUri.BuildAssembly.Count; i++)
+                for (int i = 0; i < source.BuildAssembly.Count; i++)
                 {
-                    var report = activeUri.BuildAssembly[i];
+                    var report = source.BuildAssembly[i];
                     var activeNames = lastSyncObject[report.CloseReference];
                     if (activeNames != null)
                     {
@@ -437,31 +437,31 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            if ((firstNames & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
+            if ((options & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
             {
-                for (int i = 0; i < activeUri.AllocateSymbol.Count; i++)
+                for (int i = 0; i < source.AllocateSymbol.Count; i++)
                 {
-                    var page = activeUri.AllocateSymbol[i];
+                    var page = source.AllocateSymbol[i];
                     // The target page index is read from the item with 0 as the default. Items
                     // whose index lies outside the page list are skipped without notice.
-                    int outputAvailable = page.LoadClient.PrintQueue(DomainList.activeNames, 0);
-                    if (outputAvailable >= 0 && outputAvailable < categoryAvailable.SaveDevice.Count)
+                    int pageIndex = page.LoadClient.PrintQueue(DomainList.activeNames, 0);
+                    if (pageIndex >= 0 && pageIndex < document.SaveDevice.Count)
                     {
                         // The index entry is cleared before the item is stored, so it does not
                         // stay on the stored item. Export writes the index again from the item's
                         // position.
                         page.LoadClient[DomainList.activeNames] = null;
-                        categoryAvailable.SaveDevice[outputAvailable].IncreaseAssistant.Add(page);
+                        document.SaveDevice[pageIndex].IncreaseAssistant.Add(page);
                     }
                 }
             }
         }
 
-        internal void InsertActivator(DiskEventArgs activeUri, ProjectConverter firstNames)
+        internal void InsertActivator(DiskEventArgs source, ProjectConverter options)
         {
-            if ((firstNames & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
+            if ((options & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
             {
-                var activeNames = activeUri.ShowToolbox;
+                var activeNames = source.ShowToolbox;
                 if (activeNames != null)
                 {
                     for (int i = 0; i < activeNames.Count; i++)
@@ -481,9 +481,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            if ((firstNames & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
+            if ((options & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
             {
-                List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> data = activeUri.PublishTreeNode;
+                List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> data = source.PublishTreeNode;
                 if (data != null)
                 {
                     // One name cache is shared by all nodes of this import.
@@ -492,20 +492,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         GroupList page = GroupList.ChangeComponent(data[i], activeNames);
                         int activePage = page.LoadClient.PrintQueue(DomainList.activeNames, 0);
-                        if (activePage >= 0 && activePage < categoryAvailable.SaveDevice.Count)
+                        if (activePage >= 0 && activePage < document.SaveDevice.Count)
                         {
                             page.LoadClient[DomainList.activeNames] = null;
-                            categoryAvailable.SaveDevice[activePage].IncreaseAssistant.Add(page);
+                            document.SaveDevice[activePage].IncreaseAssistant.Add(page);
                         }
                     }
                 }
             }
         }
 
-        private void ShowContext(System.IO.Stream activeUri)
+        private void ShowContext(System.IO.Stream input)
         {
             GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument doc = new GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument();
-            doc.Load(activeUri);
+            doc.Load(input);
             // A root element with any other name is rejected with ArgumentException before
             // anything is changed.
             if (doc.Root.Name.Value != ToolboxStream.ListImage(55035))
@@ -515,34 +515,34 @@ namespace IXVAVIK.Applications.PDFXplorer
             EnableVector(doc.Root.ChildNodes);
         }
 
-        private void EnableVector(List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> activeUri)
+        private void EnableVector(List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> nodes)
         {
             GARSALIX.Components.PDF4NET.Core.Xml.XmlName key = new GARSALIX.Components.PDF4NET.Core.Xml.XmlName(ToolboxStream.ListImage(55123));
-            for (int i = 0; i < activeUri.Count; i++)
+            for (int i = 0; i < nodes.Count; i++)
             {
                 bool firstEnum = false;
-                string activeNames = activeUri[i].Content;
-                string[] lastSyncObject = new string[] { activeNames };
-                if (activeUri[i].ChildNodes.Count > 0)
+                string activeNames = nodes[i].Content;
+                string[] values = new string[] { activeNames };
+                if (nodes[i].ChildNodes.Count > 0)
                 {
-                    List<string> outputAvailable = new List<string>();
-                    for (int depth = 0; depth < activeUri[i].ChildNodes.Count; depth++)
+                    List<string> items = new List<string>();
+                    for (int depth = 0; depth < nodes[i].ChildNodes.Count; depth++)
                     {
-                        if (activeUri[i].ChildNodes[depth].Name.LocalName == ToolboxStream.ListImage(38843))
+                        if (nodes[i].ChildNodes[depth].Name.LocalName == ToolboxStream.ListImage(38843))
                         {
-                            outputAvailable.Add(activeUri[i].ChildNodes[depth].Content);
+                            items.Add(nodes[i].ChildNodes[depth].Content);
                         }
                     }
 
-                    if (outputAvailable.Count > 0)
+                    if (items.Count > 0)
                     {
-                        lastSyncObject = outputAvailable.ToArray();
+                        values = items.ToArray();
                         firstEnum = true;
                     }
                 }
 
-                var parent = activeUri[i].ParentNode;
-                string selectedName = firstEnum ? activeUri[i].Name.LocalName : "";
+                var parent = nodes[i].ParentNode;
+                string selectedName = firstEnum ? nodes[i].Name.LocalName : "";
                 // Builds the key from the inside out up to the root. Each ancestor adds its key
                 // attribute if present, or else its name, with a separator between parts. Example:
                 // a leaf C under B under A gives A, B, C joined by separators.
@@ -572,33 +572,33 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // Values for an unknown key are ignored. A failure while applying them is
                         // swallowed so the remaining nodes are still processed.
-                        pane.ResolveSelection(lastSyncObject);
+                        pane.ResolveSelection(values);
                     }
                     catch
                     {
                     }
                 }
-                if (activeUri[i].ChildNodes != null && !firstEnum)
+                if (nodes[i].ChildNodes != null && !firstEnum)
                 {
-                    EnableVector(activeUri[i].ChildNodes);
+                    EnableVector(nodes[i].ChildNodes);
                 }
             }
         }
 
-        public void EnableNetwork(string activeUri, ToolbarQueue firstNames, string sessionToken)
+        public void EnableNetwork(string path, ToolbarQueue format, string sessionToken)
         {
-            EnableNetwork(activeUri, firstNames, sessionToken, ProjectConverter.RuntimePatch);
+            EnableNetwork(path, format, sessionToken, ProjectConverter.RuntimePatch);
         }
 
-        public void EnableNetwork(string activeUri, ToolbarQueue firstNames, string sessionToken, ProjectConverter outputAvailable)
+        public void EnableNetwork(string path, ToolbarQueue format, string sessionToken, ProjectConverter options)
         {
             System.IO.FileStream fs = null;
             try
             {
                 // FileMode.Create truncates an existing file. The stream is closed in finally even
                 // when the export throws.
-                fs = new System.IO.FileStream(activeUri, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.Write);
-                EnableNetwork(fs, firstNames, sessionToken, outputAvailable);
+                fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.Write);
+                EnableNetwork(fs, format, sessionToken, options);
             }
             catch
             {
@@ -613,24 +613,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public void EnableNetwork(System.IO.Stream activeUri, ToolbarQueue firstNames, string sessionToken)
+        public void EnableNetwork(System.IO.Stream output, ToolbarQueue format, string sessionToken)
         {
-            EnableNetwork(activeUri, firstNames, sessionToken, ProjectConverter.RuntimePatch);
+            EnableNetwork(output, format, sessionToken, ProjectConverter.RuntimePatch);
         }
 
-        public void EnableNetwork(System.IO.Stream activeUri, ToolbarQueue firstNames, string sessionToken, ProjectConverter outputAvailable)
+        public void EnableNetwork(System.IO.Stream output, ToolbarQueue format, string sessionToken, ProjectConverter options)
         {
-            if (firstNames == ToolbarQueue.EditReport)
+            if (format == ToolbarQueue.EditReport)
             {
-                SplitDrive(activeUri, sessionToken, outputAvailable);
+                SplitDrive(output, sessionToken, options);
             }
-            if (firstNames == ToolbarQueue.EditFunction)
+            if (format == ToolbarQueue.EditFunction)
             {
-                ExitMemory(activeUri, sessionToken, outputAvailable);
+                ExitMemory(output, sessionToken, options);
             }
-            if (firstNames == ToolbarQueue.EditTable)
+            if (format == ToolbarQueue.EditTable)
             {
-                RebuildBuilder(activeUri);
+                RebuildBuilder(output);
             }
         }
 
@@ -640,14 +640,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// EnablePatch) and the annotations with their page index (with RemovePatch), and a
         /// trailer naming it the root.
         /// </summary>
-        private void SplitDrive(System.IO.Stream activeUri, string firstNames, ProjectConverter sessionToken)
+        private void SplitDrive(System.IO.Stream output, string firstNames, ProjectConverter options)
         {
             PaneScope fdf = new PaneScope();
             if (!string.IsNullOrEmpty(firstNames))
             {
                 fdf[DomainList.variableAvailable] = new SelectionResolver(firstNames);
             }
-            if ((sessionToken & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
+            if ((options & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
             {
                 ProjectCollection fields = new ProjectCollection();
                 var activePane = CloseReference[DomainList.versionHeader] as ProjectCollection;
@@ -663,12 +663,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 fdf[DomainList.versionHeader] = fields;
             }
-            if ((sessionToken & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
+            if ((options & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
             {
                 ProjectCollection annotations = new ProjectCollection();
-                for (int i = 0; i < categoryAvailable.SaveDevice.Count; i++)
+                for (int i = 0; i < document.SaveDevice.Count; i++)
                 {
-                    var activePage = categoryAvailable.SaveDevice[i];
+                    var activePage = document.SaveDevice[i];
                     for (int j = 0; j < activePage.IncreaseAssistant.Count; j++)
                     {
                         // Entries that stand as objects of the document (references, streams)
@@ -689,28 +689,28 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             PaneScope root = new PaneScope();
             root[DomainList.fontLength] = fdf;
-            IconFactory.ListImage(activeUri, "%FDF-1.2\n1 0 obj\n");
-            root.ViewContext(new BuilderFactory(1, activeUri, new MemoryList(), true), 1);
-            IconFactory.ListImage(activeUri, "\nendobj\ntrailer\n<</Root 1 0 R>>\n%%EOF\n");
-            activeUri.Flush();
+            IconFactory.ListImage(output, "%FDF-1.2\n1 0 obj\n");
+            root.ViewContext(new BuilderFactory(1, output, new MemoryList(), true), 1);
+            IconFactory.ListImage(output, "\nendobj\ntrailer\n<</Root 1 0 R>>\n%%EOF\n");
+            output.Flush();
         }
 
         /// <summary>
         /// The FDF entry of a field: its partial name, its value and the entries of its kids.
         /// </summary>
-        private PaneScope SplitDrive(PaneScope activeUri)
+        private PaneScope SplitDrive(PaneScope source)
         {
             PaneScope result = new PaneScope();
-            if (activeUri[DomainList.rootOptions] != null)
+            if (source[DomainList.rootOptions] != null)
             {
-                result[DomainList.rootOptions] = activeUri[DomainList.rootOptions];
+                result[DomainList.rootOptions] = source[DomainList.rootOptions];
             }
-            IconType value = activeUri[DomainList.addressLength];
+            IconType value = source[DomainList.addressLength];
             if (value != null && !(value is MemoryType) && !(value is NodeType))
             {
                 result[DomainList.addressLength] = value;
             }
-            var kids = activeUri[DomainList.pathInstance] as ProjectCollection;
+            var kids = source[DomainList.pathInstance] as ProjectCollection;
             if (kids != null)
             {
                 ProjectCollection children = new ProjectCollection();
@@ -726,14 +726,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
         }
 
-        private void DeleteConfig(ProjectCollection activeUri, PaneScope firstNames)
+        private void DeleteConfig(ProjectCollection target, PaneScope source)
         {
-            var parsingError = firstNames[DomainList.rootOptions];
+            var parsingError = source[DomainList.rootOptions];
             if (parsingError != null)
             {
                 PaneScope activePane = new PaneScope();
                 activePane[DomainList.rootOptions] = parsingError;
-                var activeControl = firstNames[DomainList.pathInstance] as ProjectCollection;
+                var activeControl = source[DomainList.pathInstance] as ProjectCollection;
                 if (activeControl != null)
                 {
                     ProjectCollection activePages = new ProjectCollection();
@@ -745,19 +745,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
 
-                if (firstNames[DomainList.addressLength] != null)
+                if (source[DomainList.addressLength] != null)
                 {
-                    activePane[DomainList.addressLength] = firstNames[DomainList.addressLength];
+                    activePane[DomainList.addressLength] = source[DomainList.addressLength];
                 }
-                activeUri.ConnectFunction(activePane);
+                target.ConnectFunction(activePane);
             }
         }
 
-        private void ExitMemory(System.IO.Stream activeUri, string firstNames, ProjectConverter sessionToken)
+        private void ExitMemory(System.IO.Stream output, string firstNames, ProjectConverter options)
         {
             System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
             settings.Encoding = Encoding.UTF8;
-            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(activeUri, settings);
+            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(output, settings);
             writer.WriteStartDocument();
             writer.WriteStartElement("", ToolboxStream.ListImage(55233), ToolboxStream.ListImage(55242));
             writer.WriteAttributeString(ToolboxStream.ListImage(55293), ToolboxStream.ListImage(55242));
@@ -767,12 +767,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             writer.WriteEndElement();
 
             writer.WriteStartElement(ToolboxStream.ListImage(55313));
-            var activePages = ConfigOptions.BuildAssembly(categoryAvailable.SelectServer, LineTableEditorAttribute.AllocateDockingPane(40905), LineTableEditorAttribute.AllocateDockingPane(40909));
+            var activePages = ConfigOptions.BuildAssembly(document.SelectServer, LineTableEditorAttribute.AllocateDockingPane(40905), LineTableEditorAttribute.AllocateDockingPane(40909));
             // The last character of the built string is dropped before it is written.
             activePages = activePages.Substring(0, activePages.Length - 1);
             writer.WriteAttributeString(ToolboxStream.ListImage(55320), activePages);
 
-            var activeSheet = ConfigOptions.BuildAssembly(categoryAvailable.SelectServer, LineTableEditorAttribute.AllocateDockingPane(40921), LineTableEditorAttribute.AllocateDockingPane(40925));
+            var activeSheet = ConfigOptions.BuildAssembly(document.SelectServer, LineTableEditorAttribute.AllocateDockingPane(40921), LineTableEditorAttribute.AllocateDockingPane(40925));
             activeSheet = activeSheet.Substring(0, activeSheet.Length - 1);
             writer.WriteAttributeString(ToolboxStream.ListImage(55337), activeSheet);
             writer.WriteEndElement();
@@ -780,7 +780,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The structure section is written only with EnablePatch, and the item section only
             // with RemovePatch.
-            if ((sessionToken & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
+            if ((options & ProjectConverter.EnablePatch) == ProjectConverter.EnablePatch)
             {
                 writer.WriteStartElement(ToolboxStream.ListImage(55035));
                 var activePane = CloseReference[DomainList.versionHeader] as ProjectCollection;
@@ -796,12 +796,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 writer.WriteEndElement();
             }
 
-            if ((sessionToken & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
+            if ((options & ProjectConverter.RemovePatch) == ProjectConverter.RemovePatch)
             {
                 writer.WriteStartElement(ToolboxStream.ListImage(55354));
-                for (int i = 0; i < categoryAvailable.SaveDevice.Count; i++)
+                for (int i = 0; i < document.SaveDevice.Count; i++)
                 {
-                    var activePage = categoryAvailable.SaveDevice[i];
+                    var activePage = document.SaveDevice[i];
                     for (int j = 0; j < activePage.IncreaseAssistant.Count; j++)
                     {
                         var metadata = activePage.IncreaseAssistant[j];
@@ -817,36 +817,36 @@ namespace IXVAVIK.Applications.PDFXplorer
             writer.Flush();
         }
 
-        private void FreeOutline(System.Xml.XmlWriter activeUri, PaneScope firstNames)
+        private void FreeOutline(System.Xml.XmlWriter writer, PaneScope pane)
         {
-            string path = firstNames.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
-            string name = firstNames.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
-            ProjectCollection names = firstNames[DomainList.addressLength] as ProjectCollection;
-            ProjectCollection activePages = firstNames[DomainList.pathInstance] as ProjectCollection;
+            string path = pane.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
+            string name = pane.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
+            ProjectCollection names = pane[DomainList.addressLength] as ProjectCollection;
+            ProjectCollection activePages = pane[DomainList.pathInstance] as ProjectCollection;
             if (path != "" || activePages != null)
             {
-                activeUri.WriteStartElement(ToolboxStream.ListImage(55367));
-                activeUri.WriteAttributeString(ToolboxStream.ListImage(23066), path);
+                writer.WriteStartElement(ToolboxStream.ListImage(55367));
+                writer.WriteAttributeString(ToolboxStream.ListImage(23066), path);
                 if (activePages != null)
                 {
                     for (int i = 0; i < activePages.LoadDirectory; i++)
                     {
                         var activePage = activePages[i] as PaneScope;
-                        FreeOutline(activeUri, activePage);
+                        FreeOutline(writer, activePage);
                     }
                 }
                 if (names != null)
                 {
                     for (int i = 0; i < names.LoadDirectory; i++)
                     {
-                        activeUri.WriteStartElement(ToolboxStream.ListImage(38843));
-                        activeUri.WriteString(names[i].ToString());
-                        activeUri.WriteEndElement();
+                        writer.WriteStartElement(ToolboxStream.ListImage(38843));
+                        writer.WriteString(names[i].ToString());
+                        writer.WriteEndElement();
                     }
                 }
                 else if (name != "")
                 {
-                    activeUri.WriteStartElement(ToolboxStream.ListImage(38843));
+                    writer.WriteStartElement(ToolboxStream.ListImage(38843));
                     if (name.StartsWith(ToolboxStream.ListImage(5137)))
                     {
                         // When the name starts with the prefix, its first four characters are
@@ -855,18 +855,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                         name = name.Substring(4);
                         name = PaneLoader.AllocateSymbol(name);
                     }
-                    activeUri.WriteString(name);
-                    activeUri.WriteEndElement();
+                    writer.WriteString(name);
+                    writer.WriteEndElement();
                 }
-                activeUri.WriteEndElement();
+                writer.WriteEndElement();
             }
         }
 
-        private void RebuildBuilder(System.IO.Stream activeUri)
+        private void RebuildBuilder(System.IO.Stream output)
         {
             System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
             settings.Encoding = Encoding.UTF8;
-            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(activeUri, settings);
+            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(output, settings);
             writer.WriteStartDocument();
             writer.WriteStartElement(ToolboxStream.ListImage(55035));
             writer.WriteAttributeString(ToolboxStream.ListImage(55233), ToolboxStream.ListImage(55378), ToolboxStream.ListImage(55437));
@@ -884,12 +884,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             writer.Flush();
         }
 
-        private void ResolveSelection(System.Xml.XmlWriter activeUri, PaneScope firstNames)
+        private void ResolveSelection(System.Xml.XmlWriter writer, PaneScope pane)
         {
-            string path = firstNames.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
-            string stringValue = firstNames.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
-            ProjectCollection activeNames = firstNames[DomainList.addressLength] as ProjectCollection;
-            ProjectCollection activePages = firstNames[DomainList.pathInstance] as ProjectCollection;
+            string path = pane.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
+            string stringValue = pane.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
+            ProjectCollection activeNames = pane[DomainList.addressLength] as ProjectCollection;
+            ProjectCollection activePages = pane[DomainList.pathInstance] as ProjectCollection;
             // Panes with an empty path are skipped along with their children.
             if (path != "")
             {
@@ -902,18 +902,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (mTagName == "")
                     {
-                        activeUri.WriteStartElement(ToolboxStream.ListImage(55367));
-                        activeUri.WriteAttributeString(ToolboxStream.ListImage(55320), ToolboxStream.ListImage(55437), path);
+                        writer.WriteStartElement(ToolboxStream.ListImage(55367));
+                        writer.WriteAttributeString(ToolboxStream.ListImage(55320), ToolboxStream.ListImage(55437), path);
                     }
                     else
                     {
-                        activeUri.WriteStartElement(mTagName);
-                        activeUri.WriteAttributeString(ToolboxStream.ListImage(55320), ToolboxStream.ListImage(55437), path);
+                        writer.WriteStartElement(mTagName);
+                        writer.WriteAttributeString(ToolboxStream.ListImage(55320), ToolboxStream.ListImage(55437), path);
                     }
                 }
                 else
                 {
-                    activeUri.WriteStartElement(path);
+                    writer.WriteStartElement(path);
                 }
 
                 if (activePages != null)
@@ -921,7 +921,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     for (int i = 0; i < activePages.LoadDirectory; i++)
                     {
                         var activeSheet = activePages[i] as PaneScope;
-                        ResolveSelection(activeUri, activeSheet);
+                        ResolveSelection(writer, activeSheet);
                     }
                 }
 
@@ -929,9 +929,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     for (int i = 0; i < activeNames.LoadDirectory; i++)
                     {
-                        activeUri.WriteStartElement(ToolboxStream.ListImage(38843));
-                        activeUri.WriteString(activeNames[i].ToString());
-                        activeUri.WriteEndElement();
+                        writer.WriteStartElement(ToolboxStream.ListImage(38843));
+                        writer.WriteString(activeNames[i].ToString());
+                        writer.WriteEndElement();
                     }
                 }
                 else if (stringValue != "")
@@ -941,9 +941,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         stringValue = stringValue.Substring(4);
                         stringValue = PaneLoader.AllocateSymbol(stringValue);
                     }
-                    activeUri.WriteString(stringValue);
+                    writer.WriteString(stringValue);
                 }
-                activeUri.WriteEndElement();
+                writer.WriteEndElement();
             }
         }
 
@@ -952,18 +952,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// else the path without the characters a name cannot hold, or an empty string when none
         /// of it can stand in a name.
         /// </summary>
-        private string ExtractActivator(string activeUri)
+        private string ExtractActivator(string path)
         {
             try
             {
-                return System.Xml.XmlConvert.VerifyNCName(activeUri);
+                return System.Xml.XmlConvert.VerifyNCName(path);
             }
             catch (System.Xml.XmlException)
             {
             }
 
             var name = new StringBuilder();
-            foreach (char c in activeUri)
+            foreach (char c in path)
             {
                 if (name.Length == 0 ? System.Xml.XmlConvert.IsStartNCNameChar(c) : System.Xml.XmlConvert.IsNCNameChar(c))
                 {
@@ -977,26 +977,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Every page gets false first, and the structure tree is reset after that.
             bool fontEnabled = false;
-            for (int output = 0; output < categoryAvailable.SaveDevice.Count; output++)
+            for (int output = 0; output < document.SaveDevice.Count; output++)
             {
-                categoryAvailable.SaveDevice[output].TestPciture(fontEnabled);
+                document.SaveDevice[output].TestPciture(fontEnabled);
             }
             OpenDockingPane();
         }
 
-        public void FreeSolution(IconList activeUri)
+        public void FreeSolution(IconList element)
         {
             // A null StreamCollection is passed to every item.
-            FreeSolution(activeUri, null);
+            FreeSolution(element, null);
         }
 
-        public void FreeSolution(IconList activeUri, StreamCollection firstNames)
+        public void FreeSolution(IconList element, StreamCollection collection)
         {
             // Iterate backwards, so the loop still works if an item leaves the list during
             // ResolveDeployment.
-            for (int i = activeUri.SaveBuilder.Count - 1; i >= 0; i--)
+            for (int i = element.SaveBuilder.Count - 1; i >= 0; i--)
             {
-                activeUri.SaveBuilder[i].ResolveDeployment(firstNames);
+                element.SaveBuilder[i].ResolveDeployment(collection);
             }
         }
     }
