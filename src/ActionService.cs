@@ -8,15 +8,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ActionService : DockingPaneInfo
     {
-        private double[] firstNames;
+        private double[] scratch;
 
         internal ActionService(ProjectCollection activeUri)
             : base(activeUri)
         {
-            // Fields set from table lookups; firstNames is scratch space reused by every
+            // Fields set from table lookups; scratch is scratch space reused by every
             // conversion call, so one instance is not safe to use from two threads at once.
             parentColor = (DomainSet) LineTableEditorAttribute.AllocateDockingPane(1355661);
-            firstNames = new double[LineTableEditorAttribute.AllocateDockingPane(1355665)];
+            scratch = new double[LineTableEditorAttribute.AllocateDockingPane(1355665)];
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // check as caller input.
             RebuildBuilder = e;
             parentColor = (DomainSet) LineTableEditorAttribute.AllocateDockingPane(1355698);
-            firstNames = new double[LineTableEditorAttribute.AllocateDockingPane(1355702)];
+            scratch = new double[LineTableEditorAttribute.AllocateDockingPane(1355702)];
         }
 
         /// <summary>
@@ -215,18 +215,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 LineTableEditorAttribute.AllocateSymbol(by, 1354757);
                 a = by;
             }
-            // Input is copied into the firstNames field so the loop can change values in place
+            // Input is copied into the scratch field so the loop can change values in place
             // without touching the caller's array.
-            Array.Copy(activeUri, firstNames, this.firstNames, LineTableEditorAttribute.AllocateDockingPane(1354782), LineTableEditorAttribute.AllocateDockingPane(1354786));
+            Array.Copy(activeUri, firstNames, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1354782), LineTableEditorAttribute.AllocateDockingPane(1354786));
             for (int bs = LineTableEditorAttribute.AllocateDockingPane(1354790); bs < LineTableEditorAttribute.AllocateDockingPane(1354846); bs += LineTableEditorAttribute.AllocateDockingPane(1354842))
             {
                 // Each step casts to int, dropping the fraction before the curve is applied; keep
                 // the casts or the output shifts slightly.
-                this.firstNames[bs] = (int) (LineTableEditorAttribute.BuildAssembly(1354794) * this.firstNames[bs] + LineTableEditorAttribute.BuildAssembly(1354802));
+                this.scratch[bs] = (int) (LineTableEditorAttribute.BuildAssembly(1354794) * this.scratch[bs] + LineTableEditorAttribute.BuildAssembly(1354802));
                 // Math.Pow with a negative base and a non-integer exponent gives NaN, so the
                 // earlier steps set the range that reaches here.
-                this.firstNames[bs] = (int) (LineTableEditorAttribute.BuildAssembly(1354810) * Math.Pow(this.firstNames[bs] / LineTableEditorAttribute.BuildAssembly(1354818), a[bs]) + LineTableEditorAttribute.BuildAssembly(1354826));
-                this.firstNames[bs] = this.firstNames[bs] / LineTableEditorAttribute.BuildAssembly(1354834);
+                this.scratch[bs] = (int) (LineTableEditorAttribute.BuildAssembly(1354810) * Math.Pow(this.scratch[bs] / LineTableEditorAttribute.BuildAssembly(1354818), a[bs]) + LineTableEditorAttribute.BuildAssembly(1354826));
+                this.scratch[bs] = this.scratch[bs] / LineTableEditorAttribute.BuildAssembly(1354834);
             }
             double[] b = FreeSolution;
             if (b == null)
@@ -237,9 +237,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // The three sums below are rows of a matrix product of b with the curved values; b
             // must hold every index they read.
-            double e = b[LineTableEditorAttribute.AllocateDockingPane(1354927)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354931)] + b[LineTableEditorAttribute.AllocateDockingPane(1354935)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354939)] + b[LineTableEditorAttribute.AllocateDockingPane(1354943)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354947)];
-            double m = b[LineTableEditorAttribute.AllocateDockingPane(1354951)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354955)] + b[LineTableEditorAttribute.AllocateDockingPane(1354959)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354963)] + b[LineTableEditorAttribute.AllocateDockingPane(1354967)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354971)];
-            double x = b[LineTableEditorAttribute.AllocateDockingPane(1354975)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354979)] + b[LineTableEditorAttribute.AllocateDockingPane(1354983)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354987)] + b[LineTableEditorAttribute.AllocateDockingPane(1354991)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1354995)];
+            double e = b[LineTableEditorAttribute.AllocateDockingPane(1354927)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354931)] + b[LineTableEditorAttribute.AllocateDockingPane(1354935)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354939)] + b[LineTableEditorAttribute.AllocateDockingPane(1354943)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354947)];
+            double m = b[LineTableEditorAttribute.AllocateDockingPane(1354951)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354955)] + b[LineTableEditorAttribute.AllocateDockingPane(1354959)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354963)] + b[LineTableEditorAttribute.AllocateDockingPane(1354967)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354971)];
+            double x = b[LineTableEditorAttribute.AllocateDockingPane(1354975)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354979)] + b[LineTableEditorAttribute.AllocateDockingPane(1354983)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354987)] + b[LineTableEditorAttribute.AllocateDockingPane(1354991)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1354995)];
             double[] y = new double[LineTableEditorAttribute.AllocateDockingPane(1354999)];
             // A second fixed linear step maps e, m and x into y.
             y[LineTableEditorAttribute.AllocateDockingPane(1355003)] = e * LineTableEditorAttribute.BuildAssembly(1355007) - m * LineTableEditorAttribute.BuildAssembly(1355015) - x * LineTableEditorAttribute.BuildAssembly(1355023);
@@ -273,12 +273,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 LineTableEditorAttribute.AllocateSymbol(bx, 1355243);
                 a = bx;
             }
-            Array.Copy(activeUri, firstNames, this.firstNames, LineTableEditorAttribute.AllocateDockingPane(1355268), LineTableEditorAttribute.AllocateDockingPane(1355272));
+            Array.Copy(activeUri, firstNames, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1355268), LineTableEditorAttribute.AllocateDockingPane(1355272));
             for (int @as = LineTableEditorAttribute.AllocateDockingPane(1355276); @as < LineTableEditorAttribute.AllocateDockingPane(1355332); @as += LineTableEditorAttribute.AllocateDockingPane(1355328))
             {
-                this.firstNames[@as] = (int) (LineTableEditorAttribute.BuildAssembly(1355280) * this.firstNames[@as] + LineTableEditorAttribute.BuildAssembly(1355288));
-                this.firstNames[@as] = (int) (LineTableEditorAttribute.BuildAssembly(1355296) * Math.Pow(this.firstNames[@as] / LineTableEditorAttribute.BuildAssembly(1355304), a[@as]) + LineTableEditorAttribute.BuildAssembly(1355312));
-                this.firstNames[@as] = this.firstNames[@as] / LineTableEditorAttribute.BuildAssembly(1355320);
+                this.scratch[@as] = (int) (LineTableEditorAttribute.BuildAssembly(1355280) * this.scratch[@as] + LineTableEditorAttribute.BuildAssembly(1355288));
+                this.scratch[@as] = (int) (LineTableEditorAttribute.BuildAssembly(1355296) * Math.Pow(this.scratch[@as] / LineTableEditorAttribute.BuildAssembly(1355304), a[@as]) + LineTableEditorAttribute.BuildAssembly(1355312));
+                this.scratch[@as] = this.scratch[@as] / LineTableEditorAttribute.BuildAssembly(1355320);
             }
             double[] b = FreeSolution;
             if (b == null)
@@ -287,9 +287,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 LineTableEditorAttribute.AllocateSymbol(cp, 1355340);
                 b = cp;
             }
-            double e = b[LineTableEditorAttribute.AllocateDockingPane(1355413)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355417)] + b[LineTableEditorAttribute.AllocateDockingPane(1355421)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355425)] + b[LineTableEditorAttribute.AllocateDockingPane(1355429)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355433)];
-            double m = b[LineTableEditorAttribute.AllocateDockingPane(1355437)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355441)] + b[LineTableEditorAttribute.AllocateDockingPane(1355445)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355449)] + b[LineTableEditorAttribute.AllocateDockingPane(1355453)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355457)];
-            double x = b[LineTableEditorAttribute.AllocateDockingPane(1355461)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355465)] + b[LineTableEditorAttribute.AllocateDockingPane(1355469)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355473)] + b[LineTableEditorAttribute.AllocateDockingPane(1355477)] * this.firstNames[LineTableEditorAttribute.AllocateDockingPane(1355481)];
+            double e = b[LineTableEditorAttribute.AllocateDockingPane(1355413)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355417)] + b[LineTableEditorAttribute.AllocateDockingPane(1355421)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355425)] + b[LineTableEditorAttribute.AllocateDockingPane(1355429)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355433)];
+            double m = b[LineTableEditorAttribute.AllocateDockingPane(1355437)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355441)] + b[LineTableEditorAttribute.AllocateDockingPane(1355445)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355449)] + b[LineTableEditorAttribute.AllocateDockingPane(1355453)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355457)];
+            double x = b[LineTableEditorAttribute.AllocateDockingPane(1355461)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355465)] + b[LineTableEditorAttribute.AllocateDockingPane(1355469)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355473)] + b[LineTableEditorAttribute.AllocateDockingPane(1355477)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355481)];
             sessionToken[outputAvailable] = e * LineTableEditorAttribute.BuildAssembly(1355485) - m * LineTableEditorAttribute.BuildAssembly(1355493) - x * LineTableEditorAttribute.BuildAssembly(1355501);
             sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355509)] = -e * LineTableEditorAttribute.BuildAssembly(1355513) + m * LineTableEditorAttribute.BuildAssembly(1355521) + x * LineTableEditorAttribute.BuildAssembly(1355529);
             sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355537)] = e * LineTableEditorAttribute.BuildAssembly(1355541) - m * LineTableEditorAttribute.BuildAssembly(1355549) + x * LineTableEditorAttribute.BuildAssembly(1355557);
