@@ -109,15 +109,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         private System.Collections.Generic.Dictionary<double, byte[]>[] containerCollection;
 
         /// <summary>
-        /// Reads the base space and lookup from an existing array; firstNames sets how many cache
+        /// Reads the base space and lookup from an existing array; slotCount sets how many cache
         /// slots exist, so categoryAvailable must stay below it.
         /// </summary>
-        internal ImageType(ProjectCollection activeUri, int firstNames)
+        internal ImageType(ProjectCollection activeUri, int slotCount)
             : base(activeUri)
         {
             IconType baseEntry = ConnectFunction.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1402419));
             addressHandle = DockingPaneInfo.ReplaceOptions(baseEntry);
-            PaneScope lookupScope = (object)ConnectFunction[LineTableEditorAttribute.AllocateDockingPane(1402423)] as PaneScope;
+            PaneScope lookupScope = ConnectFunction[LineTableEditorAttribute.AllocateDockingPane(1402423)] as PaneScope;
             // The lookup entry is optional here; if it is absent, urlAvailable stays null and
             // conversions will fail until SaveBuilder is set.
             if (lookupScope != null)
@@ -128,8 +128,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             parentColor = (DomainSet)LineTableEditorAttribute.AllocateDockingPane(1402427);
             outputAvailable = ToolboxStream.ListImage(396456);
             categoryAvailable = ToolboxStream.ListImage(396463);
-            containerCollection = new System.Collections.Generic.Dictionary<double, byte[]>[firstNames];
-            for (int index = LineTableEditorAttribute.AllocateDockingPane(1402431); index < firstNames; index += LineTableEditorAttribute.AllocateDockingPane(1402435))
+            containerCollection = new System.Collections.Generic.Dictionary<double, byte[]>[slotCount];
+            for (int index = LineTableEditorAttribute.AllocateDockingPane(1402431); index < slotCount; index += LineTableEditorAttribute.AllocateDockingPane(1402435))
             {
                 containerCollection[index] = new System.Collections.Generic.Dictionary<double, byte[]>();
             }
@@ -323,17 +323,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class VectorAttribute : PluginTable
     {
-        private EditorCollection activeUri;
+        private EditorCollection standardFont;
 
         /// <summary>
         /// The FileLoader value is shifted by a fixed offset to map it onto the EditorCollection
         /// numbering.
         /// </summary>
-        internal VectorAttribute(FileLoader activeUri, double firstNames)
+        internal VectorAttribute(FileLoader font, double size)
         {
-            int fontIndex = (int)activeUri;
-            this.activeUri = (EditorCollection)(fontIndex - LineTableEditorAttribute.AllocateDockingPane(1403050));
-            ViewTreeNode = firstNames;
+            int fontIndex = (int)font;
+            this.standardFont = (EditorCollection)(fontIndex - LineTableEditorAttribute.AllocateDockingPane(1403050));
+            ViewTreeNode = size;
             // Order matters: the dictionary must exist before DisableFunction reads the metrics
             // back from it.
             messageID = SaveBuilder();
@@ -341,10 +341,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
 
-        internal VectorAttribute(EditorCollection activeUri, double firstNames)
+        internal VectorAttribute(EditorCollection font, double size)
         {
-            this.activeUri = activeUri;
-            ViewTreeNode = firstNames;
+            this.standardFont = font;
+            ViewTreeNode = size;
             messageID = SaveBuilder();
             DisableFunction();
         }
@@ -354,9 +354,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Wraps an existing dictionary instead of building one; metrics still come from
         /// DisableFunction.
         /// </summary>
-        internal VectorAttribute(PaneScope activeUri)
+        internal VectorAttribute(PaneScope dictionary)
         {
-            messageID = activeUri;
+            messageID = dictionary;
             DisableFunction();
         }
 
@@ -365,7 +365,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return standardFont;
             }
 
 
@@ -373,9 +373,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // nothing. The metrics are not re-read here.
             set
             {
-                if ((value == activeUri ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1402536))
+                if ((value == standardFont ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1402536))
                 {
-                    activeUri = value;
+                    standardFont = value;
                     messageID = SaveBuilder();
                 }
             }
@@ -392,9 +392,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Width lookup by character code alone: characters below a threshold get one fixed width
         /// and all others another.
         /// </summary>
-        internal double SearchToolbox(char activeUri)
+        internal double SearchToolbox(char code)
         {
-            if (activeUri < LineTableEditorAttribute.AllocateDockingPane(1402540))
+            if (code < LineTableEditorAttribute.AllocateDockingPane(1402540))
             {
                 return LineTableEditorAttribute.BuildAssembly(1402544);
             }
@@ -410,7 +410,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private XmlFile SaveBuilder()
         {
-            int fontIndex = (int)activeUri;
+            int fontIndex = (int)standardFont;
             int familyIndex = fontIndex / LineTableEditorAttribute.AllocateDockingPane(1402560);
             PaneScope innerScope = new PaneScope();
             innerScope[DomainList.firstGenerator] = (IconType)new SelectionResolver(BitmapSettings.firstNames[familyIndex][LineTableEditorAttribute.AllocateDockingPane(1402564)]);
@@ -528,7 +528,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                int familyIndex = (int)activeUri / LineTableEditorAttribute.AllocateDockingPane(1402779);
+                int familyIndex = (int)standardFont / LineTableEditorAttribute.AllocateDockingPane(1402779);
                 return ViewTreeNode * BitmapSettings.userDataSet[familyIndex][LineTableEditorAttribute.AllocateDockingPane(1402783)] / LineTableEditorAttribute.BuildAssembly(1402787);
             }
         }
