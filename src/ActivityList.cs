@@ -26,23 +26,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int activeFilter;
 
-        private DeploymentInvoker[] sessionToken = new DeploymentInvoker[0];
-        private WindowTable[] outputAvailable = new WindowTable[0];
-        private DeploymentInvoker[] categoryAvailable;
-        private int lastSyncObject;
-        private int userDataSet;
-        private int parentColor;
-        private bool urlAvailable;
-        private bool childContainer;
-        private bool addressHandle;
-        private int namesAvailable;
-        private int fontCollection;
-        private SegmentProperties messageID;
+        private DeploymentInvoker[] records = new DeploymentInvoker[0];
+        private WindowTable[] positions = new WindowTable[0];
+        private DeploymentInvoker[] output;
+        private int length;
+        private int cursor;
+        private int outputLength;
+        private bool outputOpen;
+        private bool nestingFailed;
+        private bool positionsReady;
+        private int serial;
+        private int groupMode;
+        private SegmentProperties properties;
         #endregion
 
         internal ActivityList()
         {
-            this.categoryAvailable = this.sessionToken;
+            this.output = this.records;
         }
 
         #region Properties
@@ -51,7 +51,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal DeploymentInvoker[] FreeOutline
         {
-            get { return this.sessionToken; }
+            get { return this.records; }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal WindowTable[] CloseXmlFile
         {
-            get { return this.outputAvailable; }
+            get { return this.positions; }
         }
 
         /// <summary>
@@ -67,12 +67,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal DeploymentInvoker[] OutputRecords
         {
-            get { return this.categoryAvailable; }
+            get { return this.output; }
         }
 
         internal int RebuildBuilder
         {
-            get { return this.lastSyncObject; }
+            get { return this.length; }
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int FreeSolution
         {
-            get { return this.userDataSet; }
-            set { this.userDataSet = value; }
+            get { return this.cursor; }
+            set { this.cursor = value; }
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int ResolveSelection
         {
-            get { return this.parentColor; }
+            get { return this.outputLength; }
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int DisposeProject
         {
-            get { return this.urlAvailable ? this.parentColor : this.userDataSet; }
+            get { return this.outputOpen ? this.outputLength : this.cursor; }
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int ListPciture
         {
-            get { return this.lastSyncObject - this.userDataSet; }
+            get { return this.length - this.cursor; }
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool TestRegistry
         {
-            get { return this.addressHandle; }
+            get { return this.positionsReady; }
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool ExitMemory
         {
-            get { return this.childContainer; }
-            set { this.childContainer = value; }
+            get { return this.nestingFailed; }
+            set { this.nestingFailed = value; }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int ReplaceOptions
         {
-            get { return this.fontCollection; }
+            get { return this.groupMode; }
         }
 
         /// <summary>
@@ -139,19 +139,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal SegmentProperties ReduceVector
         {
-            get { return this.messageID; }
+            get { return this.properties; }
         }
         #endregion
 
         #region Cursor
         internal DeploymentInvoker UncheckTextFile()
         {
-            return this.sessionToken[this.userDataSet];
+            return this.records[this.cursor];
         }
 
         internal WindowTable ViewContext()
         {
-            return this.outputAvailable[this.userDataSet];
+            return this.positions[this.cursor];
         }
 
         /// <summary>
@@ -159,44 +159,44 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int Resolve()
         {
-            if (++this.namesAvailable == 0)
-                ++this.namesAvailable;
-            return this.namesAvailable;
+            if (++this.serial == 0)
+                ++this.serial;
+            return this.serial;
         }
 
         /// <summary>
-        /// Returns the end of the segment starting at activeUri: the first record whose
+        /// Returns the end of the segment starting at start: the first record whose
         /// InsertActivator differs.
         /// </summary>
-        internal int EditStream(int activeUri)
+        internal int EditStream(int start)
         {
-            if (activeUri >= this.lastSyncObject)
-                return this.lastSyncObject;
-            int segment = this.sessionToken[activeUri].InsertActivator;
-            while (++activeUri < this.lastSyncObject && segment == this.sessionToken[activeUri].InsertActivator)
+            if (start >= this.length)
+                return this.length;
+            int segment = this.records[start].InsertActivator;
+            while (++start < this.length && segment == this.records[start].InsertActivator)
             {
             }
-            return activeUri;
+            return start;
         }
 
-        private int GroupEnd(int activeUri, DeploymentInvoker.PageInvoker firstNames)
+        private int GroupEnd(int start, DeploymentInvoker.PageInvoker predicate)
         {
-            while (++activeUri < this.lastSyncObject && firstNames.ConnectPage(this.sessionToken[activeUri - 1], this.sessionToken[activeUri]))
+            while (++start < this.length && predicate.ConnectPage(this.records[start - 1], this.records[start]))
             {
             }
-            return activeUri;
+            return start;
         }
 
         /// <summary>
-        /// Splits the run into groups of neighbours that firstNames pairs up. Each group has its
-        /// groups merged when sessionToken is set, and is marked as one unbreakable piece
+        /// Splits the run into groups of neighbours that predicate pairs up. Each group has its
+        /// groups merged when merge is set, and is marked as one unbreakable piece
         /// otherwise.
         /// </summary>
-        internal void HideQueue(DeploymentInvoker.PageInvoker activeUri, bool firstNames)
+        internal void HideQueue(DeploymentInvoker.PageInvoker predicate, bool merge)
         {
-            for (int start = 0, end = this.lastSyncObject != 0 ? this.GroupEnd(0, activeUri) : 0; start < this.lastSyncObject; start = end, end = this.GroupEnd(start, activeUri))
+            for (int start = 0, end = this.length != 0 ? this.GroupEnd(0, predicate) : 0; start < this.length; start = end, end = this.GroupEnd(start, predicate))
             {
-                if (firstNames)
+                if (merge)
                     this.RemoveBookmark(start, end);
                 else
                     this.ExitPciture(start, end);
@@ -210,10 +210,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void EnableTemplate()
         {
-            this.urlAvailable = true;
-            this.addressHandle = false;
-            this.parentColor = 0;
-            this.categoryAvailable = this.sessionToken;
+            this.outputOpen = true;
+            this.positionsReady = false;
+            this.outputLength = 0;
+            this.output = this.records;
         }
 
         /// <summary>
@@ -221,12 +221,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void BatchBuildToolbox()
         {
-            this.urlAvailable = false;
-            this.addressHandle = true;
-            this.parentColor = 0;
-            this.categoryAvailable = this.sessionToken;
-            for (int i = 0; i < this.lastSyncObject; i++)
-                this.outputAvailable[i] = new WindowTable();
+            this.outputOpen = false;
+            this.positionsReady = true;
+            this.outputLength = 0;
+            this.output = this.records;
+            for (int i = 0; i < this.length; i++)
+                this.positions[i] = new WindowTable();
         }
 
         /// <summary>
@@ -235,59 +235,59 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool DisableEmulator()
         {
-            this.NextRecords(this.lastSyncObject - this.userDataSet);
-            this.sessionToken = this.categoryAvailable;
-            this.lastSyncObject = this.parentColor;
-            this.urlAvailable = false;
-            this.parentColor = 0;
-            this.categoryAvailable = this.sessionToken;
-            this.userDataSet = 0;
+            this.NextRecords(this.length - this.cursor);
+            this.records = this.output;
+            this.length = this.outputLength;
+            this.outputOpen = false;
+            this.outputLength = 0;
+            this.output = this.records;
+            this.cursor = 0;
             return true;
         }
 
         /// <summary>
         /// Makes room for more records; the arrays only ever grow.
         /// </summary>
-        private void Ensure(int activeUri)
+        private void Ensure(int needed)
         {
-            if (activeUri <= this.sessionToken.Length)
+            if (needed <= this.records.Length)
                 return;
-            int size = Math.Max(activeUri, this.sessionToken.Length * 2);
-            bool shared = this.categoryAvailable == this.sessionToken;
-            Array.Resize(ref this.sessionToken, size);
-            Array.Resize(ref this.outputAvailable, size);
+            int size = Math.Max(needed, this.records.Length * 2);
+            bool shared = this.output == this.records;
+            Array.Resize(ref this.records, size);
+            Array.Resize(ref this.positions, size);
             if (shared)
-                this.categoryAvailable = this.sessionToken;
+                this.output = this.records;
             else
-                Array.Resize(ref this.categoryAvailable, size);
+                Array.Resize(ref this.output, size);
         }
 
         /// <summary>
-        /// Before activeUri records are consumed and firstNames written: the output gets its own
+        /// Before readCount records are consumed and writeCount written: the output gets its own
         /// array when writing in place would overrun records not yet read.
         /// </summary>
-        private void MakeRoomFor(int activeUri, int firstNames)
+        private void MakeRoomFor(int readCount, int writeCount)
         {
-            this.Ensure(this.parentColor + firstNames);
-            if (this.categoryAvailable == this.sessionToken && this.parentColor + firstNames > this.userDataSet + activeUri)
+            this.Ensure(this.outputLength + writeCount);
+            if (this.output == this.records && this.outputLength + writeCount > this.cursor + readCount)
             {
-                this.categoryAvailable = new DeploymentInvoker[this.sessionToken.Length];
-                Array.Copy(this.sessionToken, this.categoryAvailable, this.parentColor);
+                this.output = new DeploymentInvoker[this.records.Length];
+                Array.Copy(this.records, this.output, this.outputLength);
             }
         }
 
-        private void NextRecords(int activeUri)
+        private void NextRecords(int count)
         {
-            if (this.urlAvailable)
+            if (this.outputOpen)
             {
-                if (this.categoryAvailable != this.sessionToken || this.parentColor != this.userDataSet)
+                if (this.output != this.records || this.outputLength != this.cursor)
                 {
-                    this.MakeRoomFor(activeUri, activeUri);
-                    Array.Copy(this.sessionToken, this.userDataSet, this.categoryAvailable, this.parentColor, activeUri);
+                    this.MakeRoomFor(count, count);
+                    Array.Copy(this.records, this.cursor, this.output, this.outputLength, count);
                 }
-                this.parentColor += activeUri;
+                this.outputLength += count;
             }
-            this.userDataSet += activeUri;
+            this.cursor += count;
         }
 
         /// <summary>
@@ -304,32 +304,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void UnregisterActivity()
         {
-            this.userDataSet++;
+            this.cursor++;
         }
 
         /// <summary>
-        /// Writes a copy of activeUri to the output without consuming anything.
+        /// Writes a copy of record to the output without consuming anything.
         /// </summary>
-        internal bool RebuildCondition(DeploymentInvoker activeUri)
+        internal bool RebuildCondition(DeploymentInvoker record)
         {
             this.MakeRoomFor(0, 1);
-            this.categoryAvailable[this.parentColor] = new DeploymentInvoker(activeUri);
-            this.parentColor++;
+            this.output[this.outputLength] = new DeploymentInvoker(record);
+            this.outputLength++;
             return true;
         }
 
         /// <summary>
         /// Writes the current record with its value replaced and steps past it.
         /// </summary>
-        internal bool EditStub(int activeUri)
+        internal bool EditStub(int value)
         {
-            if (this.categoryAvailable != this.sessionToken || this.parentColor != this.userDataSet)
+            if (this.output != this.records || this.outputLength != this.cursor)
                 this.MakeRoomFor(1, 1);
-            DeploymentInvoker record = new DeploymentInvoker(this.sessionToken[this.userDataSet]);
-            record.DisablePage = activeUri;
-            this.categoryAvailable[this.parentColor] = record;
-            this.userDataSet++;
-            this.parentColor++;
+            DeploymentInvoker record = new DeploymentInvoker(this.records[this.cursor]);
+            record.DisablePage = value;
+            this.output[this.outputLength] = record;
+            this.cursor++;
+            this.outputLength++;
             return true;
         }
 
@@ -337,14 +337,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes a copy of the current record (or of the last one written, at the end of the run)
         /// with its value replaced; the cursor stays.
         /// </summary>
-        internal bool LoadDirectory(int activeUri)
+        internal bool LoadDirectory(int value)
         {
             this.MakeRoomFor(0, 1);
-            DeploymentInvoker source = this.userDataSet < this.lastSyncObject ? this.sessionToken[this.userDataSet] : this.categoryAvailable[this.parentColor != 0 ? this.parentColor - 1 : 0];
+            DeploymentInvoker source = this.cursor < this.length ? this.records[this.cursor] : this.output[this.outputLength != 0 ? this.outputLength - 1 : 0];
             DeploymentInvoker record = new DeploymentInvoker(source);
-            record.DisablePage = activeUri;
-            this.categoryAvailable[this.parentColor] = record;
-            this.parentColor++;
+            record.DisablePage = value;
+            this.output[this.outputLength] = record;
+            this.outputLength++;
             return true;
         }
 
@@ -354,129 +354,129 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void ResolvePane()
         {
-            DeploymentInvoker current = this.sessionToken[this.userDataSet];
+            DeploymentInvoker current = this.records[this.cursor];
             int group = current.DeleteIcon;
-            if ((this.userDataSet + 1 < this.lastSyncObject && group == this.sessionToken[this.userDataSet + 1].DeleteIcon) ||
-                (this.parentColor != 0 && group == this.categoryAvailable[this.parentColor - 1].DeleteIcon))
+            if ((this.cursor + 1 < this.length && group == this.records[this.cursor + 1].DeleteIcon) ||
+                (this.outputLength != 0 && group == this.output[this.outputLength - 1].DeleteIcon))
             {
             }
-            else if (this.parentColor != 0)
+            else if (this.outputLength != 0)
             {
                 // Merges backward: the records already written that share the last group take the
                 // dropped record's group when it is lower.
-                if (group < this.categoryAvailable[this.parentColor - 1].DeleteIcon)
+                if (group < this.output[this.outputLength - 1].DeleteIcon)
                 {
-                    int old = this.categoryAvailable[this.parentColor - 1].DeleteIcon;
-                    for (int i = this.parentColor; i != 0 && this.categoryAvailable[i - 1].DeleteIcon == old; i--)
-                        this.categoryAvailable[i - 1].ConnectFunction(group, current.EnablePage);
+                    int old = this.output[this.outputLength - 1].DeleteIcon;
+                    for (int i = this.outputLength; i != 0 && this.output[i - 1].DeleteIcon == old; i--)
+                        this.output[i - 1].ConnectFunction(group, current.EnablePage);
                 }
             }
-            else if (this.userDataSet + 1 < this.lastSyncObject)
+            else if (this.cursor + 1 < this.length)
             {
-                this.RemoveBookmark(this.userDataSet, this.userDataSet + 2);
+                this.RemoveBookmark(this.cursor, this.cursor + 2);
             }
-            this.userDataSet++;
+            this.cursor++;
         }
 
         /// <summary>
-        /// Puts the cursor at position activeUri counted over output and input together, moving
+        /// Puts the cursor at position index counted over output and input together, moving
         /// records between the two sides as needed.
         /// </summary>
-        internal bool UnregisterPane(int activeUri)
+        internal bool UnregisterPane(int index)
         {
-            if (!this.urlAvailable)
+            if (!this.outputOpen)
             {
-                this.userDataSet = activeUri;
+                this.cursor = index;
                 return true;
             }
-            if (this.parentColor < activeUri)
+            if (this.outputLength < index)
             {
-                int count = activeUri - this.parentColor;
+                int count = index - this.outputLength;
                 this.MakeRoomFor(count, count);
-                Array.Copy(this.sessionToken, this.userDataSet, this.categoryAvailable, this.parentColor, count);
-                this.userDataSet += count;
-                this.parentColor += count;
+                Array.Copy(this.records, this.cursor, this.output, this.outputLength, count);
+                this.cursor += count;
+                this.outputLength += count;
             }
-            else if (this.parentColor > activeUri)
+            else if (this.outputLength > index)
             {
                 // Rewinding: the input may need room before the cursor first.
-                int count = this.parentColor - activeUri;
-                if (this.userDataSet < count)
-                    this.ShiftForward(count - this.userDataSet);
-                this.userDataSet -= count;
-                this.parentColor -= count;
-                Array.Copy(this.categoryAvailable, this.parentColor, this.sessionToken, this.userDataSet, count);
+                int count = this.outputLength - index;
+                if (this.cursor < count)
+                    this.ShiftForward(count - this.cursor);
+                this.cursor -= count;
+                this.outputLength -= count;
+                Array.Copy(this.output, this.outputLength, this.records, this.cursor, count);
             }
             return true;
         }
 
-        private void ShiftForward(int activeUri)
+        private void ShiftForward(int count)
         {
-            this.Ensure(this.lastSyncObject + activeUri);
-            Array.Copy(this.sessionToken, this.userDataSet, this.sessionToken, this.userDataSet + activeUri, this.lastSyncObject - this.userDataSet);
-            for (int i = this.lastSyncObject; i < this.userDataSet + activeUri; i++)
-                this.sessionToken[i] = new DeploymentInvoker();
-            this.lastSyncObject += activeUri;
-            this.userDataSet += activeUri;
+            this.Ensure(this.length + count);
+            Array.Copy(this.records, this.cursor, this.records, this.cursor + count, this.length - this.cursor);
+            for (int i = this.length; i < this.cursor + count; i++)
+                this.records[i] = new DeploymentInvoker();
+            this.length += count;
+            this.cursor += count;
         }
         #endregion
 
         #region Groups
         /// <summary>
-        /// Gives every record in [activeUri, firstNames) the lowest group among them, widening the
+        /// Gives every record in [start, end) the lowest group among them, widening the
         /// range to whole groups first.
         /// </summary>
-        internal void RemoveBookmark(int activeUri, int firstNames)
+        internal void RemoveBookmark(int start, int end)
         {
-            if (firstNames - activeUri < 2)
+            if (end - start < 2)
                 return;
-            int group = this.sessionToken[activeUri].DeleteIcon;
-            for (int i = activeUri + 1; i < firstNames; i++)
-                group = Math.Min(group, this.sessionToken[i].DeleteIcon);
-            if (group != this.sessionToken[firstNames - 1].DeleteIcon)
-                while (firstNames < this.lastSyncObject && this.sessionToken[firstNames - 1].DeleteIcon == this.sessionToken[firstNames].DeleteIcon)
-                    firstNames++;
-            if (group != this.sessionToken[activeUri].DeleteIcon)
-                while (this.userDataSet < activeUri && this.sessionToken[activeUri - 1].DeleteIcon == this.sessionToken[activeUri].DeleteIcon)
-                    activeUri--;
+            int group = this.records[start].DeleteIcon;
+            for (int i = start + 1; i < end; i++)
+                group = Math.Min(group, this.records[i].DeleteIcon);
+            if (group != this.records[end - 1].DeleteIcon)
+                while (end < this.length && this.records[end - 1].DeleteIcon == this.records[end].DeleteIcon)
+                    end++;
+            if (group != this.records[start].DeleteIcon)
+                while (this.cursor < start && this.records[start - 1].DeleteIcon == this.records[start].DeleteIcon)
+                    start--;
             // At the cursor the group continues on the output side.
-            if (this.userDataSet == activeUri && this.sessionToken[activeUri].DeleteIcon != group)
-                for (int i = this.parentColor; i != 0 && this.categoryAvailable[i - 1].DeleteIcon == this.sessionToken[activeUri].DeleteIcon; i--)
-                    this.categoryAvailable[i - 1].ConnectFunction(group);
-            for (int i = activeUri; i < firstNames; i++)
-                this.sessionToken[i].ConnectFunction(group);
+            if (this.cursor == start && this.records[start].DeleteIcon != group)
+                for (int i = this.outputLength; i != 0 && this.output[i - 1].DeleteIcon == this.records[start].DeleteIcon; i--)
+                    this.output[i - 1].ConnectFunction(group);
+            for (int i = start; i < end; i++)
+                this.records[i].ConnectFunction(group);
         }
 
         /// <summary>
-        /// Reverses the records in [activeUri, firstNames), and their positions when those are in
+        /// Reverses the records in [start, end), and their positions when those are in
         /// use.
         /// </summary>
-        internal void IncreaseAssistant(int activeUri, int firstNames)
+        internal void IncreaseAssistant(int start, int end)
         {
-            if (firstNames - activeUri < 2)
+            if (end - start < 2)
                 return;
-            Array.Reverse(this.sessionToken, activeUri, firstNames - activeUri);
-            if (this.addressHandle)
-                Array.Reverse(this.outputAvailable, activeUri, firstNames - activeUri);
+            Array.Reverse(this.records, start, end - start);
+            if (this.positionsReady)
+                Array.Reverse(this.positions, start, end - start);
         }
 
         /// <summary>
-        /// Stable insertion sort of [activeUri, firstNames); every record that moves has its
+        /// Stable insertion sort of [start, end); every record that moves has its
         /// groups merged with the ones it passes.
         /// </summary>
-        internal void ListResource(int activeUri, int firstNames, IComparer<DeploymentInvoker> sessionToken)
+        internal void ListResource(int start, int end, IComparer<DeploymentInvoker> comparer)
         {
-            for (int i = activeUri + 1; i < firstNames; i++)
+            for (int i = start + 1; i < end; i++)
             {
                 int j = i;
-                while (j > activeUri && sessionToken.Compare(this.sessionToken[j - 1], this.sessionToken[i]) > 0)
+                while (j > start && comparer.Compare(this.records[j - 1], this.records[i]) > 0)
                     j--;
                 if (i == j)
                     continue;
                 this.RemoveBookmark(j, i + 1);
-                DeploymentInvoker moved = this.sessionToken[i];
-                Array.Copy(this.sessionToken, j, this.sessionToken, j + 1, i - j);
-                this.sessionToken[j] = moved;
+                DeploymentInvoker moved = this.records[i];
+                Array.Copy(this.records, j, this.records, j + 1, i - j);
+                this.records[j] = moved;
             }
         }
         #endregion
@@ -486,108 +486,108 @@ namespace IXVAVIK.Applications.PDFXplorer
         // the run must not be broken, firstNames one where it must not be joined.
 
         /// <summary>
-        /// Marks [activeUri, firstNames) as one piece that must not be broken or joined inside.
+        /// Marks [start, end) as one piece that must not be broken or joined inside.
         /// </summary>
-        internal void ExitPciture(int activeUri, int firstNames)
+        internal void ExitPciture(int start, int end)
         {
-            this.SetMarks(ProjectSerializer.activeUri | ProjectSerializer.firstNames, activeUri, firstNames, true, false);
+            this.SetMarks(ProjectSerializer.activeUri | ProjectSerializer.firstNames, start, end, true, false);
         }
 
         /// <summary>
-        /// Marks every record of [activeUri, firstNames) as not to be joined.
+        /// Marks every record of [start, end) as not to be joined.
         /// </summary>
-        internal void InsertIcon(int activeUri, int firstNames)
+        internal void InsertIcon(int start, int end)
         {
-            this.SetMarks(ProjectSerializer.firstNames, activeUri, firstNames, false, false);
+            this.SetMarks(ProjectSerializer.firstNames, start, end, false, false);
         }
 
         /// <summary>
-        /// Like ExitPciture, with activeUri counted on the output side.
+        /// Like ExitPciture, with start counted on the output side.
         /// </summary>
-        internal void ViewTreeNode(int activeUri, int firstNames)
+        internal void ViewTreeNode(int start, int end)
         {
-            this.SetMarks(ProjectSerializer.activeUri | ProjectSerializer.firstNames, activeUri, firstNames, true, true);
+            this.SetMarks(ProjectSerializer.activeUri | ProjectSerializer.firstNames, start, end, true, true);
         }
 
         /// <summary>
-        /// Like InsertIcon, with activeUri counted on the output side.
+        /// Like InsertIcon, with start counted on the output side.
         /// </summary>
-        internal void ResolveMethod(int activeUri, int firstNames)
+        internal void ResolveMethod(int start, int end)
         {
-            this.SetMarks(ProjectSerializer.firstNames, activeUri, firstNames, false, true);
+            this.SetMarks(ProjectSerializer.firstNames, start, end, false, true);
         }
 
-        private void SetMarks(int activeUri, int firstNames, int sessionToken, bool outputAvailable, bool categoryAvailable)
+        private void SetMarks(int mask, int start, int end, bool interior, bool outputSide)
         {
-            sessionToken = Math.Min(sessionToken, this.lastSyncObject);
-            if (outputAvailable && !categoryAvailable && sessionToken - firstNames < 2)
+            end = Math.Min(end, this.length);
+            if (interior && !outputSide && end - start < 2)
                 return;
-            if (!categoryAvailable || !this.urlAvailable)
+            if (!outputSide || !this.outputOpen)
             {
-                if (!outputAvailable)
+                if (!interior)
                 {
-                    for (int i = firstNames; i < sessionToken; i++)
-                        this.sessionToken[i].EnablePage |= activeUri;
+                    for (int i = start; i < end; i++)
+                        this.records[i].EnablePage |= mask;
                 }
                 else
                 {
-                    int group = FindMinGroup(this.sessionToken, firstNames, sessionToken, int.MaxValue);
-                    MarkInterior(this.sessionToken, firstNames, sessionToken, group, activeUri);
+                    int group = FindMinGroup(this.records, start, end, int.MaxValue);
+                    MarkInterior(this.records, start, end, group, mask);
                 }
             }
             else
             {
-                if (!outputAvailable)
+                if (!interior)
                 {
-                    for (int i = firstNames; i < this.parentColor; i++)
-                        this.categoryAvailable[i].EnablePage |= activeUri;
-                    for (int i = this.userDataSet; i < sessionToken; i++)
-                        this.sessionToken[i].EnablePage |= activeUri;
+                    for (int i = start; i < this.outputLength; i++)
+                        this.output[i].EnablePage |= mask;
+                    for (int i = this.cursor; i < end; i++)
+                        this.records[i].EnablePage |= mask;
                 }
                 else
                 {
-                    int group = FindMinGroup(this.sessionToken, this.userDataSet, sessionToken, int.MaxValue);
-                    group = FindMinGroup(this.categoryAvailable, firstNames, this.parentColor, group);
-                    MarkInterior(this.categoryAvailable, firstNames, this.parentColor, group, activeUri);
-                    MarkInterior(this.sessionToken, this.userDataSet, sessionToken, group, activeUri);
+                    int group = FindMinGroup(this.records, this.cursor, end, int.MaxValue);
+                    group = FindMinGroup(this.output, start, this.outputLength, group);
+                    MarkInterior(this.output, start, this.outputLength, group, mask);
+                    MarkInterior(this.records, this.cursor, end, group, mask);
                 }
             }
         }
 
-        private static int FindMinGroup(DeploymentInvoker[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+        private static int FindMinGroup(DeploymentInvoker[] items, int start, int end, int limit)
         {
-            if (firstNames == sessionToken)
-                return outputAvailable;
-            return Math.Min(outputAvailable, Math.Min(activeUri[firstNames].DeleteIcon, activeUri[sessionToken - 1].DeleteIcon));
+            if (start == end)
+                return limit;
+            return Math.Min(limit, Math.Min(items[start].DeleteIcon, items[end - 1].DeleteIcon));
         }
 
         /// <summary>
-        /// Marks the records of [firstNames, sessionToken) that are not in group outputAvailable.
+        /// Marks the records of [start, end) that are not in group skipGroup.
         /// When the group sits at one end, only the records from the other end up to it are
         /// marked.
         /// </summary>
-        private static void MarkInterior(DeploymentInvoker[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        private static void MarkInterior(DeploymentInvoker[] items, int start, int end, int skipGroup, int mask)
         {
-            if (firstNames == sessionToken)
+            if (start == end)
                 return;
-            int first = activeUri[firstNames].DeleteIcon;
-            int last = activeUri[sessionToken - 1].DeleteIcon;
-            if (outputAvailable != first && outputAvailable != last)
+            int first = items[start].DeleteIcon;
+            int last = items[end - 1].DeleteIcon;
+            if (skipGroup != first && skipGroup != last)
             {
-                for (int i = firstNames; i < sessionToken; i++)
-                    if (outputAvailable != activeUri[i].DeleteIcon)
-                        activeUri[i].EnablePage |= categoryAvailable;
+                for (int i = start; i < end; i++)
+                    if (skipGroup != items[i].DeleteIcon)
+                        items[i].EnablePage |= mask;
                 return;
             }
-            if (outputAvailable == first)
+            if (skipGroup == first)
             {
-                for (int i = sessionToken; firstNames < i && activeUri[i - 1].DeleteIcon != first; i--)
-                    activeUri[i - 1].EnablePage |= categoryAvailable;
+                for (int i = end; start < i && items[i - 1].DeleteIcon != first; i--)
+                    items[i - 1].EnablePage |= mask;
             }
             else
             {
-                for (int i = firstNames; i < sessionToken && activeUri[i].DeleteIcon != last; i++)
-                    activeUri[i].EnablePage |= categoryAvailable;
+                for (int i = start; i < end && items[i].DeleteIcon != last; i++)
+                    items[i].EnablePage |= mask;
             }
         }
         #endregion
