@@ -8,29 +8,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public abstract class PaneQueue
     {
-        private ProjectCollection activeUri;
+        private ProjectCollection entries;
 
         protected DomainResolver firstNames;
 
         public PaneQueue()
         {
-            activeUri = new ProjectCollection();
-            activeUri.ConnectFunction(DialogLayout.SortTextFile);
-            activeUri.ConnectFunction(DomainList.queryCollection);
-            activeUri.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68245)));
-            activeUri.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68253)));
-            activeUri.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68261)));
+            entries = new ProjectCollection();
+            entries.ConnectFunction(DialogLayout.SortTextFile);
+            entries.ConnectFunction(DomainList.queryCollection);
+            entries.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68245)));
+            entries.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68253)));
+            entries.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(68261)));
         }
 
         internal ProjectCollection ShowToolbox
         {
             get
             {
-                return activeUri;
+                return entries;
             }
             set
             {
-                activeUri = value;
+                entries = value;
             }
         }
 
@@ -49,17 +49,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class CommandEventArgs : PaneQueue
     {
-        private PaneScope sessionToken;
+        private PaneScope dictionary;
 
-        private IconType outputAvailable;
+        private IconType methodName;
 
-        private PaneQueue categoryAvailable;
+        private PaneQueue parameters;
 
         public PaneQueue OrderStream
         {
             get
             {
-                return categoryAvailable;
+                return parameters;
             }
             set
             {
@@ -68,10 +68,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(364609));
                 }
-                categoryAvailable = value;
+                parameters = value;
                 // Dictionary and parameter object are kept in step here; replacing the list on the
                 // parameter object later does not update the dictionary.
-                sessionToken[DomainList.outputMap] = categoryAvailable.ShowToolbox;
+                dictionary[DomainList.outputMap] = parameters.ShowToolbox;
             }
         }
 
@@ -79,7 +79,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return sessionToken;
+                return dictionary;
             }
         }
 
@@ -87,11 +87,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return outputAvailable;
+                return methodName;
             }
             set
             {
-                outputAvailable = value;
+                methodName = value;
             }
         }
 
@@ -101,13 +101,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Types other than the two handled return an empty string.
                 string result = "";
-                switch (outputAvailable.GenerateLine)
+                switch (methodName.GenerateLine)
                 {
                     case FunctionEditor.FormatStatement:
-                        result = (outputAvailable as SelectionResolver).ExitPciture;
+                        result = (methodName as SelectionResolver).ExitPciture;
                         break;
                     case FunctionEditor.FormatElement:
-                        result = (outputAvailable as StubToken).ExitPciture;
+                        result = (methodName as StubToken).ExitPciture;
                         break;
                 }
                 return result;
@@ -120,13 +120,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(14564));
                 }
-                switch (outputAvailable.GenerateLine)
+                switch (methodName.GenerateLine)
                 {
                     case FunctionEditor.FormatStatement:
-                        (outputAvailable as SelectionResolver).ExitPciture = value;
+                        (methodName as SelectionResolver).ExitPciture = value;
                         break;
                     case FunctionEditor.FormatElement:
-                        (outputAvailable as StubToken).ExitPciture = value;
+                        (methodName as StubToken).ExitPciture = value;
                         break;
                 }
             }
@@ -138,27 +138,27 @@ namespace IXVAVIK.Applications.PDFXplorer
             ShowToolbox = null;
             // A new instance names its method with the current tick count, so two instances rarely
             // share the name.
-            outputAvailable = new SelectionResolver(DateTime.Now.Ticks.ToString());
-            sessionToken = new XmlFile();
+            methodName = new SelectionResolver(DateTime.Now.Ticks.ToString());
+            dictionary = new XmlFile();
             firstNames = DomainResolver.FormatTask;
         }
 
-        internal CommandEventArgs(PaneScope activeUri)
+        internal CommandEventArgs(PaneScope source)
         {
             ShowToolbox = null;
-            sessionToken = activeUri;
-            ProjectCollection projectCollection = activeUri[DomainList.outputMap] as ProjectCollection;
+            dictionary = source;
+            ProjectCollection projectCollection = source[DomainList.outputMap] as ProjectCollection;
             // An absent or empty list leaves the parameter object null; the first entry's type
             // decides which parameter class is built.
             if (projectCollection != null && projectCollection.LoadDirectory > 0)
             {
                 if (projectCollection[0] is ContextHelper)
                 {
-                    categoryAvailable = new ActivatorHelper(projectCollection);
+                    parameters = new ActivatorHelper(projectCollection);
                 }
                 else
                 {
-                    categoryAvailable = new PartitionSettings(projectCollection);
+                    parameters = new PartitionSettings(projectCollection);
                 }
             }
             firstNames = DomainResolver.FormatTask;
