@@ -213,13 +213,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Drops every page view before the document is closed. With activeUri false the view
+		/// Drops every page view before the document is closed. With keepPosition false the view
 		/// starts again at the first page.
 		/// </summary>
-		internal void ChangeComponent(bool activeUri)
+		internal void ChangeComponent(bool keepPosition)
 		{
 			ClearPages();
-			if (!activeUri)
+			if (!keepPosition)
 				currentPage = 0;
 			LayoutPages();
 			Invalidate();
@@ -238,13 +238,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Brings the page views into line with a page event of the document.
 		/// </summary>
-		internal void AddToolbox(SolutionHelper activeUri)
+		internal void AddToolbox(SolutionHelper e)
 		{
-			ProcessFactory pageEvent = activeUri as ProcessFactory;
+			ProcessFactory pageEvent = e as ProcessFactory;
 			if (pageEvent != null)
 			{
 				int index = IndexOfPage(pageEvent.AttachToolbar);
-				switch (activeUri.AllocateSymbol)
+				switch (e.AllocateSymbol)
 				{
 					case Addin.HandleSessionGrpInserted:
 						if (index == -1)
@@ -260,7 +260,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						break;
 					case Addin.AddContext:
 					case Addin.RemoveContext:
-						ActivatorToken contextEvent = activeUri as ActivatorToken;
+						ActivatorToken contextEvent = e as ActivatorToken;
 						if (index != -1 && contextEvent != null)
 							ChangeAnnotations(pages[index], contextEvent);
 						break;
@@ -270,24 +270,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 			Invalidate();
 		}
 
-		private void ChangeAnnotations(ClientStream page, ActivatorToken activeUri)
+		private void ChangeAnnotations(ClientStream page, ActivatorToken contextEvent)
 		{
-			if (activeUri.AllocateSymbol == Addin.AddContext)
+			if (contextEvent.AllocateSymbol == Addin.AddContext)
 			{
-				foreach (KeyValuePair<PageQueue, int> item in activeUri.BuildAssembly)
+				foreach (KeyValuePair<PageQueue, int> item in contextEvent.BuildAssembly)
 				{
 					ActivityDesigner designer = ActivityDesigner.ShowServer(item.Key, page);
 					designer.ResolvePane = this;
 					page.EnableConnection.Insert(Math.Min(Math.Max(item.Value, 0), page.EnableConnection.Count), designer);
 				}
 			}
-			else if (activeUri.BuildAssembly == null)
+			else if (contextEvent.BuildAssembly == null)
 			{
 				page.EditComponent();
 			}
 			else
 			{
-				foreach (KeyValuePair<PageQueue, int> item in activeUri.BuildAssembly)
+				foreach (KeyValuePair<PageQueue, int> item in contextEvent.BuildAssembly)
 				{
 					ActivityDesigner designer = page.EnableConnection.Find(d => d.RebuildStore == item.Key);
 					if (designer != null)
@@ -299,25 +299,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		private int IndexOfPage(ControlToken activeUri)
+		private int IndexOfPage(ControlToken documentPage)
 		{
 			for (int i = 0; i < pages.Count; i++)
 			{
-				if (pages[i].LoadDirectory == activeUri)
+				if (pages[i].LoadDirectory == documentPage)
 					return i;
 			}
 			return -1;
 		}
 
 		/// <summary>
-		/// Called when a tile batch of page activeUri starts; the page is repainted with what it
+		/// Called when a tile batch of page pageIndex starts; the page is repainted with what it
 		/// has.
 		/// </summary>
-		internal void SearchNetwork(int activeUri)
+		internal void SearchNetwork(int pageIndex)
 		{
-			if (activeUri >= 0 && activeUri < pages.Count)
+			if (pageIndex >= 0 && pageIndex < pages.Count)
 			{
-				ClientStream page = pages[activeUri];
+				ClientStream page = pages[pageIndex];
 				Invalidate(new Rectangle(page.CheckRegistry, page.RebuildXmlFile, page.DeleteRegistry, page.RebuildDeployment));
 			}
 		}
@@ -476,25 +476,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>Scrolls the view by the given distance, as a drag of the content.</summary>
-		internal void AttachDialog(int activeUri, int firstNames)
+		internal void AttachDialog(int dx, int dy)
 		{
-			AutoScrollPosition = new Point(-AutoScrollPosition.X - activeUri, -AutoScrollPosition.Y - firstNames);
+			AutoScrollPosition = new Point(-AutoScrollPosition.X - dx, -AutoScrollPosition.Y - dy);
 			PlacePages();
 			RequestTiles();
 			Invalidate();
 		}
 
 		/// <summary>
-		/// The view point of a point given in the units of page activeUri.
+		/// The view point of a point given in the units of page pageIndex.
 		/// </summary>
-		internal Point ReduceProcess(int activeUri, XmlFileLoader firstNames)
+		internal Point ReduceProcess(int pageIndex, XmlFileLoader pagePoint)
 		{
-			ClientStream page = pages[activeUri];
-			Point point = page.EnableTemplate(firstNames.AllocateDockingPane, firstNames.DisconnectFile);
+			ClientStream page = pages[pageIndex];
+			Point point = page.EnableTemplate(pagePoint.AllocateDockingPane, pagePoint.DisconnectFile);
 			return new Point(page.CheckRegistry + point.X, page.RebuildXmlFile + point.Y);
 		}
 
-		private ClientStream PageAt(Point activeUri)
+		private ClientStream PageAt(Point viewPoint)
 		{
 			if (pages.Count == 0)
 				return null;
@@ -502,7 +502,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			layout.ShowToolbox(pages, out first, out last);
 			for (int i = first; i < last; i++)
 			{
-				if (pages[i].OpenConnection(activeUri.X, activeUri.Y))
+				if (pages[i].OpenConnection(viewPoint.X, viewPoint.Y))
 					return pages[i];
 			}
 			return null;
@@ -543,15 +543,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// The handle renderer for the handle set activeUri (see EmulatorManager.OpenDockingPane).
+		/// The handle renderer for the handle set handleSet (see EmulatorManager.OpenDockingPane).
 		/// </summary>
-		internal EmulatorManager BuildPage(int activeUri)
+		internal EmulatorManager BuildPage(int handleSet)
 		{
 			EmulatorManager renderer;
-			if (!handleRenderers.TryGetValue(activeUri, out renderer))
+			if (!handleRenderers.TryGetValue(handleSet, out renderer))
 			{
-				renderer = EmulatorManager.RebuildBuilder(handleKind, activeUri, 5);
-				handleRenderers[activeUri] = renderer;
+				renderer = EmulatorManager.RebuildBuilder(handleKind, handleSet, 5);
+				handleRenderers[handleSet] = renderer;
 			}
 			return renderer;
 		}
@@ -564,14 +564,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Repaints the area activeUri of the view into firstNames: the background, the pages and
+		/// Repaints the area clip of the view into graphics: the background, the pages and
 		/// their annotations; sessionToken and outputAvailable are passed to the pages.
 		/// </summary>
-		internal void DetachOutline(Graphics activeUri, Rectangle firstNames, bool sessionToken, ActivityDesigner outputAvailable)
+		internal void DetachOutline(Graphics graphics, Rectangle clip, bool sessionToken, ActivityDesigner outputAvailable)
 		{
 			using (SolidBrush background = new SolidBrush(BackColor))
 			{
-				activeUri.FillRectangle(background, firstNames);
+				graphics.FillRectangle(background, clip);
 			}
 			if (pages.Count == 0)
 				return;
@@ -581,10 +581,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				ClientStream page = pages[i];
 				Rectangle bounds = new Rectangle(page.CheckRegistry, page.RebuildXmlFile, page.DeleteRegistry, page.RebuildDeployment);
-				if (bounds.IntersectsWith(firstNames))
+				if (bounds.IntersectsWith(clip))
 				{
-					activeUri.FillRectangle(Brushes.White, Rectangle.Intersect(bounds, firstNames));
-					page.DisableEmulator(activeUri, firstNames, sessionToken, outputAvailable);
+					graphics.FillRectangle(Brushes.White, Rectangle.Intersect(bounds, clip));
+					page.DisableEmulator(graphics, clip, sessionToken, outputAvailable);
 				}
 			}
 		}
@@ -769,25 +769,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Shows one search match: its page becomes the current page, with the match as its only
 		/// highlight. False when the match is on no page of this view.
 		/// </summary>
-		internal bool InsertEmulator(FunctionToken activeUri)
+		internal bool InsertEmulator(FunctionToken match)
 		{
-			int index = IndexOfPage(activeUri.AllocateDockingPane);
+			int index = IndexOfPage(match.AllocateDockingPane);
 			if (index == -1)
 				return false;
 			foreach (ClientStream page in pages)
 			{
 				page.ReplaceAssembly();
 			}
-			pages[index].UncheckOptions(activeUri);
+			pages[index].UncheckOptions(match);
 			ReduceOutline = index;
 			return true;
 		}
 
 		/// <summary>Highlights all the given matches, each on its page; an empty list clears them.</summary>
-		internal void CopyGroup(List<FunctionToken> activeUri)
+		internal void CopyGroup(List<FunctionToken> matches)
 		{
 			Dictionary<ClientStream, List<FunctionToken>> byPage = new Dictionary<ClientStream, List<FunctionToken>>();
-			foreach (FunctionToken match in activeUri)
+			foreach (FunctionToken match in matches)
 			{
 				int index = IndexOfPage(match.AllocateDockingPane);
 				if (index == -1)
@@ -827,75 +827,75 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get { return ShapeAdded != null; }
 		}
 
-		internal void FormatServer(Plugin activeUri)
+		internal void FormatServer(Plugin e)
 		{
-			AnnotationAdding?.Invoke(this, activeUri);
+			AnnotationAdding?.Invoke(this, e);
 		}
 
-		internal void ReplacePage(Plugin activeUri)
+		internal void ReplacePage(Plugin e)
 		{
-			AnnotationAdded?.Invoke(this, activeUri);
+			AnnotationAdded?.Invoke(this, e);
 		}
 
-		internal void QuoteBitmap(DomainCollection activeUri)
+		internal void QuoteBitmap(DomainCollection e)
 		{
-			AnnotationMoved?.Invoke(this, activeUri);
+			AnnotationMoved?.Invoke(this, e);
 		}
 
-		internal void CopyClient(LineCollection activeUri)
+		internal void CopyClient(LineCollection e)
 		{
-			AnnotationChanged?.Invoke(this, activeUri);
+			AnnotationChanged?.Invoke(this, e);
 		}
 
-		internal void ReduceReference(NetworkProvider activeUri)
+		internal void ReduceReference(NetworkProvider e)
 		{
-			SelectionInvoked?.Invoke(this, activeUri);
+			SelectionInvoked?.Invoke(this, e);
 		}
 
-		internal void DisableActivity(NetworkProvider activeUri)
+		internal void DisableActivity(NetworkProvider e)
 		{
-			SelectionMade?.Invoke(this, activeUri);
+			SelectionMade?.Invoke(this, e);
 		}
 
-		internal void ProcessClient(SelectionService activeUri)
+		internal void ProcessClient(SelectionService e)
 		{
-			ShapeAdding?.Invoke(this, activeUri);
+			ShapeAdding?.Invoke(this, e);
 		}
 
-		internal void RemoveComponent(SelectionService activeUri)
+		internal void RemoveComponent(SelectionService e)
 		{
-			ShapeAdded?.Invoke(this, activeUri);
+			ShapeAdded?.Invoke(this, e);
 		}
 
-		internal void DisableOutline(PageQueue activeUri)
+		internal void DisableOutline(PageQueue annotation)
 		{
-			AnnotationSelected?.Invoke(this, new AnnotationEventArgs(activeUri));
+			AnnotationSelected?.Invoke(this, new AnnotationEventArgs(annotation));
 		}
 
-		internal void FreeDevice(PageQueue activeUri)
+		internal void FreeDevice(PageQueue annotation)
 		{
-			AnnotationDeselected?.Invoke(this, new AnnotationEventArgs(activeUri));
+			AnnotationDeselected?.Invoke(this, new AnnotationEventArgs(annotation));
 		}
 
 		/// <summary>
 		/// Deletes an annotation from its page; the page view follows through the document's
 		/// page event.
 		/// </summary>
-		internal void DisposeCommand(PageQueue activeUri)
+		internal void DisposeCommand(PageQueue annotation)
 		{
-			ControlToken page = activeUri.RebuildCondition;
+			ControlToken page = annotation.RebuildCondition;
 			if (page != null)
-				page.AttachToolbar.Remove(activeUri);
+				page.AttachToolbar.Remove(annotation);
 		}
 
 		/// <summary>
 		/// Deletes a page from the document; the page view follows through the document's page
 		/// event.
 		/// </summary>
-		internal void SelectPciture(ControlToken activeUri)
+		internal void SelectPciture(ControlToken page)
 		{
 			if (document != null)
-				document.DisablePage.Remove(activeUri);
+				document.DisablePage.Remove(page);
 		}
 
 		#endregion
