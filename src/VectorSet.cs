@@ -7,17 +7,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     internal class VectorSet : PluginTable {
 
-        private Dictionary<int, int> outputAvailable;
-        private int queryDisposed;
+        private Dictionary<int, int> widths;
+        private int defaultWidth;
 
         /// <summary>
         /// The field initialisers run first, and DisableFunction runs last. This way the width
         /// table already exists and has a fallback width before the font data is read into it.
         /// </summary>
-        internal VectorSet(PaneScope activeUri) {
-            this.messageID = activeUri;
-            this.outputAvailable = new Dictionary<int, int>();
-            this.queryDisposed = LineTableEditorAttribute.AllocateDockingPane(1447126);
+        internal VectorSet(PaneScope dictionary) {
+            this.messageID = dictionary;
+            this.widths = new Dictionary<int, int>();
+            this.defaultWidth = LineTableEditorAttribute.AllocateDockingPane(1447126);
             this.DisableFunction();
         }
 
@@ -61,7 +61,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         /// <summary>
         /// Fills the width table from the font description. Each missing level is skipped quietly,
-        /// so the table keeps only what was found and lookups fall back to queryDisposed.
+        /// so the table keeps only what was found and lookups fall back to defaultWidth.
         /// </summary>
         private void DisableFunction() {
             PaneScope paneScope = null;
@@ -71,7 +71,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 if (rebuildRoot2 != null) {
                     // Replaces the fallback width set in the constructor with the one the font
                     // declares, if it declares one.
-                    this.queryDisposed = rebuildRoot2.PrintQueue(DomainList.optionsID, LineTableEditorAttribute.AllocateDockingPane(1446970));
+                    this.defaultWidth = rebuildRoot2.PrintQueue(DomainList.optionsID, LineTableEditorAttribute.AllocateDockingPane(1446970));
                     ProjectCollection mapGenerator = (rebuildRoot2[DomainList.childCaption] as ProjectCollection);
                     if (mapGenerator != null) {
                         int count = mapGenerator.LoadDirectory;
@@ -81,26 +81,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         // applies that width to the whole range. The step size of i depends on
                         // which shape was read.
                         while (i < count) {
-                            int num = (int)mapGenerator.EditStream(i);
+                            int startCode = (int)mapGenerator.EditStream(i);
                             IconType editIcon = mapGenerator[i + LineTableEditorAttribute.AllocateDockingPane(1446978)];
                             ProjectCollection projectCollection = editIcon as ProjectCollection;
                             if (projectCollection != null) {
                                 int loadDirectory = projectCollection.LoadDirectory;
                                 for (int j = LineTableEditorAttribute.AllocateDockingPane(1446982); j < loadDirectory; j += LineTableEditorAttribute.AllocateDockingPane(1446986)) {
-                                    int num2 = (int)projectCollection.EditStream(j);
+                                    int width = (int)projectCollection.EditStream(j);
                                     // Later entries overwrite earlier ones for the same code,
                                     // because the dictionary indexer assigns rather than adds.
-                                    this.outputAvailable[num + j] = num2;
+                                    this.widths[startCode + j] = width;
                                 }
                                 i += LineTableEditorAttribute.AllocateDockingPane(1446990);
                             }
                             else {
-                                int num3 = (int)mapGenerator.EditStream(i + LineTableEditorAttribute.AllocateDockingPane(1446994));
-                                int num4 = (int)mapGenerator.EditStream(i + LineTableEditorAttribute.AllocateDockingPane(1446998));
+                                int endCode = (int)mapGenerator.EditStream(i + LineTableEditorAttribute.AllocateDockingPane(1446994));
+                                int width = (int)mapGenerator.EditStream(i + LineTableEditorAttribute.AllocateDockingPane(1446998));
                                 // The end code is inclusive. If the end is below the start,
                                 // nothing is written.
-                                for (int k = num; k <= num3; k += LineTableEditorAttribute.AllocateDockingPane(1447002)) {
-                                    this.outputAvailable[k] = num4;
+                                for (int k = startCode; k <= endCode; k += LineTableEditorAttribute.AllocateDockingPane(1447002)) {
+                                    this.widths[k] = width;
                                 }
                                 i += LineTableEditorAttribute.AllocateDockingPane(1447010);
                             }
@@ -146,12 +146,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         /// <summary>
-        /// Any character that is not in the width table gets the fallback width queryDisposed.
+        /// Any character that is not in the width table gets the fallback width defaultWidth.
         /// </summary>
         public override double SplitDrive(char drive) {
-            int result = this.queryDisposed;
-            if (!this.outputAvailable.TryGetValue((int)drive, out result)) {
-                result = this.queryDisposed;
+            int result = this.defaultWidth;
+            if (!this.widths.TryGetValue((int)drive, out result)) {
+                result = this.defaultWidth;
             }
             return (double)result;
         }
