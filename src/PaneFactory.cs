@@ -28,10 +28,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// constructor passes null here. So a non-empty stack still does not guarantee that
         /// ChangeSolution returns an object.
         /// </summary>
-        internal PaneFactory(ConfigService activeUri, SolutionEditor firstNames, int sessionToken, IconCollection outputAvailable, byte[] categoryAvailable) : base(firstNames, activeUri, categoryAvailable)
+        internal PaneFactory(ConfigService state, SolutionEditor firstNames, int sessionToken, IconCollection outputAvailable, byte[] categoryAvailable) : base(firstNames, state, categoryAvailable)
         {
             namesCount = new List<PaneTree>();
-            nextOptions = new FileDesigner(firstNames, activeUri, sessionToken, categoryAvailable);
+            nextOptions = new FileDesigner(firstNames, state, sessionToken, categoryAvailable);
             keywordsHeader = new List<PartitionHelper>();
             firstOutput = sessionToken;
             handlerCache = LineTableEditorAttribute.AllocateDockingPane(2675416);
@@ -72,29 +72,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// ProcessTree otherwise. Because of the "as" cast, ToolbarInfo receives null when the
         /// value is not a ToolbarCollection.
         /// </summary>
-        private void EnableEmulator(ConfigService activeUri, ProcessOptions firstNames)
+        private void EnableEmulator(ConfigService state, ProcessOptions options)
         {                        
-            if ((int)activeUri.EditMethod.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675332))
+            if ((int)state.EditMethod.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675332))
             {
-                firstNames.ExitNetwork = new ToolbarInfo(activeUri.EditMethod.SplitDrive(activeUri.ViewContext) as ToolbarCollection, activeUri.EditMenuItem);
+                options.ExitNetwork = new ToolbarInfo(state.EditMethod.SplitDrive(state.ViewContext) as ToolbarCollection, state.EditMenuItem);
             }
             else
             {
-                firstNames.ExitNetwork = new ProcessTree(activeUri.EditMethod.SplitDrive(activeUri.ViewContext), activeUri.EditMenuItem);
+                options.ExitNetwork = new ProcessTree(state.EditMethod.SplitDrive(state.ViewContext), state.EditMenuItem);
             }
             
             // These four copies run after either branch, so ExitNetwork must be assigned first.
-            firstNames.ExitNetwork.FormatTreeNode = activeUri.ExitPciture;
-            firstNames.ExitNetwork.CloseReference = activeUri.ViewTreeNode;
-            firstNames.ExitNetwork.BuildSymbol = activeUri.CopyCondition;
-            firstNames.ExitNetwork.OrderStream = activeUri.EditComponent;
+            options.ExitNetwork.FormatTreeNode = state.ExitPciture;
+            options.ExitNetwork.CloseReference = state.ViewTreeNode;
+            options.ExitNetwork.BuildSymbol = state.CopyCondition;
+            options.ExitNetwork.OrderStream = state.EditComponent;
         }
 
         /// <summary>
         /// Builds a new list of copies from the buffered keywordsHeader entries. An empty buffer
         /// gives an empty list. Entries whose DisconnectFile is null are added unchanged.
         /// </summary>
-        private List<PartitionHelper> PublishMethod(ConfigService activeUri)
+        private List<PartitionHelper> PublishMethod(ConfigService state)
         {
             List<PartitionHelper> result = new List<PartitionHelper>();
             
@@ -107,7 +107,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // Each DisconnectFile element is replaced by its value mapped through
                         // UncheckOptions.SplitDrive.
-                        item.DisconnectFile[j] = activeUri.UncheckOptions.SplitDrive(item.DisconnectFile[j]);
+                        item.DisconnectFile[j] = state.UncheckOptions.SplitDrive(item.DisconnectFile[j]);
                     }
                 }
                 result.Add(item);
@@ -120,21 +120,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Turns the buffered segments into one record and appends it to namesCount. PublishMethod
         /// must run before the buffer is cleared, or the record would get no segments.
         /// </summary>
-        private void TogglePage(ConfigService activeUri)
+        private void TogglePage(ConfigService state)
         {
-            List<PartitionHelper> items = PublishMethod(activeUri);
+            List<PartitionHelper> items = PublishMethod(state);
             ProcessOptions options = new ProcessOptions(parentSession);
             options.SaveBuilder = new DatabaseType(items);
-            EnableEmulator(activeUri, options);
-            options.RebuildCondition = new MenuItemCollection(activeUri.UncheckOptions);
+            EnableEmulator(state, options);
+            options.RebuildCondition = new MenuItemCollection(state.UncheckOptions);
             options.ConnectFunction = new StubFactory();
-            options.ConnectFunction.AttachToolbar = activeUri.UnregisterPane;            
-            options.ConnectFunction.ShowToolbox = activeUri.ResolveMethod;
-            options.ConnectFunction.PublishTreeNode = activeUri.InsertIcon;
-            options.ConnectFunction.FormatTreeNode = activeUri.JoinTreeNode;
-            options.ConnectFunction.CloseReference = activeUri.ToggleSymbol;
-            options.ConnectFunction.OrderStream = activeUri.AllocateMemory;
-            options.ConnectFunction.BuildSymbol = activeUri.PrintServer;
+            options.ConnectFunction.AttachToolbar = state.UnregisterPane;            
+            options.ConnectFunction.ShowToolbox = state.ResolveMethod;
+            options.ConnectFunction.PublishTreeNode = state.InsertIcon;
+            options.ConnectFunction.FormatTreeNode = state.JoinTreeNode;
+            options.ConnectFunction.CloseReference = state.ToggleSymbol;
+            options.ConnectFunction.OrderStream = state.AllocateMemory;
+            options.ConnectFunction.BuildSymbol = state.PrintServer;
             options.ToggleReference = firstOutput;
             options.DisableEmulator = ChangeSolution;
             namesCount.Add((PaneTree)options);
@@ -147,67 +147,67 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Unlike InsertDevice, this builder does not call EnableEmulator, so ExitNetwork stays
         /// unset on these records.
         /// </summary>
-        private void FormatXmlFile(ConfigService activeUri, PDFContentStreamOperatorType firstNames)
+        private void FormatXmlFile(ConfigService state, PDFContentStreamOperatorType operatorType)
         {
-            List<PartitionHelper> items = PublishMethod(activeUri);
+            List<PartitionHelper> items = PublishMethod(state);
             ProcessOptions options = new ProcessOptions(parentSession);
             options.SaveBuilder = new DatabaseType(items);
             // The operator type selects one of two AssemblyLayout values. Only the operator that
             // equals the compared constant gets the first one.
-            options.DisableFunction = (AssemblyLayout)((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(2675352) ? LineTableEditorAttribute.AllocateDockingPane(2675360) : LineTableEditorAttribute.AllocateDockingPane(2675356));
+            options.DisableFunction = (AssemblyLayout)((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2675352) ? LineTableEditorAttribute.AllocateDockingPane(2675360) : LineTableEditorAttribute.AllocateDockingPane(2675356));
 
             // The same branch-and-cast pattern as EnableEmulator, applied to EnableTemplate. When
             // the value is not a ToolbarCollection, SymbolDictionary receives null.
-            if ((int)activeUri.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675364))
+            if ((int)state.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675364))
             {
-                options.EditIcon = new SymbolDictionary(activeUri.EnableTemplate.SplitDrive(activeUri.UncheckTextFile) as ToolbarCollection);
+                options.EditIcon = new SymbolDictionary(state.EnableTemplate.SplitDrive(state.UncheckTextFile) as ToolbarCollection);
             }
             else
             {
-                options.EditIcon = new ViewStream(activeUri.EnableTemplate.SplitDrive(activeUri.UncheckTextFile));
+                options.EditIcon = new ViewStream(state.EnableTemplate.SplitDrive(state.UncheckTextFile));
             }
 
-            options.RebuildCondition = new MenuItemCollection(activeUri.UncheckOptions);
+            options.RebuildCondition = new MenuItemCollection(state.UncheckOptions);
             options.ConnectFunction = new StubFactory();
-            options.ConnectFunction.AttachToolbar = activeUri.UnregisterPane;
-            options.ConnectFunction.ShowToolbox = activeUri.ResolveMethod;
-            options.ConnectFunction.PublishTreeNode = activeUri.InsertIcon;
-            options.ConnectFunction.FormatTreeNode = activeUri.JoinTreeNode;
-            options.ConnectFunction.CloseReference = activeUri.ToggleSymbol;
-            options.ConnectFunction.OrderStream = activeUri.AllocateMemory;
-            options.ConnectFunction.BuildSymbol = activeUri.PrintServer;
+            options.ConnectFunction.AttachToolbar = state.UnregisterPane;
+            options.ConnectFunction.ShowToolbox = state.ResolveMethod;
+            options.ConnectFunction.PublishTreeNode = state.InsertIcon;
+            options.ConnectFunction.FormatTreeNode = state.JoinTreeNode;
+            options.ConnectFunction.CloseReference = state.ToggleSymbol;
+            options.ConnectFunction.OrderStream = state.AllocateMemory;
+            options.ConnectFunction.BuildSymbol = state.PrintServer;
             options.ToggleReference = firstOutput;
             options.DisableEmulator = ChangeSolution;
             namesCount.Add((PaneTree)options);
             keywordsHeader = new List<PartitionHelper>();
         }
 
-        private void InsertDevice(ConfigService activeUri, PDFContentStreamOperatorType firstNames)
+        private void InsertDevice(ConfigService state, PDFContentStreamOperatorType operatorType)
         {
-            List<PartitionHelper> items = PublishMethod(activeUri);
+            List<PartitionHelper> items = PublishMethod(state);
             ProcessOptions options = new ProcessOptions(parentSession);
             options.SaveBuilder = new DatabaseType(items);
-            options.DisableFunction = (AssemblyLayout)((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(2675368) ? LineTableEditorAttribute.AllocateDockingPane(2675376) : LineTableEditorAttribute.AllocateDockingPane(2675372));
-            EnableEmulator(activeUri, options);                        
+            options.DisableFunction = (AssemblyLayout)((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2675368) ? LineTableEditorAttribute.AllocateDockingPane(2675376) : LineTableEditorAttribute.AllocateDockingPane(2675372));
+            EnableEmulator(state, options);                        
             
-            if ((int)activeUri.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675380))
+            if ((int)state.EnableTemplate.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(2675380))
             {
-                options.EditIcon = new SymbolDictionary(activeUri.EnableTemplate.SplitDrive(activeUri.UncheckTextFile) as ToolbarCollection);
+                options.EditIcon = new SymbolDictionary(state.EnableTemplate.SplitDrive(state.UncheckTextFile) as ToolbarCollection);
             }
             else
             {
-                options.EditIcon = new ViewStream(activeUri.EnableTemplate.SplitDrive(activeUri.UncheckTextFile));
+                options.EditIcon = new ViewStream(state.EnableTemplate.SplitDrive(state.UncheckTextFile));
             }
 
-            options.RebuildCondition = new MenuItemCollection(activeUri.UncheckOptions);
+            options.RebuildCondition = new MenuItemCollection(state.UncheckOptions);
             options.ConnectFunction = new StubFactory();
-            options.ConnectFunction.AttachToolbar = activeUri.UnregisterPane;
-            options.ConnectFunction.ShowToolbox = activeUri.ResolveMethod;
-            options.ConnectFunction.PublishTreeNode = activeUri.InsertIcon;
-            options.ConnectFunction.FormatTreeNode = activeUri.JoinTreeNode;
-            options.ConnectFunction.CloseReference = activeUri.ToggleSymbol;
-            options.ConnectFunction.OrderStream = activeUri.AllocateMemory;
-            options.ConnectFunction.BuildSymbol = activeUri.PrintServer;
+            options.ConnectFunction.AttachToolbar = state.UnregisterPane;
+            options.ConnectFunction.ShowToolbox = state.ResolveMethod;
+            options.ConnectFunction.PublishTreeNode = state.InsertIcon;
+            options.ConnectFunction.FormatTreeNode = state.JoinTreeNode;
+            options.ConnectFunction.CloseReference = state.ToggleSymbol;
+            options.ConnectFunction.OrderStream = state.AllocateMemory;
+            options.ConnectFunction.BuildSymbol = state.PrintServer;
             options.ToggleReference = firstOutput;
             options.DisableEmulator = ChangeSolution;
             namesCount.Add((PaneTree)options);
@@ -217,33 +217,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// This method differs from the other three builders in two ways. It does not clear
         /// keywordsHeader, so the buffered segments carry over into the next record. It also stores
-        /// the new record in activeUri.UnregisterPane.
+        /// the new record in state.UnregisterPane.
         /// </summary>
-        private void SortTreeNode(ConfigService activeUri, PDFContentStreamOperatorType firstNames)
+        private void SortTreeNode(ConfigService state, PDFContentStreamOperatorType operatorType)
         {
-            List<PartitionHelper> items = PublishMethod(activeUri);
+            List<PartitionHelper> items = PublishMethod(state);
             ProcessOptions options = new ProcessOptions(parentSession);
             options.SaveBuilder = new DatabaseType(items);
-            options.DisableFunction = (AssemblyLayout)((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(2675384) ? LineTableEditorAttribute.AllocateDockingPane(2675392) : LineTableEditorAttribute.AllocateDockingPane(2675388));
+            options.DisableFunction = (AssemblyLayout)((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2675384) ? LineTableEditorAttribute.AllocateDockingPane(2675392) : LineTableEditorAttribute.AllocateDockingPane(2675388));
             options.SelectServer = LineTableEditorAttribute.AllocateDockingPane(2675396) != 0;
-            options.RebuildCondition = new MenuItemCollection(activeUri.UncheckOptions);
+            options.RebuildCondition = new MenuItemCollection(state.UncheckOptions);
             options.ConnectFunction = new StubFactory();
             // UnregisterPane is read here before it is overwritten at the end of this method. So
             // AttachToolbar points to the record built by the previous SortTreeNode call, or to
             // whatever the caller set.
-            options.ConnectFunction.AttachToolbar = activeUri.UnregisterPane;            
-            options.ConnectFunction.ShowToolbox = activeUri.ResolveMethod;
-            options.ConnectFunction.PublishTreeNode = activeUri.InsertIcon;
-            options.ConnectFunction.FormatTreeNode = activeUri.JoinTreeNode;
-            options.ConnectFunction.CloseReference = activeUri.ToggleSymbol;
-            options.ConnectFunction.OrderStream = activeUri.AllocateMemory;
-            options.ConnectFunction.BuildSymbol = activeUri.PrintServer;
+            options.ConnectFunction.AttachToolbar = state.UnregisterPane;            
+            options.ConnectFunction.ShowToolbox = state.ResolveMethod;
+            options.ConnectFunction.PublishTreeNode = state.InsertIcon;
+            options.ConnectFunction.FormatTreeNode = state.JoinTreeNode;
+            options.ConnectFunction.CloseReference = state.ToggleSymbol;
+            options.ConnectFunction.OrderStream = state.AllocateMemory;
+            options.ConnectFunction.BuildSymbol = state.PrintServer;
             options.ToggleReference = firstOutput;
             options.DisableEmulator = ChangeSolution;
             namesCount.Add((PaneTree)options);
             // This must stay the last step. Moving it above the AttachToolbar assignment would
             // make the record point to itself.
-            activeUri.UnregisterPane = options;        
+            state.UnregisterPane = options;        
         }
 
         #endregion
