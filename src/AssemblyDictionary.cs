@@ -82,17 +82,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         ///NOT DOCUMENTED. FOR INTERNAL USE ONLY!!!
         /// </summary>
-        internal static AssemblyDictionary GenerateNetwork(System.IO.Stream activeUri, int firstNames)
+        internal static AssemblyDictionary GenerateNetwork(System.IO.Stream input, int length)
         {
-            long startPosition = activeUri.Position;
+            long startPosition = input.Position;
             AssemblyDictionary record = new AssemblyDictionary();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1682011))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1682011))
             {
-                record.EditMemory = (startPosition + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682015);
+                record.EditMemory = (startPosition + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682015);
             }
-            record.managerCount = ToolboxScope.DisableDevice(activeUri, ref record.timerInitialized);
-            record.nameAvailable = ToolboxScope.DisableDevice(activeUri, ref record.timerInitialized);
-            record.parentReason = ToolboxScope.CloseDeployment(activeUri, ref record.timerInitialized);
+            record.managerCount = ToolboxScope.DisableDevice(input, ref record.timerInitialized);
+            record.nameAvailable = ToolboxScope.DisableDevice(input, ref record.timerInitialized);
+            record.parentReason = ToolboxScope.CloseDeployment(input, ref record.timerInitialized);
             record.Encoding = CloneTreeNode(record.managerCount, record.nameAvailable);
             return record;
         }
