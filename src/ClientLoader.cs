@@ -8,23 +8,23 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ClientLoader : DriveList
     {
-        private StubToken userDataSet;
-        private IconType parentColor;
+        private StubToken nameOperand;
+        private IconType valueOperand;
         public ClientLoader()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673830))
         {
         }
-        public ClientLoader(StubToken activeUri, IconType firstNames)
+        public ClientLoader(StubToken name, IconType operand)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673834))
         {
-            userDataSet = activeUri;
-            parentColor = firstNames;
+            nameOperand = name;
+            valueOperand = operand;
         }
         public StubToken HideQueue
         {
             get
             {
-                return userDataSet;
+                return nameOperand;
             }
             set
             {
@@ -32,14 +32,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(370241));
                 }
-                userDataSet = value;
+                nameOperand = value;
             }
         }
         public IconType ResolveDeployment
         {
             get
             {
-                return parentColor;
+                return valueOperand;
             }
             // Rejects null and some values according to their GenerateLine kind, so only allowed
             // object kinds can be stored; the constructor skips this check.
@@ -53,7 +53,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(447483), ToolboxStream.ListImage(447504));
                 }
-                parentColor = value;
+                valueOperand = value;
             }
         }
         /// <summary>
@@ -64,14 +64,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // One writer is shared by both operands so they go to the same stream in sequence.
             BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673806), activeUri, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673810) != 0));
-            if (userDataSet != null)
+            if (nameOperand != null)
             {
-                userDataSet.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673814));
+                nameOperand.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673814));
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673818));
             }
-            if (parentColor != null)
+            if (valueOperand != null)
             {
-                parentColor.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673822));
+                valueOperand.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673822));
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673826));
             }
             base.TestPciture(activeUri);

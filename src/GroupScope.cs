@@ -25,21 +25,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">object reference</param>
-		public GroupScope(SelectionResolver activeUri) : this(activeUri, null) 
-		{captionAvailable = activeUri;}
+		/// <param name="reference">object reference</param>
+		public GroupScope(SelectionResolver reference) : this(reference, null) 
+		{captionAvailable = reference;}
 		
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">object reference</param>
-		/// <param name="firstNames">arguments</param>
-		internal GroupScope(SelectionResolver activeUri, VectorCollection firstNames)
+		/// <param name="reference">object reference</param>
+		/// <param name="arguments">arguments</param>
+		internal GroupScope(SelectionResolver reference, VectorCollection arguments)
 			
 			: base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675650))
 		{
-			captionAvailable = activeUri;
-			lastCaption = firstNames;
+			captionAvailable = reference;
+			lastCaption = arguments;
 		} 
 
 		#endregion
