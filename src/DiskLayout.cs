@@ -9,24 +9,24 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class DiskLayout
     {
-        private IconType sessionToken;
-        private IconType outputAvailable;
-        private char categoryAvailable;
-        private string lastSyncObject;
+        private IconType owner;
+        private IconType data;
+        private char typeCode;
+        private string label;
 
         /// <summary>
         /// Only Owner and Data are set here, so Type stays '\0' and Label stays null until a
         /// subclass or caller assigns them.
         /// </summary>
-        public DiskLayout(IconType activeUri, IconType firstNames)
+        public DiskLayout(IconType owner, IconType data)
         {
-            Owner = activeUri;
-            Data = firstNames;
+            Owner = owner;
+            Data = data;
         }
 
-        public IconType Owner { get => sessionToken; set => sessionToken = value; }
-        public IconType Data { get => outputAvailable; set => outputAvailable = value; }
-        public char Type { get => categoryAvailable; set => categoryAvailable = value; }
-        public string Label { get => lastSyncObject; set => lastSyncObject = value; }
+        public IconType Owner { get => owner; set => owner = value; }
+        public IconType Data { get => data; set => data = value; }
+        public char Type { get => typeCode; set => typeCode = value; }
+        public string Label { get => label; set => label = value; }
     }
 }
