@@ -6,13 +6,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	public class File : EventArgs
 	{
-		private EmulatorStack activeUri;
+		private EmulatorStack stack;
 		private bool firstNames;
 		public EmulatorStack AllocateDockingPane
 		{
 			get
 			{
-				return activeUri;
+				return stack;
 			}
 		}
 		public bool DisconnectFile
@@ -26,10 +26,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				firstNames = value;
 			}
 		}
-		internal File(EmulatorStack activeUri)
+		internal File(EmulatorStack stack)
 		{
-			this.activeUri = activeUri;
-			firstNames = activeUri.FreeWindow is ComponentEditor;
+			this.stack = stack;
+			firstNames = stack.FreeWindow is ComponentEditor;
 		}
 	}
 }
