@@ -17,21 +17,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class FileHelper : DevExpress.XtraEditors.XtraUserControl
     {
-        private PaneScope activeUri;
+        private PaneScope paneScope;
         public PaneScope RebuildBuilder
         {
-            get { return activeUri; }
-            set { activeUri = value; }
+            get { return paneScope; }
+            set { paneScope = value; }
         }
-        public void ResolveSelection(List<DriveList> activeUri)
+        public void ResolveSelection(List<DriveList> items)
         {
             var symbol = new Stack<TreeListNode>();
             symbol.Push(null);
-            uriDisposed.BeginUnboundLoad();
+            fileTree.BeginUnboundLoad();
             TreeListNode current = null;
-            for (Int32 token = 0; token < activeUri.Count; token += 1)
+            for (Int32 i = 0; i < items.Count; i += 1)
             {
-                switch (activeUri[token].RebuildStore)
+                switch (items[i].RebuildStore)
                 {
                     case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VCurveTo:
                         if (symbol.Count > 1)
@@ -42,11 +42,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                 }
                 current = symbol.Count > 0?symbol.Peek():null;
-                TreeListNode temp = uriDisposed.AppendNode(
+                TreeListNode temp = fileTree.AppendNode(
                     new object[] {
-                            ExtractActivator(activeUri[token])
-                        },  current, activeUri[token]);
-                switch (activeUri[token].RebuildStore)
+                            ExtractActivator(items[i])
+                        },  current, items[i]);
+                switch (items[i].RebuildStore)
                 {
                     case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.YCurveTo:
                         temp.HasChildren = true;
@@ -57,21 +57,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                 }
             }
-            uriDisposed.EndUnboundLoad();
+            fileTree.EndUnboundLoad();
         }
-        private string ExtractActivator(DriveList activeUri)
+        private string ExtractActivator(DriveList item)
         {
-            string progressMonitor = ToolboxStream.ListImage(10750);
-            switch (activeUri.RebuildStore)
+            string text = ToolboxStream.ListImage(10750);
+            switch (item.RebuildStore)
             {
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.DisplayXObject:
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetRenderingIntent:
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetType3GlyphWidth:
-                    progressMonitor = activeUri.RegisterContext;
+                    text = item.RegisterContext;
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.ConcatenateMatrix:
-                    DialogDesigner contentTable = (DialogDesigner)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(10783), contentTable.DeleteRegistry,
+                    DialogDesigner contentTable = (DialogDesigner)item;
+                    text = string.Format(ToolboxStream.ListImage(10783), contentTable.DeleteRegistry,
                          contentTable.RebuildDeployment,
                          contentTable.ToggleSymbol,
                          contentTable.JoinTreeNode,
@@ -79,25 +79,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                          contentTable.ReduceComponent);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.LineTo:
-                    StubType entry = (StubType)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(10945), entry.TestStub,
+                    StubType entry = (StubType)item;
+                    text = string.Format(ToolboxStream.ListImage(10945), entry.TestStub,
                         entry.ExitTextFile);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.MoveTo:
-                    EmulatorEditor pane = (EmulatorEditor)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(11000), pane.TestStub,
+                    EmulatorEditor pane = (EmulatorEditor)item;
+                    text = string.Format(ToolboxStream.ListImage(11000), pane.TestStub,
                         pane.ExitTextFile);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.SetCmykStroke:
-                    ToolboxContext contentContext = (ToolboxContext)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(11055), contentContext.TestStub,
+                    ToolboxContext contentContext = (ToolboxContext)item;
+                    text = string.Format(ToolboxStream.ListImage(11055), contentContext.TestStub,
                         contentContext.ExitTextFile,
                         contentContext.ReplacePlugin,
                         contentContext.DetachOptions);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.CCurveTo:
-                    ToolboxResolver textFile = (ToolboxResolver)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(11164), textFile.ListResource,
+                    ToolboxResolver textFile = (ToolboxResolver)item;
+                    text = string.Format(ToolboxStream.ListImage(11164), textFile.ListResource,
                         textFile.ResolvePane,
                         textFile.DisableBookmark,
                         textFile.PrintQueue,
@@ -105,20 +105,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                         textFile.RebuildXmlFile);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.YCurveTo:
-                    MenuItemContext shape = (MenuItemContext)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(11324), shape.ListResource,
+                    MenuItemContext shape = (MenuItemContext)item;
+                    text = string.Format(ToolboxStream.ListImage(11324), shape.ListResource,
                         shape.ResolvePane, shape.CheckRegistry, shape.RebuildXmlFile);
                     break;
                 case GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType.VCurveTo:
-                    DriveEditor bin = (DriveEditor)activeUri;
-                    progressMonitor = string.Format(ToolboxStream.ListImage(11324), bin.DisableBookmark,
+                    DriveEditor bin = (DriveEditor)item;
+                    text = string.Format(ToolboxStream.ListImage(11324), bin.DisableBookmark,
                         bin.PrintQueue, bin.CheckRegistry, bin.RebuildXmlFile);
                     break;
                 default:
-                    progressMonitor = activeUri.RegisterContext;
+                    text = item.RegisterContext;
                     break;
             }
-            return progressMonitor;
+            return text;
         }
         public FileHelper()
         {
@@ -135,32 +135,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager ite = new System.ComponentModel.ComponentResourceManager(typeof(FileHelper));
-            this.sessionToken = new DevExpress.XtraBars.BarManager(this.components);
-            this.outputAvailable = new DevExpress.XtraBars.Bar();
-            this.childContainer = new DevExpress.XtraBars.BarButtonItem();
-            this.addressHandle = new DevExpress.XtraBars.BarButtonItem();
-            this.namesAvailable = new DevExpress.XtraBars.BarButtonItem();
-            this.fontCollection = new DevExpress.XtraBars.BarButtonItem();
-            this.messageID = new DevExpress.XtraBars.BarButtonItem();
-            this.generatorMap = new DevExpress.XtraBars.BarButtonItem();
-            this.activeFilter = new DevExpress.XtraBars.BarButtonItem();
-            this.nodeToken = new DevExpress.XtraBars.BarCheckItem();
-            this.categoryAvailable = new DevExpress.XtraBars.Bar();
-            this.lastSyncObject = new DevExpress.XtraBars.BarDockControl();
-            this.userDataSet = new DevExpress.XtraBars.BarDockControl();
-            this.parentColor = new DevExpress.XtraBars.BarDockControl();
-            this.urlAvailable = new DevExpress.XtraBars.BarDockControl();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.toolBar = new DevExpress.XtraBars.Bar();
+            this.selectAllButton = new DevExpress.XtraBars.BarButtonItem();
+            this.copyButton = new DevExpress.XtraBars.BarButtonItem();
+            this.replaceButton = new DevExpress.XtraBars.BarButtonItem();
+            this.pasteButton = new DevExpress.XtraBars.BarButtonItem();
+            this.undoButton = new DevExpress.XtraBars.BarButtonItem();
+            this.saveButton = new DevExpress.XtraBars.BarButtonItem();
+            this.saveAsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.matchCaseButton = new DevExpress.XtraBars.BarCheckItem();
+            this.statusBar = new DevExpress.XtraBars.Bar();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.valuesEnabled = new DevExpress.XtraEditors.SplitContainerControl();
             this.namesID = new DevExpress.XtraEditors.SplitContainerControl();
-            this.uriDisposed = new DevExpress.XtraTreeList.TreeList();
+            this.fileTree = new DevExpress.XtraTreeList.TreeList();
             this.childValues = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.rootPath = new DevExpress.XtraEditors.LabelControl();
             this.containerCollection = new DevExpress.XtraEditors.SplitContainerControl();
-            this.activeColor = new DevExpress.XtraTreeList.TreeList();
-            this.queryDisposed = new DevExpress.XtraEditors.LabelControl();
-            this.uriInstance = new DevExpress.XtraEditors.LabelControl();
-            this.categoryInstance = new DevExpress.XtraEditors.LabelControl();
-            ((System.ComponentModel.ISupportInitialize)(this.sessionToken)).BeginInit();
+            this.memo = new DevExpress.XtraTreeList.TreeList();
+            this.searchLabel = new DevExpress.XtraEditors.LabelControl();
+            this.replacementLabel = new DevExpress.XtraEditors.LabelControl();
+            this.codeResultsLabel = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesEnabled)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesEnabled.Panel1)).BeginInit();
             this.valuesEnabled.Panel1.SuspendLayout();
@@ -173,157 +173,157 @@ namespace IXVAVIK.Applications.PDFXplorer
             ((System.ComponentModel.ISupportInitialize)(this.namesID.Panel2)).BeginInit();
             this.namesID.Panel2.SuspendLayout();
             this.namesID.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.uriDisposed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fileTree)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.containerCollection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.containerCollection.Panel1)).BeginInit();
             this.containerCollection.Panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.containerCollection.Panel2)).BeginInit();
             this.containerCollection.Panel2.SuspendLayout();
             this.containerCollection.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.activeColor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memo)).BeginInit();
             this.SuspendLayout();
             // 
-            // sessionToken
+            // barManager
             // 
-            this.sessionToken.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
-            this.outputAvailable,
-            this.categoryAvailable});
-            this.sessionToken.DockControls.Add(this.lastSyncObject);
-            this.sessionToken.DockControls.Add(this.userDataSet);
-            this.sessionToken.DockControls.Add(this.parentColor);
-            this.sessionToken.DockControls.Add(this.urlAvailable);
-            this.sessionToken.Form = this;
-            this.sessionToken.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.childContainer,
-            this.addressHandle,
-            this.namesAvailable,
-            this.fontCollection,
-            this.messageID,
-            this.generatorMap,
-            this.activeFilter,
-            this.nodeToken});
-            this.sessionToken.MaxItemId = 16;
-            this.sessionToken.StatusBar = this.categoryAvailable;
+            this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.toolBar,
+            this.statusBar});
+            this.barManager.DockControls.Add(this.barDockControlTop);
+            this.barManager.DockControls.Add(this.barDockControlBottom);
+            this.barManager.DockControls.Add(this.barDockControlLeft);
+            this.barManager.DockControls.Add(this.barDockControlRight);
+            this.barManager.Form = this;
+            this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.selectAllButton,
+            this.copyButton,
+            this.replaceButton,
+            this.pasteButton,
+            this.undoButton,
+            this.saveButton,
+            this.saveAsButton,
+            this.matchCaseButton});
+            this.barManager.MaxItemId = 16;
+            this.barManager.StatusBar = this.statusBar;
             // 
-            // outputAvailable
+            // toolBar
             // 
-            this.outputAvailable.BarName = "Toolbar";
-            this.outputAvailable.DockCol = 0;
-            this.outputAvailable.DockRow = 0;
-            this.outputAvailable.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.outputAvailable.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.childContainer),
-            new DevExpress.XtraBars.LinkPersistInfo(this.addressHandle),
-            new DevExpress.XtraBars.LinkPersistInfo(this.namesAvailable),
-            new DevExpress.XtraBars.LinkPersistInfo(this.fontCollection, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.messageID),
-            new DevExpress.XtraBars.LinkPersistInfo(this.generatorMap),
-            new DevExpress.XtraBars.LinkPersistInfo(this.activeFilter),
-            new DevExpress.XtraBars.LinkPersistInfo(this.nodeToken, true)});
-            this.outputAvailable.OptionsBar.AllowQuickCustomization = false;
-            this.outputAvailable.OptionsBar.DisableClose = true;
-            this.outputAvailable.OptionsBar.DisableCustomization = true;
-            this.outputAvailable.Text = "Toolbar";
+            this.toolBar.BarName = "Toolbar";
+            this.toolBar.DockCol = 0;
+            this.toolBar.DockRow = 0;
+            this.toolBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.toolBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.selectAllButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.copyButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.replaceButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.pasteButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.undoButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.saveButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.saveAsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.matchCaseButton, true)});
+            this.toolBar.OptionsBar.AllowQuickCustomization = false;
+            this.toolBar.OptionsBar.DisableClose = true;
+            this.toolBar.OptionsBar.DisableCustomization = true;
+            this.toolBar.Text = "Toolbar";
             // 
             // removeButton
             // 
-            this.childContainer.Caption = "Select &All";
-            this.childContainer.Id = 0;
-            this.childContainer.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("removeButton.ImageOptions.SvgImage")));
-            this.childContainer.Name = "removeButton";
+            this.selectAllButton.Caption = "Select &All";
+            this.selectAllButton.Id = 0;
+            this.selectAllButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("removeButton.ImageOptions.SvgImage")));
+            this.selectAllButton.Name = "removeButton";
             // 
             // printButton
             // 
-            this.addressHandle.Caption = "&Copy";
-            this.addressHandle.Id = 2;
-            this.addressHandle.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("printButton.ImageOptions.SvgImage")));
-            this.addressHandle.Name = "printButton";
+            this.copyButton.Caption = "&Copy";
+            this.copyButton.Id = 2;
+            this.copyButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("printButton.ImageOptions.SvgImage")));
+            this.copyButton.Name = "printButton";
             // 
             // replaceButton
             // 
-            this.namesAvailable.Caption = "&Replace";
-            this.namesAvailable.Id = 3;
-            this.namesAvailable.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("replaceButton.ImageOptions.SvgImage")));
-            this.namesAvailable.Name = "replaceButton";
+            this.replaceButton.Caption = "&Replace";
+            this.replaceButton.Id = 3;
+            this.replaceButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("replaceButton.ImageOptions.SvgImage")));
+            this.replaceButton.Name = "replaceButton";
             // 
             // pastButton
             // 
-            this.fontCollection.Caption = "&Paste";
-            this.fontCollection.Id = 4;
-            this.fontCollection.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("pastButton.ImageOptions.SvgImage")));
-            this.fontCollection.Name = "pastButton";
+            this.pasteButton.Caption = "&Paste";
+            this.pasteButton.Id = 4;
+            this.pasteButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("pastButton.ImageOptions.SvgImage")));
+            this.pasteButton.Name = "pastButton";
             // 
             // undoButton
             // 
-            this.messageID.Caption = "&Undo";
-            this.messageID.Id = 5;
-            this.messageID.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("undoButton.ImageOptions.SvgImage")));
-            this.messageID.Name = "undoButton";
+            this.undoButton.Caption = "&Undo";
+            this.undoButton.Id = 5;
+            this.undoButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("undoButton.ImageOptions.SvgImage")));
+            this.undoButton.Name = "undoButton";
             // 
             // saveButton
             // 
-            this.generatorMap.Caption = "&Save";
-            this.generatorMap.Id = 6;
-            this.generatorMap.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("saveButton.ImageOptions.SvgImage")));
-            this.generatorMap.Name = "saveButton";
+            this.saveButton.Caption = "&Save";
+            this.saveButton.Id = 6;
+            this.saveButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("saveButton.ImageOptions.SvgImage")));
+            this.saveButton.Name = "saveButton";
             // 
             // saveAsButton
             // 
-            this.activeFilter.Caption = "Save &As...";
-            this.activeFilter.Id = 7;
-            this.activeFilter.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("saveAsButton.ImageOptions.SvgImage")));
-            this.activeFilter.Name = "saveAsButton";
+            this.saveAsButton.Caption = "Save &As...";
+            this.saveAsButton.Id = 7;
+            this.saveAsButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("saveAsButton.ImageOptions.SvgImage")));
+            this.saveAsButton.Name = "saveAsButton";
             // 
             // caseButton
             // 
-            this.nodeToken.Caption = "Match &Case";
-            this.nodeToken.Id = 8;
-            this.nodeToken.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("caseButton.ImageOptions.SvgImage")));
-            this.nodeToken.Name = "caseButton";
+            this.matchCaseButton.Caption = "Match &Case";
+            this.matchCaseButton.Id = 8;
+            this.matchCaseButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(ite.GetObject("caseButton.ImageOptions.SvgImage")));
+            this.matchCaseButton.Name = "caseButton";
             // 
-            // categoryAvailable
+            // statusBar
             // 
-            this.categoryAvailable.BarName = "Status bar";
-            this.categoryAvailable.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
-            this.categoryAvailable.DockCol = 0;
-            this.categoryAvailable.DockRow = 0;
-            this.categoryAvailable.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.categoryAvailable.OptionsBar.AllowQuickCustomization = false;
-            this.categoryAvailable.OptionsBar.DrawDragBorder = false;
-            this.categoryAvailable.OptionsBar.UseWholeRow = true;
-            this.categoryAvailable.Text = "Status bar";
+            this.statusBar.BarName = "Status bar";
+            this.statusBar.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
+            this.statusBar.DockCol = 0;
+            this.statusBar.DockRow = 0;
+            this.statusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.statusBar.OptionsBar.AllowQuickCustomization = false;
+            this.statusBar.OptionsBar.DrawDragBorder = false;
+            this.statusBar.OptionsBar.UseWholeRow = true;
+            this.statusBar.Text = "Status bar";
             // 
-            // lastSyncObject
+            // barDockControlTop
             // 
-            this.lastSyncObject.CausesValidation = false;
-            this.lastSyncObject.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lastSyncObject.Location = new System.Drawing.Point(0, 0);
-            this.lastSyncObject.Manager = this.sessionToken;
-            this.lastSyncObject.Size = new System.Drawing.Size(487, 25);
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlTop.Manager = this.barManager;
+            this.barDockControlTop.Size = new System.Drawing.Size(487, 25);
             // 
-            // userDataSet
+            // barDockControlBottom
             // 
-            this.userDataSet.CausesValidation = false;
-            this.userDataSet.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.userDataSet.Location = new System.Drawing.Point(0, 182);
-            this.userDataSet.Manager = this.sessionToken;
-            this.userDataSet.Size = new System.Drawing.Size(487, 22);
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 182);
+            this.barDockControlBottom.Manager = this.barManager;
+            this.barDockControlBottom.Size = new System.Drawing.Size(487, 22);
             // 
-            // parentColor
+            // barDockControlLeft
             // 
-            this.parentColor.CausesValidation = false;
-            this.parentColor.Dock = System.Windows.Forms.DockStyle.Left;
-            this.parentColor.Location = new System.Drawing.Point(0, 25);
-            this.parentColor.Manager = this.sessionToken;
-            this.parentColor.Size = new System.Drawing.Size(0, 157);
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 25);
+            this.barDockControlLeft.Manager = this.barManager;
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 157);
             // 
-            // urlAvailable
+            // barDockControlRight
             // 
-            this.urlAvailable.CausesValidation = false;
-            this.urlAvailable.Dock = System.Windows.Forms.DockStyle.Right;
-            this.urlAvailable.Location = new System.Drawing.Point(487, 25);
-            this.urlAvailable.Manager = this.sessionToken;
-            this.urlAvailable.Size = new System.Drawing.Size(0, 157);
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(487, 25);
+            this.barDockControlRight.Manager = this.barManager;
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 157);
             // 
             // valuesEnabled
             // 
@@ -338,7 +338,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // valuesEnabled.Panel2
             // 
-            this.valuesEnabled.Panel2.Controls.Add(this.categoryInstance);
+            this.valuesEnabled.Panel2.Controls.Add(this.codeResultsLabel);
             this.valuesEnabled.Panel2.Text = "Panel2";
             this.valuesEnabled.Size = new System.Drawing.Size(487, 157);
             this.valuesEnabled.SplitterPosition = 244;
@@ -352,7 +352,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // namesID.Panel1
             // 
-            this.namesID.Panel1.Controls.Add(this.uriDisposed);
+            this.namesID.Panel1.Controls.Add(this.fileTree);
             this.namesID.Panel1.Controls.Add(this.rootPath);
             this.namesID.Panel1.Text = "Panel1";
             // 
@@ -366,31 +366,31 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // fileTree
             // 
-            this.uriDisposed.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.fileTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.uriDisposed.Appearance.FocusedCell.BackColor = System.Drawing.SystemColors.Highlight;
-            this.uriDisposed.Appearance.FocusedCell.Options.UseBackColor = true;
-            this.uriDisposed.Appearance.FocusedRow.BackColor = System.Drawing.SystemColors.Highlight;
-            this.uriDisposed.Appearance.FocusedRow.Options.UseBackColor = true;
-            this.uriDisposed.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.fileTree.Appearance.FocusedCell.BackColor = System.Drawing.SystemColors.Highlight;
+            this.fileTree.Appearance.FocusedCell.Options.UseBackColor = true;
+            this.fileTree.Appearance.FocusedRow.BackColor = System.Drawing.SystemColors.Highlight;
+            this.fileTree.Appearance.FocusedRow.Options.UseBackColor = true;
+            this.fileTree.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
             this.childValues});
-            this.uriDisposed.Location = new System.Drawing.Point(0, 18);
-            this.uriDisposed.MenuManager = this.sessionToken;
-            this.uriDisposed.Name = "fileTree";
-            this.uriDisposed.OptionsBehavior.ReadOnly = true;
-            this.uriDisposed.OptionsCustomization.AllowFilter = false;
-            this.uriDisposed.OptionsCustomization.AllowQuickHideColumns = false;
-            this.uriDisposed.OptionsCustomization.AllowSort = false;
-            this.uriDisposed.OptionsCustomization.AutoFocusCustomizationForm = DevExpress.Utils.DefaultBoolean.True;
-            this.uriDisposed.OptionsCustomization.UseAdvancedCustomizationForm = DevExpress.Utils.DefaultBoolean.False;
-            this.uriDisposed.OptionsMenu.EnableColumnMenu = false;
-            this.uriDisposed.OptionsMenu.EnableFooterMenu = false;
-            this.uriDisposed.OptionsMenu.ShowAutoFilterRowItem = false;
-            this.uriDisposed.OptionsMenu.ShowExpandCollapseItems = false;
-            this.uriDisposed.OptionsSelection.InvertSelection = false;
-            this.uriDisposed.Size = new System.Drawing.Size(244, 139);
-            this.uriDisposed.TabIndex = 1;
+            this.fileTree.Location = new System.Drawing.Point(0, 18);
+            this.fileTree.MenuManager = this.barManager;
+            this.fileTree.Name = "fileTree";
+            this.fileTree.OptionsBehavior.ReadOnly = true;
+            this.fileTree.OptionsCustomization.AllowFilter = false;
+            this.fileTree.OptionsCustomization.AllowQuickHideColumns = false;
+            this.fileTree.OptionsCustomization.AllowSort = false;
+            this.fileTree.OptionsCustomization.AutoFocusCustomizationForm = DevExpress.Utils.DefaultBoolean.True;
+            this.fileTree.OptionsCustomization.UseAdvancedCustomizationForm = DevExpress.Utils.DefaultBoolean.False;
+            this.fileTree.OptionsMenu.EnableColumnMenu = false;
+            this.fileTree.OptionsMenu.EnableFooterMenu = false;
+            this.fileTree.OptionsMenu.ShowAutoFilterRowItem = false;
+            this.fileTree.OptionsMenu.ShowExpandCollapseItems = false;
+            this.fileTree.OptionsSelection.InvertSelection = false;
+            this.fileTree.Size = new System.Drawing.Size(244, 139);
+            this.fileTree.TabIndex = 1;
             // 
             // childValues
             // 
@@ -415,13 +415,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // containerCollection.Panel1
             // 
-            this.containerCollection.Panel1.Controls.Add(this.activeColor);
-            this.containerCollection.Panel1.Controls.Add(this.queryDisposed);
+            this.containerCollection.Panel1.Controls.Add(this.memo);
+            this.containerCollection.Panel1.Controls.Add(this.searchLabel);
             this.containerCollection.Panel1.Text = "Panel1";
             // 
             // containerCollection.Panel2
             // 
-            this.containerCollection.Panel2.Controls.Add(this.uriInstance);
+            this.containerCollection.Panel2.Controls.Add(this.replacementLabel);
             this.containerCollection.Panel2.Text = "Panel2";
             this.containerCollection.Size = new System.Drawing.Size(244, 157);
             this.containerCollection.SplitterPosition = 123;
@@ -429,52 +429,52 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 
             // memo
             // 
-            this.activeColor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.memo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right))); 
-            this.activeColor.Location = new System.Drawing.Point(3, 18); 
-            this.activeColor.MenuManager = this.sessionToken; 
-            this.activeColor.Name = "memo"; 
-            this.activeColor.Size = new System.Drawing.Size(243, 105); 
-            this.activeColor.TabIndex = 1; 
+            this.memo.Location = new System.Drawing.Point(3, 18); 
+            this.memo.MenuManager = this.barManager; 
+            this.memo.Name = "memo"; 
+            this.memo.Size = new System.Drawing.Size(243, 105); 
+            this.memo.TabIndex = 1; 
             // 
             // searchLabel
             // 
-            this.queryDisposed.Location = new System.Drawing.Point(3, 0); 
-            this.queryDisposed.Name = "searchLabel"; 
-            this.queryDisposed.Size = new System.Drawing.Size(68, 13); 
-            this.queryDisposed.TabIndex = 0; 
-            this.queryDisposed.Text = "Search contents";
+            this.searchLabel.Location = new System.Drawing.Point(3, 0); 
+            this.searchLabel.Name = "searchLabel"; 
+            this.searchLabel.Size = new System.Drawing.Size(68, 13); 
+            this.searchLabel.TabIndex = 0; 
+            this.searchLabel.Text = "Search contents";
             // 
             // replacementLabel
             // 
-            this.uriInstance.Location = new System.Drawing.Point(3, 0); 
-            this.uriInstance.Name = "replacementLabel"; 
-            this.uriInstance.Size = new System.Drawing.Size(80, 13); 
-            this.uriInstance.TabIndex = 0; 
-            this.uriInstance.Text = "Replace contents";
+            this.replacementLabel.Location = new System.Drawing.Point(3, 0); 
+            this.replacementLabel.Name = "replacementLabel"; 
+            this.replacementLabel.Size = new System.Drawing.Size(80, 13); 
+            this.replacementLabel.TabIndex = 0; 
+            this.replacementLabel.Text = "Replace contents";
             // 
             // resultTree
             // 
-            this.categoryInstance.Location = new System.Drawing.Point(3, 0); 
-            this.categoryInstance.Name = "resultTree"; 
-            this.categoryInstance.Size = new System.Drawing.Size(82, 13); 
-            this.categoryInstance.TabIndex = 0; 
-            this.categoryInstance.Text = "Results in Code tab";
+            this.codeResultsLabel.Location = new System.Drawing.Point(3, 0); 
+            this.codeResultsLabel.Name = "resultTree"; 
+            this.codeResultsLabel.Size = new System.Drawing.Size(82, 13); 
+            this.codeResultsLabel.TabIndex = 0; 
+            this.codeResultsLabel.Text = "Results in Code tab";
             // 
             // SearchControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F); 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font; 
             this.Controls.Add(this.valuesEnabled); 
-            this.Controls.Add(this.parentColor); 
-            this.Controls.Add(this.urlAvailable); 
-            this.Controls.Add(this.userDataSet); 
-            this.Controls.Add(this.lastSyncObject); 
+            this.Controls.Add(this.barDockControlLeft); 
+            this.Controls.Add(this.barDockControlRight); 
+            this.Controls.Add(this.barDockControlBottom); 
+            this.Controls.Add(this.barDockControlTop); 
             this.Name = "SearchControl"; 
             this.Size = new System.Drawing.Size(487, 204); 
             
-            ((System.ComponentModel.ISupportInitialize)(this.sessionToken)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.valuesEnabled.Panel1)).EndInit();
             this.valuesEnabled.Panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.valuesEnabled.Panel2)).EndInit();
@@ -489,7 +489,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.namesID.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.namesID)).EndInit();
             this.namesID.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.uriDisposed)).EndInit(); 
+            ((System.ComponentModel.ISupportInitialize)(this.fileTree)).EndInit(); 
             ((System.ComponentModel.ISupportInitialize)(this.containerCollection.Panel1)).EndInit();
             this.containerCollection.Panel1.ResumeLayout(false);
             this.containerCollection.Panel1.PerformLayout();
@@ -498,7 +498,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.containerCollection.Panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.containerCollection)).EndInit();
             this.containerCollection.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.activeColor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -508,31 +508,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         
         #endregion
-        private DevExpress.XtraBars.BarManager sessionToken;
-        private DevExpress.XtraBars.Bar outputAvailable;
-        private DevExpress.XtraBars.BarButtonItem childContainer;
-        private DevExpress.XtraBars.BarButtonItem addressHandle;
-        private DevExpress.XtraBars.BarButtonItem namesAvailable;
-        private DevExpress.XtraBars.BarButtonItem fontCollection;
-        private DevExpress.XtraBars.BarButtonItem messageID;
-        private DevExpress.XtraBars.BarButtonItem generatorMap;
-        private DevExpress.XtraBars.BarButtonItem activeFilter;
-        private DevExpress.XtraBars.BarCheckItem nodeToken;
-        private DevExpress.XtraBars.Bar categoryAvailable;
-        private DevExpress.XtraBars.BarDockControl lastSyncObject;
-        private DevExpress.XtraBars.BarDockControl userDataSet;
-        private DevExpress.XtraBars.BarDockControl parentColor;
-        private DevExpress.XtraBars.BarDockControl urlAvailable;
+        private DevExpress.XtraBars.BarManager barManager;
+        private DevExpress.XtraBars.Bar toolBar;
+        private DevExpress.XtraBars.BarButtonItem selectAllButton;
+        private DevExpress.XtraBars.BarButtonItem copyButton;
+        private DevExpress.XtraBars.BarButtonItem replaceButton;
+        private DevExpress.XtraBars.BarButtonItem pasteButton;
+        private DevExpress.XtraBars.BarButtonItem undoButton;
+        private DevExpress.XtraBars.BarButtonItem saveButton;
+        private DevExpress.XtraBars.BarButtonItem saveAsButton;
+        private DevExpress.XtraBars.BarCheckItem matchCaseButton;
+        private DevExpress.XtraBars.Bar statusBar;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraEditors.SplitContainerControl valuesEnabled;
         private DevExpress.XtraEditors.SplitContainerControl namesID;
         private DevExpress.XtraEditors.SplitContainerControl containerCollection;
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl rootPath;
-        private DevExpress.XtraEditors.LabelControl queryDisposed;
-        private DevExpress.XtraEditors.LabelControl uriInstance;
-        private DevExpress.XtraEditors.LabelControl categoryInstance;
-        private DevExpress.XtraTreeList.TreeList uriDisposed;
-        private DevExpress.XtraTreeList.TreeList activeColor;
+        private DevExpress.XtraEditors.LabelControl searchLabel;
+        private DevExpress.XtraEditors.LabelControl replacementLabel;
+        private DevExpress.XtraEditors.LabelControl codeResultsLabel;
+        private DevExpress.XtraTreeList.TreeList fileTree;
+        private DevExpress.XtraTreeList.TreeList memo;
         private DevExpress.XtraTreeList.Columns.TreeListColumn childValues;
     }
 }
