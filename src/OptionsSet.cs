@@ -135,38 +135,38 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return 0;
 			}
 
-			int pageViewset = (int)(this.outputAvailable / userDataSet);
-			int fileReset = (int)(this.outputAvailable - pageViewset * userDataSet);
+			int blockIndex = (int)(this.outputAvailable / userDataSet);
+			int blockOffset = (int)(this.outputAvailable - blockIndex * userDataSet);
 			// The request is cut to the bytes left before Length, so with position 1000, Length
 			// 3000 and count 5000 it reads 2000.
-			int quoteSet = (int)Math.Min(this.sessionToken - this.outputAvailable, count);
+			int readCount = (int)Math.Min(this.sessionToken - this.outputAvailable, count);
             // The read fits in the current block when it does not pass the block's end; 1024 -
             // 1000 = 24 bytes fit from offset 1000.
-            if (quoteSet <= userDataSet - fileReset)
+            if (readCount <= userDataSet - blockOffset)
 			{
 				// Copy from the current block.
-				Array.Copy(this.parentColor[pageViewset], fileReset, buffer, offset, quoteSet);
+				Array.Copy(this.parentColor[blockIndex], blockOffset, buffer, offset, readCount);
 			}
 			else
 			{
 				// Copy the rest of the first block
-				Array.Copy(this.parentColor[pageViewset], fileReset, buffer, offset, userDataSet - fileReset);
-				offset += userDataSet - fileReset;
-				pageViewset++;
+				Array.Copy(this.parentColor[blockIndex], blockOffset, buffer, offset, userDataSet - blockOffset);
+				offset += userDataSet - blockOffset;
+				blockIndex++;
 
 				// Copy from the following blocks
-				int remainingBytes = quoteSet - (userDataSet - fileReset);
+				int remainingBytes = readCount - (userDataSet - blockOffset);
 				while (remainingBytes > 0)
 				{
 					int bytesToRead = Math.Min(remainingBytes, userDataSet);
-					Array.Copy(this.parentColor[pageViewset], 0, buffer, offset, bytesToRead);
+					Array.Copy(this.parentColor[blockIndex], 0, buffer, offset, bytesToRead);
 					offset += bytesToRead;
-					pageViewset++;
+					blockIndex++;
 					remainingBytes -= bytesToRead;
 				}
 			}
-            this.outputAvailable += quoteSet;
-			return quoteSet;
+            this.outputAvailable += readCount;
+			return readCount;
 		}
 
 		/// <summary>
@@ -218,28 +218,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			// Which buffer are we putting the data into, and where in that buffer do we start?
 			// We'll write to the current buffer first, then move on to subsequent ones.
-			int pageViewset = (int)(this.outputAvailable / userDataSet);
-			int fileReset = (int)(this.outputAvailable - pageViewset * userDataSet);
-			if (count <= userDataSet - fileReset)
+			int blockIndex = (int)(this.outputAvailable / userDataSet);
+			int blockOffset = (int)(this.outputAvailable - blockIndex * userDataSet);
+			if (count <= userDataSet - blockOffset)
 			{
 				// The data is simply copied into the current buffer.
-				Array.Copy(buffer, offset, this.parentColor[pageViewset], fileReset, count);
+				Array.Copy(buffer, offset, this.parentColor[blockIndex], blockOffset, count);
 			}
 			else
 			{
 				// Copy the first chunk to the current buffer, and then copy the rest as much as possible into any subsequent buffers.
-				Array.Copy(buffer, offset, this.parentColor[pageViewset], fileReset, userDataSet - fileReset);
-				offset += userDataSet - fileReset;
-				pageViewset++;
+				Array.Copy(buffer, offset, this.parentColor[blockIndex], blockOffset, userDataSet - blockOffset);
+				offset += userDataSet - blockOffset;
+				blockIndex++;
 
 				// Copy data to any subsequent buffers, if any.
-				int remainingBytes = count - (userDataSet - fileReset);
+				int remainingBytes = count - (userDataSet - blockOffset);
 				while (remainingBytes > 0)
 				{
 					int bytesToWrite = Math.Min(remainingBytes, userDataSet);
-					Array.Copy(buffer, offset, this.parentColor[pageViewset], 0, bytesToWrite);
+					Array.Copy(buffer, offset, this.parentColor[blockIndex], 0, bytesToWrite);
 					offset += bytesToWrite;
-					pageViewset++;
+					blockIndex++;
 					remainingBytes -= bytesToWrite;
 				}
 			}
@@ -317,19 +317,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Resets the length of the stream.
 		/// </summary>
-		/// <param name="activeUri">The new length of the stream.</param>
-		/// <param name="firstNames">If true, the blocks are resized to the new length; otherwise the contents of all blocks are cleared.</param>
-		public void SaveBuilder(long activeUri, bool firstNames)
+		/// <param name="length">The new length of the stream.</param>
+		/// <param name="resize">If true, the blocks are resized to the new length; otherwise the contents of all blocks are cleared.</param>
+		public void SaveBuilder(long length, bool resize)
 		{
-			if (firstNames)
+			if (resize)
 			{
-				this.SetLength(activeUri);
+				this.SetLength(length);
 			}
 			else
 			{
                 // Only Length changes here; blocks are added only when the new Length needs more,
                 // and every block is zeroed, including the data below the new Length.
-                this.sessionToken = activeUri;
+                this.sessionToken = length;
 
 				while ((long)this.parentColor.Count * userDataSet < this.sessionToken)
 				{
@@ -395,9 +395,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return -1;
 			}
 
-			int pageViewset = (int)(this.outputAvailable / userDataSet);
-			int fileReset = (int)(this.outputAvailable - pageViewset * userDataSet);
-			return this.parentColor[pageViewset][fileReset];
+			int blockIndex = (int)(this.outputAvailable / userDataSet);
+			int blockOffset = (int)(this.outputAvailable - blockIndex * userDataSet);
+			return this.parentColor[blockIndex][blockOffset];
 		}
 
 		/// <summary>
@@ -405,13 +405,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public override void WriteTo(System.IO.Stream stream)
 		{
-			int pageViewset = 0;
+			int blockIndex = 0;
 			long remainingBytes = this.sessionToken;
 			while (remainingBytes > 0)
 			{
 				int bytesToWrite = (int)Math.Min(remainingBytes, userDataSet);
-				stream.Write(this.parentColor[pageViewset], 0, bytesToWrite);
-				pageViewset++;
+				stream.Write(this.parentColor[blockIndex], 0, bytesToWrite);
+				blockIndex++;
 				remainingBytes -= bytesToWrite;
 			}
 		}
@@ -431,14 +431,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		// Reads all bytes from the given stream and writes them to the current stream.
-		internal void DisableFunction(System.IO.Stream activeUri)
+		internal void DisableFunction(System.IO.Stream input)
 		{
 			byte[] buffer = new byte[userDataSet];
-			int count = activeUri.Read(buffer, 0, buffer.Length);
+			int count = input.Read(buffer, 0, buffer.Length);
 			while (count > 0)
 			{
 				this.Write(buffer, 0, count);
-				count = activeUri.Read(buffer, 0, buffer.Length);
+				count = input.Read(buffer, 0, buffer.Length);
 			}
 		}
 
@@ -448,38 +448,38 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// Allocates Length bytes in one array, so Length has to fit an array size.
 			byte[] toReturn = new byte[this.sessionToken];
 			int targetOffset = 0;
-			int pageViewset = 0;
+			int blockIndex = 0;
 			long remainingBytes = this.sessionToken;
 			while (remainingBytes > 0)
 			{
 				int bytesToRead = (int)Math.Min(remainingBytes, userDataSet);
-				Array.Copy(this.parentColor[pageViewset], 0, toReturn, targetOffset, bytesToRead);
+				Array.Copy(this.parentColor[blockIndex], 0, toReturn, targetOffset, bytesToRead);
 				targetOffset += bytesToRead;
 				remainingBytes -= bytesToRead;
-				pageViewset++;
+				blockIndex++;
 			}
 
 			return toReturn;
 		}
 
 		// Copies the bytes of the current stream into a byte array.
-		internal void ExitNetwork(byte[] activeUri)
+		internal void ExitNetwork(byte[] buffer)
 		{
 			int targetOffset = 0;
-			int pageViewset = 0;
+			int blockIndex = 0;
 			// Copies at most the array's length; a shorter array gets only the first bytes.
-			long remainingBytes = Math.Min(this.sessionToken, activeUri.Length);
+			long remainingBytes = Math.Min(this.sessionToken, buffer.Length);
 			while (remainingBytes > 0)
 			{
 				int bytesToRead = (int)Math.Min(remainingBytes, userDataSet);
-				Array.Copy(this.parentColor[pageViewset], 0, activeUri, targetOffset, bytesToRead);
+				Array.Copy(this.parentColor[blockIndex], 0, buffer, targetOffset, bytesToRead);
 				targetOffset += bytesToRead;
 				remainingBytes -= bytesToRead;
-				pageViewset++;
+				blockIndex++;
 			}
 		}
 		// Reads a line from the stream and returns the number of bytes stored.
-		internal int EditIcon(byte[] activeUri)
+		internal int EditIcon(byte[] buffer)
 		{
 			// The returned line keeps its ending: a lone '\r' or '\n', or "\r\n" as two bytes. The
 			// array is not checked against its length.
@@ -487,14 +487,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int value = ReadByte();
 			while (value != -1)
 			{
-				activeUri[count++] = (byte)value;
+				buffer[count++] = (byte)value;
 				if (value == '\r')
 				{
 					value = this.Peek();
 					if (value == '\n')
 					{
 						value = this.ReadByte();
-						activeUri[count++] = (byte)value;
+						buffer[count++] = (byte)value;
 					}
 					// A '\r' ends the line whether or not a '\n' follows it.
 					value = '\n';
