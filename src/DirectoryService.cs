@@ -22,30 +22,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal EditorLoader[] TestDisk => this.nameSet;
 
-        internal static PcitureEditor GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static PcitureEditor GenerateNetwork(Stream input, uint length)
         {
-            long num = activeUri.Position;
+            long start = input.Position;
             PcitureEditor PcitureEditor = new PcitureEditor();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682195))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682195))
             {
-                PcitureEditor.EditMemory = ((num + (long)(ulong)firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682199);
+                PcitureEditor.EditMemory = ((start + (long)(ulong)length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682199);
             }
-            PcitureEditor.nextNames = DisableDevice(activeUri, ref PcitureEditor.timerInitialized);
-            ushort num2 = DisableDevice(activeUri, ref PcitureEditor.timerInitialized);
-            uint num3 = CloseDeployment(activeUri, ref PcitureEditor.timerInitialized);
-            uint num4 = CloseDeployment(activeUri, ref PcitureEditor.timerInitialized);
-            ushort num5 = DisableDevice(activeUri, ref PcitureEditor.timerInitialized);
-            activeUri.Seek(num + num3, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682203));
+            PcitureEditor.nextNames = DisableDevice(input, ref PcitureEditor.timerInitialized);
+            ushort num2 = DisableDevice(input, ref PcitureEditor.timerInitialized);
+            uint num3 = CloseDeployment(input, ref PcitureEditor.timerInitialized);
+            uint num4 = CloseDeployment(input, ref PcitureEditor.timerInitialized);
+            ushort num5 = DisableDevice(input, ref PcitureEditor.timerInitialized);
+            input.Seek(start + num3, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682203));
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1682207); i < num2; i += LineTableEditorAttribute.AllocateDockingPane(1682215))
             {
-                LineScope LineScope = LineScope.GenerateNetwork(activeUri, (uint)LineTableEditorAttribute.AllocateDockingPane(1682211));
+                LineScope LineScope = LineScope.GenerateNetwork(input, (uint)LineTableEditorAttribute.AllocateDockingPane(1682211));
                 PcitureEditor.optionsCount[LineScope.CopyTreeNode] = LineScope;
             }
             PcitureEditor.nameSet = new EditorLoader[num5];
-            activeUri.Seek(num + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682219));
+            input.Seek(start + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682219));
             for (int j = LineTableEditorAttribute.AllocateDockingPane(1682223); j < num5; j += LineTableEditorAttribute.AllocateDockingPane(1682231))
             {
-                PcitureEditor.nameSet[j] = EditorLoader.GenerateNetwork(activeUri, (uint)LineTableEditorAttribute.AllocateDockingPane(1682227));
+                PcitureEditor.nameSet[j] = EditorLoader.GenerateNetwork(input, (uint)LineTableEditorAttribute.AllocateDockingPane(1682227));
             }
             return PcitureEditor;
         }
@@ -69,16 +69,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal ushort CopyComponent => this.urlList;
 
-        internal static LineScope GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static LineScope GenerateNetwork(Stream input, uint length)
         {
             LineScope LineScope = new LineScope();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682239))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682239))
             {
-                LineScope.EditMemory = ((activeUri.Position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682243);
+                LineScope.EditMemory = ((input.Position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682243);
             }
-            LineScope.messageDisposed = DisableDevice(activeUri, ref LineScope.timerInitialized);
-            LineScope.uriID = DisableDevice(activeUri, ref LineScope.timerInitialized);
-            LineScope.urlList = DisableDevice(activeUri, ref LineScope.timerInitialized);
+            LineScope.messageDisposed = DisableDevice(input, ref LineScope.timerInitialized);
+            LineScope.uriID = DisableDevice(input, ref LineScope.timerInitialized);
+            LineScope.urlList = DisableDevice(input, ref LineScope.timerInitialized);
             return LineScope;
         }
     }
@@ -97,15 +97,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal ushort AddAssistant => this.pathAvailable;
 
-        internal static EditorLoader GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static EditorLoader GenerateNetwork(Stream input, uint length)
         {
             EditorLoader EditorLoader = new EditorLoader();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682247))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682247))
             {
-                EditorLoader.EditMemory = ((activeUri.Position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682251);
+                EditorLoader.EditMemory = ((input.Position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682251);
             }
-            EditorLoader.messageDisposed = DisableDevice(activeUri, ref EditorLoader.timerInitialized);
-            EditorLoader.pathAvailable = DisableDevice(activeUri, ref EditorLoader.timerInitialized);
+            EditorLoader.messageDisposed = DisableDevice(input, ref EditorLoader.timerInitialized);
+            EditorLoader.pathAvailable = DisableDevice(input, ref EditorLoader.timerInitialized);
             return EditorLoader;
         }
     }
@@ -127,30 +127,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal uint[] OpenToolbar => this.lastCaption;
 
-        internal static ProjectStack GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static ProjectStack GenerateNetwork(Stream input, uint length)
         {
-            long num = activeUri.Position;
+            long start = input.Position;
             ProjectStack ProjectStack = new ProjectStack();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682255))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682255))
             {
-                ProjectStack.EditMemory = ((num + (long)(ulong)firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682259);
+                ProjectStack.EditMemory = ((start + (long)(ulong)length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682259);
             }
-            ProjectStack.nextNames = DisableDevice(activeUri, ref ProjectStack.timerInitialized);
-            ProjectStack.captionAvailable = DisableDevice(activeUri, ref ProjectStack.timerInitialized);
-            ushort num2 = DisableDevice(activeUri, ref ProjectStack.timerInitialized);
+            ProjectStack.nextNames = DisableDevice(input, ref ProjectStack.timerInitialized);
+            ProjectStack.captionAvailable = DisableDevice(input, ref ProjectStack.timerInitialized);
+            ushort num2 = DisableDevice(input, ref ProjectStack.timerInitialized);
             ProjectStack.lastContainer = new ushort[num2];
-            ushort num3 = DisableDevice(activeUri, ref ProjectStack.timerInitialized);
+            ushort num3 = DisableDevice(input, ref ProjectStack.timerInitialized);
             ProjectStack.lastCaption = new uint[num3];
-            uint num4 = CloseDeployment(activeUri, ref ProjectStack.timerInitialized);
-            ClearStore(activeUri, ProjectStack.lastContainer, ref ProjectStack.timerInitialized);
-            activeUri.Seek(num + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682263));
-            FindOutline(activeUri, ProjectStack.lastCaption, ref ProjectStack.timerInitialized);
+            uint num4 = CloseDeployment(input, ref ProjectStack.timerInitialized);
+            ClearStore(input, ProjectStack.lastContainer, ref ProjectStack.timerInitialized);
+            input.Seek(start + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682263));
+            FindOutline(input, ProjectStack.lastCaption, ref ProjectStack.timerInitialized);
             return ProjectStack;
         }
 
-        internal uint ListXmlFile(int activeUri, int firstNames)
+        internal uint ListXmlFile(int segment, int offset)
         {
-            int index = this.lastContainer[activeUri] + firstNames;
+            int index = this.lastContainer[segment] + offset;
             return this.lastCaption[index];
         }
     }
@@ -218,21 +218,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static Control GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static Control GenerateNetwork(Stream input, uint length)
         {
             Control Control = new Control();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682271))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682271))
             {
-                Control.EditMemory = ((activeUri.Position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682275);
+                Control.EditMemory = ((input.Position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682275);
             }
-            long position = activeUri.Position;
-            Control.nextNames = CloseDeployment(activeUri, ref Control.timerInitialized);
-            Control.urlCount = DisableDevice(activeUri, ref Control.timerInitialized);
-            Control.queryDisposed = DisableDevice(activeUri, ref Control.timerInitialized);
+            long position = input.Position;
+            Control.nextNames = CloseDeployment(input, ref Control.timerInitialized);
+            Control.urlCount = DisableDevice(input, ref Control.timerInitialized);
+            Control.queryDisposed = DisableDevice(input, ref Control.timerInitialized);
             Control.firstOutput = new DialogSite[Control.urlCount];
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1682279); i < Control.urlCount; i += LineTableEditorAttribute.AllocateDockingPane(1682287))
             {
-                Control.firstOutput[i] = DialogSite.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682283), position);
+                Control.firstOutput[i] = DialogSite.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1682283), position);
             }
             return Control;
         }
@@ -300,20 +300,20 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static DialogSite GenerateNetwork(Stream activeUri, int firstNames, long sessionToken)
+        internal static DialogSite GenerateNetwork(Stream input, int length, long tableStart)
         {
             DialogSite DialogSite = new DialogSite();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1682295))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1682295))
             {
-                DialogSite.EditMemory = ((activeUri.Position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682299);
+                DialogSite.EditMemory = ((input.Position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682299);
             }
-            DialogSite.parentSession = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
-            DialogSite.handlerCache = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
-            DialogSite.addressCollection = CloseDeployment(activeUri, ref DialogSite.timerInitialized);
-            long nextRecord = activeUri.Position;
-            activeUri.Seek(sessionToken + DialogSite.addressCollection, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682303));
-            DialogSite.nextOptions = FormEditor.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682307));
-            activeUri.Position = nextRecord;
+            DialogSite.parentSession = CloseDeployment(input, ref DialogSite.timerInitialized);
+            DialogSite.handlerCache = CloseDeployment(input, ref DialogSite.timerInitialized);
+            DialogSite.addressCollection = CloseDeployment(input, ref DialogSite.timerInitialized);
+            long nextRecord = input.Position;
+            input.Seek(tableStart + DialogSite.addressCollection, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682303));
+            DialogSite.nextOptions = FormEditor.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1682307));
+            input.Position = nextRecord;
             return DialogSite;
         }
     }
@@ -380,19 +380,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static FormEditor GenerateNetwork(Stream activeUri, int firstNames)
+        internal static FormEditor GenerateNetwork(Stream input, int length)
         {
             FormEditor FormEditor = new FormEditor();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1682311))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1682311))
             {
-                FormEditor.EditMemory = ((activeUri.Position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682315);
+                FormEditor.EditMemory = ((input.Position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682315);
             }
-            FormEditor.keywordsHeader = DisableDevice(activeUri, ref FormEditor.timerInitialized);
-            FormEditor.namesCount = DisableDevice(activeUri, ref FormEditor.timerInitialized);
-            FormEditor.idHandle = CloseDeployment(activeUri, ref FormEditor.timerInitialized);
-            long remaining = Math.Max(0L, activeUri.Length - activeUri.Position);
+            FormEditor.keywordsHeader = DisableDevice(input, ref FormEditor.timerInitialized);
+            FormEditor.namesCount = DisableDevice(input, ref FormEditor.timerInitialized);
+            FormEditor.idHandle = CloseDeployment(input, ref FormEditor.timerInitialized);
+            long remaining = Math.Max(0L, input.Length - input.Position);
             FormEditor.firstKeywords = new byte[Math.Min((long)FormEditor.idHandle, remaining)];
-            ConnectToolbar(activeUri, FormEditor.firstKeywords, ref FormEditor.timerInitialized);
+            ConnectToolbar(input, FormEditor.firstKeywords, ref FormEditor.timerInitialized);
             return FormEditor;
         }
     }
@@ -400,20 +400,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class DirectoryService : StubInvoker
     {
-        private Font activeUri;
+        private Font font;
 
-        private IntPtr firstNames;
+        private IntPtr deviceContext;
 
-        private IntPtr sessionToken;
+        private IntPtr fontHandle;
 
-        internal DirectoryService(Font activeUri) : this(activeUri, outputAvailable)
+        internal DirectoryService(Font font) : this(font, outputAvailable)
         {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public DirectoryService(Font activeUri, int[] firstNames) : base(firstNames)
+        public DirectoryService(Font font, int[] firstNames) : base(firstNames)
         {
-            this.activeUri = activeUri;
+            this.font = font;
         }
 
         [System.Security.SecuritySafeCritical]
@@ -421,15 +421,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             try
             {
-                this.firstNames = Reduce(ToolboxStream.ListImage(518212), null, null, IntPtr.Zero);
-                this.sessionToken = this.activeUri.ToHfont();
-                IntPtr intPtr = OpenDockingPane(this.firstNames, this.sessionToken);
+                this.deviceContext = Reduce(ToolboxStream.ListImage(518212), null, null, IntPtr.Zero);
+                this.fontHandle = this.font.ToHfont();
+                IntPtr intPtr = OpenDockingPane(this.deviceContext, this.fontHandle);
                 DisablePage(activeUri);
             }
             finally
             {
-                int nint = DeleteIcon(this.sessionToken);
-                nint = EnablePage(this.firstNames);
+                int nint = DeleteIcon(this.fontHandle);
+                nint = EnablePage(this.deviceContext);
             }
         }
 
@@ -450,18 +450,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [System.Security.SecuritySafeCritical]
-        private byte[] OrderStream(int activeUri)
+        private byte[] OrderStream(int tag)
         {
-            uint num = (uint)(activeUri & LineTableEditorAttribute.AllocateDockingPane(1682327));
-            uint num2 = (uint)((int)((uint)activeUri >> LineTableEditorAttribute.AllocateDockingPane(1682331)) & LineTableEditorAttribute.AllocateDockingPane(1682335));
-            uint num3 = (uint)((int)((uint)activeUri >> LineTableEditorAttribute.AllocateDockingPane(1682339)) & LineTableEditorAttribute.AllocateDockingPane(1682343));
-            uint num4 = (uint)((int)((uint)activeUri >> LineTableEditorAttribute.AllocateDockingPane(1682347)) & LineTableEditorAttribute.AllocateDockingPane(1682351));
+            uint num = (uint)(tag & LineTableEditorAttribute.AllocateDockingPane(1682327));
+            uint num2 = (uint)((int)((uint)tag >> LineTableEditorAttribute.AllocateDockingPane(1682331)) & LineTableEditorAttribute.AllocateDockingPane(1682335));
+            uint num3 = (uint)((int)((uint)tag >> LineTableEditorAttribute.AllocateDockingPane(1682339)) & LineTableEditorAttribute.AllocateDockingPane(1682343));
+            uint num4 = (uint)((int)((uint)tag >> LineTableEditorAttribute.AllocateDockingPane(1682347)) & LineTableEditorAttribute.AllocateDockingPane(1682351));
             uint num5 = (num << LineTableEditorAttribute.AllocateDockingPane(1682355)) + (num2 << LineTableEditorAttribute.AllocateDockingPane(1682359)) + (num3 << LineTableEditorAttribute.AllocateDockingPane(1682363)) + num4;
-            uint num6 = CopyIcon(this.firstNames, num5, (uint)LineTableEditorAttribute.AllocateDockingPane(1682367), null, (uint)LineTableEditorAttribute.AllocateDockingPane(1682371));
+            uint num6 = CopyIcon(this.deviceContext, num5, (uint)LineTableEditorAttribute.AllocateDockingPane(1682367), null, (uint)LineTableEditorAttribute.AllocateDockingPane(1682371));
             if ((((int)num6 == LineTableEditorAttribute.AllocateDockingPane(1682375)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682379))
             {
                 byte[] destination = new byte[(int)num6 + LineTableEditorAttribute.AllocateDockingPane(1682383)];
-                uint num7 = CopyIcon(this.firstNames, num5, (uint)LineTableEditorAttribute.AllocateDockingPane(1682387), destination, num6);
+                uint num7 = CopyIcon(this.deviceContext, num5, (uint)LineTableEditorAttribute.AllocateDockingPane(1682387), destination, num6);
                 return destination;
             }
             return null;
@@ -599,44 +599,44 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static ConditionTree GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static ConditionTree GenerateNetwork(Stream input, uint length)
         {
-            long position = activeUri.Position;
+            long position = input.Position;
             ConditionTree ConditionTree = new ConditionTree();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682391))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682391))
             {
-                ConditionTree.EditMemory = ((position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682395);
+                ConditionTree.EditMemory = ((position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682395);
             }
-            ConditionTree.activeUri = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
-            ConditionTree.firstNames = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
-            ushort num = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
-            ushort num2 = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
-            ConditionTree.lastQuery = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
-            ushort num3 = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
+            ConditionTree.activeUri = DisableDevice(input, ref ConditionTree.timerInitialized);
+            ConditionTree.firstNames = DisableDevice(input, ref ConditionTree.timerInitialized);
+            ushort num = DisableDevice(input, ref ConditionTree.timerInitialized);
+            ushort num2 = DisableDevice(input, ref ConditionTree.timerInitialized);
+            ConditionTree.lastQuery = DisableDevice(input, ref ConditionTree.timerInitialized);
+            ushort num3 = DisableDevice(input, ref ConditionTree.timerInitialized);
             ushort num4 = (ushort)LineTableEditorAttribute.AllocateDockingPane(1682399);
             if (((ConditionTree.firstNames < LineTableEditorAttribute.AllocateDockingPane(1682403)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682407))
             {
-                num4 = DisableDevice(activeUri, ref ConditionTree.timerInitialized);
+                num4 = DisableDevice(input, ref ConditionTree.timerInitialized);
             }
             if (num > LineTableEditorAttribute.AllocateDockingPane(1682411))
             {
-                activeUri.Seek(position + num, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682415));
-                ConditionTree.childManager = MenuItemStack.GenerateNetwork(activeUri);
+                input.Seek(position + num, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682415));
+                ConditionTree.childManager = MenuItemStack.GenerateNetwork(input);
             }
             if (num2 > LineTableEditorAttribute.AllocateDockingPane(1682419))
             {
-                long num5 = activeUri.Seek(position + num2, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682423));
-                ConditionTree.OpenMenuItem = ConnectionOptions.GenerateNetwork(activeUri);
+                long num5 = input.Seek(position + num2, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682423));
+                ConditionTree.OpenMenuItem = ConnectionOptions.GenerateNetwork(input);
             }
             if (num3 > LineTableEditorAttribute.AllocateDockingPane(1682431))
             {
-                activeUri.Seek(position + num3, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682435));
-                ConditionTree.cancelCount = MenuItemStack.GenerateNetwork(activeUri);
+                input.Seek(position + num3, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682435));
+                ConditionTree.cancelCount = MenuItemStack.GenerateNetwork(input);
             }
             if (num4 > LineTableEditorAttribute.AllocateDockingPane(1682439))
             {
-                long num6 = activeUri.Seek(position + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682443));
-                ConditionTree.wrapperList = PluginInvoker.GenerateNetwork(activeUri);
+                long num6 = input.Seek(position + num4, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682443));
+                ConditionTree.wrapperList = PluginInvoker.GenerateNetwork(input);
             }
             return ConditionTree;
         }
@@ -699,16 +699,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static StoreLayout GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static StoreLayout GenerateNetwork(Stream input, uint length)
         {
-            long position = activeUri.Position;
+            long position = input.Position;
             StoreLayout StoreLayout = new StoreLayout();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682479))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682479))
             {
-                StoreLayout.EditMemory = ((position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682483);
+                StoreLayout.EditMemory = ((position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682483);
             }
-            StoreLayout.colorMap = new byte[firstNames];
-            int num = activeUri.Read(StoreLayout.colorMap, LineTableEditorAttribute.AllocateDockingPane(1682487), (int)firstNames);
+            StoreLayout.colorMap = new byte[length];
+            int num = input.Read(StoreLayout.colorMap, LineTableEditorAttribute.AllocateDockingPane(1682487), (int)length);
             return StoreLayout;
         }
     }
@@ -832,25 +832,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static TextFileList GenerateNetwork(Stream activeUri, uint firstNames, ClientFactory sessionToken)
+        internal static TextFileList GenerateNetwork(Stream input, uint length, ClientFactory factory)
         {
-            long position = activeUri.Position;
+            long position = input.Position;
             TextFileList TextFileList = new TextFileList();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1682495))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1682495))
             {
-                TextFileList.EditMemory = ((position + firstNames > activeUri.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682499);
+                TextFileList.EditMemory = ((position + length > input.Length) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1682499);
             }
-            TextFileList.activeUri = DisableDevice(activeUri, ref TextFileList.timerInitialized);
-            TextFileList.firstNames = DisableDevice(activeUri, ref TextFileList.timerInitialized);
-            TextFileList.outputEnabled = DisableDevice(activeUri, ref TextFileList.timerInitialized);
-            TextFileList.captionDisposed = DisableDevice(activeUri, ref TextFileList.timerInitialized);
-            TextFileList.colorPosition = DisableDevice(activeUri, ref TextFileList.timerInitialized);
-            long num = activeUri.Seek(position + TextFileList.outputEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682503));
-            TextFileList.firstTimer = AspectManager.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682507));
-            long num2 = activeUri.Seek(position + TextFileList.captionDisposed, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682511));
-            TextFileList.syncObjectMap = ToolboxFactory.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682515), sessionToken);
-            activeUri.Seek(position + TextFileList.colorPosition, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682519));
-            TextFileList.dataInitialized = BitmapLayout.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1682523), null, TextFileList);
+            TextFileList.activeUri = DisableDevice(input, ref TextFileList.timerInitialized);
+            TextFileList.firstNames = DisableDevice(input, ref TextFileList.timerInitialized);
+            TextFileList.outputEnabled = DisableDevice(input, ref TextFileList.timerInitialized);
+            TextFileList.captionDisposed = DisableDevice(input, ref TextFileList.timerInitialized);
+            TextFileList.colorPosition = DisableDevice(input, ref TextFileList.timerInitialized);
+            long num = input.Seek(position + TextFileList.outputEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682503));
+            TextFileList.firstTimer = AspectManager.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1682507));
+            long num2 = input.Seek(position + TextFileList.captionDisposed, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682511));
+            TextFileList.syncObjectMap = ToolboxFactory.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1682515), factory);
+            input.Seek(position + TextFileList.colorPosition, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1682519));
+            TextFileList.dataInitialized = BitmapLayout.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1682523), null, TextFileList);
             return TextFileList;
         }
     }
