@@ -41,31 +41,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Copies a slice: sessionToken doubles starting at element firstNames, and lastSyncObject
-        /// bytes starting at byte categoryAvailable. Offsets on the result always start at zero.
+        /// Copies a slice: coordinateCount doubles starting at element coordinateOffset, and codeCount
+        /// bytes starting at byte codeOffset. Offsets on the result always start at zero.
         /// </summary>
-        internal SolutionConverter(double[] activeUri, int firstNames, int sessionToken, byte[] outputAvailable, int categoryAvailable, int lastSyncObject)
+        internal SolutionConverter(double[] coordinates, int coordinateOffset, int coordinateCount, byte[] codes, int codeOffset, int codeCount)
         {
-            generatorMap = new double[sessionToken];
-            nodeToken = sessionToken;
+            generatorMap = new double[coordinateCount];
+            nodeToken = coordinateCount;
             // BlockCopy counts bytes, so element indexes and counts of doubles are multiplied by
             // 8.
-            Buffer.BlockCopy((Array)activeUri, firstNames * 8, (Array)generatorMap, 0, sessionToken * 8);
-            namesAvailable = new byte[lastSyncObject];
-            messageID = lastSyncObject;
-            Buffer.BlockCopy((Array)outputAvailable, categoryAvailable, (Array)namesAvailable, 0, lastSyncObject);
+            Buffer.BlockCopy((Array)coordinates, coordinateOffset * 8, (Array)generatorMap, 0, coordinateCount * 8);
+            namesAvailable = new byte[codeCount];
+            messageID = codeCount;
+            Buffer.BlockCopy((Array)codes, codeOffset, (Array)namesAvailable, 0, codeCount);
         }
 
         /// <summary>
         /// Wraps the given arrays without copying, so later writes to them show through this path.
         /// </summary>
-        internal SolutionConverter(double[] activeUri, byte[] firstNames)
+        internal SolutionConverter(double[] coordinates, byte[] codes)
         {
-            generatorMap = activeUri;
-            nodeToken = activeUri.Length;
+            generatorMap = coordinates;
+            nodeToken = coordinates.Length;
             activeFilter = 0;
-            namesAvailable = firstNames;
-            messageID = firstNames.Length;
+            namesAvailable = codes;
+            messageID = codes.Length;
             fontCollection = 0;
         }
 
@@ -73,14 +73,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Deep copy of the whole arrays of the source, not just its used slice; the source offsets
         /// are not carried over and stay zero here.
         /// </summary>
-        internal SolutionConverter(SolutionConverter activeUri)
+        internal SolutionConverter(SolutionConverter source)
         {
-            generatorMap = new double[activeUri.DisableFunction.Length];
+            generatorMap = new double[source.DisableFunction.Length];
             nodeToken = generatorMap.Length;
-            Buffer.BlockCopy((Array)activeUri.DisableFunction, 0, (Array)generatorMap, 0, activeUri.DisableFunction.Length * 8);
-            namesAvailable = new byte[activeUri.ReplaceOptions.Length];
+            Buffer.BlockCopy((Array)source.DisableFunction, 0, (Array)generatorMap, 0, source.DisableFunction.Length * 8);
+            namesAvailable = new byte[source.ReplaceOptions.Length];
             messageID = namesAvailable.Length;
-            Buffer.BlockCopy((Array)activeUri.ReplaceOptions, 0, (Array)namesAvailable, 0, activeUri.ReplaceOptions.Length);
+            Buffer.BlockCopy((Array)source.ReplaceOptions, 0, (Array)namesAvailable, 0, source.ReplaceOptions.Length);
         }
 
         static SolutionConverter()
@@ -109,31 +109,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Bounding box of the used coordinates: minimum x, minimum y, maximum x, maximum y. With
         /// no coordinates the outputs stay at MaxValue and MinValue, so min exceeds max.
         /// </summary>
-        internal void SelectServer(ref double activeUri, ref double firstNames, ref double sessionToken, ref double outputAvailable)
+        internal void SelectServer(ref double minX, ref double minY, ref double maxX, ref double maxY)
         {
-            activeUri = double.MaxValue;
-            firstNames = double.MaxValue;
-            sessionToken = double.MinValue;
-            outputAvailable = double.MinValue;
+            minX = double.MaxValue;
+            minY = double.MaxValue;
+            maxX = double.MinValue;
+            maxY = double.MinValue;
             // Steps by 2 because even indexes hold x and odd indexes hold y; nodeToken is assumed
             // even.
-            for (int categoryAvailable = activeFilter; categoryAvailable < activeFilter + nodeToken; categoryAvailable += 2)
+            for (int index = activeFilter; index < activeFilter + nodeToken; index += 2)
             {
-                if (generatorMap[categoryAvailable] < activeUri)
+                if (generatorMap[index] < minX)
                 {
-                    activeUri = generatorMap[categoryAvailable];
+                    minX = generatorMap[index];
                 }
-                if (generatorMap[categoryAvailable] > sessionToken)
+                if (generatorMap[index] > maxX)
                 {
-                    sessionToken = generatorMap[categoryAvailable];
+                    maxX = generatorMap[index];
                 }
-                if (generatorMap[categoryAvailable + 1] < firstNames)
+                if (generatorMap[index + 1] < minY)
                 {
-                    firstNames = generatorMap[categoryAvailable + 1];
+                    minY = generatorMap[index + 1];
                 }
-                if (generatorMap[categoryAvailable + 1] > outputAvailable)
+                if (generatorMap[index + 1] > maxY)
                 {
-                    outputAvailable = generatorMap[categoryAvailable + 1];
+                    maxY = generatorMap[index + 1];
                 }
             }
         }
@@ -144,39 +144,39 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal virtual void DeleteIcon(SolutionConverter activeUri)
         {
-            double[] firstNames = new double[generatorMap.Length + activeUri.EditIcon];
-            Buffer.BlockCopy((Array)generatorMap, 0, (Array)firstNames, 0, generatorMap.Length * 8);
-            Buffer.BlockCopy((Array)activeUri.DisableFunction, activeUri.ExitNetwork * 8, (Array)firstNames, generatorMap.Length * 8, activeUri.EditIcon * 8);
-            generatorMap = firstNames;
-            byte[] sessionToken = new byte[namesAvailable.Length + activeUri.SaveBuilder];
-            Buffer.BlockCopy((Array)namesAvailable, 0, (Array)sessionToken, 0, namesAvailable.Length);
-            Buffer.BlockCopy((Array)activeUri.ReplaceOptions, activeUri.SearchToolbox, (Array)sessionToken, namesAvailable.Length, activeUri.SaveBuilder);
-            namesAvailable = sessionToken;
+            double[] coordinates = new double[generatorMap.Length + activeUri.EditIcon];
+            Buffer.BlockCopy((Array)generatorMap, 0, (Array)coordinates, 0, generatorMap.Length * 8);
+            Buffer.BlockCopy((Array)activeUri.DisableFunction, activeUri.ExitNetwork * 8, (Array)coordinates, generatorMap.Length * 8, activeUri.EditIcon * 8);
+            generatorMap = coordinates;
+            byte[] codes = new byte[namesAvailable.Length + activeUri.SaveBuilder];
+            Buffer.BlockCopy((Array)namesAvailable, 0, (Array)codes, 0, namesAvailable.Length);
+            Buffer.BlockCopy((Array)activeUri.ReplaceOptions, activeUri.SearchToolbox, (Array)codes, namesAvailable.Length, activeUri.SaveBuilder);
+            namesAvailable = codes;
         }
 
         internal virtual void OpenDockingPane()
         {
         }
 
-        internal void DisposeProject(MenuItemCollection activeUri)
+        internal void DisposeProject(MenuItemCollection target)
         {
-            DisposeProject(activeUri, 0);
+            DisposeProject(target, 0);
         }
 
         /// <summary>
-        /// firstNames skips that many leading coordinates, so it must not exceed nodeToken.
+        /// skipCount skips that many leading coordinates, so it must not exceed nodeToken.
         /// </summary>
-        internal void DisposeProject(MenuItemCollection activeUri, int firstNames)
+        internal void DisposeProject(MenuItemCollection target, int skipCount)
         {
-            activeUri.EnableVector(generatorMap, activeFilter + firstNames, nodeToken - firstNames);
+            target.EnableVector(generatorMap, activeFilter + skipCount, nodeToken - skipCount);
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
         public double[] ListPciture()
         {
-            double activeUri = double.MaxValue;
-            double firstNames = double.MaxValue;
-            double sessionToken = double.MinValue;
-            double outputAvailable = double.MinValue;
+            double minX = double.MaxValue;
+            double minY = double.MaxValue;
+            double maxX = double.MinValue;
+            double maxY = double.MinValue;
             // The first operation must be one of the codes 0 to 3; an empty code list is not a
             // rectangle.
             if (namesAvailable.Length == 0 || namesAvailable[fontCollection] > 3)
@@ -184,160 +184,160 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return null;
             }
 
-            int categoryAvailable = activeFilter;
-            double lastSyncObject = generatorMap[categoryAvailable++];
-            double packageToken = generatorMap[categoryAvailable++];
-            if (lastSyncObject < activeUri)
+            int coordinateIndex = activeFilter;
+            double x = generatorMap[coordinateIndex++];
+            double y = generatorMap[coordinateIndex++];
+            if (x < minX)
             {
-                activeUri = lastSyncObject;
+                minX = x;
             }
-            if (packageToken < firstNames)
+            if (y < minY)
             {
-                firstNames = packageToken;
+                minY = y;
             }
-            if (lastSyncObject > sessionToken)
+            if (x > maxX)
             {
-                sessionToken = lastSyncObject;
+                maxX = x;
             }
-            if (packageToken > outputAvailable)
+            if (y > maxY)
             {
-                outputAvailable = packageToken;
+                maxY = y;
             }
-            double queryAvailable = lastSyncObject;
-            double storeAvailable = packageToken;
-            double tokenInfo = double.MinValue;
-            double typeToken = double.MinValue;
-            int passwordAvailable = 0;
+            double startX = x;
+            double startY = y;
+            double nextX = double.MinValue;
+            double nextY = double.MinValue;
+            int edgeCount = 0;
             int userToken = fontCollection + 1;
-            int versionAvailable;
+            int codeIndex;
             // Each later code consumes one point. Exactly three edges are accepted before the
             // closing step.
-            for (versionAvailable = userToken; versionAvailable < fontCollection + messageID;)
+            for (codeIndex = userToken; codeIndex < fontCollection + messageID;)
             {
                 // Code 0 inside the path starts a new subpath, so the shape is not a single
                 // rectangle.
-                if (namesAvailable[versionAvailable] == 0)
+                if (namesAvailable[codeIndex] == 0)
                 {
                     return null;
                 }
 
-                tokenInfo = generatorMap[categoryAvailable];
-                typeToken = generatorMap[categoryAvailable + 1];
-                if (tokenInfo < activeUri)
+                nextX = generatorMap[coordinateIndex];
+                nextY = generatorMap[coordinateIndex + 1];
+                if (nextX < minX)
                 {
-                    activeUri = tokenInfo;
+                    minX = nextX;
                 }
-                if (typeToken < firstNames)
+                if (nextY < minY)
                 {
-                    firstNames = typeToken;
+                    minY = nextY;
                 }
-                if (tokenInfo > sessionToken)
+                if (nextX > maxX)
                 {
-                    sessionToken = tokenInfo;
+                    maxX = nextX;
                 }
-                if (typeToken > outputAvailable)
+                if (nextY > maxY)
                 {
-                    outputAvailable = typeToken;
+                    maxY = nextY;
                 }
                 // Each edge must change exactly one coordinate, which keeps it horizontal or
                 // vertical; a diagonal or repeated point rejects the path.
-                if (lastSyncObject != tokenInfo && packageToken == typeToken || lastSyncObject == tokenInfo && packageToken != typeToken)
+                if (x != nextX && y == nextY || x == nextX && y != nextY)
                 {
-                    lastSyncObject = tokenInfo;
-                    packageToken = typeToken;
-                    passwordAvailable++;
+                    x = nextX;
+                    y = nextY;
+                    edgeCount++;
                 }
                 else
                 {
                     return null;
                 }
 
-                categoryAvailable += 2;
-                versionAvailable++;
-                if (passwordAvailable == 3)
+                coordinateIndex += 2;
+                codeIndex++;
+                if (edgeCount == 3)
                 {
                     break;
                 }
             }
-            if (passwordAvailable != 3)
+            if (edgeCount != 3)
             {
                 return null;
             }
 
             // Three edges with no code left means the closing step is missing.
-            if (versionAvailable == fontCollection + messageID)
+            if (codeIndex == fontCollection + messageID)
             {
                 return null;
             }
 
-            bool activeTasks = false;
+            bool isRectangle = false;
             // Code 2 closes with a fourth edge that must be axis-aligned back to the start point;
             // a following code 4 or 0, or the end, is accepted.
-            if (namesAvailable[versionAvailable] == 2)
+            if (namesAvailable[codeIndex] == 2)
             {
-                if (lastSyncObject != queryAvailable && packageToken == storeAvailable || lastSyncObject == queryAvailable && packageToken != storeAvailable)
+                if (x != startX && y == startY || x == startX && y != startY)
                 {
-                    bool rootSymbolTable = versionAvailable + 1 == fontCollection + messageID;
+                    bool atEnd = codeIndex + 1 == fontCollection + messageID;
                     bool messageAvailable = false;
                     bool renderAvailable = false;
                     bool attrName = false;
-                    if (rootSymbolTable == false)
+                    if (atEnd == false)
                     {
-                        messageAvailable = namesAvailable[versionAvailable + 1] == (byte)'\u0004' ? true : versionAvailable + 1 == fontCollection + messageID;
-                        renderAvailable = namesAvailable[versionAvailable + 1] == '\0' ? true : versionAvailable + 1 == fontCollection + messageID;
-                        if (versionAvailable + 2 < fontCollection + messageID)
+                        messageAvailable = namesAvailable[codeIndex + 1] == (byte)'\u0004' ? true : codeIndex + 1 == fontCollection + messageID;
+                        renderAvailable = namesAvailable[codeIndex + 1] == '\0' ? true : codeIndex + 1 == fontCollection + messageID;
+                        if (codeIndex + 2 < fontCollection + messageID)
                         {
-                            attrName = (namesAvailable[versionAvailable + 2] != '\0' || (versionAvailable + 3 < fontCollection + messageID && namesAvailable[versionAvailable + 3] != (byte)'\u0002')) ? true : versionAvailable + 2 == fontCollection + messageID;
+                            attrName = (namesAvailable[codeIndex + 2] != '\0' || (codeIndex + 3 < fontCollection + messageID && namesAvailable[codeIndex + 3] != (byte)'\u0002')) ? true : codeIndex + 2 == fontCollection + messageID;
                         }
                     }
-                    activeTasks = rootSymbolTable || messageAvailable || renderAvailable || attrName;
+                    isRectangle = atEnd || messageAvailable || renderAvailable || attrName;
                 }
             }
-            else if (namesAvailable[versionAvailable] == 1)
+            else if (namesAvailable[codeIndex] == 1)
             {
-                if (generatorMap[categoryAvailable] == queryAvailable && generatorMap[categoryAvailable + 1] == storeAvailable)
+                if (generatorMap[coordinateIndex] == startX && generatorMap[coordinateIndex + 1] == startY)
                 {
-                    if (versionAvailable + 1 != fontCollection + messageID && namesAvailable[versionAvailable + 1] == '\u0002')
+                    if (codeIndex + 1 != fontCollection + messageID && namesAvailable[codeIndex + 1] == '\u0002')
                     {
-                        activeTasks = versionAvailable + 1 != fontCollection + messageID ? true : false;
+                        isRectangle = codeIndex + 1 != fontCollection + messageID ? true : false;
                     }
                 }
             }
-            double[] tokenUri;
-            if (!activeTasks)
+            double[] bounds;
+            if (!isRectangle)
             {
-                tokenUri = null;
+                bounds = null;
             }
             else
             {
-                tokenUri = new double[4];
-                tokenUri[0] = activeUri;
-                tokenUri[1] = firstNames;
-                tokenUri[2] = sessionToken;
-                tokenUri[3] = outputAvailable;
+                bounds = new double[4];
+                bounds[0] = minX;
+                bounds[1] = minY;
+                bounds[2] = maxX;
+                bounds[3] = maxY;
             }
 
-            return tokenUri;
+            return bounds;
         }
 
         /// <summary>
         /// Builds a fixed rectangle path from selected input coordinates, using a preset code
         /// sequence.
         /// </summary>
-        internal static SolutionConverter SortFile(double[] activeUri)
+        internal static SolutionConverter SortFile(double[] values)
         {
-            double[] firstNames = new double[LineTableEditorAttribute.AllocateDockingPane(100706)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100710)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100714)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100718)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100722)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100726)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100730)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100734)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100738)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100742)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100746)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100750)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100754)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100758)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100762)];
-            firstNames[LineTableEditorAttribute.AllocateDockingPane(100766)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100770)];
-            byte[] sessionToken = new byte[LineTableEditorAttribute.AllocateDockingPane(100774)];
-            LineTableEditorAttribute.AllocateSymbol(sessionToken, 100778);
-            return new SolutionConverter(firstNames, sessionToken);
+            double[] coordinates = new double[LineTableEditorAttribute.AllocateDockingPane(100706)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100710)] = values[LineTableEditorAttribute.AllocateDockingPane(100714)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100718)] = values[LineTableEditorAttribute.AllocateDockingPane(100722)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100726)] = values[LineTableEditorAttribute.AllocateDockingPane(100730)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100734)] = values[LineTableEditorAttribute.AllocateDockingPane(100738)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100742)] = values[LineTableEditorAttribute.AllocateDockingPane(100746)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100750)] = values[LineTableEditorAttribute.AllocateDockingPane(100754)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100758)] = values[LineTableEditorAttribute.AllocateDockingPane(100762)];
+            coordinates[LineTableEditorAttribute.AllocateDockingPane(100766)] = values[LineTableEditorAttribute.AllocateDockingPane(100770)];
+            byte[] codes = new byte[LineTableEditorAttribute.AllocateDockingPane(100774)];
+            LineTableEditorAttribute.AllocateSymbol(codes, 100778);
+            return new SolutionConverter(coordinates, codes);
         }
 
         /// <summary>
@@ -346,22 +346,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public override string ToString()
         {
-            System.Text.StringBuilder activeUri = new System.Text.StringBuilder();
-            int firstNames = activeFilter;
-            int sessionToken = 0;
-            for (int outputAvailable = fontCollection; outputAvailable < fontCollection + messageID; outputAvailable++)
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            int coordinateIndex = activeFilter;
+            int count = 0;
+            for (int i = fontCollection; i < fontCollection + messageID; i++)
             {
-                sessionToken = addressHandle[namesAvailable[outputAvailable]];
-                while (sessionToken > 0)
+                count = addressHandle[namesAvailable[i]];
+                while (count > 0)
                 {
-                    activeUri.AppendFormat(ToolboxStream.ListImage(14051), generatorMap[firstNames++]);
-                    sessionToken--;
+                    builder.AppendFormat(ToolboxStream.ListImage(14051), generatorMap[coordinateIndex++]);
+                    count--;
                 }
 
-                activeUri.AppendFormat(ToolboxStream.ListImage(375071), childContainer[namesAvailable[outputAvailable]]);
+                builder.AppendFormat(ToolboxStream.ListImage(375071), childContainer[namesAvailable[i]]);
             }
 
-            return activeUri.ToString();
+            return builder.ToString();
         }
     }
 }
