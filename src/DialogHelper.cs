@@ -11,9 +11,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         protected System.IO.Stream outputAvailable;
 
-        private int firstNames;
+        private int bitsLeft;
 
-        private int sessionToken;
+        private int currentByte;
 
         #endregion
 
@@ -23,9 +23,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         /// <summary>Initializes a new instance of the <see cref="DialogHelper"/> class.</summary>
-        /// <param name="activeUri">The input stream.</param>
-        public DialogHelper(System.IO.Stream activeUri) {
-            this.outputAvailable = activeUri;
+        /// <param name="input">The input stream.</param>
+        public DialogHelper(System.IO.Stream input) {
+            this.outputAvailable = input;
         }
         #endregion
 
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// </summary>
         internal long AllocateSymbol {
             get {
-                return ((this.outputAvailable.Length - this.outputAvailable.Position) * LineTableEditorAttribute.AllocateDockingPane(1691425)) + this.firstNames;
+                return ((this.outputAvailable.Length - this.outputAvailable.Position) * LineTableEditorAttribute.AllocateDockingPane(1691425)) + this.bitsLeft;
             }
         }
 
@@ -46,15 +46,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
             get {
                 // End is reached when no bits are buffered, or the buffered byte is the end
                 // marker, and the stream position is at its length.
-                return (this.firstNames == 0 || this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1691429)) ? this.outputAvailable.Position == this.outputAvailable.Length : LineTableEditorAttribute.AllocateDockingPane(1691433) != 0;
+                return (this.bitsLeft == 0 || this.currentByte == LineTableEditorAttribute.AllocateDockingPane(1691429)) ? this.outputAvailable.Position == this.outputAvailable.Length : LineTableEditorAttribute.AllocateDockingPane(1691433) != 0;
             }
         }
 
         public bool PublishTreeNode {
             get {
-                return this.firstNames == 0
+                return this.bitsLeft == 0
                     ? LineTableEditorAttribute.AllocateDockingPane(1691445) != 0
-                    : (this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1691437)) == (LineTableEditorAttribute.AllocateDockingPane(1691441) != 0);
+                    : (this.currentByte == LineTableEditorAttribute.AllocateDockingPane(1691437)) == (LineTableEditorAttribute.AllocateDockingPane(1691441) != 0);
             }
         }
         #endregion
@@ -75,13 +75,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public virtual int BuildAssembly(int activeUri) {
             int resultAccu;
 
-            if ((activeUri > this.firstNames) == (LineTableEditorAttribute.AllocateDockingPane(1691449) != 0)) {
-                this.firstNames -= activeUri;
-                resultAccu = (this.sessionToken >> (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691453))) & ((LineTableEditorAttribute.AllocateDockingPane(1691457) << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691461))) - LineTableEditorAttribute.AllocateDockingPane(1691465));
+            if ((activeUri > this.bitsLeft) == (LineTableEditorAttribute.AllocateDockingPane(1691449) != 0)) {
+                this.bitsLeft -= activeUri;
+                resultAccu = (this.currentByte >> (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691453))) & ((LineTableEditorAttribute.AllocateDockingPane(1691457) << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691461))) - LineTableEditorAttribute.AllocateDockingPane(1691465));
             } else {
-                resultAccu = this.sessionToken & ((LineTableEditorAttribute.AllocateDockingPane(1691469) << (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691473))) - LineTableEditorAttribute.AllocateDockingPane(1691477));
-                activeUri -= this.firstNames;
-                this.firstNames = LineTableEditorAttribute.AllocateDockingPane(1691481);
+                resultAccu = this.currentByte & ((LineTableEditorAttribute.AllocateDockingPane(1691469) << (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691473))) - LineTableEditorAttribute.AllocateDockingPane(1691477));
+                activeUri -= this.bitsLeft;
+                this.bitsLeft = LineTableEditorAttribute.AllocateDockingPane(1691481);
 
                 while (activeUri > LineTableEditorAttribute.AllocateDockingPane(1691493)) {
                     // Casting to byte turns an end-of-stream -1 into 0xFF, so reads past the end
@@ -91,10 +91,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 }
 
                 if (activeUri > LineTableEditorAttribute.AllocateDockingPane(1691497)) {
-                    this.sessionToken = this.outputAvailable.ReadByte();
+                    this.currentByte = this.outputAvailable.ReadByte();
 
-                    this.firstNames = LineTableEditorAttribute.AllocateDockingPane(1691501) - activeUri;
-                    resultAccu = (resultAccu << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691505))) | (this.sessionToken >> (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691509)));
+                    this.bitsLeft = LineTableEditorAttribute.AllocateDockingPane(1691501) - activeUri;
+                    resultAccu = (resultAccu << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691505))) | (this.currentByte >> (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691509)));
                 }
             }
 
@@ -106,16 +106,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// that byte is the end marker.
         /// </summary>
         public void AttachToolbar() {
-            this.sessionToken = this.outputAvailable.ReadByte();
-            this.firstNames = this.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1691513) ? LineTableEditorAttribute.AllocateDockingPane(1691517) : LineTableEditorAttribute.AllocateDockingPane(1691521);
+            this.currentByte = this.outputAvailable.ReadByte();
+            this.bitsLeft = this.currentByte < LineTableEditorAttribute.AllocateDockingPane(1691513) ? LineTableEditorAttribute.AllocateDockingPane(1691517) : LineTableEditorAttribute.AllocateDockingPane(1691521);
         }
 
         /// <summary>
         /// Drops the buffered partial byte, so the next read starts on a byte boundary.
         /// </summary>
         public void CloseReference() {
-            this.firstNames = LineTableEditorAttribute.AllocateDockingPane(1691525);
-            this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1691529);
+            this.bitsLeft = LineTableEditorAttribute.AllocateDockingPane(1691525);
+            this.currentByte = LineTableEditorAttribute.AllocateDockingPane(1691529);
         }
         #endregion
     }
