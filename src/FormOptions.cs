@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private static FormOptions categoryAvailable;
         private static FormOptions lastSyncObject;
-        private bool outputAvailable;
+        private bool boolValue;
 
         public FormOptions()
         {
@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public FormOptions(bool value) : this()
         {
-            outputAvailable = value;
+            boolValue = value;
         }
 
         static FormOptions()
@@ -71,7 +71,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// </summary>
             get
             {
-                return outputAvailable;
+                return boolValue;
             }
 
             /// <summary>
@@ -79,7 +79,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// </summary>
             set
             {
-                outputAvailable = value;
+                boolValue = value;
                 // Changing the value also calls ShowServer. This also affects the shared
                 // instances, whose value is visible to every user of them.
                 ShowServer();
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>A <see langword="string"/> value.</returns>
         public override string ToString()
         {
-            return outputAvailable ? ToolboxStream.ListImage(14704) : ToolboxStream.ListImage(14693);
+            return boolValue ? ToolboxStream.ListImage(14704) : ToolboxStream.ListImage(14693);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ViewContext(BuilderFactory context, long objectNumber)
         {
             // This writes the same text as ToString.
-            IconFactory.ListImage(context.AttachToolbar, outputAvailable ? ToolboxStream.ListImage(14704) : ToolboxStream.ListImage(14693));
+            IconFactory.ListImage(context.AttachToolbar, boolValue ? ToolboxStream.ListImage(14704) : ToolboxStream.ListImage(14693));
         }
 
         protected internal override bool UnregisterActivity(IconType other)
@@ -122,7 +122,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // A fresh instance is returned, never a shared one, so changing the copy leaves the
             // shared objects untouched.
-            return new FormOptions(outputAvailable);
+            return new FormOptions(boolValue);
         }
     }
 }
