@@ -391,34 +391,34 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes a colour entry as an element.
         /// </summary>
-        private void InsertImage(XmlWriter activeUri, PaneQueue firstNames) {
-            IconType objRef = firstNames.ShowToolbox;
+        private void InsertImage(XmlWriter writer, PaneQueue item) {
+            IconType objRef = item.ShowToolbox;
             StubToken stub = (objRef as StubToken);
             // Named colours are written as a single element with the name, and no numeric
             // attributes.
             if ((stub != null)) {
-                activeUri.WriteStartElement(ToolboxStream.ListImage(658957));
-                activeUri.WriteAttributeString(ToolboxStream.ListImage(14564), stub.ExitPciture);
-                activeUri.WriteEndElement();
+                writer.WriteStartElement(ToolboxStream.ListImage(658957));
+                writer.WriteAttributeString(ToolboxStream.ListImage(14564), stub.ExitPciture);
+                writer.WriteEndElement();
                 return;
             }
             SelectionResolver objectUri = (objRef as SelectionResolver);
             if ((objectUri != null)) {
-                activeUri.WriteStartElement(ToolboxStream.ListImage(658957));
-                activeUri.WriteAttributeString(ToolboxStream.ListImage(14564), objectUri.ExitPciture);
-                activeUri.WriteEndElement();
+                writer.WriteStartElement(ToolboxStream.ListImage(658957));
+                writer.WriteAttributeString(ToolboxStream.ListImage(14564), objectUri.ExitPciture);
+                writer.WriteEndElement();
                 return;
             }
             int objectId = 0;
             PartitionSettings terminologyRef = null;
             PackageResolver catalogItem = null;
-            ActivatorHelper activator = (firstNames as ActivatorHelper);
+            ActivatorHelper activator = (item as ActivatorHelper);
             if ((activator != null)) {
                 objectId = activator.InsertActivator;
             }
             else {
                 // Any colour that is not an ActivatorHelper is treated as PartitionSettings here.
-                terminologyRef = (firstNames as PartitionSettings);
+                terminologyRef = (item as PartitionSettings);
                 // The linked item is detached while the element is written and put back after
                 // WriteEndElement. Its position in its owning collection is written as the id.
                 if ((terminologyRef.CopyIcon != null)) {
@@ -429,44 +429,44 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     terminologyRef.CopyIcon = null;
                 }
             }
-            DockingPaneManager builder = (firstNames as DockingPaneManager);
+            DockingPaneManager builder = (item as DockingPaneManager);
             // The element name is the CommandOptions name. ReplaceDisk parses it back
             // case-insensitively, so renaming an enum member breaks reading files that were saved
             // earlier.
-            activeUri.WriteStartElement(builder.BuildSymbol.ToString());
-            activeUri.WriteAttributeString(ToolboxStream.ListImage(658968), objectId.ToString());
+            writer.WriteStartElement(builder.BuildSymbol.ToString());
+            writer.WriteAttributeString(ToolboxStream.ListImage(658968), objectId.ToString());
             // Each kind writes only the numeric attributes it uses. ReplaceDisk reads any of them
             // that are present, and leaves the others at their defaults.
             switch (builder.BuildSymbol) {
                 case CommandOptions.activeUri:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(658977), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DeleteIcon));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(658977), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DeleteIcon));
                     break;
                 case CommandOptions.firstNames:
                     break;
                 case CommandOptions.sessionToken:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
                     break;
                 case CommandOptions.outputAvailable:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
                     break;
                 case CommandOptions.categoryAvailable:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(658986), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.Reduce));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(658999), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.EnablePage));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(658986), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.Reduce));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(658999), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.EnablePage));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
                     break;
                 case CommandOptions.lastSyncObject:
                     break;
                 case CommandOptions.userDataSet:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13662), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.AllocateSymbol));
                     break;
                 case CommandOptions.parentColor:
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(13653), string.Format(CultureInfo.InvariantCulture, ToolboxStream.ListImage(13592), builder.DisablePage));
                     break;
             }
-            activeUri.WriteEndElement();
+            writer.WriteEndElement();
             // This restores the item detached above. The edit flag is cleared because saving does
             // not count as a change.
             if ((terminologyRef != null)) {
@@ -478,64 +478,64 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes a settings entry as an element.
         /// </summary>
-        private void QuoteNetwork(XmlWriter activeUri, FunctionSettings firstNames) {
-            activeUri.WriteStartElement(ToolboxStream.ListImage(659010));
-            string boundRef = firstNames.CloseReference.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
+        private void QuoteNetwork(XmlWriter writer, FunctionSettings item) {
+            writer.WriteStartElement(ToolboxStream.ListImage(659010));
+            string boundRef = item.CloseReference.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
             // The kind of settings is chosen by the type entry in its dictionary. An unknown type
             // writes an empty outer element, and ListDomain then returns null for it.
             if ((boundRef == ToolboxStream.ListImage(364808))) {
-                activeUri.WriteStartElement(ToolboxStream.ListImage(659023));
-                activeUri.WriteStartElement(ToolboxStream.ListImage(658923));
-                PageDesigner designer = (firstNames as PageDesigner);
+                writer.WriteStartElement(ToolboxStream.ListImage(659023));
+                writer.WriteStartElement(ToolboxStream.ListImage(658923));
+                PageDesigner designer = (item as PageDesigner);
                 if ((designer.DeleteIcon != null)) {
-                    this.InsertImage(activeUri, designer.DeleteIcon);
+                    this.InsertImage(writer, designer.DeleteIcon);
                 }
-                activeUri.WriteEndElement();
-                activeUri.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
             }
             else {
                 if ((boundRef == ToolboxStream.ListImage(364819))) {
-                    FileStack color = (firstNames as FileStack);
-                    activeUri.WriteStartElement(ToolboxStream.ListImage(659032));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(659043), (color.EnableNetwork ? ToolboxStream.ListImage(659062) : ToolboxStream.ListImage(547492)));
-                    activeUri.WriteStartElement(ToolboxStream.ListImage(658923));
+                    FileStack color = (item as FileStack);
+                    writer.WriteStartElement(ToolboxStream.ListImage(659032));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(659043), (color.EnableNetwork ? ToolboxStream.ListImage(659062) : ToolboxStream.ListImage(547492)));
+                    writer.WriteStartElement(ToolboxStream.ListImage(658923));
                     if ((color.DeleteIcon != null)) {
-                        this.InsertImage(activeUri, color.DeleteIcon);
+                        this.InsertImage(writer, color.DeleteIcon);
                     }
-                    activeUri.WriteEndElement();
-                    activeUri.WriteStartElement(ToolboxStream.ListImage(7084));
-                    activeUri.WriteAttributeString(ToolboxStream.ListImage(659069), color.ShowContext);
-                    activeUri.WriteEndElement();
-                    activeUri.WriteEndElement();
+                    writer.WriteEndElement();
+                    writer.WriteStartElement(ToolboxStream.ListImage(7084));
+                    writer.WriteAttributeString(ToolboxStream.ListImage(659069), color.ShowContext);
+                    writer.WriteEndElement();
+                    writer.WriteEndElement();
                 }
                 else {
                     if ((boundRef == ToolboxStream.ListImage(47843))) {
-                        NodeStack threshold = (firstNames as NodeStack);
-                        activeUri.WriteStartElement(ToolboxStream.ListImage(659094));
-                        activeUri.WriteStartElement(ToolboxStream.ListImage(7084));
-                        activeUri.WriteAttributeString(ToolboxStream.ListImage(659069), threshold.ShowContext);
-                        activeUri.WriteEndElement();
-                        activeUri.WriteEndElement();
+                        NodeStack threshold = (item as NodeStack);
+                        writer.WriteStartElement(ToolboxStream.ListImage(659094));
+                        writer.WriteStartElement(ToolboxStream.ListImage(7084));
+                        writer.WriteAttributeString(ToolboxStream.ListImage(659069), threshold.ShowContext);
+                        writer.WriteEndElement();
+                        writer.WriteEndElement();
                     }
                     else {
                         if ((boundRef == ToolboxStream.ListImage(364832))) {
-                            ComponentEditor mapper = (firstNames as ComponentEditor);
-                            activeUri.WriteStartElement(ToolboxStream.ListImage(37554));
-                            activeUri.WriteAttributeString(ToolboxStream.ListImage(14564), mapper.SelectServer);
-                            activeUri.WriteEndElement();
+                            ComponentEditor mapper = (item as ComponentEditor);
+                            writer.WriteStartElement(ToolboxStream.ListImage(37554));
+                            writer.WriteAttributeString(ToolboxStream.ListImage(14564), mapper.SelectServer);
+                            writer.WriteEndElement();
                         }
                         else {
                             if ((boundRef == ToolboxStream.ListImage(364875))) {
-                                ActionToken colorMap = (firstNames as ActionToken);
-                                activeUri.WriteStartElement(ToolboxStream.ListImage(658957));
-                                activeUri.WriteAttributeString(ToolboxStream.ListImage(14564), colorMap.SplitDrive.ToString());
-                                activeUri.WriteEndElement();
+                                ActionToken colorMap = (item as ActionToken);
+                                writer.WriteStartElement(ToolboxStream.ListImage(658957));
+                                writer.WriteAttributeString(ToolboxStream.ListImage(14564), colorMap.SplitDrive.ToString());
+                                writer.WriteEndElement();
                             }
                         }
                     }
                 }
             }
-            activeUri.WriteEndElement();
+            writer.WriteEndElement();
         }
         
         /// <summary>
@@ -640,16 +640,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Reads a colour element written by InsertImage.
         /// </summary>
-        private IconType ReplaceDisk(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode activeUri, XmlNameCache firstNames) {
+        private IconType ReplaceDisk(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode node, XmlNameCache nameCache) {
             IconType objRef = null;
             ActivatorHelper objectResolver = new ActivatorHelper();
             string texts;
             CommandOptions value;
-            string nodeName = activeUri.Name.Value;
+            string nodeName = node.Name.Value;
             // An empty or missing name returns null. A name that is none of the four known ones is
             // kept as a custom SelectionResolver.
             if ((nodeName == ToolboxStream.ListImage(658957))) {
-                if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out texts)) {
+                if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(14564)), out texts)) {
                     if (!string.IsNullOrEmpty(texts)) {
                         if ((texts == ToolboxStream.ListImage(659225))) {
                             objRef = DomainList.filterList;
@@ -686,32 +686,32 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             || (nodeName == ToolboxStream.ListImage(659214)))))))))) {
                     // A number that cannot be parsed becomes 0. An attribute that is missing
                     // leaves the default of the new resolver.
-                    if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(39951)), out texts)) {
+                    if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(39951)), out texts)) {
                         int tempValue;
                         bool tempBool = int.TryParse(texts, System.Globalization.NumberStyles.Integer, CultureInfo.InvariantCulture, out tempValue);
                         objectResolver.InsertActivator = tempValue;
                     }
                     // The element name is parsed ignoring case, so names written by InsertImage
                     // with a different case still match.
-                    if (Enum.TryParse<CommandOptions>(activeUri.Name.Value, true, out value)) {
+                    if (Enum.TryParse<CommandOptions>(node.Name.Value, true, out value)) {
                         objectResolver.BuildSymbol = value;
                     }
-                    if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(13653)), out texts)) {
+                    if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(13653)), out texts)) {
                         double blockWriteDelegate;
                         bool tempBool = double.TryParse(texts, System.Globalization.NumberStyles.Float, CultureInfo.InvariantCulture, out blockWriteDelegate);
                         objectResolver.DisablePage = blockWriteDelegate;
                     }
-                    if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(658986)), out texts)) {
+                    if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(658986)), out texts)) {
                         double edgeDetector;
                         double.TryParse(texts, System.Globalization.NumberStyles.Float, CultureInfo.InvariantCulture, out edgeDetector);
                         objectResolver.Reduce = edgeDetector;
                     }
-                    if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(658999)), out texts)) {
+                    if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(658999)), out texts)) {
                         double errorAction;
                         bool tempBool = double.TryParse(texts, System.Globalization.NumberStyles.Float, CultureInfo.InvariantCulture, out errorAction);
                         objectResolver.EnablePage = errorAction;
                     }
-                    if (activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(13662)), out texts)) {
+                    if (node.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(13662)), out texts)) {
                         double fileInfo;
                         bool tempBool = double.TryParse(texts, System.Globalization.NumberStyles.Float, CultureInfo.InvariantCulture, out fileInfo);
                         objectResolver.AllocateSymbol = fileInfo;
@@ -726,19 +726,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Reads a settings element written by QuoteNetwork.
         /// </summary>
-        private FunctionSettings ListDomain(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode activeUri, XmlNameCache firstNames) {
+        private FunctionSettings ListDomain(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode node, XmlNameCache nameCache) {
             FunctionSettings result = null;
             // With no child element the result is null, and the caller then clears the settings
             // entry.
-            if ((activeUri.ChildNodes.Count > 0)) {
-                GARSALIX.Components.PDF4NET.Core.Xml.XmlNode maxEdges = activeUri.ChildNodes[0];
+            if ((node.ChildNodes.Count > 0)) {
+                GARSALIX.Components.PDF4NET.Core.Xml.XmlNode maxEdges = node.ChildNodes[0];
                 string nodeName = maxEdges.Name.Value;
                 if ((nodeName == ToolboxStream.ListImage(659023))) {
                     result = new PageDesigner();
                     if (((maxEdges.ChildNodes.Count > 0) 
                                 && (maxEdges.ChildNodes[0].ChildNodes.Count > 0))) {
                         GARSALIX.Components.PDF4NET.Core.Xml.XmlNode depthObject = maxEdges.ChildNodes[0].ChildNodes[0];
-                        IconType objID = this.ReplaceDisk(depthObject, firstNames);
+                        IconType objID = this.ReplaceDisk(depthObject, nameCache);
                         result.CloseReference[DomainList.childUri] = objID;
                     }
                 }
@@ -746,17 +746,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     if ((nodeName == ToolboxStream.ListImage(659032))) {
                         result = new FileStack();
                         string valueType;
-                        bool tempBool = maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(659043)), out valueType);
+                        bool tempBool = maxEdges.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(659043)), out valueType);
                         ((FileStack)(result)).EnableNetwork = (valueType == ToolboxStream.ListImage(659062));
                         for (int i = 0; (i < maxEdges.ChildNodes.Count); i = (i + 1)) {
                             if (((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658923)) 
                                         && (maxEdges.ChildNodes[i].ChildNodes.Count > 0))) {
-                                IconType rgbRef = this.ReplaceDisk(maxEdges.ChildNodes[i].ChildNodes[0], firstNames);
+                                IconType rgbRef = this.ReplaceDisk(maxEdges.ChildNodes[i].ChildNodes[0], nameCache);
                                 result.CloseReference[DomainList.childUri] = rgbRef;
                             }
                             if ((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(7084))) {
                                 string pickColor;
-                                if (maxEdges.ChildNodes[i].Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(659069)), out pickColor)) {
+                                if (maxEdges.ChildNodes[i].Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(659069)), out pickColor)) {
                                     ((FileStack)(result)).ShowContext = pickColor;
                                 }
                             }
@@ -768,7 +768,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             for (int i = 0; (i < maxEdges.ChildNodes.Count); i = (i + 1)) {
                                 if ((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(7084))) {
                                     string tTemplate;
-                                    if (maxEdges.ChildNodes[i].Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(659069)), out tTemplate)) {
+                                    if (maxEdges.ChildNodes[i].Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(659069)), out tTemplate)) {
                                         ((NodeStack)(result)).ShowContext = tTemplate;
                                     }
                                 }
@@ -778,7 +778,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             if ((nodeName == ToolboxStream.ListImage(37554))) {
                                 result = new ComponentEditor();
                                 string catalogItems;
-                                if (maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems)) {
+                                if (maxEdges.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(14564)), out catalogItems)) {
                                     ((ComponentEditor)(result)).SelectServer = catalogItems;
                                 }
                             }
@@ -786,7 +786,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                                 if ((nodeName == ToolboxStream.ListImage(658957))) {
                                     result = new ActionToken();
                                     string catalogItems;
-                                    bool tempBool = maxEdges.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(14564)), out catalogItems);
+                                    bool tempBool = maxEdges.Attributes.TryGetValue(nameCache.GetName(ToolboxStream.ListImage(14564)), out catalogItems);
                                     // A value that matches none of the known names leaves
                                     // SplitDrive at its default.
                                     if ((string.IsNullOrEmpty(catalogItems) != true)) {
