@@ -7,18 +7,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// come from AllocateDockingPane, so the result depends on that lookup as well as on the
         /// text.
         /// </summary>
-        internal static uint QuoteAspectAndListImage(string activeUri)
+        internal static uint QuoteAspectAndListImage(string text)
         {
             uint dmcChecksum = 0;
-            if (activeUri != null)
+            if (text != null)
             {
                 dmcChecksum = (uint)LineTableEditorAttribute.AllocateDockingPane(2676348);
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(2676352); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(2676360))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(2676352); i < text.Length; i += LineTableEditorAttribute.AllocateDockingPane(2676360))
                 {
                     // Each char is XORed into the running value, then multiplied. The uint product
                     // keeps only its low 32 bits unless overflow checking is enabled, in which
                     // case long input could throw.
-                    dmcChecksum = (activeUri[i] ^ dmcChecksum) * (uint)LineTableEditorAttribute.AllocateDockingPane(2676356);
+                    dmcChecksum = (text[i] ^ dmcChecksum) * (uint)LineTableEditorAttribute.AllocateDockingPane(2676356);
                 }
             }
             return dmcChecksum;
