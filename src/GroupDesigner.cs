@@ -10,14 +10,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     internal class GroupDesigner : IconType, MemoryType/*!*/ {
         private IconType/*!*/ propStoreHandle;
-        private Int64 parentColor;
+        private Int64 objectNumber;
         private Int64 urlAvailable;
-        private Int32 messageID;
-        private Int32 generatorMap;
-        private Int32 fontCollection;
-        internal GroupDesigner(IconType activeUri) : base() {
+        private Int32 numberedPass;
+        private Int32 writtenPass;
+        private Int32 seenPass;
+        internal GroupDesigner(IconType value) : base() {
             lineSet = FunctionEditor.cloudCaption;
-            propStoreHandle = activeUri;
+            propStoreHandle = value;
         }
         internal IconType ReplacePlugin {
             get { return propStoreHandle; }
@@ -28,8 +28,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
             set { }
         }
         internal Int64 JoinTreeNode {
-            get { return parentColor; }
-            set { parentColor = value; }
+            get { return objectNumber; }
+            set { objectNumber = value; }
         }
         internal Int64 AllocateMemory {
             get { return urlAvailable; }
@@ -40,19 +40,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// advances the counter by 8, e.g. 16 becomes 24; the same pass returns the counter
         /// unchanged.
         /// </summary>
-        internal Int64 SaveDevice(BuilderFactory activeUri, Int64 firstNames) {
-            if (activeUri.PublishTreeNode != messageID) {
-                messageID = activeUri.PublishTreeNode;
-                parentColor = firstNames;
-                firstNames += 8;
+        internal Int64 SaveDevice(BuilderFactory factory, Int64 counter) {
+            if (factory.PublishTreeNode != numberedPass) {
+                numberedPass = factory.PublishTreeNode;
+                objectNumber = counter;
+                counter += 8;
             }
-            return firstNames;
+            return counter;
         }
         public Boolean DisposeProject(Object activeUri) {
             BuilderFactory/*!*/ bs = activeUri as BuilderFactory;
             // Reports whether this object was already seen in the current pass, and marks it seen.
-            Boolean t = fontCollection == bs.PublishTreeNode;
-            fontCollection = bs.PublishTreeNode;
+            Boolean t = seenPass == bs.PublishTreeNode;
+            seenPass = bs.PublishTreeNode;
             return t;
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -62,22 +62,22 @@ namespace IXVAVIK.Applications.PDFXplorer {
         [EditorBrowsable(EditorBrowsableState.Never)]
         public Int64 SortFile(Object activeUri, Int64 firstNames) {
             // Unlike SaveDevice, always assigns a new number even inside the same pass.
-            messageID = (activeUri as BuilderFactory).PublishTreeNode;
-            parentColor = firstNames;
+            numberedPass = (activeUri as BuilderFactory).PublishTreeNode;
+            objectNumber = firstNames;
             return (firstNames += 8);
         }
         internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            if (activeUri.PublishTreeNode != generatorMap) {
-                generatorMap = activeUri.PublishTreeNode;
+            if (activeUri.PublishTreeNode != writtenPass) {
+                writtenPass = activeUri.PublishTreeNode;
                 // Records the byte offset where this object starts so the file's index can point
                 // at it.
-                activeUri.FormatTreeNode[parentColor] = activeUri.AttachToolbar.Position;
+                activeUri.FormatTreeNode[objectNumber] = activeUri.AttachToolbar.Position;
                 Stream/*!*/ y = activeUri.AttachToolbar;
                 IconFactory.DisconnectFile(y, new Int64[1] {
-                    parentColor
+                    objectNumber
                 });
                 activeUri.AttachToolbar.Write(IconType.uriInstance, 0, IconType.categoryInstance);
-                ReplacePlugin.ViewContext(activeUri, parentColor);
+                ReplacePlugin.ViewContext(activeUri, objectNumber);
                 activeUri.AttachToolbar.Write(IconType.uriDisposed, 0, IconType.activeColor);
             }
         }
@@ -98,9 +98,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         protected Stream lastKeywords;
         private Boolean captionCount;
         internal PluginConverter cancelToken;
-        internal LineDictionary(Stream activeUri, Boolean firstNames) : base() {
-            lastKeywords = activeUri;
-            captionCount = firstNames;
+        internal LineDictionary(Stream stream, Boolean ownsStream) : base() {
+            lastKeywords = stream;
+            captionCount = ownsStream;
             ContextHelper a = new ContextHelper();
             // The length entry is an indirect object so its value can be filled in after the data
             // is written.
@@ -156,26 +156,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Name or keyword written without escaping; empty values are rejected.
     /// </summary>
     internal class ProcessHelper : IconType {
-        private String outputAvailable;
+        private String name;
         internal ProcessHelper() {
             lineSet = FunctionEditor.keywordEntry;
         }
-        internal ProcessHelper(String activeUri) : this() {
-            ExitPciture = activeUri;
+        internal ProcessHelper(String name) : this() {
+            ExitPciture = name;
         }
         internal String ExitPciture {
             get {
-                return outputAvailable;
+                return name;
             }
             set {
                 if (value == null || value.Length == 0) {
                     throw new ArgumentNullException("value");
                 }
-                outputAvailable = value;
+                name = value;
             }
         }
         public override String ToString() {
-            return outputAvailable;
+            return name;
         }
         internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
             IconFactory.ListImage(activeUri.AttachToolbar, ToString());
