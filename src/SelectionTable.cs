@@ -11,17 +11,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// The internal <see cref="PaneScope" /> for the <see cref="SelectionTable" />
     /// </summary>
-    private PaneScope activeUri;
+    private PaneScope node;
 
     /// <summary>
     /// Identifies the parent <see cref="SelectionTable" /> for this <see cref="SelectionTable" />
     /// </summary>
-    private SelectionTable firstNames;
+    private SelectionTable parent;
 
     /// <summary>
     /// The internal <see cref="IconQueue" /> for child <see cref="SelectionTable" />s.
     /// </summary>
-    private IconQueue sessionToken;
+    private IconQueue children;
 
     /// <summary>
     /// The internal <see cref="FunctionSettings" /> for the <see cref="SelectionTable" />
@@ -39,27 +39,27 @@ namespace IXVAVIK.Applications.PDFXplorer
     public SelectionTable() : this(new XmlFile())
     {
       // A new entry starts with a child count of zero.
-      activeUri[DomainList.propStorePosition] = new ContextHelper(0);
+      node[DomainList.propStorePosition] = new ContextHelper(0);
     }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="SelectionTable" /> class.
     /// </summary>
-    /// <param name="activeUri">An XML node containing an empty project file node.</param>
-    internal SelectionTable(PaneScope activeUri)
+    /// <param name="node">An XML node containing an empty project file node.</param>
+    internal SelectionTable(PaneScope node)
     {
-      sessionToken = new IconQueue(this);
-      this.activeUri = activeUri;
+      children = new IconQueue(this);
+      this.node = node;
 
       // Wrappers are created for existing entries only, and missing entries leave the fields null.
-      if (activeUri[DomainList.optionsMap] != null)
+      if (node[DomainList.optionsMap] != null)
       {
-        outputAvailable = FunctionSettings.OrderStream(activeUri[DomainList.optionsMap] as PaneScope);
+        outputAvailable = FunctionSettings.OrderStream(node[DomainList.optionsMap] as PaneScope);
       }
 
-      if (activeUri[DomainList.childUri] != null)
+      if (node[DomainList.childUri] != null)
       {
-        ProjectCollection xmlNodes = activeUri[DomainList.childUri] as ProjectCollection;
+        ProjectCollection xmlNodes = node[DomainList.childUri] as ProjectCollection;
         if (xmlNodes != null)
         {
           // The type of element 1 in the array selects the wrapper. An array whose second element
@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         else
         {
-          SelectionResolver nonLeafElement = activeUri[DomainList.childUri] as SelectionResolver;
+          SelectionResolver nonLeafElement = node[DomainList.childUri] as SelectionResolver;
           if (nonLeafElement != null)
           {
             categoryAvailable = new CommandEventArgs()
@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
           }
           else
           {
-            StubToken xmlElement = activeUri[DomainList.childUri] as StubToken;
+            StubToken xmlElement = node[DomainList.childUri] as StubToken;
             if (xmlElement != null)
             {
               categoryAvailable = new CommandEventArgs()
@@ -105,8 +105,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal PaneScope BuildAssembly
     {
-      get { return activeUri; }
-      set { activeUri = value; }
+      get { return node; }
+      set { node = value; }
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public PaneScope AllocateSymbol
     {
-      get { return activeUri; }
+      get { return node; }
     }
 
     /// <summary>
@@ -124,18 +124,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.versionDisposed);
+        return node.RebuildXmlFile(DomainList.versionDisposed);
       }
 
       set
       {
         if (value == null)
         {
-          activeUri[DomainList.versionDisposed] = null;
+          node[DomainList.versionDisposed] = null;
         }
         else
         {
-          activeUri[DomainList.versionDisposed] = new SelectionResolver(value);
+          node[DomainList.versionDisposed] = new SelectionResolver(value);
         }
       }
     }
@@ -145,21 +145,21 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public SelectionTable PublishTreeNode
     {
-      get { return firstNames; }
+      get { return parent; }
 
       internal set
       {
-        if (value != firstNames)
+        if (value != parent)
         {
-          firstNames = value;
+          parent = value;
 
-          if (firstNames != null)
+          if (parent != null)
           {
-            activeUri[DomainList.idID] = firstNames.BuildAssembly;
+            node[DomainList.idID] = parent.BuildAssembly;
           }
           else
           {
-            activeUri[DomainList.idID] = null;
+            node[DomainList.idID] = null;
           }
         }
       }
@@ -170,7 +170,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public IconQueue AttachToolbar
     {
-      get { return sessionToken; }
+      get { return children; }
     }
 
     /// <summary>
@@ -180,7 +180,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        ProjectCollection xmlNodes = activeUri[DomainList.lastName] as ProjectCollection;
+        ProjectCollection xmlNodes = node[DomainList.lastName] as ProjectCollection;
         // The colour is read only when exactly three components are stored; otherwise black is
         // returned. Each component in the range 0 to 1 is scaled to a byte with rounding, so 0.5
         // becomes 128.
@@ -200,11 +200,11 @@ namespace IXVAVIK.Applications.PDFXplorer
       {
         if (value != null)
         {
-          activeUri[DomainList.lastName] = new ProjectCollection(value.ResolveSelection);
+          node[DomainList.lastName] = new ProjectCollection(value.ResolveSelection);
         }
         else
         {
-          activeUri[DomainList.lastName] = null;
+          node[DomainList.lastName] = null;
         }
       }
     }
@@ -216,7 +216,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        int retVal = activeUri.PrintQueue(DomainList.variableAvailable);
+        int retVal = node.PrintQueue(DomainList.variableAvailable);
 
         // Stored values above 2 read as 0. Values below 0 are returned unchanged.
         if (retVal > 2)
@@ -239,7 +239,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             val = 1;
           }
 
-          activeUri[DomainList.variableAvailable] = new ContextHelper(val);
+          node[DomainList.variableAvailable] = new ContextHelper(val);
         }
       }
     }
@@ -259,14 +259,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
           if (outputAvailable == null)
           {
-            activeUri[DomainList.optionsMap] = null;
+            node[DomainList.optionsMap] = null;
           }
           else
           {
             // The two child kinds exclude each other. Setting one removes the stored entry and the
             // cached field of the other, so only one is present.
-            activeUri[DomainList.optionsMap] = outputAvailable.CloseReference;
-            activeUri[DomainList.childUri] = null;
+            node[DomainList.optionsMap] = outputAvailable.CloseReference;
+            node[DomainList.childUri] = null;
             categoryAvailable = null;
           }
         }
@@ -287,7 +287,7 @@ namespace IXVAVIK.Applications.PDFXplorer
           categoryAvailable = value;
           if (categoryAvailable == null)
           {
-            activeUri[DomainList.childUri] = null;
+            node[DomainList.childUri] = null;
           }
           else
           {
@@ -295,14 +295,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // ShowToolbox object.
             if (value is CommandEventArgs pairXmlFile)
             {
-              activeUri[DomainList.childUri] = pairXmlFile.CloseReference;
+              node[DomainList.childUri] = pairXmlFile.CloseReference;
             }
             else
             {
-              activeUri[DomainList.childUri] = categoryAvailable.ShowToolbox;
+              node[DomainList.childUri] = categoryAvailable.ShowToolbox;
             }
 
-            activeUri[DomainList.optionsMap] = null;
+            node[DomainList.optionsMap] = null;
             outputAvailable = null;
           }
         }
@@ -333,13 +333,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal int Reduce
     {
-      get { return activeUri.PrintQueue(DomainList.propStorePosition); }
+      get { return node.PrintQueue(DomainList.propStorePosition); }
 
       set
       {
         if (value != Reduce)
         {
-          activeUri[DomainList.propStorePosition] = new ContextHelper(value);
+          node[DomainList.propStorePosition] = new ContextHelper(value);
         }
       }
     }
@@ -364,28 +364,28 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Parent <see cref="SelectionTable" /> to the collection.
     /// </summary>
-    /// <remarks>Not used if <see cref="firstNames" /> is set.</remarks>
-    private SelectionTable activeUri;
+    /// <remarks>Not used if <see cref="parentFactory" /> is set.</remarks>
+    private SelectionTable parent;
 
     /// <summary>
     /// Parent <see cref="MethodFactory" /> to the collection.
     /// </summary>
-    /// <remarks>Not used if <see cref="activeUri" /> is set.</remarks>
-    private MethodFactory firstNames;
+    /// <remarks>Not used if <see cref="parent" /> is set.</remarks>
+    private MethodFactory parentFactory;
 
     /// <summary>
     /// Value indicating whether the parent XML node of the <see cref="SelectionTable" /> is the configuration file node or not.
     /// </summary>
-    private bool sessionToken;
+    private bool isConfigurationFile;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="IconQueue" /> class.
     /// </summary>
-    /// <param name="activeUri">The <see cref="SelectionTable" /> making the request.  Can be null for a child root <see cref="SelectionTable" /> request.</param>
-    internal IconQueue(SelectionTable activeUri)
+    /// <param name="parent">The <see cref="SelectionTable" /> making the request.  Can be null for a child root <see cref="SelectionTable" /> request.</param>
+    internal IconQueue(SelectionTable parent)
     {
-      this.activeUri = activeUri;
-      this.sessionToken = true;
+      this.parent = parent;
+      this.isConfigurationFile = true;
     }
 
     /// <summary>
@@ -393,8 +393,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal SelectionTable DisconnectFile
     {
-      get { return activeUri; }
-      set { activeUri = value; }
+      get { return parent; }
+      set { parent = value; }
     }
 
     /// <summary>
@@ -402,8 +402,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal MethodFactory FormatNetwork
     {
-      get { return firstNames; }
-      set { firstNames = value; }
+      get { return parentFactory; }
+      set { parentFactory = value; }
     }
     
     /// <summary>
@@ -411,8 +411,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal bool BuildAssembly
     {
-      get { return sessionToken; }
-      set { sessionToken = value; }
+      get { return isConfigurationFile; }
+      set { isConfigurationFile = value; }
     }
 
     /// <summary>
@@ -431,14 +431,14 @@ namespace IXVAVIK.Applications.PDFXplorer
       // The parent is set after the base insert so the stored parent link follows the in-memory
       // tree; for a root collection the parent is null and the link is replaced just below by the
       // catalogue node.
-      newItem.PublishTreeNode = this.activeUri;
+      newItem.PublishTreeNode = this.parent;
       int cachePage;
 
-      if (this.activeUri == null)
+      if (this.parent == null)
       {
         // With no parent entry this is the root collection, so the new item's parent link points
         // at the catalogue node held by the document instead.
-        if (this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] is PaneScope xmlDoc)
+        if (this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] is PaneScope xmlDoc)
         {
           newItem.BuildAssembly[DomainList.idID] = xmlDoc;
         }
@@ -450,19 +450,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       PaneScope activeId = null;
 
-      if (this.activeUri != null)
+      if (this.parent != null)
       {
-        activeId = this.activeUri.BuildAssembly;
+        activeId = this.parent.BuildAssembly;
       }
       else
       {
-        activeId = this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
+        activeId = this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
       }
 
       // The stored count keeps its sign while growing in magnitude: a negative value stays
       // negative and becomes one more negative, so 3 becomes 4 and -3 becomes -4. A zero count is
       // treated as non-positive and becomes -1.
-      if (this.sessionToken)
+      if (this.isConfigurationFile)
       {
         cachePage = activeId.PrintQueue(DomainList.propStorePosition);
         if (cachePage > 0)
@@ -496,7 +496,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       currentItem.BuildAssembly[DomainList.currentHandler] = null;
       currentItem.PublishTreeNode = null;
       base.SetItem(index, newItem);
-      newItem.PublishTreeNode = activeUri;
+      newItem.PublishTreeNode = parent;
 
       AllocateSymbol(index, newItem);
     }
@@ -535,13 +535,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       PaneScope activeChild = null;
 
-      if (this.activeUri != null)
+      if (this.parent != null)
       {
-        activeChild = this.activeUri.BuildAssembly;
+        activeChild = this.parent.BuildAssembly;
       }
       else
       {
-        activeChild = this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
+        activeChild = this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
       }
 
       // Removing index 0 makes the new first item the parent's first link, or clears that link
@@ -589,13 +589,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       PaneScope cacheActive = null;
 
-      if (this.activeUri != null)
+      if (this.parent != null)
       {
-        cacheActive = this.activeUri.BuildAssembly;
+        cacheActive = this.parent.BuildAssembly;
       }
       else
       {
-        cacheActive = this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
+        cacheActive = this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
       }
       
       cacheActive[DomainList.namesEnabled] = null;
@@ -640,13 +640,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         PaneScope parentNode = null;
 
-        if (this.activeUri != null)
+        if (this.parent != null)
         {
-          parentNode = this.activeUri.BuildAssembly;
+          parentNode = this.parent.BuildAssembly;
         }
         else
         {
-          parentNode = this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
+          parentNode = this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
         }
 
         parentNode[DomainList.namesEnabled] = newItem.BuildAssembly;
@@ -669,13 +669,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         PaneScope parentNode = null;
 
-        if (this.activeUri != null)
+        if (this.parent != null)
         {
-          parentNode = this.activeUri.BuildAssembly;
+          parentNode = this.parent.BuildAssembly;
         }
         else
         {
-          parentNode = this.firstNames.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
+          parentNode = this.parentFactory.ExitNetwork.OrderEditor[DomainList.categoryCollection] as PaneScope;
         }
 
         parentNode[DomainList.containerCache] = newItem.BuildAssembly;
