@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class TreeNodeStack
     {
-        private System.Collections.Generic.Dictionary<PaneScope, StreamCollection> activeUri;
-        private PaneScope firstNames;
-        private MethodFactory sessionToken;
-        private ConnectionManager outputAvailable;
+        private System.Collections.Generic.Dictionary<PaneScope, StreamCollection> elements;
+        private PaneScope dictionary;
+        private MethodFactory factory;
+        private ConnectionManager kids;
         private FileToken categoryAvailable;
         private BookmarkSettings lastSyncObject;
         private PcitureManager userDataSet;
@@ -23,41 +23,41 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public TreeNodeStack()
         {
-            firstNames = new XmlFile();
-            firstNames[DomainList.dataInstance] = DomainList.rootManager;
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.rootManager;
             // Starts the next free parent-tree key at its initial value.
-            firstNames[DomainList.timerCount] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(34848));
+            dictionary[DomainList.timerCount] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(34848));
             lastSyncObject = new BookmarkSettings();
-            firstNames[DomainList.propStoreHeader] = lastSyncObject.ListImage;
-            activeUri = new Dictionary<PaneScope, StreamCollection>();
+            dictionary[DomainList.propStoreHeader] = lastSyncObject.ListImage;
+            elements = new Dictionary<PaneScope, StreamCollection>();
         }
         
         /// <summary>
         /// Loads from an existing root dictionary; kids may be a single element or an array.
         /// </summary>
-        internal TreeNodeStack(PaneScope activeUri, MethodFactory firstNames)
+        internal TreeNodeStack(PaneScope dictionary, MethodFactory factory)
         {
-            this.firstNames = activeUri;
-            this.activeUri = new Dictionary<PaneScope, StreamCollection>();
-            IconType js = activeUri[DomainList.lastWindow];
+            this.dictionary = dictionary;
+            this.elements = new Dictionary<PaneScope, StreamCollection>();
+            IconType js = dictionary[DomainList.lastWindow];
             if (js != null)
             {
                 PaneScope co = js as PaneScope;
                 if (co != null)
                 {
-                    outputAvailable = new StreamCollection(co, firstNames);
+                    kids = new StreamCollection(co, factory);
                 }
                 else
                 {
                     ProjectCollection hashes = js as ProjectCollection;
                     if (hashes != null)
                     {
-                        outputAvailable = new AddinEditor(hashes, firstNames);
+                        kids = new AddinEditor(hashes, factory);
                     }
                 }
             }
 
-            PaneScope setting = activeUri[DomainList.propStoreHeader] as PaneScope;
+            PaneScope setting = dictionary[DomainList.propStoreHeader] as PaneScope;
             if (setting != null)
             {
                 lastSyncObject = new BookmarkSettings(setting);
@@ -65,22 +65,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 lastSyncObject = new BookmarkSettings();
-                activeUri[DomainList.propStoreHeader] = lastSyncObject.ListImage;
+                dictionary[DomainList.propStoreHeader] = lastSyncObject.ListImage;
             }
 
-            PaneScope file = activeUri[DomainList.managerCount] as PaneScope;
+            PaneScope file = dictionary[DomainList.managerCount] as PaneScope;
             if (file != null)
             {
                 categoryAvailable = new FileToken(file);
             }
 
-            PaneScope cofy = activeUri[DomainList.currentData] as PaneScope;
+            PaneScope cofy = dictionary[DomainList.currentData] as PaneScope;
             if (cofy != null)
             {
                 userDataSet = new PcitureManager(cofy);
             }
 
-            PaneScope pixels = activeUri[DomainList.messageID] as PaneScope;
+            PaneScope pixels = dictionary[DomainList.messageID] as PaneScope;
             if (pixels != null)
             {
                 parentColor = new QueueSerializer(pixels);
@@ -90,48 +90,48 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PaneScope PublishTreeNode
         {
-            get { return firstNames; }
+            get { return dictionary; }
         }
 
         internal MethodFactory AttachToolbar
         {
-            get { return sessionToken; }
-            set { sessionToken = value; }
+            get { return factory; }
+            set { factory = value; }
         }
 
         public ConnectionManager CloseReference
         {
-            get { return outputAvailable; }
+            get { return kids; }
             set
             {
-                outputAvailable = value;
-                if (outputAvailable != null)
+                kids = value;
+                if (kids != null)
                 {
                     var single = value as StreamCollection;
                     if (single != null)
                     {
-                        firstNames[DomainList.lastWindow] = single.CopyIcon;
+                        dictionary[DomainList.lastWindow] = single.CopyIcon;
                         // The root becomes the parent entry of each top-level element, whether it
                         // stands alone or sits in a list.
-                        single.ShowContext = firstNames;
+                        single.ShowContext = dictionary;
                     }
                     else
                     {
                         var items = value as AddinEditor;
                         if (items != null)
                         {
-                            firstNames[DomainList.lastWindow] = items.SaveBuilder;
-                            items.ShowContext = firstNames;
+                            dictionary[DomainList.lastWindow] = items.SaveBuilder;
+                            items.ShowContext = dictionary;
                             for (int i = LineTableEditorAttribute.AllocateDockingPane(34788); i < items.Count; i += LineTableEditorAttribute.AllocateDockingPane(34792))
                             {
-                                items[i].ShowContext = firstNames;
+                                items[i].ShowContext = dictionary;
                             }
                         }
                     }
                 }
                 else
                 {
-                    firstNames[DomainList.lastWindow] = null;
+                    dictionary[DomainList.lastWindow] = null;
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public FileToken FormatTreeNode
         {
             get { return categoryAvailable; }
-            set { categoryAvailable = value; firstNames[DomainList.managerCount] = categoryAvailable == null ? null : categoryAvailable.AllocateDockingPane; }
+            set { categoryAvailable = value; dictionary[DomainList.managerCount] = categoryAvailable == null ? null : categoryAvailable.AllocateDockingPane; }
         }
 
         internal BookmarkSettings OrderStream
@@ -149,36 +149,36 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal int BuildSymbol
         {
-            get { return firstNames.PrintQueue(DomainList.timerCount, LineTableEditorAttribute.AllocateDockingPane(34796)); }
-            set { firstNames[DomainList.timerCount] = new ContextHelper(value); }
+            get { return dictionary.PrintQueue(DomainList.timerCount, LineTableEditorAttribute.AllocateDockingPane(34796)); }
+            set { dictionary[DomainList.timerCount] = new ContextHelper(value); }
         }
 
         public PcitureManager DisablePage
         {
             get { return userDataSet; }
-            set { userDataSet = value; firstNames[DomainList.currentData] = userDataSet == null ? null : userDataSet.ListImage; }
+            set { userDataSet = value; dictionary[DomainList.currentData] = userDataSet == null ? null : userDataSet.ListImage; }
         }
 
         public QueueSerializer Reduce 
         {
             get { return parentColor; }
-            set { parentColor = value; firstNames[DomainList.messageID] = parentColor == null ? null : parentColor.ListImage; }
+            set { parentColor = value; dictionary[DomainList.messageID] = parentColor == null ? null : parentColor.ListImage; }
         }
 
-        public void EnablePage(ImageLayout activeUri, StreamCollection firstNames)
+        public void EnablePage(ImageLayout owner, StreamCollection element)
         {
             // Re-registering the same key replaces the element that was mapped to it earlier.
-            this.activeUri[activeUri.SplitDrive] = firstNames;
+            this.elements[owner.SplitDrive] = element;
         }
 
-        public void EnablePage(EmulatorHelper activeUri, StreamCollection firstNames)
+        public void EnablePage(EmulatorHelper owner, StreamCollection element)
         {
-            this.activeUri[activeUri.EditComponent] = firstNames;
+            this.elements[owner.EditComponent] = element;
         }
 
-        public void EnablePage(GroupList activeUri, StreamCollection firstNames)
+        public void EnablePage(GroupList owner, StreamCollection element)
         {
-            this.activeUri[activeUri.RebuildConnection] = firstNames;
+            this.elements[owner.RebuildConnection] = element;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int index = BuildSymbol;
 
-            foreach (var pair in activeUri)
+            foreach (var pair in elements)
             {
                 var packageValueSettings = pair.Key;
                 // With dictionary order each pass can give owners different keys, and every owner
@@ -202,9 +202,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             HashSet<PaneScope> assetTokens = new HashSet<PaneScope>();
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(34804); i < sessionToken.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(34808))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(34804); i < factory.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(34808))
             {
-                this.OpenDockingPane(sessionToken.SaveDevice[i].EditComponent, ref index, assetTokens);
+                this.OpenDockingPane(factory.SaveDevice[i].EditComponent, ref index, assetTokens);
             }
             BuildSymbol = index;
         }
@@ -213,30 +213,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Visits each dictionary once by using the visited set, which also stops cycles among
         /// nested resources.
         /// </summary>
-        private void OpenDockingPane(PaneScope activeUri, ref Int32 firstNames, HashSet<PaneScope> sessionToken)
+        private void OpenDockingPane(PaneScope node, ref Int32 nextKey, HashSet<PaneScope> visited)
         {
-            if (sessionToken.Contains(activeUri)) return;
+            if (visited.Contains(node)) return;
 
-            sessionToken.Add(activeUri);
+            visited.Add(node);
 
-            ProjectCollection hashValues = activeUri[DiskList.firstNames] as ProjectCollection;
+            ProjectCollection hashValues = node[DiskList.firstNames] as ProjectCollection;
             if (hashValues != null)
             {
                 // The temporary entry is removed before use so it is not saved.
-                activeUri[DiskList.firstNames] = null;
+                node[DiskList.firstNames] = null;
 
                 Int32 id = LineTableEditorAttribute.AllocateDockingPane(34812);
-                if (activeUri[DomainList.containerAvailable] == null)
+                if (node[DomainList.containerAvailable] == null)
                 {
                     // Takes the next free key and advances the counter; an existing key is reused
                     // and keeps the counter as it is.
-                    id = firstNames;
-                    firstNames += LineTableEditorAttribute.AllocateDockingPane(34816);
-                    activeUri[DomainList.containerAvailable] = new ContextHelper(id);
+                    id = nextKey;
+                    nextKey += LineTableEditorAttribute.AllocateDockingPane(34816);
+                    node[DomainList.containerAvailable] = new ContextHelper(id);
                 }
                 else
                 {
-                    id = activeUri.PrintQueue(DomainList.containerAvailable, LineTableEditorAttribute.AllocateDockingPane(34820));
+                    id = node.PrintQueue(DomainList.containerAvailable, LineTableEditorAttribute.AllocateDockingPane(34820));
                 }
 
                 ProjectCollection resolved = lastSyncObject.FormatNetwork(id) as ProjectCollection;
@@ -254,7 +254,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 lastSyncObject.AllocateDockingPane(id, resolved);
             }
 
-            PaneScope virtualToken = activeUri[DomainList.parentSyncObject] as PaneScope;
+            PaneScope virtualToken = node[DomainList.parentSyncObject] as PaneScope;
             if (virtualToken != null)
             {
                 PaneScope children = virtualToken[DomainList.syncObject] as PaneScope;
@@ -272,7 +272,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // same counter and visited set.
                             if (block == DomainList.dataCollection.ExitPciture)
                             {
-                                OpenDockingPane(nested, ref firstNames, sessionToken);
+                                OpenDockingPane(nested, ref nextKey, visited);
                             }
                         }
                     }
