@@ -12,8 +12,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     private bool userDataSet;
 
     // 构造函数。
-    internal Memory(PackageResolver activeUri, bool firstNames, bool sessionToken)
-      : base(activeUri)
+    internal Memory(PackageResolver form, bool firstNames, bool sessionToken)
+      : base(form)
     {
       // The two flags given by the caller go straight to the ActivatorScope. The first argument is
       // fixed.
@@ -30,14 +30,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// Writes the four rectangle coordinates and the EditIcon count to a stream. Nothing happens
     /// unless ReplaceCommand is an ActivatorScope.
     /// </summary>
-    internal void LoadDirectory(FileEditor activeUri)
+    internal void LoadDirectory(FileEditor rectangle)
     {
       ActivatorScope handbook = this._sm.ReplaceCommand as ActivatorScope;
       if (handbook != null)
       {
         int maxCanvases = (theForm as PackageResolver).EditIcon;
         var mStream = new System.IO.MemoryStream(LineTableEditorAttribute.AllocateDockingPane(1454763));
-        ClientEventArgs.DisablePage(mStream, activeUri.AllocateDockingPane, activeUri.DisconnectFile, activeUri.BuildAssembly, activeUri.AllocateSymbol, maxCanvases);
+        ClientEventArgs.DisablePage(mStream, rectangle.AllocateDockingPane, rectangle.DisconnectFile, rectangle.BuildAssembly, rectangle.AllocateSymbol, maxCanvases);
         // GetBuffer may be larger than the data written, so the byte count comes from Length.
         handbook.SortFile(mStream.GetBuffer(), LineTableEditorAttribute.AllocateDockingPane(1454767), (int)mStream.Length);
       }
@@ -130,22 +130,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// Throws when CopyCondition is null. Anything that is not a SelectionSerializer is treated as
     /// a StubTree. Other types fail with a null reference.
     /// </summary>
-    public void ToggleReference(IconCollection activeUri)
+    public void ToggleReference(IconCollection entry)
     {
       PackageResolver tmpColcook = theForm as PackageResolver;
       if (tmpColcook.CopyCondition == null)
       {
         throw new InvalidOperationException(ToolboxStream.ListImage(438348));
       }
-      string tmpString = theForm.SaveDevice(activeUri);
-      SelectionSerializer item = activeUri as SelectionSerializer;
+      string tmpString = theForm.SaveDevice(entry);
+      SelectionSerializer item = entry as SelectionSerializer;
       if (item != null)
       {
         tmpColcook.CopyCondition.DisableEmulator.ShowToolbox.Add(item);
       }
       else
       {
-        StubTree pane = activeUri as StubTree;
+        StubTree pane = entry as StubTree;
         int i = LineTableEditorAttribute.AllocateDockingPane(1454859);
         // Steps through FormatNetwork by a fixed stride. Entries that are not SelectionSerializer
         // are added as null.
@@ -156,12 +156,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
       }
 
-      // Adds activeUri only when IndexOf returns the not-found value, so it is never listed twice.
+      // Adds entry only when IndexOf returns the not-found value, so it is never listed twice.
       // The flag is set around the Add and reset after it.
-      if (tmpColcook.ToggleSymbol.IndexOf(activeUri) == LineTableEditorAttribute.AllocateDockingPane(1454867))
+      if (tmpColcook.ToggleSymbol.IndexOf(entry) == LineTableEditorAttribute.AllocateDockingPane(1454867))
       {
         tmpColcook.ToggleSymbol.DisconnectFile = LineTableEditorAttribute.AllocateDockingPane(1454871) != 0;
-        tmpColcook.ToggleSymbol.Add(activeUri);
+        tmpColcook.ToggleSymbol.Add(entry);
         tmpColcook.ToggleSymbol.DisconnectFile = LineTableEditorAttribute.AllocateDockingPane(1454875) != 0;
       }
 
