@@ -359,20 +359,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         // constructors
 
-        public MenuItemDesigner(SelectionSerializer activeUri)
+        public MenuItemDesigner(SelectionSerializer group)
         {
 
-            FormatNetwork = activeUri;
+            FormatNetwork = group;
 
             path = null;
             children = new ImageSet();
 
         }
 
-        public MenuItemDesigner(string activeUri)
+        public MenuItemDesigner(string path)
         {
 
-            DisconnectFile = activeUri;
+            DisconnectFile = path;
 
             group = null;
             children = new ImageSet();
