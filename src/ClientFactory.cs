@@ -407,9 +407,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Escapes a whole string for use inside a content-stream string. The order of the
 		/// replacements matters, since later ones act on the output of earlier ones.
 		/// </summary>
-		internal string SplitIcon(string activeUri)
+		internal string SplitIcon(string text)
 		{
-			StringBuilder stringBuilder = new StringBuilder(activeUri);
+			StringBuilder stringBuilder = new StringBuilder(text);
 			stringBuilder.Replace(string.Intern("\u200c\u200c\ufeff\u200c\u200b\u200b\u200b\ufeff\ufeff\ufeff\u200c\u200b\ufeff\u200b\ufeff\u200b\ufeff\u200b\u200c\ufeff\ufeff\u200b\ufeff\u200c\u200b\u200c\ufeff\u200c\u200b\u200b\ufeff\ufeff\ufeff\ufeff\u200b\u200c\u200c\u200b\u200c\f\r"), string.Intern("\u200c\ufeff\u200b\u200b\ufeff\u200c\ufeff\ufeff\ufeff\u200b\u200c\ufeff\ufeff\ufeff\ufeff\ufeff\u200c\ufeff\ufeff\u200c\u200c\u200b\u200c\ufeff\ufeff\ufeff\u200c\ufeff\u200b\ufeff\u200b\ufeff\u200b\u200b\u200c\u200c\ufeff\ufeff\u200b\ufeff\u200b\u200b\ufeff\ufeff\u200b"));
 			stringBuilder.Replace(string.Intern("\u200c\u200c\ufeff\u200b\ufeff\ufeff\u200b\ufeff\ufeff\u200b\u200c\u200c\ufeff\u200c\ufeff\u200b\ufeff\ufeff\u200b\u200c\u200b\u200c\u200b\ufeff\ufeff\ufeff\u200c\ufeff\u200b\u200b\u200b\u200b\ufeff\u200b\ufeff\u200b\u200c\ufeff\ufeff\u200c\ufeff\u200c\u200c\ufeff\ufeff\ufeff\u200c\ufeff\u200b\u200c"), string.Intern("\u200c\u200c\u200b\u200b\u200c\ufeff"));
 			stringBuilder.Replace(string.Intern("\u200c\u200c\ufeff\u200c\u200b\u200b\u200b\ufeff\ufeff\ufeff\u200c\u200b\ufeff\u200b\ufeff\u200b\ufeff\u200b\u200c\ufeff\ufeff\u200b\ufeff\u200c\u200b\u200c\ufeff\u200c\u200b\u200b\ufeff\ufeff\ufeff\ufeff\u200b\u200c\u200c\u200b\u200c\u200c\ufeff\u200c\u200b\u200c\ufeff\ufeff\u200b\u200b\u200c\ufeff\ufeff\u200b\u200c\ufeff\ufeff\ufeff\ufeff\u200c\ufeff\u200b\ufeff\u200c\u200c\ufeff\u200c\u200b\ufeff\u200b\u200b\u200c\u200c\u200c\u200b\ufeff\u200b\u200c\ufeff\ufeff\u200c\u200c\ufeff\ufeff\u200c\u200c\ufeff\ufeff\ufeff\u200c\u200b\u200c\ufeff"), string.Intern(" "));
@@ -425,10 +425,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Escapes a single character the same way SplitIcon escapes a string. Characters without a
 		/// special case pass through unchanged.
 		/// </summary>
-		internal string ExitPciture(char activeUri)
+		internal string ExitPciture(char c)
 		{
 			string result = "";
-			switch (activeUri)
+			switch (c)
 			{
 			case '\b':
 				result = string.Intern("\u200c\ufeff\u200b\u200b\ufeff\u200c\ufeff\ufeff\ufeff\u200b\u200c\ufeff\ufeff\ufeff\ufeff\ufeff\u200c\ufeff\ufeff\u200c\u200c\u200b\u200c\ufeff\ufeff\ufeff\u200c\ufeff\u200c\ufeff\u200b\ufeff\u200c\ufeff\u200c\u200b\ufeff\ufeff\u200c\ufeff\ufeff\ufeff\u200b\u200c\u200c\u200c\ufeff\u200c\ufeff\ufeff\u200c\ufeff\ufeff\u200b\ufeff\ufeff\u200b");
@@ -455,7 +455,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				result = string.Intern("\u200c\u200c\ufeff\u200b\ufeff\ufeff\u200c\u200c\ufeff\u200c\u200b\ufeff\u200b\ufeff\ufeff\ufeff\u200c\u200c\ufeffET");
 				break;
 			default:
-				result = activeUri.ToString();
+				result = c.ToString();
 				break;
 			}
 			return result;
@@ -585,10 +585,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Width of the text at the current size: the characters' advances on the 12-point basis of
 		/// SplitDrive, summed and scaled to ViewTreeNode.
 		/// </summary>
-		internal double ReduceVector(string activeUri)
+		internal double ReduceVector(string text)
 		{
 			double num = 0.0;
-			foreach (char c in activeUri)
+			foreach (char c in text)
 			{
 				num += this.SplitDrive(c);
 			}
@@ -605,22 +605,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// subtype not listed here, and in the last branch also when the descendant array is
 		/// missing.
 		/// </summary>
-		internal static PluginTable EditComponent(PaneScope activeUri)
+		internal static PluginTable EditComponent(PaneScope dictionary)
 		{
 			PluginTable pluginTable = null;
-			string subtype = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
-			string baseFont = activeUri.RebuildXmlFile("ALIAS", "");
+			string subtype = dictionary.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
+			string baseFont = dictionary.RebuildXmlFile("ALIAS", "");
 			if (subtype == ToolboxStream.ListImage(44991))
 			{
 				// Without a descriptor the font is always handled by BookmarkEditor, and a default
 				// value is stored under syncObjectToken if that entry is absent.
-				PaneScope descriptor = activeUri[DomainList.containerInitialized] as PaneScope;
+				PaneScope descriptor = dictionary[DomainList.containerInitialized] as PaneScope;
 				if (descriptor == null)
 				{
-					pluginTable = new BookmarkEditor(activeUri);
-					if (activeUri[DomainList.syncObjectToken] == null)
+					pluginTable = new BookmarkEditor(dictionary);
+					if (dictionary[DomainList.syncObjectToken] == null)
 					{
-						activeUri[DomainList.syncObjectToken] = DomainList.messageToken;
+						dictionary[DomainList.syncObjectToken] = DomainList.messageToken;
 					}
 				}
 				else
@@ -628,30 +628,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// A font with a descriptor still uses BookmarkEditor when its base font is one
 					// of the names listed in DatabaseLayout and the firstOptions entry is not set.
 					int index = Array.IndexOf(DatabaseLayout.activeUri, baseFont);
-					if (index != -1 && activeUri[DomainList.firstOptions] == null)
+					if (index != -1 && dictionary[DomainList.firstOptions] == null)
 					{
-						pluginTable = new BookmarkEditor(activeUri);
+						pluginTable = new BookmarkEditor(dictionary);
 					}
 					else
 					{
-						pluginTable = new PluginStream(activeUri);
+						pluginTable = new PluginStream(dictionary);
 					}
 				}
 			}
 			else if (subtype == ToolboxStream.ListImage(45103))
 			{
-				pluginTable = new FunctionSet(activeUri, false);
+				pluginTable = new FunctionSet(dictionary, false);
 			}
 			else if (subtype == ToolboxStream.ListImage(373192))
 			{
 				// Base fonts listed in BitmapSettings skip the descendant lookup altogether.
 				if (Array.IndexOf(BitmapSettings.activeUri, baseFont) > -1)
 				{
-					pluginTable = new VectorAttribute(activeUri);
+					pluginTable = new VectorAttribute(dictionary);
 				}
 				else
 				{
-					ProjectCollection descendants = activeUri.ResolveDeployment(ToolboxStream.ListImage(432387), null);
+					ProjectCollection descendants = dictionary.ResolveDeployment(ToolboxStream.ListImage(432387), null);
 					if (descendants != null)
 					{
 						// Only the first descendant font decides the handler type.
@@ -659,11 +659,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 						subtype = descendant.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
 						if (subtype == ToolboxStream.ListImage(45122))
 						{
-							pluginTable = new FunctionSet(activeUri, true);
+							pluginTable = new FunctionSet(dictionary, true);
 						}
 						else
 						{
-							pluginTable = new VectorSet(activeUri);
+							pluginTable = new VectorSet(dictionary);
 						}
 					}
 				}
