@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public abstract class PartitionStack
     {
-        private DockingPaneInfo urlAvailable;
+        private DockingPaneInfo space;
 
         public PartitionStack(DockingPaneInfo activeUri)
         {
@@ -16,14 +16,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(390743), ToolboxStream.ListImage(395711));
             }
-            urlAvailable = activeUri;
+            space = activeUri;
         }
 
         public DockingPaneInfo RebuildBuilder
         {
             get
             {
-                return urlAvailable;
+                return space;
             }
         }
 
@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                double[] a = new double[urlAvailable.InsertActivator];
+                double[] a = new double[space.InsertActivator];
                 OpenDockingPane(a, LineTableEditorAttribute.AllocateDockingPane(1355974));
                 return a;
             }
@@ -70,7 +70,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public virtual OptionsQueue CopyIcon()
         {
-            return urlAvailable.EnableVector(ResolveSelection);
+            return space.EnableVector(ResolveSelection);
         }
 
         public virtual PartitionStack DeleteIcon()
