@@ -11,14 +11,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class OptionsSettings
     {
-        private int activeUri;
-        private int firstNames;
-        private Stream sessionToken;
-        private bool outputAvailable;
+        private int width;
+        private int height;
+        private Stream data;
+        private bool whiteIsOne;
 
-        private OptionsSet categoryAvailable;
-        private int lastSyncObject;
-        private int userDataSet;
+        private OptionsSet output;
+        private int pendingByte;
+        private int pendingBits;
 
         /// <summary>
         /// width and height in pixels; data holds the packed rows from its current position. A
@@ -26,10 +26,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal OptionsSettings(int width, int height, Stream data, bool whiteIsOne)
         {
-            this.activeUri = width;
-            this.firstNames = height;
-            this.sessionToken = data;
-            this.outputAvailable = whiteIsOne;
+            this.width = width;
+            this.height = height;
+            this.data = data;
+            this.whiteIsOne = whiteIsOne;
         }
 
         /// <summary>
@@ -37,20 +37,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ActivityResolver FreeOutline()
         {
-            categoryAvailable = new OptionsSet();
-            lastSyncObject = 0;
-            userDataSet = 0;
-            int rowBytes = (activeUri + 7) / 8;
+            output = new OptionsSet();
+            pendingByte = 0;
+            pendingBits = 0;
+            int rowBytes = (width + 7) / 8;
             byte[] row = new byte[rowBytes];
             // The changing elements of the line above; the imaginary first one has none.
-            int[] reference = new int[] { activeUri, activeUri };
-            int[] changes = new int[activeUri + 2];
-            for (int y = 0; y < firstNames; y++)
+            int[] reference = new int[] { width, width };
+            int[] changes = new int[width + 2];
+            for (int y = 0; y < height; y++)
             {
                 int read = 0;
                 while (read < rowBytes)
                 {
-                    int n = sessionToken.Read(row, read, rowBytes - read);
+                    int n = data.Read(row, read, rowBytes - read);
                     if (n <= 0)
                     {
                         break;
@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     read += n;
                 }
                 // A short stream leaves the rest of the row white.
-                int fill = outputAvailable ? 0xFF : 0x00;
+                int fill = whiteIsOne ? 0xFF : 0x00;
                 for (int i = read; i < rowBytes; i++)
                 {
                     row[i] = (byte)fill;
@@ -66,20 +66,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                 int count = ListImage(row, changes);
                 int[] current = new int[count + 2];
                 Array.Copy(changes, current, count);
-                current[count] = activeUri;
-                current[count + 1] = activeUri;
+                current[count] = width;
+                current[count + 1] = width;
                 AllocateDockingPane(current, reference);
                 reference = current;
             }
             // End of facsimile block: two end-of-line codes.
             DisconnectFile(0x001, 12);
             DisconnectFile(0x001, 12);
-            if (userDataSet > 0)
+            if (pendingBits > 0)
             {
-                categoryAvailable.WriteByte((byte)(lastSyncObject << (8 - userDataSet)));
+                output.WriteByte((byte)(pendingByte << (8 - pendingBits)));
             }
-            categoryAvailable.Position = 0;
-            return categoryAvailable;
+            output.Position = 0;
+            return output;
         }
 
         /// <summary>
@@ -90,10 +90,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int count = 0;
             bool black = false;
-            for (int x = 0; x < activeUri; x++)
+            for (int x = 0; x < width; x++)
             {
                 bool bit = ((row[x >> 3] >> (7 - (x & 7))) & 1) != 0;
-                bool pixelBlack = bit != outputAvailable;
+                bool pixelBlack = bit != whiteIsOne;
                 if (pixelBlack != black)
                 {
                     changes[count++] = x;
@@ -113,27 +113,27 @@ namespace IXVAVIK.Applications.PDFXplorer
             bool black = false;
             int ia = 0;
             int ib = 0;
-            while (a0 < activeUri)
+            while (a0 < width)
             {
                 // a1: the next change on the coding line to the right of a0.
-                while (current[ia] <= a0 && current[ia] < activeUri)
+                while (current[ia] <= a0 && current[ia] < width)
                 {
                     ia++;
                 }
                 int a1 = current[ia];
                 // b1: the next change on the reference line to the right of a0 whose new colour is
                 // the opposite of the current colour; even entries turn to black.
-                while (reference[ib] <= a0 && reference[ib] < activeUri)
+                while (reference[ib] <= a0 && reference[ib] < width)
                 {
                     ib++;
                 }
                 int jb = ib;
-                if (reference[jb] < activeUri && ((jb & 1) == 0) == black)
+                if (reference[jb] < width && ((jb & 1) == 0) == black)
                 {
                     jb++;
                 }
                 int b1 = reference[jb];
-                int b2 = b1 < activeUri ? reference[jb + 1] : activeUri;
+                int b2 = b1 < width ? reference[jb + 1] : width;
                 if (b2 < a1)
                 {
                     // Pass mode.
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 else
                 {
                     // Horizontal mode: the run up to a1 and the run from a1 to a2.
-                    int a2 = a1 < activeUri ? current[ia + 1] : activeUri;
+                    int a2 = a1 < width ? current[ia + 1] : width;
                     DisconnectFile(0x1, 3);
                     FormatNetwork(a1 - Math.Max(a0, 0), black);
                     FormatNetwork(a2 - a1, !black);
@@ -201,13 +201,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             for (int i = bitCount - 1; i >= 0; i--)
             {
-                lastSyncObject = (lastSyncObject << 1) | ((code >> i) & 1);
-                userDataSet++;
-                if (userDataSet == 8)
+                pendingByte = (pendingByte << 1) | ((code >> i) & 1);
+                pendingBits++;
+                if (pendingBits == 8)
                 {
-                    categoryAvailable.WriteByte((byte)lastSyncObject);
-                    lastSyncObject = 0;
-                    userDataSet = 0;
+                    output.WriteByte((byte)pendingByte);
+                    pendingByte = 0;
+                    pendingBits = 0;
                 }
             }
         }
