@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private List<ProjectHelper> firstNames;
 
-        internal GroupEditor(PaneScope activeUri) : base(activeUri)
+        internal GroupEditor(PaneScope dictionary) : base(dictionary)
         {
             // Parsing happens when the object is built from an existing node, so a later
             // AllocateSymbol call finds the parsed program ready.
@@ -97,10 +97,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.FormatTreeNode[DomainList.nextSyncObject] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(35913));
         }
 
-        public GroupEditor(byte[] activeUri) : this()
+        public GroupEditor(byte[] data) : this()
         {
             // The setter rejects null, so a null byte array throws here.
-            EnablePage = activeUri;
+            EnablePage = data;
             base.FormatTreeNode[DomainList.nextSyncObject] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(35921));
         }
 
@@ -166,12 +166,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Reads tokens into activeUri until the reader runs out, an end-of-group token arrives or
+        /// Reads tokens into entries until the reader runs out, an end-of-group token arrives or
         /// a token cannot be used. Each group token recurses into the new group's child list, so
         /// nested groups become nested lists. Returns false when parsing stopped on an unknown name
         /// or an unhandled token kind.
         /// </summary>
-        private bool OpenDockingPane(List<ProjectHelper> activeUri, DriveFactory firstNames, byte[] sessionToken)
+        private bool OpenDockingPane(List<ProjectHelper> entries, DriveFactory reader, byte[] buffer)
         {
             bool flag = true;
             int num = 0;
@@ -179,7 +179,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             ProjectHelper projectHelper = null;
             while (flag)
             {
-                num = firstNames.CloseReference(sessionToken, out activityInfo);
+                num = reader.CloseReference(buffer, out activityInfo);
                 // A negative length from the reader means no token is left, and parsing of this
                 // level ends.
                 if (num < 0)
@@ -191,17 +191,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     case ActivityInfo.Operator:
                         {
-                            double num2 = ConfigOptions.ShowToolbox(sessionToken, LineTableEditorAttribute.AllocateDockingPane(35241), num);
+                            double num2 = ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(35241), num);
                             projectHelper = new ProjectHelper(ContextSerializer.firstNames, num2);
-                            activeUri.Add(projectHelper);
+                            entries.Add(projectHelper);
                             break;
                         }
                     case ActivityInfo.Expression:
                         projectHelper = new ProjectHelper(ContextSerializer.outputAvailable, LineTableEditorAttribute.BuildAssembly(35253));
-                        activeUri.Add(projectHelper);
+                        entries.Add(projectHelper);
                         // The recursive call consumes tokens up to the matching end-of-group
                         // token. This loop then continues after the group.
-                        OpenDockingPane(projectHelper.BuildAssembly, firstNames, sessionToken);
+                        OpenDockingPane(projectHelper.BuildAssembly, reader, buffer);
                         break;
                     case ActivityInfo.EndExpression:
                         projectHelper = new ProjectHelper();
@@ -210,11 +210,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // the last name in sessionToken. CopyIcon returns when it meets that name,
                         // which ends execution of the group.
                         projectHelper.FormatNetwork = Array.IndexOf(GroupEditor.sessionToken, ToolboxStream.ListImage(50222));
-                        activeUri.Add(projectHelper);
+                        entries.Add(projectHelper);
                         return true;
                     case ActivityInfo.Variable:
                         {
-                            string text = ResourceService.EnableVector.OpenDockingPane(sessionToken, LineTableEditorAttribute.AllocateDockingPane(35269), num);
+                            string text = ResourceService.EnableVector.OpenDockingPane(buffer, LineTableEditorAttribute.AllocateDockingPane(35269), num);
                             int num2 = Array.IndexOf(GroupEditor.sessionToken, text);
                             // A name that is not in sessionToken stops the parse. The entries read
                             // so far stay in the list.
@@ -225,7 +225,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             else
                             {
                                 projectHelper = new ProjectHelper(ContextSerializer.sessionToken, num2);
-                                activeUri.Add(projectHelper);
+                                entries.Add(projectHelper);
                             }
                             break;
                         }
@@ -241,11 +241,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Executes entries in order on the stack firstNames. Number entries are pushed. Group
+        /// Executes entries in order on the stack operands. Number entries are pushed. Group
         /// entries are skipped here and run only through the two conditional operators that look
         /// back at them. An operator entry that matches no known name ends execution of this list.
         /// </summary>
-        private void CopyIcon(List<ProjectHelper> activeUri, SolutionSite firstNames)
+        private void CopyIcon(List<ProjectHelper> entries, SolutionSite operands)
         {
             int num = 0;
             int num2 = 0;
@@ -253,52 +253,52 @@ namespace IXVAVIK.Applications.PDFXplorer
             double num4 = 0.0;
             bool flag = false;
             bool flag2 = false;
-            for (int i = 0; i < activeUri.Count; i++)
+            for (int i = 0; i < entries.Count; i++)
             {
-                if (activeUri[i].DisconnectFile == ContextSerializer.firstNames)
+                if (entries[i].DisconnectFile == ContextSerializer.firstNames)
                 {
-                    firstNames.DisconnectFile(activeUri[i].FormatNetwork);
+                    operands.DisconnectFile(entries[i].FormatNetwork);
                     continue;
                 }
                 // Skips group entries. Their contents run only when a later conditional operator
                 // reaches back to them by offset.
-                if (activeUri[i].DisconnectFile != ContextSerializer.sessionToken)
+                if (entries[i].DisconnectFile != ContextSerializer.sessionToken)
                 {
                     continue;
                 }
-                string text = sessionToken[(int)activeUri[i].FormatNetwork];
+                string text = sessionToken[(int)entries[i].FormatNetwork];
                 if (text == ToolboxStream.ListImage(50253))
                 {
-                    firstNames.DisconnectFile(Math.Abs(firstNames.BuildAssembly()));
+                    operands.DisconnectFile(Math.Abs(operands.BuildAssembly()));
                 }
                 else if (text == ToolboxStream.ListImage(50260))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    num4 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(num3 + num4);
+                    num3 = operands.BuildAssembly();
+                    num4 = operands.BuildAssembly();
+                    operands.DisconnectFile(num3 + num4);
                 }
                 else if (text == ToolboxStream.ListImage(50267))
                 {
                     // The same operator acts as a logical operation when the top value carries the
                     // boolean tag, and as a bitwise operation on the int-truncated values
                     // otherwise. The same rule applies to the other two-way operators below.
-                    if (firstNames.FormatTreeNode)
+                    if (operands.FormatTreeNode)
                     {
-                        flag = firstNames.CloseReference();
-                        flag2 = firstNames.CloseReference();
-                        firstNames.FormatNetwork(flag & flag2);
+                        flag = operands.CloseReference();
+                        flag2 = operands.CloseReference();
+                        operands.FormatNetwork(flag & flag2);
                     }
                     else
                     {
-                        num = (int)firstNames.BuildAssembly();
-                        num2 = (int)firstNames.BuildAssembly();
-                        firstNames.DisconnectFile(num & num2);
+                        num = (int)operands.BuildAssembly();
+                        num2 = (int)operands.BuildAssembly();
+                        operands.DisconnectFile(num & num2);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50274))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
                     num3 = Math.Atan2(num3, num4) * LineTableEditorAttribute.BuildAssembly(35793) / LineTableEditorAttribute.BuildAssembly(35801);
                     // The angle from Math.Atan2 is scaled by a ratio of two constants. A result
                     // below the threshold constant is shifted up by another constant, which keeps
@@ -307,242 +307,242 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         num3 += LineTableEditorAttribute.BuildAssembly(35817);
                     }
-                    firstNames.DisconnectFile(num3);
+                    operands.DisconnectFile(num3);
                 }
                 else if (text == ToolboxStream.ListImage(50283))
                 {
-                    num = (int)firstNames.BuildAssembly();
-                    num2 = (int)firstNames.BuildAssembly();
+                    num = (int)operands.BuildAssembly();
+                    num2 = (int)operands.BuildAssembly();
                     // A positive count shifts left. A negative count shifts right by its magnitude
                     // through uint, so zeros come in from the left even for negative values. Shift
                     // counts are taken modulo 32 by C#.
                     if (num > 0)
                     {
-                        firstNames.DisconnectFile(num2 << num);
+                        operands.DisconnectFile(num2 << num);
                     }
                     else if (num < 0)
                     {
-                        firstNames.DisconnectFile((uint)num2 >> -num);
+                        operands.DisconnectFile((uint)num2 >> -num);
                     }
                     else
                     {
-                        firstNames.DisconnectFile(num2);
+                        operands.DisconnectFile(num2);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50300))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Ceiling(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Ceiling(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50315))
                 {
-                    firstNames.AttachToolbar();
+                    operands.AttachToolbar();
                 }
                 else if (text == ToolboxStream.ListImage(50324))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Cos(num3 * LineTableEditorAttribute.BuildAssembly(35841) / LineTableEditorAttribute.BuildAssembly(35849)));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Cos(num3 * LineTableEditorAttribute.BuildAssembly(35841) / LineTableEditorAttribute.BuildAssembly(35849)));
                 }
                 else if (text == ToolboxStream.ListImage(50331))
                 {
                     // Pops and pushes the same value. The push always tags it as a number, so a
                     // boolean becomes a plain 1 or 0.
-                    firstNames.DisconnectFile(firstNames.BuildAssembly());
+                    operands.DisconnectFile(operands.BuildAssembly());
                 }
                 else if (text == ToolboxStream.ListImage(50338))
                 {
-                    firstNames.DisconnectFile(firstNames.BuildAssembly());
+                    operands.DisconnectFile(operands.BuildAssembly());
                 }
                 else if (text == ToolboxStream.ListImage(50345))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(num3 / num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(num3 / num4);
                 }
                 else if (text == ToolboxStream.ListImage(50352))
                 {
-                    firstNames.AllocateSymbol();
+                    operands.AllocateSymbol();
                 }
                 else if (text == ToolboxStream.ListImage(50359))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 == num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 == num4);
                 }
                 else if (text == ToolboxStream.ListImage(50364))
                 {
-                    firstNames.ShowToolbox();
+                    operands.ShowToolbox();
                 }
                 else if (text == ToolboxStream.ListImage(50373))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Pow(num3, num4));
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Pow(num3, num4));
                 }
                 else if (text == ToolboxStream.ListImage(14693))
                 {
-                    firstNames.FormatNetwork(LineTableEditorAttribute.AllocateDockingPane(35857) != 0);
+                    operands.FormatNetwork(LineTableEditorAttribute.AllocateDockingPane(35857) != 0);
                 }
                 else if (text == ToolboxStream.ListImage(50380))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Floor(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Floor(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50391))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 >= num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 >= num4);
                 }
                 else if (text == ToolboxStream.ListImage(50396))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 > num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 > num4);
                 }
                 else if (text == ToolboxStream.ListImage(50401))
                 {
                     // The operands are truncated to int before the division, so 7.9 divided by 2.5
                     // gives 3.
-                    num2 = (int)firstNames.BuildAssembly();
-                    num = (int)firstNames.BuildAssembly();
+                    num2 = (int)operands.BuildAssembly();
+                    num = (int)operands.BuildAssembly();
                     // Integer division truncates toward zero, so -7 divided by 2 gives -3.
-                    firstNames.DisconnectFile(num / num2);
+                    operands.DisconnectFile(num / num2);
                 }
                 else if (text == ToolboxStream.ListImage(50410))
                 {
-                    firstNames.PublishTreeNode();
+                    operands.PublishTreeNode();
                 }
                 else if (text == ToolboxStream.ListImage(50421))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 <= num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 <= num4);
                 }
                 else if (text == ToolboxStream.ListImage(50426))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Log(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Log(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50431))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Log10(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Log10(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50438))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 < num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 < num4);
                 }
                 else if (text == ToolboxStream.ListImage(50443))
                 {
-                    num2 = (int)firstNames.BuildAssembly();
-                    num = (int)firstNames.BuildAssembly();
+                    num2 = (int)operands.BuildAssembly();
+                    num = (int)operands.BuildAssembly();
                     // The C# remainder takes the sign of the dividend, so -7 modulo 3 gives -1.
-                    firstNames.DisconnectFile(num % num2);
+                    operands.DisconnectFile(num % num2);
                 }
                 else if (text == ToolboxStream.ListImage(50450))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(num3 * num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(num3 * num4);
                 }
                 else if (text == ToolboxStream.ListImage(50457))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.FormatNetwork(num3 != num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.FormatNetwork(num3 != num4);
                 }
                 else if (text == ToolboxStream.ListImage(50462))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(-num3);
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(-num3);
                 }
                 else if (text == ToolboxStream.ListImage(50469))
                 {
-                    if (firstNames.FormatTreeNode)
+                    if (operands.FormatTreeNode)
                     {
-                        flag = firstNames.CloseReference();
-                        firstNames.FormatNetwork(!flag);
+                        flag = operands.CloseReference();
+                        operands.FormatNetwork(!flag);
                     }
                     else
                     {
-                        num = (int)firstNames.BuildAssembly();
-                        firstNames.DisconnectFile(~num);
+                        num = (int)operands.BuildAssembly();
+                        operands.DisconnectFile(~num);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50476))
                 {
-                    if (firstNames.FormatTreeNode)
+                    if (operands.FormatTreeNode)
                     {
-                        flag = firstNames.CloseReference();
-                        flag2 = firstNames.CloseReference();
-                        firstNames.FormatNetwork(flag | flag2);
+                        flag = operands.CloseReference();
+                        flag2 = operands.CloseReference();
+                        operands.FormatNetwork(flag | flag2);
                     }
                     else
                     {
-                        num = (int)firstNames.BuildAssembly();
-                        num2 = (int)firstNames.BuildAssembly();
-                        firstNames.DisconnectFile(num | num2);
+                        num = (int)operands.BuildAssembly();
+                        num2 = (int)operands.BuildAssembly();
+                        operands.DisconnectFile(num | num2);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50481))
                 {
-                    firstNames.BuildAssembly();
+                    operands.BuildAssembly();
                 }
                 else if (text == ToolboxStream.ListImage(50488))
                 {
-                    num2 = (int)firstNames.BuildAssembly();
-                    num = (int)firstNames.BuildAssembly();
+                    num2 = (int)operands.BuildAssembly();
+                    num = (int)operands.BuildAssembly();
                     // Pops the shift count first and then the window size, so the program pushes
                     // the size before the count.
-                    firstNames.OrderStream(num, num2);
+                    operands.OrderStream(num, num2);
                 }
                 else if (text == ToolboxStream.ListImage(50497))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Round(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Round(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50508))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Sin(num3 * LineTableEditorAttribute.BuildAssembly(35877) / LineTableEditorAttribute.BuildAssembly(35885)));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Sin(num3 * LineTableEditorAttribute.BuildAssembly(35877) / LineTableEditorAttribute.BuildAssembly(35885)));
                 }
                 else if (text == ToolboxStream.ListImage(50515))
                 {
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(Math.Sqrt(num3));
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(Math.Sqrt(num3));
                 }
                 else if (text == ToolboxStream.ListImage(50524))
                 {
-                    num4 = firstNames.BuildAssembly();
-                    num3 = firstNames.BuildAssembly();
-                    firstNames.DisconnectFile(num3 - num4);
+                    num4 = operands.BuildAssembly();
+                    num3 = operands.BuildAssembly();
+                    operands.DisconnectFile(num3 - num4);
                 }
                 else if (text == ToolboxStream.ListImage(14704))
                 {
-                    firstNames.FormatNetwork(LineTableEditorAttribute.AllocateDockingPane(35893) != 0);
+                    operands.FormatNetwork(LineTableEditorAttribute.AllocateDockingPane(35893) != 0);
                 }
                 else if (text == ToolboxStream.ListImage(50531))
                 {
-                    num3 = firstNames.BuildAssembly();
+                    num3 = operands.BuildAssembly();
                     // Casting to int truncates toward zero, so 2.7 becomes 2 and -2.7 becomes -2.
-                    firstNames.DisconnectFile((int)num3);
+                    operands.DisconnectFile((int)num3);
                 }
                 else if (text == ToolboxStream.ListImage(50548))
                 {
-                    if (firstNames.FormatTreeNode)
+                    if (operands.FormatTreeNode)
                     {
-                        flag = firstNames.CloseReference();
-                        flag2 = firstNames.CloseReference();
-                        firstNames.FormatNetwork(flag ^ flag2);
+                        flag = operands.CloseReference();
+                        flag2 = operands.CloseReference();
+                        operands.FormatNetwork(flag ^ flag2);
                     }
                     else
                     {
-                        num = (int)firstNames.BuildAssembly();
-                        num2 = (int)firstNames.BuildAssembly();
-                        firstNames.DisconnectFile(num ^ num2);
+                        num = (int)operands.BuildAssembly();
+                        num2 = (int)operands.BuildAssembly();
+                        operands.DisconnectFile(num ^ num2);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50235))
@@ -550,24 +550,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Pops the condition and runs the group stored at a fixed offset before this
                     // entry only when the condition is true. A condition counts as true only when
                     // it is greater than zero.
-                    flag = firstNames.CloseReference();
+                    flag = operands.CloseReference();
                     if (flag)
                     {
-                        CopyIcon(activeUri[i - LineTableEditorAttribute.AllocateDockingPane(35897)].BuildAssembly, firstNames);
+                        CopyIcon(entries[i - LineTableEditorAttribute.AllocateDockingPane(35897)].BuildAssembly, operands);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50240))
                 {
                     // Picks one of two earlier groups, each at its own fixed offset from this
                     // entry, depending on the popped condition. An empty stack pops as false.
-                    flag = firstNames.CloseReference();
+                    flag = operands.CloseReference();
                     if (flag)
                     {
-                        CopyIcon(activeUri[i - LineTableEditorAttribute.AllocateDockingPane(35901)].BuildAssembly, firstNames);
+                        CopyIcon(entries[i - LineTableEditorAttribute.AllocateDockingPane(35901)].BuildAssembly, operands);
                     }
                     else
                     {
-                        CopyIcon(activeUri[i - LineTableEditorAttribute.AllocateDockingPane(35905)].BuildAssembly, firstNames);
+                        CopyIcon(entries[i - LineTableEditorAttribute.AllocateDockingPane(35905)].BuildAssembly, operands);
                     }
                 }
                 else if (text == ToolboxStream.ListImage(50222))
