@@ -6,12 +6,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         
         private EditorQueue rootPath;
         
-        public MethodContext(string activeUri) : 
-                base(activeUri) {
-            EditStub(activeUri);
+        public MethodContext(string name) : 
+                base(name) {
+            EditStub(name);
             DisableFunction = ((DatabaseScope)(LineTableEditorAttribute.AllocateDockingPane(43213)));
             TestRegistry[DomainList.addressToken] = ((IconType)(DomainList.previousUri));
-            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(activeUri)));
+            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(name)));
             TestRegistry[DomainList.dataInstance] = ((IconType)(DomainList.variableInitialized));
             TestRegistry[DomainList.cancelMap] = ((IconType)(DomainList.categoryPosition));
             PaneScope registry = TestRegistry;
@@ -35,15 +35,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Builds the field over a dictionary read from a document, as the other field kinds do;
         /// the kind is the one PluginHelper builds this class for.
         /// </summary>
-        internal MethodContext(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable) :
-                base(activeUri) {
+        internal MethodContext(string name, PaneScope dictionary, bool sessionToken, bool outputAvailable) :
+                base(name) {
             DisableFunction = DatabaseScope.userDataSet;
-            TestRegistry = firstNames;
-            if ((firstNames[DomainList.lastData] is PaneScope seed)) {
+            TestRegistry = dictionary;
+            if ((dictionary[DomainList.lastData] is PaneScope seed)) {
                 this.rootPath = new EditorQueue(seed);
             }
             if (sessionToken) {
-                parentColor = activeUri;
+                parentColor = name;
                 ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
             }
             EnableConnection(outputAvailable);
