@@ -6,9 +6,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     public class ToolbarDesigner : IconList {
         
-        public ToolbarDesigner(string activeUri) : 
-                base(activeUri) {
-            EditStub(activeUri);
+        public ToolbarDesigner(string name) : 
+                base(name) {
+            EditStub(name);
             DisableFunction = ((DatabaseScope)(LineTableEditorAttribute.AllocateDockingPane(41973)));
             TestRegistry[DomainList.addressToken] = ((IconType)(DomainList.logHeader));
             TestRegistry[DomainList.managerAvailable] = ((IconType)(new ContextHelper(LineTableEditorAttribute.BuildAssembly(41977))));
@@ -22,7 +22,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             values[LineTableEditorAttribute.AllocateDockingPane(42001)] = LineTableEditorAttribute.BuildAssembly(42005);
             registry[lineKey] = ((IconType)(new ProjectCollection(values)));
             TestRegistry[DomainList.variableAvailable] = ((IconType)(new ContextHelper(LineTableEditorAttribute.BuildAssembly(42013))));
-            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(activeUri)));
+            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(name)));
             // The nested registry is filled before it is stored under currentContainer, so the
             // parent holds a complete entry when ReduceVector is built below.
             PaneScope subRegistry = new PaneScope();
@@ -41,12 +41,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// This overload adopts the given registry as is and does not call EditStub; ReduceVector
         /// and parentColor are set only when sessionToken is true.
         /// </summary>
-        internal ToolbarDesigner(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable) : 
-                base(activeUri) {
+        internal ToolbarDesigner(string name, PaneScope dictionary, bool sessionToken, bool outputAvailable) : 
+                base(name) {
             DisableFunction = ((DatabaseScope)(LineTableEditorAttribute.AllocateDockingPane(42065)));
-            TestRegistry = firstNames;
+            TestRegistry = dictionary;
             if (sessionToken) {
-                parentColor = activeUri;
+                parentColor = name;
                 ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
             }
             EnableConnection(outputAvailable);
