@@ -495,7 +495,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return height;
         }
 
-        private OptionsSite FreeDevice(short[] activeUri)
+        private OptionsSite FreeDevice(short[] codewords)
         {
             OptionsSite result = null;
             if (((int)this.categoryInstance == LineTableEditorAttribute.AllocateDockingPane(1306836) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1306840))
@@ -504,13 +504,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                if (activeUri == null)
+                if (codewords == null)
                 {
-                    activeUri = RegisterContext();
+                    codewords = RegisterContext();
                 }
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1306844); index < queryDisposed.Length; index += LineTableEditorAttribute.AllocateDockingPane(1306852))
                 {
-                    if ((activeUri.Length > queryDisposed[index].CloseReference ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1306848))
+                    if ((codewords.Length > queryDisposed[index].CloseReference ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1306848))
                     {
                         result = queryDisposed[index];
                         break;
@@ -600,7 +600,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private byte[] FormatServer(short activeUri, bool firstNames)
+        private byte[] FormatServer(short pattern, bool firstNames)
         {
             byte[] widths = new byte[firstNames ? LineTableEditorAttribute.AllocateDockingPane(1306900) : LineTableEditorAttribute.AllocateDockingPane(1306896)];
             int position = LineTableEditorAttribute.AllocateDockingPane(1306904);
@@ -608,7 +608,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             int previous = LineTableEditorAttribute.AllocateDockingPane(1306912);
             for (int bit = LineTableEditorAttribute.AllocateDockingPane(1306916); bit < LineTableEditorAttribute.AllocateDockingPane(1306944); bit += LineTableEditorAttribute.AllocateDockingPane(1306940))
             {
-                int current = activeUri >> (int)(bit & LineTableEditorAttribute.AllocateDockingPane(1306920)) & LineTableEditorAttribute.AllocateDockingPane(1306924);
+                int current = pattern >> (int)(bit & LineTableEditorAttribute.AllocateDockingPane(1306920)) & LineTableEditorAttribute.AllocateDockingPane(1306924);
                 if (current == previous)
                 {
                     run = (byte)(run + LineTableEditorAttribute.AllocateDockingPane(1306928));
