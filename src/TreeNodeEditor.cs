@@ -22,34 +22,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// of RFC 3454 table C.1.2 become a plain space, the characters of table B.1 are removed,
         /// and the text is normalised to form KC.
         /// </summary>
-        internal static string ConnectPage(string activeUri)
+        internal static string ConnectPage(string password)
         {
-            StringBuilder firstNames = new StringBuilder(activeUri);
+            StringBuilder builder = new StringBuilder(password);
             char[] spaces = { '\u00A0', '\u1680', '\u2000', '\u2001', '\u2002', '\u2003', '\u2004', '\u2005', '\u2006', '\u2007', '\u2008', '\u2009', '\u200A', '\u200B', '\u202F', '\u205F', '\u3000' };
             string[] space = new string[spaces.Length];
             for (int x = 0; x < space.Length; x++)
             {
                 space[x] = " ";
             }
-            DisconnectFile(firstNames, spaces, space);
-            AllocateDockingPane(firstNames, new char[][] { new[] { '\u00AD' }, new[] { '\u034F' }, new[] { '\u1806' }, new[] { '\u180B', '\u180D' }, new[] { '\u200B', '\u200D' }, new[] { '\u2060' }, new[] { '\uFE00', '\uFE0F' }, new[] { '\uFEFF' } });
-            return firstNames.ToString().Normalize(NormalizationForm.FormKC);
+            DisconnectFile(builder, spaces, space);
+            AllocateDockingPane(builder, new char[][] { new[] { '\u00AD' }, new[] { '\u034F' }, new[] { '\u1806' }, new[] { '\u180B', '\u180D' }, new[] { '\u200B', '\u200D' }, new[] { '\u2060' }, new[] { '\uFE00', '\uFE0F' }, new[] { '\uFEFF' } });
+            return builder.ToString().Normalize(NormalizationForm.FormKC);
         }
 
         /// <summary>
-        /// Returns true as soon as any character of firstNames occurs anywhere in activeUri.
-        /// Returns false when either is empty. Cost is firstNames.Length times activeUri.Length
+        /// Returns true as soon as any character of chars occurs anywhere in builder.
+        /// Returns false when either is empty. Cost is chars.Length times builder.Length
         /// comparisons.
         /// </summary>
-        private static bool ListImage(StringBuilder activeUri, char[] firstNames)
+        private static bool ListImage(StringBuilder builder, char[] chars)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < chars.Length; x++)
             {
-                char i = firstNames[x];
+                char i = chars[x];
 
-                for (int j = 0; j < activeUri.Length; j++)
+                for (int j = 0; j < builder.Length; j++)
                 {
-                    if (i == activeUri[j])
+                    if (i == builder[j])
                     {
                         return true;
                     }
@@ -60,23 +60,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Each entry of firstNames is either one character to match exactly or a two-character
+        /// Each entry of ranges is either one character to match exactly or a two-character
         /// inclusive range. Entries of any other length are skipped, and so are empty ones.
         /// </summary>
-        private static bool ListImage(StringBuilder activeUri, char[][] firstNames)
+        private static bool ListImage(StringBuilder builder, char[][] ranges)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < ranges.Length; x++)
             {
-                char[] i = firstNames[x];
+                char[] i = ranges[x];
 
                 if (i.Length == 1)
                 {
                     // Single compare
                     char single = i[0];
 
-                    for (int j = 0; j < activeUri.Length; j++)
+                    for (int j = 0; j < builder.Length; j++)
                     {
-                        if (single == activeUri[j])
+                        if (single == builder[j])
                         {
                             return true;
                         }
@@ -88,11 +88,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     char first = i[0];
                     char second = i[1];
 
-                    for (int j = 0; j < activeUri.Length; j++)
+                    for (int j = 0; j < builder.Length; j++)
                     {
                         // Both bounds are inclusive. A range {'a','f'} matches 'a' and 'f'. If the
                         // first bound is greater than the second, nothing matches.
-                        if (first <= activeUri[j] && (second >= activeUri[j]))
+                        if (first <= builder[j] && (second >= builder[j]))
                         {
                             return true;
                         }
@@ -107,18 +107,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This is the single-character form of the check above and follows the same rules for
         /// entry length and inclusive bounds.
         /// </summary>
-        private static bool ListImage(char activeUri, char[][] firstNames)
+        private static bool ListImage(char c, char[][] ranges)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < ranges.Length; x++)
             {
-                char[] i = firstNames[x];
+                char[] i = ranges[x];
 
                 if (i.Length == 1)
                 {
                     // Single compare
                     char single = i[0];
 
-                    if (activeUri == single)
+                    if (c == single)
                     {
                         return true;
                     }
@@ -129,7 +129,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     char first = i[0]; // from
                     char second = i[1]; // to
 
-                    if (first <= activeUri && (second >= activeUri))
+                    if (first <= c && (second >= c))
                     {
                         return true;
                     }
@@ -141,25 +141,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
         /// <summary>
-        /// Removes every occurrence of each listed character from activeUri in place. The builder
+        /// Removes every occurrence of each listed character from builder in place. The builder
         /// shrinks as it goes, so the loop bound is reread on each pass.
         /// </summary>
-        private static void AllocateDockingPane(StringBuilder activeUri, char[] firstNames)
+        private static void AllocateDockingPane(StringBuilder builder, char[] chars)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < chars.Length; x++)
             {
-                char i = firstNames[x];
+                char i = chars[x];
 
                 int j = 0;
 
-                while (j < activeUri.Length)
+                while (j < builder.Length)
                 {
-                    if (i == activeUri[j])
+                    if (i == builder[j])
                     {
                         // j is not advanced after a removal, because the next character has
                         // shifted into position j and must be checked too. For "aab" with 'a',
                         // this yields "b".
-                        activeUri.Remove(j, 1);
+                        builder.Remove(j, 1);
                     }
                     else
                     {
@@ -173,11 +173,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Applies the same in-place removal using the one-character or range entries. Entries of
         /// other lengths leave the text unchanged.
         /// </summary>
-        private static void AllocateDockingPane(StringBuilder activeUri, char[][] firstNames)
+        private static void AllocateDockingPane(StringBuilder builder, char[][] ranges)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < ranges.Length; x++)
             {
-                char[] i = firstNames[x];
+                char[] i = ranges[x];
 
                 if (i.Length == 1)
                 {
@@ -186,11 +186,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     int j = 0;
 
-                    while (j < activeUri.Length)
+                    while (j < builder.Length)
                     {
-                        if (single == activeUri[j])
+                        if (single == builder[j])
                         {
-                            activeUri.Remove(j, 1);
+                            builder.Remove(j, 1);
                         }
                         else
                         {
@@ -205,11 +205,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     char second = i[1];
 
                     int j = 0;
-                    while (j < activeUri.Length)
+                    while (j < builder.Length)
                     {
-                        if (first <= activeUri[j] && (second >= activeUri[j]))
+                        if (first <= builder[j] && (second >= builder[j]))
                         {
-                            activeUri.Remove(j, 1);
+                            builder.Remove(j, 1);
                         }
                         else
                         {
@@ -221,34 +221,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Replaces each occurrence of firstNames[x] with sessionToken[x]. A null entry means the
-        /// character is only removed. sessionToken must be at least as long as firstNames, or
+        /// Replaces each occurrence of chars[x] with replacements[x]. A null entry means the
+        /// character is only removed. replacements must be at least as long as chars, or
         /// indexing throws.
         /// </summary>
-        private static void DisconnectFile(StringBuilder activeUri, char[] firstNames, string[] sessionToken)
+        private static void DisconnectFile(StringBuilder builder, char[] chars, string[] replacements)
         {
-            for (int x = 0; x < firstNames.Length; x++)
+            for (int x = 0; x < chars.Length; x++)
             {
-                char i = firstNames[x];
+                char i = chars[x];
 
                 int j = 0;
 
-                while (j < activeUri.Length)
+                while (j < builder.Length)
                 {
-                    if (i == activeUri[j])
+                    if (i == builder[j])
                     {
                         // Remove character
-                        activeUri.Remove(j, 1);
+                        builder.Remove(j, 1);
 
                         // Insert characters if specified
-                        if (sessionToken[x] != null)
+                        if (replacements[x] != null)
                         {
                             // Skipping past the inserted text keeps a replacement that contains
                             // the searched character from being matched again, so "a" replaced
-                            // with "aa" never loops. A later firstNames entry can still match
+                            // with "aa" never loops. A later chars entry can still match
                             // characters that were inserted.
-                            activeUri.Insert(j, sessionToken[x]);
-                            j += sessionToken[x].Length;
+                            builder.Insert(j, replacements[x]);
+                            j += replacements[x].Length;
                         }
                     }
                     else
