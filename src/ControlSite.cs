@@ -22,7 +22,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private string firstNames;
         private string[] sessionToken;
-        private NetworkTable outputAvailable;
+        private NetworkTable children;
 
         #endregion
 
@@ -77,8 +77,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         internal NetworkTable ShowToolbox
         {
-            get { return outputAvailable; }
-            set { outputAvailable = value; }
+            get { return children; }
+            set { children = value; }
         }
 
         #endregion
@@ -133,13 +133,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // DiskEventArgs Class Constructor
 		//---------------------------------------------------------------
-		internal DiskEventArgs(Stream activeUri)
+		internal DiskEventArgs(Stream input)
         {
             this.activeUri = (LineTableEditorAttribute.AllocateDockingPane( 44565 ) != 0);
             firstNames = "";
             // The stream constructor parses at once, so a malformed document throws from the
             // constructor; the stream is not disposed here.
-            BuildSymbol( activeUri );
+            BuildSymbol( input );
         }
 
         #endregion
@@ -189,44 +189,44 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // DiskEventArgs Class AttachToolbar method
 		//---------------------------------------------------------------
-        internal static DiskEventArgs AttachToolbar(string activeUri)
+        internal static DiskEventArgs AttachToolbar(string path)
         {
             // The FileStream is handed to CloseReference with a non-null name, so it is disposed
             // there whether parsing succeeds or fails.
-            FileStream firstNames = new FileStream(activeUri, (FileMode)LineTableEditorAttribute.AllocateDockingPane( 44537 ), (FileAccess)LineTableEditorAttribute.AllocateDockingPane( 44541 ), (FileShare)LineTableEditorAttribute.AllocateDockingPane( 44545 ));
-            return CloseReference(activeUri, firstNames);
+            FileStream stream = new FileStream(path, (FileMode)LineTableEditorAttribute.AllocateDockingPane( 44537 ), (FileAccess)LineTableEditorAttribute.AllocateDockingPane( 44541 ), (FileShare)LineTableEditorAttribute.AllocateDockingPane( 44545 ));
+            return CloseReference(path, stream);
         }
 
 
 		//---------------------------------------------------------------
         // DiskEventArgs Class CloseReference method
 		//---------------------------------------------------------------
-        internal static DiskEventArgs CloseReference(Stream activeUri)
+        internal static DiskEventArgs CloseReference(Stream input)
         {
 			// An empty string is not null, so a stream passed through this overload is still
 			// disposed after parsing.
-			return CloseReference("", activeUri);
+			return CloseReference("", input);
         }
 
 		//---------------------------------------------------------------
         // DiskEventArgs Class CloseReference method
 		//---------------------------------------------------------------
-        internal static DiskEventArgs CloseReference(string activeUri, Stream firstNames)
+        internal static DiskEventArgs CloseReference(string path, Stream input)
         {
-            DiskEventArgs sessionToken = new DiskEventArgs();
+            DiskEventArgs result = new DiskEventArgs();
             try
             {
-                sessionToken.BuildSymbol( firstNames );
+                result.BuildSymbol( input );
             }
             catch { throw; }
             finally
             {
                 // Only a null name leaves the stream open for the caller; a name of any value,
                 // empty included, closes it.
-                if (activeUri != null)
-                    firstNames.Dispose();
+                if (path != null)
+                    input.Dispose();
             }
-            return sessionToken;
+            return result;
         }
 
 
@@ -242,10 +242,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // DiskEventArgs Class OrderStream method
 		//---------------------------------------------------------------
-        protected void OrderStream(bool activeUri)
+        protected void OrderStream(bool disposing)
         {
             // Disposing drops the parsed results so they can be collected; the strings stay.
-            if (activeUri)
+            if (disposing)
             {
                 this.outputAvailable = null;
                 this.categoryAvailable = null;
@@ -256,20 +256,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // DiskEventArgs Class BuildSymbol method
 		//---------------------------------------------------------------
-        protected void BuildSymbol(Stream activeUri)
+        protected void BuildSymbol(Stream input)
         {
             // The whole document is loaded into memory before IconEditor walks it, so large inputs
             // cost memory in proportion to their size.
-            GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument firstNames = new GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument() ;
-            firstNames.Load(activeUri);
-            IconEditor sessionToken = new IconEditor(firstNames);
+            GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument document = new GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument() ;
+            document.Load(input);
+            IconEditor editor = new IconEditor(document);
             // ShowToolbox must run before the three results are read, since they are filled in by
             // that call.
-            sessionToken.ShowToolbox();
-            this.outputAvailable = sessionToken.FormatNetwork;
-            this.categoryAvailable = sessionToken.BuildAssembly;
-            this.sessionToken = sessionToken.AllocateSymbol;
-            firstNames = (GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument)null;
+            editor.ShowToolbox();
+            this.outputAvailable = editor.FormatNetwork;
+            this.categoryAvailable = editor.BuildAssembly;
+            this.sessionToken = editor.AllocateSymbol;
+            document = null;
         }
 
 
