@@ -10,51 +10,51 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class PcitureManager
     {
         #region Local Fields
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public PcitureManager()
         {
-            activeUri = new XmlFile();
+            dictionary = new XmlFile();
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal PcitureManager(PaneScope activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal PcitureManager(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal PaneScope ListImage { get { return activeUri; } }
+        internal PaneScope ListImage { get { return dictionary; } }
         #endregion
 
         #region Indexers
         /// <summary> Gets or sets the path stored under the specified name. </summary>
         ///
-        /// <param name="activeUri"> The name of the entry. </param>
+        /// <param name="name"> The name of the entry. </param>
         ///
         /// <exception cref="System.ArgumentNullException">
-        /// When <see langword="null"/> is specified in the <paramref name="activeUri"/>
+        /// When <see langword="null"/> is specified in the <paramref name="name"/>
         /// parameter.
         /// </exception>
         [IndexerName("AllocateDockingPane")]
-        public string this[string activeUri]
+        public string this[string name]
         {
             get
             {
-                if (activeUri == null)
+                if (name == null)
                 {
                     throw new ArgumentNullException(@"name");
                 }
                 // Getter and setter prefix the name in different ways: the getter always adds a
                 // backslash, while the setter adds one only when it is missing.
-                string rval = this.activeUri.RebuildXmlFile(@"\" + activeUri, (string)null);
+                string rval = this.dictionary.RebuildXmlFile(@"\" + name, (string)null);
                 if (rval != null)
                 {
                     rval = PaneLoader.AllocateSymbol(rval.Substring(1));
@@ -64,13 +64,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             set
             {
-                if (activeUri == null)
+                if (name == null)
                 {
                     throw new ArgumentNullException(@"name");
                 }
-                if (!activeUri.StartsWith(@"\"))
+                if (!name.StartsWith(@"\"))
                 {
-                    activeUri = @"\" + activeUri;
+                    name = @"\" + name;
                 }
                 string prefix = @"\";
                 bool cancelName = true;
@@ -84,12 +84,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 if (value != null)
                 {
-                    this.activeUri[activeUri] = new StubToken(prefix + PaneLoader.BuildAssembly(value, cancelName));
+                    this.dictionary[name] = new StubToken(prefix + PaneLoader.BuildAssembly(value, cancelName));
                 }
                 else
                 {
                     // Null removes the entry.
-                    this.activeUri[activeUri] = null;
+                    this.dictionary[name] = null;
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string[] rval = activeUri.CopyCondition;
+                string[] rval = dictionary.CopyCondition;
                 for (int i = 0; i < rval.Length; i++)
                 {
                     // Drops the leading backslash from each stored name.
