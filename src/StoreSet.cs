@@ -5,27 +5,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class StoreSet : Collection<FunctionSettings>
     {
-        ProjectCollection activeUri;
+        ProjectCollection entries;
 
         public StoreSet()
         {
-            activeUri = new ProjectCollection();
+            entries = new ProjectCollection();
         }
         /// <summary>
         /// Items already in the map are reused, so an entry reached twice gives the same
         /// FunctionSettings object; items that are not dictionaries are skipped.
         /// </summary>
-        internal StoreSet(ProjectCollection activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
+        internal StoreSet(ProjectCollection entries, Dictionary<PaneScope, FunctionSettings> cache)
         {
             FunctionSettings m = null;
-            this.activeUri = activeUri;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(68841); i < activeUri.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(68845)) {
-                PaneScope svcKey = activeUri[i] as PaneScope;
+            this.entries = entries;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(68841); i < entries.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(68845)) {
+                PaneScope svcKey = entries[i] as PaneScope;
                 if (svcKey != null) {
-                    if (firstNames.ContainsKey(svcKey))
-                        m = firstNames[svcKey];
+                    if (cache.ContainsKey(svcKey))
+                        m = cache[svcKey];
                     else
-                        m = FunctionSettings.OrderStream(svcKey, firstNames);
+                        m = FunctionSettings.OrderStream(svcKey, cache);
                     // Appends at the current item count, so skipped entries leave no gap.
                     base.InsertItem(base.Count, m);
                 }
@@ -33,15 +33,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         internal ProjectCollection ListImage
         {
-            get { return activeUri; }
+            get { return entries; }
         }
         protected override void InsertItem(int index, FunctionSettings newAction)
         {
             base.InsertItem(index, newAction);
             // The action is placed in the backing array only if it is not there already, so no
             // duplicate entry is made.
-            if (activeUri.PrintServer(newAction.CloseReference) == LineTableEditorAttribute.AllocateDockingPane(68837))
-                activeUri.RebuildPlugin(index, newAction.CloseReference);
+            if (entries.PrintServer(newAction.CloseReference) == LineTableEditorAttribute.AllocateDockingPane(68837))
+                entries.RebuildPlugin(index, newAction.CloseReference);
         }
         /// <summary>
         /// Replaces the Action at the specified index.
@@ -50,10 +50,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <param name="action">The Action.</param>
         protected override void SetItem(int index, FunctionSettings action)
         {
-            int pos = activeUri.PrintServer(this[index].CloseReference);
+            int pos = entries.PrintServer(this[index].CloseReference);
             base.SetItem(index, action);
             if (pos != LineTableEditorAttribute.AllocateDockingPane(68837))
-                activeUri[pos] = action.CloseReference;
+                entries[pos] = action.CloseReference;
         }
         /// <summary>
         /// Removes the action at the specified index.
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // backing array.
             FunctionSettings removed = this[index];
             base.RemoveItem(index);
-            activeUri.UnregisterPane(removed.CloseReference);
+            entries.UnregisterPane(removed.CloseReference);
         }
         /// <summary>
         /// Removes all Actions from the System.Collections.ObjectModel.Collection`1.
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected override void ClearItems()
         {
             base.ClearItems();
-            activeUri.DisableEmulator();
+            entries.DisableEmulator();
         }
     }
 }
