@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             CloseReference[DomainList.activeUrl] = (IconType)DomainList.idLength;
         }
-        internal MethodQueue(PaneScope activeUri, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> firstNames) : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68869), activeUri, firstNames)
+        internal MethodQueue(PaneScope dictionary, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> cache) : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68869), dictionary, cache)
         {
         }
         public DirectoryOptions BuildSymbol
