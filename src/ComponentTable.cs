@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			LoadClient[DomainList.lockCount] = valuesTable;
 		}
 
-		internal ComponentTable(PaneScope activeUri) : base(activeUri)
+		internal ComponentTable(PaneScope dictionary) : base(dictionary)
 		{
 			queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2651389);
 		}
