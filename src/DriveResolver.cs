@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Wrappers are made only for sub-dictionaries already present; otherwise both properties
 		/// start null.
 		/// </summary>
-		internal DriveResolver(PaneScope activeUri) : base(activeUri, LineTableEditorAttribute.AllocateDockingPane(2651553) != 0)
+		internal DriveResolver(PaneScope dictionary) : base(dictionary, LineTableEditorAttribute.AllocateDockingPane(2651553) != 0)
 		{
 			PaneScope middleToken = LoadClient[DomainList.fontToken] as PaneScope;
 			if (middleToken != null)
