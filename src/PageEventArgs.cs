@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Loaded annotations keep their existing dictionary and are not redrawn here.
 		/// </summary>
-		internal PageEventArgs(PaneScope activeUri) : base(activeUri)
+		internal PageEventArgs(PaneScope dictionary) : base(dictionary)
 		{
 			queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2651085);
 
