@@ -20,8 +20,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             UncheckOptions(true);
         }
 
-		internal TreeNodeList(PaneScope activeUri):
-			base(activeUri)
+		internal TreeNodeList(PaneScope dictionary):
+			base(dictionary)
         {
             queryDisposed = ContextStack.logFolder;
         }
@@ -225,7 +225,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// box at MaxValue/MinValue, which are inverted extremes. This method needs propStoreHandle
         /// to be non-null.
         /// </summary>
-        private void FreeConfig(XmlFileLoader[] activeUri)
+        private void FreeConfig(XmlFileLoader[] points)
         {
             XmlFileLoader r;
             double minX = double.MaxValue;
@@ -233,9 +233,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             double minY = double.MaxValue;
             double maxY = double.MinValue;
             ProjectCollection pointList = new ProjectCollection();
-            for (int i = 0; i < activeUri.Length; i += 1)
+            for (int i = 0; i < points.Length; i += 1)
             {
-                r = propStoreHandle.QuoteEmulator(activeUri[i]);
+                r = propStoreHandle.QuoteEmulator(points[i]);
                 if (r.AllocateDockingPane < minX)
                 {
                     minX = r.AllocateDockingPane;
