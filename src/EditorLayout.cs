@@ -19,7 +19,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal EditorLayout(PaneScope activeUri, bool firstNames):base(activeUri, firstNames)
+        internal EditorLayout(PaneScope dictionary, bool firstNames):base(dictionary, firstNames)
         {
         }
 
