@@ -47,28 +47,28 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         /// <summary>
-        /// The offset read here is added to sessionToken, the start of the enclosing list, not to
+        /// The offset read here is added to listStart, the start of the enclosing list, not to
         /// this record's position.
         /// </summary>
-        internal static MenuItemOptions GenerateNetwork(System.IO.Stream activeUri, int firstNames, long sessionToken)
+        internal static MenuItemOptions GenerateNetwork(System.IO.Stream input, int length, long listStart)
         {
             MenuItemOptions numericProtocol = new MenuItemOptions();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1685484))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1685484))
             {
-                numericProtocol.EditMemory = (activeUri.Position + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685488);
+                numericProtocol.EditMemory = (input.Position + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685488);
             }
             // The raw value is cast to the enum without a range check, so unknown tags keep their
             // number.
-            numericProtocol.DeployQueue = (WindowDictionary)(int)CloseDeployment(activeUri, ref numericProtocol.timerInitialized);
-            numericProtocol.DetachAspect = DisableDevice(activeUri, ref numericProtocol.timerInitialized);
+            numericProtocol.DeployQueue = (WindowDictionary)(int)CloseDeployment(input, ref numericProtocol.timerInitialized);
+            numericProtocol.DetachAspect = DisableDevice(input, ref numericProtocol.timerInitialized);
             // Saves the position right after this record so the caller's loop can read the next
             // record in sequence.
-            long returnLast = activeUri.Position;
-            long newValue = activeUri.Seek(sessionToken + numericProtocol.DetachAspect, SeekOrigin.Begin);
-            numericProtocol.DisableForm = QueueConverter.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1685496));
+            long returnLast = input.Position;
+            long newValue = input.Seek(listStart + numericProtocol.DetachAspect, SeekOrigin.Begin);
+            numericProtocol.DisableForm = QueueConverter.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1685496));
             // Restoring the position is required, otherwise the next record would be read from
             // inside the table just parsed.
-            activeUri.Position = returnLast;
+            input.Position = returnLast;
             return numericProtocol;
         }
         public override string ToString()
