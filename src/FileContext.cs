@@ -13,11 +13,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	internal partial class FileContext
 	{
-		private DomainProvider 				activeUri;
-		private int[] 						firstNames;
-		private int[] 						sessionToken;
-		private Dictionary<int, int[]> 		outputAvailable;
-		private int[] 						categoryAvailable;
+		private DomainProvider 				font;
+		private int[] 						allTables;
+		private int[] 						keptTables;
+		private Dictionary<int, int[]> 		usedGlyphs;
+		private int[] 						entrySelectors;
 		private const int 					ArgsAreWords =  1 << 0;
 		private const int 					HasScale =  1 << 3;
 		private const int 					MoreComponents =  1 << 5;
@@ -32,8 +32,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal FileContext (DomainProvider font, Dictionary<int, int[]> usedGlyphs)
 		{
-			this.sessionToken = new int[256];
-			this.categoryAvailable = new int[256];
+			this.keptTables = new int[256];
+			this.entrySelectors = new int[256];
 
 			List<int> allTables = new List<int>();
 			List<int> keptTables = new List<int>();
@@ -42,13 +42,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				allTables.Add(dictionaryEntry.Key);
 				
-				if (Array.IndexOf(this.sessionToken,dictionaryEntry.Key) >= 0)
+				if (Array.IndexOf(this.keptTables,dictionaryEntry.Key) >= 0)
 					keptTables.Add(dictionaryEntry.Key);
 			}
 			
-			this.firstNames = allTables.ToArray();
-			this.sessionToken = keptTables.ToArray();
-			this.activeUri = font;
+			this.allTables = allTables.ToArray();
+			this.keptTables = keptTables.ToArray();
+			this.font = font;
 			
 			this.addressHandle = font.RebuildBuilder.ConnectLine;
 			
@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// Remove .notdef
 			if (usedGlyphs.ContainsKey(0))
 				usedGlyphs.Remove(0);
-			this.outputAvailable = usedGlyphs;
+			this.usedGlyphs = usedGlyphs;
 			this.generatorMap = !(namesAvailable != 0);
 		}
 
@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		private void EnableVector (uint[] offsets)
 		{
-			StoreLayout glyphTable = (this.activeUri.EditIcon(1) as StoreLayout);
-			int[] glyphs = new int[this.outputAvailable.Count];
-			this.outputAvailable.Keys.CopyTo(glyphs, 0);
+			StoreLayout glyphTable = (this.font.EditIcon(1) as StoreLayout);
+			int[] glyphs = new int[this.usedGlyphs.Count];
+			this.usedGlyphs.Keys.CopyTo(glyphs, 0);
 			for (int i = 0; i < glyphs.Length; i++)
 			{
 				this.EnableNetwork(glyphs[i], glyphTable.DisposeQueue, offsets);
@@ -143,9 +143,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				position += 2u;
 				int componentGlyph = (int)((ushort)((int)glyphData[(int)position] << 8) + (int)glyphData[(int)position + 1]);
 				position += 2u;
-				if (!this.outputAvailable.ContainsKey(componentGlyph))
+				if (!this.usedGlyphs.ContainsKey(componentGlyph))
 				{
-					this.outputAvailable.Add(componentGlyph, new int[1]);
+					this.usedGlyphs.Add(componentGlyph, new int[1]);
 				}
 				if ((flags & 1) == 1)
 				{
@@ -182,14 +182,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void SplitDrive ()
 		{
 			int[] offsets = new int[this.namesAvailable + 1];
-			DeploymentType locationTable = (activeUri.EditIcon(0) as DeploymentType);
+			DeploymentType locationTable = (font.EditIcon(0) as DeploymentType);
 			uint[] glyphOffsets = locationTable.AddStore;
 			this.EnableVector(glyphOffsets);
-			int[] glyphs = new int[this.outputAvailable.Count];
-			this.outputAvailable.Keys.CopyTo(glyphs, 0);
+			int[] glyphs = new int[this.usedGlyphs.Count];
+			this.usedGlyphs.Keys.CopyTo(glyphs, 0);
 			Array.Sort<int>(glyphs);
 			this.DeleteConfig(glyphs);
-			StoreLayout storeLayout = (activeUri.EditIcon(1) as StoreLayout);
+			StoreLayout storeLayout = (font.EditIcon(1) as StoreLayout);
 			byte[] glyphData = storeLayout.DisposeQueue;
 			var memoryStream = new System.IO.MemoryStream();
 			uint offset = 0u;
@@ -244,7 +244,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		private void ExitMemory (Stream stream)
 		{
-			if (this.activeUri.SplitDrive.ContainsKey(0))
+			if (this.font.SplitDrive.ContainsKey(0))
 			{
 				this.CopyIcon(stream, 0);
 			}
@@ -252,9 +252,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				this.CopyIcon(stream, 256 + 1);
 			}
-			int tableCount = this.generatorMap ? this.sessionToken.Length : this.firstNames.Length;
+			int tableCount = this.generatorMap ? this.keptTables.Length : this.allTables.Length;
 			this.OpenDockingPane(stream, tableCount);
-			int entrySelector = this.categoryAvailable[tableCount];
+			int entrySelector = this.entrySelectors[tableCount];
 			this.OpenDockingPane(stream, (1 << entrySelector) * 16);
 			this.OpenDockingPane(stream, entrySelector);
 			this.OpenDockingPane(stream, (tableCount - (1 << entrySelector)) * 16);
@@ -262,7 +262,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal OptionsSet ResolveSelection ()
 		{
 			OptionsSet optionsSet = new OptionsSet();
-			if (this.activeUri.SplitDrive.ContainsKey(256))
+			if (this.font.SplitDrive.ContainsKey(256))
 			{
 				this.generatorMap = !(this.namesAvailable != 0);
 			}
@@ -277,7 +277,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		private int[] ListTables ()
 		{
-			return this.generatorMap ? this.sessionToken : this.firstNames;
+			return this.generatorMap ? this.keptTables : this.allTables;
 		}
 		private byte[] TableData (int table)
 		{
@@ -285,7 +285,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return this.fontCollection;
 			if (this.generatorMap && table == 1 && this.messageID != null)
 				return this.messageID;
-			return this.activeUri.SplitDrive[table].DisposeQueue;
+			return this.font.SplitDrive[table].DisposeQueue;
 		}
 		/// <summary>
 		/// Writes one directory entry per table: its key, check sum, offset and length. The data
