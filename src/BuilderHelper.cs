@@ -8,56 +8,56 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     public class BuilderHelper : ImageLayout {
         private ActivatorTable namesAvailable;
-        private int firstNames;
-        private int sessionToken;
+        private int sectionCount;
+        private int sectionIndex;
 
-        public BuilderHelper(string activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.RootCountRefs) { }
+        public BuilderHelper(string path) : this(path, PDFConsts.PDFXSpecifications.RootCountRefs) { }
 
-        public BuilderHelper(string activeUri, int firstNames) {
-            using (FileStream fs = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.None)) {
-                Reduce(fs, firstNames);
+        public BuilderHelper(string path, int index) {
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                Reduce(fs, index);
             }
         }
 
-        public BuilderHelper(Stream activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.RootCountRefs) { }
+        public BuilderHelper(Stream input) : this(input, PDFConsts.PDFXSpecifications.RootCountRefs) { }
 
-        public BuilderHelper(Stream activeUri, int firstNames) {
-            Reduce(activeUri, firstNames);
+        public BuilderHelper(Stream input, int index) {
+            Reduce(input, index);
         }
 
-        private void Reduce(Stream activeUri, int firstNames) {
+        private void Reduce(Stream input, int index) {
             namesAvailable = new ActivatorTable();
-            namesAvailable.AllocateDockingPane(activeUri);
-            // The field keeps the section count while the parameter of the same name is the
+            namesAvailable.AllocateDockingPane(input);
+            // The field keeps the section count while the parameter is the
             // requested index.
-            this.firstNames = namesAvailable.ListImage.Count;
+            this.sectionCount = namesAvailable.ListImage.Count;
 
             // Starting at 0 means a requested index of 0 is skipped by the change check, so
             // section 0 is never loaded at construction and InsertActivator stays unset.
-            sessionToken = 0;
-            OpenDockingPane = firstNames;
+            sectionIndex = 0;
+            OpenDockingPane = index;
         }
 
-        public int DeleteIcon => firstNames;
+        public int DeleteIcon => sectionCount;
 
         public int OpenDockingPane {
-            get => sessionToken;
+            get => sectionIndex;
 
             set {
                 // Setting the current index again does nothing, so the section is not reloaded.
-                if (value != sessionToken) {
-                    sessionToken = value;
+                if (value != sectionIndex) {
+                    sectionIndex = value;
                     // Out-of-range indexes are clamped: with 4 sections, 9 becomes 3 and -2
                     // becomes 0. With no sections the index becomes 0 and the lookup below fails.
-                    if (sessionToken > namesAvailable.ListImage.Count - 1) {
-                        sessionToken = namesAvailable.ListImage.Count - 1;
+                    if (sectionIndex > namesAvailable.ListImage.Count - 1) {
+                        sectionIndex = namesAvailable.ListImage.Count - 1;
                     }
 
-                    if (sessionToken < 0) {
-                        sessionToken = 0;
+                    if (sectionIndex < 0) {
+                        sectionIndex = 0;
                     }
 
-                    ActivatorInvoker invoker = namesAvailable.ListImage[sessionToken];
+                    ActivatorInvoker invoker = namesAvailable.ListImage[sectionIndex];
 
                     if (invoker.BuildSymbol.ContainsKey(DialogResolver.Table)) {
                         AssemblyQueue plus = invoker.BuildSymbol[DialogResolver.Table];
@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     }
 
                     // The model and lastSyncObject change only after both checks pass; a throw
-                    // leaves sessionToken already changed while the model stays the old one.
+                    // leaves sectionIndex already changed while the model stays the old one.
                     InsertActivator = invoker.FreeSolution(false);
 
                     lastSyncObject = DockingPaneInfo.ReplaceOptions(InsertActivator[DomainList.variableList]);
@@ -112,9 +112,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Both values come from the selected section, so they follow OpenDockingPane.
         /// </summary>
-        public double ReduceMenuItem => namesAvailable.ListImage[sessionToken].ShowContext;
+        public double ReduceMenuItem => namesAvailable.ListImage[sectionIndex].ShowContext;
 
-        public double ReplaceOptions => namesAvailable.ListImage[sessionToken].EnableVector;
+        public double ReplaceOptions => namesAvailable.ListImage[sectionIndex].EnableVector;
 
         #region .: Static :.
 
