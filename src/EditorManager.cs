@@ -29,27 +29,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 创建实体
         /// </summary>
-        /// <param name="activeUri">数据流</param>
-        /// <param name="firstNames">数据长度</param>
-        /// <param name="sessionToken">PDFXplorer 脚本</param>
+        /// <param name="input">数据流</param>
+        /// <param name="length">数据长度</param>
+        /// <param name="script">PDFXplorer 脚本</param>
         /// <returns></returns>
-        internal static EditorManager GenerateNetwork(Stream activeUri, int firstNames, AssemblyStack sessionToken)
+        internal static EditorManager GenerateNetwork(Stream input, int length, AssemblyStack script)
         {
             // Every offset read below is relative to this start position, so it must be captured
             // before the header is read.
-            long queueOutput = activeUri.Position;
+            long queueOutput = input.Position;
             EditorManager wrapperAvailable = new EditorManager();
 
             // 获取数据是否超出可读取范围
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1687364))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1687364))
             {
                 // When a positive length is given, the flag records whether the record would run
                 // past the end of the stream; reading still continues either way.
-                wrapperAvailable.EditMemory = (queueOutput + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687368);
+                wrapperAvailable.EditMemory = (queueOutput + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687368);
             }
 
             // 提取数据头信息
-            DeleteCondition(wrapperAvailable, activeUri);
+            DeleteCondition(wrapperAvailable, input);
 
             /* 加载子包集 */
 
@@ -62,31 +62,31 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1687376); i < wrapperAvailable.dataID.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687392))
             {
                 // 找到元素位置
-                long fallbackActive = activeUri.Seek(queueOutput + wrapperAvailable.dataID[i], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687380));
+                long fallbackActive = input.Seek(queueOutput + wrapperAvailable.dataID[i], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687380));
 
                 // The mode read from the header picks the sub-package reader; a mode outside the
                 // handled range leaves the slot null, and the next statement would then fail on
                 // it.
                 switch (wrapperAvailable.nameCount - LineTableEditorAttribute.AllocateDockingPane(1687384))
                 {
-                    case 0: wrapperAvailable.wrapperID[i] = XmlFileInfo.GenerateNetwork(activeUri); break;
-                    case 1: wrapperAvailable.wrapperID[i] = ConditionType.GenerateNetwork(activeUri); break;
+                    case 0: wrapperAvailable.wrapperID[i] = XmlFileInfo.GenerateNetwork(input); break;
+                    case 1: wrapperAvailable.wrapperID[i] = ConditionType.GenerateNetwork(input); break;
                     case 2:
-                        wrapperAvailable.wrapperID[i] = PaneType.GenerateNetwork(activeUri);
+                        wrapperAvailable.wrapperID[i] = PaneType.GenerateNetwork(input);
                         break;
                     case 3:
-                        wrapperAvailable.wrapperID[i] = GroupAttribute.GenerateNetwork(activeUri);
+                        wrapperAvailable.wrapperID[i] = GroupAttribute.GenerateNetwork(input);
                         break;
                     case 4:
-                        wrapperAvailable.wrapperID[i] = IconHelper.GenerateNetwork(activeUri, sessionToken);
+                        wrapperAvailable.wrapperID[i] = IconHelper.GenerateNetwork(input, script);
                         break;
                     case 5:
-                        wrapperAvailable.wrapperID[i] = QueueHelper.GenerateNetwork(activeUri, sessionToken);
+                        wrapperAvailable.wrapperID[i] = QueueHelper.GenerateNetwork(input, script);
                         break;
                     case 6:
                         // Only this reader sets naviToken, so packages of the other kinds get the
                         // default value assigned above.
-                        wrapperAvailable.wrapperID[i] = ConnectionInfo.GenerateNetwork(activeUri, sessionToken, out naviToken);
+                        wrapperAvailable.wrapperID[i] = ConnectionInfo.GenerateNetwork(input, script, out naviToken);
                         break;
                 }
 
@@ -152,9 +152,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same chaining as ViewProcess, but over a list of values; a package may return a list of
         /// a different length.
         /// </summary>
-        internal ushort[] LoadFunction(ushort[] activeUri)
+        internal ushort[] LoadFunction(ushort[] values)
         {
-            ushort[] chunkUrl = activeUri;
+            ushort[] chunkUrl = values;
 
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1687436); i < this.wrapperID.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687440))
             {
