@@ -12,97 +12,97 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		private VectorAttribute rootPath;
 
-		private FileLoader activeUri;
+		private FileLoader standardFont;
 
 		/// <summary>
 		/// Maps a name read from the scope to a FileLoader value; an unmatched name leaves the
 		/// field at its default of zero.
 		/// </summary>
-		internal BookmarkEditor(PaneScope activeUri)
+		internal BookmarkEditor(PaneScope dictionary)
         {
-			this.messageID = activeUri;
-			string text = activeUri.RebuildXmlFile(ToolboxStream.ListImage(432286), null);
+			this.messageID = dictionary;
+			string text = dictionary.RebuildXmlFile(ToolboxStream.ListImage(432286), null);
 			if (text == ToolboxStream.ListImage(371394))
             {
-				this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407075);
+				this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407075);
 			}
 			else
 			{
 				if (text == ToolboxStream.ListImage(433390))
 				{
-					this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407079);
+					this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407079);
 				}
 				else
 				{
 					if (text == ToolboxStream.ListImage(433421))
 					{
-						this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407083);
+						this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407083);
 					}
 					else
 					{
 						if (text == ToolboxStream.ListImage(433458))
 						{
-							this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407087);
+							this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407087);
 						}
 						else
 						{
 							if (text == ToolboxStream.ListImage(433503))
 							{
-								this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407091);
+								this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407091);
 							}
 							else
 							{
 								if (text == ToolboxStream.ListImage(433528))
 								{
-									this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407095);
+									this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407095);
 								}
 								else
 								{
 									if (text == ToolboxStream.ListImage(433551))
 									{
-										this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407099);
+										this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407099);
 									}
 									else
 									{
 										if (text == ToolboxStream.ListImage(433578))
 										{
-											this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407103);
+											this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407103);
 										}
 										else
 										{
 											if (text == ToolboxStream.ListImage(371456))
 											{
-												this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407107);
+												this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407107);
 											}
 											else
 											{
 												if (text == ToolboxStream.ListImage(433613))
 												{
-													this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407111);
+													this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407111);
 												}
 												else
 												{
 													if (text == ToolboxStream.ListImage(433640))
 													{
-														this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407115);
+														this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407115);
 													}
 													else
 													{
 														if (text == ToolboxStream.ListImage(433673))
 														{
-															this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407119);
+															this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407119);
 														}
 														else
 														{
 															if (text == ToolboxStream.ListImage(373268))
 															{
-																this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407123);
+																this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407123);
 															}
 															else
 															{
 																if (text == ToolboxStream.ListImage(381700))
 																{
-																	this.activeUri = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407127);
+																	this.standardFont = (FileLoader)LineTableEditorAttribute.AllocateDockingPane(1407127);
 																}
 															}
 														}
@@ -126,10 +126,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-		public BookmarkEditor(FileLoader activeUri, double firstNames) : base()
+		public BookmarkEditor(FileLoader standardFont, double firstNames) : base()
 		{
 			this.ViewTreeNode = firstNames;
-			this.activeUri = activeUri;
+			this.standardFont = standardFont;
 			this.TestPciture = LineTableEditorAttribute.AllocateDockingPane(1407143) != 0;
 			this.InsertIcon = LineTableEditorAttribute.AllocateDockingPane(1407147) != 0;
 			this.messageID = this.SaveBuilder();
@@ -139,14 +139,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Copying TestRegistry and FreeSolution runs their setters, which may switch the variant
 		/// before the final value is copied and the description rebuilt.
 		/// </summary>
-		public BookmarkEditor(BookmarkEditor activeUri) : base()
+		public BookmarkEditor(BookmarkEditor source) : base()
 		{
-			this.ViewTreeNode = activeUri.ViewTreeNode;
-			this.activeUri = activeUri.UncheckOptions;
-			this.TestRegistry = activeUri.TestRegistry;
-			this.FreeSolution = activeUri.FreeSolution;
-			this.TestPciture = activeUri.TestPciture;
-			this.InsertIcon = activeUri.InsertIcon;
+			this.ViewTreeNode = source.ViewTreeNode;
+			this.standardFont = source.UncheckOptions;
+			this.TestRegistry = source.TestRegistry;
+			this.FreeSolution = source.FreeSolution;
+			this.TestPciture = source.TestPciture;
+			this.InsertIcon = source.InsertIcon;
 			this.messageID = this.SaveBuilder();
 		}
 
@@ -154,15 +154,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			get
             {
-				return this.activeUri;
+				return this.standardFont;
 			}
 			// The description is rebuilt only when the variant actually changes, so assigning the
 			// same value costs nothing.
 			set
             {
-				if ((this.activeUri == value ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406839))
+				if ((this.standardFont == value ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406839))
 				{
-					this.activeUri = value;
+					this.standardFont = value;
 					this.messageID = this.SaveBuilder();
 				}
 			}
@@ -177,7 +177,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
 			{
 				bool result = LineTableEditorAttribute.AllocateDockingPane(1406843) != 0;
-				switch (this.activeUri)
+				switch (this.standardFont)
 				{
 					case FileLoader.activeUri:
 					case FileLoader.sessionToken:
@@ -197,8 +197,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			set
             {
 				base.FreeSolution = value;
-				FileLoader fileLoader = this.activeUri;
-				switch (this.activeUri)
+				FileLoader fileLoader = this.standardFont;
+				switch (this.standardFont)
 				{
 					case FileLoader.activeUri:
 						if (value)
@@ -274,10 +274,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 						break;
 					case FileLoader.fontCollection:
 					case FileLoader.messageID:
-						fileLoader = this.activeUri;
+						fileLoader = this.standardFont;
 						break;
 				}
-				if ((fileLoader == this.activeUri ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406923))
+				if ((fileLoader == this.standardFont ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406923))
 				{
 					this.UncheckOptions = fileLoader;
 				}
@@ -292,7 +292,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
             {
 				bool result = LineTableEditorAttribute.AllocateDockingPane(1406927) != 0;
-				switch (this.activeUri)
+				switch (this.standardFont)
 				{
 					case FileLoader.activeUri:
 					case FileLoader.firstNames:
@@ -310,8 +310,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			set
             {
 				base.TestRegistry = value;
-				FileLoader fileLoader = this.activeUri;
-				switch (this.activeUri)
+				FileLoader fileLoader = this.standardFont;
+				switch (this.standardFont)
 				{
 					case FileLoader.activeUri:
 						if (value)
@@ -387,10 +387,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 						break;
 					case FileLoader.fontCollection:
 					case FileLoader.messageID:
-						fileLoader = this.activeUri;
+						fileLoader = this.standardFont;
 						break;
 				}
-				if ((fileLoader == this.activeUri ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1407007))
+				if ((fileLoader == this.standardFont ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1407007))
 				{
 					this.UncheckOptions = fileLoader;
 				}
@@ -401,14 +401,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Without a backing implementation, the character is encoded and its first byte indexes
 		/// this variant's width row; otherwise the backing lookup decides.
 		/// </summary>
-		public override double SplitDrive(char activeUri)
+		public override double SplitDrive(char standardFont)
         {
 			if (this.rootPath == null)
 			{
-				byte[] array = ResourceService.EnableVector.DeleteIcon(activeUri.ToString());
-				return DatabaseLayout.activeFilter[(int)this.activeUri][(int)array[LineTableEditorAttribute.AllocateDockingPane(1407011)]];
+				byte[] array = ResourceService.EnableVector.DeleteIcon(standardFont.ToString());
+				return DatabaseLayout.activeFilter[(int)this.standardFont][(int)array[LineTableEditorAttribute.AllocateDockingPane(1407011)]];
 			}
-			return this.rootPath.SearchToolbox(activeUri);
+			return this.rootPath.SearchToolbox(standardFont);
 		}
 
 		internal override double DeleteConfig
@@ -419,7 +419,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// Scales the variant's table value by the size; for example a size of 12 and a
 					// table value of 718 give 12 × 718 divided by the fixed divisor.
-					return this.ViewTreeNode * DatabaseLayout.namesID[(int)this.activeUri] / LineTableEditorAttribute.BuildAssembly(1407015);
+					return this.ViewTreeNode * DatabaseLayout.namesID[(int)this.standardFont] / LineTableEditorAttribute.BuildAssembly(1407015);
 				}
 				return this.rootPath.DeleteConfig;
 			}
@@ -456,7 +456,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private XmlFile SaveBuilder()
         {
 			XmlFile result = null;
-			int num = (int)this.activeUri;
+			int num = (int)this.standardFont;
 			if (num < LineTableEditorAttribute.AllocateDockingPane(1407027))
 			{
 				this.rootPath = null;
@@ -475,7 +475,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// rootPath is set here and cleared in the table branch, so switching back to a table
 				// variant stops delegating to the old backing object.
-				this.rootPath = new VectorAttribute(this.activeUri, this.ViewTreeNode);
+				this.rootPath = new VectorAttribute(this.standardFont, this.ViewTreeNode);
 				result = (this.rootPath.BatchBuildToolbox as XmlFile);
 				this.namesAvailable = new ConnectionStream(LineTableEditorAttribute.AllocateDockingPane(1407035) != 0);
 			}
@@ -493,9 +493,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			if (this.rootPath == null)
 			{
-				int num = (int)this.activeUri;
+				int num = (int)this.standardFont;
 				// The name taken from the table is trimmed of a fixed-length prefix before use.
-				string activeUri = DatabaseLayout.activeUri[num].Substring(LineTableEditorAttribute.AllocateDockingPane(1407039));
+				string standardFont = DatabaseLayout.activeUri[num].Substring(LineTableEditorAttribute.AllocateDockingPane(1407039));
 				double[] addressHandle = DatabaseLayout.queryDisposed[num];
 				double firstNames = DatabaseLayout.nodeToken[num];
 				double sessionToken = DatabaseLayout.valuesEnabled[num];
@@ -506,7 +506,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				double parentColor = LineTableEditorAttribute.BuildAssembly(1407059);
 				double urlAvailable = DatabaseLayout.rootPath[num];
 				double childContainer = LineTableEditorAttribute.BuildAssembly(1407067);
-				this.fontCollection = new FileSite(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable, childContainer, addressHandle);
+				this.fontCollection = new FileSite(standardFont, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable, childContainer, addressHandle);
 				return;
 			}
 			this.fontCollection = this.rootPath.EnableTemplate;
@@ -515,14 +515,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Encoding goes to the base implementation until a backing object exists.
 		/// </summary>
-		internal override byte[] ResolveSelection(ActivatorManager activeUri, string firstNames, double[] sessionToken, bool outputAvailable)
+		internal override byte[] ResolveSelection(ActivatorManager standardFont, string firstNames, double[] sessionToken, bool outputAvailable)
         {
 			byte[] result = null;
 			if (this.rootPath == null)
 			{
-				return base.ResolveSelection(activeUri, firstNames, sessionToken, outputAvailable);
+				return base.ResolveSelection(standardFont, firstNames, sessionToken, outputAvailable);
 			}
-			result = this.rootPath.ResolveSelection(activeUri, firstNames, sessionToken, outputAvailable);
+			result = this.rootPath.ResolveSelection(standardFont, firstNames, sessionToken, outputAvailable);
 			return result;
 		}
 	}
