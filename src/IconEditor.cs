@@ -16,9 +16,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Keeps the parsed document; nothing is read from it until ShowToolbox is called.
         /// </summary>
-        internal IconEditor(GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument uriAvailable)
+        internal IconEditor(GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument document)
         {
-            this.activeUri = uriAvailable;
+            this.document = document;
         }
 
         #endregion
@@ -27,17 +27,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal NetworkTable FormatNetwork
         {
-            get { return firstNames; }
+            get { return levels; }
         }
 
         internal List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> BuildAssembly
         {
-            get { return sessionToken; }
+            get { return values; }
         }
 
         internal string AllocateSymbol
         {
-            get { return outputAvailable; }
+            get { return extension; }
         }
 
         /// <summary>
@@ -47,20 +47,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void ShowToolbox()
         {
             
-            GARSALIX.Components.PDF4NET.Core.Xml.XmlNode propertiesNode = activeUri.Root;
+            GARSALIX.Components.PDF4NET.Core.Xml.XmlNode propertiesNode = document.Root;
             //Extract extension.
             GARSALIX.Components.PDF4NET.Core.Xml.XmlNode extensionNode = propertiesNode.SelectSingleNode(@"Icon");
             // The extension is only taken when both the Icon node and its Extension attribute
             // exist; it is trimmed of surrounding whitespace.
             if (extensionNode != null && extensionNode.Attributes[new XmlName(@"Extension")] != null)
-                outputAvailable = extensionNode.Attributes[new XmlName(@"Extension")].Trim();
+                extension = extensionNode.Attributes[new XmlName(@"Extension")].Trim();
             //Extract levels.
             GARSALIX.Components.PDF4NET.Core.Xml.XmlNode levelsNode = propertiesNode.SelectSingleNode(@"Levels");
             if (levelsNode != null)
-                firstNames = PublishTreeNode(levelsNode.ChildNodes);
+                levels = PublishTreeNode(levelsNode.ChildNodes);
             //Extract value.
             GARSALIX.Components.PDF4NET.Core.Xml.XmlNode valuesNode = propertiesNode.SelectSingleNode(@"Values");
-            if (valuesNode != null) sessionToken = valuesNode.ChildNodes;
+            if (valuesNode != null) values = valuesNode.ChildNodes;
         }
 
         /// <summary>
@@ -154,10 +154,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region IconEditor Fields
 
-        private readonly GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument activeUri = null;
-        private NetworkTable firstNames = null;
-        private List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> sessionToken = null;
-        private string outputAvailable = string.Empty;
+        private readonly GARSALIX.Components.PDF4NET.Core.Xml.XmlDocument document = null;
+        private NetworkTable levels = null;
+        private List<GARSALIX.Components.PDF4NET.Core.Xml.XmlNode> values = null;
+        private string extension = string.Empty;
 
         #endregion
     }
