@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class FunctionSite
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         private ComponentService firstNames;
         private NetworkAttribute sessionToken;
         private ToolboxSet outputAvailable;
@@ -17,28 +17,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal FunctionSite()
         {
-            activeUri = new PaneScope();
-            activeUri[DomainList.dataInstance] = DomainList.idAvailable;
+            dictionary = new PaneScope();
+            dictionary[DomainList.dataInstance] = DomainList.idAvailable;
             CloseReference = new StoreCollection();
         }
 
-        internal FunctionSite(PaneScope activeUri)
+        internal FunctionSite(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
 
-            PaneScope initialize = activeUri[DomainList.rootKeywords] as PaneScope;
+            PaneScope initialize = dictionary[DomainList.rootKeywords] as PaneScope;
             if (initialize != null)
             {
                 sessionToken = new NetworkAttribute(initialize);
             }
 
-            PaneScope search = activeUri[DomainList.lastManager] as PaneScope;
+            PaneScope search = dictionary[DomainList.lastManager] as PaneScope;
             if (search != null)
             {
                 outputAvailable = new ToolboxSet(search);
             }
 
-            PaneScope tableOfContents = activeUri[DomainList.firstLock] as PaneScope;
+            PaneScope tableOfContents = dictionary[DomainList.firstLock] as PaneScope;
             if (tableOfContents != null)
             {
                 categoryAvailable = new StoreCollection(tableOfContents);
@@ -53,7 +53,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PaneScope BuildAssembly
         {
-            get { return activeUri; }
+            get { return dictionary; }
         }
 
         internal XmlFileList AllocateSymbol
@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 XmlFileList arr = XmlFileList.First;
                 // A missing value defaults to optChecked, so the getter returns Second in that
                 // case; any value that matches no case gives First.
-                string s = activeUri.RebuildXmlFile(DomainList.optionsCount, DomainList.optChecked);
+                string s = dictionary.RebuildXmlFile(DomainList.optionsCount, DomainList.optChecked);
                 switch (s)
                 {
                     case var _ when s == DomainList.optChecked:
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The name is taken from a fixed substring of the enum name, so it depends on how
                 // the XmlFileList member names are spelled.
                 string newAttributeName = DomainList.idLength + value.ToString().Substring(Convert.ToInt32(DomainList.optText), Convert.ToInt32(DomainList.optNote));
-                activeUri[DomainList.addressCount] = DomainList.UpdateAddin(newAttributeName);
+                dictionary[DomainList.addressCount] = DomainList.UpdateAddin(newAttributeName);
             }
         }
 
@@ -102,9 +102,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     sessionToken = value;
                     if (sessionToken != null)
-                       activeUri[DomainList.rootKeywords] = sessionToken.ListImage;
+                       dictionary[DomainList.rootKeywords] = sessionToken.ListImage;
                     else
-                        activeUri[DomainList.rootKeywords] = null;
+                        dictionary[DomainList.rootKeywords] = null;
                 }
             }
         }
@@ -118,9 +118,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     outputAvailable = value;
                     if (outputAvailable != null)
-                        activeUri[DomainList.lastManager] = outputAvailable.AllocateDockingPane;
+                        dictionary[DomainList.lastManager] = outputAvailable.AllocateDockingPane;
                     else
-                        activeUri[DomainList.lastManager] = null;
+                        dictionary[DomainList.lastManager] = null;
                 }
             }
         }
@@ -134,9 +134,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     categoryAvailable = value;
                     if (categoryAvailable != null)
-                        activeUri[DomainList.firstLock] = categoryAvailable.BuildAssembly;
+                        dictionary[DomainList.firstLock] = categoryAvailable.BuildAssembly;
                     else
-                        activeUri[DomainList.firstLock] = null;
+                        dictionary[DomainList.firstLock] = null;
                 }
             }
         }
