@@ -57,26 +57,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public SymbolContext(SymbolContext activeUri)
-			: base(activeUri)
+		public SymbolContext(SymbolContext source)
+			: base(source)
 		{
 		}
 
-		public SymbolContext(SymbolContext activeUri, double firstNames)
-			: this(activeUri)
+		public SymbolContext(SymbolContext source, double firstNames)
+			: this(source)
 		{
-			// Runs after the chained copy in this(activeUri), so firstNames replaces the
-			// ViewTreeNode value copied from activeUri.
+			// Runs after the chained copy in this(source), so firstNames replaces the
+			// ViewTreeNode value copied from source.
 			base.ViewTreeNode = firstNames;
 		}
 
-		public SymbolContext(Font activeUri, bool firstNames)
-			: base(activeUri, firstNames, LineTableEditorAttribute.AllocateDockingPane(1405303) != 0, null)
+		public SymbolContext(Font font, bool firstNames)
+			: base(font, firstNames, LineTableEditorAttribute.AllocateDockingPane(1405303) != 0, null)
 		{
 		}
 
-		public SymbolContext(Font activeUri, bool firstNames, ClientFactory sessionToken)
-			: base(activeUri, firstNames, LineTableEditorAttribute.AllocateDockingPane(1405307) != 0, sessionToken)
+		public SymbolContext(Font font, bool firstNames, ClientFactory sessionToken)
+			: base(font, firstNames, LineTableEditorAttribute.AllocateDockingPane(1405307) != 0, sessionToken)
 		{
 		}
 
