@@ -21,32 +21,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             
 
-        internal static ActivatorType GenerateNetwork(Stream activeUri)
+        internal static ActivatorType GenerateNetwork(Stream input)
         {
-            long firstArguments = activeUri.Position;
+            long firstArguments = input.Position;
 
             ActivatorType retVal = new ActivatorType();
 
-            retVal.parentSession = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            UInt16 localCardinalityRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            UInt16 localGraphicElementsRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            retVal.parentSession = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            UInt16 localCardinalityRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            UInt16 localGraphicElementsRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             
             retVal.propStore = new ConfigLayout[localGraphicElementsRaw * 2];
             UInt16[] localShortHelpRaw = new UInt16[localGraphicElementsRaw * 2];
-            ToolboxScope.ClearStore(activeUri, localShortHelpRaw, ref retVal.timerInitialized);
+            ToolboxScope.ClearStore(input, localShortHelpRaw, ref retVal.timerInitialized);
 
             if (localCardinalityRaw > 0)
             {
-                long localTagRaw = activeUri.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
-                retVal.childNames= SolutionDesigner.GenerateNetwork(activeUri);
+                long localTagRaw = input.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
+                retVal.childNames= SolutionDesigner.GenerateNetwork(input);
             }
 
             for (int runtimeStart = 0; runtimeStart < localShortHelpRaw.Length; runtimeStart += 2)
             {
                 if (localShortHelpRaw[runtimeStart] > 0)
                 {
-                    long localPasswordSizeRaw = activeUri.Seek(firstArguments + localShortHelpRaw[runtimeStart], SeekOrigin.Begin);
-                    retVal.propStore[runtimeStart] = ConfigLayout.GenerateNetwork(activeUri);
+                    long localPasswordSizeRaw = input.Seek(firstArguments + localShortHelpRaw[runtimeStart], SeekOrigin.Begin);
+                    retVal.propStore[runtimeStart] = ConfigLayout.GenerateNetwork(input);
                 }
             }
             
