@@ -24,9 +24,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal ConfigLayout[][][] CopyXmlFile { get { return this.versionPosition; } }
         
 
-        internal static PcitureProvider GenerateNetwork(Stream activeUri)
+        internal static PcitureProvider GenerateNetwork(Stream input)
         {
-            long firstArguments = activeUri.Position;
+            long firstArguments = input.Position;
 
             PcitureProvider retVal = new PcitureProvider();
             UInt16 localCardinalityRaw;
@@ -35,50 +35,50 @@ namespace IXVAVIK.Applications.PDFXplorer
             UInt16 localPresentationRaw;
             
 
-            retVal.parentSession = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            retVal.parentSession = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             
-            localCardinalityRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localPropertyActuatorRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            retVal.previousContainer = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localGraphicElementsRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localPresentationRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            localCardinalityRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localPropertyActuatorRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            retVal.previousContainer = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localGraphicElementsRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localPresentationRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             
             if (localCardinalityRaw > 0)
             {
-                long localPresentationCardinalityRaw = activeUri.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
-                retVal.propStoreCollection = SolutionDesigner.GenerateNetwork(activeUri);
+                long localPresentationCardinalityRaw = input.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
+                retVal.propStoreCollection = SolutionDesigner.GenerateNetwork(input);
             }
             
             if (localPropertyActuatorRaw > 0)
             {
-                long localActuatorCardinalityRaw = activeUri.Seek(firstArguments + localPropertyActuatorRaw, SeekOrigin.Begin);
-                retVal.propStorePosition = SolutionDesigner.GenerateNetwork(activeUri);
+                long localActuatorCardinalityRaw = input.Seek(firstArguments + localPropertyActuatorRaw, SeekOrigin.Begin);
+                retVal.propStorePosition = SolutionDesigner.GenerateNetwork(input);
             }
             
             if (localGraphicElementsRaw > 0)
             {
-                long localModulusRaw = activeUri.Seek(firstArguments + localGraphicElementsRaw, SeekOrigin.Begin);
-                retVal.sessionInitialized = PcitureInvoker.GenerateNetwork(activeUri);
+                long localModulusRaw = input.Seek(firstArguments + localGraphicElementsRaw, SeekOrigin.Begin);
+                retVal.sessionInitialized = PcitureInvoker.GenerateNetwork(input);
             }
 
             if (localPresentationRaw > 0)
             {
-                activeUri.Seek(firstArguments + localPresentationRaw, SeekOrigin.Begin);
-                UInt16 localCountOfData = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+                input.Seek(firstArguments + localPresentationRaw, SeekOrigin.Begin);
+                UInt16 localCountOfData = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
 
 
                 UInt16[] localPwrLmtSetRaw = new UInt16[(int)localCountOfData];
-                ToolboxScope.ClearStore(activeUri, localPwrLmtSetRaw, ref retVal.timerInitialized);
+                ToolboxScope.ClearStore(input, localPwrLmtSetRaw, ref retVal.timerInitialized);
 
 
                 retVal.versionPosition = new ConfigLayout[localCountOfData][][];
                 for (int runtimeStart = 0; runtimeStart < localCountOfData; runtimeStart += 1)
                 {
-                    long localBatteryIndicatorRaw = activeUri.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart], SeekOrigin.Begin);
-                    UInt16 localNoOffOfData = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+                    long localBatteryIndicatorRaw = input.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart], SeekOrigin.Begin);
+                    UInt16 localNoOffOfData = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
                     retVal.versionPosition[runtimeStart] = new ConfigLayout[(int)localNoOffOfData][];
                     UInt16[] localPwrLmtSetRaw2 = new UInt16[localNoOffOfData * retVal.previousContainer];
-                    ToolboxScope.ClearStore(activeUri, localPwrLmtSetRaw2, ref retVal.timerInitialized);
+                    ToolboxScope.ClearStore(input, localPwrLmtSetRaw2, ref retVal.timerInitialized);
 
                     
 
@@ -89,9 +89,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             if (localPwrLmtSetRaw2[runtimeStart2 * retVal.previousContainer + runtimeStart3] > 0 )
                             {
-                                long localExpRaw = activeUri.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart] + localPwrLmtSetRaw2[runtimeStart2 * retVal.previousContainer + runtimeStart3], SeekOrigin.Begin);
+                                long localExpRaw = input.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart] + localPwrLmtSetRaw2[runtimeStart2 * retVal.previousContainer + runtimeStart3], SeekOrigin.Begin);
 
-                                retVal.versionPosition[runtimeStart][runtimeStart2][runtimeStart3] = ConfigLayout.GenerateNetwork(activeUri);
+                                retVal.versionPosition[runtimeStart][runtimeStart2][runtimeStart3] = ConfigLayout.GenerateNetwork(input);
                             }
                         }
 
