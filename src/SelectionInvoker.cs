@@ -15,14 +15,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     class SelectionInvoker : ConfigSet
     {
         List<Point> childContainer;
-        Point sessionToken;
-        RectangleF outputAvailable;
+        Point cursor;
+        RectangleF previewBounds;
         ToolboxHelper urlAvailable;
         ProcessSerializer generatorMap;
 
         internal SelectionInvoker(TreeNodeContext activeUri, ProcessSerializer firstNames) : base(activeUri)
         {
-            outputAvailable = Rectangle.Empty;
+            previewBounds = Rectangle.Empty;
             urlAvailable = activeUri.ProcessPackage;
             childContainer = new List<Point>();
             generatorMap = firstNames;
@@ -32,11 +32,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Converts a client-space point to ClientStream-relative space by subtracting the stream
         /// offset, then appends it. Resolve and RebuildPlugin add the offset back.
         /// </summary>
-        void BatchBuildToolbox(Point activeUri)
+        void BatchBuildToolbox(Point point)
         {
-            activeUri.X -= activeColor.CheckRegistry;
-            activeUri.Y -= activeColor.RebuildXmlFile;
-            childContainer.Add(activeUri);
+            point.X -= activeColor.CheckRegistry;
+            point.Y -= activeColor.RebuildXmlFile;
+            childContainer.Add(point);
         }
 
         internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             Resolve(activeUri, firstNames, false);
             // Commits the snapped cursor point from Resolve as a new vertex, not the raw mouse
             // point.
-            BatchBuildToolbox(this.sessionToken);
+            BatchBuildToolbox(this.cursor);
             // If the new vertex lands within one pen width of the first vertex, it is dropped,
             // because that click is read as closing the shape.
             if (RemoveBookmark())
@@ -126,9 +126,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// draws the segment to it, and removes it again at the end. The list is unchanged when
         /// this returns.
         /// </summary>
-        void Resolve(ClientStream activeUri, Point firstNames, bool sessionToken)
+        void Resolve(ClientStream activeUri, Point location, bool sessionToken)
         {
-            this.sessionToken = firstNames;
+            this.cursor = location;
             Point startingPoint = childContainer[childContainer.Count - 1];
             startingPoint.X += activeColor.CheckRegistry;
             startingPoint.Y += activeColor.RebuildXmlFile;
@@ -137,7 +137,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // 0.33, so the segment snaps vertical.
             if (System.Windows.Forms.Control.ModifierKeys.HasFlag(Keys.Shift))
             {
-                int signX = Math.Sign(this.sessionToken.X - startingPoint.X), signY = Math.Sign(this.sessionToken.Y - startingPoint.Y), deltaX = Math.Abs(this.sessionToken.X - startingPoint.X), deltaY = Math.Abs(this.sessionToken.Y - startingPoint.Y);
+                int signX = Math.Sign(this.cursor.X - startingPoint.X), signY = Math.Sign(this.cursor.Y - startingPoint.Y), deltaX = Math.Abs(this.cursor.X - startingPoint.X), deltaY = Math.Abs(this.cursor.Y - startingPoint.Y);
                 // A segment that is already horizontal or vertical needs no snapping, and skipping
                 // it avoids dividing by zero.
                 if (deltaX != 0 && deltaY != 0)
@@ -145,53 +145,53 @@ namespace IXVAVIK.Applications.PDFXplorer
                     double lowerSlope = Math.Tan(22.5 * Math.PI / 180), upperSlope = Math.Tan(67.5 * Math.PI / 180), ratio = (double)deltaX / deltaY;
                     if (ratio < lowerSlope)
                     {
-                        this.sessionToken.X = startingPoint.X;
+                        this.cursor.X = startingPoint.X;
                     }
                     else if (ratio > upperSlope)
                     {
-                        this.sessionToken.Y = startingPoint.Y;
+                        this.cursor.Y = startingPoint.Y;
                     }
                     else
                     {
                         // Diagonal snapping uses the longer side. dx=20, dy=15 becomes (±20, ±20)
                         // from the start point.
                         int step = Math.Max(deltaX, deltaY);
-                        this.sessionToken.X = startingPoint.X + signX * step;
-                        this.sessionToken.Y = startingPoint.Y + signY * step;
+                        this.cursor.X = startingPoint.X + signX * step;
+                        this.cursor.Y = startingPoint.Y + signY * step;
                     }
                     if (uriDisposed.DisconnectForm)
                     {
-                        this.sessionToken = ReplaceAssembly(this.sessionToken);
+                        this.cursor = ReplaceAssembly(this.cursor);
                     }
                 }
             }
-            BatchBuildToolbox(this.sessionToken);
+            BatchBuildToolbox(this.cursor);
 
-            float left = startingPoint.X, width = this.sessionToken.X - startingPoint.X;
+            float left = startingPoint.X, width = this.cursor.X - startingPoint.X;
             if (width < 0)
             {
-                left = this.sessionToken.X;
+                left = this.cursor.X;
                 width = -width;
             }
-            float top = startingPoint.Y, height = this.sessionToken.Y - startingPoint.Y;
+            float top = startingPoint.Y, height = this.cursor.Y - startingPoint.Y;
             if (height < 0)
             {
-                top = this.sessionToken.Y;
+                top = this.cursor.Y;
                 height = -height;
             }
             RectangleF area = new RectangleF(left, top, width, height);
             // The old preview rectangle is merged in so the redraw erases the previous segment.
             // The first frame starts from Empty and skips the union.
-            if (outputAvailable != RectangleF.Empty)
+            if (previewBounds != RectangleF.Empty)
             {
-                if (!outputAvailable.Contains(area))
+                if (!previewBounds.Contains(area))
                 {
-                    outputAvailable = RectangleF.Union(outputAvailable, area);
+                    previewBounds = RectangleF.Union(previewBounds, area);
                 }
             }
             else
             {
-                outputAvailable = area;
+                previewBounds = area;
             }
             // Margin is the pen width plus 2, so antialiased strokes on the edge are repainted
             // too. The +1 on the buffer size covers truncating the float width.
@@ -200,16 +200,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 margin = (int)(urlAvailable.BuildAssembly.Width + 2);
             }
-            int bufferWidth = (int)(outputAvailable.Width + 2 * margin + 1), bufferHeight = (int)(outputAvailable.Height + 2 * margin + 1);
+            int bufferWidth = (int)(previewBounds.Width + 2 * margin + 1), bufferHeight = (int)(previewBounds.Height + 2 * margin + 1);
             using (Bitmap buffer = new Bitmap(bufferWidth, bufferHeight, PixelFormat.Format32bppArgb))
             {
                 using (Graphics bufferGraphics = Graphics.FromImage(buffer))
                 {
                     bufferGraphics.SmoothingMode = SmoothingMode.AntiAlias;
-                    bufferGraphics.TranslateTransform(-(int)(outputAvailable.X - margin + 0), -(int)(outputAvailable.Y - margin + 0));
+                    bufferGraphics.TranslateTransform(-(int)(previewBounds.X - margin + 0), -(int)(previewBounds.Y - margin + 0));
                     // Repaints the page contents under the region first, then overlays the
                     // preview. When the preview is off, this only erases.
-                    uriDisposed.DetachOutline(bufferGraphics, new Rectangle((int)(outputAvailable.X - margin + 0), (int)(outputAvailable.Y - margin + 0), bufferWidth, bufferHeight), true, null);
+                    uriDisposed.DetachOutline(bufferGraphics, new Rectangle((int)(previewBounds.X - margin + 0), (int)(previewBounds.Y - margin + 0), bufferWidth, bufferHeight), true, null);
                     if (sessionToken)
                     {
                         RebuildPlugin(bufferGraphics);
@@ -217,15 +217,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 using (Graphics screen = uriDisposed.CreateGraphics())
                 {
-                    screen.DrawImageUnscaled(buffer, (int)(outputAvailable.X - margin + 0), (int)(outputAvailable.Y - margin + 0));
+                    screen.DrawImageUnscaled(buffer, (int)(previewBounds.X - margin + 0), (int)(previewBounds.Y - margin + 0));
                 }
             }
             // Stores only this frame's segment bounds, which become the area to erase on the next
             // frame.
-            outputAvailable.X = left;
-            outputAvailable.Y = top;
-            outputAvailable.Width = width;
-            outputAvailable.Height = height;
+            previewBounds.X = left;
+            previewBounds.Y = top;
+            previewBounds.Width = width;
+            previewBounds.Height = height;
 
             childContainer.RemoveAt(childContainer.Count - 1);
         }
