@@ -11,58 +11,58 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PageSite
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
 
         public PageSite()
         {
-            activeUri = new PaneScope();
-            activeUri[DomainList.dataInstance] = DomainList.logSet;
+            dictionary = new PaneScope();
+            dictionary[DomainList.dataInstance] = DomainList.logSet;
         }
 
-        internal PageSite(PaneScope activeUri)
+        internal PageSite(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         
         internal PaneScope ListImage
         {
-            get { return activeUri; }
+            get { return dictionary; }
         }
 
         [System.Runtime.CompilerServices.IndexerName("AllocateDockingPane")]
-        public IconType this[string activeUri]
+        public IconType this[string name]
         {
             get
             {
-                if (string.IsNullOrEmpty(activeUri))
+                if (string.IsNullOrEmpty(name))
                 {
                     throw new ArgumentNullException(DomainList.configHandler, DomainList.itemCount);
                 }
 
-                activeUri = DomainList.idLength + PaneLoader.BuildAssembly(activeUri);
-                return this.activeUri[activeUri];
+                name = DomainList.idLength + PaneLoader.BuildAssembly(name);
+                return this.dictionary[name];
             }
             set
             {
-                if (string.IsNullOrEmpty(activeUri))
+                if (string.IsNullOrEmpty(name))
                 {
                     throw new ArgumentNullException(DomainList.configHandler, DomainList.itemCount);
                 }
                 
                 // optEmpty is rejected only on writes; reads with the same key are still allowed.
-                if (activeUri == DomainList.optEmpty)
+                if (name == DomainList.optEmpty)
                 {
                     throw new ArgumentException(DomainList.configHandler, DomainList.BuildMenu);
                 }
-                activeUri = DomainList.idLength + PaneLoader.BuildAssembly(activeUri);
+                name = DomainList.idLength + PaneLoader.BuildAssembly(name);
                 if (value != null)
                 {
-                    this.activeUri[activeUri] = value;
+                    this.dictionary[name] = value;
                 }
                 else
                 {
                     // Assigning null removes the key rather than storing a null value.
-                    this.activeUri.UnregisterPane(activeUri);
+                    this.dictionary.UnregisterPane(name);
                 }
                 
             }
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 List<string> collector = new List<string>();
-                string[] arr = activeUri.CopyCondition;
+                string[] arr = dictionary.CopyCondition;
                 for (int i = 0; i < arr.Length; ++i)
                 {
                     if (arr[i] != DomainList.optReset)
