@@ -20,16 +20,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				throw new System.ArgumentNullException(@"embData");
 			}
-            this.activeUri = new PcitureLayout();
-            this.activeUri.ReplaceCommand = new OptionsSet();
-            this.activeUri.ReplaceCommand.Write(embData, 0, embData.Length);
-			this.activeUri.ReplaceCommand = CommandFactory.AttachToolbar(this.activeUri.ReplaceCommand);
-			this.activeUri[DomainList.parentKeywords] = DomainList.nextWrapper;
+            this.fontFile = new PcitureLayout();
+            this.fontFile.ReplaceCommand = new OptionsSet();
+            this.fontFile.ReplaceCommand.Write(embData, 0, embData.Length);
+			this.fontFile.ReplaceCommand = CommandFactory.AttachToolbar(this.fontFile.ReplaceCommand);
+			this.fontFile[DomainList.parentKeywords] = DomainList.nextWrapper;
 		}
 
 		internal AssemblyContext(PcitureLayout fontFile)
 		{
-            this.activeUri = fontFile;
+            this.fontFile = fontFile;
 		}
 
 		#endregion
@@ -38,19 +38,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal PcitureLayout ListImage
 		{
-			get { return this.activeUri; }
+			get { return this.fontFile; }
 		}
 
 		public Stream AllocateDockingPane
 		{
-			get { return this.activeUri.OpenTreeNode; }
+			get { return this.fontFile.OpenTreeNode; }
 		}
 
 		#endregion
 
 		#region AssemblyContext Fields
 
-		private PcitureLayout activeUri = null;
+		private PcitureLayout fontFile = null;
 
 		#endregion
 	}
