@@ -5,12 +5,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ClientToken : System.Collections.ObjectModel.Collection<NetworkQueue>
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
 
-        internal ClientToken(PaneScope activeUri)
+        internal ClientToken(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
-            ProjectCollection list = activeUri.ResolveDeployment(
+            this.dictionary = dictionary;
+            ProjectCollection list = dictionary.ResolveDeployment(
               "808A2", null);
 
             if (list != null)
@@ -36,14 +36,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected override void InsertItem(
           int index, NetworkQueue newItem)
         {
-            ProjectCollection list = activeUri.
+            ProjectCollection list = dictionary.
               ResolveDeployment("808A2", null);
 
             // The stored list is created on the first insert.
             if (list == null)
             {
                 list = new ProjectCollection();
-                activeUri[DomainList.nextId] = list;
+                dictionary[DomainList.nextId] = list;
             }
 
             // An item already in the stored list is ignored, so inserting a duplicate changes
@@ -58,13 +58,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         protected override void SetItem(int index, NetworkQueue newItem)
         {
-            ProjectCollection list = activeUri.
+            ProjectCollection list = dictionary.
               ResolveDeployment("808A2", null);
 
             if (list == null)
             {
                 list = new ProjectCollection();
-                activeUri[DomainList.nextId] = list;
+                dictionary[DomainList.nextId] = list;
             }
 
             int arrayIndex = list.PrintServer(base[index].ListImage);
@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             NetworkQueue removed = base[index];
             base.RemoveItem(index);
-            ProjectCollection list = activeUri.
+            ProjectCollection list = dictionary.
               ResolveDeployment("808A2", null);
 
             if (list != null)
@@ -86,7 +86,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // An emptied stored list is removed rather than left empty.
                 if (list.LoadDirectory == 0)
                 {
-                    activeUri[DomainList.nextId] = null;
+                    dictionary[DomainList.nextId] = null;
                 }
             }
         }
@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.ClearItems();
             // Clearing drops the whole stored list, not only its items.
-            activeUri[DomainList.nextId] = null;
+            dictionary[DomainList.nextId] = null;
         }
     }
 }
