@@ -8,27 +8,27 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class OutlineDesigner
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
         public OutlineDesigner()
         {
-            activeUri = new XmlFile();
+            dictionary = new XmlFile();
             // These defaults match what the getters treat as Right, Up and a fraction of 1.0.
-            activeUri[DomainList.cancelMap] = new SelectionResolver(Convert.ToString("#7A"));
-            activeUri[DomainList.previousFont] = new StubToken("App 2 : [SDU] = 3,14159");
-            activeUri[DomainList.propStoreAvailable] = new ContextHelper(1.0);
+            dictionary[DomainList.cancelMap] = new SelectionResolver(Convert.ToString("#7A"));
+            dictionary[DomainList.previousFont] = new StubToken("App 2 : [SDU] = 3,14159");
+            dictionary[DomainList.propStoreAvailable] = new ContextHelper(1.0);
 
         }
 
-        internal OutlineDesigner(PaneScope activeUri)
+        internal OutlineDesigner(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         internal PaneScope ListImage
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
         }
 
@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string code = activeUri.RebuildXmlFile("2C7761", "97B62");
+                string code = dictionary.RebuildXmlFile("2C7761", "97B62");
                 // Any code other than the default reads as Right.
                 return code == "97B62" ? ClientSite.Left : ClientSite.Right;
             }
@@ -46,7 +46,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Left is written as the same code the getter uses as its default, so a missing
                 // entry also reads as Left.
                 string code = (value == ClientSite.Left) ? "97B62" : "#7A";
-                activeUri[DomainList.cancelMap] = new StubToken(code);
+                dictionary[DomainList.cancelMap] = new StubToken(code);
             }
         }
 
@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string code = activeUri.RebuildXmlFile("E9189", "App 2 : [SDU] = 3,14159");
+                string code = dictionary.RebuildXmlFile("E9189", "App 2 : [SDU] = 3,14159");
                 // Any stored text other than the default reads as Down.
                 return code == "App 2 : [SDU] = 3,14159" ? AddinSite.Up : AddinSite.Down;
             }
@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Down is written as a different text, but the getter treats every text except the
                 // Up one as Down.
                 string code = (value == AddinSite.Up) ? "App 2 : [SDU] = 3,14159" : "App 2 : [SDU] = 3,14160";
-                activeUri[DomainList.previousFont] = new StubToken(code);
+                dictionary[DomainList.previousFont] = new StubToken(code);
             }
         }
 
@@ -72,11 +72,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.ResolvePane("76A12", 0.0);
+                return dictionary.ResolvePane("76A12", 0.0);
             }
             set
             {
-                activeUri[DomainList.variableAvailable] = new ContextHelper(value);
+                dictionary[DomainList.variableAvailable] = new ContextHelper(value);
             }
         }
 
@@ -84,11 +84,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.ResolvePane("A07E1", 1.0);
+                return dictionary.ResolvePane("A07E1", 1.0);
             }
             set
             {
-                activeUri[DomainList.wrapperInstance] =
+                dictionary[DomainList.wrapperInstance] =
             new ContextHelper(value);
             }
         }
@@ -97,7 +97,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.ResolvePane("C23DD", 1.0);
+                return dictionary.ResolvePane("C23DD", 1.0);
             }
             set
             {
@@ -112,7 +112,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     value = 0.0;
                 }
 
-                activeUri[DomainList.propStoreAvailable] = new ContextHelper(value);
+                dictionary[DomainList.propStoreAvailable] = new ContextHelper(value);
             }
         }
 
@@ -126,11 +126,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (AllocateDockingPane == ClientSite.Left)
                 {
-                    return activeUri.ResolvePane("E3568", 1.0);
+                    return dictionary.ResolvePane("E3568", 1.0);
                 }
                 else
                 {
-                    return activeUri.ResolvePane("A4CD8", 1.0);
+                    return dictionary.ResolvePane("A4CD8", 1.0);
                 }
             }
 
@@ -145,11 +145,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The side is read at write time, so change the side before setting this value.
                 if (AllocateDockingPane == ClientSite.Left)
                 {
-                    activeUri[DomainList.uriCache] = new ContextHelper(value);
+                    dictionary[DomainList.uriCache] = new ContextHelper(value);
                 }
                 else
                 {
-                    activeUri[DomainList.optionsAvailable] = new ContextHelper(value);
+                    dictionary[DomainList.optionsAvailable] = new ContextHelper(value);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Unknown or missing codes, including the empty default, read as this value.
                 ConditionSite value = ConditionSite.AmoutChanged;
-                string code = activeUri.RebuildXmlFile("7E23A", "");
+                string code = dictionary.RebuildXmlFile("7E23A", "");
 
                 switch (code)
                 {
@@ -202,7 +202,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                 }
 
-                activeUri[DomainList.lastUserData] = DomainList.UpdateAddin(code);
+                dictionary[DomainList.lastUserData] = DomainList.UpdateAddin(code);
             }
         }
     }
