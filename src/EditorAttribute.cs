@@ -1001,16 +1001,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         public const int sessionToken = 0x102;
 
         [DllImport("user32.dll", EntryPoint = "CreateCaret", SetLastError = true)]
-        public static extern bool DisconnectFile(IntPtr activeUri, IntPtr firstNames, int sessionToken, int outputAvailable);
+        public static extern bool DisconnectFile(IntPtr window, IntPtr bitmap, int width, int height);
 
         [DllImport("user32.dll", EntryPoint = "ShowCaret", SetLastError = true)]
-        public static extern bool FormatNetwork(IntPtr activeUri);
+        public static extern bool FormatNetwork(IntPtr window);
 
         [DllImport("user32.dll", EntryPoint = "DestroyCaret", SetLastError = true)]
         public static extern bool BuildAssembly();
 
         [DllImport("user32.dll", EntryPoint = "SetCaretPos", SetLastError = true)]
-        public static extern bool AllocateSymbol(int activeUri, int firstNames);
+        public static extern bool AllocateSymbol(int x, int y);
     }
 
     internal enum MethodEventArgs
