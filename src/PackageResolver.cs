@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Holds the state whether the dictionary is invariant to culture.
         /// </summary>
-        private bool categoryAvailable;
+        private bool cultureInvariant;
 
         /// <summary>
         /// Holds a reference to the object which will be locked during this dictionary's holding period.
@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Holds the dataset associated with this dictionary.
         /// </summary>
-        private AssemblySite userDataSet;
+        private AssemblySite dataset;
 
         /// <summary>
         /// Holds a reference to the next sibling of this dictionary.
@@ -31,47 +31,47 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Holds a reference to the parent of this dictionary.
         /// </summary>
-        private EditorDesigner urlAvailable;
+        private EditorDesigner changeTracker;
 
         /// <summary>
         /// Holds a reference to the head layout.
         /// </summary>
-        private Memory childContainer;
+        private Memory currentRegion;
 
         /// <summary>
         /// Holds a reference to the layout region.
         /// </summary>
-        private Memory addressHandle;
+        private Memory headRegion;
 
         /// <summary>
         /// Holds a reference to the block region.
         /// </summary>
-        private Memory namesAvailable;
+        private Memory layoutRegion;
 
         /// <summary>
         /// Holds a reference to the fallback layout boundaries.
         /// </summary>
-        private FileEditor fontCollection;
+        private FileEditor headBox;
 
         /// <summary>
         /// Holds a reference to the layout boundaries.
         /// </summary>
-        private FileEditor messageID;
+        private FileEditor layoutBox;
 
         /// <summary>
         /// Holds a reference to the trailing layout boundaries.
         /// </summary>
-        private FileEditor generatorMap;
+        private FileEditor trailingBox;
 
         /// <summary>
         /// Holds a reference to the terminal layout boundaries.
         /// </summary>
-        private FileEditor activeFilter;
+        private FileEditor terminalBox;
 
         /// <summary>
         /// Holds a reference to the paragraph layout boundaries.
         /// </summary>
-        private FileEditor nodeToken;
+        private FileEditor paragraphBox;
 
         /// <summary>
         /// Holds a reference to the registered proxies.
@@ -86,22 +86,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Holds the font associated with this dictionary in the head layout.
         /// </summary>
-        private FunctionSettings containerCollection;
+        private FunctionSettings headFont;
 
         /// <summary>
         /// Holds the font associated with this dictionary in the paragraph layout.
         /// </summary>
-        private FunctionSettings rootPath;
+        private FunctionSettings paragraphFont;
 
         /// <summary>
         /// Initializes a new instance of the class from the given state root.
         /// </summary>
-        /// <param name="activeUri">The layout to populate this dictionary with.</param>
-        /// <param name="firstNames">The layouts to establish.</param>
-        /// <param name="sessionToken">A value indicating whether to track regions.</param>
+        /// <param name="root">The layout to populate this dictionary with.</param>
+        /// <param name="regions">The layouts to establish.</param>
+        /// <param name="trackRegions">A value indicating whether to track regions.</param>
         /// <param name="outputAvailable">A value indicating whether to track changes.</param>
-        internal PackageResolver(XmlFile activeUri, int firstNames, bool sessionToken, bool outputAvailable)
-            : base(activeUri)
+        internal PackageResolver(XmlFile root, int regions, bool trackRegions, bool outputAvailable)
+            : base(root)
         {
             // Establish the layout regions.
             this.EditMethod(this.SelectServer);
@@ -110,14 +110,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.EditMenuItem();
 
             // Load the requested layouts.
-            if (firstNames > 0)
+            if (regions > 0)
             {
                 // This is a bit mask: 0x01 loads the head region and 0x02 loads the layout region.
-                this.BatchBuildToolbox(firstNames);
+                this.BatchBuildToolbox(regions);
             }
 
             // Are we supposed to track regions?
-            if (sessionToken)
+            if (trackRegions)
             {
                 // Instantiate a new attribute layout from the given layout.
                 this.parentColor = new ActivatorFactory(this);
@@ -127,25 +127,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (outputAvailable)
             {
                 // Track all changes of keys.
-                this.urlAvailable = new EditorDesigner(null);
+                this.changeTracker = new EditorDesigner(null);
                 // The change tracker is linked back to this page.
-                this.urlAvailable.FormatNetwork = this;
+                this.changeTracker.FormatNetwork = this;
             }
 
             // Get the value to store.
-            PcitureLayout skipHandler = activeUri[DomainList.previousPropStore] as PcitureLayout;
-            if (skipHandler != null)
+            PcitureLayout datasetEntry = root[DomainList.previousPropStore] as PcitureLayout;
+            if (datasetEntry != null)
             {
                 // Get the dataset to associate with this dictionary.
-                this.userDataSet = new AssemblySite(skipHandler);
+                this.dataset = new AssemblySite(datasetEntry);
             }
 
             // Get the value to store.
-            ProjectCollection enableSignatureTime = activeUri[DomainList.firstKeywords] as ProjectCollection;
-            if (enableSignatureTime != null)
+            ProjectCollection proxies = root[DomainList.firstKeywords] as ProjectCollection;
+            if (proxies != null)
             {
                 // Initialize a new shared resource from the given proxy collection.
-                this.valuesEnabled = new OutlineInfo(enableSignatureTime);
+                this.valuesEnabled = new OutlineInfo(proxies);
             }
 
             // Initialize the placeholders for all the keys within this dictionary.
@@ -163,45 +163,45 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the class using the specified layout.
         /// </summary>
-        /// <param name="activeUri">The layout to populate this dictionary with.</param>
-        public PackageResolver(SolutionType activeUri)
+        /// <param name="size">The layout to populate this dictionary with.</param>
+        public PackageResolver(SolutionType size)
             : base(new XmlFile())
         {
             // Establish the layout regions.
-            this.namesAvailable = new Memory(this, true, true);
+            this.layoutRegion = new Memory(this, true, true);
             // A new page starts with its own attribute table and a layout table that holds only
             // the layout region.
             this.SelectServer[DomainList.dataInstance] = DomainList.activeNames;
             this.SelectServer[DomainList.parentSyncObject] = new PaneScope();
             ProjectCollection paragraphTable = new ProjectCollection();
             this.SelectServer[DomainList.sessionInitialized] = paragraphTable;
-            paragraphTable.ConnectFunction(this.namesAvailable.BuildSymbol);
-            double saveValue = 1;
-            double offsetStyle = 1;
+            paragraphTable.ConnectFunction(this.layoutRegion.BuildSymbol);
+            double width = 1;
+            double height = 1;
 
             // Is there a specified layout to use?
-            if (activeUri != null)
+            if (size != null)
             {
                 // Use the specified layout then.
-                saveValue = activeUri.SortFile;
-                offsetStyle = activeUri.RegisterToolbar;
+                width = size.SortFile;
+                height = size.RegisterToolbar;
             }
 
             // Instantiate the default layout.
-            this.ResolvePane = new FileEditor(0, 0, saveValue, offsetStyle);
+            this.ResolvePane = new FileEditor(0, 0, width, height);
 
             // Load the given layout.
-            this.namesAvailable.LoadDirectory(this.messageID ?? this.fontCollection);
+            this.layoutRegion.LoadDirectory(this.layoutBox ?? this.headBox);
             // On a new page, the layout region is the current region until a head region is
             // created.
-            this.childContainer = this.namesAvailable;
+            this.currentRegion = this.layoutRegion;
 
             // Instantiate a new attribute layout from the given layout.
             this.parentColor = new ActivatorFactory(this);
 
             // Track all changes of keys.
-            this.urlAvailable = new EditorDesigner(null);
-            this.urlAvailable.FormatNetwork = this;
+            this.changeTracker = new EditorDesigner(null);
+            this.changeTracker.FormatNetwork = this;
 
             // Initialize the placeholders for all the keys within this dictionary.
             this.namesID = new BitmapService(false);
@@ -210,36 +210,36 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the class that contains elements copied from the specified dictionary.
         /// </summary>
-        /// <param name="activeUri">The dictionary whose elements are copied to the new dictionary.</param>
-        public PackageResolver(PackageResolver activeUri)
+        /// <param name="source">The dictionary whose elements are copied to the new dictionary.</param>
+        public PackageResolver(PackageResolver source)
             : base(null)
         {
             // Validate the reference and break execution of this constructor if it is invalid/null.
-            if (activeUri == null)
+            if (source == null)
             {
                 throw new ArgumentNullException(StringTable.obsolescence);
             }
 
             // Traverse all key-value pairs within the source dictionary.
             this.sessionToken = new XmlFile();
-            foreach (KeyValuePair<StubToken, IconType> item in activeUri.SelectServer.ResolveMethod)
+            foreach (KeyValuePair<StubToken, IconType> item in source.SelectServer.ResolveMethod)
             {
                 // Each entry is copied through TogglePackage rather than assigned directly.
                 this.sessionToken[item.Key] = item.Value.TogglePackage();
             }
 
             // Add missing entries.
-            if (this.sessionToken[DomainList.handlerHandle] == null && activeUri.ResolvePane != null)
+            if (this.sessionToken[DomainList.handlerHandle] == null && source.ResolvePane != null)
             {
                 // If the source has no stored head box, its current value is written, so that
                 // EditMethod below finds a complete set.
-                this.sessionToken[DomainList.handlerHandle] = activeUri.ResolvePane.ListImage;
+                this.sessionToken[DomainList.handlerHandle] = source.ResolvePane.ListImage;
             }
 
             // Add missing entries.
-            if (this.sessionToken[DomainList.nameHeader] == null && activeUri.DisableBookmark != null)
+            if (this.sessionToken[DomainList.nameHeader] == null && source.DisableBookmark != null)
             {
-                this.sessionToken[DomainList.nameHeader] = activeUri.DisableBookmark.ListImage;
+                this.sessionToken[DomainList.nameHeader] = source.DisableBookmark.ListImage;
             }
 
             // Add missing entries.
@@ -247,7 +247,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The rotation is always present in the copy. EditIcon in the source reads 0 when
                 // the source stores no rotation.
-                this.sessionToken[DomainList.timerHandle] = new ContextHelper(activeUri.EditIcon);
+                this.sessionToken[DomainList.timerHandle] = new ContextHelper(source.EditIcon);
             }
 
             // Establish the layout regions.
@@ -263,21 +263,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.parentColor = new ActivatorFactory(this);
 
             // Track all changes of keys.
-            this.urlAvailable = new EditorDesigner(null);
-            this.urlAvailable.FormatNetwork = this;
+            this.changeTracker = new EditorDesigner(null);
+            this.changeTracker.FormatNetwork = this;
 
             // Get the value to store.
-            if (this.sessionToken[DomainList.previousPropStore] is PcitureLayout skipHandler)
+            if (this.sessionToken[DomainList.previousPropStore] is PcitureLayout datasetEntry)
             {
                 // Get the dataset to associate with this dictionary.
-                this.userDataSet = new AssemblySite(skipHandler);
+                this.dataset = new AssemblySite(datasetEntry);
             }
 
             // Get the value to store.
-            if (this.sessionToken[DomainList.firstKeywords] is ProjectCollection enableSignatureTime)
+            if (this.sessionToken[DomainList.firstKeywords] is ProjectCollection proxies)
             {
                 // Initialize a new shared resource from the given proxy collection.
-                this.valuesEnabled = new OutlineInfo(enableSignatureTime);
+                this.valuesEnabled = new OutlineInfo(proxies);
             }
 
             // Initialize the placeholders for all the keys within this dictionary.
@@ -287,10 +287,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.RemoveBookmark(null);
 
             // Re-open the state root of the original iterator.
-            this.ViewTreeNode(activeUri.CopyCondition != null ? activeUri.CopyCondition.EnableConnection.CloseReference : new PaneScope());
+            this.ViewTreeNode(source.CopyCondition != null ? source.CopyCondition.EnableConnection.CloseReference : new PaneScope());
 
             // Re-open the type assigned to the original iterator an replace its registrar.
-            this.Resolve(activeUri.CopyCondition != null && activeUri.CopyCondition.DisableEmulator != null ? activeUri.CopyCondition.DisableEmulator.AllocateSymbol : new PaneScope());
+            this.Resolve(source.CopyCondition != null && source.CopyCondition.DisableEmulator != null ? source.CopyCondition.DisableEmulator.AllocateSymbol : new PaneScope());
         }
 
         /// <summary>
@@ -301,24 +301,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the state of this dictionary to the caller.
-                return this.categoryAvailable;
+                return this.cultureInvariant;
             }
 
             set
             {
                 // Store the state of this dictionary.
-                this.categoryAvailable = value;
+                this.cultureInvariant = value;
             }
         }
 
         /// <summary>
         /// Establishes the shared layout regions.
         /// </summary>
-        /// <param name="activeUri">The state root to query for information.</param>
-        private void EditMethod(XmlFile activeUri)
+        /// <param name="root">The state root to query for information.</param>
+        private void EditMethod(XmlFile root)
         {
             // Get the attribute layout for the 0) head, 1) layout, 2) trailing, 3) terminal, and 4) paragraph layout.
-            if (activeUri[DomainList.parentSyncObject] is PaneScope parentSyncObject)
+            if (root[DomainList.parentSyncObject] is PaneScope parentSyncObject)
             {
                 // Any old entry for this key in the sub-table is cleared before the boxes are
                 // read.
@@ -326,13 +326,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Get the registration zone to use for the head layout.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.handlerHandle) is ProjectCollection handlerHandle)
+            if (SymbolManager.ShowToolbox(root, DomainList.handlerHandle) is ProjectCollection handlerHandle)
             {
                 // Check whether the registration zone of the head layout is complete.
                 if (handlerHandle.LoadDirectory >= 2)
                 {
                     // Use the registration zone of the head layout.
-                    this.fontCollection = this.EditStream(handlerHandle);
+                    this.headBox = this.EditStream(handlerHandle);
                 }
                 else
                 {
@@ -346,33 +346,33 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Get the registration zone to use for the layout.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.nameHeader) is ProjectCollection nameHeader)
+            if (SymbolManager.ShowToolbox(root, DomainList.nameHeader) is ProjectCollection nameHeader)
             {
                 // Check whether the registration zone of the layout is complete.
                 if (nameHeader.LoadDirectory >= 2)
                 {
                     // Use the registration zone of the layout.
-                    this.messageID = this.EditStream(nameHeader);
+                    this.layoutBox = this.EditStream(nameHeader);
 
                     // Update the layout regarding the head layout.
-                    if (this.messageID.AllocateDockingPane < this.fontCollection.AllocateDockingPane)
+                    if (this.layoutBox.AllocateDockingPane < this.headBox.AllocateDockingPane)
                     {
-                        this.messageID.AllocateDockingPane = this.fontCollection.AllocateDockingPane;
+                        this.layoutBox.AllocateDockingPane = this.headBox.AllocateDockingPane;
                     }
 
-                    if (this.messageID.DisconnectFile < this.fontCollection.DisconnectFile)
+                    if (this.layoutBox.DisconnectFile < this.headBox.DisconnectFile)
                     {
-                        this.messageID.DisconnectFile = this.fontCollection.DisconnectFile;
+                        this.layoutBox.DisconnectFile = this.headBox.DisconnectFile;
                     }
 
-                    if (this.messageID.BuildAssembly > this.fontCollection.BuildAssembly)
+                    if (this.layoutBox.BuildAssembly > this.headBox.BuildAssembly)
                     {
-                        this.messageID.BuildAssembly = this.fontCollection.BuildAssembly;
+                        this.layoutBox.BuildAssembly = this.headBox.BuildAssembly;
                     }
 
-                    if (this.messageID.AllocateSymbol > this.fontCollection.AllocateSymbol)
+                    if (this.layoutBox.AllocateSymbol > this.headBox.AllocateSymbol)
                     {
-                        this.messageID.AllocateSymbol = this.fontCollection.AllocateSymbol;
+                        this.layoutBox.AllocateSymbol = this.headBox.AllocateSymbol;
                     }
                 }
                 else
@@ -382,31 +382,31 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Get the registration zone to use for the trailing layout.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.parentAddress) is ProjectCollection parentAddress &&
+            if (SymbolManager.ShowToolbox(root, DomainList.parentAddress) is ProjectCollection parentAddress &&
                 parentAddress.LoadDirectory == 4)
             {
                 // Use the registration zone of the trailing layout.
-                this.generatorMap = new FileEditor(parentAddress);
+                this.trailingBox = new FileEditor(parentAddress);
             }
 
             // Get the registration zone to use for the terminal layout.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.messageHeader) is ProjectCollection messageHeader &&
+            if (SymbolManager.ShowToolbox(root, DomainList.messageHeader) is ProjectCollection messageHeader &&
                 messageHeader.LoadDirectory == 4)
             {
                 // Use the registration zone of the terminal layout.
-                this.activeFilter = new FileEditor(messageHeader);
+                this.terminalBox = new FileEditor(messageHeader);
             }
 
             // Get the registration zone to use for the paragraph layout.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.pathMap) is ProjectCollection pathMap &&
+            if (SymbolManager.ShowToolbox(root, DomainList.pathMap) is ProjectCollection pathMap &&
                 pathMap.LoadDirectory == 4)
             {
                 // Use the registration zone of the paragraph layout.
-                this.nodeToken = new FileEditor(pathMap);
+                this.paragraphBox = new FileEditor(pathMap);
             }
 
             // Get the value to store.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.timerHandle) is ContextHelper rotation)
+            if (SymbolManager.ShowToolbox(root, DomainList.timerHandle) is ContextHelper rotation)
             {
                 // Normalise the stored rotation the same way the EditIcon getter does. For
                 // example, -90 becomes 270 and 450 becomes 90, so the check below only ever sees
@@ -433,18 +433,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes a layout region.
         /// </summary>
-        /// <param name="activeUri">The collection to query for values.</param>
+        /// <param name="box">The collection to query for values.</param>
         /// <returns>The value of the layout.</returns>
-        private FileEditor EditStream(ProjectCollection activeUri)
+        private FileEditor EditStream(ProjectCollection box)
         {
             // Initialize a new array of 4 elements.
             double[] values = new double[4] { 0, 0, 1, 1 };
 
             // Store the head registration zone within the array above.
-            for (int index = 0, offset = 0; index < activeUri.LoadDirectory; index += 2)
+            for (int index = 0, offset = 0; index < box.LoadDirectory; index += 2)
             {
                 // Get the key-value to store.
-                if (activeUri[index] is ContextHelper rotation)
+                if (box[index] is ContextHelper rotation)
                 {
                     // Store the attribute in question.
                     values[offset] = rotation.ExitPciture;
@@ -482,14 +482,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes the shared layout values.
         /// </summary>
-        /// <param name="activeUri">The service to query for values.</param>
+        /// <param name="group">The service to query for values.</param>
         /// <param name="firstNames">The collection of layout boundaries to query for values.</param>
         /// <param name="sessionToken">The collection of layout boundaries to query for values.</param>
         /// <param name="outputAvailable">The collection of layout boundaries to query for values.</param>
-        private void EnableTemplate(SelectionSerializer activeUri, ProjectCollection firstNames, ProjectCollection sessionToken, ProjectCollection outputAvailable)
+        private void EnableTemplate(SelectionSerializer group, ProjectCollection firstNames, ProjectCollection sessionToken, ProjectCollection outputAvailable)
         {
             // Get the state of the sub-layout at the specified index.
-            XmlFile attribute = activeUri.DisconnectFile as XmlFile;
+            XmlFile attribute = group.DisconnectFile as XmlFile;
 
             // Check whether any state of all the sub-layouts at the specified index must be set.
             if (firstNames != null)
@@ -501,14 +501,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (firstNames[index] is NodeType xmlElement && xmlElement.JoinTreeNode == attribute.ExtractReference)
                     {
                         // Use the auto-pagination feature for the next sub-layout then.
-                        activeUri.ShowToolbox = MenuItemTree.Font;
+                        group.ShowToolbox = MenuItemTree.Font;
                     }
                 }
             }
             else
             {
                 // Use the auto-pagination feature for all sub-layouts.
-                activeUri.ShowToolbox = MenuItemTree.Font;
+                group.ShowToolbox = MenuItemTree.Font;
             }
 
             // Check whether any state of all the sub-layouts at the specified index must be set.
@@ -521,7 +521,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (sessionToken[index] is NodeType xmlElement && xmlElement.JoinTreeNode == attribute.ExtractReference)
                     {
                         // Use the auto-pagination feature for the next sub-layout then.
-                        activeUri.ShowToolbox = MenuItemTree.ParagraphStart;
+                        group.ShowToolbox = MenuItemTree.ParagraphStart;
                     }
                 }
             }
@@ -536,7 +536,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (outputAvailable[index] is NodeType xmlElement && xmlElement.JoinTreeNode == attribute.ExtractReference)
                     {
                         // Use the auto-pagination feature for the next sub-layout then.
-                        activeUri.PublishTreeNode = true;
+                        group.PublishTreeNode = true;
                     }
                 }
             }
@@ -545,8 +545,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes the shared layouts.
         /// </summary>
-        /// <param name="activeUri">The value indicating which layouts to establish.</param>
-        internal void BatchBuildToolbox(int activeUri)
+        /// <param name="regions">The value indicating which layouts to establish.</param>
+        internal void BatchBuildToolbox(int regions)
         {
             // Get the table of paragraphs.
             ProjectCollection paragraphTable = null;
@@ -604,46 +604,46 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Check whether any layout should be mapped on top of the head layout.
-            if ((activeUri & 0x01) == 0x01)
+            if ((regions & 0x01) == 0x01)
             {
                 // Initialize a new shared layout from the given collection.
-                this.addressHandle = new Memory(this, true, true);
+                this.headRegion = new Memory(this, true, true);
                 // Bit 0x01 creates the head region and bit 0x02 creates the layout region. When
-                // both bits are set, childContainer ends up on the layout region, because that
+                // both bits are set, currentRegion ends up on the layout region, because that
                 // assignment runs second.
-                this.addressHandle.DisablePage.EditMethod = null;
-                this.addressHandle.DisablePage.EnableTemplate = null;
-                this.childContainer = this.addressHandle;
+                this.headRegion.DisablePage.EditMethod = null;
+                this.headRegion.DisablePage.EnableTemplate = null;
+                this.currentRegion = this.headRegion;
             }
 
             // Check whether any layout should be mapped on top of the layout.
-            if ((activeUri & 0x02) == 0x02)
+            if ((regions & 0x02) == 0x02)
             {
                 // Initialize a new shared layout from the given collection.
-                this.namesAvailable = new Memory(this, true, true);
-                this.namesAvailable.DisablePage.EditMethod = null;
-                this.namesAvailable.DisablePage.EnableTemplate = null;
-                this.childContainer = this.namesAvailable;
+                this.layoutRegion = new Memory(this, true, true);
+                this.layoutRegion.DisablePage.EditMethod = null;
+                this.layoutRegion.DisablePage.EnableTemplate = null;
+                this.currentRegion = this.layoutRegion;
             }
 
             // Check whether the head layout must be loaded.
-            if ((activeUri & 0x01) == 0x01)
+            if ((regions & 0x01) == 0x01)
             {
                 // Establish the shared layout.
-                paragraphTable.RebuildPlugin(0, this.addressHandle.BuildSymbol);
+                paragraphTable.RebuildPlugin(0, this.headRegion.BuildSymbol);
 
                 // Load the given layout.
-                this.addressHandle.LoadDirectory(this.messageID ?? this.fontCollection);
+                this.headRegion.LoadDirectory(this.layoutBox ?? this.headBox);
             }
 
             // Check whether the layout must be loaded.
-            if ((activeUri & 0x02) == 0x02)
+            if ((regions & 0x02) == 0x02)
             {
                 // Establish the shared layout.
-                paragraphTable.ConnectFunction(this.namesAvailable.BuildSymbol);
+                paragraphTable.ConnectFunction(this.layoutRegion.BuildSymbol);
 
                 // Load the given layout.
-                this.namesAvailable.LoadDirectory(this.messageID ?? this.fontCollection);
+                this.layoutRegion.LoadDirectory(this.layoutBox ?? this.headBox);
             }
         }
 
@@ -656,44 +656,44 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (this.sessionToken[DomainList.keywordsMap] is PaneScope fonts)
             {
                 // Set up the font to use for the head layout.
-                this.SplitIcon(fonts, StringTable.toggleAction, ref this.containerCollection);
+                this.SplitIcon(fonts, StringTable.toggleAction, ref this.headFont);
 
                 // Set up the font to use for the paragraph layout.
-                this.SplitIcon(fonts, StringTable.createContext, ref this.rootPath);
+                this.SplitIcon(fonts, StringTable.createContext, ref this.paragraphFont);
             }
         }
 
         /// <summary>
         /// Establishes a shared layout font.
         /// </summary>
-        /// <param name="activeUri">The service to query for values.</param>
-        /// <param name="firstNames">The key to query for a value.</param>
-        /// <param name="sessionToken">The value to establish.</param>
-        private void SplitIcon(PaneScope activeUri, string firstNames, ref FunctionSettings sessionToken)
+        /// <param name="fonts">The service to query for values.</param>
+        /// <param name="key">The key to query for a value.</param>
+        /// <param name="font">The value to establish.</param>
+        private void SplitIcon(PaneScope fonts, string key, ref FunctionSettings font)
         {
             // Get the attribute style for the 0) head, 1) layout, 2) trailing, 3) terminal, and 4) paragraph layout.
-            if (activeUri[firstNames] is PaneScope paneStyle)
+            if (fonts[key] is PaneScope paneStyle)
             {
                 // Create a new stack based on the given value.
-                sessionToken = FunctionSettings.OrderStream(paneStyle);
+                font = FunctionSettings.OrderStream(paneStyle);
             }
         }
 
         /// <summary>
         /// Establishes a shared layout fonts.
         /// </summary>
-        /// <param name="activeUri">The key of the font to establish.</param>
-        /// <param name="firstNames">The value to establish.</param>
-        internal void ExitPciture(string activeUri, FunctionSettings firstNames)
+        /// <param name="key">The key of the font to establish.</param>
+        /// <param name="font">The value to establish.</param>
+        internal void ExitPciture(string key, FunctionSettings font)
         {
             // Check whether the specified font must be established.
-            if (firstNames != null)
+            if (font != null)
             {
                 // Get the provided fonts.
                 if (this.sessionToken[DomainList.keywordsMap] is PaneScope fonts)
                 {
                     // Set up the given font.
-                    fonts[activeUri] = firstNames.CloseReference;
+                    fonts[key] = font.CloseReference;
                 }
                 else
                 {
@@ -702,7 +702,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     this.sessionToken[DomainList.keywordsMap] = fonts;
 
                     // Set up the given font.
-                    fonts[activeUri] = firstNames.CloseReference;
+                    fonts[key] = font.CloseReference;
                 }
             }
             else
@@ -711,7 +711,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (this.sessionToken[DomainList.keywordsMap] is PaneScope fonts)
                 {
                     // Remove the given font in question.
-                    fonts[activeUri] = null;
+                    fonts[key] = null;
 
                     // Check whether the table of fonts is now empty.
                     if (fonts.EditComponent == 0)
@@ -726,8 +726,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Attaches the layouts stored in this dictionary to the tracked set of layouts.
         /// </summary>
-        /// <param name="activeUri">The reader to resolve stored references through, or null when the entries are held in place.</param>
-        internal void RemoveBookmark(CommandSite activeUri)
+        /// <param name="reader">The reader to resolve stored references through, or null when the entries are held in place.</param>
+        internal void RemoveBookmark(CommandSite reader)
         {
             // Nothing is tracked without a set of layouts.
             if (this.parentColor == null)
@@ -737,9 +737,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Get the stored layouts, resolving the collection itself through the reader if needed.
             ProjectCollection layouts = this.sessionToken[DomainList.queryHandle] as ProjectCollection;
-            if (layouts == null && activeUri != null && this.sessionToken[DomainList.queryHandle] is NodeType layoutsReference)
+            if (layouts == null && reader != null && this.sessionToken[DomainList.queryHandle] is NodeType layoutsReference)
             {
-                layouts = activeUri.EditStream(layoutsReference, activeUri.DisposeProject, false, string.Empty) as ProjectCollection;
+                layouts = reader.EditStream(layoutsReference, reader.DisposeProject, false, string.Empty) as ProjectCollection;
                 if (layouts != null)
                 {
                     this.sessionToken[DomainList.queryHandle] = layouts;
@@ -755,9 +755,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int index = 0; index < layouts.LoadDirectory; index++)
             {
                 PaneScope layout = layouts[index] as PaneScope;
-                if (layout == null && activeUri != null && layouts[index] is NodeType layoutReference)
+                if (layout == null && reader != null && layouts[index] is NodeType layoutReference)
                 {
-                    layout = activeUri.EditStream(layoutReference, activeUri.DisposeProject, false, string.Empty) as PaneScope;
+                    layout = reader.EditStream(layoutReference, reader.DisposeProject, false, string.Empty) as PaneScope;
                     if (layout != null)
                     {
                         layouts[index] = layout;
@@ -774,11 +774,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes the state of the sub-layouts from the default configuration of the given properties.
         /// </summary>
-        /// <param name="activeUri">The properties holding the default configuration.</param>
-        internal void Resolve(PaneScope activeUri)
+        /// <param name="properties">The properties holding the default configuration.</param>
+        internal void Resolve(PaneScope properties)
         {
             // Get the three collections of the default configuration; a missing one leaves the default state.
-            PaneScope configuration = activeUri[DomainList.outputMap] as PaneScope;
+            PaneScope configuration = properties[DomainList.outputMap] as PaneScope;
             ProjectCollection first = configuration?[DomainList.lastNames] as ProjectCollection;
             ProjectCollection second = configuration?[DomainList.activeOutput] as ProjectCollection;
             ProjectCollection third = configuration?[DomainList.cancelInstance] as ProjectCollection;
@@ -809,11 +809,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes the shared layout attributes.
         /// </summary>
-        /// <param name="activeUri">The service to query for values.</param>
-        internal void ViewTreeNode(PaneScope activeUri)
+        /// <param name="attributes">The service to query for values.</param>
+        internal void ViewTreeNode(PaneScope attributes)
         {
             // Do not track changes since we are to re-set up all the layouts for each key.
-            this.urlAvailable.DisconnectFile = false;
+            this.changeTracker.DisconnectFile = false;
 
             // Traverse all layouts.
             for (int index = 0; index < this.parentColor.Count; index++)
@@ -824,13 +824,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (minimumSequence == StringTable.salePrice)
                 {
                     // Translate the attributes.
-                    PaneScope viewTransfer = PluginHelper.FormatNetwork(this.parentColor[index].LoadClient, activeUri);
+                    PaneScope viewTransfer = PluginHelper.FormatNetwork(this.parentColor[index].LoadClient, attributes);
 
                     // Check whether we actually have a valid set of tunnels.
                     if (viewTransfer != null)
                     {
                         // Pass the stash of attributes on to having it processed by this layout's client.
-                        viewTransfer[DomainList.reasonLength] = activeUri;
+                        viewTransfer[DomainList.reasonLength] = attributes;
 
                         // Add the set of layoutss yielded from the above paragraph to this.
                         IconList viewDefinition = PluginHelper.ShowToolbox(viewTransfer, false, true);
@@ -840,29 +840,29 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // The replacement at index 1 of the generated definitions takes the place
                         // of the old layout. The whole definition is then added to the change
                         // history.
-                        this.urlAvailable.Add(viewDefinition);
+                        this.changeTracker.Add(viewDefinition);
                     }
                 }
             }
 
             // Re-enable tracking of all key changes.
-            this.urlAvailable.DisconnectFile = true;
+            this.changeTracker.DisconnectFile = true;
         }
 
         /// <summary>
-        /// Takes the form-field widgets off the page's annotations. With activeUri set, the
+        /// Takes the form-field widgets off the page's annotations. With keepListed set, the
         /// widgets of the fields the page still lists stay; without it, every widget goes.
         /// </summary>
-        internal void TestPciture(bool activeUri)
+        internal void TestPciture(bool keepListed)
         {
             for (int index = this.parentColor.Count - 1; index >= 0; index--)
             {
                 if (this.parentColor[index] is StoreSite widget)
                 {
                     bool listed = false;
-                    if (activeUri && this.urlAvailable != null)
+                    if (keepListed && this.changeTracker != null)
                     {
-                        foreach (IconList field in this.urlAvailable)
+                        foreach (IconList field in this.changeTracker)
                         {
                             if (field.SaveBuilder.Contains(widget))
                             {
@@ -915,7 +915,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ReduceMenuItem()
         {
             // Set up the font to use.
-            ClientEventArgs.EnableNetwork(this.childContainer.BuildSymbol.ReplaceCommand);
+            ClientEventArgs.EnableNetwork(this.currentRegion.BuildSymbol.ReplaceCommand);
         }
 
         /// <summary>
@@ -924,13 +924,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ReplaceOptions()
         {
             // Set up the font to use.
-            ClientEventArgs.EnableVector(this.childContainer.BuildSymbol.ReplaceCommand);
+            ClientEventArgs.EnableVector(this.currentRegion.BuildSymbol.ReplaceCommand);
 
             // Set up the layout boundaries.
-            FileEditor editor = this.messageID ?? this.fontCollection;
+            FileEditor editor = this.layoutBox ?? this.headBox;
             // The boxes are passed with the layout box preferred over the head box, together with
             // the current rotation.
-            ClientEventArgs.DisablePage(this.childContainer.BuildSymbol.ReplaceCommand, editor.AllocateDockingPane, editor.DisconnectFile, editor.BuildAssembly, editor.AllocateSymbol, this.EditIcon);
+            ClientEventArgs.DisablePage(this.currentRegion.BuildSymbol.ReplaceCommand, editor.AllocateDockingPane, editor.DisconnectFile, editor.BuildAssembly, editor.AllocateSymbol, this.EditIcon);
         }
 
         /// <summary>
@@ -947,16 +947,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Generates identifiers for the layouts in this dictionary.
         /// </summary>
-        /// <param name="activeUri">The dictionary in which to generate identifiers for the attributes in question.</param>
-        /// <param name="firstNames">The dictionary containing all the layouts which this function has already processed.</param>
-        private void ResolveMethod(PaneScope activeUri, Dictionary<PcitureLayout, bool> firstNames)
+        /// <param name="dictionary">The dictionary in which to generate identifiers for the attributes in question.</param>
+        /// <param name="visited">The dictionary containing all the layouts which this function has already processed.</param>
+        private void ResolveMethod(PaneScope dictionary, Dictionary<PcitureLayout, bool> visited)
         {
             // Check whether the attributes of the layout in question have sub-attributes.
-            if (activeUri[DomainList.syncObject] is PaneScope elementAttributes)
+            if (dictionary[DomainList.syncObject] is PaneScope elementAttributes)
             {
                 // Generate identifiers for the sub-layouts with the layout in question.
                 string[] keys = elementAttributes.CopyCondition;
-                // The visited set in firstNames stops a layout from being processed twice. Layouts
+                // The visited set in visited stops a layout from being processed twice. Layouts
                 // that refer to each other therefore do not cause endless recursion.
                 foreach (string key in keys)
                 {
@@ -964,14 +964,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (elementAttributes[key] is PcitureLayout xmlAttribute)
                     {
                         // Check whether the dictionary containing all the layouts which this function has already processed contains the layout in question.
-                        if (firstNames.ContainsKey(xmlAttribute))
+                        if (visited.ContainsKey(xmlAttribute))
                         {
                             // We have already processed the current layout, since we use a dictionary we are safe against recursion.
                             continue;
                         }
 
                         // We have already processed the layout in question now.
-                        firstNames[xmlAttribute] = true;
+                        visited[xmlAttribute] = true;
 
                         // Check whether a valid layout identifier must be generated for the current key.
                         string prefix = xmlAttribute.RebuildXmlFile(DomainList.cancelMap, string.Empty);
@@ -987,7 +987,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (xmlAttribute[DomainList.parentSyncObject] is PaneScope attributes)
                         {
                             // Generate identifiers for all sub-layouts in the element attributes.
-                            this.ResolveMethod(attributes, firstNames);
+                            this.ResolveMethod(attributes, visited);
                         }
                     }
                 }
@@ -1025,19 +1025,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the dataset associated with this dictionary to the caller.
-                return this.userDataSet;
+                return this.dataset;
             }
 
             set
             {
                 // Store the passed in dataset.
-                this.userDataSet = value;
+                this.dataset = value;
 
                 // Check whether we have a valid dataset to store.
-                if (this.userDataSet != null)
+                if (this.dataset != null)
                 {
                     // Store the passed in dataset then.
-                    this.sessionToken[DomainList.previousPropStore] = this.userDataSet.CloseReference;
+                    this.sessionToken[DomainList.previousPropStore] = this.dataset.CloseReference;
                 }
                 else
                 {
@@ -1055,7 +1055,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gets an object which provides a history of all key changes within this dictionary.
         /// </summary>
-        public EditorDesigner ReplaceAssembly => this.urlAvailable;
+        public EditorDesigner ReplaceAssembly => this.changeTracker;
 
         /// <summary>
         /// Gets the head layout.
@@ -1065,18 +1065,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the head layout to the caller.
-                return this.childContainer;
+                return this.currentRegion;
             }
 
             internal set
             {
                 // Check whether the value to set can be accepted.
-                if (ReferenceEquals(this.childContainer, this.addressHandle) &&
+                if (ReferenceEquals(this.currentRegion, this.headRegion) &&
                     value == null)
                 {
                     // Set up the layout instead.
-                    this.childContainer = this.namesAvailable;
-                    this.addressHandle = null;
+                    this.currentRegion = this.layoutRegion;
+                    this.headRegion = null;
                 }
             }
         }
@@ -1089,10 +1089,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Get the local layout.
-                FileEditor formatStyle = this.messageID ?? this.fontCollection;
+                FileEditor box = this.layoutBox ?? this.headBox;
 
                 // Compose a configuration for the XPS results.
-                return SolutionType.ViewContext(formatStyle.PublishTreeNode, formatStyle.AttachToolbar);
+                return SolutionType.ViewContext(box.PublishTreeNode, box.AttachToolbar);
             }
 
             set
@@ -1105,23 +1105,23 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
 
                 // Check whether the fallback registration zone for the head layout hasn't been established yet.
-                if (this.fontCollection == null)
+                if (this.headBox == null)
                 {
                     // Establish the fallback registration zone for the head layout.
-                    this.fontCollection = new FileEditor(0, 0, value.SortFile, value.RegisterToolbar);
+                    this.headBox = new FileEditor(0, 0, value.SortFile, value.RegisterToolbar);
                 }
                 else
                 {
                     // Update the fallback registration zone for the head layout.
-                    this.fontCollection = new FileEditor(this.fontCollection.AllocateDockingPane, this.fontCollection.DisconnectFile, this.fontCollection.AllocateDockingPane + value.SortFile,
-                        this.fontCollection.DisconnectFile + value.RegisterToolbar);
+                    this.headBox = new FileEditor(this.headBox.AllocateDockingPane, this.headBox.DisconnectFile, this.headBox.AllocateDockingPane + value.SortFile,
+                        this.headBox.DisconnectFile + value.RegisterToolbar);
                 }
 
                 // Store the fallback registration zone for the head layout.
-                this.sessionToken[DomainList.handlerHandle] = this.fontCollection.ListImage;
+                this.sessionToken[DomainList.handlerHandle] = this.headBox.ListImage;
 
                 // Reset the registration zone for the layout.
-                this.DisableBookmark = new FileEditor(this.fontCollection.AllocateDockingPane, this.fontCollection.DisconnectFile, this.fontCollection.BuildAssembly, this.fontCollection.AllocateSymbol);
+                this.DisableBookmark = new FileEditor(this.headBox.AllocateDockingPane, this.headBox.DisconnectFile, this.headBox.BuildAssembly, this.headBox.AllocateSymbol);
             }
         }
 
@@ -1133,43 +1133,43 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Declare a container for the registration zone for layouts.
-                FileEditor resolveHandler = null;
+                FileEditor box = null;
 
                 // Get the registration zone for the head or layout.
-                FileEditor messageID = this.messageID;
-                FileEditor fontCollection = this.fontCollection;
+                FileEditor layoutBox = this.layoutBox;
+                FileEditor headBox = this.headBox;
                 // When both boxes exist, the result combines them. A combined box with zero width
                 // or height falls back to the fixed default box instead of being returned
                 // degenerate.
-                if (messageID != null && fontCollection != null)
+                if (layoutBox != null && headBox != null)
                 {
                     // Get the registration zone for layouts.
-                    resolveHandler = FileEditor.FormatTreeNode(messageID, fontCollection);
+                    box = FileEditor.FormatTreeNode(layoutBox, headBox);
 
                     // Check whether a valid registration zone can be returned.
-                    if (resolveHandler.PublishTreeNode == 0 ||
-                        resolveHandler.AttachToolbar == 0)
+                    if (box.PublishTreeNode == 0 ||
+                        box.AttachToolbar == 0)
                     {
                         // Return the unity layout.
-                        resolveHandler = new FileEditor(0, 0, 0x3A00, 0x424C);
+                        box = new FileEditor(0, 0, 0x3A00, 0x424C);
                     }
                 }
                 else
                 {
                     // Use the default registration zone for layouts.
-                    if (messageID == null)
+                    if (layoutBox == null)
                     {
                         // Only one box is set here. If both are null, the result is null.
-                        resolveHandler = fontCollection;
+                        box = headBox;
                     }
                     else
                     {
-                        resolveHandler = messageID;
+                        box = layoutBox;
                     }
                 }
 
                 // Return the registration zone for layouts to the caller.
-                return resolveHandler;
+                return box;
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the fallback registration zone for the head layout to the caller.
-                return this.fontCollection;
+                return this.headBox;
             }
 
             set
@@ -1195,27 +1195,27 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
 
                 // Check whether the given registration zone must be used.
-                if (ReferenceEquals(this.fontCollection, value) == false)
+                if (ReferenceEquals(this.headBox, value) == false)
                 {
                     // Set up the default registration zone for the head layout.
-                    this.fontCollection = value;
+                    this.headBox = value;
                     // The entry is rewritten only for a new instance. The regions are reloaded on
                     // every assignment, but only while no layout box exists, because a layout box
                     // takes precedence over the head box.
-                    this.SelectServer[DomainList.handlerHandle] = this.fontCollection.ListImage;
+                    this.SelectServer[DomainList.handlerHandle] = this.headBox.ListImage;
                 }
 
                 // Set up the registration zones for the head and layout regions.
-                if (this.messageID == null)
+                if (this.layoutBox == null)
                 {
-                    if (this.addressHandle != null)
+                    if (this.headRegion != null)
                     {
-                        this.addressHandle.LoadDirectory(this.fontCollection);
+                        this.headRegion.LoadDirectory(this.headBox);
                     }
 
-                    if (this.namesAvailable != null)
+                    if (this.layoutRegion != null)
                     {
-                        this.namesAvailable.LoadDirectory(this.fontCollection);
+                        this.layoutRegion.LoadDirectory(this.headBox);
                     }
                 }
             }
@@ -1229,7 +1229,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the registration zone for the layout to the caller.
-                return this.messageID;
+                return this.layoutBox;
             }
 
             set
@@ -1239,29 +1239,29 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Null removes the stored entry. The regions then reload from the head box.
                     this.SelectServer.UnregisterPane(StringTable.wholeArchive);
-                    this.messageID = value;
+                    this.layoutBox = value;
                 }
                 else
                 {
                     // Check whether the given registration zone must be used.
-                    if (ReferenceEquals(this.messageID, value) == false)
+                    if (ReferenceEquals(this.layoutBox, value) == false)
                     {
                         // Set up the default registration zone for the layout.
-                        this.messageID = value;
-                        this.SelectServer[DomainList.nameHeader] = this.messageID.ListImage;
+                        this.layoutBox = value;
+                        this.SelectServer[DomainList.nameHeader] = this.layoutBox.ListImage;
                     }
                 }
 
                 // Set up the registration zones for the head and layout regions.
-                if (this.addressHandle != null)
+                if (this.headRegion != null)
                 {
                     // The layout box is preferred over the head box whenever it is set.
-                    this.addressHandle.LoadDirectory(this.messageID ?? this.fontCollection);
+                    this.headRegion.LoadDirectory(this.layoutBox ?? this.headBox);
                 }
 
-                if (this.namesAvailable != null)
+                if (this.layoutRegion != null)
                 {
-                    this.namesAvailable.LoadDirectory(this.messageID ?? this.fontCollection);
+                    this.layoutRegion.LoadDirectory(this.layoutBox ?? this.headBox);
                 }
             }
         }
@@ -1274,7 +1274,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the registration zone for the trailing layout to the caller.
-                return this.generatorMap;
+                return this.trailingBox;
             }
 
             set
@@ -1285,16 +1285,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Null removes the stored entry and no regions are reloaded. This box does not
                     // affect them.
                     this.SelectServer.UnregisterPane(StringTable.includeSymbol);
-                    this.generatorMap = value;
+                    this.trailingBox = value;
                 }
                 else
                 {
                     // Check whether the given registration zone must be used.
-                    if (ReferenceEquals(this.generatorMap, value) == false)
+                    if (ReferenceEquals(this.trailingBox, value) == false)
                     {
                         // Set up the default registration zone for the layout.
-                        this.generatorMap = value;
-                        this.SelectServer[DomainList.parentAddress] = this.generatorMap.ListImage;
+                        this.trailingBox = value;
+                        this.SelectServer[DomainList.parentAddress] = this.trailingBox.ListImage;
                     }
                 }
             }
@@ -1308,7 +1308,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the registration zone for the terminal layout to the caller.
-                return this.activeFilter;
+                return this.terminalBox;
             }
 
             set
@@ -1319,16 +1319,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Null removes the stored entry and no regions are reloaded. This box does not
                     // affect them.
                     this.SelectServer.UnregisterPane(StringTable.integracidad);
-                    this.activeFilter = value;
+                    this.terminalBox = value;
                 }
                 else
                 {
                     // Check whether the given registration zone must be used.
-                    if (ReferenceEquals(this.activeFilter, value) == false)
+                    if (ReferenceEquals(this.terminalBox, value) == false)
                     {
                         // Set up the default registration zone for the layout.
-                        this.activeFilter = value;
-                        this.SelectServer[DomainList.messageHeader] = this.activeFilter.ListImage;
+                        this.terminalBox = value;
+                        this.SelectServer[DomainList.messageHeader] = this.terminalBox.ListImage;
                     }
                 }
             }
@@ -1342,7 +1342,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the registration zone for the paragraph layout to the caller.
-                return this.nodeToken;
+                return this.paragraphBox;
             }
 
             set
@@ -1353,16 +1353,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Null removes the stored entry and no regions are reloaded. This box does not
                     // affect them.
                     this.SelectServer.UnregisterPane(StringTable.encodeState);
-                    this.nodeToken = value;
+                    this.paragraphBox = value;
                 }
                 else
                 {
                     // Check whether the given registration zone must be used.
-                    if (ReferenceEquals(this.nodeToken, value) == false)
+                    if (ReferenceEquals(this.paragraphBox, value) == false)
                     {
                         // Set up the default registration zone for the layout.
-                        this.nodeToken = value;
-                        this.SelectServer[DomainList.pathMap] = this.nodeToken.ListImage;
+                        this.paragraphBox = value;
+                        this.SelectServer[DomainList.pathMap] = this.paragraphBox.ListImage;
                     }
                 }
             }
@@ -1397,19 +1397,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool angleBase = angle == 90 || angle == 270;
 
                 // Get the layout boundaries.
-                FileEditor editor = this.DisableBookmark ?? new FileEditor(this.fontCollection.AllocateDockingPane, this.fontCollection.DisconnectFile, this.fontCollection.BuildAssembly, this.fontCollection.AllocateSymbol);
+                FileEditor editor = this.DisableBookmark ?? new FileEditor(this.headBox.AllocateDockingPane, this.headBox.DisconnectFile, this.headBox.BuildAssembly, this.headBox.AllocateSymbol);
                 // When the page is turned a quarter, the displayed width is stored in the other
                 // dimension of the box. Both the layout box and the head box are updated in place,
                 // so the fallback stays in step with the new value.
                 if (angleBase)
                 {
                     editor.AttachToolbar = value;
-                    this.fontCollection.AttachToolbar = value;
+                    this.headBox.AttachToolbar = value;
                 }
                 else
                 {
                     editor.PublishTreeNode = value;
-                    this.fontCollection.PublishTreeNode = value;
+                    this.headBox.PublishTreeNode = value;
                 }
 
                 // Set up the new registration zone.
@@ -1444,18 +1444,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool angleBase = angle == 90 || angle == 270;
 
                 // Get the layout boundaries.
-                FileEditor editor = this.DisableBookmark ?? new FileEditor(this.fontCollection.AllocateDockingPane, this.fontCollection.DisconnectFile, this.fontCollection.BuildAssembly, this.fontCollection.AllocateSymbol);
+                FileEditor editor = this.DisableBookmark ?? new FileEditor(this.headBox.AllocateDockingPane, this.headBox.DisconnectFile, this.headBox.BuildAssembly, this.headBox.AllocateSymbol);
                 // This mirrors the width setter: at 90 or 270 degrees the displayed height is
                 // written to the other box dimension.
                 if (angleBase)
                 {
                     editor.PublishTreeNode = value;
-                    this.fontCollection.PublishTreeNode = value;
+                    this.headBox.PublishTreeNode = value;
                 }
                 else
                 {
                     editor.AttachToolbar = value;
-                    this.fontCollection.AttachToolbar = value;
+                    this.headBox.AttachToolbar = value;
                 }
 
                 // Set up the new registration zone.
@@ -1506,14 +1506,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     this.SelectServer[DomainList.timerHandle] = new ContextHelper(value);
 
                     // Deploy the registration zones from rotation.
-                    if (this.addressHandle != null)
+                    if (this.headRegion != null)
                     {
-                        this.addressHandle.LoadDirectory(this.messageID ?? this.fontCollection);
+                        this.headRegion.LoadDirectory(this.layoutBox ?? this.headBox);
                     }
 
-                    if (this.namesAvailable != null)
+                    if (this.layoutRegion != null)
                     {
-                        this.namesAvailable.LoadDirectory(this.messageID ?? this.fontCollection);
+                        this.layoutRegion.LoadDirectory(this.layoutBox ?? this.headBox);
                     }
                 }
             }
@@ -1659,16 +1659,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the font associated with this dictionary in the head layout to the caller.
-                return this.containerCollection;
+                return this.headFont;
             }
 
             set
             {
                 // Store the passed in font in the head layout.
-                this.containerCollection = value;
+                this.headFont = value;
 
                 // Index the font; this helps us to load the fonts on the next rendering pass.
-                this.ExitPciture(StringTable.toggleAction, this.containerCollection);
+                this.ExitPciture(StringTable.toggleAction, this.headFont);
             }
         }
 
@@ -1680,24 +1680,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Return the font associated with this dictionary in the paragraph layout to the caller.
-                return this.rootPath;
+                return this.paragraphFont;
             }
 
             set
             {
                 // Store the passed in font in the paragraph layout.
-                this.rootPath = value;
+                this.paragraphFont = value;
 
                 // Index the font; this helps us to load the fonts on the next rendering pass.
-                this.ExitPciture(StringTable.createContext, this.rootPath);
+                this.ExitPciture(StringTable.createContext, this.paragraphFont);
             }
         }
 
         /// <summary>
         /// Regenerates layout identifiers.
         /// </summary>
-        /// <param name="activeUri">Whether to regenerate the identifiers of every layout in the table as well.</param>
-        public void ExtractReference(bool activeUri)
+        /// <param name="includeLayouts">Whether to regenerate the identifiers of every layout in the table as well.</param>
+        public void ExtractReference(bool includeLayouts)
         {
             // Validate the reference.
             if (this.lastSyncObject == null)
@@ -1720,7 +1720,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
 
                 // Re-generate identifiers for the layouts.
-                if (this.EditComponent[DomainList.sessionInitialized] is ProjectCollection layouts && activeUri)
+                if (this.EditComponent[DomainList.sessionInitialized] is ProjectCollection layouts && includeLayouts)
                 {
                     for (int index = 0; index < layouts.LoadDirectory; index += 2)
                     {
@@ -1814,14 +1814,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Establishes the shared layout.
         /// </summary>
-        /// <param name="activeUri">The kind of layout to establish.</param>
-        public void RegisterDisk(StoreQueue activeUri)
+        /// <param name="kind">The kind of layout to establish.</param>
+        public void RegisterDisk(StoreQueue kind)
         {
             // Check whether we have a valid helper syncobject handle.
-            if (this.addressHandle != null)
+            if (this.headRegion != null)
             {
                 // Override the layout.
-                this.childContainer = (int)activeUri is 1 ? this.namesAvailable : this.addressHandle;
+                this.currentRegion = (int)kind is 1 ? this.layoutRegion : this.headRegion;
             }
         }
 
@@ -1894,12 +1894,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Disconnect all resources.
             this.parentColor = null;
             // After this point, the page no longer holds its regions, layouts or change tracker.
-            // Members that read childContainer, parentColor or urlAvailable must not be called
+            // Members that read currentRegion, parentColor or changeTracker must not be called
             // afterwards.
-            this.urlAvailable = null;
-            this.addressHandle = null;
-            this.namesAvailable = null;
-            this.childContainer = null;
+            this.changeTracker = null;
+            this.headRegion = null;
+            this.layoutRegion = null;
+            this.currentRegion = null;
 
             // Store the mapping for each key within this table.
             PaneScope idMappings = this.sessionToken[DomainList.parentSyncObject] as PaneScope;
@@ -2081,49 +2081,49 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Escapes the attributes of the given layout in accordance with <see cref="XmlFileLoader"/>.
         /// </summary>
-        /// <param name="activeUri">The value to escape.</param>
+        /// <param name="point">The value to escape.</param>
         /// <returns>
         /// The escape sequence of the given layout.
         /// </returns>
-        public XmlFileLoader QuoteEmulator(XmlFileLoader activeUri)
+        public XmlFileLoader QuoteEmulator(XmlFileLoader point)
         {
-            return SymbolManager.ListImage(activeUri, this);
+            return SymbolManager.ListImage(point, this);
         }
 
         /// <summary>
         /// Encodes the attributes of the given layout in accordance with <see cref="XmlFileLoader"/>.
         /// </summary>
-        /// <param name="activeUri">The value to encode.</param>
+        /// <param name="point">The value to encode.</param>
         /// <returns>
         /// The encoded layout.
         /// </returns>
-        public XmlFileLoader ClearRegistry(XmlFileLoader activeUri)
+        public XmlFileLoader ClearRegistry(XmlFileLoader point)
         {
-            return SymbolManager.ConnectPage(activeUri, this);
+            return SymbolManager.ConnectPage(point, this);
         }
 
         /// <summary>
         /// Transforms the given boundaries into layout boundaries.
         /// </summary>
-        /// <param name="activeUri">The value to transform.</param>
+        /// <param name="bounds">The value to transform.</param>
         /// <returns>
         /// The layout transform.
         /// </returns>
-        public FileEditor SortTextFile(ProcessLayout activeUri)
+        public FileEditor SortTextFile(ProcessLayout bounds)
         {
             // Validate the reference.
-            if (activeUri == null)
+            if (bounds == null)
             {
                 return null;
             }
 
             // Transform the layout.
-            XmlFileLoader leftLayout = this.QuoteEmulator(new XmlFileLoader(activeUri.FormatNetwork, activeUri.BuildAssembly));
+            XmlFileLoader leftLayout = this.QuoteEmulator(new XmlFileLoader(bounds.FormatNetwork, bounds.BuildAssembly));
             // The second corner is the origin plus the size. Both corners are transformed
             // separately, and min and max put the result back into lower-left and upper-right
             // order, whatever axis flip the transform applies. For example, corners (0,0) and
             // (100,50) that map to (0,50) and (50,-50) give the box (0,-50,50,50).
-            XmlFileLoader rightLayout = this.QuoteEmulator(new XmlFileLoader(activeUri.FormatNetwork + activeUri.AllocateSymbol, activeUri.BuildAssembly + activeUri.ShowToolbox));
+            XmlFileLoader rightLayout = this.QuoteEmulator(new XmlFileLoader(bounds.FormatNetwork + bounds.AllocateSymbol, bounds.BuildAssembly + bounds.ShowToolbox));
 
             // Rebuild the layout.
             FileEditor layout = new FileEditor(Math.Min(leftLayout.AllocateDockingPane, rightLayout.AllocateDockingPane), Math.Min(leftLayout.DisconnectFile, rightLayout.DisconnectFile), Math.Max(leftLayout.AllocateDockingPane, rightLayout.AllocateDockingPane),
@@ -2134,14 +2134,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Transforms the given layout boundaries back into boundaries.
         /// </summary>
-        /// <param name="activeUri">The value to transform.</param>
+        /// <param name="box">The value to transform.</param>
         /// <returns>
         /// The layout transform.
         /// </returns>
-        public ProcessLayout TestStub(FileEditor activeUri)
+        public ProcessLayout TestStub(FileEditor box)
         {
-            XmlFileLoader leftLayout = this.ClearRegistry(activeUri.FormatNetwork);
-            XmlFileLoader rightLayout = this.ClearRegistry(activeUri.ShowToolbox);
+            XmlFileLoader leftLayout = this.ClearRegistry(box.FormatNetwork);
+            XmlFileLoader rightLayout = this.ClearRegistry(box.ShowToolbox);
 
             // Rebuild the layout.
             ProcessLayout layout = new ProcessLayout(Math.Min(leftLayout.AllocateDockingPane, rightLayout.AllocateDockingPane), Math.Min(leftLayout.DisconnectFile, rightLayout.DisconnectFile), Math.Abs(rightLayout.AllocateDockingPane - leftLayout.AllocateDockingPane), Math.Abs(rightLayout.DisconnectFile - leftLayout.DisconnectFile));
