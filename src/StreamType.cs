@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     private bool childContainer;
     private int addressHandle;
     private StreamType.Deployment namesAvailable;
-    private int fontCollection;
+    private int depthBudget;
     private int messageID;
     private int generatorMap;
     private int activeFilter;
@@ -25,8 +25,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public StreamType(int activeUri, DomainProvider firstNames, ActivityList sessionToken, ToolboxInvoker outputAvailable)
     {
-      // fontCollection is a depth budget: ExitNetwork refuses to go further once it hits zero.
-      this.fontCollection = LineTableEditorAttribute.AllocateDockingPane(1520727);
+      // depthBudget is a depth budget: ExitNetwork refuses to go further once it hits zero.
+      this.depthBudget = LineTableEditorAttribute.AllocateDockingPane(1520727);
       this.nodeToken = false;
       this.valuesEnabled = false;
       this.namesID = false;
@@ -191,54 +191,54 @@ namespace IXVAVIK.Applications.PDFXplorer
       this.userDataSet.AllocateSymbol(this, false);
     }
 
-    internal void OrderEditor(int activeUri, bool firstNames)
+    internal void OrderEditor(int value, bool refresh)
     {
       // Changing the value also clears DeleteConfig and ExitMemory.
-      this.messageID = activeUri;
+      this.messageID = value;
       this.parentColor = 0;
       this.urlAvailable = 0;
-      if (!firstNames)
+      if (!refresh)
         return;
       this.ReduceVector();
     }
 
-    internal void EnableActivity(bool activeUri, bool firstNames)
+    internal void EnableActivity(bool value, bool refresh)
     {
-      this.valuesEnabled = activeUri;
-      if (!firstNames)
+      this.valuesEnabled = value;
+      if (!refresh)
         return;
       this.ReduceVector();
     }
 
-    internal void ReduceMenuItem(bool activeUri, bool firstNames)
+    internal void ReduceMenuItem(bool value, bool refresh)
     {
-      this.nodeToken = activeUri;
-      if (!firstNames)
+      this.nodeToken = value;
+      if (!refresh)
         return;
       this.ReduceVector();
     }
 
-    internal void ReplaceOptions(bool activeUri, bool firstNames)
+    internal void ReplaceOptions(bool value, bool refresh)
     {
-      this.namesID = activeUri;
-      if (!firstNames)
+      this.namesID = value;
+      if (!refresh)
         return;
       this.ReduceVector();
     }
 
-    internal void SearchToolbox(StreamType.Deployment activeUri)
+    internal void SearchToolbox(StreamType.Deployment deployment)
     {
-      this.namesAvailable = activeUri;
+      this.namesAvailable = deployment;
     }
 
-    internal void SaveBuilder(int activeUri)
+    internal void SaveBuilder(int value)
     {
-      this.generatorMap = activeUri;
+      this.generatorMap = value;
     }
 
-    internal void DisableFunction(int activeUri)
+    internal void DisableFunction(int value)
     {
-      this.activeFilter = activeUri;
+      this.activeFilter = value;
       this.ReduceVector();
     }
 
@@ -247,7 +247,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       bool exhausted;
       // A nested call needs depth left, a Deployment and a positive counter on the list; the
       // counter goes down even when it is already at or below zero.
-      if (this.fontCollection != 0 && this.namesAvailable != null)
+      if (this.depthBudget != 0 && this.namesAvailable != null)
       {
         ActivityList list = this.activeUri;
         int remaining = list.firstNames;
@@ -265,32 +265,32 @@ namespace IXVAVIK.Applications.PDFXplorer
       }
       // Depth is lowered around the nested ListImage and put back after it, so a chain of calls
       // ends when the budget runs out.
-      --this.fontCollection;
+      --this.depthBudget;
       bool result = this.namesAvailable.ListImage(this, activeUri);
-      ++this.fontCollection;
+      ++this.depthBudget;
       return result;
     }
 
-    internal bool EditIcon(DeploymentInvoker activeUri, int firstNames)
+    internal bool EditIcon(DeploymentInvoker point, int mask)
     {
-      int openDockingPane = (int) activeUri.OpenDockingPane;
+      int flags = (int) point.OpenDockingPane;
       // Bit 16 present in both the point flags and the mask means accepted at once.
-      if ((openDockingPane & firstNames & 16) > 0)
+      if ((flags & mask & 16) > 0)
         return true;
-      if ((openDockingPane & 480) > 0)
-        return this.SelectServer(activeUri.DisablePage, openDockingPane, firstNames);
+      if ((flags & 480) > 0)
+        return this.SelectServer(point.DisablePage, flags, mask);
       return true;
     }
 
-    internal bool SelectServer(int activeUri, int firstNames, int sessionToken)
+    internal bool SelectServer(int activeUri, int flags, int mask)
     {
-      // Mask bits 6-10 (1984) pick an entry of PrintControl by index sessionToken >> 6; for
+      // Mask bits 6-10 (1984) pick an entry of PrintControl by index mask >> 6; for
       // example 128 selects index 2.
-      if ((sessionToken & 1984) > 0)
-        return this.sessionToken.QuoteAspect.PrintControl[sessionToken >> 6].SortMenu(activeUri);
+      if ((mask & 1984) > 0)
+        return this.sessionToken.QuoteAspect.PrintControl[mask >> 6].SortMenu(activeUri);
       // With bit 32 set, bit 16 must be the same in both values.
-      if ((sessionToken & 32) > 0)
-        return (sessionToken & 16) == (firstNames & 16);
+      if ((mask & 32) > 0)
+        return (mask & 16) == (flags & 16);
       return true;
     }
 
@@ -358,18 +358,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         this.activeUri = activeUri;
       }
 
-      internal virtual bool ListImage(StreamType activeUri, int firstNames)
+      internal virtual bool ListImage(StreamType state, int firstNames)
       {
         ActivityTable activityTable = this.activeUri.FormatNetwork(firstNames);
         // Saves generatorMap and activeFilter before the nested run and restores them afterwards,
         // so the caller's state is unchanged even when the run returns false.
-        int activeFilter = activeUri.activeFilter;
-        int generatorMap = activeUri.generatorMap;
-        activeUri.SaveBuilder(firstNames);
-        activeUri.DisableFunction(activityTable.BuildAssembly.LoadPciture());
-        bool result = activityTable.AllocateDockingPane(activeUri);
-        activeUri.SaveBuilder(generatorMap);
-        activeUri.DisableFunction(activeFilter);
+        int activeFilter = state.activeFilter;
+        int generatorMap = state.generatorMap;
+        state.SaveBuilder(firstNames);
+        state.DisableFunction(activityTable.BuildAssembly.LoadPciture());
+        bool result = activityTable.AllocateDockingPane(state);
+        state.SaveBuilder(generatorMap);
+        state.DisableFunction(activeFilter);
         return result;
       }
     }
