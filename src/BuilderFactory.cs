@@ -11,10 +11,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         #region private fields.
 
         private DockingPaneType activeUri;
-        private int firstNames;
-        private Stream sessionToken;
+        private int number;
+        private Stream output;
         private ImageList outputAvailable;
-        private long[] categoryAvailable;
+        private long[] offsets;
         private long lastSyncObject;
         private bool userDataSet;
 
@@ -22,9 +22,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         #region construction.
 
-        internal BuilderFactory(int activeUri, Stream firstNames, ImageList sessionToken, bool outputAvailable) {
-            this.firstNames = activeUri;
-            this.sessionToken = firstNames;
+        internal BuilderFactory(int number, Stream output, ImageList sessionToken, bool outputAvailable) {
+            this.number = number;
+            this.output = output;
             this.userDataSet = outputAvailable;
             this.outputAvailable = sessionToken;
         }
@@ -44,13 +44,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         internal int PublishTreeNode {
             get {
-                return this.firstNames;
+                return this.number;
             }
         }
 
         internal Stream AttachToolbar {
             get {
-                return this.sessionToken;
+                return this.output;
             }
         }
 
@@ -65,10 +65,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         internal long[] FormatTreeNode {
             get {
-                return this.categoryAvailable;
+                return this.offsets;
             }
             set {
-                this.categoryAvailable = value;
+                this.offsets = value;
             }
         }
 
@@ -95,8 +95,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Grows the offset table so that the given object number is a valid index, keeping the
         /// existing entries.
         /// </summary>
-        internal void DisablePage(long activeUri) {
-            System.Array.Resize<long>(ref this.categoryAvailable, (int)(activeUri + LineTableEditorAttribute.AllocateDockingPane(1691337)));
+        internal void DisablePage(long objectNumber) {
+            System.Array.Resize<long>(ref this.offsets, (int)(objectNumber + LineTableEditorAttribute.AllocateDockingPane(1691337)));
         }
 
         #endregion
