@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ProcessOptions : PaneTree
     {
-        private SolutionEditor activeUri;
+        private SolutionEditor page;
 
         internal DatabaseType SaveBuilder;
         internal AssemblyLayout DisableFunction;
@@ -17,9 +17,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal ProcessTree ExitNetwork;
         internal bool SelectServer;
 
-        internal ProcessOptions(SolutionEditor activeUri)
+        internal ProcessOptions(SolutionEditor page)
         {
-            this.activeUri = activeUri;
+            this.page = page;
         }
 
         internal override NodeSettings LoadDirectory { get { return NodeSettings.activeUri; } }
