@@ -14,26 +14,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		
 		// generates a colortable.
-		internal static void ConnectPage(PcitureLayout activeUri, double firstNames) {
+		internal static void ConnectPage(PcitureLayout image, double factor) {
 			// Width and height of the colour table are read from the target image so the table
 			// covers one byte per pixel.
-			int heightWidth = activeUri.PrintQueue(ToolboxStream.ListImage(372222), LineTableEditorAttribute.AllocateDockingPane(84742));
-			int widthHeight = activeUri.PrintQueue(ToolboxStream.ListImage(372235), LineTableEditorAttribute.AllocateDockingPane(84746));
+			int width = image.PrintQueue(ToolboxStream.ListImage(372222), LineTableEditorAttribute.AllocateDockingPane(84742));
+			int height = image.PrintQueue(ToolboxStream.ListImage(372235), LineTableEditorAttribute.AllocateDockingPane(84746));
 			// get the colortable if it already exists
-			PcitureLayout colortable = activeUri[DomainList.lastMessage] as PcitureLayout;
+			PcitureLayout colortable = image[DomainList.lastMessage] as PcitureLayout;
 			// An existing colour table is reused and rewritten in place instead of adding a second
 			// one.
 			if (colortable == null) {
 				// else create the colorTable
 				OptionsSet colorStream = new OptionsSet();
-				for(int byteToWrite = LineTableEditorAttribute.AllocateDockingPane(84750); byteToWrite < heightWidth * widthHeight; byteToWrite += LineTableEditorAttribute.AllocateDockingPane(84770)) {
+				for(int byteToWrite = LineTableEditorAttribute.AllocateDockingPane(84750); byteToWrite < width * height; byteToWrite += LineTableEditorAttribute.AllocateDockingPane(84770)) {
 					// Every byte gets the same value, derived linearly from the given factor, so
 					// the table is uniform.
-					colorStream.WriteByte((byte)(LineTableEditorAttribute.BuildAssembly(84754) * firstNames + LineTableEditorAttribute.BuildAssembly(84762)));
+					colorStream.WriteByte((byte)(LineTableEditorAttribute.BuildAssembly(84754) * factor + LineTableEditorAttribute.BuildAssembly(84762)));
 				}
 				colortable = new PcitureLayout();
-				colortable[DomainList.nameHandle] = new ContextHelper(heightWidth);
-				colortable[DomainList.addressID] = new ContextHelper(widthHeight);
+				colortable[DomainList.nameHandle] = new ContextHelper(width);
+				colortable[DomainList.addressID] = new ContextHelper(height);
 				colortable[DomainList.nodeEnabled] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(84774));
 				colortable[DomainList.parentKeywords] = DomainList.nextWrapper;
 				colortable[DomainList.cancelMap] = DomainList.rootSyncObject;
@@ -42,17 +42,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				// The length entry is set after the data is attached so it matches the stored
 				// data.
 				colortable[DomainList.rootMessage] = new ContextHelper(colortable.DisposeStub.Length);
-				activeUri[DomainList.lastMessage] = colortable;
+				image[DomainList.lastMessage] = colortable;
 			}
 			else {
 				OptionsSet colorStream = colortable.OpenTreeNode as OptionsSet;
 				// The replacement byte is computed once, as the loop writes the same value each
 				// time.
-				byte twoHundred = (byte)(LineTableEditorAttribute.BuildAssembly(84782) * firstNames + LineTableEditorAttribute.BuildAssembly(84790));
+				byte value = (byte)(LineTableEditorAttribute.BuildAssembly(84782) * factor + LineTableEditorAttribute.BuildAssembly(84790));
 				for (int byteToWrite = LineTableEditorAttribute.AllocateDockingPane(84798); byteToWrite < colorStream.Length; byteToWrite += LineTableEditorAttribute.AllocateDockingPane(84806)) {
 					colorStream.Position = byteToWrite;
 					if ((uint)colorStream.Peek() > (uint)LineTableEditorAttribute.AllocateDockingPane(84802)) {
-						colorStream.WriteByte( twoHundred );
+						colorStream.WriteByte( value );
 					}
 				}
 				colortable.ReplaceCommand = CommandFactory.AttachToolbar(colorStream);
@@ -64,56 +64,56 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		
 		// generates the image object of the first frame
-		internal static PcitureLayout ListImage(Bitmap activeUri) {
+		internal static PcitureLayout ListImage(Bitmap bitmap) {
 			// Uses the default frame number to build the image object.
-			return ListImage(activeUri, LineTableEditorAttribute.AllocateDockingPane(84810));
+			return ListImage(bitmap, LineTableEditorAttribute.AllocateDockingPane(84810));
 		}
 		
 		
 		
 		// takes the frame nr and builds the image object
-		internal static PcitureLayout ListImage(Bitmap activeUri, int firstNames) {
+		internal static PcitureLayout ListImage(Bitmap bitmap, int frameNumber) {
 			// which frame
 			PcitureLayout colortable = null;
-			Guid[] guids = activeUri.FrameDimensionsList;
+			Guid[] guids = bitmap.FrameDimensionsList;
 			// select the right dimension
 			FrameDimension frameDimension = null;
 			// Frame selection happens only for frame numbers above the default; otherwise the
 			// current frame is used as is.
-			if (guids != null && (uint)firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(84814)) {
+			if (guids != null && (uint)frameNumber > (uint)LineTableEditorAttribute.AllocateDockingPane(84814)) {
 				for(int index = LineTableEditorAttribute.AllocateDockingPane(84822); index < guids.Length; index += LineTableEditorAttribute.AllocateDockingPane(84826)) {
 					frameDimension = new FrameDimension( guids[index]);
-					int frameCount = activeUri.GetFrameCount(frameDimension);
+					int frameCount = bitmap.GetFrameCount(frameDimension);
 					// The first dimension that has enough frames wins; if none does, the active
 					// frame is left unchanged.
-					if (firstNames < frameCount) {
+					if (frameNumber < frameCount) {
 						// tell the image that the active frame needs to be changed
-						int frame = activeUri.SelectActiveFrame(frameDimension, firstNames);
+						int frame = bitmap.SelectActiveFrame(frameDimension, frameNumber);
 						break;
 					}
 				}
 			}
 			
 			// Pixel formats not listed here fall through and the method returns null.
-			switch (activeUri.PixelFormat) {
+			switch (bitmap.PixelFormat) {
 				case PixelFormat.Format32bppRgb:
 				case PixelFormat.Format32bppArgb:
 				case PixelFormat.Format32bppPArgb:
 					// The alpha flag passed on depends on whether the pixel format equals the
 					// compared value, so only that format gets an alpha mask.
-					colortable = FormatNetwork(activeUri, ((int)activeUri.PixelFormat == LineTableEditorAttribute.AllocateDockingPane(84866) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(84870));
+					colortable = FormatNetwork(bitmap, ((int)bitmap.PixelFormat == LineTableEditorAttribute.AllocateDockingPane(84866) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(84870));
 					break;
 				case PixelFormat.Format24bppRgb:
-					colortable = AllocateDockingPane(activeUri);
+					colortable = AllocateDockingPane(bitmap);
 					break;
 				case PixelFormat.Format8bppIndexed:
-					colortable = BuildAssembly(activeUri);
+					colortable = BuildAssembly(bitmap);
 					break;
 				case PixelFormat.Format1bppIndexed:
-					colortable = AllocateSymbol(activeUri);
+					colortable = AllocateSymbol(bitmap);
 					break;
 				case PixelFormat.Format16bppRgb565:
-					colortable = ShowToolbox(activeUri);
+					colortable = ShowToolbox(bitmap);
 					break;
 			}
 			return colortable;
@@ -121,9 +121,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		
 		// jpeg encoding
-		private static PcitureLayout AllocateDockingPane(Bitmap activeUri) {
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+		private static PcitureLayout AllocateDockingPane(Bitmap bitmap) {
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			// all the values are there so build the Pcxedent
 			PcitureLayout Pcxedent = new PcitureLayout();
 			Pcxedent[DomainList.nameHandle] = new ContextHelper(width);
@@ -150,7 +150,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			EncoderParameter encoderParameter = new EncoderParameter(Encoder.Quality, (long) LineTableEditorAttribute.AllocateDockingPane(84894));
 			encoderParameters.Param[ LineTableEditorAttribute.AllocateDockingPane(84898)] = encoderParameter;
 			// save it to the stream
-			activeUri.Save(dataStream, CodecIdChoice, encoderParameters);
+			bitmap.Save(dataStream, CodecIdChoice, encoderParameters);
 			// add the encoder to the Pcxedent
 			Pcxedent.ReplaceCommand = dataStream;
 			// done, return the Pcxedent
@@ -159,10 +159,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		// gray values from the palette
 		[System.Security.SecuritySafeCritical]
-		internal static PcitureLayout DisconnectFile(Bitmap activeUri) {
+		internal static PcitureLayout DisconnectFile(Bitmap bitmap) {
 			// Reads an indexed bitmap and writes one gray byte per pixel.
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			// all the values are there so build the Pcxedent
 			PcitureLayout Pcxedent = new PcitureLayout();
 			Pcxedent[DomainList.nameHandle] = new ContextHelper(width);
@@ -176,14 +176,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			OptionsSet dataStream = new OptionsSet();
 			// read the image bits
 			Rectangle activeRange = new Rectangle(LineTableEditorAttribute.AllocateDockingPane(84910), LineTableEditorAttribute.AllocateDockingPane(84914), width, height);
-			BitmapData data = activeUri.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(84918), activeUri.PixelFormat);
+			BitmapData data = bitmap.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(84918), bitmap.PixelFormat);
 			// get the offset and length
 			int scanline = data.Stride < LineTableEditorAttribute.AllocateDockingPane(84922) ? -data.Stride : data.Stride;
 			byte[] bytes = new byte[height * scanline];
 			// Pixels are copied into a managed array first so the bitmap can be unlocked before
 			// the per-pixel work below; the lock must always be released.
 			System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bytes, LineTableEditorAttribute.AllocateDockingPane(84926), bytes.Length);
-			activeUri.UnlockBits(data);
+			bitmap.UnlockBits(data);
 			for (int y = LineTableEditorAttribute.AllocateDockingPane(84930); y < height; y += LineTableEditorAttribute.AllocateDockingPane(84934)) {
 				// Only width bytes of each row are kept, which drops the padding GDI+ adds at the
 				// end of every row. Example: width 10 with a stride of 12 keeps 10 of every 12
@@ -197,7 +197,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				// Each palette index is replaced by a value derived from the sum of its palette
 				// entry's red, green and blue, so the output holds one gray byte per pixel instead
 				// of an index.
-				byte newColorIndex = (byte)((activeUri.Palette.Entries[index].R + activeUri.Palette.Entries[index].G + activeUri.Palette.Entries[index].B) / LineTableEditorAttribute.BuildAssembly(84946) + LineTableEditorAttribute.BuildAssembly(84954));
+				byte newColorIndex = (byte)((bitmap.Palette.Entries[index].R + bitmap.Palette.Entries[index].G + bitmap.Palette.Entries[index].B) / LineTableEditorAttribute.BuildAssembly(84946) + LineTableEditorAttribute.BuildAssembly(84954));
 				// write the new index
 				dataStream.WriteByte(newColorIndex);
 			}
@@ -211,9 +211,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		// raw color bits, optionally with an alpha mask
 		[System.Security.SecuritySafeCritical]
-		private static PcitureLayout FormatNetwork(Bitmap activeUri, bool firstNames) {
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+		private static PcitureLayout FormatNetwork(Bitmap bitmap, bool withAlpha) {
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			// all the values are there so build the Pcxedent
 			PcitureLayout Pcxedent = new PcitureLayout();
 			Pcxedent[DomainList.nameHandle] = new ContextHelper(width);
@@ -226,7 +226,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			OptionsSet alphaStream = new OptionsSet();
 			// read the image bits
 			Rectangle activeRange = new Rectangle(LineTableEditorAttribute.AllocateDockingPane(84974), LineTableEditorAttribute.AllocateDockingPane(84978), width, height);
-			BitmapData data = activeUri.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(84982), activeUri.PixelFormat);
+			BitmapData data = bitmap.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(84982), bitmap.PixelFormat);
 			// get the offset and length
 			int scanline = data.Stride < LineTableEditorAttribute.AllocateDockingPane(84986) ? -data.Stride : data.Stride;
 			byte[] bytes = new byte[height * scanline];
@@ -237,7 +237,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 					// When the alpha flag is set, one byte per pixel also goes to a separate alpha
 					// stream, kept in the same pixel order as the colour data so the two stay
 					// aligned.
-					if (firstNames) {
+					if (withAlpha) {
 						alphaStream.WriteByte(bytes[offset + LineTableEditorAttribute.AllocateDockingPane(85002) * x + LineTableEditorAttribute.AllocateDockingPane(85006)]);
 					}
 					// write the color bytes to the datastream
@@ -248,11 +248,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 			// The bitmap stays locked for the whole pixel loop here, so an exception inside the
 			// loop would leave it locked.
-			activeUri.UnlockBits(data);
+			bitmap.UnlockBits(data);
 			Pcxedent[DomainList.parentKeywords] = DomainList.nextWrapper;
 			// add the data stream to the Pcxedent
 			Pcxedent.ReplaceCommand = CommandFactory.AttachToolbar(dataStream);
-			if (firstNames) {
+			if (withAlpha) {
 				// check the alpha values
 				bool hasOpaquePixels = LineTableEditorAttribute.AllocateDockingPane(85038) != 0;
 				// The alpha stream was just filled, so it must be rewound before reading it back.
@@ -283,17 +283,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		// 8bit depth
 		[System.Security.SecuritySafeCritical]
-		private static PcitureLayout BuildAssembly(Bitmap activeUri) {
+		private static PcitureLayout BuildAssembly(Bitmap bitmap) {
 			int colorToReplace = LineTableEditorAttribute.AllocateDockingPane(85074);
 			OptionsSet dataStream = new OptionsSet();
-			for(int paletteEntry = LineTableEditorAttribute.AllocateDockingPane(85078); paletteEntry < activeUri.Palette.Entries.Length; paletteEntry += LineTableEditorAttribute.AllocateDockingPane(85090)) {
+			for(int paletteEntry = LineTableEditorAttribute.AllocateDockingPane(85078); paletteEntry < bitmap.Palette.Entries.Length; paletteEntry += LineTableEditorAttribute.AllocateDockingPane(85090)) {
 				// write the colortable
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].R);
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].G);
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].B);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].R);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].G);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].B);
 				// check if the index has to be set
 				// first alpha zero occurance is used
-				if (activeUri.Palette.Entries[paletteEntry].A != 0 ? LineTableEditorAttribute.AllocateDockingPane(85086) != 0 : colorToReplace == LineTableEditorAttribute.AllocateDockingPane(85082)) {
+				if (bitmap.Palette.Entries[paletteEntry].A != 0 ? LineTableEditorAttribute.AllocateDockingPane(85086) != 0 : colorToReplace == LineTableEditorAttribute.AllocateDockingPane(85082)) {
 					colorToReplace = paletteEntry;
 				}
 			}
@@ -307,11 +307,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			dataChain.ConnectFunction(DomainList.rootUrl);
 			// The indexed colour space takes the highest palette index, which is the entry count
 			// minus the value given here, not the entry count itself.
-			dataChain.ConnectFunction(new ContextHelper(activeUri.Palette.Entries.Length - LineTableEditorAttribute.AllocateDockingPane(85094)));
+			dataChain.ConnectFunction(new ContextHelper(bitmap.Palette.Entries.Length - LineTableEditorAttribute.AllocateDockingPane(85094)));
 			dataChain.ConnectFunction(dataStruct);
 			// encode the bits
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			PcitureLayout Pcxedent = new PcitureLayout();
 			Pcxedent[DomainList.nameHandle] = new ContextHelper(width);
 			Pcxedent[DomainList.addressID] = new ContextHelper(height);
@@ -331,13 +331,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			dataStream = new OptionsSet();
 			// read all the bits at once.
 			Rectangle activeRange = new Rectangle(LineTableEditorAttribute.AllocateDockingPane(85126), LineTableEditorAttribute.AllocateDockingPane(85130), width, height);
-			BitmapData BitmapData = activeUri.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85134), activeUri.PixelFormat);
+			BitmapData BitmapData = bitmap.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85134), bitmap.PixelFormat);
 			// Bottom-up bitmaps report a negative stride; the absolute value is the row length in
 			// bytes.
 			int scanline = BitmapData.Stride < LineTableEditorAttribute.AllocateDockingPane(85138) ? -BitmapData.Stride : BitmapData.Stride;
 			byte[] bytes = new byte[height * scanline];
 			System.Runtime.InteropServices.Marshal.Copy(BitmapData.Scan0, bytes, LineTableEditorAttribute.AllocateDockingPane(85142), bytes.Length);
-			activeUri.UnlockBits(BitmapData);
+			bitmap.UnlockBits(BitmapData);
 			
 			for (int y = LineTableEditorAttribute.AllocateDockingPane(85146); y < height; y += LineTableEditorAttribute.AllocateDockingPane(85150)) {
 				// write it to the end of the memory.
@@ -350,17 +350,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		// 1bit depth
 		[System.Security.SecuritySafeCritical]
-		private static PcitureLayout AllocateSymbol(Bitmap activeUri) {
+		private static PcitureLayout AllocateSymbol(Bitmap bitmap) {
 			int colorToReplace = LineTableEditorAttribute.AllocateDockingPane(85154);
 			OptionsSet dataStream = new OptionsSet();
-			for(int paletteEntry = LineTableEditorAttribute.AllocateDockingPane(85158); paletteEntry < activeUri.Palette.Entries.Length; paletteEntry += LineTableEditorAttribute.AllocateDockingPane(85170)) {
+			for(int paletteEntry = LineTableEditorAttribute.AllocateDockingPane(85158); paletteEntry < bitmap.Palette.Entries.Length; paletteEntry += LineTableEditorAttribute.AllocateDockingPane(85170)) {
 				// write the colortable
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].R);
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].G);
-				dataStream.WriteByte(activeUri.Palette.Entries[paletteEntry].B);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].R);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].G);
+				dataStream.WriteByte(bitmap.Palette.Entries[paletteEntry].B);
 				// check if the index has to be set
 				// first alpha zero occurance is used
-				if (activeUri.Palette.Entries[paletteEntry].A != 0 ? LineTableEditorAttribute.AllocateDockingPane(85166) != 0 : colorToReplace == LineTableEditorAttribute.AllocateDockingPane(85162)) {
+				if (bitmap.Palette.Entries[paletteEntry].A != 0 ? LineTableEditorAttribute.AllocateDockingPane(85166) != 0 : colorToReplace == LineTableEditorAttribute.AllocateDockingPane(85162)) {
 					colorToReplace = paletteEntry;
 				}
 			}
@@ -373,11 +373,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			ProjectCollection dataChain = new ProjectCollection();
 			dataChain.ConnectFunction(DomainList.syncObjectInstance);
 			dataChain.ConnectFunction(DomainList.rootUrl);
-			dataChain.ConnectFunction(new ContextHelper(activeUri.Palette.Entries.Length - LineTableEditorAttribute.AllocateDockingPane(85174)));
+			dataChain.ConnectFunction(new ContextHelper(bitmap.Palette.Entries.Length - LineTableEditorAttribute.AllocateDockingPane(85174)));
 			dataChain.ConnectFunction(dataStruct);
 			// encode the bits
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			PcitureLayout Pcxedent = new PcitureLayout();
 			Pcxedent[DomainList.nameHandle] = new ContextHelper(width);
 			Pcxedent[DomainList.addressID] = new ContextHelper(height);
@@ -398,11 +398,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			dataStream = new OptionsSet();
 			// read all the bits at once.
 			Rectangle activeRange = new Rectangle(LineTableEditorAttribute.AllocateDockingPane(85214), LineTableEditorAttribute.AllocateDockingPane(85218), width, height);
-			BitmapData data = activeUri.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85222), activeUri.PixelFormat);
+			BitmapData data = bitmap.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85222), bitmap.PixelFormat);
 			int srcScanline = data.Stride < LineTableEditorAttribute.AllocateDockingPane(85226) ? -data.Stride : data.Stride;
 			byte[] bytes = new byte[height * srcScanline];
 			System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bytes, LineTableEditorAttribute.AllocateDockingPane(85230), bytes.Length);
-			activeUri.UnlockBits(data);
+			bitmap.UnlockBits(data);
 
 			for (int y = LineTableEditorAttribute.AllocateDockingPane(85234); y < height; y += LineTableEditorAttribute.AllocateDockingPane(85238)) {
 				// only read the valid bits
@@ -415,20 +415,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		// 16bit depth
 		[System.Security.SecuritySafeCritical]
-		private static PcitureLayout ShowToolbox(Bitmap activeUri) {
-			int width = activeUri.Width;
-			int height = activeUri.Height;
+		private static PcitureLayout ShowToolbox(Bitmap bitmap) {
+			int width = bitmap.Width;
+			int height = bitmap.Height;
 			// The output row length is computed from the width alone, so it can be shorter than
 			// the GDI+ stride; rows are repacked below.
 			int scanline = (width + LineTableEditorAttribute.AllocateDockingPane(85242)) / LineTableEditorAttribute.AllocateDockingPane(85246);
 			byte[] dataBuffer = new byte[scanline * height];
 			Rectangle activeRange = new Rectangle(LineTableEditorAttribute.AllocateDockingPane(85250), LineTableEditorAttribute.AllocateDockingPane(85254), width, height);
-			BitmapData data = activeUri.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85258), activeUri.PixelFormat);
+			BitmapData data = bitmap.LockBits(activeRange, (ImageLockMode) LineTableEditorAttribute.AllocateDockingPane(85258), bitmap.PixelFormat);
 			// buffer to store the bits.
 			int srcScanline = data.Stride < LineTableEditorAttribute.AllocateDockingPane(85262) ? -data.Stride : data.Stride;
 			byte[] bytes = new byte[height * srcScanline];
 			System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bytes, LineTableEditorAttribute.AllocateDockingPane(85266), bytes.Length);
-			activeUri.UnlockBits(data);
+			bitmap.UnlockBits(data);
 			// copy each row.
 			for(int y = LineTableEditorAttribute.AllocateDockingPane(85270); y < height; y += LineTableEditorAttribute.AllocateDockingPane(85274)) {
 				// Each source row starts at a stride boundary, while destination rows are packed
@@ -446,7 +446,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			bitfields[DomainList.lastWindow] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(85286));
 			// An extra flag is added to the bitfield settings only when the red component of the
 			// palette entry read here matches the test value.
-			if (activeUri.Palette.Entries.Length > LineTableEditorAttribute.AllocateDockingPane(85294) && activeUri.Palette.Entries[LineTableEditorAttribute.AllocateDockingPane(85294)].R == LineTableEditorAttribute.AllocateDockingPane(85298)) {
+			if (bitmap.Palette.Entries.Length > LineTableEditorAttribute.AllocateDockingPane(85294) && bitmap.Palette.Entries[LineTableEditorAttribute.AllocateDockingPane(85294)].R == LineTableEditorAttribute.AllocateDockingPane(85298)) {
 				bitfields[DomainList.messageCache] = new FormOptions(LineTableEditorAttribute.AllocateDockingPane(85302) != 0);
 			}
 			double[] colormapValues = new double[LineTableEditorAttribute.AllocateDockingPane(85306)];
@@ -501,25 +501,25 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		
 		// create the clip area
-		internal static ProcessLayout AllocateDockingPane(XmlFileLoader[] activeUri) {
+		internal static ProcessLayout AllocateDockingPane(XmlFileLoader[] points) {
 			// The start values are the limits each point is compared against; points only widen
 			// the box beyond them.
 			double xmin = LineTableEditorAttribute.BuildAssembly(85338);
 			double xmax = LineTableEditorAttribute.BuildAssembly(85346);
 			double ymin = LineTableEditorAttribute.BuildAssembly(85354);
 			double ymax = LineTableEditorAttribute.BuildAssembly(85362);
-			for (int xsXpoints = LineTableEditorAttribute.AllocateDockingPane(85370); xsXpoints < activeUri.Length; xsXpoints += LineTableEditorAttribute.AllocateDockingPane(85374)) {
-				if (activeUri[xsXpoints].AllocateDockingPane < xmin) {
-					xmin = activeUri[xsXpoints].AllocateDockingPane;
+			for (int xsXpoints = LineTableEditorAttribute.AllocateDockingPane(85370); xsXpoints < points.Length; xsXpoints += LineTableEditorAttribute.AllocateDockingPane(85374)) {
+				if (points[xsXpoints].AllocateDockingPane < xmin) {
+					xmin = points[xsXpoints].AllocateDockingPane;
 				}
-				if (activeUri[xsXpoints].AllocateDockingPane > xmax) {
-					xmax = activeUri[xsXpoints].AllocateDockingPane;
+				if (points[xsXpoints].AllocateDockingPane > xmax) {
+					xmax = points[xsXpoints].AllocateDockingPane;
 				}
-				if (activeUri[xsXpoints].DisconnectFile < ymin) {
-					ymin = activeUri[xsXpoints].DisconnectFile;
+				if (points[xsXpoints].DisconnectFile < ymin) {
+					ymin = points[xsXpoints].DisconnectFile;
 				}
-				if (activeUri[xsXpoints].DisconnectFile > ymax) {
-					ymax = activeUri[xsXpoints].DisconnectFile;
+				if (points[xsXpoints].DisconnectFile > ymax) {
+					ymax = points[xsXpoints].DisconnectFile;
 				}
 			}
 			// The box is returned as origin plus width and height, so an empty input gives a box
@@ -534,12 +534,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		public Vector() {
 		}
 		
-		public static int ConnectPage(System.IO.Stream activeUri) {
-			return activeUri.ReadByte();
+		public static int ConnectPage(System.IO.Stream input) {
+			return input.ReadByte();
 		}
 		
-		public static double ListImage(System.IO.Stream activeUri, byte[] firstNames) {
-			ushort dataType = AllocateSymbol(activeUri, firstNames);
+		public static double ListImage(System.IO.Stream input, byte[] buffer) {
+			ushort dataType = AllocateSymbol(input, buffer);
 			// The upper bits hold a signed integer part; sign extension is applied by hand before
 			// the cast to short.
 			ushort upper = (ushort) (dataType >> LineTableEditorAttribute.AllocateDockingPane(85378));
@@ -551,37 +551,37 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			return integerPart + (dataType & LineTableEditorAttribute.AllocateDockingPane(85394)) / LineTableEditorAttribute.FormatNetwork(85398);
 		}
 		
-		public static uint AllocateDockingPane(System.IO.Stream activeUri, byte[] firstNames) {
-			return (uint) DisconnectFile(activeUri, firstNames);
+		public static uint AllocateDockingPane(System.IO.Stream input, byte[] buffer) {
+			return (uint) DisconnectFile(input, buffer);
 		}
 
-		public static int DisconnectFile(System.IO.Stream activeUri, byte[] firstNames) {
+		public static int DisconnectFile(System.IO.Stream input, byte[] buffer) {
 			// The return count of Read is not checked, so a short read leaves earlier buffer
 			// contents in the result.
-			int result = activeUri.Read(firstNames, LineTableEditorAttribute.AllocateDockingPane(85402), LineTableEditorAttribute.AllocateDockingPane(85406));
+			int result = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(85402), LineTableEditorAttribute.AllocateDockingPane(85406));
 			// Bytes are combined with the first byte read as the most significant.
-			return (firstNames[LineTableEditorAttribute.AllocateDockingPane(85410)] << LineTableEditorAttribute.AllocateDockingPane(85414)) + (firstNames[LineTableEditorAttribute.AllocateDockingPane(85418)] << LineTableEditorAttribute.AllocateDockingPane(85422)) + (firstNames[LineTableEditorAttribute.AllocateDockingPane(85426)] << LineTableEditorAttribute.AllocateDockingPane(85430)) + firstNames[LineTableEditorAttribute.AllocateDockingPane(85434)];
+			return (buffer[LineTableEditorAttribute.AllocateDockingPane(85410)] << LineTableEditorAttribute.AllocateDockingPane(85414)) + (buffer[LineTableEditorAttribute.AllocateDockingPane(85418)] << LineTableEditorAttribute.AllocateDockingPane(85422)) + (buffer[LineTableEditorAttribute.AllocateDockingPane(85426)] << LineTableEditorAttribute.AllocateDockingPane(85430)) + buffer[LineTableEditorAttribute.AllocateDockingPane(85434)];
 		}
 		
-		public static uint FormatNetwork(System.IO.Stream activeUri, byte[] firstNames) {
-			int result = activeUri.Read(firstNames, LineTableEditorAttribute.AllocateDockingPane(85438), LineTableEditorAttribute.AllocateDockingPane(85442));
-			return ((uint) firstNames[LineTableEditorAttribute.AllocateDockingPane(85446)] << LineTableEditorAttribute.AllocateDockingPane(85450)) + ((uint) firstNames[LineTableEditorAttribute.AllocateDockingPane(85454)] << LineTableEditorAttribute.AllocateDockingPane(85458)) + (uint) firstNames[LineTableEditorAttribute.AllocateDockingPane(85462)];
+		public static uint FormatNetwork(System.IO.Stream input, byte[] buffer) {
+			int result = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(85438), LineTableEditorAttribute.AllocateDockingPane(85442));
+			return ((uint) buffer[LineTableEditorAttribute.AllocateDockingPane(85446)] << LineTableEditorAttribute.AllocateDockingPane(85450)) + ((uint) buffer[LineTableEditorAttribute.AllocateDockingPane(85454)] << LineTableEditorAttribute.AllocateDockingPane(85458)) + (uint) buffer[LineTableEditorAttribute.AllocateDockingPane(85462)];
 		}
 		
-		public static double BuildAssembly(System.IO.Stream activeUri, byte[] firstNames) {
+		public static double BuildAssembly(System.IO.Stream input, byte[] buffer) {
 			// The value is divided by a fixed scale to give a fixed-point number as a double.
-			return (float) AllocateDockingPane(activeUri, firstNames) / LineTableEditorAttribute.FormatNetwork(85466);
+			return (float) AllocateDockingPane(input, buffer) / LineTableEditorAttribute.FormatNetwork(85466);
 		}
 		
-		public static ushort AllocateSymbol(System.IO.Stream activeUri, byte[] firstNames) {
-			int result = activeUri.Read(firstNames, LineTableEditorAttribute.AllocateDockingPane(85470), LineTableEditorAttribute.AllocateDockingPane(85474));
+		public static ushort AllocateSymbol(System.IO.Stream input, byte[] buffer) {
+			int result = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(85470), LineTableEditorAttribute.AllocateDockingPane(85474));
 			// Two bytes combine with the first read as the high byte.
-			return (ushort) ((firstNames[LineTableEditorAttribute.AllocateDockingPane(85478)] << LineTableEditorAttribute.AllocateDockingPane(85482)) + firstNames[LineTableEditorAttribute.AllocateDockingPane(85486)]);
+			return (ushort) ((buffer[LineTableEditorAttribute.AllocateDockingPane(85478)] << LineTableEditorAttribute.AllocateDockingPane(85482)) + buffer[LineTableEditorAttribute.AllocateDockingPane(85486)]);
 		}
 		
-		public static short ShowToolbox(System.IO.Stream activeUri, byte[] firstNames) {
+		public static short ShowToolbox(System.IO.Stream input, byte[] buffer) {
 			// The unsigned value is reinterpreted as signed, so high values become negative.
-			return (short) AllocateSymbol(activeUri, firstNames);
+			return (short) AllocateSymbol(input, buffer);
 		}
 	}
 }
