@@ -4,8 +4,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     public class AssemblySet : OutlineScope {
         
-        internal AssemblySet(PaneScope activeUri) : 
-                base(activeUri) {
+        internal AssemblySet(PaneScope page) : 
+                base(page) {
         }
     }
 }

@@ -17,12 +17,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// graphs cannot overflow the call stack. Returns every reached numbered object and
         /// container as a key; all values start false.
         /// </summary>
-        internal static Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ EditVector(IconType activeUri) {
-            Stack<IconType/*!*/>/*!*/ firstNames = new Stack<IconType/*!*/>();
-            firstNames.Push(activeUri);
-            Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ stagesDevice = new Dictionary<MemoryType/*!*/, Boolean/*!*/>();
-            while (firstNames.Count > 0) {
-                IconType/*!*/ e = firstNames.Pop();
+        internal static Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ EditVector(IconType root) {
+            Stack<IconType/*!*/>/*!*/ stack = new Stack<IconType/*!*/>();
+            stack.Push(root);
+            Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ result = new Dictionary<MemoryType/*!*/, Boolean/*!*/>();
+            while (stack.Count > 0) {
+                IconType/*!*/ e = stack.Pop();
                 GroupDesigner m;
                 XmlFile x;
                 PaneScope y;
@@ -32,29 +32,29 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         m = e as GroupDesigner;
                         // A numbered object is recorded but not descended into here; its payload
                         // is only reached if something pushes it separately.
-                        if (!(stagesDevice.ContainsKey(m))) {
-                            stagesDevice[m] = false;
+                        if (!(result.ContainsKey(m))) {
+                            result[m] = false;
                         }
                         break;
                     case FunctionEditor.cloudCollection:
                         x = e as XmlFile;
                         // Containers already in the result are skipped, which stops cycles between
                         // containers from looping forever.
-                        if (!(stagesDevice.ContainsKey(x))) {
-                            stagesDevice[x] = false;
-                            foreach (String/*!*/ bx in x.CopyCondition) {
-                                e = x[bx];
+                        if (!(result.ContainsKey(x))) {
+                            result[x] = false;
+                            foreach (String/*!*/ key in x.CopyCondition) {
+                                e = x[key];
                                 switch (e.GenerateLine) {
                                     case FunctionEditor.cloudEntity:
                                     case FunctionEditor.cloudCaption:
-                                        firstNames.Push(e);
+                                        stack.Push(e);
                                         break;
                                     // Containers are checked before pushing so an already visited
                                     // one is not stacked again; a duplicate push would still be
                                     // dropped by the check above.
                                     case FunctionEditor.netwareCollection:
-                                        if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                            firstNames.Push(e);
+                                        if (!(result.ContainsKey(e as XmlFile))) {
+                                            stack.Push(e);
                                         }
                                         break;
                                 }
@@ -65,16 +65,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     // revisited if reached twice.
                     case FunctionEditor.phaseActivityName:
                         y = e as PaneScope;
-                        foreach (String/*!*/ bby in y.CopyCondition) {
-                            e = y[bby];
+                        foreach (String/*!*/ key in y.CopyCondition) {
+                            e = y[key];
                             switch (e.GenerateLine) {
                                 case FunctionEditor.cloudEntity:
                                 case FunctionEditor.cloudCaption:
-                                    firstNames.Push(e);
+                                    stack.Push(e);
                                     break;
                                 case FunctionEditor.netwareCollection:
-                                    if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                        firstNames.Push(e);
+                                    if (!(result.ContainsKey(e as XmlFile))) {
+                                        stack.Push(e);
                                     }
                                     break;
                             }
@@ -84,16 +84,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     // one pushes nothing.
                     case FunctionEditor.scopeCaption:
                         bs = e as ProjectCollection;
-                        for (Int32 bz = 0; bz < bs.LoadDirectory; bz += 1) {
-                            e = bs[bz];
+                        for (Int32 index = 0; index < bs.LoadDirectory; index += 1) {
+                            e = bs[index];
                             switch (e.GenerateLine) {
                                 case FunctionEditor.cloudEntity:
                                 case FunctionEditor.cloudCaption:
-                                    firstNames.Push(e);
+                                    stack.Push(e);
                                     break;
                                 case FunctionEditor.netwareCollection:
-                                    if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                        firstNames.Push(e);
+                                    if (!(result.ContainsKey(e as XmlFile))) {
+                                        stack.Push(e);
                                     }
                                     break;
                             }
@@ -101,32 +101,32 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         break;
                 }
             }
-            return stagesDevice;
+            return result;
         }
         /// <summary>
         /// Same walk as EditVector, but containers whose "YYY" entry is "0x00" or "0x9E" are left
         /// out together with everything only reachable through them.
         /// </summary>
-        internal Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ QuoteEmulator(PaneScope activeUri) {
-            Stack<IconType/*!*/>/*!*/ firstNames = new Stack<IconType/*!*/>();
-            firstNames.Push(activeUri);
+        internal Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ QuoteEmulator(PaneScope root) {
+            Stack<IconType/*!*/>/*!*/ stack = new Stack<IconType/*!*/>();
+            stack.Push(root);
             // The root's entry is cleared for the walk and set again at the end; if the walk
             // throws, the entry stays null.
-            activeUri[DomainList.dataInstance] = null;
-            Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ stagesDevice = new Dictionary<MemoryType/*!*/, Boolean/*!*/>();
-            while (firstNames.Count > 0) {
-                IconType/*!*/ e = firstNames.Pop();
+            root[DomainList.dataInstance] = null;
+            Dictionary<MemoryType/*!*/, Boolean/*!*/>/*!*/ result = new Dictionary<MemoryType/*!*/, Boolean/*!*/>();
+            while (stack.Count > 0) {
+                IconType/*!*/ e = stack.Pop();
                 GroupDesigner m;
                 XmlFile x;
                 String/*!*/ y;
                 PaneScope @as;
-                String[]/*!*/ bs;
+                String[]/*!*/ keys;
                 ProjectCollection/*!*/ bt;
                 switch (e.GenerateLine) {
                     case FunctionEditor.cloudCaption:
                         m = e as GroupDesigner;
-                        if (!(stagesDevice.ContainsKey(m))) {
-                            stagesDevice[m] = false;
+                        if (!(result.ContainsKey(m))) {
+                            result[m] = false;
                         }
                         break;
                     case FunctionEditor.cloudCollection:
@@ -134,18 +134,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         // An empty default is passed, so a container without the entry still
                         // passes the filter below.
                         y = x.RebuildXmlFile("YYY", "");
-                        if (y != "0x00" && y != "0x9E" && !stagesDevice.ContainsKey(x)) {
-                            stagesDevice[x] = false;
-                            foreach (String/*!*/ by in x.CopyCondition) {
-                                e = x[by];
+                        if (y != "0x00" && y != "0x9E" && !result.ContainsKey(x)) {
+                            result[x] = false;
+                            foreach (String/*!*/ key in x.CopyCondition) {
+                                e = x[key];
                                 switch (e.GenerateLine) {
                                     case FunctionEditor.cloudEntity:
                                     case FunctionEditor.cloudCaption:
-                                        firstNames.Push(e);
+                                        stack.Push(e);
                                         break;
                                     case FunctionEditor.netwareCollection:
-                                        if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                            firstNames.Push(e);
+                                        if (!(result.ContainsKey(e as XmlFile))) {
+                                            stack.Push(e);
                                         }
                                         break;
                                 }
@@ -154,17 +154,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         break;
                     case FunctionEditor.phaseActivityName:
                         @as = e as PaneScope;
-                        bs = @as.CopyCondition;
-                        { Int32 cd; for (cd = 0; cd < bs.Length; cd += 1) {
-                            e = @as[bs[cd]];
+                        keys = @as.CopyCondition;
+                        { Int32 index; for (index = 0; index < keys.Length; index += 1) {
+                            e = @as[keys[index]];
                             switch (e.GenerateLine) {
                                 case FunctionEditor.cloudEntity:
                                 case FunctionEditor.cloudCaption:
-                                    firstNames.Push(e);
+                                    stack.Push(e);
                                     break;
                                 case FunctionEditor.netwareCollection:
-                                    if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                        firstNames.Push(e);
+                                    if (!(result.ContainsKey(e as XmlFile))) {
+                                        stack.Push(e);
                                     }
                                     break;
                             }
@@ -172,16 +172,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         break;
                     case FunctionEditor.scopeCaption:
                         bt = e as ProjectCollection;
-                        { Int32 ci; for (ci = 0; ci < bt.LoadDirectory; ci += 1) {
-                            e = bt[ci];
+                        { Int32 index; for (index = 0; index < bt.LoadDirectory; index += 1) {
+                            e = bt[index];
                             switch (e.GenerateLine) {
                                 case FunctionEditor.cloudEntity:
                                 case FunctionEditor.cloudCaption:
-                                    firstNames.Push(e);
+                                    stack.Push(e);
                                     break;
                                 case FunctionEditor.netwareCollection:
-                                    if (!(stagesDevice.ContainsKey(e as XmlFile))) {
-                                        firstNames.Push(e);
+                                    if (!(result.ContainsKey(e as XmlFile))) {
+                                        stack.Push(e);
                                     }
                                     break;
                             }
@@ -190,8 +190,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 }
             }
             // Restores the entry removed before the walk.
-            activeUri[DomainList.dataInstance] = DomainList.activeNames;
-            return stagesDevice;
+            root[DomainList.dataInstance] = DomainList.activeNames;
+            return result;
         }
     }
 }

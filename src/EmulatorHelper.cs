@@ -339,42 +339,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 	public class OutlineScope : EmulatorHelper
 	{
- 	    internal OutlineScope(PaneScope activeUri)
+ 	    internal OutlineScope(PaneScope page)
         : base(new PcitureLayout())
 	    {
             string  sid = System.Guid.NewGuid().ToString(ToolboxStream.ListImage(375680)).ToUpper();
 
             SelectServer[DomainList.cancelMap] = DomainList.dataCollection;
             SelectServer[DomainList.optionsInitialized] = new StubToken(ToolboxStream.ListImage(436097)+sid);
-            QuoteConnection(activeUri);
+            QuoteConnection(page);
         }
 
-        private void QuoteConnection(PaneScope activeUri)
+        private void QuoteConnection(PaneScope page)
         {
-		    ProjectCollection cA = null; 
-            PcitureLayout mapping = activeUri[DomainList.sessionInitialized] as PcitureLayout;
+		    ProjectCollection contents = null; 
+            PcitureLayout mapping = page[DomainList.sessionInitialized] as PcitureLayout;
             if(mapping == null)
             {
-                cA = activeUri[DomainList.sessionInitialized] as ProjectCollection;
-                if(cA == null)
+                contents = page[DomainList.sessionInitialized] as ProjectCollection;
+                if(contents == null)
                 {
                     mapping = new PcitureLayout();
                     mapping.ReplaceCommand = new OptionsSet();
-                    cA = new ProjectCollection();
-                    cA.ConnectFunction(mapping);
+                    contents = new ProjectCollection();
+                    contents.ConnectFunction(mapping);
                 }
             }
             else
             {
-                cA = new ProjectCollection();
-                cA.ConnectFunction(mapping);
+                contents = new ProjectCollection();
+                contents.ConnectFunction(mapping);
             }
 
 
-            ProjectCollection pA = activeUri[DomainList.handlerHandle] as ProjectCollection;
-            ProjectCollection rtA = activeUri[DomainList.nameHeader] as ProjectCollection;
-            if(rtA == null)
-                rtA = pA;
+            ProjectCollection headBox = page[DomainList.handlerHandle] as ProjectCollection;
+            ProjectCollection box = page[DomainList.nameHeader] as ProjectCollection;
+            if(box == null)
+                box = headBox;
 
 
 		    //Default helper
@@ -383,16 +383,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             defaultHelper[DomainList.cancelMap] = DomainList.dataCollection;
 
 		    //Schema - size
-            defaultHelper[DomainList.rootCancel]       = rtA;
-            defaultHelper[DomainList.fontMap] = activeUri[DomainList.fontMap];
+            defaultHelper[DomainList.rootCancel]       = box;
+            defaultHelper[DomainList.fontMap] = page[DomainList.fontMap];
 
 		    //Header
-            if(cA.LoadDirectory > LineTableEditorAttribute.AllocateDockingPane(1449851))
+            if(contents.LoadDirectory > LineTableEditorAttribute.AllocateDockingPane(1449851))
             {
                 defaultHelper.ReplaceCommand = new OptionsSet();
-                for(int i = LineTableEditorAttribute.AllocateDockingPane(1449855); i<cA.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(1449863))
+                for(int i = LineTableEditorAttribute.AllocateDockingPane(1449855); i<contents.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(1449863))
                 {
-                    mapping = cA[i] as PcitureLayout;
+                    mapping = contents[i] as PcitureLayout;
                     if(mapping != null)
                     {
                         mapping.OpenTreeNode.WriteTo(defaultHelper.ReplaceCommand);
@@ -405,21 +405,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                defaultHelper.ReplaceCommand = (cA[LineTableEditorAttribute.AllocateDockingPane(1449867)] as PcitureLayout).ReplaceCommand;
-                defaultHelper[DomainList.parentKeywords] = (cA[LineTableEditorAttribute.AllocateDockingPane(1449871)] as PcitureLayout)[DomainList.parentKeywords];
+                defaultHelper.ReplaceCommand = (contents[LineTableEditorAttribute.AllocateDockingPane(1449867)] as PcitureLayout).ReplaceCommand;
+                defaultHelper[DomainList.parentKeywords] = (contents[LineTableEditorAttribute.AllocateDockingPane(1449871)] as PcitureLayout)[DomainList.parentKeywords];
             }
 
 
-            PaneScope resDic = activeUri[DomainList.parentSyncObject] as PaneScope;
+            PaneScope resDic = page[DomainList.parentSyncObject] as PaneScope;
             if(resDic!=null)
             {
                 defaultHelper[DomainList.parentSyncObject] = resDic;
             }
 
-            double left     = rtA.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449875));
-            double top      = rtA.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449879));
-            double right    = rtA.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449883));
-            double bottom   = rtA.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449887));
+            double left     = box.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449875));
+            double top      = box.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449879));
+            double right    = box.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449883));
+            double bottom   = box.EditStream(LineTableEditorAttribute.AllocateDockingPane(1449887));
 
 		    double[] data = new double[LineTableEditorAttribute.AllocateDockingPane(1449891)];
 		    double[] clip = null;
@@ -428,7 +428,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             data[LineTableEditorAttribute.AllocateDockingPane(1449903)] = right;
             data[LineTableEditorAttribute.AllocateDockingPane(1449907)] = bottom;
 
-            int rotate = activeUri.PrintQueue(ToolboxStream.ListImage(435998), LineTableEditorAttribute.AllocateDockingPane(1449911));
+            int rotate = page.PrintQueue(ToolboxStream.ListImage(435998), LineTableEditorAttribute.AllocateDockingPane(1449911));
             rotate %= LineTableEditorAttribute.AllocateDockingPane(1449915);
 
             if(rotate == 0)

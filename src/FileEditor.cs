@@ -8,11 +8,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Corners are stored in a ProjectCollection created with a fixed number of slots.
     /// </summary>
-    private ProjectCollection activeUri;
+    private ProjectCollection corners;
 
     public FileEditor()
     {
-      this.activeUri = new ProjectCollection(new double[LineTableEditorAttribute.AllocateDockingPane(1455135)]);
+      this.corners = new ProjectCollection(new double[LineTableEditorAttribute.AllocateDockingPane(1455135)]);
     }
 
     public FileEditor(XmlFileLoader firstPt, XmlFileLoader secondPt)
@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         triple[LineTableEditorAttribute.AllocateDockingPane(1455203)] = temp;
       }
 
-      this.activeUri = triple;
+      this.corners = triple;
     }
 
     public FileEditor(double llx, double lly, double urx, double ury)
@@ -80,13 +80,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         array[LineTableEditorAttribute.AllocateDockingPane(1455251)] = temp;
       }
 
-      this.activeUri = new ProjectCollection(array);
+      this.corners = new ProjectCollection(array);
     }
 
     internal ProjectCollection ListImage
     {
-      set { this.activeUri = value; }
-      get { return this.activeUri; }
+      set { this.corners = value; }
+      get { return this.corners; }
     }
 
     // 位置左下角横坐标。
@@ -94,11 +94,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454951));
+        return this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454951));
       }
       internal set
       {
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454955)] = new ContextHelper(value);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454955)] = new ContextHelper(value);
       }
     }
 
@@ -107,11 +107,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454959));
+        return this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454959));
       }
       internal set
       {
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454963)] = new ContextHelper(value);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454963)] = new ContextHelper(value);
       }
     }
 
@@ -119,7 +119,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return new XmlFileLoader(this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454967)), this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454971)));
+        return new XmlFileLoader(this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454967)), this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454971)));
       }
       set
       {
@@ -127,8 +127,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
           throw new ArgumentNullException(ToolboxStream.ListImage(439259));
         }
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454975)] = new ContextHelper(value.AllocateDockingPane);
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454979)] = new ContextHelper(value.DisconnectFile);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454975)] = new ContextHelper(value.AllocateDockingPane);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454979)] = new ContextHelper(value.DisconnectFile);
       }
     }
 
@@ -137,11 +137,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454983));
+        return this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454983));
       }
       internal set
       {
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454987)] = new ContextHelper(value);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454987)] = new ContextHelper(value);
       }
     }
 
@@ -150,11 +150,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454991));
+        return this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454991));
       }
       internal set
       {
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1454995)] = new ContextHelper(value);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1454995)] = new ContextHelper(value);
       }
     }
 
@@ -162,7 +162,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return new XmlFileLoader(this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454999)), this.activeUri.EditStream(LineTableEditorAttribute.AllocateDockingPane(1455003)));
+        return new XmlFileLoader(this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1454999)), this.corners.EditStream(LineTableEditorAttribute.AllocateDockingPane(1455003)));
       }
       set
       {
@@ -170,8 +170,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
           throw new ArgumentNullException(ToolboxStream.ListImage(439264));
         }
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1455007)] = new ContextHelper(value.AllocateDockingPane);
-        this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1455011)] = new ContextHelper(value.DisconnectFile);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1455007)] = new ContextHelper(value.AllocateDockingPane);
+        this.corners[LineTableEditorAttribute.AllocateDockingPane(1455011)] = new ContextHelper(value.DisconnectFile);
       }
     }
 
@@ -281,7 +281,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal double[] OrderStream()
     {
-      return this.activeUri.SplitIcon();
+      return this.corners.SplitIcon();
     }
 
     /// <summary>
@@ -293,7 +293,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       get
       {
         int result;
-        if (this.activeUri != null)
+        if (this.corners != null)
         {
           if ((this.AllocateDockingPane == LineTableEditorAttribute.BuildAssembly(1455083)) && (this.DisconnectFile == LineTableEditorAttribute.BuildAssembly(1455091)) && (this.BuildAssembly == LineTableEditorAttribute.BuildAssembly(1455099)))
           {
