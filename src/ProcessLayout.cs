@@ -7,10 +7,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ProcessLayout
 	{
-		private double activeUri;
-		private double firstNames;
-		private double sessionToken;
-		private double outputAvailable;
+		private double x;
+		private double y;
+		private double width;
+		private double height;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ProcessLayout" /> class.
@@ -52,8 +52,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			FormatNetwork = r.FormatNetwork;
 			BuildAssembly = r.BuildAssembly;
-			this.sessionToken = r.sessionToken;
-			this.outputAvailable = r.outputAvailable;
+			this.width = r.width;
+			this.height = r.height;
 		}
 
 		/// <summary>
@@ -64,11 +64,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return activeUri;
+				return x;
 			}
 			set
 			{
-				activeUri = value;
+				x = value;
 			}
 		}
 
@@ -80,11 +80,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return y;
 			}
 			set
 			{
-				firstNames = value;
+				y = value;
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return sessionToken;
+				return width;
 			}
 			// Rejects values below the bound from LineTableEditorAttribute and leaves the stored
 			// width unchanged.
@@ -108,7 +108,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(439269));
 				}
-				sessionToken = value;
+				width = value;
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return outputAvailable;
+				return height;
 			}
 			// Same rule as the width: values below the bound throw and the old height is kept.
 			set
@@ -129,7 +129,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(439332));
 				}
-				outputAvailable = value;
+				height = value;
 			}
 		}
 
@@ -161,16 +161,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// The right and bottom edges must be taken before the origin moves. Otherwise the new
 			// width and height would be measured from the shifted corner.
-			double num = this.FormatNetwork + this.AllocateSymbol;
-			double num2 = this.BuildAssembly + this.ShowToolbox;
+			double right = this.FormatNetwork + this.AllocateSymbol;
+			double bottom = this.BuildAssembly + this.ShowToolbox;
 			this.FormatNetwork = Math.Min(this.FormatNetwork, r.FormatNetwork);
 			this.BuildAssembly = Math.Min(this.BuildAssembly, r.BuildAssembly);
-			num = Math.Max(num, r.FormatNetwork + r.AllocateSymbol);
-			num2 = Math.Max(num2, r.BuildAssembly + r.ShowToolbox);
+			right = Math.Max(right, r.FormatNetwork + r.AllocateSymbol);
+			bottom = Math.Max(bottom, r.BuildAssembly + r.ShowToolbox);
 			// Example: (0,0,10,10) joined with (5,5,10,10) gives right and bottom edges of 15, so
 			// the result is (0,0,15,15).
-			this.AllocateSymbol = num - this.FormatNetwork;
-			this.ShowToolbox = num2 - this.BuildAssembly;
+			this.AllocateSymbol = right - this.FormatNetwork;
+			this.ShowToolbox = bottom - this.BuildAssembly;
 		}
 
         /// <summary>
@@ -258,10 +258,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			unchecked
 			{
-				int hash = activeUri.GetHashCode();
-				hash = (hash * 397) ^ firstNames.GetHashCode();
-				hash = (hash * 397) ^ sessionToken.GetHashCode();
-				hash = (hash * 397) ^ outputAvailable.GetHashCode();
+				int hash = x.GetHashCode();
+				hash = (hash * 397) ^ y.GetHashCode();
+				hash = (hash * 397) ^ width.GetHashCode();
+				hash = (hash * 397) ^ height.GetHashCode();
 				return hash;
 			}
 		}
