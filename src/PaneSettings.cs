@@ -9,41 +9,41 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PaneSettings : Collection<DriveDictionary>
     {
-        private ProjectCollection activeUri;
-        private ProjectCollection firstNames;
+        private ProjectCollection settings;
+        private ProjectCollection pairs;
 
         /// <summary>
         /// Loads entries from a flat list that holds name and settings in pairs, so the item at
         /// list index 2k+1 belongs to the name at 2k. When the nested structure is absent, the
         /// collection starts empty.
         /// </summary>
-        internal PaneSettings(PaneScope activeUri)
+        internal PaneSettings(PaneScope root)
         {
-            if (activeUri[DomainList.nextCancel] is PaneScope setting && setting[DomainList.dataPosition] is PaneScope subSetting)
+            if (root[DomainList.nextCancel] is PaneScope setting && setting[DomainList.dataPosition] is PaneScope subSetting)
             {
                 // Flattens the whole nested tree of name and settings pairs into one list. Entries
                 // in sub-trees are listed after those of their parent.
-                this.firstNames = DisconnectFile(subSetting);
+                this.pairs = DisconnectFile(subSetting);
             }
 
-            if (this.firstNames == null)
+            if (this.pairs == null)
             {
-                this.firstNames = new ProjectCollection();
+                this.pairs = new ProjectCollection();
             }
 
             // This second list is kept apart from the paired list and holds only the settings
             // objects.
-            this.activeUri = activeUri[ToolboxStream.ListImage(26230)] as ProjectCollection;
+            this.settings = root[ToolboxStream.ListImage(26230)] as ProjectCollection;
 
             // Steps two slots at a time. For example, a list of 6 slots yields 3 items, at indexes
             // 0, 1 and 2.
-            for (int i = 0; i < this.firstNames.LoadDirectory; i += 2)
+            for (int i = 0; i < this.pairs.LoadDirectory; i += 2)
             {
-                PaneScope newItemSettings = this.firstNames[i + 1] as PaneScope;
+                PaneScope newItemSettings = this.pairs[i + 1] as PaneScope;
 
                 DriveDictionary newItem = new DriveDictionary(newItemSettings)
                 {
-                    DisconnectFile = this.firstNames[i] as SelectionResolver
+                    DisconnectFile = this.pairs[i] as SelectionResolver
                 };
 
                 // Calls the base method directly so that the override does not write the pair back
@@ -54,43 +54,43 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal ProjectCollection AllocateDockingPane
         {
-            get { return this.firstNames; }
+            get { return this.pairs; }
         }
 
-        private ProjectCollection DisconnectFile(PaneScope activeUri)
+        private ProjectCollection DisconnectFile(PaneScope root)
         {
-            ProjectCollection themeSet = new ProjectCollection();
+            ProjectCollection result = new ProjectCollection();
 
-            this.FormatNetwork(themeSet, activeUri);
+            this.FormatNetwork(result, root);
 
-            return themeSet;
+            return result;
         }
 
         /// <summary>
         /// Walks the tree depth first. A pair is copied only when its name and its settings both
         /// have the expected types, and mismatched pairs are skipped.
         /// </summary>
-        private void FormatNetwork(ProjectCollection activeUri, PaneScope firstNames)
+        private void FormatNetwork(ProjectCollection list, PaneScope node)
         {
-            if (firstNames[DomainList.nextCancel] is ProjectCollection controlSet)
+            if (node[DomainList.nextCancel] is ProjectCollection controlSet)
             {
                 for (int i = 0; i < controlSet.LoadDirectory; i += 2)
                 {
                     if (controlSet[i] is SelectionResolver tag && controlSet[i + 1] is PaneScope control)
                     {
-                        activeUri.ConnectFunction(tag);
-                        activeUri.ConnectFunction(control);
+                        list.ConnectFunction(tag);
+                        list.ConnectFunction(control);
                     }
                 }
             }
 
-            if (firstNames[DomainList.pathInstance] is ProjectCollection subControlSets)
+            if (node[DomainList.pathInstance] is ProjectCollection subControlSets)
             {
                 for (int i = 0; i < subControlSets.LoadDirectory; i++)
                 {
                     if (subControlSets[i] is PaneScope subControlSet)
                     {
-                        this.FormatNetwork(activeUri, subControlSet);
+                        this.FormatNetwork(list, subControlSet);
                     }
                 }
             }
@@ -115,14 +115,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // The name goes in before the settings so the pair ends up at 2·index and
                 // 2·index+1, which keeps the list in step with the item positions.
-                this.firstNames.RebuildPlugin(index * 2, newItem.DisconnectFile);
-                this.firstNames.RebuildPlugin((index * 2) + 1, newItem.AllocateDockingPane.AllocateDockingPane);
+                this.pairs.RebuildPlugin(index * 2, newItem.DisconnectFile);
+                this.pairs.RebuildPlugin((index * 2) + 1, newItem.AllocateDockingPane.AllocateDockingPane);
 
                 // The settings object is added to the second list only if it is not already there,
                 // so that list never holds duplicates.
-                if (this.activeUri != null && this.activeUri.PrintServer(newItem.AllocateDockingPane.AllocateDockingPane) == -1)
+                if (this.settings != null && this.settings.PrintServer(newItem.AllocateDockingPane.AllocateDockingPane) == -1)
                 {
-                    this.activeUri.ConnectFunction(newItem.AllocateDockingPane.AllocateDockingPane);
+                    this.settings.ConnectFunction(newItem.AllocateDockingPane.AllocateDockingPane);
                 }
             }
         }
@@ -131,12 +131,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.SetItem(index, newItem);
 
-            this.firstNames[index * 2] = newItem.DisconnectFile;
-            this.firstNames[(index * 2) + 1] = newItem.AllocateDockingPane.AllocateDockingPane;
+            this.pairs[index * 2] = newItem.DisconnectFile;
+            this.pairs[(index * 2) + 1] = newItem.AllocateDockingPane.AllocateDockingPane;
 
-            if (this.activeUri != null && this.activeUri.PrintServer(newItem.AllocateDockingPane.AllocateDockingPane) == -1)
+            if (this.settings != null && this.settings.PrintServer(newItem.AllocateDockingPane.AllocateDockingPane) == -1)
             {
-                this.activeUri.ConnectFunction(newItem.AllocateDockingPane.AllocateDockingPane);
+                this.settings.ConnectFunction(newItem.AllocateDockingPane.AllocateDockingPane);
             }
         }
 
@@ -152,12 +152,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The odd slot is removed first; removing the even slot first would shift the settings
             // down into it and the wrong entry would be removed.
-            this.firstNames.SplitDomain((index * 2) + 1);
-            this.firstNames.SplitDomain(index * 2);
+            this.pairs.SplitDomain((index * 2) + 1);
+            this.pairs.SplitDomain(index * 2);
 
-            if (this.activeUri != null && this.activeUri.PrintServer(item.AllocateDockingPane.AllocateDockingPane) != -1)
+            if (this.settings != null && this.settings.PrintServer(item.AllocateDockingPane.AllocateDockingPane) != -1)
             {
-                this.activeUri.UnregisterPane(item.AllocateDockingPane.AllocateDockingPane);
+                this.settings.UnregisterPane(item.AllocateDockingPane.AllocateDockingPane);
             }
         }
 
@@ -167,11 +167,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected override void ClearItems()
         {
-            this.firstNames.DisableEmulator();
+            this.pairs.DisableEmulator();
 
-            if (this.activeUri != null)
+            if (this.settings != null)
             {
-                this.activeUri.DisableEmulator();
+                this.settings.DisableEmulator();
             }
 
             base.ClearItems();
@@ -214,25 +214,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gets the item in the collection by its name.
         /// </summary>
-        /// <param name="activeUri">The name of the item in the collection.</param>
+        /// <param name="name">The name of the item in the collection.</param>
         /// <returns>The <see cref="DriveDictionary"/> item in the collection.</returns>
         [IndexerName("AllocateSymbol")]
-        public DriveDictionary this[string activeUri]
+        public DriveDictionary this[string name]
         {
             // Linear search that returns the first match by exact, case-sensitive name, or null
             // when nothing matches.
             get
             {
-                DriveDictionary containerType = null;
+                DriveDictionary result = null;
                 for (int i = 0; i < Count; i++)
                 {
-                    if (base[i].DisconnectFile.ExitPciture == activeUri)
+                    if (base[i].DisconnectFile.ExitPciture == name)
                     {
-                        containerType = base[i];
+                        result = base[i];
                         break;
                     }
                 }
-                return containerType;
+                return result;
             }
         }
     }
@@ -242,7 +242,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class NetworkDictionary
     {
-        private XmlFile activeUri;
+        private XmlFile dictionary;
 
         /// <summary>
         /// Initializes new instance of the <see cref="NetworkDictionary"/> class.
@@ -256,54 +256,54 @@ namespace IXVAVIK.Applications.PDFXplorer
             CloseReference = DateTime.Now;
         }
 
-        internal NetworkDictionary(XmlFile activeUri)
+        internal NetworkDictionary(XmlFile dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         internal XmlFile ListImage
         {
-            get { return this.activeUri; }
+            get { return this.dictionary; }
         }
 
         public PaneScope AllocateDockingPane
         {
-            get { return this.activeUri; }
+            get { return this.dictionary; }
         }
 
         public string DisconnectFile
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26237), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26237), string.Empty); }
             set { this.FormatTreeNode(DomainList.versionDisposed, value); }
         }
 
         public string FormatNetwork
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26250), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26250), string.Empty); }
             set { this.FormatTreeNode(DomainList.reasonList, value); }
         }
 
         public string BuildAssembly
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26265), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26265), string.Empty); }
             set { this.FormatTreeNode(DomainList.rootUri, value); }
         }
 
         public string AllocateSymbol
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26282), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26282), string.Empty); }
             set { this.FormatTreeNode(DomainList.sessionList, value); }
         }
 
         public string ShowToolbox
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26301), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26301), string.Empty); }
             set { this.FormatTreeNode(DomainList.activeWindow, value); }
         }
 
         public string PublishTreeNode
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26318), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26318), string.Empty); }
             set { this.FormatTreeNode(DomainList.childLine, value); }
         }
 
@@ -314,23 +314,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string exitDate = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26337), string.Empty);
+                string dateText = this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26337), string.Empty);
 
-                if (exitDate.Length == 0)
+                if (dateText.Length == 0)
                 {
                     return DateTime.MinValue;
                 }
 
-                return ConfigOptions.FormatTreeNode(exitDate);
+                return ConfigOptions.FormatTreeNode(dateText);
             }
 
             set
             {
                 // Setting DateTime.MinValue removes the entry rather than storing it, so it reads
                 // back as empty.
-                string keywordsProvider = value == DateTime.MinValue ? null : ConfigOptions.CloseReference(value);
+                string dateText = value == DateTime.MinValue ? null : ConfigOptions.CloseReference(value);
 
-                this.FormatTreeNode(DomainList.firstContainer, keywordsProvider);
+                this.FormatTreeNode(DomainList.firstContainer, dateText);
             }
         }
 
@@ -338,14 +338,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string exitDate = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26364), string.Empty);
+                string dateText = this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26364), string.Empty);
 
-                if (exitDate.Length == 0)
+                if (dateText.Length == 0)
                 {
                     return DateTime.MinValue;
                 }
 
-                return ConfigOptions.FormatTreeNode(exitDate);
+                return ConfigOptions.FormatTreeNode(dateText);
             }
 
             set
@@ -358,15 +358,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// A null value removes the key, and any other value is stored as a text object.
         /// </summary>
-        private void FormatTreeNode(StubToken activeUri, string firstNames)
+        private void FormatTreeNode(StubToken key, string value)
         {
-            if (firstNames == null)
+            if (value == null)
             {
-                this.activeUri[activeUri] = null;
+                this.dictionary[key] = null;
             }
             else
             {
-                this.activeUri[activeUri] = new SelectionResolver(firstNames);
+                this.dictionary[key] = new SelectionResolver(value);
             }
         }
     }
