@@ -8,10 +8,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class StreamCollection : ConnectionManager, AspectEventArgs
     {
-        private PaneScope lastSyncObject;
-        private StreamCollection userDataSet;
-        private AspectEventArgs parentColor;
-        private PackageResolver sessionToken;
+        private PaneScope dictionary;
+        private StreamCollection parent;
+        private AspectEventArgs kids;
+        private PackageResolver page;
         private AddinEditor urlAvailable;
         private ComponentScope childContainer;
         private DatabaseList addressHandle;
@@ -22,8 +22,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public StreamCollection()
         {
-            lastSyncObject = new XmlFile();
-            lastSyncObject[DomainList.dataInstance] = DomainList.containerInstance;
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.containerInstance;
             // A separate flag kept only on this object and never written to the dictionary.
             namesAvailable = LineTableEditorAttribute.AllocateDockingPane(34760) != 0;
         }
@@ -42,37 +42,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Builds the element from an existing dictionary; registering it in the factory map first
         /// lets kids that point back to it resolve to this instance.
         /// </summary>
-        internal StreamCollection(PaneScope activeUri, MethodFactory firstNames)
+        internal StreamCollection(PaneScope dictionary, MethodFactory factory)
         {
-            lastSyncObject = activeUri;
+            this.dictionary = dictionary;
 
-            firstNames.ViewContext[activeUri] = this;
+            factory.ViewContext[dictionary] = this;
 
-            PaneScope keys = activeUri[DomainList.lockSet] as PaneScope;
-            int key_index = firstNames.SaveDevice.DisconnectFile(keys);
+            PaneScope keys = dictionary[DomainList.lockSet] as PaneScope;
+            int key_index = factory.SaveDevice.DisconnectFile(keys);
             // The page is linked only when the lookup gives back a usable index.
             if ((key_index == LineTableEditorAttribute.AllocateDockingPane(34764) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(34768))
             {
-                sessionToken = firstNames.SaveDevice[key_index];
+                page = factory.SaveDevice[key_index];
             }
 
             // Kids are loaded after the map entry is added, so parent links made while loading
             // find this element.
-            ReplaceOptions(activeUri, firstNames);
+            ReplaceOptions(dictionary, factory);
 
-            ProjectCollection cache = activeUri[DomainList.childReason] as ProjectCollection;
+            ProjectCollection cache = dictionary[DomainList.childReason] as ProjectCollection;
             if (cache != null)
             {
-                urlAvailable = new AddinEditor(cache, firstNames);
+                urlAvailable = new AddinEditor(cache, factory);
             }
 
-            ProjectCollection other = activeUri[DomainList.optionsMap] as ProjectCollection;
+            ProjectCollection other = dictionary[DomainList.optionsMap] as ProjectCollection;
             if (other != null)
             {
                 childContainer = new ComponentScope(other);
             }
 
-            ProjectCollection clone = activeUri[DomainList.lastName] as ProjectCollection;
+            ProjectCollection clone = dictionary[DomainList.lastName] as ProjectCollection;
             if (clone != null)
             {
                 addressHandle = new DatabaseList(clone);
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 // The entry can hold either an array or a single value, and both are accepted.
-                StubToken uri = activeUri[DomainList.lastName] as StubToken;
+                StubToken uri = dictionary[DomainList.lastName] as StubToken;
                 if (uri != null)
                 {
                     addressHandle = new DatabaseList(uri);
@@ -90,22 +90,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public PaneScope CopyIcon
         {
-            get { return lastSyncObject; }
+            get { return dictionary; }
         }
 
         public StreamCollection InsertActivator
         {
-            get { return userDataSet; }
+            get { return parent; }
             // The parent link is mirrored into the dictionary; setting null removes the entry.
-            internal set { userDataSet = value; lastSyncObject[DomainList.managerDisposed] = (object)userDataSet == null ? null : userDataSet.CopyIcon; }
+            internal set { parent = value; dictionary[DomainList.managerDisposed] = (object)parent == null ? null : parent.CopyIcon; }
         }
 
         internal IconType ShowContext 
         {
-            get { return lastSyncObject[DomainList.managerDisposed]; }
+            get { return dictionary[DomainList.managerDisposed]; }
             // Sets the parent entry to a raw object such as the tree root and drops any typed
             // parent link.
-            set { userDataSet = null; lastSyncObject[DomainList.managerDisposed] = value; }
+            set { parent = null; dictionary[DomainList.managerDisposed] = value; }
         }
 
         /// <summary>
@@ -117,22 +117,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public IconType Reduce
         {
-            get { return lastSyncObject; }
+            get { return dictionary; }
         }
 
         public AspectEventArgs EnableVector
         {
-            get { return parentColor; }
+            get { return kids; }
             set
             {
-                parentColor = value;
+                kids = value;
                 // Writes the kid's serial form, an array or a single object, into the kids entry.
-                lastSyncObject[DomainList.lastWindow] = (IconType)(parentColor == null ? null : parentColor.Reduce);
+                dictionary[DomainList.lastWindow] = (IconType)(kids == null ? null : kids.Reduce);
                 // A single element kid gets this element as its parent; in a kid list every
                 // element entry does.
-                if ((object)parentColor is StreamCollection)
+                if ((object)kids is StreamCollection)
                 {
-                    ((StreamCollection)(object)parentColor).InsertActivator = this;
+                    ((StreamCollection)(object)kids).InsertActivator = this;
                 }
                 else
                 {
@@ -155,8 +155,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public PackageResolver DeleteIcon 
         {
-            get { return sessionToken; }
-            set { sessionToken = value; lastSyncObject[DomainList.lockSet] = (object)sessionToken == null ? null : sessionToken.EditComponent; }
+            get { return page; }
+            set { page = value; dictionary[DomainList.lockSet] = (object)page == null ? null : page.EditComponent; }
         }
 
         public String EnableNetwork
@@ -165,7 +165,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The default carries the prefix, so an absent entry comes back as an empty name
                 // after the strip below.
-                String value = lastSyncObject.RebuildXmlFile(DomainList.activeUrl, ToolboxStream.ListImage(5137));
+                String value = dictionary.RebuildXmlFile(DomainList.activeUrl, ToolboxStream.ListImage(5137));
                 if (value.StartsWith(ToolboxStream.ListImage(5137)))
                 {
                     // Removes the leading prefix before decoding the stored name.
@@ -178,7 +178,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (String.IsNullOrEmpty(value))
                 {
-                    lastSyncObject[DomainList.activeUrl] = null;
+                    dictionary[DomainList.activeUrl] = null;
                 }
                 else
                 {
@@ -190,84 +190,84 @@ namespace IXVAVIK.Applications.PDFXplorer
                         value = String.Concat(ToolboxStream.ListImage(5137), value);
                     }
                     value = PaneLoader.BuildAssembly(value, LineTableEditorAttribute.AllocateDockingPane(34748) != 0);
-                    lastSyncObject[DomainList.activeUrl] = new StubToken(value);
+                    dictionary[DomainList.activeUrl] = new StubToken(value);
                 }
             }
         }
 
         public String SplitDrive
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.containerMap, null); }
-            set { lastSyncObject[DomainList.containerMap] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
+            get { return dictionary.RebuildXmlFile(DomainList.containerMap, null); }
+            set { dictionary[DomainList.containerMap] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
         }
 
         public AddinEditor DeleteConfig 
         {
             get { return urlAvailable; }
-            set { urlAvailable = value; lastSyncObject[DomainList.childReason] = urlAvailable == null ? null : urlAvailable.SaveBuilder; }
+            set { urlAvailable = value; dictionary[DomainList.childReason] = urlAvailable == null ? null : urlAvailable.SaveBuilder; }
         }
 
         public ComponentScope ExitMemory 
         {
             get { return childContainer; }
-            set { childContainer = value; lastSyncObject[DomainList.optionsMap] = (object)childContainer == null ? null : childContainer.ListImage; }
+            set { childContainer = value; dictionary[DomainList.optionsMap] = (object)childContainer == null ? null : childContainer.ListImage; }
         }
 
         public DatabaseList FreeOutline
         {
             get { return addressHandle; }
-            set { addressHandle = value; lastSyncObject[DomainList.lastName] = (object)addressHandle == null ? null : addressHandle.AllocateDockingPane; }
+            set { addressHandle = value; dictionary[DomainList.lastName] = (object)addressHandle == null ? null : addressHandle.AllocateDockingPane; }
         }
 
         public int RebuildBuilder
         {
-            get { return lastSyncObject.PrintQueue(DomainList.childHandler, LineTableEditorAttribute.AllocateDockingPane(34752)); }
+            get { return dictionary.PrintQueue(DomainList.childHandler, LineTableEditorAttribute.AllocateDockingPane(34752)); }
             // Negative values remove the entry.
-            set { lastSyncObject[DomainList.childHandler] = value < LineTableEditorAttribute.AllocateDockingPane(34756) ? null : new ContextHelper(value); }
+            set { dictionary[DomainList.childHandler] = value < LineTableEditorAttribute.AllocateDockingPane(34756) ? null : new ContextHelper(value); }
         }
 
         public String ResolveSelection 
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.rootOptions, null); }
-            set { lastSyncObject[DomainList.rootOptions] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
+            get { return dictionary.RebuildXmlFile(DomainList.rootOptions, null); }
+            set { dictionary[DomainList.rootOptions] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
         }
 
         public String ExtractActivator
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.nextName, null); }
-            set { lastSyncObject[DomainList.nextName] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
+            get { return dictionary.RebuildXmlFile(DomainList.nextName, null); }
+            set { dictionary[DomainList.nextName] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
         }
 
         public String CloseXmlFile
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.firstCategory, null); }
-            set { lastSyncObject[DomainList.firstCategory] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
+            get { return dictionary.RebuildXmlFile(DomainList.firstCategory, null); }
+            set { dictionary[DomainList.firstCategory] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
         }
 
         public String FreeSolution
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.activeSession, null); }
-            set { lastSyncObject[DomainList.activeSession] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
+            get { return dictionary.RebuildXmlFile(DomainList.activeSession, null); }
+            set { dictionary[DomainList.activeSession] = String.IsNullOrEmpty(value) ? null : new SelectionResolver(value); }
         }
 
         public String TestRegistry
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.versionCount, null); }
+            get { return dictionary.RebuildXmlFile(DomainList.versionCount, null); }
             // Unlike the properties above, an empty string is stored here and only null removes
             // the entry.
-            set { lastSyncObject[DomainList.versionCount] = value != null ? new SelectionResolver(value) : null; }
+            set { dictionary[DomainList.versionCount] = value != null ? new SelectionResolver(value) : null; }
         }
 
         public String ReduceVector 
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.nameAvailable, null); }
-            set { lastSyncObject[DomainList.nameAvailable] = value != null ? new SelectionResolver(value) : null; }
+            get { return dictionary.RebuildXmlFile(DomainList.nameAvailable, null); }
+            set { dictionary[DomainList.nameAvailable] = value != null ? new SelectionResolver(value) : null; }
         }
 
         public String OrderEditor
         {
-            get { return lastSyncObject.RebuildXmlFile(DomainList.parentReason, null); }
-            set { lastSyncObject[DomainList.parentReason] = value != null ? new SelectionResolver(value) : null; }
+            get { return dictionary.RebuildXmlFile(DomainList.parentReason, null); }
+            set { dictionary[DomainList.parentReason] = value != null ? new SelectionResolver(value) : null; }
         }
 
         public bool EnableActivity 
@@ -280,16 +280,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Adds a kid. The first kid is stored alone; a second one turns the kids into a list
         /// holding both, so the order is kept.
         /// </summary>
-        public void ReduceMenuItem(AspectEventArgs activeUri)
+        public void ReduceMenuItem(AspectEventArgs kid)
         {
             if (this.EnableVector == null)
             {
-                EnableVector = activeUri;
+                EnableVector = kid;
             }
             else
             {
                 // add to collection
-                OptionsDesigner items = parentColor as OptionsDesigner;
+                OptionsDesigner items = kids as OptionsDesigner;
                 if (items == null)
                 {
                     // convert to list
@@ -299,22 +299,22 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // links.
                     this.EnableVector = items;
                 }
-                items.Add(activeUri);
+                items.Add(kid);
             }
         }
 
-        private void ReplaceOptions(PaneScope activeUri, MethodFactory firstNames)
+        private void ReplaceOptions(PaneScope dictionary, MethodFactory factory)
         {
-            ProjectCollection datump_object = activeUri[DomainList.lastWindow] as ProjectCollection;
-            if (datump_object != null)
+            ProjectCollection kidArray = dictionary[DomainList.lastWindow] as ProjectCollection;
+            if (kidArray != null)
             {
-                parentColor = new OptionsDesigner(this, datump_object, firstNames);
+                kids = new OptionsDesigner(this, kidArray, factory);
             }
             else
             {
                 // A kid that is not an array is resolved as a single kid; an absent entry gives
                 // null.
-                parentColor = SearchToolbox(this, activeUri[DomainList.lastWindow], firstNames);
+                kids = SearchToolbox(this, dictionary[DomainList.lastWindow], factory);
             }
         }
 
@@ -323,37 +323,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// is chosen by its type entry, with anything unmatched read as a structure element whose
         /// parent is set to the given one. Other values give null.
         /// </summary>
-        internal static AspectEventArgs SearchToolbox(StreamCollection activeUri, IconType firstNames, MethodFactory sessionToken)
+        internal static AspectEventArgs SearchToolbox(StreamCollection parent, IconType entry, MethodFactory factory)
         {
-            AspectEventArgs obj = null;
-            ContextHelper integer = firstNames as ContextHelper;
+            AspectEventArgs result = null;
+            ContextHelper integer = entry as ContextHelper;
             if (integer != null)
             {
-                obj = new CommandLoader(integer);
+                result = new CommandLoader(integer);
             }
             else
             {
-                PaneScope it = firstNames as PaneScope;
+                PaneScope it = entry as PaneScope;
                 if (it != null)
                 {
-                    String obj_tag = it.RebuildXmlFile(DomainList.dataInstance, String.Empty);
+                    String type = it.RebuildXmlFile(DomainList.dataInstance, String.Empty);
 
-                    if (obj_tag == ToolboxStream.ListImage(49900))
+                    if (type == ToolboxStream.ListImage(49900))
                     {
-                        obj = new MethodCollection(it, sessionToken);
+                        result = new MethodCollection(it, factory);
                     }
-                    else if (obj_tag == ToolboxStream.ListImage(49909))
+                    else if (type == ToolboxStream.ListImage(49909))
                     {
-                        obj = new DatabaseToken(it);
+                        result = new DatabaseToken(it);
                     }
                     else
                     {
-                        obj = new StreamCollection(it, sessionToken);
-                        ((StreamCollection)obj).InsertActivator = activeUri;
+                        result = new StreamCollection(it, factory);
+                        ((StreamCollection)result).InsertActivator = parent;
                     }
                 }
             }
-            return obj;
+            return result;
         }
     }
 }
