@@ -5,32 +5,32 @@ using System.Collections.ObjectModel;
 namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
-    /// Holds entries keyed by EditIcon. When the collection belongs to a resolver (sessionToken),
+    /// Holds entries keyed by EditIcon. When the collection belongs to a resolver (resolver),
     /// entries with the same name are merged into one instead of being added twice.
     /// </summary>
     public class EditorDesigner : Collection<IconList>
     {
-        private ConditionToken activeUri = null;
+        private ConditionToken owner = null;
         private bool firstNames;
 
-        private PackageResolver sessionToken = null;
+        private PackageResolver resolver = null;
 
         /// <summary>
         /// Makes sure the owner's node has a window collection before any entry is added.
         /// </summary>
-        internal EditorDesigner(ConditionToken activeUri)
+        internal EditorDesigner(ConditionToken owner)
         {
-            this.activeUri = activeUri;
+            this.owner = owner;
 
-            if (activeUri != null)
+            if (owner != null)
             {
                 ProjectCollection pcWindows =
-                    activeUri.CloseReference[DomainList.versionHeader] as ProjectCollection;
+                    owner.CloseReference[DomainList.versionHeader] as ProjectCollection;
 
                 if (pcWindows == null)
                 {
                     pcWindows = new ProjectCollection();
-                    activeUri.CloseReference[DomainList.versionHeader] = pcWindows;
+                    owner.CloseReference[DomainList.versionHeader] = pcWindows;
                 }
             }
         }
@@ -52,12 +52,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return sessionToken;
+                return resolver;
             }
 
             set
             {
-                sessionToken = value;
+                resolver = value;
             }
         }
 
@@ -65,21 +65,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Only allowed on a collection without a resolver. It links the entry to the owner and
         /// skips the add when the name is already present.
         /// </summary>
-        internal void BuildAssembly(IconList activeUri)
+        internal void BuildAssembly(IconList entry)
         {
-            if (sessionToken != null)
+            if (resolver != null)
             {
                 throw new InvalidOperationException(
                     ToolboxStream.ListImage(52939));
             }
 
-            activeUri.SearchToolbox = this.activeUri;
+            entry.SearchToolbox = this.owner;
 
-            this.activeUri.Reduce(activeUri, activeUri.EditIcon);
+            this.owner.Reduce(entry, entry.EditIcon);
 
-            if (this[activeUri.EditIcon] == null)
+            if (this[entry.EditIcon] == null)
             {
-                base.InsertItem(this.Count, activeUri);
+                base.InsertItem(this.Count, entry);
             }
         }
 
@@ -89,7 +89,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected override void InsertItem(int index, IconList newItem)
         {
-            if (sessionToken == null)
+            if (resolver == null)
             {
                 throw new ArgumentException(ToolboxStream.ListImage(53042));
             }
@@ -101,10 +101,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (newItem.SaveBuilder[i].HideQueue == 0
                     && firstNames == true)
                 {
-                    newItem.SaveBuilder[i].HideQueue = sessionToken.EditIcon;
+                    newItem.SaveBuilder[i].HideQueue = resolver.EditIcon;
                 }
 
-                sessionToken.IncreaseAssistant.Add(newItem.SaveBuilder[i]);
+                resolver.IncreaseAssistant.Add(newItem.SaveBuilder[i]);
             }
 
             newXmlWindow = false;
@@ -127,9 +127,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // When there is no local match, the linked configuration is tried: a same-named entry
             // there takes the sites, and otherwise this entry is added to it.
-            if (sessionToken.CopyCondition != null && newXmlWindow == false)
+            if (resolver.CopyCondition != null && newXmlWindow == false)
             {
-                IconList inheritElement = sessionToken.CopyCondition.
+                IconList inheritElement = resolver.CopyCondition.
                     EnableConnection.OrderStream[newItem.EditIcon];
 
                 if (inheritElement != null)
@@ -148,7 +148,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
-                    sessionToken.CopyCondition.EnableConnection.
+                    resolver.CopyCondition.EnableConnection.
                         OrderStream.
                         BuildAssembly(newItem);
                 }
@@ -171,19 +171,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             IconList child = this[index];
 
-            if (sessionToken != null)
+            if (resolver != null)
             {
                 for (int i = child.SaveBuilder.Count - 1; i >= 0; i--)
                 {
-                    if (child.SaveBuilder[i].TogglePage == sessionToken)
+                    if (child.SaveBuilder[i].TogglePage == resolver)
                     {
                         child.SaveBuilder.Remove(child.SaveBuilder[i]);
                     }
                 }
 
-                if (child.SaveBuilder.Count == 0 && sessionToken.CopyCondition != null)
+                if (child.SaveBuilder.Count == 0 && resolver.CopyCondition != null)
                 {
-                    sessionToken.CopyCondition.EnableConnection.OrderStream.Remove(child);
+                    resolver.CopyCondition.EnableConnection.OrderStream.Remove(child);
                 }
             }
             else
@@ -196,7 +196,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
 
-                activeUri.EnablePage(child);
+                owner.EnablePage(child);
             }
 
             base.RemoveItem(index);
@@ -210,7 +210,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int count = this.Count;
 
-            if (sessionToken != null)
+            if (resolver != null)
             {
                 for (int i = count - 1; i >= 0; i--)
                 {
@@ -219,12 +219,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                for (int i = 0; i < activeUri.FormatTreeNode.SaveDevice.Count; i++)
+                for (int i = 0; i < owner.FormatTreeNode.SaveDevice.Count; i++)
                 {
-                    if (activeUri.FormatTreeNode.SaveDevice[i].ReplaceAssembly
+                    if (owner.FormatTreeNode.SaveDevice[i].ReplaceAssembly
                         != null)
                     {
-                        activeUri.FormatTreeNode.SaveDevice[i].
+                        owner.FormatTreeNode.SaveDevice[i].
                             ReplaceAssembly.Clear();
                     }
                 }
@@ -255,9 +255,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 base.InsertItem(Count, child);
 
-                if (this.activeUri != null)
+                if (this.owner != null)
                 {
-                    child.SearchToolbox = this.activeUri;
+                    child.SearchToolbox = this.owner;
                 }
             }
         }
@@ -272,7 +272,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal StoreSite AttachToolbar(PaneScope activeUri)
+        internal StoreSite AttachToolbar(PaneScope dictionary)
         {
             for (int i = 0; i < this.Count; i++)
             {
@@ -280,7 +280,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 for (int j = 0; j < collection.Count; j++)
                 {
-                    if (collection[j].LoadClient == activeUri)
+                    if (collection[j].LoadClient == dictionary)
                     {
                         return collection[j];
                     }
@@ -295,13 +295,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// that name.
         /// </summary>
         [System.Runtime.CompilerServices.IndexerName("CloseReference")]
-        public IconList this[string activeUri]
+        public IconList this[string name]
         {
             get
             {
                 for (int i = 0; i < this.Count; i++)
                 {
-                    if (base[i].EditIcon == activeUri)
+                    if (base[i].EditIcon == name)
                     {
                         return base[i];
                     }
@@ -311,9 +311,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public void FormatTreeNode(string activeUri)
+        public void FormatTreeNode(string name)
         {
-            IconList iconWindow = this[activeUri];
+            IconList iconWindow = this[name];
 
             if (iconWindow != null)
             {
