@@ -9,20 +9,20 @@ namespace IXVAVIK.Applications.PDFXplorer
   /// </summary>
   public class SolutionType
   {
-    private string activeUri;
+    private string name;
 
-    private double firstNames;
+    private double width;
 
-    private double sessionToken;
+    private double height;
 
     /// <summary>
     /// The name is only used for display. Equality and matching depend only on the two numbers.
     /// </summary>
-    public SolutionType(string activeUri, double firstNames, double sessionToken)
+    public SolutionType(string name, double width, double height)
     {
-      this.activeUri = activeUri;
-      this.firstNames = firstNames;
-      this.sessionToken = sessionToken;
+      this.name = name;
+      this.width = width;
+      this.height = height;
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri;
+        return name;
       }
     }
 
@@ -129,7 +129,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return firstNames;
+        return width;
       }
     }
 
@@ -137,14 +137,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return sessionToken;
+        return height;
       }
     }
 
     public override string ToString()
     {
       return string.Format(ToolboxStream.ListImage(25689),
-          activeUri, firstNames, sessionToken);
+          name, width, height);
     }
 
     public override bool Equals(object obj)
@@ -158,28 +158,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       // Equality compares only the two numbers and ignores the name, so an entry built by
       // ViewContext for unmatched values equals any entry with the same exact pair.
-      return (firstNames != type.firstNames || sessionToken != type.sessionToken) ? false : true;
+      return (width != type.width || height != type.height) ? false : true;
     }
 
     public override int GetHashCode()
     {
       // Each number is scaled by 100000 and truncated before adding, so values equal under Equals
       // always give the same hash. For example, 0.5 and 1.25 give 50000 + 125000 = 175000.
-      return (int)(firstNames * 100000.0d) + (int)(sessionToken * 100000.0d);
+      return (int)(width * 100000.0d) + (int)(height * 100000.0d);
     }
 
     /// <summary>
-    /// Compares this entry with another entry's pair using firstNames as the tolerance. A null
+    /// Compares this entry with another entry's pair using tolerance as the tolerance. A null
     /// entry never matches.
     /// </summary>
-    public bool OpenConnection(SolutionType activeUri, double firstNames)
+    public bool OpenConnection(SolutionType other, double tolerance)
     {
-      if (activeUri == null)
+      if (other == null)
       {
         return false;
       }
 
-      return OpenConnection(activeUri.firstNames, activeUri.sessionToken, firstNames);
+      return OpenConnection(other.width, other.height, tolerance);
     }
 
     /// <summary>
@@ -187,10 +187,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// stored pair (10.0, 20.0) and tolerance 0.5, the pair (10.4, 19.5) matches and (10.6, 20.0)
     /// does not. A NaN on either side makes the comparison false, so it never matches.
     /// </summary>
-    public bool OpenConnection(double activeUri, double firstNames, double sessionToken)
+    public bool OpenConnection(double width, double height, double tolerance)
     {
-      return (!(Math.Abs(this.firstNames - activeUri) <= sessionToken)
-          || !(Math.Abs(this.sessionToken - firstNames) <= sessionToken))
+      return (!(Math.Abs(this.width - width) <= tolerance)
+          || !(Math.Abs(this.height - height) <= tolerance))
               ? false
               : true;
     }
@@ -199,169 +199,169 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// Returns the first predefined entry whose pair matches within messageCollection. The order of
     /// the checks below is significant when ranges overlap.
     /// </summary>
-    public static SolutionType ViewContext(double activeUri, double firstNames)
+    public static SolutionType ViewContext(double width, double height)
     {
-      if (outputAvailable.OpenConnection(activeUri, firstNames, messageCollection))
+      if (outputAvailable.OpenConnection(width, height, messageCollection))
       {
         return outputAvailable;
       }
-      else if (categoryAvailable.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (categoryAvailable.OpenConnection(width, height, messageCollection))
       {
         return categoryAvailable;
       }
-      else if (lastSyncObject.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lastSyncObject.OpenConnection(width, height, messageCollection))
       {
         return lastSyncObject;
       }
-      else if (userDataSet.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (userDataSet.OpenConnection(width, height, messageCollection))
       {
         return userDataSet;
       }
-      else if (parentColor.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (parentColor.OpenConnection(width, height, messageCollection))
       {
         return parentColor;
       }
-      else if (urlAvailable.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (urlAvailable.OpenConnection(width, height, messageCollection))
       {
         return urlAvailable;
       }
-      else if (childContainer.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (childContainer.OpenConnection(width, height, messageCollection))
       {
         return childContainer;
       }
-      else if (addressHandle.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (addressHandle.OpenConnection(width, height, messageCollection))
       {
         return addressHandle;
       }
-      else if (namesAvailable.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (namesAvailable.OpenConnection(width, height, messageCollection))
       {
         return namesAvailable;
       }
-      else if (fontCollection.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (fontCollection.OpenConnection(width, height, messageCollection))
       {
         return fontCollection;
       }
-      else if (messageID.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (messageID.OpenConnection(width, height, messageCollection))
       {
         return messageID;
       }
-      else if (generatorMap.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (generatorMap.OpenConnection(width, height, messageCollection))
       {
         return generatorMap;
       }
-      else if (activeFilter.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (activeFilter.OpenConnection(width, height, messageCollection))
       {
         return activeFilter;
       }
-      else if (nodeToken.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (nodeToken.OpenConnection(width, height, messageCollection))
       {
         return nodeToken;
       }
-      else if (valuesEnabled.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (valuesEnabled.OpenConnection(width, height, messageCollection))
       {
         return valuesEnabled;
       }
-      else if (namesID.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (namesID.OpenConnection(width, height, messageCollection))
       {
         return namesID;
       }
-      else if (containerCollection.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (containerCollection.OpenConnection(width, height, messageCollection))
       {
         return containerCollection;
       }
-      else if (rootPath.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (rootPath.OpenConnection(width, height, messageCollection))
       {
         return rootPath;
       }
-      else if (queryDisposed.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (queryDisposed.OpenConnection(width, height, messageCollection))
       {
         return queryDisposed;
       }
-      else if (uriInstance.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (uriInstance.OpenConnection(width, height, messageCollection))
       {
         return uriInstance;
       }
-      else if (categoryInstance.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (categoryInstance.OpenConnection(width, height, messageCollection))
       {
         return categoryInstance;
       }
-      else if (uriDisposed.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (uriDisposed.OpenConnection(width, height, messageCollection))
       {
         return uriDisposed;
       }
-      else if (activeColor.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (activeColor.OpenConnection(width, height, messageCollection))
       {
         return activeColor;
       }
-      else if (childValues.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (childValues.OpenConnection(width, height, messageCollection))
       {
         return childValues;
       }
-      else if (childLog.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (childLog.OpenConnection(width, height, messageCollection))
       {
         return childLog;
       }
-      else if (firstMessage.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (firstMessage.OpenConnection(width, height, messageCollection))
       {
         return firstMessage;
       }
-      else if (previousOptions.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (previousOptions.OpenConnection(width, height, messageCollection))
       {
         return previousOptions;
       }
-      else if (lastValues.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lastValues.OpenConnection(width, height, messageCollection))
       {
         return lastValues;
       }
-      else if (lineSet.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lineSet.OpenConnection(width, height, messageCollection))
       {
         return lineSet;
       }
-      else if (sessionMap.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (sessionMap.OpenConnection(width, height, messageCollection))
       {
         return sessionMap;
       }
-      else if (propStoreHandle.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (propStoreHandle.OpenConnection(width, height, messageCollection))
       {
         return propStoreHandle;
       }
-      else if (lastKeywords.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lastKeywords.OpenConnection(width, height, messageCollection))
       {
         return lastKeywords;
       }
-      else if (captionCount.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (captionCount.OpenConnection(width, height, messageCollection))
       {
         return captionCount;
       }
-      else if (cancelToken.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (cancelToken.OpenConnection(width, height, messageCollection))
       {
         return cancelToken;
       }
-      else if (urlHandle.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (urlHandle.OpenConnection(width, height, messageCollection))
       {
         return urlHandle;
       }
-      else if (messageEnabled.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (messageEnabled.OpenConnection(width, height, messageCollection))
       {
         return messageEnabled;
       }
-      else if (lastUrl.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lastUrl.OpenConnection(width, height, messageCollection))
       {
         return lastUrl;
       }
-      else if (previousGenerator.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (previousGenerator.OpenConnection(width, height, messageCollection))
       {
         return previousGenerator;
       }
-      else if (idEnabled.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (idEnabled.OpenConnection(width, height, messageCollection))
       {
         return idEnabled;
       }
-      else if (colorCount.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (colorCount.OpenConnection(width, height, messageCollection))
       {
         return colorCount;
       }
-      else if (lockInstance.OpenConnection(activeUri, firstNames, messageCollection))
+      else if (lockInstance.OpenConnection(width, height, messageCollection))
       {
         return lockInstance;
       }
@@ -369,7 +369,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       {
         // With no match, a fresh entry carrying the caller's numbers is returned instead of null,
         // so callers always get an object. It is never one of the shared instances.
-        return new SolutionType("Unknown datum type", activeUri, firstNames);
+        return new SolutionType("Unknown datum type", width, height);
       }
     }
   }
