@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Private fields
 
-		private ProjectCollection activeUri;
+		private ProjectCollection slots;
 
 		#endregion
 
@@ -18,21 +18,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public OutlineInfo() : base()
 		{
-			this.activeUri = new ProjectCollection();
+			this.slots = new ProjectCollection();
 		}
 
-		internal OutlineInfo(ProjectCollection activeUri)
+		internal OutlineInfo(ProjectCollection array)
 		{
-			this.activeUri = activeUri;
+			this.slots = array;
 			// Steps by 2, reading only even slots; non-dictionary entries are skipped.
-			for (int a = 0; a < activeUri.LoadDirectory; a += 2)
+			for (int index = 0; index < array.LoadDirectory; index += 2)
 			{
-				PaneScope b = activeUri[a] as PaneScope;
-				if (b != null)
+				PaneScope dictionary = array[index] as PaneScope;
+				if (dictionary != null)
 				{
-					MemorySerializer m = new MemorySerializer(b);
+					MemorySerializer item = new MemorySerializer(dictionary);
 					// Appends at the current item count, so skipped pairs leave no gap.
-					base.InsertItem(base.Count, m);
+					base.InsertItem(base.Count, item);
 				}
 			}
 		}
@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.activeUri;
+				return this.slots;
 			}
 		}
 
@@ -58,16 +58,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			base.InsertItem(index, newViewport);
 			// The dictionary is added to the array only when the lookup returns that sentinel
 			// result, so an already-present one is not added twice.
-			if (this.activeUri.PrintServer(newViewport.FormatNetwork) == LineTableEditorAttribute.AllocateDockingPane(32992))
-				this.activeUri.RebuildPlugin(index, newViewport.FormatNetwork);
+			if (this.slots.PrintServer(newViewport.FormatNetwork) == LineTableEditorAttribute.AllocateDockingPane(32992))
+				this.slots.RebuildPlugin(index, newViewport.FormatNetwork);
 		}
 
 		protected override void SetItem(int index, MemorySerializer viewport)
 		{
-			int pos = this.activeUri.PrintServer(base[index].FormatNetwork);
+			int pos = this.slots.PrintServer(base[index].FormatNetwork);
 			base.SetItem(index, viewport);
 			if (pos != LineTableEditorAttribute.AllocateDockingPane(32992))
-				this.activeUri[pos] = viewport.FormatNetwork;
+				this.slots[pos] = viewport.FormatNetwork;
 		}
 
 		protected override void RemoveItem(int index)
@@ -76,14 +76,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			base.RemoveItem(index);
 			// The item is read before removal so its dictionary can still be unregistered
 			// afterwards.
-			this.activeUri.UnregisterPane(viewport.FormatNetwork);
+			this.slots.UnregisterPane(viewport.FormatNetwork);
 		}
 
 		protected override void ClearItems()
 		{
 			base.ClearItems();
 			// Clears the backing array as well, keeping it in step with the emptied list.
-			this.activeUri.DisableEmulator();
+			this.slots.DisableEmulator();
 		}
 
         #endregion
