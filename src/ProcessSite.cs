@@ -25,38 +25,38 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal DeviceService PublishTreeNode
 		{
-			get { return activeUri; }
-			set { activeUri = value; }
+			get { return dictionary; }
+			set { dictionary = value; }
 		}
 		public PaneScope AttachToolbar
 		{
-			get { return this.activeUri; }
+			get { return this.dictionary; }
 		}
 
 
 		public string CloseReference
 		{
-			get { return this.activeUri.RebuildXmlFile(DomainList.propStoreInstance, ""); }
+			get { return this.dictionary.RebuildXmlFile(DomainList.propStoreInstance, ""); }
 			// Assigning null removes the entry rather than storing an empty value.
-			set { this.activeUri[DomainList.propStoreInstance] = (value == null) ? null : new SelectionResolver(value); }
+			set { this.dictionary[DomainList.propStoreInstance] = (value == null) ? null : new SelectionResolver(value); }
 		}
 
 		public string FormatTreeNode
 		{
-			get { return this.activeUri.RebuildXmlFile(DomainList.categoryToken, ""); }
-			set { this.activeUri[DomainList.categoryToken] = (value == null) ? null : new SelectionResolver(value); }
+			get { return this.dictionary.RebuildXmlFile(DomainList.categoryToken, ""); }
+			set { this.dictionary[DomainList.categoryToken] = (value == null) ? null : new SelectionResolver(value); }
 		}
 
 		public string OrderStream
 		{
-			get { return this.activeUri.RebuildXmlFile(DomainList.optionsInitialized, ""); }
-			set { this.activeUri[DomainList.optionsInitialized] = (value == null) ? null : new SelectionResolver(value); }
+			get { return this.dictionary.RebuildXmlFile(DomainList.optionsInitialized, ""); }
+			set { this.dictionary[DomainList.optionsInitialized] = (value == null) ? null : new SelectionResolver(value); }
 		}
 
 		public string BuildSymbol
 		{
-			get { return this.activeUri.RebuildXmlFile(DomainList.lockToken, ""); }
-			set { this.activeUri[DomainList.lockToken] = (value == null) ? null : new SelectionResolver(value); }
+			get { return this.dictionary.RebuildXmlFile(DomainList.lockToken, ""); }
+			set { this.dictionary[DomainList.lockToken] = (value == null) ? null : new SelectionResolver(value); }
 		}
 
 		public DateTime DisablePage
@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get 
 			{
 				// A missing entry reads as DateTime.MinValue, which callers can test for.
-				string valueText = this.activeUri.RebuildXmlFile(DomainList.lastFont, null);
+				string valueText = this.dictionary.RebuildXmlFile(DomainList.lastFont, null);
 				return (valueText == null) ? DateTime.MinValue : ConfigOptions.FormatTreeNode(valueText);
 			}
     
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Assigning DateTime.MinValue stores the current time instead, so MinValue can
                 // never be written back.
                 string valueText = ConfigOptions.CloseReference((value == DateTime.MinValue) ? DateTime.Now : value);
-				this.activeUri[DomainList.lastFont] = new SelectionResolver(valueText);
+				this.dictionary[DomainList.lastFont] = new SelectionResolver(valueText);
 			}
 		}
 
@@ -114,17 +114,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal long EnablePage
 		{
-			get { return this.activeUri.RegisterDisk; }
+			get { return this.dictionary.RegisterDisk; }
 		}
 
 		internal long DeleteIcon
 		{
-			get { return this.activeUri.NavigatePlugin; }
+			get { return this.dictionary.NavigatePlugin; }
 		}
 
 		internal long OpenDockingPane
 		{
-			get { return this.activeUri.OpenPciture; }
+			get { return this.dictionary.OpenPciture; }
 		}
 
 		#endregion
@@ -146,7 +146,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region ProcessSite Fields
 
-		private DeviceService activeUri = null;
+		private DeviceService dictionary = null;
 		protected X509Certificate2 firstNames = null;
 		protected DomainOptions sessionToken;
 		protected int outputAvailable = 1;
