@@ -11,21 +11,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal VectorContext(ProjectCollection activeUri) : base(activeUri){
             // A NetworkCollection base is replaced by a plain space chosen from its alternate's
             // kind, so palette lookups go through that simpler space.
-            IconType softSettings = ViewContext.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1357889));
-            activeFilter = DockingPaneInfo.ReplaceOptions(softSettings);
-            NetworkCollection ztriggers = activeFilter as NetworkCollection;
-            if (ztriggers != null)
+            IconType baseEntry = ViewContext.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1357889));
+            baseSpace = DockingPaneInfo.ReplaceOptions(baseEntry);
+            NetworkCollection networkBase = baseSpace as NetworkCollection;
+            if (networkBase != null)
             {
-                switch (ztriggers.ExitNetwork.ReduceMenuItem)
+                switch (networkBase.ExitNetwork.ReduceMenuItem)
                 {
                     case DomainSet.XmlFileEventArgs:
-                        activeFilter = new DomainLayout();
+                        baseSpace = new DomainLayout();
                         break;
                     case DomainSet.StreamOptions:
-                        activeFilter = new EditorToken();
+                        baseSpace = new EditorToken();
                         break;
                     case DomainSet.DockingPaneInfo:
-                        activeFilter = new StreamOptions();
+                        baseSpace = new StreamOptions();
                         break;
                 }
             }
@@ -35,8 +35,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		public VectorContext() : base(new ProjectCollection())
         {
             ViewContext.ConnectFunction(DomainList.syncObjectInstance);
-            activeFilter = new EditorToken();
-            ViewContext.ConnectFunction(activeFilter.OrderEditor);
+            baseSpace = new EditorToken();
+            ViewContext.ConnectFunction(baseSpace.OrderEditor);
             ViewContext.ConnectFunction(new ContextHelper(LineTableEditorAttribute.BuildAssembly(1357901)));
             PcitureLayout i = new PcitureLayout();
             // The default palette table is created zeroed, at a size fixed by the constant.
@@ -55,16 +55,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         #endregion
         #region private fields
-        DockingPaneInfo activeFilter;
-        byte[] nodeToken;
-        double[] valuesEnabled;
+        DockingPaneInfo baseSpace;
+        byte[] rgbBytes;
+        double[] components;
         #endregion
         #region public properties
         public DockingPaneInfo UncheckTextFile
 		{
 			get
 			{
-				return this.activeFilter;
+				return this.baseSpace;
 			}
 			set
 			{
@@ -72,8 +72,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(397025), ToolboxStream.ListImage(397054));
                 }
-                this.activeFilter = value;
-                this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357605)] = activeFilter.OrderEditor;
+                this.baseSpace = value;
+                this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357605)] = baseSpace.OrderEditor;
             }
 		}
         /// <summary>
@@ -99,47 +99,47 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-                byte[] d = null;
-                PcitureLayout dx = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357633)] as PcitureLayout;
-                if (dx != null)
+                byte[] table = null;
+                PcitureLayout stream = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357633)] as PcitureLayout;
+                if (stream != null)
                 {
-                    d = (dx.OpenTreeNode as OptionsSet).ReduceVector();
+                    table = (stream.OpenTreeNode as OptionsSet).ReduceVector();
                 }
                 else
                 {
-                    SelectionResolver dg = this.ViewContext.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1357637)) as SelectionResolver;
-                    if (dg != null)
+                    SelectionResolver text = this.ViewContext.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1357637)) as SelectionResolver;
+                    if (text != null)
                     {
-                        d = dg.OpenStream;
+                        table = text.OpenStream;
                     }
                 }
                 // The table must hold one group of base components per entry; e.g. 256 entries of
                 // a 3-component base need 768 bytes.
-                int dr = TogglePackage * activeFilter.InsertActivator;
+                int size = TogglePackage * baseSpace.InsertActivator;
                 // A missing or short table is padded; every third padded byte is set to 255 and
                 // the rest stay zero.
-                if (d == null || d.Length < dr)
+                if (table == null || table.Length < size)
                 {
-                    byte[] db = new byte[dr];
-                    if (d == null)
+                    byte[] padded = new byte[size];
+                    if (table == null)
                     {
-                        for (int dc = 0; dc < db.Length; dc += 3)
+                        for (int index = 0; index < padded.Length; index += 3)
                         {
-                            db[dc] = (byte)255;
+                            padded[index] = (byte)255;
                         }
                     }
                     else
                     {
-                        // Existing bytes are kept and only the tail past d.Length is padded.
-                        Buffer.BlockCopy(d, 0, db, 0, d.Length);
-                        for (int dc = d.Length; dc < db.Length; dc += 3)
+                        // Existing bytes are kept and only the tail past table.Length is padded.
+                        Buffer.BlockCopy(table, 0, padded, 0, table.Length);
+                        for (int index = table.Length; index < padded.Length; index += 3)
                         {
-                            db[dc] = (byte)255;
+                            padded[index] = (byte)255;
                         }
                     }
-                    d = db;
+                    table = padded;
                 }
-                return d;
+                return table;
             }
 			set
 			{
@@ -147,20 +147,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(397231), ToolboxStream.ListImage(397252));
                 }
-                PcitureLayout dx = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357673)] as PcitureLayout;
-                if (dx != null)
+                PcitureLayout stream = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357673)] as PcitureLayout;
+                if (stream != null)
                 {
                     // The cleared entry is reset before new bytes are stored, so the layout keeps
                     // no value from the previous table.
-                    dx[DomainList.parentKeywords] = null;
-                    dx.DisposeStub = value;
+                    stream[DomainList.parentKeywords] = null;
+                    stream.DisposeStub = value;
                 }
                 else
                 {
-                    SelectionResolver dg = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357677)] as SelectionResolver;
-                    if (dg != null)
+                    SelectionResolver text = this.ViewContext[LineTableEditorAttribute.AllocateDockingPane(1357677)] as SelectionResolver;
+                    if (text != null)
                     {
-                        dg.OpenStream = value;
+                        text.OpenStream = value;
                     }
                 }
             }
@@ -171,14 +171,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-                return nodeToken;
+                return rgbBytes;
             }
 		}
 		internal double[] EditStub
 		{
 			get
 			{
-				return this.valuesEnabled;
+				return this.components;
 			}
 		}
 		#endregion
@@ -195,27 +195,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeFilter.ShowContext;
+                return baseSpace.ShowContext;
             }
         }
         #endregion
         #region helpers
         /// <summary>
-        /// Builds the lookup tables once; nodeToken holds 3 RGB bytes per entry and valuesEnabled
+        /// Builds the lookup tables once; rgbBytes holds 3 RGB bytes per entry and components
         /// the normalised components. Both stay cached, so later palette changes are not reflected
         /// until they are set to null.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public override void ExitMemory()
 		{
-            if (nodeToken == null)
+            if (rgbBytes == null)
             {
-                switch (activeFilter.ReduceMenuItem)
+                switch (baseSpace.ReduceMenuItem)
                 {
                     // For these base kinds the palette bytes are used directly as the RGB table.
                     case DomainSet.StreamOptions:
                     case DomainSet.PartitionStack:
-                        nodeToken = UnregisterActivity;
+                        rgbBytes = UnregisterActivity;
                         break;
                     case DomainSet.XmlFileEventArgs:
                     case DomainSet.XhtmlFileEventArgs:
@@ -223,21 +223,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                             byte[] basePalette = UnregisterActivity;
                             // One-component base: each byte is repeated into R, G and B, e.g. 128
                             // becomes 128,128,128.
-                            nodeToken = new byte[3 * basePalette.Length];
+                            rgbBytes = new byte[3 * basePalette.Length];
                             for (int i = 0; i < basePalette.Length; i += 1)
                             {
-                                nodeToken[3 * i] = basePalette[i];
-                                nodeToken[3 * i + 1] = basePalette[i];
-                                nodeToken[3 * i + 2] = basePalette[i];
+                                rgbBytes[3 * i] = basePalette[i];
+                                rgbBytes[3 * i + 1] = basePalette[i];
+                                rgbBytes[3 * i + 2] = basePalette[i];
                             }
                         }
                         break;
                     default:
                         {
                             int colors = this.TogglePackage;
-                            nodeToken = new byte[3 * colors];
+                            rgbBytes = new byte[3 * colors];
                             byte[] basePalette = UnregisterActivity;
-                            int _countColorsInBase = activeFilter.InsertActivator;
+                            int _countColorsInBase = baseSpace.InsertActivator;
                             double[] quadroPixel = new double[_countColorsInBase];
 
                             // Otherwise each entry's base components are scaled to 0..1 and
@@ -248,35 +248,35 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     quadroPixel[b] = basePalette[i * _countColorsInBase + b] / 255.0;
                                 }
-                                activeFilter.EnableVector(quadroPixel, 0, nodeToken, i * 3);
+                                baseSpace.EnableVector(quadroPixel, 0, rgbBytes, i * 3);
                             }
                         }
                         break;
                 }
             }
-            if (valuesEnabled == null)
+            if (components == null)
             {
-                switch (activeFilter.ReduceMenuItem)
+                switch (baseSpace.ReduceMenuItem)
                 {
                     case DomainSet.StreamOptions:
                     case DomainSet.PartitionStack:
-                        // nodeToken is overwritten here even if the first switch already filled
+                        // rgbBytes is overwritten here even if the first switch already filled
                         // it, so for these kinds it ends up as the raw palette.
-                        nodeToken = UnregisterActivity;
-                        valuesEnabled = new double[nodeToken.Length];
-                        for (int i = 0; i < nodeToken.Length; i += 1)
+                        rgbBytes = UnregisterActivity;
+                        components = new double[rgbBytes.Length];
+                        for (int i = 0; i < rgbBytes.Length; i += 1)
                         {
-                            valuesEnabled[i] = nodeToken[i] / 255.0;
+                            components[i] = rgbBytes[i] / 255.0;
                         }
                         break;
                     case DomainSet.XmlFileEventArgs:
                     case DomainSet.XhtmlFileEventArgs:
                         {
                             byte[] basePalette = UnregisterActivity;
-                            valuesEnabled = new double[basePalette.Length];
+                            components = new double[basePalette.Length];
                             for (int i = 0; i < basePalette.Length; i += 1)
                             {
-                                valuesEnabled[i] = basePalette[i] / 255.0;
+                                components[i] = basePalette[i] / 255.0;
                             }
                         }
                         break;
@@ -286,18 +286,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                             byte[] basePalette = UnregisterActivity;
                             // The output width comes from the base's alternate space, so the table
                             // holds usedChannels values per entry.
-                            int usedChannels = (activeFilter as CommandInfo).ExitNetwork.InsertActivator;
-                            int _countColorsInBase = activeFilter.InsertActivator;
+                            int usedChannels = (baseSpace as CommandInfo).ExitNetwork.InsertActivator;
+                            int _countColorsInBase = baseSpace.InsertActivator;
                             double[] quadroPixel = new double[_countColorsInBase];
 
-                            this.valuesEnabled = new double[usedChannels * count];
+                            this.components = new double[usedChannels * count];
                             for (int i = 0; i < count; i += 1)
                             {
                                 for (int b = 0; b < _countColorsInBase; b += 1)
                                 {
                                     quadroPixel[b] = basePalette[i * _countColorsInBase + b] / 255.0;
                                 }
-                                activeFilter.EnableNetwork(quadroPixel, 0, this.valuesEnabled, i * usedChannels);
+                                baseSpace.EnableNetwork(quadroPixel, 0, this.components, i * usedChannels);
                             }
                         }
                         break;
@@ -305,24 +305,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             int count = this.TogglePackage;
                             byte[] basePalette = UnregisterActivity;
-                            int _countColorsInBase = activeFilter.InsertActivator;
+                            int _countColorsInBase = baseSpace.InsertActivator;
                             double[] quadroPixel = new double[_countColorsInBase];
                             int usedChannels = _countColorsInBase;
-                            ImageType imgTypes = activeFilter as ImageType;
+                            ImageType imgTypes = baseSpace as ImageType;
 
                             if (imgTypes != null)
                                 usedChannels = imgTypes.ExitNetwork.InsertActivator;
 
                             // The table is sized with usedChannels but each entry is written at a
                             // step of _countColorsInBase.
-                            this.valuesEnabled = new double[usedChannels * count];
+                            this.components = new double[usedChannels * count];
                             for (int i = 0; i < count; i += 1)
                             {
                                 for (int b = 0; b < _countColorsInBase; b += 1)
                                 {
                                     quadroPixel[b] = basePalette[i * _countColorsInBase + b] / 255.0;
                                 }
-                                activeFilter.EnableNetwork(quadroPixel, 0, this.valuesEnabled, i * _countColorsInBase);
+                                baseSpace.EnableNetwork(quadroPixel, 0, this.components, i * _countColorsInBase);
                             }
                         }
                         break;
@@ -337,25 +337,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The first component is taken as the palette index; an index outside the table leaves
             // the output bytes unchanged.
             int i = 3 * (int)activeUri[firstNames];
-            if (i < (nodeToken.Length - 2))
+            if (i < (rgbBytes.Length - 2))
             {
-                sessionToken[outputAvailable] = nodeToken[i];
-                sessionToken[outputAvailable + 1] = nodeToken[i + 1];
-                sessionToken[outputAvailable + 2] = nodeToken[i + 2];
+                sessionToken[outputAvailable] = rgbBytes[i];
+                sessionToken[outputAvailable + 1] = rgbBytes[i + 1];
+                sessionToken[outputAvailable + 2] = rgbBytes[i + 2];
             }
         }
 
         /// <summary>
         /// Copies the base's component count of values for the given entry; relies on ExitMemory
-        /// having filled valuesEnabled.
+        /// having filled components.
         /// </summary>
         internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
         {
             int index = (int)activeUri[firstNames];
-            int u = activeFilter.InsertActivator;
+            int u = baseSpace.InsertActivator;
             for (int t = 0; t < u; t+=1)
             {
-                sessionToken[outputAvailable + t] = valuesEnabled[u * index + t];
+                sessionToken[outputAvailable + t] = components[u * index + t];
             }
         }
 
