@@ -73,8 +73,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
       }
 
       [EditorBrowsable(EditorBrowsableState.Never)]
-      public virtual BitmapList ConnectPage(BitmapList activeUri)
-        => activeUri.valuesEnabled;
+      public virtual BitmapList ConnectPage(BitmapList command)
+        => command.valuesEnabled;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -88,13 +88,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
       /// so it depends on another thread appending.
       /// </summary>
       [EditorBrowsable(EditorBrowsableState.Never)]
-      public override BitmapList ConnectPage(BitmapList activeUri) {
+      public override BitmapList ConnectPage(BitmapList command) {
 
-        for (var spinner = new SpinWait(); Volatile.Read(ref activeUri.valuesEnabled) == null;) {
+        for (var spinner = new SpinWait(); Volatile.Read(ref command.valuesEnabled) == null;) {
           spinner.SpinOnce();
         }
 
-        return Volatile.Read(ref activeUri.valuesEnabled);
+        return Volatile.Read(ref command.valuesEnabled);
       }
     }
 
@@ -103,9 +103,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
     #region Constructors
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public BitmapList(ConnectionCollection activeUri) {
+    public BitmapList(ConnectionCollection kind) {
 
-      sessionToken = activeUri;
+      sessionToken = kind;
 
       fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(111178);
 
@@ -119,22 +119,22 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public BitmapList(BitmapList activeUri) {
-      sessionToken = activeUri.sessionToken;
-      outputAvailable = activeUri.outputAvailable;
-      categoryAvailable = activeUri.categoryAvailable;
-      lastSyncObject = activeUri.lastSyncObject;
-      userDataSet = activeUri.userDataSet;
-      parentColor = activeUri.parentColor;
-      urlAvailable = activeUri.urlAvailable;
-      childContainer = activeUri.childContainer;
-      addressHandle = activeUri.addressHandle;
-      namesAvailable = activeUri.namesAvailable;
-      fontCollection = activeUri.fontCollection;
-      messageID = activeUri.messageID;
-      generatorMap = activeUri.generatorMap;
-      activeFilter = activeUri.activeFilter;
-      nodeToken = activeUri.nodeToken;
+    public BitmapList(BitmapList source) {
+      sessionToken = source.sessionToken;
+      outputAvailable = source.outputAvailable;
+      categoryAvailable = source.categoryAvailable;
+      lastSyncObject = source.lastSyncObject;
+      userDataSet = source.userDataSet;
+      parentColor = source.parentColor;
+      urlAvailable = source.urlAvailable;
+      childContainer = source.childContainer;
+      addressHandle = source.addressHandle;
+      namesAvailable = source.namesAvailable;
+      fontCollection = source.fontCollection;
+      messageID = source.messageID;
+      generatorMap = source.generatorMap;
+      activeFilter = source.activeFilter;
+      nodeToken = source.nodeToken;
     }
 
     #endregion
