@@ -8,13 +8,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class MenuItemCollection
     {
-        private double activeUri;
-        private double firstNames; //First row,second column.
-        private double sessionToken;
-        private double outputAvailable;
+        private double m11;
+        private double m12; //First row,second column.
+        private double m21;
+        private double m22;
 
-        private double categoryAvailable;
-        private double lastSyncObject;
+        private double m31;
+        private double m32;
 
         /// <summary>
         /// Constructs a new matrix corresponding to the identity
@@ -22,13 +22,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public MenuItemCollection()
         {
-            activeUri = 1.0;
-            sessionToken = 0.0;
-            categoryAvailable = 0.0;
+            m11 = 1.0;
+            m21 = 0.0;
+            m31 = 0.0;
 
-            outputAvailable = 1.0;
-            firstNames = 0.0;
-            lastSyncObject = 0.0;
+            m22 = 1.0;
+            m12 = 0.0;
+            m32 = 0.0;
         }
 
         /// <summary>
@@ -52,50 +52,50 @@ namespace IXVAVIK.Applications.PDFXplorer
         public MenuItemCollection(double activeUri, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
-            this.outputAvailable = outputAvailable;
-            this.categoryAvailable = categoryAvailable;
-            this.lastSyncObject = lastSyncObject;
+            this.m11 = activeUri;
+            this.m12 = firstNames;
+            this.m21 = sessionToken;
+            this.m22 = outputAvailable;
+            this.m31 = categoryAvailable;
+            this.m32 = lastSyncObject;
         }
 
         /// <summary>
         /// Constructs a new matrix corresponding to the supplied numbers,
         /// in column-major order.
         /// </summary>
-        /// <param name="activeUri">The first six elements in the array are
+        /// <param name="values">The first six elements in the array are
         /// assigned in left-to-right, top-to-bottom order; any extra
         /// elements are ignored.</param>
-        internal MenuItemCollection(double[] activeUri)
+        internal MenuItemCollection(double[] values)
         {
             // The array needs at least six elements; a shorter one throws IndexOutOfRangeException
             // before any field is set.
-            this.activeUri = activeUri[0];
-            firstNames = activeUri[1];
-            sessionToken = activeUri[2];
-            outputAvailable = activeUri[3];
-            categoryAvailable = activeUri[4];
-            lastSyncObject = activeUri[5];
+            this.m11 = values[0];
+            m12 = values[1];
+            m21 = values[2];
+            m22 = values[3];
+            m31 = values[4];
+            m32 = values[5];
         }
 
         /// <summary>
         /// Constructs a new matrix with the same elements as the specified
         /// matrix.
         /// </summary>
-        /// <param name="activeUri">The matrix to copy.</param>
-        public MenuItemCollection(MenuItemCollection activeUri):this()
+        /// <param name="source">The matrix to copy.</param>
+        public MenuItemCollection(MenuItemCollection source):this()
         {
             // A null argument leaves the identity set by the chained parameterless constructor.
-            if (activeUri!=null)
+            if (source!=null)
             {
-                this.activeUri = activeUri.activeUri;
-                firstNames = activeUri.firstNames;
-                sessionToken = activeUri.sessionToken;
+                this.m11 = source.m11;
+                m12 = source.m12;
+                m21 = source.m21;
 
-                outputAvailable = activeUri.outputAvailable;
-                categoryAvailable = activeUri.categoryAvailable;
-                lastSyncObject = activeUri.lastSyncObject;
+                m22 = source.m22;
+                m31 = source.m31;
+                m32 = source.m32;
             }
         }
 
@@ -110,7 +110,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// [m n 1]
         /// </para></remarks>
         public double AllocateSymbol
-        { get { return activeUri; } set { activeUri = value; } }
+        { get { return m11; } set { m11 = value; } }
 
         /// <summary>
         /// Gets or sets the element in the first row and second column.
@@ -125,7 +125,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <remarks>The element in the first row and second
         /// column is also known as the "A12" element.</remarks>
         public double ShowToolbox
-        { get { return firstNames; } set { firstNames = value; } }
+        { get { return m12; } set { m12 = value; } }
 
         /// <summary>
         /// Gets or sets the element in the second row and first column.
@@ -138,7 +138,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// [m n 1]
         /// </para></remarks>
         public double PublishTreeNode
-        { get { return sessionToken; } set { sessionToken = value; } }
+        { get { return m21; } set { m21 = value; } }
 
         /// <summary>
         /// Gets or sets the element in the second row and second column.
@@ -151,7 +151,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// [m n 1]
         /// </para></remarks>
         public double AttachToolbar
-        { get { return outputAvailable; } set { outputAvailable = value; } }
+        { get { return m22; } set { m22 = value; } }
 
         /// <summary>
         /// Gets or sets the element in the third row and first column.
@@ -164,7 +164,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// [m n 1]
         /// </para></remarks>
         public double CloseReference
-        { get { return categoryAvailable; } set { categoryAvailable = value; } }
+        { get { return m31; } set { m31 = value; } }
 
         /// <summary>
         /// Gets or sets the element in the third row and second column.
@@ -177,7 +177,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// [m n 1]
         /// </para></remarks>
         public double FormatTreeNode
-        { get { return lastSyncObject; } set { lastSyncObject = value; } }
+        { get { return m32; } set { m32 = value; } }
 
         /// <summary>
         /// Gets the scale of the matrix on the X axis.
@@ -192,17 +192,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Taking the absolute value directly when one component is 0 gives an exact result
                 // and skips the square root. Example: (3,4) gives 5.
-                if (firstNames == 0.0)
+                if (m12 == 0.0)
                 {
-                    return activeUri > 0.0 ? activeUri : -activeUri;
+                    return m11 > 0.0 ? m11 : -m11;
                 }
-                else if (activeUri == 0.0)
+                else if (m11 == 0.0)
                 {
-                    return firstNames > 0.0 ? firstNames : -firstNames;
+                    return m12 > 0.0 ? m12 : -m12;
                 }
                 else
                     //Pythagorean theorem
-                    return Math.Sqrt(activeUri * activeUri + firstNames * firstNames);
+                    return Math.Sqrt(m11 * m11 + m12 * m12);
 				}
 		}
 		
@@ -217,17 +217,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             // ignoring translation.
             get
             {
-                if (sessionToken == 0.0)
+                if (m21 == 0.0)
                 {
-                    return outputAvailable > 0.0 ? outputAvailable : -outputAvailable;
+                    return m22 > 0.0 ? m22 : -m22;
                 }
-                else if (outputAvailable == 0.0)
+                else if (m22 == 0.0)
                 {
-                    return sessionToken > 0.0 ? sessionToken : -sessionToken;
+                    return m21 > 0.0 ? m21 : -m21;
                 }
                 else
                     //Pythagorean theorem
-                    return Math.Sqrt(sessionToken * sessionToken + outputAvailable * outputAvailable);
+                    return Math.Sqrt(m21 * m21 + m22 * m22);
             }
         }
 
@@ -237,8 +237,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         [System.ComponentModel.EditorBrowsable(
             System.ComponentModel.EditorBrowsableState.Never)]
         public double DisablePage
-        { get { return Math.Sqrt(Math.Abs(activeUri * outputAvailable -
-            firstNames * sessionToken)); } }
+        { get { return Math.Sqrt(Math.Abs(m11 * m22 -
+            m12 * m21)); } }
 
         /// <summary>
         /// Gets true if the matrix is close to the zero matrix, within a
@@ -253,9 +253,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Only the 2x2 part is tested, so a matrix that only translates still counts as
                 // zero here.
-                return Math.Abs(firstNames) < 1.0/65536.0 &&
-                    Math.Abs(sessionToken) < 1.0/65536.0 && Math.Abs(activeUri) < 1.0/65536.0
-                    && Math.Abs(outputAvailable) < 1.0/65536.0;
+                return Math.Abs(m12) < 1.0/65536.0 &&
+                    Math.Abs(m21) < 1.0/65536.0 && Math.Abs(m11) < 1.0/65536.0
+                    && Math.Abs(m22) < 1.0/65536.0;
             }
         }
 
@@ -268,8 +268,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The comparisons are exact, so a rotation by 360 degrees, with its rounding
                 // residue, does not count as identity. The float 1.0f widens to exactly 1.0.
-                return activeUri == 1.0 && firstNames == 0.0 && sessionToken == 0.0
-                    && outputAvailable == 1.0f && categoryAvailable == 0.0 && lastSyncObject == 0.0;
+                return m11 == 1.0 && m12 == 0.0 && m21 == 0.0
+                    && m22 == 1.0f && m31 == 0.0 && m32 == 0.0;
             }
         }
 
@@ -282,121 +282,121 @@ namespace IXVAVIK.Applications.PDFXplorer
             // (determinant 0) throws nothing: det becomes infinity and every element turns into
             // infinity or NaN. Example: scale (2,4) with translation (6,8) inverts to scale
             // (0.5,0.25) with translation (-3,-2).
-            double det = 1 / (activeUri * outputAvailable - firstNames * sessionToken);
-            double v11 = outputAvailable * det, v12 = -firstNames * det,
-            v21 = -sessionToken * det, v22 = activeUri * det;
+            double det = 1 / (m11 * m22 - m12 * m21);
+            double v11 = m22 * det, v12 = -m12 * det,
+            v21 = -m21 * det, v22 = m11 * det;
             // The inverse translation is minus the old translation run through the new 2x2 part,
             // so v11..v22 must be computed before this line.
-            double v31 = -categoryAvailable * v11 - lastSyncObject  * v21; //Third row of other
-            double v32 = -categoryAvailable * v12 - lastSyncObject  * v22; //matrix is 0,0,1
-            activeUri = v11;
-            firstNames = v12;
-            sessionToken = v21;
-            outputAvailable = v22;
-            categoryAvailable = v31;
-            lastSyncObject = v32;           
+            double v31 = -m31 * v11 - m32  * v21; //Third row of other
+            double v32 = -m31 * v12 - m32  * v22; //matrix is 0,0,1
+            m11 = v11;
+            m12 = v12;
+            m21 = v21;
+            m22 = v22;
+            m31 = v31;
+            m32 = v32;           
         }
 
         /// <summary>
         /// Multiplies this matrix by another matrix.
         /// </summary>
-        /// <param name="activeUri">Postconcatenates this matrix with <paramref
-        /// name="activeUri"/>.</param>
-        public void OpenDockingPane(MenuItemCollection activeUri)
+        /// <param name="matrix">Postconcatenates this matrix with <paramref
+        /// name="matrix"/>.</param>
+        public void OpenDockingPane(MenuItemCollection matrix)
         {
-            OpenDockingPane(activeUri, false);
+            OpenDockingPane(matrix, false);
         }
 
         /// <summary>
         /// Multiplies this matrix by another matrix.
         /// </summary>
-        /// <param name="activeUri">The matrix by which to multiply.</param>
-        /// <param name="firstNames">false to postconcatenate this matrix with <paramref
-        /// name="activeUri"/> (making a &quot;concatenation&quot;), or
+        /// <param name="matrix">The matrix by which to multiply.</param>
+        /// <param name="prepend">false to postconcatenate this matrix with <paramref
+        /// name="matrix"/> (making a &quot;concatenation&quot;), or
         /// true to premultiply (&quot;transformation&quot;).</param>
-        public void OpenDockingPane(MenuItemCollection activeUri, bool firstNames)
+        public void OpenDockingPane(MenuItemCollection matrix, bool prepend)
         {
             double v11, v12, v21, v22, v31, v32;
             // false gives the composite in which the argument is applied to a point first and this
             // matrix second. true applies this matrix first and the argument second.
-            if (firstNames == false)
+            if (prepend == false)
             {
                 //Postconcatenate (concatenation) on the right
-                v11 = this.activeUri * activeUri.activeUri +
-                    sessionToken * activeUri.firstNames;
-                v12 = this.firstNames * activeUri.activeUri +
-                    outputAvailable * activeUri.firstNames;
+                v11 = this.m11 * matrix.m11 +
+                    m21 * matrix.m12;
+                v12 = this.m12 * matrix.m11 +
+                    m22 * matrix.m12;
 
                 // The argument's translation goes through this matrix's 2x2 part, then this
                 // matrix's own translation is added.
-                v31 = this.activeUri * activeUri.categoryAvailable +
-                    sessionToken * activeUri.lastSyncObject + categoryAvailable;
+                v31 = this.m11 * matrix.m31 +
+                    m21 * matrix.m32 + m31;
 
-                v21 = this.activeUri * activeUri.sessionToken +
-                    sessionToken * activeUri.outputAvailable;
-                v22 = this.firstNames * activeUri.sessionToken +
-                    outputAvailable * activeUri.outputAvailable;
+                v21 = this.m11 * matrix.m21 +
+                    m21 * matrix.m22;
+                v22 = this.m12 * matrix.m21 +
+                    m22 * matrix.m22;
 
-                v32 = this.firstNames * activeUri.categoryAvailable +
-                    outputAvailable * activeUri.lastSyncObject + lastSyncObject;
+                v32 = this.m12 * matrix.m31 +
+                    m22 * matrix.m32 + m32;
             }
             else
             {
                 //Premultiply (transformation)
-                v11 = this.activeUri * activeUri.activeUri +
-                    this.firstNames * activeUri.sessionToken;
-                v12 = this.activeUri * activeUri.firstNames +
-                    this.firstNames * activeUri.outputAvailable;
+                v11 = this.m11 * matrix.m11 +
+                    this.m12 * matrix.m21;
+                v12 = this.m11 * matrix.m12 +
+                    this.m12 * matrix.m22;
 
-                v21 = sessionToken * activeUri.activeUri +
-                    outputAvailable * activeUri.sessionToken;
-                v22 = sessionToken * activeUri.firstNames +
-                    outputAvailable * activeUri.outputAvailable;
+                v21 = m21 * matrix.m11 +
+                    m22 * matrix.m21;
+                v22 = m21 * matrix.m12 +
+                    m22 * matrix.m22;
 
                 // Here this matrix's translation goes through the argument's 2x2 part, then the
                 // argument's translation is added.
-                v31 = categoryAvailable * activeUri.activeUri +
-                    lastSyncObject * activeUri.sessionToken + activeUri.categoryAvailable;
+                v31 = m31 * matrix.m11 +
+                    m32 * matrix.m21 + matrix.m31;
 
-                v32 = categoryAvailable * activeUri.firstNames +
-                    lastSyncObject * activeUri.outputAvailable + activeUri.lastSyncObject;
+                v32 = m31 * matrix.m12 +
+                    m32 * matrix.m22 + matrix.m32;
             }
             
-            this.activeUri = v11;
-            this.firstNames = v12;
-            sessionToken = v21;
-            outputAvailable = v22;
-            categoryAvailable = v31;
-            lastSyncObject = v32;
+            this.m11 = v11;
+            this.m12 = v12;
+            m21 = v21;
+            m22 = v22;
+            m31 = v31;
+            m32 = v32;
         }
         
         /// <summary>
         /// Postconcatenates this matrix with a translation by the supplied
         /// offsets.
         /// </summary>
-        /// <param name="activeUri">Offset along the X axis.</param>
-        /// <param name="firstNames">Offset along the Y axis.</param>
-        public void CopyIcon(double activeUri, double firstNames)
+        /// <param name="offsetX">Offset along the X axis.</param>
+        /// <param name="offsetY">Offset along the Y axis.</param>
+        public void CopyIcon(double offsetX, double offsetY)
         {
             // The translation is applied before the existing transform, so the offsets are in
             // untransformed units. Example: a scale of 2 then CopyIcon(3,0) maps x to 2(x+3) =
             // 2x+6.
-            MenuItemCollection v = new MenuItemCollection(1.0, 0.0, 0.0, 1.0, activeUri, firstNames);
+            MenuItemCollection v = new MenuItemCollection(1.0, 0.0, 0.0, 1.0, offsetX, offsetY);
             OpenDockingPane(v, false);
         }
         /// <summary>
         /// Postconcatenates this matrix with a rotation by the supplied
         /// angle, in degrees.
         /// </summary>
-        /// <param name="activeUri">Angle corresponding to a rotation in
+        /// <param name="degrees">Angle corresponding to a rotation in
         /// degrees in a counterclockwise direction when the +Y axis
         /// points down and the +X axis points right.</param>
-        public void InsertActivator(double activeUri)
+        public void InsertActivator(double degrees)
         {
             // Degrees are converted to radians. Results are not exact at right angles: 90 degrees
             // gives a cosine of about 6e-17, not 0.
-            double c = Math.Cos(Math.PI * activeUri/180.0);
-            double s = Math.Sin(Math.PI * activeUri/180.0);
+            double c = Math.Cos(Math.PI * degrees/180.0);
+            double s = Math.Sin(Math.PI * degrees/180.0);
 
             // Element order is (a, b, c, d): a point (1,0) maps to (c, s) and (0,1) maps to (-s,
             // c).
@@ -408,11 +408,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Postconcatenates this matrix with a scaling matrix corresponding to the
         /// supplied scale factors.
         /// </summary>
-        /// <param name="activeUri">Scaling factor applied to the X-axis.</param>
-        /// <param name="firstNames">Scaling factor applied to the Y-axis.</param>
-        public void ShowContext(double activeUri, double firstNames)
+        /// <param name="scaleX">Scaling factor applied to the X-axis.</param>
+        /// <param name="scaleY">Scaling factor applied to the Y-axis.</param>
+        public void ShowContext(double scaleX, double scaleY)
         {
-            MenuItemCollection v = new MenuItemCollection(activeUri, 0.0, 0.0, firstNames, 0.0, 0.0);
+            MenuItemCollection v = new MenuItemCollection(scaleX, 0.0, 0.0, scaleY, 0.0, 0.0);
             OpenDockingPane(v, false);
         }
         
@@ -422,48 +422,48 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// left-hand-side factor and the coordinates as the right-hand
         /// side factor in a matrix by coordinate multiplication.
         /// </summary>
-        /// <param name="activeUri">The coordinates to transform.</param>
-        public void EnableVector(XmlFileLoader[] activeUri)
+        /// <param name="points">The coordinates to transform.</param>
+        public void EnableVector(XmlFileLoader[] points)
         {
-            for (int firstNames = 0; firstNames < activeUri.Length; firstNames++)
+            for (int index = 0; index < points.Length; index++)
             {
                 // Each element is transformed through ReplaceOptions, which writes into the
                 // element itself and does not assign a result back into the array.
-                ReplaceOptions(activeUri[firstNames]);
+                ReplaceOptions(points[index]);
             }
         }
         /// <summary>
         /// Transforms the X,Y coordinate pairs in the supplied array.
         /// </summary>
-        /// <param name="activeUri">The XY array of coordinates.</param>
-        public void EnableVector(double[] activeUri)
+        /// <param name="coordinates">The XY array of coordinates.</param>
+        public void EnableVector(double[] coordinates)
         {
             // The whole array is read as X,Y pairs starting at index 0.
-            EnableVector(activeUri, 0, activeUri.Length);
+            EnableVector(coordinates, 0, coordinates.Length);
         }
 
         /// <summary>
         /// Transforms a range of X,Y coordinate pairs in the supplied array.
         /// </summary>
-        /// <param name="activeUri">The XY array of coordinates.</param>
-        /// <param name="firstNames">0-based from which to start applying the transformation.</param>
-        /// <param name="sessionToken">Range of sequential elements.</param>
-        public void EnableVector(double[] activeUri, int firstNames, int sessionToken)
+        /// <param name="coordinates">The XY array of coordinates.</param>
+        /// <param name="start">0-based from which to start applying the transformation.</param>
+        /// <param name="count">Range of sequential elements.</param>
+        public void EnableVector(double[] coordinates, int start, int count)
         {
             double v11, v12;
             // The bound is start + count - 1, so a trailing odd element has no partner and is left
             // untouched. Pairs are counted from the start index, not from index 0.
-            for (int outputAvailable = firstNames; outputAvailable < firstNames + sessionToken - 1; outputAvailable += 2)
+            for (int index = start; index < start + count - 1; index += 2)
             {
                 // Both results are held in locals first because each one reads both the old X and
                 // the old Y.
-                v11 = this.activeUri * activeUri[outputAvailable] +
-                    this.sessionToken * activeUri[outputAvailable + 1] + categoryAvailable;
-                v12 = this.firstNames * activeUri[outputAvailable] +
-                    this.outputAvailable * activeUri[outputAvailable + 1] + lastSyncObject;
+                v11 = this.m11 * coordinates[index] +
+                    this.m21 * coordinates[index + 1] + m31;
+                v12 = this.m12 * coordinates[index] +
+                    this.m22 * coordinates[index + 1] + m32;
 
-                activeUri[outputAvailable] = v11;
-                activeUri[outputAvailable + 1] = v12;
+                coordinates[index] = v11;
+                coordinates[index + 1] = v12;
             }
         }
 
@@ -471,28 +471,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Transforms each of the supplied vectors by this matrix, without
         /// applying the translation.
         /// </summary>
-        /// <param name="activeUri">The coordinates to transform.</param>
-        public void EnableNetwork(XmlFileLoader[] activeUri)
+        /// <param name="vectors">The coordinates to transform.</param>
+        public void EnableNetwork(XmlFileLoader[] vectors)
         {
-            for (int firstNames = 0; firstNames < activeUri.Length; firstNames++)
+            for (int index = 0; index < vectors.Length; index++)
             {
                 // The result replaces the array slot, and translation is not applied.
-                activeUri[firstNames] = FreeOutline(activeUri[firstNames]);
+                vectors[index] = FreeOutline(vectors[index]);
             }
         }
 
         /// <summary>
         /// Transforms the supplied coordinates by this matrix to produce a Point.
         /// </summary>
-        /// <param name="activeUri">X coordinate to transform.</param>
-        /// <param name="firstNames">Y coordinate to transform.</param>
+        /// <param name="x">X coordinate to transform.</param>
+        /// <param name="y">Y coordinate to transform.</param>
         /// <returns>Returns a Point structure that holds the coordinates as
         /// a Point.</returns>
-        public XmlFileLoader SplitDrive(double activeUri, double firstNames)
+        public XmlFileLoader SplitDrive(double x, double y)
         {
             //z is assumed to be 1!
 
-            XmlFileLoader v = new XmlFileLoader(activeUri, firstNames);
+            XmlFileLoader v = new XmlFileLoader(x, y);
             // The new point is changed in place, with an implied homogeneous coordinate of 1 so
             // that the translation applies.
             ReplaceOptions (v);
@@ -503,35 +503,35 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Transforms the supplied coordinates in place by this matrix.
         /// </summary>
-        /// <param name="activeUri">X coordinate to transform.</param>
-        /// <param name="firstNames">Y coordinate to transform.</param>
+        /// <param name="x">X coordinate to transform.</param>
+        /// <param name="y">Y coordinate to transform.</param>
         [System.ComponentModel.EditorBrowsable(
             System.ComponentModel.EditorBrowsableState.Never)]
-        public void SplitDrive(ref double activeUri, ref double firstNames)
+        public void SplitDrive(ref double x, ref double y)
         {
             // Temporaries are needed because both outputs read both inputs through the ref
             // parameters.
-            double v1 = this.activeUri * activeUri + sessionToken * firstNames + categoryAvailable;
-            double v2 = this.firstNames * activeUri + outputAvailable * firstNames + lastSyncObject;
-            activeUri = v1;
-            firstNames = v2;
+            double v1 = this.m11 * x + m21 * y + m31;
+            double v2 = this.m12 * x + m22 * y + m32;
+            x = v1;
+            y = v2;
         }
 
         /// <summary>
         /// Transforms the supplied coordinates by this matrix.
         /// </summary>
-        /// <param name="activeUri">X coordinate to transform.</param>
-        /// <param name="firstNames">Y coordinate to transform.</param>
+        /// <param name="x">X coordinate to transform.</param>
+        /// <param name="y">Y coordinate to transform.</param>
         /// <param name="sessionToken">The transformed X coordinate.</param>
         /// <param name="outputAvailable">The transformed Y coordinate.</param>
         [System.ComponentModel.EditorBrowsable(
             System.ComponentModel.EditorBrowsableState.Never)]
-        public void SplitDrive(double activeUri, double firstNames, out double sessionToken,
+        public void SplitDrive(double x, double y, out double sessionToken,
             out double outputAvailable)
         {
-            sessionToken = this.activeUri * activeUri + this.sessionToken * firstNames + categoryAvailable;
-            outputAvailable = this.firstNames * activeUri + this.outputAvailable * firstNames
-                + lastSyncObject;
+            sessionToken = this.m11 * x + this.m21 * y + m31;
+            outputAvailable = this.m12 * x + this.m22 * y
+                + m32;
         }
 
         /// <summary>
@@ -567,27 +567,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Multiplies this matrix by a point in space to produce an arbitrary
         /// point in space.
         /// </summary>
-        /// <param name="activeUri">The point to transform.</param>
+        /// <param name="point">The point to transform.</param>
         /// <returns>Returns a vector representation for the result.</returns>
-        public XmlFileLoader SplitDrive(XmlFileLoader activeUri)
+        public XmlFileLoader SplitDrive(XmlFileLoader point)
         {
-            return SplitDrive(activeUri.activeUri, activeUri.firstNames);
+            return SplitDrive(point.activeUri, point.firstNames);
         }
 
         /// <summary>
         /// Transforms the supplied vector by this matrix, without applying
         /// the translation.
         /// </summary>
-        /// <param name="activeUri">X component of the vector.</param>
-        /// <param name="firstNames">Y component of the vector.</param>
+        /// <param name="x">X component of the vector.</param>
+        /// <param name="y">Y component of the vector.</param>
         /// <returns>Returns a Point structure that holds the result.</returns>
-        public XmlFileLoader FreeOutline(double activeUri, double firstNames)
+        public XmlFileLoader FreeOutline(double x, double y)
         {
             XmlFileLoader v = new XmlFileLoader();
 
             // No translation is added, so this maps direction or size vectors, not positions.
-            v.AllocateDockingPane = this.activeUri * activeUri + sessionToken * firstNames;
-            v.DisconnectFile = this.firstNames * activeUri + outputAvailable * firstNames;
+            v.AllocateDockingPane = this.m11 * x + m21 * y;
+            v.DisconnectFile = this.m12 * x + m22 * y;
 
             return v;
         }
@@ -596,49 +596,49 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Transforms the supplied vector by this matrix, without applying
         /// the translation.
         /// </summary>
-        /// <param name="activeUri">The point to transform.</param>
+        /// <param name="vector">The point to transform.</param>
         /// <returns>Returns a new XmlFileLoader result.</returns>
-        public XmlFileLoader FreeOutline(XmlFileLoader activeUri)
+        public XmlFileLoader FreeOutline(XmlFileLoader vector)
         {
-            return FreeOutline(activeUri.AllocateDockingPane, activeUri.DisconnectFile);
+            return FreeOutline(vector.AllocateDockingPane, vector.DisconnectFile);
         }
 
         /// <summary>
         /// Transforms a point by the inverse of this matrix.
         /// </summary>
-        /// <param name="activeUri">The point to transform.</param>
+        /// <param name="point">The point to transform.</param>
         /// <returns>Returns a new XmlFileLoader structure that holds the result.</returns>
-        public XmlFileLoader RebuildBuilder(XmlFileLoader activeUri)
+        public XmlFileLoader RebuildBuilder(XmlFileLoader point)
         {
-            return RebuildBuilder(activeUri.AllocateDockingPane, activeUri.DisconnectFile);
+            return RebuildBuilder(point.AllocateDockingPane, point.DisconnectFile);
         }
 
         /// <summary>
         /// Transforms a point by the inverse of this matrix.
         /// </summary>
-        /// <param name="activeUri">X coordinate of the point to transform.</param>
-        /// <param name="firstNames">Y coordinate of the point to transform.</param>
+        /// <param name="x">X coordinate of the point to transform.</param>
+        /// <param name="y">Y coordinate of the point to transform.</param>
         /// <returns>Returns a new XmlFileLoader structure that holds the result.</returns>
-        public XmlFileLoader RebuildBuilder(double activeUri, double firstNames)
+        public XmlFileLoader RebuildBuilder(double x, double y)
         {
             XmlFileLoader v = new XmlFileLoader();
             // Solves the 2x2 linear system directly instead of building an inverse. A zero
             // determinant in the denominator gives infinity or NaN, not an exception.
-            v.AllocateDockingPane = (outputAvailable * (activeUri - categoryAvailable)
-                - sessionToken * (firstNames - lastSyncObject)) /
-                (outputAvailable * this.activeUri - sessionToken * this.firstNames);
+            v.AllocateDockingPane = (m22 * (x - m31)
+                - m21 * (y - m32)) /
+                (m22 * this.m11 - m21 * this.m12);
             // Y is recovered from the first equation when c is nonzero, otherwise from the second
             // one, so the division never uses a zero c. If c and d are both zero, the second
             // division is by zero.
-            if (sessionToken != 0.0)
+            if (m21 != 0.0)
             {
-                v.DisconnectFile = (activeUri - categoryAvailable - this.activeUri * v.AllocateDockingPane) /
-                    sessionToken;
+                v.DisconnectFile = (x - m31 - this.m11 * v.AllocateDockingPane) /
+                    m21;
             }
             else
             {
-                v.DisconnectFile = (firstNames - lastSyncObject - this.firstNames * v.AllocateDockingPane)
-                    / outputAvailable;
+                v.DisconnectFile = (y - m32 - this.m12 * v.AllocateDockingPane)
+                    / m22;
             }
 
             return v;
@@ -647,40 +647,40 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Transforms each of the specified points by the inverse of this matrix.
         /// </summary>
-        /// <param name="activeUri">The coordinates to transform.</param>
-        public void ResolveSelection(XmlFileLoader[] activeUri)
+        /// <param name="points">The coordinates to transform.</param>
+        public void ResolveSelection(XmlFileLoader[] points)
         {
-            for (int firstNames = 0; firstNames < activeUri.Length; firstNames++)
+            for (int index = 0; index < points.Length; index++)
             {
                 // Each slot is replaced by the result of solving for the inverse; the matrix
                 // itself is never inverted.
-                activeUri[firstNames] = RebuildBuilder(activeUri[firstNames]);
+                points[index] = RebuildBuilder(points[index]);
             }
         }
 
         /// <summary>
         /// Creates a translation matrix corresponding to the supplied offsets.
         /// </summary>
-        /// <param name="activeUri">Offset along the X axis.</param>
-        /// <param name="firstNames">Offset along the Y axis.</param>
+        /// <param name="offsetX">Offset along the X axis.</param>
+        /// <param name="offsetY">Offset along the Y axis.</param>
         /// <returns>Returns a translation matrix.</returns>
-        public static MenuItemCollection ExtractActivator(double activeUri, double firstNames)
+        public static MenuItemCollection ExtractActivator(double offsetX, double offsetY)
         {
-            return new MenuItemCollection(1.0, 0.0, 0.0, 1.0, activeUri, firstNames);
+            return new MenuItemCollection(1.0, 0.0, 0.0, 1.0, offsetX, offsetY);
         }
 
         /// <summary>
         /// Creates a rotation matrix corresponding to the supplied angle,
         /// in degrees.
         /// </summary>
-        /// <param name="activeUri">Angle of rotation in degrees.</param>
+        /// <param name="degrees">Angle of rotation in degrees.</param>
         /// <returns>Returns a rotation matrix corresponding to the angle.</returns>
-        public static MenuItemCollection CloseXmlFile(double activeUri)
+        public static MenuItemCollection CloseXmlFile(double degrees)
         {
             // The same element layout as InsertActivator, but this returns a new matrix instead of
             // changing this one.
-            double c = Math.Cos(Math.PI * activeUri/180.0);
-            double s = Math.Sin(Math.PI * activeUri/180.0);
+            double c = Math.Cos(Math.PI * degrees/180.0);
+            double s = Math.Sin(Math.PI * degrees/180.0);
             return new MenuItemCollection(c, s, -s, c, 0.0, 0.0);
         }
 
@@ -688,12 +688,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Creates a scaling matrix corresponding to the supplied scale
         /// factors.
         /// </summary>
-        /// <param name="activeUri">The scale factor applied to X.</param>
-        /// <param name="firstNames">The scale factor applied to Y.</param>
+        /// <param name="scaleX">The scale factor applied to X.</param>
+        /// <param name="scaleY">The scale factor applied to Y.</param>
         /// <returns>Returns a scaling matrix.</returns>
-        public static MenuItemCollection FreeSolution(double activeUri, double firstNames)
+        public static MenuItemCollection FreeSolution(double scaleX, double scaleY)
         {
-            return new MenuItemCollection(activeUri, 0.0, 0.0, firstNames, 0.0, 0.0);
+            return new MenuItemCollection(scaleX, 0.0, 0.0, scaleY, 0.0, 0.0);
         }
 
         /// <summary>
@@ -742,33 +742,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Copies the values from the specified matrix into this matrix.
         /// </summary>
-        /// <param name="activeUri">The matrix to copy.</param>
+        /// <param name="source">The matrix to copy.</param>
         /// <remarks>The contents of this matrix are modified.</remarks>
         [System.ComponentModel.EditorBrowsable(
             System.ComponentModel.EditorBrowsableState.Never)]
-        public void ReduceVector(MenuItemCollection activeUri)
+        public void ReduceVector(MenuItemCollection source)
         {
-            if (activeUri != null)
+            if (source != null)
             {
-                this.activeUri = activeUri.activeUri;
-                firstNames = activeUri.firstNames;
-                sessionToken = activeUri.sessionToken;
+                this.m11 = source.m11;
+                m12 = source.m12;
+                m21 = source.m21;
 
-                outputAvailable = activeUri.outputAvailable;
-                categoryAvailable = activeUri.categoryAvailable;
-                lastSyncObject = activeUri.lastSyncObject;
+                m22 = source.m22;
+                m31 = source.m31;
+                m32 = source.m32;
             }
             else
             {
                 // A null argument resets the matrix to the identity instead of leaving the old
                 // values.
-                this.activeUri = 1.0;
-                firstNames = 0.0;
-                sessionToken = 0.0;
+                this.m11 = 1.0;
+                m12 = 0.0;
+                m21 = 0.0;
 
-                outputAvailable = 1.0;
-                categoryAvailable = 0.0;
-                lastSyncObject = 0.0;
+                m22 = 1.0;
+                m31 = 0.0;
+                m32 = 0.0;
             }
         }
 
@@ -776,7 +776,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // This is the angle of the image of the X axis, in radians, in the range -pi to pi.
             // Atan2(0, 0) returns 0.
-            double vr = Math.Atan2(firstNames, activeUri);
+            double vr = Math.Atan2(m12, m11);
 
             return vr;
         }
@@ -867,15 +867,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The point passed in is overwritten with its transformed coordinates, using the same
         /// formula as SplitDrive, translation included.
         /// </summary>
-        internal void ReplaceOptions(XmlFileLoader activeUri)
+        internal void ReplaceOptions(XmlFileLoader point)
         {
             //Premultiply (transform).
-            double v1 = this.activeUri * activeUri.activeUri + sessionToken * activeUri.firstNames + categoryAvailable;
+            double v1 = this.m11 * point.activeUri + m21 * point.firstNames + m31;
             // v1 holds the new X so that this line still reads the original X.
-            double v2 = firstNames * activeUri.activeUri + outputAvailable * activeUri.firstNames + lastSyncObject;
+            double v2 = m12 * point.activeUri + m22 * point.firstNames + m32;
 
-            activeUri.activeUri = v1;
-            activeUri.firstNames = v2;
+            point.activeUri = v1;
+            point.firstNames = v2;
         }
     }
 }
