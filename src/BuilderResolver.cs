@@ -9,9 +9,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class BuilderResolver : IconHelper
     {
-        private SolutionDesigner childNames;
+        private SolutionDesigner coverage;
 
-        private DatabaseTree[][] optionsEnabled;
+        private DatabaseTree[][] ruleSets;
 
         internal BuilderResolver()
             : base()
@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.childNames;
+                return this.coverage;
             }
         }
 
@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.optionsEnabled;
+                return this.ruleSets;
             }
         }
 
@@ -40,42 +40,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static BuilderResolver TestComponent(Stream activeUri)
+        internal static BuilderResolver TestComponent(Stream input)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = input.Position;
             BuilderResolver result = new BuilderResolver();
 
-            result.parentSession = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            result.parentSession = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
 
-            UInt16 coverageOffset = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 setCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 coverageOffset = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            UInt16 setCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
 
             UInt16[] setOffsets = new UInt16[(Int32)setCount];
-            ToolboxScope.ClearStore(activeUri, setOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(input, setOffsets, ref result.timerInitialized);
 
             if (coverageOffset > LineTableEditorAttribute.AllocateDockingPane(1686176))
             {
-                Int64 coveragePosition = activeUri.Seek(start + coverageOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686180));
-                result.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                Int64 coveragePosition = input.Seek(start + coverageOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686180));
+                result.coverage = SolutionDesigner.GenerateNetwork(input);
             }
 
-            result.optionsEnabled = new DatabaseTree[(Int32)setCount][];
+            result.ruleSets = new DatabaseTree[(Int32)setCount][];
             UInt16 ruleCount;
             for (Int32 setIndex = LineTableEditorAttribute.AllocateDockingPane(1686184); setIndex < setCount; setIndex += LineTableEditorAttribute.AllocateDockingPane(1686208))
             {
                 if (setOffsets[setIndex] > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1686188))
                 {
-                    Int64 setPosition = activeUri.Seek(start + setOffsets[setIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686192));
+                    Int64 setPosition = input.Seek(start + setOffsets[setIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686192));
 
-                    ruleCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+                    ruleCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
                     UInt16[] ruleOffsets = new UInt16[(Int32)ruleCount];
-                    ToolboxScope.ClearStore(activeUri, ruleOffsets, ref result.timerInitialized);
+                    ToolboxScope.ClearStore(input, ruleOffsets, ref result.timerInitialized);
 
-                    result.optionsEnabled[setIndex] = new DatabaseTree[(Int32)ruleCount];
+                    result.ruleSets[setIndex] = new DatabaseTree[(Int32)ruleCount];
                     for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686196); ruleIndex < ruleCount; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686204))
                     {
-                        Int64 rulePosition = activeUri.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686200));
-                        result.optionsEnabled[setIndex][ruleIndex] = DatabaseTree.GenerateNetwork(activeUri);
+                        Int64 rulePosition = input.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686200));
+                        result.ruleSets[setIndex][ruleIndex] = DatabaseTree.GenerateNetwork(input);
                     }
                 }
             }
@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override Boolean SortMenu(Int32 activeUri)
         {
-            return this.childNames.SortMenu(activeUri);
+            return this.coverage.SortMenu(activeUri);
         }
 
         internal override UInt16[] LoadFunction(params UInt16[] activeUri)
@@ -96,11 +96,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686212); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686284))
             {
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686216) != 0;
-                Int32 coverageIndex = this.childNames.OpenOutline(activeUri[position]);
+                Int32 coverageIndex = this.coverage.OpenOutline(activeUri[position]);
 
-                if (coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686220) ? LineTableEditorAttribute.AllocateDockingPane(1686224) != 0 : coverageIndex < this.optionsEnabled.Length)
+                if (coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686220) ? LineTableEditorAttribute.AllocateDockingPane(1686224) != 0 : coverageIndex < this.ruleSets.Length)
                 {
-                    DatabaseTree[] ruleSet = this.optionsEnabled[coverageIndex];
+                    DatabaseTree[] ruleSet = this.ruleSets[coverageIndex];
 
                     DatabaseTree rule;
                     for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686228); ruleIndex < ruleSet.Length; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686276))

@@ -8,11 +8,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class DatabaseTree : ToolboxScope
     {
-        private UInt16 firstManager;
+        private UInt16 glyphCount;
 
-        private Int32[] currentLog;
+        private Int32[] inputGlyphs;
 
-        private Int32[] nextFont;
+        private Int32[] records;
 
         #region Internal Properties
 
@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.currentLog;
+                return this.inputGlyphs;
             }
         }
 
@@ -28,7 +28,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.nextFont;
+                return this.records;
             }
         }
 
@@ -36,17 +36,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static DatabaseTree GenerateNetwork(Stream activeUri)
+        internal static DatabaseTree GenerateNetwork(Stream input)
         {
             DatabaseTree result = new DatabaseTree();
 
-            result.firstManager = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 recordCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            result.currentLog = new Int32[result.firstManager - LineTableEditorAttribute.AllocateDockingPane(1686496)];
-            ToolboxScope.ClearStore(activeUri, result.currentLog, ref result.timerInitialized);
+            result.glyphCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            UInt16 recordCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            result.inputGlyphs = new Int32[result.glyphCount - LineTableEditorAttribute.AllocateDockingPane(1686496)];
+            ToolboxScope.ClearStore(input, result.inputGlyphs, ref result.timerInitialized);
 
-            result.nextFont = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1686500)];
-            ToolboxScope.ClearStore(activeUri, result.nextFont, ref result.timerInitialized);
+            result.records = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1686500)];
+            ToolboxScope.ClearStore(input, result.records, ref result.timerInitialized);
 
             return result;
         }
