@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class DirectoryContext : QueueHelper
     {
-        private SolutionDesigner childNames;
-        private PluginCollection[][] valuesMap;
+        private SolutionDesigner coverage;
+        private PluginCollection[][] ruleSets;
         internal DirectoryContext()
         {
         }
@@ -18,55 +18,55 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return childNames;
+                return coverage;
             }
         }
         internal PluginCollection[][] ReplaceSelection
         {
             get
             {
-                return valuesMap;
+                return ruleSets;
             }
         }
         /// <summary>
-        /// All offsets count from typeRaw. A set offset of zero leaves that entry null, and
+        /// All offsets count from start. A set offset of zero leaves that entry null, and
         /// LoadFunction skips it.
         /// </summary>
-        internal static DirectoryContext TestComponent(System.IO.Stream activeUri)
+        internal static DirectoryContext TestComponent(System.IO.Stream input)
         {
-            long typeRaw = activeUri.Position;
-            DirectoryContext formSize = new DirectoryContext();
-            formSize.parentSession = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort maxY = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort minWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort[] minHeight = new ushort[minWidth];
-            ClearStore(activeUri, minHeight, ref formSize.timerInitialized);
-            if (maxY > 0)
+            long start = input.Position;
+            DirectoryContext result = new DirectoryContext();
+            result.parentSession = DisableDevice(input, ref result.timerInitialized);
+            ushort coverageOffset = DisableDevice(input, ref result.timerInitialized);
+            ushort setCount = DisableDevice(input, ref result.timerInitialized);
+            ushort[] setOffsets = new ushort[setCount];
+            ClearStore(input, setOffsets, ref result.timerInitialized);
+            if (coverageOffset > 0)
             {
-                long nextLabelVar = activeUri.Seek(typeRaw + maxY, SeekOrigin.Begin);
-                formSize.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                long coveragePosition = input.Seek(start + coverageOffset, SeekOrigin.Begin);
+                result.coverage = SolutionDesigner.GenerateNetwork(input);
             }
-            formSize.valuesMap = new PluginCollection[minWidth][];
-            ushort maxWidth;
-            for (int topMaintain = 0; topMaintain < minWidth; topMaintain += 1)
+            result.ruleSets = new PluginCollection[setCount][];
+            ushort ruleCount;
+            for (int setIndex = 0; setIndex < setCount; setIndex += 1)
             {
-                if (minHeight[topMaintain] > 0)
+                if (setOffsets[setIndex] > 0)
                 {
-                    activeUri.Seek(typeRaw + minHeight[topMaintain], SeekOrigin.Begin);
-                    maxWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
-                    ushort[] minimumX = new ushort[maxWidth];
-                    ClearStore(activeUri, minimumX, ref formSize.timerInitialized);
-                    formSize.valuesMap[topMaintain] = new PluginCollection[maxWidth];
-                    for (int maximumY = 0; maximumY < maxWidth; maximumY += 1)
+                    input.Seek(start + setOffsets[setIndex], SeekOrigin.Begin);
+                    ruleCount = DisableDevice(input, ref result.timerInitialized);
+                    ushort[] ruleOffsets = new ushort[ruleCount];
+                    ClearStore(input, ruleOffsets, ref result.timerInitialized);
+                    result.ruleSets[setIndex] = new PluginCollection[ruleCount];
+                    for (int ruleIndex = 0; ruleIndex < ruleCount; ruleIndex += 1)
                     {
-                        // Rule offsets are relative to their own set, which sits at typeRaw plus
+                        // Rule offsets are relative to their own set, which sits at start plus
                         // the set offset.
-                        activeUri.Seek(typeRaw + minHeight[topMaintain] + minimumX[maximumY], SeekOrigin.Begin);
-                        formSize.valuesMap[topMaintain][maximumY] = PluginCollection.GenerateNetwork(activeUri);
+                        input.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], SeekOrigin.Begin);
+                        result.ruleSets[setIndex][ruleIndex] = PluginCollection.GenerateNetwork(input);
                     }
                 }
             }
-            return formSize;
+            return result;
         }
         /// <summary>
         /// Walks the glyph run. At each glyph it tries the rules in order and applies only the
@@ -74,97 +74,97 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
         {
-            List<ushort> parentClass = new List<ushort>(validationResultRaw.Length);
-            bool middleCheck;
-            for (int maximumHeight = 0; maximumHeight < validationResultRaw.Length; maximumHeight += 1)
+            List<ushort> output = new List<ushort>(validationResultRaw.Length);
+            bool substituted;
+            for (int position = 0; position < validationResultRaw.Length; position += 1)
             {
-                middleCheck = false;
-                // This throws if no coverage table was read, because childNames is then null.
-                int currentReason = childNames.OpenOutline(validationResultRaw[maximumHeight]);
-                if (currentReason != -1 && currentReason < valuesMap.Length)
+                substituted = false;
+                // This throws if no coverage table was read, because coverage is then null.
+                int coverageIndex = coverage.OpenOutline(validationResultRaw[position]);
+                if (coverageIndex != -1 && coverageIndex < ruleSets.Length)
                 {
-                    PluginCollection[] sizeMin = valuesMap[currentReason];
-                    PluginCollection propertyRequiresUpdate;
-                    for (int minimumY = 0; sizeMin != null && minimumY < sizeMin.Length; minimumY += 1)
+                    PluginCollection[] ruleSet = ruleSets[coverageIndex];
+                    PluginCollection rule;
+                    for (int ruleIndex = 0; ruleSet != null && ruleIndex < ruleSet.Length; ruleIndex += 1)
                     {
-                        propertyRequiresUpdate = sizeMin[minimumY];
-                        int versionRaw = 0;
+                        rule = ruleSet[ruleIndex];
+                        int componentIndex = 0;
                         // The input sequence starts after the first glyph. Example: a match at
                         // index 3 with an input length of 2 covers indices 3 to 5.
-                        int minRaw = maximumHeight + 1;
-                        while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.UpdateMenu.Length)
+                        int glyphIndex = position + 1;
+                        while (glyphIndex < validationResultRaw.Length && componentIndex < rule.UpdateMenu.Length)
                         {
-                            if (validationResultRaw[minRaw] != propertyRequiresUpdate.UpdateMenu[versionRaw])
+                            if (validationResultRaw[glyphIndex] != rule.UpdateMenu[componentIndex])
                             {
                                 break;
                             }
-                            minRaw += 1;
-                            versionRaw += 1;
+                            glyphIndex += 1;
+                            componentIndex += 1;
                         }
-                        if (versionRaw == propertyRequiresUpdate.UpdateMenu.Length)
+                        if (componentIndex == rule.UpdateMenu.Length)
                         {
-                            versionRaw = 0;
+                            componentIndex = 0;
                             // The backtrack sequence is compared backward, from the glyph just
                             // before the match toward the start.
-                            minRaw = maximumHeight - 1;
-                            while (minRaw >= 0 && versionRaw < propertyRequiresUpdate.CleanAssistant.Length)
+                            glyphIndex = position - 1;
+                            while (glyphIndex >= 0 && componentIndex < rule.CleanAssistant.Length)
                             {
-                                if (validationResultRaw[minRaw] != propertyRequiresUpdate.CleanAssistant[versionRaw])
+                                if (validationResultRaw[glyphIndex] != rule.CleanAssistant[componentIndex])
                                 {
                                     break;
                                 }
-                                minRaw += -1;
-                                versionRaw += 1;
+                                glyphIndex += -1;
+                                componentIndex += 1;
                             }
-                            if (versionRaw == propertyRequiresUpdate.CleanAssistant.Length)
+                            if (componentIndex == rule.CleanAssistant.Length)
                             {
-                                versionRaw = 0;
+                                componentIndex = 0;
                                 // The lookahead starts right after the input. Example: at index 3
                                 // with an input of 2, it starts at 6.
-                                minRaw = maximumHeight + propertyRequiresUpdate.UpdateMenu.Length + 1;
-                                while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.OpenPane.Length)
+                                glyphIndex = position + rule.UpdateMenu.Length + 1;
+                                while (glyphIndex < validationResultRaw.Length && componentIndex < rule.OpenPane.Length)
                                 {
-                                    if (validationResultRaw[minRaw] != propertyRequiresUpdate.OpenPane[versionRaw])
+                                    if (validationResultRaw[glyphIndex] != rule.OpenPane[componentIndex])
                                     {
                                         break;
                                     }
-                                    minRaw += 1;
-                                    versionRaw += 1;
+                                    glyphIndex += 1;
+                                    componentIndex += 1;
                                 }
-                                if (versionRaw == propertyRequiresUpdate.OpenPane.Length)
+                                if (componentIndex == rule.OpenPane.Length)
                                 {
-                                    int[] minWidth = propertyRequiresUpdate.ExitLine;
-                                    ushort[] matchedRun = new ushort[propertyRequiresUpdate.UpdateMenu.Length + 1];
-                                    System.Array.Copy(validationResultRaw, maximumHeight, matchedRun, 0, matchedRun.Length);
-                                    versionRaw = 0;
+                                    int[] records = rule.ExitLine;
+                                    ushort[] matchedRun = new ushort[rule.UpdateMenu.Length + 1];
+                                    System.Array.Copy(validationResultRaw, position, matchedRun, 0, matchedRun.Length);
+                                    componentIndex = 0;
                                     // ExitLine holds pairs of position and lookup index. An odd
                                     // trailing value is ignored.
-                                    while (versionRaw + 1 < minWidth.Length)
+                                    while (componentIndex + 1 < records.Length)
                                     {
-                                        int maxRaw = minWidth[versionRaw];
-                                        int minVer = minWidth[versionRaw + 1];
-                                        versionRaw += 2;
+                                        int sequenceIndex = records[componentIndex];
+                                        int lookupIndex = records[componentIndex + 1];
+                                        componentIndex += 2;
                                         // Pairs with an out-of-range position or lookup index are
                                         // skipped and add nothing.
-                                        if (maxRaw < 0 || maxRaw > propertyRequiresUpdate.UpdateMenu.Length || minVer < 0 || minVer >= PublishVector.CopyCommand.ShowDrive.Length)
+                                        if (sequenceIndex < 0 || sequenceIndex > rule.UpdateMenu.Length || lookupIndex < 0 || lookupIndex >= PublishVector.CopyCommand.ShowDrive.Length)
                                         {
                                             continue;
                                         }
-                                        EditorManager lookupEditor = PublishVector.CopyCommand.ShowDrive[minVer] as EditorManager;
+                                        EditorManager lookupEditor = PublishVector.CopyCommand.ShowDrive[lookupIndex] as EditorManager;
                                         if (lookupEditor == null)
                                         {
                                             continue;
                                         }
                                         // Each position passes the current glyph from the run.
-                                        int eventRaw = matchedRun[maxRaw];
-                                        eventRaw = (ushort)lookupEditor.ViewProcess(eventRaw);
-                                        matchedRun[maxRaw] = (ushort)eventRaw;
+                                        int glyph = matchedRun[sequenceIndex];
+                                        glyph = (ushort)lookupEditor.ViewProcess(glyph);
+                                        matchedRun[sequenceIndex] = (ushort)glyph;
                                     }
-                                    parentClass.AddRange(matchedRun);
-                                    middleCheck = true;
+                                    output.AddRange(matchedRun);
+                                    substituted = true;
                                     // Jumps past the glyphs the input consumed. The loop increment
                                     // then passes over the first glyph.
-                                    maximumHeight += propertyRequiresUpdate.UpdateMenu.Length;
+                                    position += rule.UpdateMenu.Length;
                                     break;
                                 }
                             }
@@ -172,16 +172,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
                 // Unmatched glyphs are copied through unchanged.
-                if (middleCheck == false)
+                if (substituted == false)
                 {
-                    parentClass.Add(validationResultRaw[maximumHeight]);
+                    output.Add(validationResultRaw[position]);
                 }
             }
-            return parentClass.ToArray();
+            return output.ToArray();
         }
         internal override bool SortMenu(int DisputeFlows)
         {
-            return childNames != null && childNames.SortMenu(DisputeFlows);
+            return coverage != null && coverage.SortMenu(DisputeFlows);
         }
         public override string ToString()
         {
