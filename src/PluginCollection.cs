@@ -7,15 +7,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class PluginCollection : ToolboxScope
     {
-        private Int32[] firstFilter;
+        private Int32[] backtrackGlyphs;
 
-        private UInt16 firstManager;
+        private UInt16 glyphCount;
 
-        private Int32[] currentLog;
+        private Int32[] inputGlyphs;
 
-        private Int32[] cancelCollection;
+        private Int32[] lookaheadGlyphs;
 
-        private Int32[] nextFont;
+        private Int32[] records;
 
         #region Internal Properties
 
@@ -23,7 +23,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstFilter;
+                return this.backtrackGlyphs;
             }
         }
 
@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.currentLog;
+                return this.inputGlyphs;
             }
         }
 
@@ -39,7 +39,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.cancelCollection;
+                return this.lookaheadGlyphs;
             }
         }
 
@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.nextFont;
+                return this.records;
             }
         }
 
@@ -55,25 +55,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static PluginCollection GenerateNetwork(System.IO.Stream activeUri)
+        internal static PluginCollection GenerateNetwork(System.IO.Stream input)
         {
             PluginCollection result = new PluginCollection();
 
-            UInt16 backtrackCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            result.firstFilter = new Int32[(Int32)backtrackCount];
-            ToolboxScope.ClearStore(activeUri, result.firstFilter, ref result.timerInitialized);
+            UInt16 backtrackCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            result.backtrackGlyphs = new Int32[(Int32)backtrackCount];
+            ToolboxScope.ClearStore(input, result.backtrackGlyphs, ref result.timerInitialized);
 
-            result.firstManager = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            result.currentLog = new Int32[result.firstManager - LineTableEditorAttribute.AllocateDockingPane(1686144)];
-            ToolboxScope.ClearStore(activeUri, result.currentLog, ref result.timerInitialized);
+            result.glyphCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            result.inputGlyphs = new Int32[result.glyphCount - LineTableEditorAttribute.AllocateDockingPane(1686144)];
+            ToolboxScope.ClearStore(input, result.inputGlyphs, ref result.timerInitialized);
 
-            UInt16 lookaheadCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            result.cancelCollection = new Int32[(Int32)lookaheadCount];
-            ToolboxScope.ClearStore(activeUri, result.cancelCollection, ref result.timerInitialized);
+            UInt16 lookaheadCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            result.lookaheadGlyphs = new Int32[(Int32)lookaheadCount];
+            ToolboxScope.ClearStore(input, result.lookaheadGlyphs, ref result.timerInitialized);
 
-            UInt16 recordCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            result.nextFont = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1686148)];
-            ToolboxScope.ClearStore(activeUri, result.nextFont, ref result.timerInitialized);
+            UInt16 recordCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            result.records = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1686148)];
+            ToolboxScope.ClearStore(input, result.records, ref result.timerInitialized);
 
             return result;
         }
