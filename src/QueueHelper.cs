@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class QueueHelper : PackageScope
     {
         protected ushort parentSession;
-        private AssemblyStack reasonMap;
+        private AssemblyStack lookups;
         public QueueHelper()
         {
         }
@@ -27,53 +27,53 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return reasonMap;
+                return lookups;
             }
             set
             {
-                reasonMap = value;
+                lookups = value;
             }
         }
         /// <summary>
         /// Reads the format number, steps back over it, and hands off to the reader for that
         /// format.
         /// </summary>
-        internal static QueueHelper GenerateNetwork(System.IO.Stream activeUri, AssemblyStack firstNames)
+        internal static QueueHelper GenerateNetwork(System.IO.Stream input, AssemblyStack lookups)
         {
-            long solutionHeader = activeUri.Position;
-            QueueHelper loadDatabase = null;
-            bool storeBitmap = LineTableEditorAttribute.AllocateDockingPane(1685596) != 0;
-            ushort deploymentContext = DisableDevice(activeUri, ref storeBitmap);
+            long start = input.Position;
+            QueueHelper result = null;
+            bool ok = LineTableEditorAttribute.AllocateDockingPane(1685596) != 0;
+            ushort format = DisableDevice(input, ref ok);
             // The flag is read back through ref, so later steps run only when it holds true after
             // the read.
-            if (storeBitmap)
+            if (ok)
             {
                 // Seeks relative to the current position so the format reader starts at the table
                 // start and reads the format again.
-                long baseloadRaw = activeUri.Seek(LineTableEditorAttribute.AllocateDockingPane(1685600), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1685604));
+                long position = input.Seek(LineTableEditorAttribute.AllocateDockingPane(1685600), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1685604));
                 // The cases are offsets from a base format number. Any other value leaves the
                 // result null.
-                switch (deploymentContext - LineTableEditorAttribute.AllocateDockingPane(1685608))
+                switch (format - LineTableEditorAttribute.AllocateDockingPane(1685608))
                 {
                     case 0:
-                        loadDatabase = DirectoryContext.TestComponent(activeUri);
+                        result = DirectoryContext.TestComponent(input);
                         break;
                     case 1:
-                        loadDatabase = ActionOptions.ChangeConnection(activeUri);
+                        result = ActionOptions.ChangeConnection(input);
                         break;
                     case 2:
-                        loadDatabase = PartitionDesigner.TestBookmark(activeUri);
+                        result = PartitionDesigner.TestBookmark(input);
                         break;
                 }
             }
             // The shared lookup list and the format number are set only when a subtable was
             // actually built.
-            if (loadDatabase != null)
+            if (result != null)
             {
-                loadDatabase.PublishVector = firstNames;
-                loadDatabase.parentSession = deploymentContext;
+                result.PublishVector = lookups;
+                result.parentSession = format;
             }
-            return loadDatabase;
+            return result;
         }
         internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
         {
