@@ -7,51 +7,51 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ToolbarTree
     {
-        private WindowAttribute.TemplateProvider activeUri;
-        private object firstNames;
-        private WindowAttribute.TemplateProvider sessionToken;
-        private object outputAvailable;
-        private WindowAttribute.TemplateProvider categoryAvailable;
-        private object lastSyncObject;
+        private WindowAttribute.TemplateProvider backtrackMatcher;
+        private object backtrackData;
+        private WindowAttribute.TemplateProvider inputMatcher;
+        private object inputData;
+        private WindowAttribute.TemplateProvider lookaheadMatcher;
+        private object lookaheadData;
 
         internal ToolbarTree(WindowAttribute.TemplateProvider activeUri, object firstNames, WindowAttribute.TemplateProvider sessionToken, object outputAvailable, WindowAttribute.TemplateProvider categoryAvailable, object lastSyncObject)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
-            this.outputAvailable = outputAvailable;
-            this.categoryAvailable = categoryAvailable;
-            this.lastSyncObject = lastSyncObject;
+            this.backtrackMatcher = activeUri;
+            this.backtrackData = firstNames;
+            this.inputMatcher = sessionToken;
+            this.inputData = outputAvailable;
+            this.lookaheadMatcher = categoryAvailable;
+            this.lookaheadData = lastSyncObject;
         }
 
         internal WindowAttribute.TemplateProvider AllocateSymbol
         {
-            get { return this.activeUri; }
+            get { return this.backtrackMatcher; }
         }
 
         internal object ShowToolbox
         {
-            get { return this.firstNames; }
+            get { return this.backtrackData; }
         }
 
         internal WindowAttribute.TemplateProvider PublishTreeNode
         {
-            get { return this.sessionToken; }
+            get { return this.inputMatcher; }
         }
 
         internal object AttachToolbar
         {
-            get { return this.outputAvailable; }
+            get { return this.inputData; }
         }
 
         internal WindowAttribute.TemplateProvider CloseReference
         {
-            get { return this.categoryAvailable; }
+            get { return this.lookaheadMatcher; }
         }
 
         internal object FormatTreeNode
         {
-            get { return this.lastSyncObject; }
+            get { return this.lookaheadData; }
         }
     }
 }
