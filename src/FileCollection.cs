@@ -7,26 +7,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class FileCollection
 	{
-		private PaneScope activeUri;
+		private PaneScope dictionary;
 	
 		/// <summary>
 		/// Initializes a new instance of the <see cref="FileCollection"/> class.
 		/// </summary>
 		public FileCollection()
 		{
-			activeUri = new XmlFile();
-			activeUri[DomainList.dataInstance] = DomainList.lastNode;
-			activeUri[DomainList.cancelMap] = DomainList.windowPosition;
+			dictionary = new XmlFile();
+			dictionary[DomainList.dataInstance] = DomainList.lastNode;
+			dictionary[DomainList.cancelMap] = DomainList.windowPosition;
 		}
 
-		internal FileCollection(PaneScope activeUri)
+		internal FileCollection(PaneScope dictionary)
 		{
-			this.activeUri = activeUri;
+			this.dictionary = dictionary;
 		}
 
 		internal PaneScope ListImage
 		{
-			get { return activeUri; }
+			get { return dictionary; }
 		}
 		
 		public ActivatorResolver[] AllocateDockingPane
@@ -34,7 +34,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
 			{
 				ActivatorResolver[] dSetOptions = null;
-				ProjectCollection dSetOptionsList = activeUri[DomainList.nextCancel] as ProjectCollection;
+				ProjectCollection dSetOptionsList = dictionary[DomainList.nextCancel] as ProjectCollection;
 				if (dSetOptionsList != null)
 				{
 					// The array is sized to the list. Unrecognized names leave their element at
@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						dSetOptionsList.ConnectFunction(DomainList.lockInitialized);
 				}
 
-				activeUri[DomainList.nextCancel] = dSetOptionsList;
+				dictionary[DomainList.nextCancel] = dSetOptionsList;
 			}
 		}
 
@@ -81,15 +81,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
 			{
 				double[][] dSetLayouts = null;
-				ProjectCollection queryPosition = activeUri[DomainList.queryPosition] as ProjectCollection;
-				if (queryPosition != null)
+				ProjectCollection layoutList = dictionary[DomainList.queryPosition] as ProjectCollection;
+				if (layoutList != null)
 				{
-					dSetLayouts = new double[queryPosition.LoadDirectory][];
-					for (int i = 0; i < queryPosition.LoadDirectory; i++)
+					dSetLayouts = new double[layoutList.LoadDirectory][];
+					for (int i = 0; i < layoutList.LoadDirectory; i++)
 					{
-						ProjectCollection userExtendedParams = queryPosition[i] as ProjectCollection;
-						if (userExtendedParams != null)
-							dSetLayouts[i] = userExtendedParams.SplitIcon();
+						ProjectCollection row = layoutList[i] as ProjectCollection;
+						if (row != null)
+							dSetLayouts[i] = row.SplitIcon();
 					}
 				}
 
@@ -103,12 +103,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				ProjectCollection dSetLayouts = new ProjectCollection();
 				// The list is attached before it is filled. Null rows are skipped, so reading back
 				// can return fewer rows than were set.
-				activeUri[DomainList.queryPosition] = dSetLayouts;
+				dictionary[DomainList.queryPosition] = dSetLayouts;
 				for (int i = 0; i < value.Length; i++)
 				{
-					double[] userExtendedParams = value[i];
-					if (userExtendedParams != null)
-						dSetLayouts.ConnectFunction(new ProjectCollection(userExtendedParams));
+					double[] row = value[i];
+					if (row != null)
+						dSetLayouts.ConnectFunction(new ProjectCollection(row));
 				}
 			}
 		}
