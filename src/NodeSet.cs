@@ -7,19 +7,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
     /// The renderer MethodSite and DatabaseTable hand a page's drawing commands to (a stand-in,
-    /// see the top of this file). activeUri is the number of parts a page is split into.
+    /// see the top of this file). partCount is the number of parts a page is split into.
     /// </summary>
     internal class NodeSet : NetworkLayout
     {
-        private int activeUri;
+        private int partCount;
         private MemoryHelper firstNames;
         private int splitSize;
         private ContextDesigner target;
         private Dictionary<string, string> properties = new Dictionary<string, string>();
 
-        internal NodeSet(int activeUri, MemoryHelper firstNames)
+        internal NodeSet(int partCount, MemoryHelper firstNames)
         {
-            this.activeUri = activeUri;
+            this.partCount = partCount;
             this.firstNames = firstNames;
         }
 
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>A renderer of the same kind for a nested group.</summary>
         public NetworkLayout EnableNetwork()
         {
-            NodeSet copy = new NodeSet(activeUri, firstNames);
+            NodeSet copy = new NodeSet(partCount, firstNames);
             copy.splitSize = splitSize;
             return copy;
         }
