@@ -41,29 +41,29 @@ namespace IXVAVIK.Applications.PDFXplorer {
     #region Internal Methods
 
     /// <summary>
-    /// The array always has outputAvailable + 1 entries. Only sessionToken 0, 1 and 3 fill it; any
+    /// The array always has glyphCount + 1 entries. Only format 0, 1 and 3 fill it; any
     /// other value leaves it all zeros.
     /// </summary>
-    internal static DeploymentType GenerateNetwork(System.IO.Stream activeUri, uint firstNames, int sessionToken, int outputAvailable) 
+    internal static DeploymentType GenerateNetwork(System.IO.Stream input, uint length, int format, int glyphCount) 
     {
-      long start  = activeUri.Position;
+      long start  = input.Position;
       DeploymentType result = new DeploymentType();
       // The truncation check only runs for declared lengths above 16.
-      if (firstNames > 16)
+      if (length > 16)
       {
-        result.EditMemory =  (start + firstNames > activeUri.Length ? 1 : 0) == 0;  
+        result.EditMemory =  (start + length > input.Length ? 1 : 0) == 0;  
       }
-      result.reasonSet  = new uint[outputAvailable + 1];
-      switch (sessionToken)
+      result.reasonSet  = new uint[glyphCount + 1];
+      switch (format)
       {
         case 0:
-          // Reads at most firstNames / 4 short entries and no more than the array holds. Example:
-          // firstNames 40 reads 10 values, and a stored 300 becomes 600.
-          ushort[] values  = new ushort[System.Math.Min(result.reasonSet.Length, (long) (firstNames / 4))];
+          // Reads at most length / 4 short entries and no more than the array holds. Example:
+          // length 40 reads 10 values, and a stored 300 becomes 600.
+          ushort[] values  = new ushort[System.Math.Min(result.reasonSet.Length, (long) (length / 4))];
           // Validity stays false if it was false, and otherwise becomes false when fewer values
           // than array slots were read.
           result.timerInitialized  = (!result.timerInitialized ? LineTableEditorAttribute.AllocateDockingPane(1683011) : result.reasonSet.Length == values.Length ? 1 : 0) != 0;
-          ToolboxScope.ClearStore(activeUri, values, ref result.timerInitialized);
+          ToolboxScope.ClearStore(input, values, ref result.timerInitialized);
           for (int index = 0; index < values.Length; index += 1)
           {
             result.reasonSet[index]  = (uint) (values[index] * 2);
@@ -74,7 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
           
           bool wasValid  = result.timerInitialized;
           // Fills the whole array from the stream.
-          ToolboxScope.FindOutline(activeUri, result.reasonSet, ref result.timerInitialized);
+          ToolboxScope.FindOutline(input, result.reasonSet, ref result.timerInitialized);
           if ((byte) (!wasValid ? 1 : result.timerInitialized ? 1 : 0) == 1)
           {
             result.timerInitialized  = wasValid && result.timerInitialized;
