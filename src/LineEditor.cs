@@ -129,23 +129,23 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// <summary>
     /// Reads the three-ushort header, then the records, then each record's string.
     /// </summary>
-    internal static LineEditor GenerateNetwork(System.IO.Stream activeUri, uint firstNames) {
-      long start = activeUri.Position;
+    internal static LineEditor GenerateNetwork(System.IO.Stream input, uint tableLength) {
+      long start = input.Position;
       LineEditor instance = new LineEditor();
-      if (firstNames > 15){
-        instance.EditMemory = (start + firstNames > activeUri.Length ? 1 : 0) == 0;
+      if (tableLength > 15){
+        instance.EditMemory = (start + tableLength > input.Length ? 1 : 0) == 0;
       }
-      instance.nextNames = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.nameInstance = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.reasonEnabled = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+      instance.nextNames = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.nameInstance = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.reasonEnabled = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
       // Bounds the record count by the bytes left, at 12 bytes per record, so a bogus count cannot
       // force a huge allocation. Example: 120 bytes left and a stored count of 500 gives 10
       // records.
-      long recordBytes = Math.Max(0L, activeUri.Length - activeUri.Position);
+      long recordBytes = Math.Max(0L, input.Length - input.Position);
       int recordCount = (int) Math.Min((long) instance.nameInstance, recordBytes / 12);
       instance.fontToken = new ControlSet[recordCount];
       for (int index = 0; index < recordCount; index += 1){
-        instance.fontToken[index] = ControlSet.GenerateNetwork(activeUri, 6);
+        instance.fontToken[index] = ControlSet.GenerateNetwork(input, 6);
       }
       Dictionary<int, String> ctxtData = new Dictionary<int, String>();
       for (int index = 0; index < instance.fontToken.Length; index += LineTableEditorAttribute.AllocateDockingPane(1683135)){
@@ -155,12 +155,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         int offset = instance.fontToken[index].SearchDirectory;
         // String offsets are relative to the table start plus the stored string-area offset.
         long dataStart = start + instance.reasonEnabled + offset;
-        activeUri.Seek(dataStart, SeekOrigin.Begin);
+        input.Seek(dataStart, SeekOrigin.Begin);
         // Clamps the read to the bytes left in the stream, and to zero when dataStart is past the
         // end.
-        int count = (int) Math.Max(0L, Math.Min((long) length, activeUri.Length - dataStart));
+        int count = (int) Math.Max(0L, Math.Min((long) length, input.Length - dataStart));
         byte[] buffer = new byte[count];
-        int bytesRead = count > 0 ? activeUri.Read(buffer, 0, count) : 0;
+        int bytesRead = count > 0 ? input.Read(buffer, 0, count) : 0;
         if (bytesRead < 0){
           bytesRead = 0;
         }

@@ -16,60 +16,60 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PackageScope[] ListEditor { get { return this.wrapperID; } }
 
-        internal static VectorToken GenerateNetwork(Stream activeUri, int firstNames, TextFileList sessionToken)
+        internal static VectorToken GenerateNetwork(Stream input, int length, TextFileList sessionToken)
         {
-            long firstArguments = activeUri.Position;
+            long start = input.Position;
         
 
             VectorToken retVal = new VectorToken();
             UInt16 localCapacityRaw;
            
 
-            if (firstNames > 0)
+            if (length > 0)
             {
-                retVal.EditMemory = (firstArguments + firstNames) > activeUri.Length;
+                retVal.EditMemory = (start + length) > input.Length;
                
             }
            
-            ConfigManager.DeleteCondition(retVal, activeUri);
+            ConfigManager.DeleteCondition(retVal, input);
 
             localCapacityRaw = 1;
             retVal.wrapperID = new PackageScope[retVal.dataID.Length];
-            for (int runtimeStart = 0; runtimeStart < retVal.dataID.Length; runtimeStart += 1)
+            for (int index = 0; index < retVal.dataID.Length; index += 1)
             {
-                long localConstraintsRaw = activeUri.Seek(firstArguments + retVal.dataID[runtimeStart], SeekOrigin.Begin);
+                long localConstraintsRaw = input.Seek(start + retVal.dataID[index], SeekOrigin.Begin);
                 switch (retVal.nameCount)
                 {
                     case 1:
-                        retVal.wrapperID[runtimeStart] = StreamManager.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = StreamManager.GenerateNetwork(input);
                         break;
                     case 2:
-                        retVal.wrapperID[runtimeStart] = ToolbarSite.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = ToolbarSite.GenerateNetwork(input);
                         break;
                     case 3:
-                        retVal.wrapperID[runtimeStart] = ActivatorType.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = ActivatorType.GenerateNetwork(input);
                         break;
                     case 4:
-                        retVal.wrapperID[runtimeStart] = AssistantType.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = AssistantType.GenerateNetwork(input);
                         break;
                     case 5:
-                        retVal.wrapperID[runtimeStart] = PcitureProvider.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = PcitureProvider.GenerateNetwork(input);
                         break;
                     case 6:
-                        retVal.wrapperID[runtimeStart] = Activator.GenerateNetwork(activeUri);
+                        retVal.wrapperID[index] = Activator.GenerateNetwork(input);
                         break;
                     case 7:
-                        retVal.wrapperID[runtimeStart] = IconHelper.GenerateNetwork(activeUri,null);
+                        retVal.wrapperID[index] = IconHelper.GenerateNetwork(input,null);
                         break;
                     case 8:
-                        retVal.wrapperID[runtimeStart] = QueueHelper.GenerateNetwork(activeUri,null);
+                        retVal.wrapperID[index] = QueueHelper.GenerateNetwork(input,null);
                         break;
                     case 9:
-                        retVal.wrapperID[runtimeStart] = NetworkSite.GenerateNetwork(activeUri, sessionToken, out localCapacityRaw);
+                        retVal.wrapperID[index] = NetworkSite.GenerateNetwork(input, sessionToken, out localCapacityRaw);
                         break;
                 }
 
-                retVal.wrapperID[runtimeStart].CloseQueue = (retVal.nameCount == 9) ? localCapacityRaw : retVal.nameCount;
+                retVal.wrapperID[index].CloseQueue = (retVal.nameCount == 9) ? localCapacityRaw : retVal.nameCount;
 
                                 
             }
