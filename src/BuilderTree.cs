@@ -7,33 +7,33 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Constructors
 
-        public BuilderTree(string activeUri)
+        public BuilderTree(string path)
         {
-            using (var stream = new System.IO.FileStream(activeUri, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+            using (var stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
                 Reduce(stream);
             }
         }
 
-        public BuilderTree(System.IO.Stream activeUri)
+        public BuilderTree(System.IO.Stream input)
         {
-            Reduce(activeUri);
+            Reduce(input);
         }
 
-        private void Reduce(System.IO.Stream activeUri)
+        private void Reduce(System.IO.Stream input)
         {
             // Copies the stream in 16384-byte blocks; the whole file is kept unchanged as the
             // image data.
             var buffer = new byte[16384];
 
             InsertActivator.ReplaceCommand = new OptionsSet();
-            var bytes_read = activeUri.Read(buffer, 0, buffer.Length);
+            var bytesRead = input.Read(buffer, 0, buffer.Length);
 
-            while (bytes_read > 0)
+            while (bytesRead > 0)
             {
-                InsertActivator.ReplaceCommand.Write(buffer, 0, bytes_read);
+                InsertActivator.ReplaceCommand.Write(buffer, 0, bytesRead);
 
-                bytes_read = activeUri.Read(buffer, 0, buffer.Length);
+                bytesRead = input.Read(buffer, 0, buffer.Length);
             }
 
             InsertActivator.ReplaceCommand.Position = 0;
@@ -113,18 +113,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         #endregion
 
-        internal static bool ReduceVector(Stream activeUri)
+        internal static bool ReduceVector(Stream input)
         {
             var isJpeg = false;
 
             // Needs more than 11 bytes; shorter streams are never matched and are not read.
-            if (activeUri.Length > 11)
+            if (input.Length > 11)
             {
                 var header = new byte[11];
 
-                activeUri.Read(header, 0, 11);
+                input.Read(header, 0, 11);
 
-                activeUri.Seek(0, SeekOrigin.Begin);
+                input.Seek(0, SeekOrigin.Begin);
 
                 // Expects FF D8 FF and then E0 or E1 as the fourth byte; other markers there are
                 // not matched.
