@@ -76,18 +76,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Always reads six ushorts, 12 bytes in all, which matches the per-record size LineEditor
     /// assumes.
     /// </summary>
-    internal static ControlSet GenerateNetwork(System.IO.Stream activeUri, int firstNames) {
-      long from = activeUri.Position;
+    internal static ControlSet GenerateNetwork(System.IO.Stream input, int length) {
+      long from = input.Position;
       ControlSet instance = new ControlSet();
-      if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1683167)) {
-        instance.EditMemory = (from + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683171);
+      if (length > LineTableEditorAttribute.AllocateDockingPane(1683167)) {
+        instance.EditMemory = (from + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683171);
       }
-      instance.managerCount = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.nameAvailable = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.rootLine = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.dataCount = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.handlerCache = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
-      instance.optionsMap = ToolboxScope.DisableDevice(activeUri, ref instance.timerInitialized);
+      instance.managerCount = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.nameAvailable = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.rootLine = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.dataCount = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.handlerCache = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
+      instance.optionsMap = ToolboxScope.DisableDevice(input, ref instance.timerInitialized);
       return instance;
     }
     #endregion

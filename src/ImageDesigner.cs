@@ -45,22 +45,22 @@ namespace IXVAVIK.Applications.PDFXplorer
                 outputID = value;
             }
         }
-        internal static ImageDesigner GenerateNetwork(System.IO.Stream activeUri, int firstNames)
+        internal static ImageDesigner GenerateNetwork(System.IO.Stream input, int length)
         {
-            long conflictDispayLength = activeUri.Position;
-            ImageDesigner partHeader = new ImageDesigner();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1685564))
+            long start = input.Position;
+            ImageDesigner result = new ImageDesigner();
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1685564))
             {
-                partHeader.EditMemory = (conflictDispayLength + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685568);
+                result.EditMemory = (start + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685568);
             }
             // The order matters: the second value read is GenerateAssembly, and it sizes the
             // array.
-            partHeader.pathDisposed = DisableDevice(activeUri, ref partHeader.timerInitialized);
-            partHeader.childSession = DisableDevice(activeUri, ref partHeader.timerInitialized);
+            result.pathDisposed = DisableDevice(input, ref result.timerInitialized);
+            result.childSession = DisableDevice(input, ref result.timerInitialized);
             // A count of zero gives an empty array, and nothing more is read.
-            partHeader.outputID = new ushort[partHeader.GenerateAssembly];
-            ClearStore(activeUri, partHeader.outputID, ref partHeader.timerInitialized);
-            return partHeader;
+            result.outputID = new ushort[result.GenerateAssembly];
+            ClearStore(input, result.outputID, ref result.timerInitialized);
+            return result;
         }
     }
 }
