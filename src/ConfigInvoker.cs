@@ -71,14 +71,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A missing key gives null instead of throwing, so callers must handle windows with no
         /// saved layout.
         /// </summary>
-        internal ActivityResolver RegisterClient(int activeUri)
+        internal ActivityResolver RegisterClient(int key)
         {
-            ActivityResolver tempServer = null;
-            if (cancelCount.ContainsKey(activeUri))
+            ActivityResolver result = null;
+            if (cancelCount.ContainsKey(key))
             {
-                tempServer = cancelCount[activeUri];
+                result = cancelCount[key];
             }
-            return tempServer;
+            return result;
         }
 
         /// <summary>
@@ -109,16 +109,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Builds a lookup key by joining a fixed prefix with each non-null firstMessage entry and
-        /// reads it from activeUri. Results that are not PcitureLayout are skipped, and a later
+        /// reads it from dictionary. Results that are not PcitureLayout are skipped, and a later
         /// match overwrites the entry for the same index.
         /// </summary>
-        internal void DisconnectMemory(PaneScope activeUri)
+        internal void DisconnectMemory(PaneScope dictionary)
         {
             for (int index = LineTableEditorAttribute.AllocateDockingPane(1113456); index < firstMessage.Length; index += LineTableEditorAttribute.AllocateDockingPane(1113460))
             {
                 if (firstMessage[index] != null)
                 {
-                    PcitureLayout layout = activeUri[ToolboxStream.ListImage(5137)
+                    PcitureLayout layout = dictionary[ToolboxStream.ListImage(5137)
                         + firstMessage[index]] as PcitureLayout;
 
                     if (layout != null)
