@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class AspectOptions : ToolboxScope
     {
-        private int handler;
+        private int unitsPerEm;
         private ushort activeUri;
         private ushort firstNames;
         private short categoryInstance;
@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal AspectOptions(int unitsPerEm)
         {
             this.categoryEnabled = LineTableEditorAttribute.AllocateDockingPane(1682787);
-            this.handler = unitsPerEm;
+            this.unitsPerEm = unitsPerEm;
         }
 
         internal ushort UncheckConfig
@@ -84,7 +84,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // example, with a constant of 1000 and unitsPerEm 2048, a raw 1638 becomes 1638 *
                 // 1000 / 2048 = 799. Integer division truncates toward zero, so negative values
                 // round toward zero too.
-                return this.categoryInstance * LineTableEditorAttribute.AllocateDockingPane(1682751) / this.handler;
+                return this.categoryInstance * LineTableEditorAttribute.AllocateDockingPane(1682751) / this.unitsPerEm;
             }
         }
 
@@ -105,7 +105,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.uriDisposed * LineTableEditorAttribute.AllocateDockingPane(1682755) / this.handler;
+                return this.uriDisposed * LineTableEditorAttribute.AllocateDockingPane(1682755) / this.unitsPerEm;
             }
         }
 
@@ -126,7 +126,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.messageList * LineTableEditorAttribute.AllocateDockingPane(1682759) / this.handler;
+                return this.messageList * LineTableEditorAttribute.AllocateDockingPane(1682759) / this.unitsPerEm;
             }
         }
 
@@ -149,7 +149,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The raw field is unsigned, so this result is never negative, unlike the signed
                 // fields around it.
-                return this.activeGenerator * LineTableEditorAttribute.AllocateDockingPane(1682763) / this.handler;
+                return this.activeGenerator * LineTableEditorAttribute.AllocateDockingPane(1682763) / this.unitsPerEm;
             }
         }
 
@@ -169,7 +169,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.idLength * LineTableEditorAttribute.AllocateDockingPane(1682767) / this.handler;
+                return this.idLength * LineTableEditorAttribute.AllocateDockingPane(1682767) / this.unitsPerEm;
             }
         }
 
@@ -189,7 +189,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.lastUserData * LineTableEditorAttribute.AllocateDockingPane(1682771) / this.handler;
+                return this.lastUserData * LineTableEditorAttribute.AllocateDockingPane(1682771) / this.unitsPerEm;
             }
         }
 
@@ -209,7 +209,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.uriCache * LineTableEditorAttribute.AllocateDockingPane(1682775) / this.handler;
+                return this.uriCache * LineTableEditorAttribute.AllocateDockingPane(1682775) / this.unitsPerEm;
             }
         }
 
