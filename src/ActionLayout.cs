@@ -6,14 +6,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <seealso cref="ActivatorManager"/>
 	internal class ActionLayout : DeploymentList
 	{
-		private DiskSet categoryAvailable;
-		private static ActionLayout firstNames;
+		private DiskSet splitTable;
+		private static ActionLayout instance;
 
 		internal ActionLayout()
 		{
 			// The byte-splitting table is built once per instance from a resource string; the
 			// shared instance below builds it only once.
-			categoryAvailable = DiskSet.SplitDrive(ToolboxStream.ListImage(386521));
+			splitTable = DiskSet.SplitDrive(ToolboxStream.ListImage(386521));
 		}
 
 		internal static ActionLayout EnableVector 
@@ -22,11 +22,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// Lazy creation without locking, so two threads racing here could each build a
 				// table.
-				if (firstNames == null)
+				if (instance == null)
 				{
-					firstNames = new ActionLayout();
+					instance = new ActionLayout();
 				}
-				return firstNames;
+				return instance;
 			}
 		}
 
@@ -45,8 +45,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 				// The table reports how many bytes this code used, and the loop advances by that
 				// count, so a zero length would never move forward.
-				src = categoryAvailable.EnablePage(activeUri, i, out length);
-				int codePage = categoryAvailable.DeleteIcon(src);
+				src = splitTable.EnablePage(activeUri, i, out length);
+				int codePage = splitTable.DeleteIcon(src);
 
 				b = new DialogStack();
 				b.AllocateSymbol = src;

@@ -4,11 +4,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
   internal class DeploymentDictionary : DeploymentList
   {
-    private DiskSet activeUri;
-    private static DeploymentDictionary firstNames = null;
+    private DiskSet splitTable;
+    private static DeploymentDictionary instance = null;
     internal DeploymentDictionary()
     {
-      activeUri = DiskSet.SplitDrive(ToolboxStream.ListImage(386490));
+      splitTable = DiskSet.SplitDrive(ToolboxStream.ListImage(386490));
     }
 
     /// <summary>
@@ -18,11 +18,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        if (firstNames == null)
+        if (instance == null)
         {
-          firstNames = new DeploymentDictionary();
+          instance = new DeploymentDictionary();
         }
-        return firstNames;
+        return instance;
       }
     }
 
@@ -34,10 +34,10 @@ namespace IXVAVIK.Applications.PDFXplorer
       for (int listIndex = LineTableEditorAttribute.AllocateDockingPane(1893239); listIndex < list.Length;)
       {
         int tagStart, tagLength;
-        tagStart = activeUri.EnablePage(list, listIndex, out tagLength);
+        tagStart = splitTable.EnablePage(list, listIndex, out tagLength);
 
         // Get name for the current tag.
-        int nameCode = activeUri.DeleteIcon(tagStart);
+        int nameCode = splitTable.DeleteIcon(tagStart);
         name = new DialogStack();
         name.AllocateSymbol = tagStart;
         // One code stands for an empty display string; every other code is cast straight to a
