@@ -14,9 +14,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Hashes the whole buffer.
         /// </summary>
-        internal byte[] EnableVector(byte[] activeUri)
+        internal byte[] EnableVector(byte[] buffer)
         {
-            return EnableVector(activeUri, 0, activeUri.Length);
+            return EnableVector(buffer, 0, buffer.Length);
         }
     }
 }
