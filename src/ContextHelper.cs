@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public ContextHelper() {
             lineSet = FunctionEditor.valueEntry;
         }
-        public ContextHelper(Double activeUri) : this() {
-            outputAvailable = activeUri;
+        public ContextHelper(Double value) : this() {
+            outputAvailable = value;
         }
         public Double ExitPciture {
             get {
@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Numeric value that is kept in the model but never written.
     /// </summary>
     internal class BitmapTree : ContextHelper {
-        internal BitmapTree(Double activeUri) : base(activeUri) { }
+        internal BitmapTree(Double value) : base(value) { }
         internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) { }
     }
 }

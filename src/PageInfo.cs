@@ -22,8 +22,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Shows the given stream content; null shows nothing.
         /// </summary>
-        internal void AttachToolbar(byte[] activeUri) {
-            this.contentMemoEdit.Text = activeUri == null ? "" : System.Text.Encoding.GetEncoding(28591).GetString(activeUri);
+        internal void AttachToolbar(byte[] content) {
+            this.contentMemoEdit.Text = content == null ? "" : System.Text.Encoding.GetEncoding(28591).GetString(content);
         }
     }
 }
