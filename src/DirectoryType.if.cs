@@ -27,7 +27,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal XmlFile BuildSymbol
         {
-            get { return this.firstNames; }
+            get { return this.root; }
         }
 
         #endregion
@@ -37,16 +37,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Sets the property root object and its related node.
         /// </summary>
-        internal void DisablePage(XmlFile activeUri, TreeListNode firstNames)
+        internal void DisablePage(XmlFile newRoot, TreeListNode node)
         {
             // The node is stored every time, even when the root object is unchanged, so the text
             // structure panel gets the current node on the next rebuild.
-            this.activeUri = firstNames;
+            this.rootNode = node;
             // The tree is rebuilt only when a different root object is set; setting the same
             // object again keeps the expanded rows.
-            if (this.firstNames != activeUri)
+            if (this.root != newRoot)
             {
-                this.firstNames = activeUri;
+                this.root = newRoot;
                 this.EnablePage();
             }
         }
@@ -81,22 +81,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             // here, and deeper levels come from CopyIcon on expand.
             categoryAvailable.Nodes.Clear();
 
-            if (firstNames != null)
+            if (root != null)
             {
-                string[] settings = firstNames.CopyCondition;
+                string[] settings = root.CopyCondition;
 
                 foreach (string text in settings)
                 {
-                    this.OpenDockingPane(null, text, this.firstNames[text]);
+                    this.OpenDockingPane(null, text, this.root[text]);
                 }
 
                 // Only a PcitureLayout root shows the lower panel with its text structure. Any
                 // other root, or no root, shows the property tree alone.
-                PcitureLayout pdfFile = firstNames as PcitureLayout;
+                PcitureLayout pdfFile = root as PcitureLayout;
                 if (pdfFile != null)
                 {
                     this.outputAvailable.PanelVisibility = SplitPanelVisibility.Both;
-                    this.urlAvailable.SplitDrive(pdfFile, this.activeUri);
+                    this.urlAvailable.SplitDrive(pdfFile, this.rootNode);
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Each item is labelled with the parent's name column text plus the index,
                     // formatted with RangeReference1.
-                    string subText = node.GetDisplayText(lastSyncObject);
+                    string subText = node.GetDisplayText(nameColumn);
 
                     ProjectCollection coll = icon as ProjectCollection;
                     for (int value = 0; value < coll.LoadDirectory; value++)
@@ -362,7 +362,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private void EnableNetwork(object sender, CustomDrawNodeCellEventArgs e)
         {
             // Only the Preview column is drawn here; the other columns use default drawing.
-            if (e.Column == this.userDataSet)
+            if (e.Column == this.previewColumn)
             {
                 var backBrush = e.Appearance.GetBackBrush(e.Cache);
                 var foreBrush = e.Appearance.GetForeBrush(e.Cache);
@@ -403,9 +403,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Only components in the designer container are disposed here; child controls are
             // released by base.Dispose.
-            if (disposing && (this.sessionToken != null))
+            if (disposing && (this.components != null))
             {
-                this.sessionToken.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -414,14 +414,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Code
 
-        private System.ComponentModel.IContainer sessionToken = null;
+        private System.ComponentModel.IContainer components = null;
 
         private void SplitDrive()
         {
             this.outputAvailable = new DevExpress.XtraEditors.SplitContainerControl();
             this.categoryAvailable = new DevExpress.XtraTreeList.TreeList();
-            this.lastSyncObject = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.userDataSet = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.nameColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.previewColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.parentColor = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.childContainer = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.addressHandle = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
@@ -478,8 +478,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.categoryAvailable.Appearance.SelectedRow.Options.UseBackColor = true;
             this.categoryAvailable.Appearance.SelectedRow.Options.UseForeColor = true;
             this.categoryAvailable.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
-            this.lastSyncObject,
-            this.userDataSet,
+            this.nameColumn,
+            this.previewColumn,
             this.parentColor});
             this.categoryAvailable.Dock = System.Windows.Forms.DockStyle.Fill;
             this.categoryAvailable.Location = new System.Drawing.Point(0, 0);
@@ -500,38 +500,38 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.categoryAvailable.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(EnableNetwork);
             this.categoryAvailable.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(ShowContext);
             // 
-            // lastSyncObject
+            // nameColumn
             // 
-            this.lastSyncObject.Caption = "Property";
-            this.lastSyncObject.FieldName = "Name";
-            this.lastSyncObject.MinWidth = 88;
-            this.lastSyncObject.Name = "Name";
-            this.lastSyncObject.OptionsColumn.AllowMove = false;
-            this.lastSyncObject.OptionsColumn.AllowMoveToCustomizationForm = false;
-            this.lastSyncObject.OptionsColumn.AllowSort = false;
-            this.lastSyncObject.OptionsColumn.FixedWidth = true;
+            this.nameColumn.Caption = "Property";
+            this.nameColumn.FieldName = "Name";
+            this.nameColumn.MinWidth = 88;
+            this.nameColumn.Name = "Name";
+            this.nameColumn.OptionsColumn.AllowMove = false;
+            this.nameColumn.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.nameColumn.OptionsColumn.AllowSort = false;
+            this.nameColumn.OptionsColumn.FixedWidth = true;
             // The name and preview columns are read-only, so only the Value column can be edited.
-            this.lastSyncObject.OptionsColumn.ReadOnly = true;
-            this.lastSyncObject.OptionsColumn.ShowInCustomizationForm = false;
-            this.lastSyncObject.OptionsFilter.AllowAutoFilter = false;
-            this.lastSyncObject.OptionsFilter.AllowFilter = false;
-            this.lastSyncObject.Visible = true;
-            this.lastSyncObject.VisibleIndex = 0;
-            this.lastSyncObject.Width = 200;
+            this.nameColumn.OptionsColumn.ReadOnly = true;
+            this.nameColumn.OptionsColumn.ShowInCustomizationForm = false;
+            this.nameColumn.OptionsFilter.AllowAutoFilter = false;
+            this.nameColumn.OptionsFilter.AllowFilter = false;
+            this.nameColumn.Visible = true;
+            this.nameColumn.VisibleIndex = 0;
+            this.nameColumn.Width = 200;
             // 
-            // userDataSet
+            // previewColumn
             // 
-            this.userDataSet.Caption = "Preview";
-            this.userDataSet.FieldName = "Preview";
-            this.userDataSet.Name = "Preview";
-            this.userDataSet.OptionsColumn.AllowMove = false;
-            this.userDataSet.OptionsColumn.AllowMoveToCustomizationForm = false;
-            this.userDataSet.OptionsColumn.AllowSort = false;
-            this.userDataSet.OptionsColumn.FixedWidth = true;
-            this.userDataSet.OptionsColumn.ReadOnly = true;
-            this.userDataSet.Visible = true;
-            this.userDataSet.VisibleIndex = 1;
-            this.userDataSet.Width = 106;
+            this.previewColumn.Caption = "Preview";
+            this.previewColumn.FieldName = "Preview";
+            this.previewColumn.Name = "Preview";
+            this.previewColumn.OptionsColumn.AllowMove = false;
+            this.previewColumn.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.previewColumn.OptionsColumn.AllowSort = false;
+            this.previewColumn.OptionsColumn.FixedWidth = true;
+            this.previewColumn.OptionsColumn.ReadOnly = true;
+            this.previewColumn.Visible = true;
+            this.previewColumn.VisibleIndex = 1;
+            this.previewColumn.Width = 106;
             // 
             // parentColor
             // 
@@ -604,12 +604,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private DevExpress.XtraEditors.SplitContainerControl outputAvailable;
         private DevExpress.XtraTreeList.TreeList categoryAvailable;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn lastSyncObject;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn userDataSet;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn nameColumn;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn previewColumn;
         private DevExpress.XtraTreeList.Columns.TreeListColumn parentColor;
 
-        private TreeListNode activeUri;
-        private XmlFile firstNames;
+        private TreeListNode rootNode;
+        private XmlFile root;
         private AssistantDictionary urlAvailable;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit childContainer;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit addressHandle;
