@@ -13,8 +13,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// <summary>
 		/// Id of the last propagation pass seen by EnableConnection; a repeated id stops the walk.
 		/// </summary>
-		int activeUri = 0;
-		bool firstNames = false;
+		int lastPassId = 0;
+		bool isDirty = false;
 
 		protected Dictionary<StubToken, IconType> sessionToken = new Dictionary<StubToken, IconType>();
 
@@ -23,11 +23,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			lineSet = FunctionEditor.PaneSet;
 		}
 
-		internal PaneScope(params IconType[] activeUri) : this() {
+		internal PaneScope(params IconType[] items) : this() {
 			// Arguments alternate key, value; with an odd count the trailing key has no value and
 			// is dropped. A non-StubToken key becomes a null key, which the dictionary rejects.
-			for(int i = 0; i < activeUri.Length / 2; i++) {
-				sessionToken[activeUri[2 * i] as StubToken] = activeUri[2 * i + 1];
+			for(int i = 0; i < items.Length / 2; i++) {
+				sessionToken[items[2 * i] as StubToken] = items[2 * i + 1];
 			}
 		}
 
@@ -35,8 +35,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// Takes the given dictionary itself as storage, so later edits show through both
 		/// references; null gives an empty map.
 		/// </summary>
-		internal PaneScope(Dictionary<StubToken, IconType> activeUri) {
-			this.sessionToken = activeUri ?? new Dictionary<StubToken, IconType>();
+		internal PaneScope(Dictionary<StubToken, IconType> entries) {
+			this.sessionToken = entries ?? new Dictionary<StubToken, IconType>();
 			lineSet = FunctionEditor.PaneSet;
 		}
 
@@ -44,21 +44,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			get {
 				// A locally set flag wins; otherwise the result comes from nested nodes on each
 				// read.
-				if(firstNames) { return firstNames; }
+				if(isDirty) { return isDirty; }
 				// recursively scan for editable members
-				foreach(var activeUri in sessionToken) {
+				foreach(var entry in sessionToken) {
 					// Only nested nodes whose type is still PaneSet are searched here, so derived
 					// nodes such as XmlFile never count towards the parent's dirty state.
-					if(activeUri.Value is PaneScope thirdValue && thirdValue.GenerateLine == FunctionEditor.PaneSet) {
-						if(thirdValue.EditStub) { return thirdValue.EditStub; }
-					} else if(activeUri.Value is ProjectCollection secondLine && secondLine.EditStub) {
-						return secondLine.EditStub;
+					if(entry.Value is PaneScope node && node.GenerateLine == FunctionEditor.PaneSet) {
+						if(node.EditStub) { return node.EditStub; }
+					} else if(entry.Value is ProjectCollection collection && collection.EditStub) {
+						return collection.EditStub;
 					}
 				}
 				return false; // nothing found
 			}
 			set {
-				firstNames = value;
+				isDirty = value;
 			}
 		}
 
@@ -77,70 +77,70 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		public string[] CopyCondition {
 			get {
 				// Key names in dictionary enumeration order, sized by the current entry count.
-				string[] activeUri = new string[EditComponent];
-				int firstNames = 0;
-				foreach(var activeUri2 in sessionToken) {
-					activeUri[firstNames] = activeUri2.Key.ExitPciture;
-					firstNames++;
+				string[] names = new string[EditComponent];
+				int index = 0;
+				foreach(var entry in sessionToken) {
+					names[index] = entry.Key.ExitPciture;
+					index++;
 				}
-				return activeUri;
+				return names;
 			}
 		}
 
 		/// <summary>Replaces or Puts value for key</summary>
-		/// <param name="activeUri">Key</param>
+		/// <param name="key">Key</param>
 		/// <returns>A value that replace the key or null if not found</returns>
 		[IndexerName("RebuildCondition")]
-		public IconType this[StubToken activeUri] {
+		public IconType this[StubToken key] {
 			get {
-				return sessionToken.ContainsKey(activeUri) ? sessionToken[activeUri] : null;
+				return sessionToken.ContainsKey(key) ? sessionToken[key] : null;
 			}
 			set {
 				// Assigning null removes the key; the node is marked dirty only when something was
 				// actually stored or removed.
 				if(value != null) {
-					sessionToken[activeUri] = value;
-					firstNames = true;
+					sessionToken[key] = value;
+					isDirty = true;
 				} else {
-					if(sessionToken.ContainsKey(activeUri)) {
-						sessionToken.Remove(activeUri);
-						firstNames = true;
+					if(sessionToken.ContainsKey(key)) {
+						sessionToken.Remove(key);
+						isDirty = true;
 					}
 				}
 			}
 		}
 
 		public override string ToString() {
-			StringBuilder activeUri = new StringBuilder();
-			activeUri.Append("{");
-			foreach(var firstNames in sessionToken) {
-				switch(firstNames.Value) {
-					case XmlFile secondLine:
+			StringBuilder builder = new StringBuilder();
+			builder.Append("{");
+			foreach(var entry in sessionToken) {
+				switch(entry.Value) {
+					case XmlFile file:
 						// Nested XmlFile values print as their stream offset rather than their
 						// contents, falling back to the parent offset while JoinTreeNode is still
 						// 0.
-						activeUri.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", firstNames.Key, secondLine.JoinTreeNode != 0 ? secondLine.JoinTreeNode : secondLine.ReduceComponent);
+						builder.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", entry.Key, file.JoinTreeNode != 0 ? file.JoinTreeNode : file.ReduceComponent);
 						break;
 					default:
-						activeUri.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", firstNames.Key, firstNames.Value.ToString());
+						builder.AppendFormat(CultureInfo.InvariantCulture, "\r\n{0}={1},", entry.Key, entry.Value.ToString());
 						break;
 				}
 			}
-			activeUri.Append("}");
-			return activeUri.ToString();
+			builder.Append("}");
+			return builder.ToString();
 		}
 
-		internal void EnableConnection(bool activeUri, int firstNames) {
+		internal void EnableConnection(bool dirty, int passId) {
 			// Each pass id visits a node once, so shared or cyclic children do not recurse
 			// forever; passing the current id again does nothing, not even resetting the flag.
-			if(this.activeUri == firstNames) { return; }
-			this.firstNames = activeUri;
-			this.activeUri = firstNames;
-			foreach(var secondLine in sessionToken) {
-				if(secondLine.Value is PaneScope thirdValue) {
-					thirdValue.EnableConnection(activeUri, firstNames);
-				} else if(secondLine.Value is ProjectCollection fourthSet) {
-					fourthSet.EnableConnection(activeUri, firstNames);
+			if(this.lastPassId == passId) { return; }
+			this.isDirty = dirty;
+			this.lastPassId = passId;
+			foreach(var entry in sessionToken) {
+				if(entry.Value is PaneScope node) {
+					node.EnableConnection(dirty, passId);
+				} else if(entry.Value is ProjectCollection collection) {
+					collection.EnableConnection(dirty, passId);
 				}
 			}
 		}
@@ -149,123 +149,123 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			UncheckOptions(activeUri, firstNames);
 		}
 
-		internal void UncheckOptions(BuilderFactory activeUri, long firstNames) {
+		internal void UncheckOptions(BuilderFactory writer, long firstNames) {
 			// The braces frame the entries written by IncreaseAssistant.
-			IconFactory.ListImage(activeUri.AttachToolbar, "PaneSet {");
-			IncreaseAssistant(activeUri, firstNames);
-			IconFactory.ListImage(activeUri.AttachToolbar, "}");
+			IconFactory.ListImage(writer.AttachToolbar, "PaneSet {");
+			IncreaseAssistant(writer, firstNames);
+			IconFactory.ListImage(writer.AttachToolbar, "}");
 		}
 
-		internal void IncreaseAssistant(BuilderFactory activeUri, long firstNames) {
-			foreach(var activeUri2 in sessionToken) {
-				activeUri2.Key.ViewContext(activeUri, firstNames);
-				activeUri.AttachToolbar.WriteByte((byte)'=');
+		internal void IncreaseAssistant(BuilderFactory writer, long firstNames) {
+			foreach(var entry in sessionToken) {
+				entry.Key.ViewContext(writer, firstNames);
+				writer.AttachToolbar.WriteByte((byte)'=');
 				// Values of MemoryType are written as their offset reference followed by a comma
 				// instead of being serialised inline.
-				if(activeUri2.Value is MemoryType activeUri3) {
-					IconFactory.DisconnectFile(activeUri.AttachToolbar, activeUri3.SelectServer);
-					IconFactory.ListImage(activeUri.AttachToolbar, ",");
+				if(entry.Value is MemoryType reference) {
+					IconFactory.DisconnectFile(writer.AttachToolbar, reference.SelectServer);
+					IconFactory.ListImage(writer.AttachToolbar, ",");
 				} else {
-					activeUri2.Value.ViewContext(activeUri, firstNames);
+					entry.Value.ViewContext(writer, firstNames);
 				}
 			}
 		}
 
 		/// <summary>Replaces or Puts value for key</summary>
-		/// <param name="activeUri">Key</param>
+		/// <param name="name">Key</param>
 		/// <returns>A value that replace the key or null if not found</returns>
 		[IndexerName("RebuildCondition")]
-		public IconType this[string activeUri] {
+		public IconType this[string name] {
 			get {
-				StubToken firstNames = DomainList.UpdateAddin(activeUri);
-				return this[firstNames];
+				StubToken key = DomainList.UpdateAddin(name);
+				return this[key];
 			}
 			set {
-				StubToken firstNames;
+				StubToken key;
 
 				// Validation runs only when the key is new, so an existing entry can be
 				// overwritten without the kv-prefix check.
-				if(this[activeUri] == null) ReplaceAssembly(activeUri);
-				firstNames = DomainList.UpdateAddin(activeUri);
-				this[firstNames] = value;
+				if(this[name] == null) ReplaceAssembly(name);
+				key = DomainList.UpdateAddin(name);
+				this[key] = value;
 			}
 		}
 
-		void ReplaceAssembly(string activeUri) {
+		void ReplaceAssembly(string name) {
 			// Null or empty key names are rejected before any lookup.
-			if(activeUri == null ? true : activeUri.Length == 0) { throw new ArgumentNullException("kv"); }
+			if(name == null ? true : name.Length == 0) { throw new ArgumentNullException("kv"); }
 			// Names starting with "kv" are reserved and cannot be set through this string form.
-			if(activeUri.StartsWith("kv") == true) {
+			if(name.StartsWith("kv") == true) {
 				throw new ArgumentException("It is not possible to set a Kv object by using kv property or string constructor. Use a Kv constructor.");
 			}
 		}
 
-		internal byte[] HideQueue(string activeUri, byte[] firstNames) {
+		internal byte[] HideQueue(string name, byte[] defaultValue) {
 			// Each typed getter returns the supplied default when the key is missing or holds a
 			// value of another type.
-			return this[activeUri] is SelectionResolver secondLine ? secondLine.OpenStream : firstNames;
+			return this[name] is SelectionResolver value ? value.OpenStream : defaultValue;
 		}
 
-		internal ProjectCollection ResolveDeployment(string activeUri, ProjectCollection firstNames) {
-			return this[activeUri] is ProjectCollection secondLine ? secondLine : firstNames;
+		internal ProjectCollection ResolveDeployment(string name, ProjectCollection defaultValue) {
+			return this[name] is ProjectCollection value ? value : defaultValue;
 		}
 
-		internal XmlFile ListResource(string activeUri, XmlFile firstNames) {
-			return this[activeUri] is XmlFile secondLine ? secondLine : firstNames;
+		internal XmlFile ListResource(string name, XmlFile defaultValue) {
+			return this[name] is XmlFile value ? value : defaultValue;
 		}
 
-		internal double ResolvePane(string activeUri, double firstNames) {
-			return this[activeUri] is ContextHelper secondLine ? secondLine.ExitPciture : firstNames;
+		internal double ResolvePane(string name, double defaultValue) {
+			return this[name] is ContextHelper value ? value.ExitPciture : defaultValue;
 		}
 
-		public double DisableBookmark(StubToken activeUri, double firstNames) {
-			return this[activeUri] is ContextHelper secondLine ? secondLine.ExitPciture : firstNames;
+		public double DisableBookmark(StubToken key, double defaultValue) {
+			return this[key] is ContextHelper value ? value.ExitPciture : defaultValue;
 		}
 
-		internal int PrintQueue(string activeUri, int firstNames) {
+		internal int PrintQueue(string name, int defaultValue) {
 			// The number is truncated toward zero by the cast, e.g. 3.9 gives 3.
-			return this[activeUri] is ContextHelper secondLine ? (int)secondLine.ExitPciture : firstNames;
+			return this[name] is ContextHelper value ? (int)value.ExitPciture : defaultValue;
 		}
 
-		internal int PrintQueue(StubToken activeUri, int firstNames = 0) {
-			return this[activeUri] is ContextHelper secondLine ? (int)secondLine.ExitPciture : firstNames;
+		internal int PrintQueue(StubToken key, int defaultValue = 0) {
+			return this[key] is ContextHelper value ? (int)value.ExitPciture : defaultValue;
 		}
 
-		internal long CheckRegistry(StubToken activeUri, long firstNames) {
-			return this[activeUri] is ContextHelper secondLine ? (long)secondLine.ExitPciture : firstNames;
+		internal long CheckRegistry(StubToken key, long defaultValue) {
+			return this[key] is ContextHelper value ? (long)value.ExitPciture : defaultValue;
 		}
 
-		internal string RebuildXmlFile(string activeUri, string firstNames) {
+		internal string RebuildXmlFile(string name, string defaultValue) {
 			// Any present value is rendered via ToString, so a nested node yields its full text
 			// form.
-			return this[activeUri] is IconType secondLine ? secondLine.ToString() : firstNames;
+			return this[name] is IconType value ? value.ToString() : defaultValue;
 		}
 
-		public string RebuildXmlFile(StubToken activeUri, string firstNames = null) {
-			return this[activeUri] is IconType secondLine ? secondLine.ToString() : firstNames;
+		public string RebuildXmlFile(StubToken key, string defaultValue = null) {
+			return this[key] is IconType value ? value.ToString() : defaultValue;
 		}
 
-		internal bool DeleteRegistry(string activeUri, bool firstNames) {
-			return this[activeUri] is FormOptions secondLine ? secondLine.ExitPciture : firstNames;
+		internal bool DeleteRegistry(string name, bool defaultValue) {
+			return this[name] is FormOptions value ? value.ExitPciture : defaultValue;
 		}
 
-		public bool DeleteRegistry(StubToken activeUri, bool firstNames) {
-			return this[activeUri] is FormOptions secondLine ? secondLine.ExitPciture : firstNames;
+		public bool DeleteRegistry(StubToken key, bool defaultValue) {
+			return this[key] is FormOptions value ? value.ExitPciture : defaultValue;
 		}
 
-		internal void UnregisterPane(string activeUri) {
-			StubToken firstNames;
-			ReplaceAssembly(activeUri);
-			firstNames = DomainList.UpdateAddin(activeUri);
+		internal void UnregisterPane(string name) {
+			StubToken key;
+			ReplaceAssembly(name);
+			key = DomainList.UpdateAddin(name);
 			// Sets the dirty flag even when the key was absent.
-			this[firstNames] = null;
-			this.firstNames = true;
+			this[key] = null;
+			this.isDirty = true;
 		}
 
-		internal void UnregisterPane(StubToken activeUri) {
-			if(activeUri == null) { throw new ArgumentNullException("key"); }
-			this[activeUri] = null;
-			this.firstNames = true;
+		internal void UnregisterPane(StubToken key) {
+			if(key == null) { throw new ArgumentNullException("key"); }
+			this[key] = null;
+			this.isDirty = true;
 		}
 
 		internal XmlFile RebuildDeployment() {
@@ -278,20 +278,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		protected internal override bool UnregisterActivity(IconType activeUri) {
-			if(!(activeUri is PaneScope firstNames)) {
+			if(!(activeUri is PaneScope other)) {
 				return false;
 			}
 			// Equal counts plus every key of the other found here with an equal value mean the
 			// same key set, so no reverse pass is needed.
-			if(firstNames.ResolveMethod.Count != sessionToken.Count) {
+			if(other.ResolveMethod.Count != sessionToken.Count) {
 				return false;
 			}
-			foreach(var secondLine in firstNames.sessionToken) {
-				IconType thirdValue = this[secondLine.Key];
-				if(thirdValue == null) {
+			foreach(var entry in other.sessionToken) {
+				IconType value = this[entry.Key];
+				if(value == null) {
 					return false;
 				}
-				if(!secondLine.Value.UnregisterActivity(thirdValue)) {
+				if(!entry.Value.UnregisterActivity(value)) {
 					return false;
 				}
 			}
