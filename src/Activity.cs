@@ -14,13 +14,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class Activity : SymbolTable
     {
-        private byte[] activeUri;
+        private byte[] content;
 
         public byte[] FormatTreeNode
         {
             get
             {
-                return activeUri;
+                return content;
             }
         }
 
@@ -33,7 +33,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The formatted text is trimmed of its first and last character when non-empty, so a
             // two-character result becomes empty.
-            string text = ConfigOptions.BuildAssembly(activeUri);
+            string text = ConfigOptions.BuildAssembly(content);
             if (text != "")
             {
                 text = text.Substring(1, text.Length - 2);
@@ -41,26 +41,26 @@ namespace IXVAVIK.Applications.PDFXplorer
             return text;
         }
 
-        internal Activity(byte[] activeUri)
+        internal Activity(byte[] bytes)
         {
-            if (activeUri == null)
+            if (bytes == null)
             {
-                // Null is rejected because the encoding below reads activeUri.Length.
+                // Null is rejected because the encoding below reads bytes.Length.
                 throw new ArgumentNullException(ToolboxStream.ListImage(57176));
             }
             outputAvailable = DirectoryInvoker.FormatOctetString;
             // Encoded size is one tag byte plus the content plus the length prefix; for 5 content
             // bytes and a one-byte prefix that is 7.
-            int num = 1 + activeUri.Length;
-            byte[] array = this.DeleteIcon(activeUri.Length);
-            num += array.Length;
-            categoryAvailable = new byte[num];
+            int size = 1 + bytes.Length;
+            byte[] prefix = this.DeleteIcon(bytes.Length);
+            size += prefix.Length;
+            categoryAvailable = new byte[size];
             categoryAvailable[0] = (byte)outputAvailable;
-            Array.Copy(array, 0, categoryAvailable, 1, array.Length);
-            Array.Copy(activeUri, 0, categoryAvailable, 1 + array.Length, activeUri.Length);
+            Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
+            Array.Copy(bytes, 0, categoryAvailable, 1 + prefix.Length, bytes.Length);
             // The cached encoding was just built, so sessionToken is cleared.
             sessionToken = false;
-            this.activeUri = activeUri;
+            this.content = bytes;
         }
     }
     /// <summary>
@@ -68,13 +68,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class Node : SymbolTable
     {
-        private string activeUri;
+        private string text;
 
         public string FormatTreeNode
         {
             get
             {
-                return activeUri;
+                return text;
             }
         }
 
@@ -84,14 +84,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected override void PublishTreeNode()
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(activeUri);
-            int num = 1 + bytes.Length;
-            byte[] array = this.DeleteIcon(bytes.Length);
-            num += array.Length;
-            categoryAvailable = new byte[num];
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            int size = 1 + bytes.Length;
+            byte[] prefix = this.DeleteIcon(bytes.Length);
+            size += prefix.Length;
+            categoryAvailable = new byte[size];
             categoryAvailable[0] = (byte)outputAvailable;
-            Array.Copy(array, 0, categoryAvailable, 1, array.Length);
-            Array.Copy(bytes, 0, categoryAvailable, 1 + array.Length, bytes.Length);
+            Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
+            Array.Copy(bytes, 0, categoryAvailable, 1 + prefix.Length, bytes.Length);
             sessionToken = false;
         }
 
@@ -102,16 +102,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override string ToString()
         {
-            return activeUri;
+            return text;
         }
 
-        internal Node(string activeUri)
+        internal Node(string value)
         {
-            if (activeUri == null)
+            if (value == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(57176));
             }
-            this.activeUri = activeUri;
+            this.text = value;
             outputAvailable = DirectoryInvoker.FormatPartition;
             PublishTreeNode();
         }
@@ -120,18 +120,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Null or empty input gives an empty string rather than an exception, unlike the string
         /// constructor.
         /// </summary>
-        internal Node(byte[] activeUri)
+        internal Node(byte[] bytes)
         {
             // The tag must be set before PublishTreeNode runs, since that method writes
             // outputAvailable as the first byte.
             outputAvailable = DirectoryInvoker.FormatPartition;
-            if (activeUri == null || activeUri.Length == 0)
+            if (bytes == null || bytes.Length == 0)
             {
-                this.activeUri = "";
+                this.text = "";
             }
             else
             {
-                this.activeUri = Encoding.ASCII.GetString(activeUri);
+                this.text = Encoding.ASCII.GetString(bytes);
             }
             PublishTreeNode();
         }
@@ -187,9 +187,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             activeUri.WriteByte((byte)((byte)outputAvailable | 0x20));
             // The length prefix covers only the children's total size, not this node's own tag and
             // prefix.
-            int num = this.InsertActivator();
-            byte[] array = this.DeleteIcon(num);
-            activeUri.Write(array, 0, array.Length);
+            int size = this.InsertActivator();
+            byte[] prefix = this.DeleteIcon(size);
+            activeUri.Write(prefix, 0, prefix.Length);
             for (int i = 0; i < userDataSet.Count; i++)
             {
                 userDataSet[i].AttachToolbar(activeUri);
@@ -202,9 +202,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override int ShowToolbox()
         {
-            int num = this.InsertActivator();
-            num += this.DeleteIcon(num).Length + 1;
-            return num;
+            int size = this.InsertActivator();
+            size += this.DeleteIcon(size).Length + 1;
+            return size;
         }
 
         protected override void PublishTreeNode()
@@ -218,12 +218,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private int InsertActivator()
         {
-            int num = 0;
+            int size = 0;
             for (int i = 0; i < userDataSet.Count; i++)
             {
-                num += userDataSet[i].ShowToolbox();
+                size += userDataSet[i].ShowToolbox();
             }
-            return num;
+            return size;
         }
 
         public int IndexOf(SymbolTable item)
@@ -302,13 +302,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ProcessToken : SymbolTable
     {
-        private DateTime activeUri;
+        private DateTime time;
 
         public DateTime FormatTreeNode
         {
             get
             {
-                return activeUri;
+                return time;
             }
         }
 
@@ -319,53 +319,53 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override string ToString()
         {
-            return activeUri.ToString(ToolboxStream.ListImage(364581)) + ToolboxStream.ListImage(364606);
+            return time.ToString(ToolboxStream.ListImage(364581)) + ToolboxStream.ListImage(364606);
         }
 
         internal ProcessToken(DateTime activeUri)
         {
             outputAvailable = DirectoryInvoker.FormatToken;
-            this.activeUri = activeUri;
+            this.time = activeUri;
             // The text built here must match what the byte constructor strips and parses, or a
             // round trip loses the value.
             string value = activeUri.ToString(ToolboxStream.ListImage(364581)) + ToolboxStream.ListImage(364606);
             byte[] bytes = Encoding.ASCII.GetBytes(value);
-            int num = 1 + bytes.Length;
-            byte[] array = this.DeleteIcon(bytes.Length);
-            num += array.Length;
-            categoryAvailable = new byte[num];
+            int size = 1 + bytes.Length;
+            byte[] prefix = this.DeleteIcon(bytes.Length);
+            size += prefix.Length;
+            categoryAvailable = new byte[size];
             categoryAvailable[0] = (byte)outputAvailable;
-            Array.Copy(array, 0, categoryAvailable, 1, array.Length);
-            Array.Copy(bytes, 0, categoryAvailable, 1 + array.Length, bytes.Length);
+            Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
+            Array.Copy(bytes, 0, categoryAvailable, 1 + prefix.Length, bytes.Length);
             sessionToken = false;
         }
 
-        internal ProcessToken(byte[] activeUri)
+        internal ProcessToken(byte[] bytes)
         {
-            if (activeUri == null)
+            if (bytes == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(38843));
             }
             outputAvailable = DirectoryInvoker.FormatToken;
             // Only one trailing character is removed, so the suffix is assumed to be a single
             // character.
-            string text = Encoding.ASCII.GetString(activeUri);
+            string text = Encoding.ASCII.GetString(bytes);
             if (text.EndsWith(ToolboxStream.ListImage(364606)))
             {
                 text = text.Substring(0, text.Length - 1);
             }
             // The result of TryParseExact is ignored; on failure the value stays DateTime.MinValue
             // while the original bytes are still kept for writing.
-            DateTime.TryParseExact(text, ToolboxStream.ListImage(364581), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out this.activeUri);
+            DateTime.TryParseExact(text, ToolboxStream.ListImage(364581), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out this.time);
             // The cached encoding reuses the input bytes unchanged, so re-writing never reformats
-            // the date.
-            int num = 1 + activeUri.Length;
-            byte[] array = this.DeleteIcon(activeUri.Length);
-            num += array.Length;
-            categoryAvailable = new byte[num];
+            // the time.
+            int size = 1 + bytes.Length;
+            byte[] prefix = this.DeleteIcon(bytes.Length);
+            size += prefix.Length;
+            categoryAvailable = new byte[size];
             categoryAvailable[0] = (byte)outputAvailable;
-            Array.Copy(array, 0, categoryAvailable, 1, array.Length);
-            Array.Copy(activeUri, 0, categoryAvailable, 1 + array.Length, activeUri.Length);
+            Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
+            Array.Copy(bytes, 0, categoryAvailable, 1 + prefix.Length, bytes.Length);
             sessionToken = false;
         }
     }
@@ -374,26 +374,26 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class GroupLoader : SymbolTable
     {
-        private string activeUri;
+        private string text;
 
         public string FormatTreeNode
         {
             get
             {
-                return activeUri;
+                return text;
             }
         }
 
         protected override void PublishTreeNode()
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(activeUri);
-            int num = 1 + bytes.Length;
-            byte[] array = this.DeleteIcon(bytes.Length);
-            num += array.Length;
-            categoryAvailable = new byte[num];
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            int size = 1 + bytes.Length;
+            byte[] prefix = this.DeleteIcon(bytes.Length);
+            size += prefix.Length;
+            categoryAvailable = new byte[size];
             categoryAvailable[0] = (byte)outputAvailable;
-            Array.Copy(array, 0, categoryAvailable, 1, array.Length);
-            Array.Copy(bytes, 0, categoryAvailable, 1 + array.Length, bytes.Length);
+            Array.Copy(prefix, 0, categoryAvailable, 1, prefix.Length);
+            Array.Copy(bytes, 0, categoryAvailable, 1 + prefix.Length, bytes.Length);
             sessionToken = false;
         }
 
@@ -404,33 +404,33 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override string ToString()
         {
-            return activeUri;
+            return text;
         }
 
-        internal GroupLoader(string activeUri)
+        internal GroupLoader(string value)
         {
-            if (activeUri == null)
+            if (value == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(57176));
             }
             outputAvailable = DirectoryInvoker.FormatText;
-            this.activeUri = activeUri;
+            this.text = value;
             PublishTreeNode();
         }
 
         /// <summary>
         /// Null or empty input becomes an empty string instead of throwing.
         /// </summary>
-        internal GroupLoader(byte[] activeUri)
+        internal GroupLoader(byte[] bytes)
         {
             outputAvailable = DirectoryInvoker.FormatText;
-            if (activeUri == null || activeUri.Length == 0)
+            if (bytes == null || bytes.Length == 0)
             {
-                this.activeUri = "";
+                this.text = "";
             }
             else
             {
-                this.activeUri = Encoding.UTF8.GetString(activeUri);
+                this.text = Encoding.UTF8.GetString(bytes);
             }
             PublishTreeNode();
         }
