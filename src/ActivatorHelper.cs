@@ -7,31 +7,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             firstNames = (DomainResolver)LineTableEditorAttribute.AllocateDockingPane(68825);
         }
-        internal ActivatorHelper(ProjectCollection activeUri)
+        internal ActivatorHelper(ProjectCollection array)
         {
-            this.ShowToolbox = activeUri;
+            this.ShowToolbox = array;
             firstNames = (DomainResolver)LineTableEditorAttribute.AllocateDockingPane(68829);
         }
         public int InsertActivator
         {
             get {
-                ContextHelper dictionary = ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68809)] as ContextHelper;
+                ContextHelper number = ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68809)] as ContextHelper;
                 // The getter assumes the entry exists as a number and fails on an array that lacks
                 // it.
-                return (int)dictionary.ExitPciture;
+                return (int)number.ExitPciture;
             }
             set {
                 // Values below the lower limit are rejected before anything is written.
                 if (value < LineTableEditorAttribute.AllocateDockingPane(68813))
                     throw new System.ArgumentOutOfRangeException(ToolboxStream.ListImage(364720), ToolboxStream.ListImage(364741));
-                ContextHelper dictionary = ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68817)] as ContextHelper;
+                ContextHelper number = ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68817)] as ContextHelper;
                 // The numeric entry is created on first use, so the setter also works on a new
                 // array.
-                if (dictionary == null) {
-                    dictionary = new ContextHelper();
-                    ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68821)] = dictionary;
+                if (number == null) {
+                    number = new ContextHelper();
+                    ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68821)] = number;
                 }
-                dictionary.ExitPciture = value;
+                number.ExitPciture = value;
             }
         }
     }

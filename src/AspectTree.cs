@@ -2,50 +2,50 @@ using System;
 
 namespace IXVAVIK.Applications.PDFXplorer {
     /// <summary>
-    /// Page geometry read from a page dictionary: its boxes, its rotation, and a width and height
-    /// adjusted for that rotation.
+    /// Page geometry read from a page dictionary: its boxes, its pageRotation, and a width and height
+    /// adjusted for that pageRotation.
     /// </summary>
     public class AspectTree {
-        private FileEditor activeUri;
-        private FileEditor firstNames;
+        private FileEditor mediaBox;
+        private FileEditor cropBox;
         private FileEditor sessionToken;
         private FileEditor outputAvailable;
         private FileEditor categoryAvailable;
-        private int lastSyncObject;
+        private int pageRotation;
         private EditorStream userDataSet;
 
         /// <summary>Initializes a new instance of the <see cref="AspectTree"/> class.</summary>
-        internal AspectTree(PaneScope activeUri) {
+        internal AspectTree(PaneScope page) {
             // Each box is set only when its entry is an array; otherwise the property stays null.
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.handlerHandle) is ProjectCollection menus) {
-                this.activeUri = new FileEditor(menus);
+            if (SymbolManager.ShowToolbox(page, DomainList.handlerHandle) is ProjectCollection mediaArray) {
+                this.mediaBox = new FileEditor(mediaArray);
             }
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.nameHeader) is ProjectCollection docMenus) {
-                this.firstNames = new FileEditor(docMenus);
+            if (SymbolManager.ShowToolbox(page, DomainList.nameHeader) is ProjectCollection cropArray) {
+                this.cropBox = new FileEditor(cropArray);
             }
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.parentAddress) is ProjectCollection docPages) {
+            if (SymbolManager.ShowToolbox(page, DomainList.parentAddress) is ProjectCollection docPages) {
                 this.sessionToken = new FileEditor(docPages);
             }
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.messageHeader) is ProjectCollection printMenu) {
+            if (SymbolManager.ShowToolbox(page, DomainList.messageHeader) is ProjectCollection printMenu) {
                 this.outputAvailable = new FileEditor(printMenu);
             }
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.pathMap) is ProjectCollection referenceMenu) {
+            if (SymbolManager.ShowToolbox(page, DomainList.pathMap) is ProjectCollection referenceMenu) {
                 this.categoryAvailable = new FileEditor(referenceMenu);
             }
-            if (SymbolManager.ShowToolbox(activeUri, DomainList.timerHandle) is ContextHelper setting) {
-                this.lastSyncObject = (int)setting.ExitPciture;
+            if (SymbolManager.ShowToolbox(page, DomainList.timerHandle) is ContextHelper setting) {
+                this.pageRotation = (int)setting.ExitPciture;
             }
         }
 
         public FileEditor ShowToolbox {
             get {
-                return this.activeUri;
+                return this.mediaBox;
             }
         }
 
         public FileEditor PublishTreeNode {
             get {
-                return this.firstNames;
+                return this.cropBox;
             }
         }
 
@@ -95,17 +95,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         public int DisablePage {
             get {
-                return this.lastSyncObject;
+                return this.pageRotation;
             }
-            // Normalizes the rotation into a single full-turn range, whatever the input sign or
+            // Normalizes the pageRotation into a single full-turn range, whatever the input sign or
             // size, so the width and height checks only have to compare against a few values.
             internal set {
-                this.lastSyncObject = value;
-                while (this.lastSyncObject < LineTableEditorAttribute.AllocateDockingPane(1691321)) {
-                    this.lastSyncObject += LineTableEditorAttribute.AllocateDockingPane(1691317);
+                this.pageRotation = value;
+                while (this.pageRotation < LineTableEditorAttribute.AllocateDockingPane(1691321)) {
+                    this.pageRotation += LineTableEditorAttribute.AllocateDockingPane(1691317);
                 }
-                while ((this.lastSyncObject < LineTableEditorAttribute.AllocateDockingPane(1691329)) == (LineTableEditorAttribute.AllocateDockingPane(1691333) != 0)) {
-                    this.lastSyncObject -= LineTableEditorAttribute.AllocateDockingPane(1691325);
+                while ((this.pageRotation < LineTableEditorAttribute.AllocateDockingPane(1691329)) == (LineTableEditorAttribute.AllocateDockingPane(1691333) != 0)) {
+                    this.pageRotation -= LineTableEditorAttribute.AllocateDockingPane(1691325);
                 }
             }
         }
