@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Keystream state that persists across ReduceVector calls, so successive chunks continue
         /// one cipher stream instead of restarting it; TestRegistry resets it.
         /// </summary>
-        private int urlAvailable = LineTableEditorAttribute.AllocateDockingPane(1708560);
-        private int childContainer = LineTableEditorAttribute.AllocateDockingPane(1708564);
+        private int chunkI = LineTableEditorAttribute.AllocateDockingPane(1708560);
+        private int chunkJ = LineTableEditorAttribute.AllocateDockingPane(1708564);
 
         public ConnectionList()
         {
@@ -42,16 +42,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Stream form of the keystream loop: it reads one byte at a time until ReadByte signals
         /// end of stream and writes each byte XORed with the next keystream byte. It uses local
-        /// indices, so it never advances the chunked state in urlAvailable and childContainer.
+        /// indices, so it never advances the chunked state in chunkI and chunkJ.
         /// </summary>
-        private void DisposeProject(System.IO.Stream activeUri, System.IO.Stream firstNames)
+        private void DisposeProject(System.IO.Stream input, System.IO.Stream output)
         {
             byte t;
             int i = LineTableEditorAttribute.AllocateDockingPane(1708404);
             int j = LineTableEditorAttribute.AllocateDockingPane(1708408);
             int b = LineTableEditorAttribute.AllocateDockingPane(1708412);
 
-            while (((b = activeUri.ReadByte()) == LineTableEditorAttribute.AllocateDockingPane(1708432) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1708436))
+            while (((b = input.ReadByte()) == LineTableEditorAttribute.AllocateDockingPane(1708432) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1708436))
             {
                 // PRGA
                 i = (i + LineTableEditorAttribute.AllocateDockingPane(1708416)) & LineTableEditorAttribute.AllocateDockingPane(1708420);
@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 containerCollection[j] = t;
                 b ^= containerCollection[(containerCollection[i] + containerCollection[j]) & LineTableEditorAttribute.AllocateDockingPane(1708428)];
 
-                firstNames.WriteByte((byte)b);
+                output.WriteByte((byte)b);
             }
         }
 
@@ -71,10 +71,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Buffers the whole transformed output in memory before returning it, so memory use grows
         /// with the size of the input stream.
         /// </summary>
-        private ActivityResolver DisposeProject(System.IO.Stream activeUri)
+        private ActivityResolver DisposeProject(System.IO.Stream input)
         {
             OptionsSet retVal = new OptionsSet();
-            DisposeProject(activeUri, (System.IO.Stream)retVal);
+            DisposeProject(input, retVal);
             return retVal;
         }
 
@@ -88,10 +88,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The output has the same length as the input, because the stream cipher adds no
             // padding.
-            byte[] outputAvailable = new byte[activeUri.Length];
-            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708444), activeUri.Length, outputAvailable);
+            byte[] output = new byte[activeUri.Length];
+            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708444), activeUri.Length, output);
 
-            return outputAvailable;
+            return output;
         }
 
         internal override byte[] FreeSolution(byte[] activeUri, int firstNames, int sessionToken)
@@ -99,10 +99,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte[] key = PrintServer(firstNames, sessionToken, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708448), key.Length);
 
-            byte[] outputAvailable = new byte[activeUri.Length];
-            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708452), activeUri.Length, outputAvailable);
+            byte[] output = new byte[activeUri.Length];
+            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708452), activeUri.Length, output);
 
-            return outputAvailable;
+            return output;
         }
 
         /// <summary>
@@ -115,8 +115,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708456), key.Length);
 
             // Evict any state
-            urlAvailable = LineTableEditorAttribute.AllocateDockingPane(1708460);
-            childContainer = LineTableEditorAttribute.AllocateDockingPane(1708464);
+            chunkI = LineTableEditorAttribute.AllocateDockingPane(1708460);
+            chunkJ = LineTableEditorAttribute.AllocateDockingPane(1708464);
         }
 
         internal override void ReduceVector(byte[] activeUri, int firstNames, int sessionToken, System.IO.Stream outputAvailable)
@@ -129,12 +129,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1708468); i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(1708488))
             {
                 // PRGA
-                urlAvailable = (urlAvailable + LineTableEditorAttribute.AllocateDockingPane(1708472)) & LineTableEditorAttribute.AllocateDockingPane(1708476);
-                childContainer = (containerCollection[urlAvailable] + childContainer) & LineTableEditorAttribute.AllocateDockingPane(1708480);
-                t = containerCollection[urlAvailable];
-                containerCollection[urlAvailable] = containerCollection[childContainer];
-                containerCollection[childContainer] = t;
-                result[i] = (byte)(activeUri[firstNames + i] ^ containerCollection[(containerCollection[urlAvailable] + containerCollection[childContainer]) & LineTableEditorAttribute.AllocateDockingPane(1708484)]);
+                chunkI = (chunkI + LineTableEditorAttribute.AllocateDockingPane(1708472)) & LineTableEditorAttribute.AllocateDockingPane(1708476);
+                chunkJ = (containerCollection[chunkI] + chunkJ) & LineTableEditorAttribute.AllocateDockingPane(1708480);
+                t = containerCollection[chunkI];
+                containerCollection[chunkI] = containerCollection[chunkJ];
+                containerCollection[chunkJ] = t;
+                result[i] = (byte)(activeUri[firstNames + i] ^ containerCollection[(containerCollection[chunkI] + containerCollection[chunkJ]) & LineTableEditorAttribute.AllocateDockingPane(1708484)]);
             }
             outputAvailable.Write(result, LineTableEditorAttribute.AllocateDockingPane(1708492), sessionToken);
         }
