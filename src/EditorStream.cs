@@ -8,66 +8,66 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class EditorStream
     {
-        private PaneScope activeUri;
-        private int[] firstNames;
-        private DockingPaneInfo sessionToken;
+        private PaneScope settings;
+        private int[] cosTypes;
+        private DockingPaneInfo paneData;
 
         /// <summary>
         /// Initialisiert eine neue Instanz der PDFXplorer.EditorStream Klasse mit Standardeigenschaftswerten.
         /// </summary>
         public EditorStream()
         {
-            activeUri = new PaneScope();
+            settings = new PaneScope();
             // The default editor setting is written under the same key that BuildAssembly reads
             // and writes, so a fresh instance reads back this value through the getter.
-            activeUri[ToolboxStream.ListImage(27077)] = new StubToken(ToolboxStream.ListImage(27216));
+            settings[ToolboxStream.ListImage(27077)] = new StubToken(ToolboxStream.ListImage(27216));
         }
 
-        internal EditorStream(PaneScope activeUri, CommandSite firstNames)
+        internal EditorStream(PaneScope dictionary, CommandSite reader)
         {
-            this.activeUri = activeUri;
+            this.settings = dictionary;
 
             // The stored entry under uriCount is cast without a null check, so a stored dictionary
             // lacking that entry or holding another type there throws here; the array length comes
             // from its LoadDirectory value.
-            ProjectCollection a = activeUri[DomainList.uriCount] as ProjectCollection;
-            this.firstNames = new int[a.LoadDirectory];
-            for (int e = LineTableEditorAttribute.AllocateDockingPane(23900); e < this.firstNames.Length; e += LineTableEditorAttribute.AllocateDockingPane(23916))
+            ProjectCollection array = dictionary[DomainList.uriCount] as ProjectCollection;
+            this.cosTypes = new int[array.LoadDirectory];
+            for (int index = LineTableEditorAttribute.AllocateDockingPane(23900); index < this.cosTypes.Length; index += LineTableEditorAttribute.AllocateDockingPane(23916))
             {
-                long m = LineTableEditorAttribute.AllocateDockingPane(23904);
+                long number = LineTableEditorAttribute.AllocateDockingPane(23904);
                 // Each element is read either as a NodeType or as an XmlFile; an element of any
-                // other type keeps the initial value assigned to m.
-                NodeType x = a[e] as NodeType;
-                if (x != null)
+                // other type keeps the initial value assigned to number.
+                NodeType reference = array[index] as NodeType;
+                if (reference != null)
                 {
-                    m = x.JoinTreeNode;
+                    number = reference.JoinTreeNode;
                 }
                 else
                 {
-                    XmlFile @as = a[e] as XmlFile;
-                    if (@as != null)
+                    XmlFile file = array[index] as XmlFile;
+                    if (file != null)
                     {
-                        m = @as.ExtractReference;
+                        number = file.ExtractReference;
                     }
                 }
                 // The comparison result is turned into 0 or 1 and then compared with a second
                 // value, so whether the remapping runs depends on both values; the remapping is
                 // done through the CommandSite parameter.
-                if ((m == LineTableEditorAttribute.AllocateDockingPane(23908) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(23912))
+                if ((number == LineTableEditorAttribute.AllocateDockingPane(23908) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(23912))
                 {
-                    m = firstNames.EditMenuItem(m);
+                    number = reader.EditMenuItem(number);
                 }
                 // The value is narrowed to int, so a long outside the int range is truncated
                 // rather than rejected.
-                this.firstNames[e] = (int)m;
+                this.cosTypes[index] = (int)number;
             }
 
             // The pane data is optional: without a ProjectCollection under variableList,
-            // sessionToken stays null.
-            ProjectCollection b = activeUri[DomainList.variableList] as ProjectCollection;
-            if (b != null)
+            // paneData stays null.
+            ProjectCollection paneArray = dictionary[DomainList.variableList] as ProjectCollection;
+            if (paneArray != null)
             {
-                sessionToken = DockingPaneInfo.ReplaceOptions(b);
+                paneData = DockingPaneInfo.ReplaceOptions(paneArray);
             }
         }
 
@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The editor settings reuse the dictionary passed in, so changes made through this object
         /// go straight into the shared store.
         /// </summary>
-        internal PaneScope DisconnectFile { get { return activeUri; } set { activeUri = value; } }
+        internal PaneScope DisconnectFile { get { return settings; } set { settings = value; } }
 
         /// <summary>
         /// Ruft die Liste vorkommender COS-Types ab bzw. legt sie fest.
@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return firstNames;
+                return cosTypes;
             }
             set
             {
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(27023), ToolboxStream.ListImage(27034));
                 }
-                firstNames = value;
+                cosTypes = value;
             }
         }
 
@@ -108,7 +108,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // A missing entry reads as an empty string, which then skips the prefix handling
                 // below.
-                string a = activeUri.RebuildXmlFile(ToolboxStream.ListImage(27077), "");
+                string a = settings.RebuildXmlFile(ToolboxStream.ListImage(27077), "");
                 // If the stored text is long enough, the check looks at one character position;
                 // otherwise the result depends only on the fallback value. When it matches, a
                 // leading part is cut off and the rest is passed through
@@ -130,11 +130,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // SelectionResolver, so the getter has to tell the two stored forms apart again.
                 if (value.StartsWith(ToolboxStream.ListImage(5137)))
                 {
-                    activeUri[ToolboxStream.ListImage(27077)] = new StubToken(value);
+                    settings[ToolboxStream.ListImage(27077)] = new StubToken(value);
                 }
                 else
                 {
-                    activeUri[ToolboxStream.ListImage(27077)] = new SelectionResolver(value);
+                    settings[ToolboxStream.ListImage(27077)] = new SelectionResolver(value);
                 }
             }
         }
@@ -146,20 +146,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return sessionToken;
+                return paneData;
             }
             set
             {
-                sessionToken = value;
+                paneData = value;
                 // Assigning null removes the stored entry rather than storing a null value. Note
                 // that the removal uses a different key expression than the one used for storing.
-                if (sessionToken == null)
+                if (paneData == null)
                 {
-                    activeUri.UnregisterPane(ToolboxStream.ListImage(13990));
+                    settings.UnregisterPane(ToolboxStream.ListImage(13990));
                 }
                 else
                 {
-                    activeUri[DomainList.variableList] = value.EnableActivity;
+                    settings[DomainList.variableList] = value.EnableActivity;
                 }
             }
         }
@@ -170,8 +170,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class DialogStream
     {
-        private PaneScope activeUri;
-        private StubToken firstNames;
+        private PaneScope settings;
+        private StubToken pathToken;
 
         /// <summary>
         /// Initialisiert eine neue Instanz der PDFXplorer.DialogStream Klasse mit Standardeigenschaftswerten.
@@ -189,26 +189,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initialisiert eine neue Instanz der PDFXplorer.DialogStream Klasse mit Angabe der Eigenschaftswerte.
         /// </summary>
-        /// <param name="activeUri">Pfad zum Dialogfeld-Verzeichnis.</param>
-        /// <param name="firstNames">Steuerung der Anzahl der max. Einträge im Dropdown-Eingabefeld.</param>
-        /// <param name="sessionToken">Steuerung des Lade- bzw. Speicherverhaltens</param>
-        public DialogStream(string activeUri, int firstNames, StubContext sessionToken)
+        /// <param name="path">Pfad zum Dialogfeld-Verzeichnis.</param>
+        /// <param name="maxEntries">Steuerung der Anzahl der max. Einträge im Dropdown-Eingabefeld.</param>
+        /// <param name="loadMode">Steuerung des Lade- bzw. Speicherverhaltens</param>
+        public DialogStream(string path, int maxEntries, StubContext loadMode)
             : this()
         {
-            DisconnectFile = activeUri;
-            FormatNetwork = firstNames;
-            BuildAssembly = sessionToken;
+            DisconnectFile = path;
+            FormatNetwork = maxEntries;
+            BuildAssembly = loadMode;
         }
 
-        internal DialogStream(PaneScope activeUri)
+        internal DialogStream(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.settings = dictionary;
             // The folder path is kept in this StubToken field and not in the dictionary, so
             // changing DisconnectFile changes the token in place.
-            firstNames = new StubToken(ToolboxStream.ListImage(27442));
+            pathToken = new StubToken(ToolboxStream.ListImage(27442));
         }
 
-        internal PaneScope AllocateDockingPane { get { return activeUri; } set { activeUri = value; } }
+        internal PaneScope AllocateDockingPane { get { return settings; } set { settings = value; } }
 
         /// <summary>
         /// Ruft den Standardpfad des Dialogfelds bzw. des zuletzt benutzten Verzeichnis ab oder legt diese fest.
@@ -217,11 +217,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return firstNames.ExitPciture;
+                return pathToken.ExitPciture;
             }
             set
             {
-                firstNames.ExitPciture = value;
+                pathToken.ExitPciture = value;
             }
         }
 
@@ -232,7 +232,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.PrintQueue(ToolboxStream.ListImage(27229), LineTableEditorAttribute.AllocateDockingPane(23920));
+                return settings.PrintQueue(ToolboxStream.ListImage(27229), LineTableEditorAttribute.AllocateDockingPane(23920));
             }
             set
             {
@@ -245,7 +245,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The setter writes under DomainList.previousQuery, while the getter reads by a
                 // string key; both have to refer to the same entry for a written value to be read
                 // back.
-                activeUri[DomainList.previousQuery] = new ContextHelper(value);
+                settings[DomainList.previousQuery] = new ContextHelper(value);
             }
         }
 
@@ -260,7 +260,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Any stored text not listed below, including a missing entry, reads back as
                 // AllocateSymbol, the value the setter refuses.
                 StubContext a = StubContext.AllocateSymbol;
-                string b = activeUri.RebuildXmlFile(ToolboxStream.ListImage(27260), "");
+                string b = settings.RebuildXmlFile(ToolboxStream.ListImage(27260), "");
                 if (b == ToolboxStream.ListImage(27285))
                 {
                     a = StubContext.AutoScrollSections;
@@ -335,7 +335,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // The setter writes under windowCache while the getter reads by a string key; both
                 // have to name the same entry so that every case round-trips.
-                activeUri[DomainList.windowCache] = new StubToken(a);
+                settings[DomainList.windowCache] = new StubToken(a);
             }
         }
     }
@@ -345,7 +345,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class SelectionStream
     {
-        private PaneScope activeUri;
+        private PaneScope settings;
 
         /// <summary>
         /// Initialisiert eine neue Instanz der PDFXplorer.SelectionStream Klasse mit Standardeigenschaftswerten.
@@ -354,16 +354,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             : this(new PaneScope())
         { }
 
-        internal SelectionStream(PaneScope activeUri)
+        internal SelectionStream(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.settings = dictionary;
         }
 
         /// <summary>
         /// The whole shared dictionary is exposed, so callers can change entries without going
         /// through the checks in these setters.
         /// </summary>
-        public PaneScope ListImage { get { return activeUri; } }
+        public PaneScope ListImage { get { return settings; } }
 
         /// <summary>
         /// Ruft einen Wert ab, der angibt, ob das Hauptfenster beim Starten der Anwendung automatisch geöffnet wird; bzw. legt diesen fest.
@@ -374,11 +374,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // A missing entry falls back to the given default, so a new dictionary reads the
                 // default until the setter stores a value.
-                return activeUri.DeleteRegistry(DomainList.childTimer, LineTableEditorAttribute.AllocateDockingPane(24028) != 0);
+                return settings.DeleteRegistry(DomainList.childTimer, LineTableEditorAttribute.AllocateDockingPane(24028) != 0);
             }
             set
             {
-                activeUri[DomainList.childTimer] = new FormOptions(value);
+                settings[DomainList.childTimer] = new FormOptions(value);
             }
         }
 
@@ -389,11 +389,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.urlInstance, LineTableEditorAttribute.AllocateDockingPane(24032) != 0);
+                return settings.DeleteRegistry(DomainList.urlInstance, LineTableEditorAttribute.AllocateDockingPane(24032) != 0);
             }
             set
             {
-                activeUri[DomainList.urlInstance] = new FormOptions(value);
+                settings[DomainList.urlInstance] = new FormOptions(value);
             }
         }
 
@@ -404,11 +404,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.colorInstance, LineTableEditorAttribute.AllocateDockingPane(24036) != 0);
+                return settings.DeleteRegistry(DomainList.colorInstance, LineTableEditorAttribute.AllocateDockingPane(24036) != 0);
             }
             set
             {
-                activeUri[DomainList.colorInstance] = new FormOptions(value);
+                settings[DomainList.colorInstance] = new FormOptions(value);
             }
         }
 
@@ -419,11 +419,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.nodePosition, LineTableEditorAttribute.AllocateDockingPane(24040) != 0);
+                return settings.DeleteRegistry(DomainList.nodePosition, LineTableEditorAttribute.AllocateDockingPane(24040) != 0);
             }
             set
             {
-                activeUri[DomainList.nodePosition] = new FormOptions(value);
+                settings[DomainList.nodePosition] = new FormOptions(value);
             }
         }
 
@@ -434,11 +434,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.valuesMap, LineTableEditorAttribute.AllocateDockingPane(24044) != 0);
+                return settings.DeleteRegistry(DomainList.valuesMap, LineTableEditorAttribute.AllocateDockingPane(24044) != 0);
             }
             set
             {
-                activeUri[DomainList.valuesMap] = new FormOptions(value);
+                settings[DomainList.valuesMap] = new FormOptions(value);
             }
         }
 
@@ -449,11 +449,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.dataEnabled, LineTableEditorAttribute.AllocateDockingPane(24048) != 0);
+                return settings.DeleteRegistry(DomainList.dataEnabled, LineTableEditorAttribute.AllocateDockingPane(24048) != 0);
             }
             set
             {
-                activeUri[DomainList.dataEnabled] = new FormOptions(value);
+                settings[DomainList.dataEnabled] = new FormOptions(value);
             }
         }
 
@@ -467,7 +467,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 TemplateDictionary a = TemplateDictionary.AllocateSymbol;
                 // The fallback text is the same as the first case, so a missing entry reads as
                 // NoProject and not as AllocateSymbol.
-                string b = activeUri.RebuildXmlFile(DomainList.session, ToolboxStream.ListImage(27453));
+                string b = settings.RebuildXmlFile(DomainList.session, ToolboxStream.ListImage(27453));
                 if (b == ToolboxStream.ListImage(27453))
                 {
                     a = TemplateDictionary.NoProject;
@@ -503,7 +503,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // The stored text is a prefix plus the enum name. The getter compares it with
                     // fixed strings, so renaming an enum member breaks the round-trip.
-                    activeUri[DomainList.session] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
+                    settings[DomainList.session] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
                 }
             }
         }
@@ -518,7 +518,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ViewDesigner a = ViewDesigner.AllocateSymbol;
                 // A missing entry reads as AllocateTableCell because the fallback text equals the
                 // first case.
-                string b = activeUri.RebuildXmlFile(DomainList.filterPosition, ToolboxStream.ListImage(27583));
+                string b = settings.RebuildXmlFile(DomainList.filterPosition, ToolboxStream.ListImage(27583));
                 if (b == ToolboxStream.ListImage(27583))
                 {
                     a = ViewDesigner.AllocateTableCell;
@@ -533,7 +533,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if ((AttachToolbar == value ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(24096))
                 {
-                    activeUri[DomainList.filterPosition] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
+                    settings[DomainList.filterPosition] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
                 }
             }
         }
@@ -548,7 +548,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PartitionEventArgs a = PartitionEventArgs.AllocateSymbol;
                 // The fallback text here is the same string that the AttachToolbar getter maps to
                 // AllocateWindow, and here it maps a missing entry to AllocateTableCell.
-                string b = activeUri.RebuildXmlFile(DomainList.pathCache, ToolboxStream.ListImage(27606));
+                string b = settings.RebuildXmlFile(DomainList.pathCache, ToolboxStream.ListImage(27606));
                 if (b == ToolboxStream.ListImage(27606))
                 {
                     a = PartitionEventArgs.AllocateTableCell;
@@ -575,11 +575,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // fallback as AllocateTableCell and not as AllocateSymbol.
                     if (value == PartitionEventArgs.AllocateSymbol)
                     {
-                        activeUri[DomainList.pathCache] = (StubToken)null;
+                        settings[DomainList.pathCache] = (StubToken)null;
                     }
                     else
                     {
-                        activeUri[DomainList.pathCache] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
+                        settings[DomainList.pathCache] = new StubToken(ToolboxStream.ListImage(5137) + value.ToString());
                     }
                 }
             }
@@ -592,11 +592,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry(DomainList.messageList, LineTableEditorAttribute.AllocateDockingPane(24128) != 0);
+                return settings.DeleteRegistry(DomainList.messageList, LineTableEditorAttribute.AllocateDockingPane(24128) != 0);
             }
             set
             {
-                activeUri[DomainList.messageList] = new FormOptions(value);
+                settings[DomainList.messageList] = new FormOptions(value);
             }
         }
 
@@ -608,7 +608,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 int[] a = null;
-                ProjectCollection b = activeUri[DomainList.currentSession] as ProjectCollection;
+                ProjectCollection b = settings[DomainList.currentSession] as ProjectCollection;
                 if (b != null)
                 {
                     // Null is returned when no ProjectCollection is stored, and the setter maps
@@ -621,7 +621,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (value == null)
                 {
-                    activeUri[DomainList.currentSession] = null;
+                    settings[DomainList.currentSession] = null;
                 }
                 else
                 {
@@ -632,7 +632,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         throw new ArgumentException(ToolboxStream.ListImage(27714));
                     }
-                    activeUri[DomainList.currentSession] = new ProjectCollection(value);
+                    settings[DomainList.currentSession] = new ProjectCollection(value);
                 }
             }
         }
@@ -646,11 +646,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The getter reads by a string key and the setter writes under userDataDisposed; a
                 // written value is only read back if both refer to the same entry.
-                return activeUri.PrintQueue(ToolboxStream.ListImage(27831), LineTableEditorAttribute.AllocateDockingPane(24140));
+                return settings.PrintQueue(ToolboxStream.ListImage(27831), LineTableEditorAttribute.AllocateDockingPane(24140));
             }
             set
             {
-                activeUri[DomainList.userDataDisposed] = new ContextHelper(value);
+                settings[DomainList.userDataDisposed] = new ContextHelper(value);
             }
         }
     }
