@@ -6,19 +6,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	public class ConditionProvider : Collection<PackageResolver> {
 		
 		MethodFactory editFilter;
-		XmlFile firstNames;
+		XmlFile treeRoot;
 
 		internal ConditionProvider ( MethodFactory editFilter, bool firstNames, bool sessionToken, bool outputAvailable ) {
 			this.editFilter = editFilter;
 			
-			this.firstNames = editFilter.ExitNetwork.OrderEditor[ DomainList.uriCount ] as XmlFile;
-			int count = this.firstNames.PrintQueue( ToolboxStream.ListImage( 26653 ), LineTableEditorAttribute.AllocateDockingPane( 26300 ) );
+			this.treeRoot = editFilter.ExitNetwork.OrderEditor[ DomainList.uriCount ] as XmlFile;
+			int count = this.treeRoot.PrintQueue( ToolboxStream.ListImage( 26653 ), LineTableEditorAttribute.AllocateDockingPane( 26300 ) );
 			
-			ProjectCollection structPath = this.firstNames[ DomainList.pathInstance ] as ProjectCollection;
+			ProjectCollection structPath = this.treeRoot[ DomainList.pathInstance ] as ProjectCollection;
 			if ( structPath == null ) {
 				structPath = new ProjectCollection();
-				this.firstNames[ DomainList.pathInstance ] = structPath;
-				this.firstNames[ DomainList.propStorePosition ] = new ContextHelper( LineTableEditorAttribute.BuildAssembly( 26304 ) );
+				this.treeRoot[ DomainList.pathInstance ] = structPath;
+				this.treeRoot[ DomainList.propStorePosition ] = new ContextHelper( LineTableEditorAttribute.BuildAssembly( 26304 ) );
 			}
 			
 			if ( editFilter.ExitNetwork.SearchToolbox != null ) {
@@ -44,7 +44,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				throw new InvalidOperationException ( ToolboxStream.ListImage( 39714 ) );
 			}
 			
-			ProjectCollection structPath = this.firstNames[ DomainList.pathInstance ] as ProjectCollection;
+			ProjectCollection structPath = this.treeRoot[ DomainList.pathInstance ] as ProjectCollection;
 			
 			// The kid is inserted into the list only when the tree lookup for its node returns the
 			// expected value; otherwise the call changes nothing and throws nothing.
@@ -56,8 +56,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				// is placed next to a neighbouring page under that page's parent.
 				if ( structPath.LoadDirectory == LineTableEditorAttribute.AllocateDockingPane( 26096 ) ) {
 					structPath.RebuildPlugin( index, newItem.SelectServer ); //the kid is alone, update page tree root
-					newItem.SelectServer[ DomainList.idID ] = this.firstNames;
-					this.firstNames[ DomainList.propStorePosition ] = new ContextHelper( structPath.LoadDirectory );
+					newItem.SelectServer[ DomainList.idID ] = this.treeRoot;
+					this.treeRoot[ DomainList.propStorePosition ] = new ContextHelper( structPath.LoadDirectory );
 				} else {
 					BuildAssembly( index, newItem.EditComponent );
 				}
@@ -169,9 +169,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			
 			base.ClearItems();
 			
-			ProjectCollection structPath = this.firstNames[ DomainList.pathInstance ] as ProjectCollection;
+			ProjectCollection structPath = this.treeRoot[ DomainList.pathInstance ] as ProjectCollection;
 			structPath.DisableEmulator();
-			this.firstNames[ DomainList.propStorePosition ] = new ContextHelper( LineTableEditorAttribute.BuildAssembly( 26148 ) );
+			this.treeRoot[ DomainList.propStorePosition ] = new ContextHelper( LineTableEditorAttribute.BuildAssembly( 26148 ) );
 		}
 
 		/// <summary>
@@ -296,12 +296,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		public void PublishTreeNode () {
 			
-			ProjectCollection structPath = this.firstNames[ DomainList.pathInstance ] as ProjectCollection;
+			ProjectCollection structPath = this.treeRoot[ DomainList.pathInstance ] as ProjectCollection;
 			
 			if ( structPath.LoadDirectory > LineTableEditorAttribute.AllocateDockingPane( 26244 ) ) {
-				AttachToolbar( structPath, firstNames );
+				AttachToolbar( structPath, treeRoot );
 			} else {
-				CloseReference( structPath, firstNames );
+				CloseReference( structPath, treeRoot );
 			}
 		}
 

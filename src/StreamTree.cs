@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// linked into it rather than copied, so it must stay the single source written back to the
         /// document.
         /// </summary>
-        private PaneScope activeUri;
-        private PDFOptionalContentGroupList firstNames;
+        private PaneScope dictionary;
+        private PDFOptionalContentGroupList allGroups;
         private PDFOptionalContentGroupList sessionToken;
         private PDFOptionalContentGroupList outputAvailable;
         private PDFOptionalContentGroupList categoryAvailable;
@@ -23,11 +23,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public StreamTree()
         {
-            activeUri = new XmlFile();
-            firstNames = new PDFOptionalContentGroupList();
-            // The list's own backing array is stored, so groups added to firstNames later appear
+            dictionary = new XmlFile();
+            allGroups = new PDFOptionalContentGroupList();
+            // The list's own backing array is stored, so groups added to allGroups later appear
             // in the dictionary without a separate sync step.
-            activeUri[DomainList.childId] = firstNames.CosOCGArray;
+            dictionary[DomainList.childId] = allGroups.CosOCGArray;
             PaneScope properties = new PaneScope();
             properties[DomainList.optionsInitialized] = new SelectionResolver(ToolboxStream.ListImage(447377));
             sessionToken = new PDFOptionalContentGroupList();
@@ -40,37 +40,37 @@ namespace IXVAVIK.Applications.PDFXplorer
             properties[DomainList.cancelInstance] = categoryAvailable.CosOCGArray;
             // The configuration is attached only after all its arrays are filled in, so the
             // dictionary never holds a half-built configuration.
-            activeUri[DomainList.outputMap] = properties;
+            dictionary[DomainList.outputMap] = properties;
             lastSyncObject = new FunctionAttribute();
         }
         /// <summary>
         /// Loads an existing dictionary. Missing configuration entries are created and stored back
         /// into it, so reading a sparse file also repairs it in place.
         /// </summary>
-        internal StreamTree(PaneScope activeUri)
+        internal StreamTree(PaneScope source)
         {
-            this.activeUri = activeUri;
-            firstNames = new PDFOptionalContentGroupList(activeUri);
+            this.dictionary = source;
+            allGroups = new PDFOptionalContentGroupList(source);
             // A missing or wrongly typed configuration entry is replaced with an empty one rather
             // than rejected.
-            PaneScope properties = activeUri[DomainList.outputMap] as PaneScope;
+            PaneScope properties = source[DomainList.outputMap] as PaneScope;
             if (properties == null)
             {
                 properties = new PaneScope();
-                activeUri[DomainList.outputMap] = properties;
+                source[DomainList.outputMap] = properties;
             }
             // Falls back to an empty string when the base-state entry is absent, which then
             // matches neither branch at the end of the loop, so groups keep the state set earlier.
             string baseState = properties.RebuildXmlFile(DomainList.fontCollection, "");
-            bool flag = LineTableEditorAttribute.AllocateDockingPane(1673634) != 0;
-            // flag records whether this array was absent; when it was created here, the second
+            bool arrayCreated = LineTableEditorAttribute.AllocateDockingPane(1673634) != 0;
+            // arrayCreated records whether this array was absent; when it was created here, the second
             // branch in the loop takes its constant result instead of searching the empty array.
             ProjectCollection projectCollection = properties[DomainList.lastNames] as ProjectCollection;
             if (projectCollection == null)
             {
                 projectCollection = new ProjectCollection();
                 properties[DomainList.lastNames] = projectCollection;
-                flag = (LineTableEditorAttribute.AllocateDockingPane(1673638) != 0);
+                arrayCreated = (LineTableEditorAttribute.AllocateDockingPane(1673638) != 0);
             }
             sessionToken = new PDFOptionalContentGroupList();
             // IsInitialization is set around the loop and changed again after it, so the Add calls
@@ -99,43 +99,43 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Sorts every group from the main array into the configuration lists by looking up its
             // DisconnectFile entry in each array; a group may land in categoryAvailable as well as
             // one of the first two lists.
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1673650); i < firstNames.Count; i += LineTableEditorAttribute.AllocateDockingPane(1673718))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1673650); i < allGroups.Count; i += LineTableEditorAttribute.AllocateDockingPane(1673718))
             {
-                // flag2 tracks whether an explicit list claimed this group, so the base-state
+                // claimed tracks whether an explicit list claimed this group, so the base-state
                 // default below applies only to unclaimed groups.
-                bool flag2 = LineTableEditorAttribute.AllocateDockingPane(1673654) != 0;
+                bool claimed = LineTableEditorAttribute.AllocateDockingPane(1673654) != 0;
                 // The activeOutput array is checked first; a group found there is not also checked
                 // against the lastNames array because of the else.
-                if ((projectCollection2.PrintServer(firstNames[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673658) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673662))
+                if ((projectCollection2.PrintServer(allGroups[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673658) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673662))
                 {
-                    firstNames[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673666);
-                    outputAvailable.Add(firstNames[i]);
-                    flag2 = (LineTableEditorAttribute.AllocateDockingPane(1673670) != 0);
+                    allGroups[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673666);
+                    outputAvailable.Add(allGroups[i]);
+                    claimed = (LineTableEditorAttribute.AllocateDockingPane(1673670) != 0);
                 }
-                else if ((flag ? LineTableEditorAttribute.AllocateDockingPane(1673682) : ((projectCollection.PrintServer(firstNames[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673674) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673678) ? 1 : 0)) != 0)
+                else if ((arrayCreated ? LineTableEditorAttribute.AllocateDockingPane(1673682) : ((projectCollection.PrintServer(allGroups[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673674) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673678) ? 1 : 0)) != 0)
                 {
-                    firstNames[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673686);
-                    sessionToken.Add(firstNames[i]);
-                    flag2 = (LineTableEditorAttribute.AllocateDockingPane(1673690) != 0);
+                    allGroups[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673686);
+                    sessionToken.Add(allGroups[i]);
+                    claimed = (LineTableEditorAttribute.AllocateDockingPane(1673690) != 0);
                 }
                 // This check is independent of the two above, so membership here never affects
-                // flag2 or the state those branches set.
-                if ((projectCollection3.PrintServer(firstNames[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673694) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673698))
+                // claimed or the state those branches set.
+                if ((projectCollection3.PrintServer(allGroups[i].DisconnectFile) == LineTableEditorAttribute.AllocateDockingPane(1673694) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673698))
                 {
-                    firstNames[i].PublishTreeNode = (LineTableEditorAttribute.AllocateDockingPane(1673702) != 0);
-                    categoryAvailable.Add(firstNames[i]);
+                    allGroups[i].PublishTreeNode = (LineTableEditorAttribute.AllocateDockingPane(1673702) != 0);
+                    categoryAvailable.Add(allGroups[i]);
                 }
                 // Only groups with no explicit entry get their state from the base-state string;
                 // any other base-state value leaves the state unchanged.
-                if ((flag2 ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673706))
+                if ((claimed ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673706))
                 {
                     if (baseState == ToolboxStream.ListImage(373339))
                     {
-                        firstNames[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673710);
+                        allGroups[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673710);
                     }
                     else if (baseState == ToolboxStream.ListImage(373346))
                     {
-                        firstNames[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673714);
+                        allGroups[i].ShowToolbox = (MenuItemTree)LineTableEditorAttribute.AllocateDockingPane(1673714);
                     }
                 }
             }
@@ -151,21 +151,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                 projectCollection4 = new ProjectCollection();
                 properties[DomainList.valuesAvailable] = projectCollection4;
             }
-            // Built last because it needs the fully populated firstNames list.
-            lastSyncObject = new FunctionAttribute(projectCollection4, firstNames);
+            // Built last because it needs the fully populated allGroups list.
+            lastSyncObject = new FunctionAttribute(projectCollection4, allGroups);
         }
         public PaneScope AllocateSymbol
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
         }
         internal PDFOptionalContentGroupList ShowToolbox
         {
             get
             {
-                return firstNames;
+                return allGroups;
             }
         }
         internal PDFOptionalContentGroupList PublishTreeNode
