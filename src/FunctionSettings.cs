@@ -7,47 +7,47 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class FunctionSettings
     {
         protected ContextFactory activeUri;
-        private PaneScope firstNames;
-        private StoreSet sessionToken;
+        private PaneScope settingsNode;
+        private StoreSet storeSet;
 
         //=========================================================================================================
-        protected FunctionSettings(ContextFactory activeUri)
-            : this(activeUri, new PaneScope())
+        protected FunctionSettings(ContextFactory type)
+            : this(type, new PaneScope())
         {
         }
         //=========================================================================================================
-        protected FunctionSettings(ContextFactory activeUri, PaneScope firstNames)
-            : this(activeUri, firstNames ?? new PaneScope(), new Dictionary<PaneScope, FunctionSettings>())
+        protected FunctionSettings(ContextFactory type, PaneScope node)
+            : this(type, node ?? new PaneScope(), new Dictionary<PaneScope, FunctionSettings>())
         {
         }
 
         //=========================================================================================================
-        protected FunctionSettings(ContextFactory activeUri, PaneScope firstNames, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> sessionToken)
+        protected FunctionSettings(ContextFactory type, PaneScope node, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> registry)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
+            this.activeUri = type;
+            this.settingsNode = node;
             // The node is registered in the shared map before its StoreSet is built, and that
             // StoreSet gets the same map, so this entry is already there while the StoreSet is
             // built. A later settings object for the same node replaces this entry.
-            sessionToken[firstNames] = this;
+            registry[node] = this;
 
-            ProjectCollection result = firstNames[DomainList.currentHandler] as ProjectCollection;
+            ProjectCollection result = node[DomainList.currentHandler] as ProjectCollection;
             if (result == null)
             {
                 // A single linked node is wrapped in a new ProjectCollection and written back, so
                 // the node always holds the list form afterwards. Any other value, or none, leaves
                 // FormatTreeNode null.
-                PaneScope g = firstNames[DomainList.currentHandler] as PaneScope;
-                if (g != null)
+                PaneScope linkedNode = node[DomainList.currentHandler] as PaneScope;
+                if (linkedNode != null)
                 {
                     result = new ProjectCollection();
-                    result.ConnectFunction(g);
-                    firstNames[DomainList.currentHandler] = result;
+                    result.ConnectFunction(linkedNode);
+                    node[DomainList.currentHandler] = result;
                 }
             }
             if (result != null)
             {
-                this.sessionToken = new StoreSet(result, sessionToken);
+                this.storeSet = new StoreSet(result, registry);
             }
 
         }
@@ -68,7 +68,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return firstNames;
+                return settingsNode;
             }
         }
 
@@ -79,7 +79,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return sessionToken;
+                return storeSet;
             }
             set
             {
@@ -87,96 +87,96 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // ListImage, or null when cleared.
                 if (value != null)
                 {
-                    firstNames[DomainList.currentHandler] = value.ListImage;
+                    settingsNode[DomainList.currentHandler] = value.ListImage;
                 }
                 else
                 {
-                    firstNames[DomainList.currentHandler] = null;
+                    settingsNode[DomainList.currentHandler] = null;
                 }
 
                 // On conserve la nouvelle valeur
-                sessionToken = value;
+                storeSet = value;
             }
         }
 
         
         //=========================================================================================================
-        public static FunctionSettings OrderStream(PaneScope activeUri)
+        public static FunctionSettings OrderStream(PaneScope node)
         {
             // A fresh map per call means nothing is shared between separate lookups.
-            return FunctionSettings.OrderStream(activeUri, new Dictionary<PaneScope, FunctionSettings>());
+            return FunctionSettings.OrderStream(node, new Dictionary<PaneScope, FunctionSettings>());
         }
 
 
         //=========================================================================================================
-        public static FunctionSettings OrderStream(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
+        public static FunctionSettings OrderStream(PaneScope node, Dictionary<PaneScope, FunctionSettings> registry)
         {
             FunctionSettings result = null;
             // A null node gives a null result, not a default settings object.
-            if (activeUri != null)
+            if (node != null)
             {
                 // The type key is read with an empty default. A missing or unmatched key falls
                 // through to the base class at the end.
-                string g = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
+                string typeName = node.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
 
                 // Checks run in order and the first match wins. Every subclass gets the same map,
                 // so nodes reached from here share one registry.
-                if (g == ToolboxStream.ListImage(364808))
+                if (typeName == ToolboxStream.ListImage(364808))
                 {
-                    result = new PageDesigner(activeUri, firstNames);
+                    result = new PageDesigner(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364819))
+                else if (typeName == ToolboxStream.ListImage(364819))
                 {
 
-                    result = new FileStack(activeUri, firstNames);
+                    result = new FileStack(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(47843))
+                else if (typeName == ToolboxStream.ListImage(47843))
                 {
 
-                    result = new NodeStack(activeUri, firstNames);
+                    result = new NodeStack(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364832))
+                else if (typeName == ToolboxStream.ListImage(364832))
                 {
 
-                    result = new ComponentEditor(activeUri, firstNames);
+                    result = new ComponentEditor(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(47928))
+                else if (typeName == ToolboxStream.ListImage(47928))
                 {
 
-                    result = new ActionQueue(activeUri, firstNames);
+                    result = new ActionQueue(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364841))
+                else if (typeName == ToolboxStream.ListImage(364841))
                 {
 
-                    result = new DeploymentAttribute(activeUri, firstNames);
+                    result = new DeploymentAttribute(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(47884))
+                else if (typeName == ToolboxStream.ListImage(47884))
                 {
 
-                    result = new ViewLoader(activeUri, firstNames);
+                    result = new ViewLoader(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364864))
+                else if (typeName == ToolboxStream.ListImage(364864))
                 {
 
-                    result = new BookmarkStream(activeUri, firstNames);
+                    result = new BookmarkStream(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364875))
+                else if (typeName == ToolboxStream.ListImage(364875))
                 {
 
-                    result = new ActionToken(activeUri, firstNames);
+                    result = new ActionToken(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364888))
+                else if (typeName == ToolboxStream.ListImage(364888))
                 {
 
-                    result = new MethodQueue(activeUri, firstNames);
+                    result = new MethodQueue(node, registry);
                 }
-                else if (g == ToolboxStream.ListImage(364911))
+                else if (typeName == ToolboxStream.ListImage(364911))
                 {
-                    result = new LineSet(activeUri, firstNames);
+                    result = new LineSet(node, registry);
                 }
                 else
                 {
-                    result = new FunctionSettings((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68833), activeUri, firstNames);
+                    result = new FunctionSettings((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68833), node, registry);
                 }
             }
             return result;

@@ -10,86 +10,86 @@ internal class ViewFactory
     /// <summary>
     /// Collects the matching objects of all entries of the given owner.
     /// </summary>
-    /// <param name="columnsList"></param>
-    /// <param name="columnImage">Collect the objects that pass the check</param>
-    /// <param name="columnImage1">Collect the objects that fail the check</param>
+    /// <param name="owner"></param>
+    /// <param name="passing">Collect the objects that pass the check</param>
+    /// <param name="failing">Collect the objects that fail the check</param>
     /// <returns></returns>
-    internal static HashSet<PaneScope> ConnectPage(MethodFactory columnsList, bool columnImage, bool columnImage1)
+    internal static HashSet<PaneScope> ConnectPage(MethodFactory owner, bool passing, bool failing)
     {
         // A set is used so that nodes shared by several entries are returned only once. If both
         // flags are false, the result is always empty.
-        var outputAvailable = new HashSet<PaneScope>();
-        for (var lastNames = 0; lastNames < columnsList.SaveDevice.Count; lastNames += 1)
-            ListImage(columnsList.SaveDevice[lastNames], columnImage, columnImage1, outputAvailable);
+        var result = new HashSet<PaneScope>();
+        for (var index = 0; index < owner.SaveDevice.Count; index += 1)
+            ListImage(owner.SaveDevice[index], passing, failing, result);
 
-        return outputAvailable;
+        return result;
     }
 
     /// <summary>
     /// Collects the matching objects of the given entry.
     /// </summary>
-    /// <param name="columnsList"></param>
-    /// <param name="columnImage">Collect the objects that pass the check</param>
-    /// <param name="columnImage1">Collect the objects that fail the check</param>
-    internal static HashSet<PaneScope> ListImage(PackageResolver columnsList, bool columnImage, bool columnImage1,
-        HashSet<PaneScope> outputAvailable)
+    /// <param name="entry"></param>
+    /// <param name="passing">Collect the objects that pass the check</param>
+    /// <param name="failing">Collect the objects that fail the check</param>
+    internal static HashSet<PaneScope> ListImage(PackageResolver entry, bool passing, bool failing,
+        HashSet<PaneScope> result)
     {
         // An entry without a parentSyncObject node adds nothing.
-        if (columnsList.EditComponent[DomainList.parentSyncObject] is PaneScope levelIncrement) AllocateDockingPane(levelIncrement, columnImage, columnImage1, outputAvailable);
+        if (entry.EditComponent[DomainList.parentSyncObject] is PaneScope node) AllocateDockingPane(node, passing, failing, result);
 
-        return outputAvailable;
+        return result;
     }
 
     /// <summary>
     /// Collects the matching objects under the given node, recursively.
     /// </summary>
-    /// <param name="columnsList">Node to analyze</param>
-    /// <param name="columnImage">Collect the objects that pass the check</param>
-    /// <param name="columnImage1">Collect the objects that fail the check</param>
-    /// <param name="outputAvailable">Set to add to</param>
+    /// <param name="node">Node to analyze</param>
+    /// <param name="passing">Collect the objects that pass the check</param>
+    /// <param name="failing">Collect the objects that fail the check</param>
+    /// <param name="result">Set to add to</param>
     private static void
-        AllocateDockingPane(PaneScope columnsList, bool columnImage, bool columnImage1, HashSet<PaneScope> outputAvailable)
+        AllocateDockingPane(PaneScope node, bool passing, bool failing, HashSet<PaneScope> result)
     {
-        if (columnsList[DomainList.windowAvailable] is PaneScope levelIncrement)
-            foreach (var destMatrix in levelIncrement.CopyCondition)
+        if (node[DomainList.windowAvailable] is PaneScope group)
+            foreach (var key in group.CopyCondition)
             {
-                if (levelIncrement[destMatrix] is not PaneScope columnImage2) continue;
-                var totalSize = DisconnectFile(columnImage2);
+                if (group[key] is not PaneScope child) continue;
+                var passes = DisconnectFile(child);
                 // Each node is added according to the check result. If both flags are true, every
                 // node found is added.
-                if (!totalSize && columnImage1) outputAvailable.Add(columnImage2);
+                if (!passes && failing) result.Add(child);
 
-                if (totalSize && columnImage) outputAvailable.Add(columnImage2);
+                if (passes && passing) result.Add(child);
             }
 
         // Descends into the parentSyncObject node of each syncObject child and collects from it
         // with the same flags.
-        if (columnsList[DomainList.syncObject] is not PaneScope columnImage3) return;
-        foreach (var linksMetadata in columnImage3.CopyCondition)
+        if (node[DomainList.syncObject] is not PaneScope syncNodes) return;
+        foreach (var key in syncNodes.CopyCondition)
         {
-            if (columnImage3[linksMetadata] is not PaneScope columnImage4) continue;
-            if (columnImage4[DomainList.parentSyncObject] is PaneScope columnImage5) AllocateDockingPane(columnImage5, columnImage, columnImage1, outputAvailable);
+            if (syncNodes[key] is not PaneScope syncChild) continue;
+            if (syncChild[DomainList.parentSyncObject] is PaneScope parentNode) AllocateDockingPane(parentNode, passing, failing, result);
         }
     }
 
     /// <summary>
     /// Checks the nested dictionary of the node (or of the first entry of its list) for any of the watched entries.
     /// </summary>
-    private static bool DisconnectFile(PaneScope columnsList)
+    private static bool DisconnectFile(PaneScope node)
     {
-        var diff = false;
-        var levelIncrement = columnsList[DomainList.containerInitialized] as PaneScope;
+        var found = false;
+        var nested = node[DomainList.containerInitialized] as PaneScope;
         // If the node has no containerInitialized node, the one from the first item of its
         // previousColor list is used. A missing node or list gives false.
-        if (levelIncrement == null &&
-            columnsList[DomainList.previousColor] is ProjectCollection columnImage &&
-            columnImage[0] is PaneScope columnImage1)
-            levelIncrement = columnImage1[DomainList.containerInitialized] as PaneScope;
+        if (nested == null &&
+            node[DomainList.previousColor] is ProjectCollection list &&
+            list[0] is PaneScope first)
+            nested = first[DomainList.containerInitialized] as PaneScope;
 
-        if (levelIncrement != null)
-            diff = levelIncrement[DomainList.lastSession] != null || levelIncrement[DomainList.urlToken] != null ||
-                   levelIncrement[DomainList.variableHandle] != null;
+        if (nested != null)
+            found = nested[DomainList.lastSession] != null || nested[DomainList.urlToken] != null ||
+                   nested[DomainList.variableHandle] != null;
 
-        return diff;
+        return found;
     }
 }
