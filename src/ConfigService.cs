@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// instance. Writing into its elements through ViewContext or UncheckTextFile would change
         /// that default for all instances.
         /// </summary>
-        private static double[] namesAvailable = new double[LineTableEditorAttribute.AllocateDockingPane(1453519)];
+        private static double[] sharedDefault = new double[LineTableEditorAttribute.AllocateDockingPane(1453519)];
 
         internal ProcessOptions UnregisterPane
         {
@@ -434,18 +434,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Compares the values on firstNames with the values tracked here. Each group that passes
-        /// its test is first copied into the fields and then written to activeUri, so the fields
-        /// always hold what was last written. A null firstNames writes nothing.
+        /// Compares the values on state with the values tracked here. Each group that passes
+        /// its test is first copied into the fields and then written to output, so the fields
+        /// always hold what was last written. A null state writes nothing.
         /// </summary>
-        internal void ReduceComponent(Stream activeUri, ProcessTree firstNames, SolutionEditor sessionToken)
+        internal void ReduceComponent(Stream output, ProcessTree state, SolutionEditor resources)
         {
-            if (firstNames == null)
+            if (state == null)
             {
                 return;
             }
 
-            if (firstNames.ShowToolbox != null)
+            if (state.ShowToolbox != null)
             {
                 string modelSet = "";
                 string filenameView = null;
@@ -454,14 +454,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Only this branch sets filenameView. It stays null when containerValue is null,
                 // and that choice later picks the writer without a name.
-                if ((int)firstNames.ShowToolbox.RebuildBuilder.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(1453415))
+                if ((int)state.ShowToolbox.RebuildBuilder.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(1453415))
                 {
-                    ClientLayout containerValue = (firstNames.ShowToolbox.RebuildBuilder as PartitionStream).RebuildCondition;
+                    ClientLayout containerValue = (state.ShowToolbox.RebuildBuilder as PartitionStream).RebuildCondition;
                     if (containerValue != null)
                     {
                         if (containerValue is Assembly)
                         {
-                            ToolbarInfo connectionStrings = firstNames as ToolbarInfo;
+                            ToolbarInfo connectionStrings = state as ToolbarInfo;
                             // The cast above is not checked. PublishTreeNode must be present here
                             // or an ArgumentException is thrown before anything is written.
                             if (connectionStrings.PublishTreeNode == null)
@@ -472,36 +472,36 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // fontSet is registered before modelSet. It is then stored in the
                             // LoadDirectory of the same builder, so that entry refers to the
                             // resource name returned here.
-                            string fontSet = sessionToken.RegisterToolbar(connectionStrings.PublishTreeNode.RebuildBuilder);
-                            modelSet = sessionToken.RegisterToolbar(firstNames.ShowToolbox.RebuildBuilder);
-                            (firstNames.ShowToolbox.RebuildBuilder as PartitionStream).LoadDirectory[LineTableEditorAttribute.AllocateDockingPane(1453419)] = new StubToken(fontSet);
+                            string fontSet = resources.RegisterToolbar(connectionStrings.PublishTreeNode.RebuildBuilder);
+                            modelSet = resources.RegisterToolbar(state.ShowToolbox.RebuildBuilder);
+                            (state.ShowToolbox.RebuildBuilder as PartitionStream).LoadDirectory[LineTableEditorAttribute.AllocateDockingPane(1453419)] = new StubToken(fontSet);
                         }
                         else
                         {
                             modelSet = ToolboxStream.ListImage(14013);
                         }
 
-                        filenameView = sessionToken.UncheckTextFile(containerValue);
+                        filenameView = resources.UncheckTextFile(containerValue);
                     }
                 }
                 else
                 {
-                    modelSet = sessionToken.RegisterToolbar(firstNames.ShowToolbox.RebuildBuilder);
+                    modelSet = resources.RegisterToolbar(state.ShowToolbox.RebuildBuilder);
                 }
 
                 // The old activeFilter is compared before it is replaced below. Moving the two
                 // assignments above this check would compare the new value with itself.
-                if ((firstNames.ShowToolbox.ExtractActivator(generatorMap) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453423))
+                if ((state.ShowToolbox.ExtractActivator(generatorMap) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453423))
                 {
-                    if ((firstNames.ShowToolbox.RebuildBuilder.Equals(this.activeFilter) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453427))
+                    if ((state.ShowToolbox.RebuildBuilder.Equals(this.activeFilter) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453427))
                     {
-                        ClientEventArgs.ExitMemory(activeUri, modelSet);
+                        ClientEventArgs.ExitMemory(output, modelSet);
                     }
 
                     // Both fields are updated before the write calls, which read them rather than
-                    // the values on firstNames.
-                    this.generatorMap = firstNames.ShowToolbox.ResolveSelection;
-                    this.activeFilter = firstNames.ShowToolbox.RebuildBuilder;
+                    // the values on state.
+                    this.generatorMap = state.ShowToolbox.ResolveSelection;
+                    this.activeFilter = state.ShowToolbox.RebuildBuilder;
 
                     // There are three ways to write: without filenameView, with filenameView but
                     // no resultsContainer, or with both. The last passes resultsContainer.Length
@@ -510,17 +510,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // generatorMap must not be null here, because its Length is read. A null
                         // ResolveSelection would throw at this point.
-                        ClientEventArgs.RebuildBuilder(activeUri, this.activeFilter, this.generatorMap, LineTableEditorAttribute.AllocateDockingPane(1453431), this.generatorMap.Length);
+                        ClientEventArgs.RebuildBuilder(output, this.activeFilter, this.generatorMap, LineTableEditorAttribute.AllocateDockingPane(1453431), this.generatorMap.Length);
                     }
                     else
                     {
                         if (resultsContainer == null)
                         {
-                            ClientEventArgs.ResolveSelection(activeUri, this.activeFilter, filenameView, null, LineTableEditorAttribute.AllocateDockingPane(1453435), LineTableEditorAttribute.AllocateDockingPane(1453439));
+                            ClientEventArgs.ResolveSelection(output, this.activeFilter, filenameView, null, LineTableEditorAttribute.AllocateDockingPane(1453435), LineTableEditorAttribute.AllocateDockingPane(1453439));
                         }
                         else
                         {
-                            ClientEventArgs.ResolveSelection(activeUri, this.activeFilter, filenameView, resultsContainer, LineTableEditorAttribute.AllocateDockingPane(1453443), resultsContainer.Length);
+                            ClientEventArgs.ResolveSelection(output, this.activeFilter, filenameView, resultsContainer, LineTableEditorAttribute.AllocateDockingPane(1453443), resultsContainer.Length);
                         }
                     }
                 }
@@ -528,48 +528,48 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The value is copied into uriInstance before Reduce is called, so the call writes the
             // new value.
-            if ((firstNames.AttachToolbar == this.uriInstance ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453447))
+            if ((state.AttachToolbar == this.uriInstance ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453447))
             {
-                this.uriInstance = firstNames.AttachToolbar;
-                ClientEventArgs.Reduce(activeUri, this.uriInstance);
+                this.uriInstance = state.AttachToolbar;
+                ClientEventArgs.Reduce(output, this.uriInstance);
             }
 
-            if ((firstNames.FormatTreeNode == this.uriDisposed ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453451))
+            if ((state.FormatTreeNode == this.uriDisposed ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453451))
             {
-                this.uriDisposed = firstNames.FormatTreeNode;
+                this.uriDisposed = state.FormatTreeNode;
                 // The enum is passed to the writer as its int value.
-                ClientEventArgs.DeleteIcon(activeUri, (int)this.uriDisposed);
+                ClientEventArgs.DeleteIcon(output, (int)this.uriDisposed);
             }
 
-            if ((firstNames.CloseReference == this.activeColor ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453455))
+            if ((state.CloseReference == this.activeColor ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453455))
             {
-                this.activeColor = firstNames.CloseReference;
-                ClientEventArgs.OpenDockingPane(activeUri, (int)this.activeColor);
+                this.activeColor = state.CloseReference;
+                ClientEventArgs.OpenDockingPane(output, (int)this.activeColor);
             }
 
             // The array part uses == on double[], which compares references, not contents. After
             // this method has stored a value, lastValues holds a clone made below, so the two
             // arrays are reference-equal only when both are null. OrderStream is tested first, and
             // the array is compared only when OrderStream equals previousOptions.
-            if (firstNames.OrderStream != this.previousOptions ? LineTableEditorAttribute.AllocateDockingPane(1453463) != 0 : (firstNames.BuildSymbol == this.lastValues ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453459))
+            if (state.OrderStream != this.previousOptions ? LineTableEditorAttribute.AllocateDockingPane(1453463) != 0 : (state.BuildSymbol == this.lastValues ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453459))
             {
-                this.previousOptions = firstNames.OrderStream;
+                this.previousOptions = state.OrderStream;
                 // The stored array is a clone, so later changes the caller makes to BuildSymbol do
                 // not alter the tracked state. A null BuildSymbol is kept as null rather than
                 // cloned.
-                this.lastValues = firstNames.BuildSymbol != null ? (double[])firstNames.BuildSymbol.Clone() : null;
-                ClientEventArgs.CopyIcon(activeUri, this.lastValues, this.previousOptions);
+                this.lastValues = state.BuildSymbol != null ? (double[])state.BuildSymbol.Clone() : null;
+                ClientEventArgs.CopyIcon(output, this.lastValues, this.previousOptions);
             }
         }
 
         /// <summary>
         /// This does the same work as the overload above for the second pair of tracked fields
         /// (namesID and containerCollection) and writes through a different set of ClientEventArgs
-        /// calls. It returns when firstNames or its AllocateDockingPane is null.
+        /// calls. It returns when state or its AllocateDockingPane is null.
         /// </summary>
-        internal void ReduceComponent(Stream activeUri, ViewStream firstNames, SolutionEditor sessionToken)
+        internal void ReduceComponent(Stream output, ViewStream state, SolutionEditor resources)
         {
-            if (firstNames == null ? LineTableEditorAttribute.AllocateDockingPane(1453467) != 0 : firstNames.AllocateDockingPane == null)
+            if (state == null ? LineTableEditorAttribute.AllocateDockingPane(1453467) != 0 : state.AllocateDockingPane == null)
             {
                 return;
             }
@@ -579,14 +579,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             double[] resultsContainer = null;
 
-            if ((int)firstNames.AllocateDockingPane.RebuildBuilder.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(1453471))
+            if ((int)state.AllocateDockingPane.RebuildBuilder.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(1453471))
             {
-                ClientLayout containerValue = (firstNames.AllocateDockingPane.RebuildBuilder as PartitionStream).RebuildCondition;
+                ClientLayout containerValue = (state.AllocateDockingPane.RebuildBuilder as PartitionStream).RebuildCondition;
                 if (containerValue != null)
                 {
                     if (containerValue is Assembly)
                     {
-                        SymbolDictionary connectionStrings = firstNames as SymbolDictionary;
+                        SymbolDictionary connectionStrings = state as SymbolDictionary;
                         // This check plays the same role as the PublishTreeNode check:
                         // DisconnectFile must be present before any registration happens.
                         if (connectionStrings.DisconnectFile == null)
@@ -596,48 +596,48 @@ namespace IXVAVIK.Applications.PDFXplorer
                         resultsContainer = connectionStrings.DisconnectFile.ResolveSelection;
                         // Here too, fontSet is registered before modelSet and then stored in the
                         // builder's LoadDirectory.
-                        string fontSet = sessionToken.RegisterToolbar(connectionStrings.DisconnectFile.RebuildBuilder);
-                        modelSet = sessionToken.RegisterToolbar(firstNames.AllocateDockingPane.RebuildBuilder);
-                        (firstNames.AllocateDockingPane.RebuildBuilder as PartitionStream).LoadDirectory[LineTableEditorAttribute.AllocateDockingPane(1453475)] = new StubToken(fontSet);
+                        string fontSet = resources.RegisterToolbar(connectionStrings.DisconnectFile.RebuildBuilder);
+                        modelSet = resources.RegisterToolbar(state.AllocateDockingPane.RebuildBuilder);
+                        (state.AllocateDockingPane.RebuildBuilder as PartitionStream).LoadDirectory[LineTableEditorAttribute.AllocateDockingPane(1453475)] = new StubToken(fontSet);
                     }
                     else
                     {
                         modelSet = ToolboxStream.ListImage(14013);
                     }
 
-                    filenameView = sessionToken.UncheckTextFile(containerValue);
+                    filenameView = resources.UncheckTextFile(containerValue);
                 }
             }
             else
             {
-                modelSet = sessionToken.RegisterToolbar(firstNames.AllocateDockingPane.RebuildBuilder);
+                modelSet = resources.RegisterToolbar(state.AllocateDockingPane.RebuildBuilder);
             }
 
             // containerCollection is read in the comparison below before it is overwritten.
-            if ((firstNames.AllocateDockingPane.ExtractActivator(namesID) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453479))
+            if ((state.AllocateDockingPane.ExtractActivator(namesID) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453479))
             {
-                if ((firstNames.AllocateDockingPane.RebuildBuilder.Equals(this.containerCollection) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453483))
+                if ((state.AllocateDockingPane.RebuildBuilder.Equals(this.containerCollection) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453483))
                 {
-                    ClientEventArgs.FreeOutline(activeUri, modelSet);
+                    ClientEventArgs.FreeOutline(output, modelSet);
                 }
 
-                this.namesID = firstNames.AllocateDockingPane.ResolveSelection;
-                this.containerCollection = firstNames.AllocateDockingPane.RebuildBuilder;
+                this.namesID = state.AllocateDockingPane.ResolveSelection;
+                this.containerCollection = state.AllocateDockingPane.RebuildBuilder;
 
                 if (filenameView == null)
                 {
                     // namesID must not be null here, because its Length is passed as the count.
-                    ClientEventArgs.ExtractActivator(activeUri, this.containerCollection, this.namesID, LineTableEditorAttribute.AllocateDockingPane(1453487), this.namesID.Length);
+                    ClientEventArgs.ExtractActivator(output, this.containerCollection, this.namesID, LineTableEditorAttribute.AllocateDockingPane(1453487), this.namesID.Length);
                 }
                 else
                 {
                     if (resultsContainer == null)
                     {
-                        ClientEventArgs.CloseXmlFile(activeUri, this.containerCollection, filenameView, null, LineTableEditorAttribute.AllocateDockingPane(1453491), LineTableEditorAttribute.AllocateDockingPane(1453495));
+                        ClientEventArgs.CloseXmlFile(output, this.containerCollection, filenameView, null, LineTableEditorAttribute.AllocateDockingPane(1453491), LineTableEditorAttribute.AllocateDockingPane(1453495));
                     }
                     else
                     {
-                        ClientEventArgs.CloseXmlFile(activeUri, this.containerCollection, filenameView, resultsContainer, LineTableEditorAttribute.AllocateDockingPane(1453499), resultsContainer.Length);
+                        ClientEventArgs.CloseXmlFile(output, this.containerCollection, filenameView, resultsContainer, LineTableEditorAttribute.AllocateDockingPane(1453499), resultsContainer.Length);
                     }
                 }
             }
@@ -650,27 +650,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal string ExtractReference()
         {
-            string modelSet = "";
+            string value = "";
             if (this.sessionMap != null)
             {
-                modelSet = this.sessionMap.RebuildXmlFile(ToolboxStream.ListImage(432286), "");
-                int fontSet = modelSet.IndexOf(ToolboxStream.ListImage(14690));
-                if ((fontSet < LineTableEditorAttribute.AllocateDockingPane(1453503) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453507))
+                value = this.sessionMap.RebuildXmlFile(ToolboxStream.ListImage(432286), "");
+                int index = value.IndexOf(ToolboxStream.ListImage(14690));
+                if ((index < LineTableEditorAttribute.AllocateDockingPane(1453503) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1453507))
                 {
                     // The cut starts at a fixed offset past the position found by IndexOf, so the
                     // marker itself is not part of the result.
-                    modelSet = modelSet.Substring(fontSet + LineTableEditorAttribute.AllocateDockingPane(1453511));
+                    value = value.Substring(index + LineTableEditorAttribute.AllocateDockingPane(1453511));
                 }
                 else
                 {
-                    if (modelSet.StartsWith(ToolboxStream.ListImage(5137)))
+                    if (value.StartsWith(ToolboxStream.ListImage(5137)))
                     {
-                        modelSet = modelSet.Substring(LineTableEditorAttribute.AllocateDockingPane(1453515));
+                        value = value.Substring(LineTableEditorAttribute.AllocateDockingPane(1453515));
                     }
                 }
             }
 
-            return modelSet;
+            return value;
         }
 
         /// <summary>
@@ -690,11 +690,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.activeFilter = new DomainLayout();
             this.valuesEnabled = ToolboxStream.ListImage(39884);
             this.nodeToken = "";
-            this.generatorMap = ConfigService.namesAvailable;
+            this.generatorMap = ConfigService.sharedDefault;
             this.containerCollection = new DomainLayout();
             this.queryDisposed = ToolboxStream.ListImage(39884);
             this.rootPath = "";
-            this.namesID = ConfigService.namesAvailable;
+            this.namesID = ConfigService.sharedDefault;
             this.childLog = LineTableEditorAttribute.BuildAssembly(1453303);
             this.firstMessage = LineTableEditorAttribute.BuildAssembly(1453311);
             this.uriInstance = LineTableEditorAttribute.BuildAssembly(1453319);
@@ -771,14 +771,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Builds a new object with its default state and then overwrites it with the state of
-        /// activeUri. The result is therefore only as independent as OpenConnection makes it: its
+        /// source. The result is therefore only as independent as OpenConnection makes it: its
         /// collections are its own, but its arrays and reference-typed values are shared.
         /// </summary>
-        public static ConfigService SplitDomain(ConfigService activeUri)
+        public static ConfigService SplitDomain(ConfigService source)
         {
-            ConfigService activeHashTable = new ConfigService();
-            activeHashTable.OpenConnection(activeUri);
-            return activeHashTable;
+            ConfigService copy = new ConfigService();
+            copy.OpenConnection(source);
+            return copy;
         }
 
         private double[] generatorMap;
