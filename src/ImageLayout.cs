@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Declarations
 
-        private PcitureLayout outputAvailable;
-        private ToolbarResolver categoryAvailable;
+        private PcitureLayout imageObject;
+        private ToolbarResolver orientation;
 
         protected DockingPaneInfo lastSyncObject;
         private QueueScope userDataSet;
@@ -26,55 +26,55 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ImageLayout()
         {
-            outputAvailable = new PcitureLayout();
+            imageObject = new PcitureLayout();
             // Marks the fresh picture object with cancelMap set to rootSyncObject before any
             // decoding.
-            outputAvailable[DomainList.cancelMap] = DomainList.rootSyncObject;
-            categoryAvailable = 0;
+            imageObject[DomainList.cancelMap] = DomainList.rootSyncObject;
+            orientation = 0;
         }
 
-        public ImageLayout(string activeUri) : this(activeUri, 0) { }
+        public ImageLayout(string path) : this(path, 0) { }
 
-        public ImageLayout(string activeUri, int firstNames)
+        public ImageLayout(string path, int firstNames)
         {
             // The bitmap is disposed right after conversion, but an exception in ListImage leaves
             // it undisposed until collection.
-            var bitmap = new System.Drawing.Bitmap(activeUri);
+            var bitmap = new System.Drawing.Bitmap(path);
 
-            outputAvailable = ActivityAttribute.ListImage(bitmap, firstNames);
+            imageObject = ActivityAttribute.ListImage(bitmap, firstNames);
 
             bitmap.Dispose();
 
-            categoryAvailable = ToolbarResolver.ListBox;
+            orientation = ToolbarResolver.ListBox;
         }
 
-        public ImageLayout(Stream activeUri) : this(activeUri, 0) { }
+        public ImageLayout(Stream stream) : this(stream, 0) { }
 
-        public ImageLayout(Stream activeUri, int firstNames)
+        public ImageLayout(Stream stream, int firstNames)
         {
-            var bitmap = new System.Drawing.Bitmap(activeUri);
+            var bitmap = new System.Drawing.Bitmap(stream);
 
-            outputAvailable = ActivityAttribute.ListImage(bitmap, firstNames);
+            imageObject = ActivityAttribute.ListImage(bitmap, firstNames);
 
             bitmap.Dispose();
 
-            categoryAvailable = ToolbarResolver.ListBox;
+            orientation = ToolbarResolver.ListBox;
         }
 
-        public ImageLayout(System.Drawing.Bitmap activeUri) : this(activeUri, 0) { }
+        public ImageLayout(System.Drawing.Bitmap bitmap) : this(bitmap, 0) { }
 
-        public ImageLayout(System.Drawing.Bitmap activeUri, int firstNames)
+        public ImageLayout(System.Drawing.Bitmap bitmap, int firstNames)
         {
             // The caller's bitmap is not disposed here; the caller keeps ownership of it.
-            outputAvailable = ActivityAttribute.ListImage(activeUri, firstNames);
+            imageObject = ActivityAttribute.ListImage(bitmap, firstNames);
 
-            categoryAvailable = ToolbarResolver.ListBox;
+            orientation = ToolbarResolver.ListBox;
         }
         #endregion
 
         #region Internal Properties
 
-        internal PcitureLayout InsertActivator { get => outputAvailable; set => outputAvailable = value; }
+        internal PcitureLayout InsertActivator { get => imageObject; set => imageObject = value; }
 
         #endregion
 
@@ -82,8 +82,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public ToolbarResolver ShowContext
         {
-            get => categoryAvailable;
-            internal set => categoryAvailable = value;
+            get => orientation;
+            internal set => orientation = value;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                switch (categoryAvailable)
+                switch (orientation)
                 {
                     case ToolbarResolver.ListBox:
                     case ToolbarResolver.GroupBox:
@@ -112,7 +112,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                switch (categoryAvailable)
+                switch (orientation)
                 {
                     case ToolbarResolver.ListBox:
                     case ToolbarResolver.GroupBox:
@@ -126,11 +126,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public PaneScope SplitDrive => outputAvailable;
+        public PaneScope SplitDrive => imageObject;
 
         public virtual int OrderStream
         {
-            get => outputAvailable.PrintQueue(DomainList.nameHandle, 0);
+            get => imageObject.PrintQueue(DomainList.nameHandle, 0);
             // Setting the size is ignored on the base class; subclasses override it to store and
             // validate the value.
             set { }
@@ -138,14 +138,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public virtual int BuildSymbol
         {
-            get => outputAvailable.PrintQueue(DomainList.addressID, 0);
+            get => imageObject.PrintQueue(DomainList.addressID, 0);
             set { }
         }
 
         public bool DeleteConfig
         {
-            get => outputAvailable.DeleteRegistry(DomainList.syncObjectDisposed, false);
-            set => outputAvailable[DomainList.syncObjectDisposed] = new FormOptions(value);
+            get => imageObject.DeleteRegistry(DomainList.syncObjectDisposed, false);
+            set => imageObject[DomainList.syncObjectDisposed] = new FormOptions(value);
         }
 
         public DockingPaneInfo ExitMemory
@@ -200,8 +200,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Both mask slots are cleared first, so at most one of valuesCache or lastMessage
                 // holds a mask afterwards.
-                outputAvailable[DomainList.valuesCache] = null;
-                outputAvailable[DomainList.lastMessage] = null;
+                imageObject[DomainList.valuesCache] = null;
+                imageObject[DomainList.lastMessage] = null;
 
                 userDataSet = value;
 
@@ -215,7 +215,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // valuesCache.
                         if (userDataSet is PathService)
                         {
-                            outputAvailable[DomainList.lastMessage] = token;
+                            imageObject[DomainList.lastMessage] = token;
                         }
                         else
                         {
@@ -229,7 +229,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 picture[DomainList.variableList] = null;
                             }
 
-                            outputAvailable[DomainList.valuesCache] = token;
+                            imageObject[DomainList.valuesCache] = token;
                         }
                     }
                 }
@@ -245,13 +245,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (parentColor == null)
                 {
-                    outputAvailable[DomainList.pathHandle] = null;
+                    imageObject[DomainList.pathHandle] = null;
                 }
                 else
                 {
                     // Stores the collection's inner ProjectCollection, so later Add and Remove
                     // calls on it show up without setting the property again.
-                    outputAvailable[DomainList.pathHandle] = parentColor.ListImage;
+                    imageObject[DomainList.pathHandle] = parentColor.ListImage;
                 }
             }
         }
@@ -265,11 +265,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (urlAvailable != null)
                 {
-                    outputAvailable[DomainList.syncObjectHeader] = urlAvailable.DeleteIcon;
+                    imageObject[DomainList.syncObjectHeader] = urlAvailable.DeleteIcon;
                 }
                 else
                 {
-                    outputAvailable[DomainList.syncObjectHeader] = null;
+                    imageObject[DomainList.syncObjectHeader] = null;
                 }
             }
         }
@@ -283,11 +283,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (childContainer != null)
                 {
-                    outputAvailable[DomainList.lastNode] = childContainer.ListImage;
+                    imageObject[DomainList.lastNode] = childContainer.ListImage;
                 }
                 else
                 {
-                    outputAvailable[DomainList.lastNode] = null;
+                    imageObject[DomainList.lastNode] = null;
                 }
             }
         }
@@ -306,43 +306,43 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Probes are tried in a fixed order and the first match wins; null is returned when no
         /// format matches.
         /// </summary>
-        public static ImageLayout TestRegistry(Stream activeUri)
+        public static ImageLayout TestRegistry(Stream stream)
         {
             ImageLayout image = null;
 
             // Each probe must leave the stream at the start, because the next probe and the chosen
             // constructor read it again.
-            if (DatabaseCollection.CopyIcon(activeUri))
+            if (DatabaseCollection.CopyIcon(stream))
             {
-                image = new DatabaseCollection(activeUri, 0);
+                image = new DatabaseCollection(stream, 0);
             }
-            else if (AspectSite.OrderEditor(activeUri))
+            else if (AspectSite.OrderEditor(stream))
             {
-                image = new AspectSite(activeUri);
+                image = new AspectSite(stream);
             }
-            else if (BuilderTree.ReduceVector(activeUri))
+            else if (BuilderTree.ReduceVector(stream))
             {
-                image = new BuilderTree(activeUri);
+                image = new BuilderTree(stream);
             }
-            else if (ActivatorTree.EnableActivity(activeUri))
+            else if (ActivatorTree.EnableActivity(stream))
             {
-                image = new ActivatorTree(activeUri);
+                image = new ActivatorTree(stream);
             }
-            else if (BuilderHelper.SearchToolbox(activeUri))
+            else if (BuilderHelper.SearchToolbox(stream))
             {
-                image = new BuilderHelper(activeUri);
+                image = new BuilderHelper(stream);
             }
-            else if (FileType.EnablePage(activeUri))
+            else if (FileType.EnablePage(stream))
             {
-                image = new FileType(activeUri);
+                image = new FileType(stream);
             }
 
             return image;
         }
 
-        public static ImageLayout TestRegistry(string activeUri)
+        public static ImageLayout TestRegistry(string path)
         {
-            using (var stream = System.IO.File.OpenRead(activeUri))
+            using (var stream = System.IO.File.OpenRead(path))
             {
                 return TestRegistry(stream);
             }
@@ -352,21 +352,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Public Methods
 
-        public virtual void DisablePage(RegistryService activeUri)
+        public virtual void DisablePage(RegistryService encoding)
         {
             StubToken filter = null;
 
             // The data is rewound before encoding so the filter reads it from the beginning.
-            outputAvailable.ReplaceCommand.Position = 0;
+            imageObject.ReplaceCommand.Position = 0;
 
             // Any other value adds a null filter entry and leaves the data unchanged.
-            switch (activeUri)
+            switch (encoding)
             {
                 case RegistryService.DesignProperties:
                     filter = DomainList.nextWrapper;
 
-                    outputAvailable.ReplaceCommand =
-                                CommandFactory.AttachToolbar(outputAvailable.ReplaceCommand)
+                    imageObject.ReplaceCommand =
+                                CommandFactory.AttachToolbar(imageObject.ReplaceCommand)
                                     ;
 
                     break;
@@ -377,28 +377,28 @@ namespace IXVAVIK.Applications.PDFXplorer
                     var tempBmp2 = new MenuContext(new PaneScope());
                     var finalBmp = new OptionsSet();
 
-                    tempBmp2.BuildSymbol(outputAvailable.ReplaceCommand, finalBmp);
+                    tempBmp2.BuildSymbol(imageObject.ReplaceCommand, finalBmp);
 
-                    outputAvailable.ReplaceCommand = finalBmp;
+                    imageObject.ReplaceCommand = finalBmp;
 
                     break;
             }
 
             // The filter entry can be missing, a single filter or a ProjectCollection; a single
             // filter is moved into a new collection first.
-            var filters = outputAvailable[DomainList.parentKeywords] as ProjectCollection;
+            var filters = imageObject[DomainList.parentKeywords] as ProjectCollection;
 
             if (filters == null)
             {
                 filters = new ProjectCollection();
 
-                var seg = outputAvailable[DomainList.parentKeywords] as StubToken;
+                var seg = imageObject[DomainList.parentKeywords] as StubToken;
                 if (seg != null)
                 {
                     filters.ConnectFunction(seg);
                 }
 
-                outputAvailable[DomainList.parentKeywords] = filters;
+                imageObject[DomainList.parentKeywords] = filters;
             }
 
             // The new filter goes at index 0, so it is the first filter in the list.
