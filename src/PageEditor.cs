@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// read by the index computed in the conversions.
 		/// </summary>
 		private	static uint[]					windowUri;
-		internal PageEditor(ProjectCollection activeUri)	: base(activeUri)
+		internal PageEditor(ProjectCollection array)	: base(array)
 		{
 			// This constructor wraps an existing dictionary and sets only the kind code. The other
 			// constructor builds the default entries.
@@ -55,16 +55,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri;
+				double[] values;
 				
-				activeUri = null;
+				values = null;
 				PaneScope fromBase	= FreeOutline[LineTableEditorAttribute.AllocateDockingPane(1353286)] as PaneScope;
 				var firstCaption = fromBase[DomainList.idCollection] as ProjectCollection;
 				if (firstCaption != null)
 				{// Beginning of block
-					activeUri = firstCaption.SplitIcon();
+					values = firstCaption.SplitIcon();
 				}// End of block
-				return activeUri;
+				return values;
 			}
 			set
 			{
@@ -88,16 +88,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri;
+				double[] values;
 				
-				activeUri = null;
+				values = null;
 				PaneScope lastOutline	= FreeOutline[LineTableEditorAttribute.AllocateDockingPane(1353306)] as PaneScope;
 				var partitionToolbox = lastOutline[DomainList.nextCaption] as ProjectCollection;
 				if (partitionToolbox != null)
 				{// Beginning of block
-					activeUri = partitionToolbox.SplitIcon();
+					values = partitionToolbox.SplitIcon();
 				}// End of block
-				return activeUri;
+				return values;
 			}
 			set
 			{
