@@ -6,19 +6,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
     
     public class GroupOptions {
         
-        private PcitureLayout activeUri;
+        private PcitureLayout imageObject;
         
         private bool firstNames;
         
-        private LineOptions sessionToken;
+        private LineOptions part;
         
-        private int outputAvailable;
+        private int width;
         
-        private int categoryAvailable;
+        private int height;
         
-        private double lastSyncObject;
+        private double firstDistance;
         
-        private double userDataSet;
+        private double secondDistance;
         
         private double parentColor;
         
@@ -26,13 +26,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         
         private string childContainer;
         
-        private XmlFileLoader[] addressHandle;
+        private XmlFileLoader[] points;
         
-        private ActivityResolver namesAvailable;
+        private ActivityResolver imageData;
         
-        private GroupOptions fontCollection;
+        private GroupOptions softMaskGroup;
         
-        private int[] messageID;
+        private int[] colorKeyRange;
         
         private int generatorMap;
         
@@ -65,34 +65,34 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// copied recursively, and the data is taken from TestRegistry() on the source.
         /// </summary>
         [EditorBrowsableAttribute(EditorBrowsableState.Never)]
-        public GroupOptions(GroupOptions activeUri) : 
+        public GroupOptions(GroupOptions source) : 
                 this() {
-            this.activeUri = activeUri.activeUri;
-            this.firstNames = activeUri.firstNames;
-            this.sessionToken = activeUri.sessionToken;
-            this.outputAvailable = activeUri.outputAvailable;
-            this.categoryAvailable = activeUri.categoryAvailable;
-            this.lastSyncObject = activeUri.lastSyncObject;
-            this.userDataSet = activeUri.userDataSet;
-            this.parentColor = activeUri.parentColor;
-            this.urlAvailable = activeUri.urlAvailable;
-            this.childContainer = activeUri.childContainer;
-            this.addressHandle = activeUri.addressHandle;
-            this.namesAvailable = activeUri.namesAvailable.TestRegistry();
-            this.generatorMap = activeUri.generatorMap;
-            this.activeFilter = activeUri.activeFilter;
-            this.messageID = activeUri.messageID;
-            if ((activeUri.fontCollection != null)) {
-                this.fontCollection = new GroupOptions(activeUri.fontCollection);
+            this.imageObject = source.imageObject;
+            this.firstNames = source.firstNames;
+            this.part = source.part;
+            this.width = source.width;
+            this.height = source.height;
+            this.firstDistance = source.firstDistance;
+            this.secondDistance = source.secondDistance;
+            this.parentColor = source.parentColor;
+            this.urlAvailable = source.urlAvailable;
+            this.childContainer = source.childContainer;
+            this.points = source.points;
+            this.imageData = source.imageData.TestRegistry();
+            this.generatorMap = source.generatorMap;
+            this.activeFilter = source.activeFilter;
+            this.colorKeyRange = source.colorKeyRange;
+            if ((source.softMaskGroup != null)) {
+                this.softMaskGroup = new GroupOptions(source.softMaskGroup);
             }
         }
         
         public PcitureLayout ShowContext {
             get {
-                return this.activeUri;
+                return this.imageObject;
             }
             internal set {
-                this.activeUri = value;
+                this.imageObject = value;
             }
         }
         
@@ -112,7 +112,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public bool EnableNetwork {
             get {
                 bool enabled = false;
-                FormOptions formOptions = (this.activeUri[DomainList.syncObjectDisposed] as FormOptions);
+                FormOptions formOptions = (this.imageObject[DomainList.syncObjectDisposed] as FormOptions);
                 if ((formOptions != null)) {
                     enabled = formOptions.ExitPciture;
                 }
@@ -122,46 +122,46 @@ namespace IXVAVIK.Applications.PDFXplorer {
         
         public LineOptions SplitDrive {
             get {
-                return this.sessionToken;
+                return this.part;
             }
             internal set {
-                this.sessionToken = value;
+                this.part = value;
             }
         }
         
         public int DeleteConfig {
             get {
-                return this.outputAvailable;
+                return this.width;
             }
             internal set {
-                this.outputAvailable = value;
+                this.width = value;
             }
         }
         
         public int ExitMemory {
             get {
-                return this.categoryAvailable;
+                return this.height;
             }
             internal set {
-                this.categoryAvailable = value;
+                this.height = value;
             }
         }
         
         public double FreeOutline {
             get {
-                return this.lastSyncObject;
+                return this.firstDistance;
             }
             internal set {
-                this.lastSyncObject = value;
+                this.firstDistance = value;
             }
         }
         
         public double RebuildBuilder {
             get {
-                return this.userDataSet;
+                return this.secondDistance;
             }
             internal set {
-                this.userDataSet = value;
+                this.secondDistance = value;
             }
         }
         
@@ -194,47 +194,47 @@ namespace IXVAVIK.Applications.PDFXplorer {
         
         public XmlFileLoader[] FreeSolution {
             get {
-                return this.addressHandle;
+                return this.points;
             }
             internal set {
-                this.addressHandle = value;
+                this.points = value;
                 // Stores the distance between the first two points, then below the distance
                 // between the third and fourth. The array needs at least four entries or this
                 // setter throws. Example: points (0,0) and (3,4) give 5.
-                this.lastSyncObject = Math.Sqrt((((addressHandle[0].AllocateDockingPane - addressHandle[1].AllocateDockingPane) 
-                                * (addressHandle[0].AllocateDockingPane - addressHandle[1].AllocateDockingPane)) + ((addressHandle[0].DisconnectFile - addressHandle[1].DisconnectFile) 
-                                * (addressHandle[0].DisconnectFile - addressHandle[1].DisconnectFile))));
-                this.userDataSet = Math.Sqrt((((addressHandle[2].AllocateDockingPane - addressHandle[3].AllocateDockingPane) 
-                                * (addressHandle[2].AllocateDockingPane - addressHandle[3].AllocateDockingPane)) + ((addressHandle[2].DisconnectFile - addressHandle[3].DisconnectFile) 
-                                * (addressHandle[2].DisconnectFile - addressHandle[3].DisconnectFile))));
+                this.firstDistance = Math.Sqrt((((points[0].AllocateDockingPane - points[1].AllocateDockingPane) 
+                                * (points[0].AllocateDockingPane - points[1].AllocateDockingPane)) + ((points[0].DisconnectFile - points[1].DisconnectFile) 
+                                * (points[0].DisconnectFile - points[1].DisconnectFile))));
+                this.secondDistance = Math.Sqrt((((points[2].AllocateDockingPane - points[3].AllocateDockingPane) 
+                                * (points[2].AllocateDockingPane - points[3].AllocateDockingPane)) + ((points[2].DisconnectFile - points[3].DisconnectFile) 
+                                * (points[2].DisconnectFile - points[3].DisconnectFile))));
             }
         }
         
         [EditorBrowsableAttribute(EditorBrowsableState.Never)]
         public ActivityResolver TestRegistry {
             get {
-                return this.namesAvailable;
+                return this.imageData;
             }
             set {
-                this.namesAvailable = value;
+                this.imageData = value;
             }
         }
         
         public GroupOptions ReduceVector {
             get {
-                return this.fontCollection;
+                return this.softMaskGroup;
             }
             internal set {
-                this.fontCollection = value;
+                this.softMaskGroup = value;
             }
         }
         
         public int[] OrderEditor {
             get {
-                return this.messageID;
+                return this.colorKeyRange;
             }
             internal set {
-                this.messageID = value;
+                this.colorKeyRange = value;
             }
         }
         
@@ -269,47 +269,47 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Writes the image data to the stream in the requested format. It throws when there is no
         /// data.
         /// </summary>
-        public void SearchToolbox(Stream activeUri, ConnectionFactory firstNames) {
-            if ((this.namesAvailable == null)) {
+        public void SearchToolbox(Stream destination, ConnectionFactory format) {
+            if ((this.imageData == null)) {
                 throw new InvalidOperationException("All data in the collection is L10N via XX or non-L10N! Please fix your XX fo" +
                         "r locale \'XX-yy\'");
             }
-            if ((firstNames == ConnectionFactory.anchorX)) {
-                this.namesAvailable.WriteTo(activeUri);
+            if ((format == ConnectionFactory.anchorX)) {
+                this.imageData.WriteTo(destination);
             }
             else {
-                ActivityResolver source = this.namesAvailable;
+                ActivityResolver source = this.imageData;
                 // For these two kinds, the data is taken from the group returned by
                 // PackageLayout.ConnectPage instead of this one.
-                if (((this.sessionToken == LineOptions.tablePart) 
-                            || (this.sessionToken == LineOptions.textPart))) {
-                    GroupOptions connected = PackageLayout.ConnectPage(this.activeUri);
+                if (((this.part == LineOptions.tablePart) 
+                            || (this.part == LineOptions.textPart))) {
+                    GroupOptions connected = PackageLayout.ConnectPage(this.imageObject);
                     source = connected.TestRegistry;
                 }
-                switch (firstNames) {
+                switch (format) {
                     case ConnectionFactory.lastSyncObject:
-                        source.WriteTo(activeUri);
+                        source.WriteTo(destination);
                         break;
                     case ConnectionFactory.activeUri:
                     case ConnectionFactory.firstNames:
                     case ConnectionFactory.sessionToken:
-                        this.SaveBuilder(source, activeUri, ((int)(firstNames)));
+                        this.SaveBuilder(source, destination, ((int)(format)));
                         break;
                     default:
-                        if ((firstNames == ConnectionFactory.outputAvailable)) {
-                            this.DisableFunction(source, activeUri);
+                        if ((format == ConnectionFactory.outputAvailable)) {
+                            this.DisableFunction(source, destination);
                         }
                         break;
                 }
             }
             // Rewinds the data so a later call reads from the start again.
-            this.namesAvailable.Position = 0;
+            this.imageData.Position = 0;
         }
         
         /// <summary>
         /// Encodes the data with BitmapEditor. The numeric format code depends on the colour space.
         /// </summary>
-        private void SaveBuilder(ActivityResolver activeUri, Stream firstNames, int sessionToken) {
+        private void SaveBuilder(ActivityResolver source, Stream destination, int kind) {
             DomainSet colorSpace = DomainSet.falseValue;
             if ((this.activeFilter != null)) {
                 colorSpace = this.activeFilter.ReduceMenuItem;
@@ -320,26 +320,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
             }
             if (((this.generatorMap == 0) 
                         && (colorSpace == DomainSet.remoteSource))) {
-                OptionsSettings settings = new OptionsSettings(this.outputAvailable, this.categoryAvailable, activeUri, false);
+                OptionsSettings settings = new OptionsSettings(this.width, this.height, source, false);
                 ActivityResolver converted = settings.FreeOutline();
                 short format = 4;
                 // Format 5 is chosen when the namespace declaration is found, and 4 otherwise.
-                if ((this.activeUri[DomainList.lastColor] != null)) {
-                    format = ((this.activeUri.DeleteRegistry("x:y", false)) ? ((short)(5)) : ((short)(4)));
+                if ((this.imageObject[DomainList.lastColor] != null)) {
+                    format = ((this.imageObject.DeleteRegistry("x:y", false)) ? ((short)(5)) : ((short)(4)));
                 }
                 else {
-                    PaneScope paneScope = (this.activeUri[DomainList.lastOutput] as PaneScope);
+                    PaneScope paneScope = (this.imageObject[DomainList.lastOutput] as PaneScope);
                     if ((paneScope != null)) {
                         format = (paneScope.DeleteRegistry("xmlns:y", false) ? ((short)(5)) : ((short)(4)));
                     }
                 }
-                BitmapEditor editor = new BitmapEditor(this.outputAvailable, this.categoryAvailable, converted);
+                BitmapEditor editor = new BitmapEditor(this.width, this.height, converted);
                 editor.InsertActivator = this.generatorMap;
                 editor.FreeSolution = format;
-                editor.TestRegistry(firstNames, 0, sessionToken, 0);
+                editor.TestRegistry(destination, 0, kind, 0);
             }
             else {
-                BitmapEditor editor = new BitmapEditor(this.outputAvailable, this.categoryAvailable, activeUri);
+                BitmapEditor editor = new BitmapEditor(this.width, this.height, source);
                 editor.InsertActivator = this.generatorMap;
                 DomainSet filterType = this.activeFilter.ReduceMenuItem;
                 switch (filterType) {
@@ -367,12 +367,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         byte[] buffer = new byte[this.activeFilter.InsertActivator];
                         double[] components = new double[this.activeFilter.InsertActivator];
                         int row = 0;
-                        for (; (row < this.categoryAvailable); row = (row + 1)) {
+                        for (; (row < this.height); row = (row + 1)) {
                             int column = 0;
-                            for (; (column < this.outputAvailable); column = (column + 1)) {
+                            for (; (column < this.width); column = (column + 1)) {
                                 // Reads one source pixel of InsertActivator bytes. The loop runs
                                 // width times height.
-                                int bytesRead = activeUri.Read(buffer, 0, buffer.Length);
+                                int bytesRead = source.Read(buffer, 0, buffer.Length);
                                 int index = 0;
                                 for (; (index < components.Length); index = (index + 1)) {
                                     components[index] = (buffer[index] / 255.0);
@@ -386,32 +386,32 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         editor.FreeSolution = ((short)(17));
                         break;
                 }
-                editor.TestRegistry(firstNames, 0, sessionToken, 0);
+                editor.TestRegistry(destination, 0, kind, 0);
             }
         }
         
         /// <summary>
         /// Writes the image with alpha when a usable soft mask or colour-key range is present.
         /// </summary>
-        private void DisableFunction(ActivityResolver activeUri, Stream firstNames) {
+        private void DisableFunction(ActivityResolver source, Stream destination) {
             bool useAlpha = false;
             ActivityResolver softMask = null;
-            if ((this.fontCollection != null)) {
+            if ((this.softMaskGroup != null)) {
                 // The soft mask is used only when it has the same width and height as this image
                 // and EnableActivity is 1. Its stream is rewound before reading and rewound again
                 // at the end, so it can be reused.
-                if (((this.fontCollection.DeleteConfig == this.DeleteConfig) 
-                            && ((this.fontCollection.ExitMemory == this.ExitMemory) 
-                            && (this.fontCollection.EnableActivity == 1)))) {
-                    softMask = this.fontCollection.namesAvailable;
+                if (((this.softMaskGroup.DeleteConfig == this.DeleteConfig) 
+                            && ((this.softMaskGroup.ExitMemory == this.ExitMemory) 
+                            && (this.softMaskGroup.EnableActivity == 1)))) {
+                    softMask = this.softMaskGroup.imageData;
                     softMask.Position = 0;
                     useAlpha = true;
                 }
             }
             // Nine or more entries are treated as a colour-key range. The first six entries hold
             // the minimum and maximum for each of the three channels.
-            if (((this.messageID != null) 
-                        && (this.messageID.Length >= 9))) {
+            if (((this.colorKeyRange != null) 
+                        && (this.colorKeyRange.Length >= 9))) {
                 useAlpha = true;
             }
             DomainSet colorSpace = DomainSet.falseValue;
@@ -431,13 +431,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             && ((this.activeFilter.ReduceMenuItem == DomainSet.rarFile) 
                             || (this.activeFilter.ReduceMenuItem == DomainSet.exeFile)))) {
                     byte[] pixel = new byte[4];
-                    activeUri.Position = 0;
+                    source.Position = 0;
                     OptionsSet output = new OptionsSet();
                     int index = 0;
                     // Rebuilds the pixels as 4-byte RGBA, one per pixel, so the total is width
                     // times height.
-                    for (; (index < (this.outputAvailable * this.categoryAvailable)); index = (index + 1)) {
-                        activeUri.Read(pixel, 0, 3);
+                    for (; (index < (this.width * this.height)); index = (index + 1)) {
+                        source.Read(pixel, 0, 3);
                         if ((softMask != null)) {
                             pixel[3] = ((byte)(softMask.ReadByte()));
                         }
@@ -446,12 +446,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             // A pixel is opaque (255) only if all three channels fall inside their
                             // inclusive ranges. Otherwise it stays 0. Example: with ranges 0-10 on
                             // every channel, (5,5,5) is opaque and (5,11,5) is transparent.
-                            if (((((((pixel[0] >= this.messageID[0]) 
-                                            && (pixel[0] <= this.messageID[1])) 
-                                            && (pixel[1] >= this.messageID[2])) 
-                                            && (pixel[1] <= this.messageID[3])) 
-                                            && (pixel[2] >= this.messageID[4])) 
-                                            && (pixel[2] <= this.messageID[5]))) {
+                            if (((((((pixel[0] >= this.colorKeyRange[0]) 
+                                            && (pixel[0] <= this.colorKeyRange[1])) 
+                                            && (pixel[1] >= this.colorKeyRange[2])) 
+                                            && (pixel[1] <= this.colorKeyRange[3])) 
+                                            && (pixel[2] >= this.colorKeyRange[4])) 
+                                            && (pixel[2] <= this.colorKeyRange[5]))) {
                                 alpha = 255;
                             }
                             pixel[3] = alpha;
@@ -459,9 +459,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         output.Write(pixel, 0, pixel.Length);
                     }
                     output.Position = 0;
-                    activeUri = output;
+                    source = output;
                 }
-                CommandQueue queue = new CommandQueue(this.outputAvailable,this.categoryAvailable, activeUri);
+                CommandQueue queue = new CommandQueue(this.width,this.height, source);
                 queue.InsertActivator = this.generatorMap;
                 if ((this.activeFilter == null)) {
                     queue.EnableNetwork = DomainSet.falseValue;
@@ -473,7 +473,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         queue.EnableVector = (this.activeFilter as VectorContext).SaveDevice;
                     }
                 }
-                queue.BuildSymbol(firstNames);
+                queue.BuildSymbol(destination);
             }
             else {
                 // Converts other colour spaces pixel by pixel. Each pixel reads InsertActivator
@@ -488,10 +488,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 byte[] buffer = new byte[this.activeFilter.InsertActivator];
                 double[] components = new double[this.activeFilter.InsertActivator];
                 int row = 0;
-                for (; (row < this.categoryAvailable); row = (row + 1)) {
+                for (; (row < this.height); row = (row + 1)) {
                     int column = 0;
-                    for (; (column < this.outputAvailable); column = (column + 1)) {
-                        activeUri.Read(buffer, 0, buffer.Length);
+                    for (; (column < this.width); column = (column + 1)) {
+                        source.Read(buffer, 0, buffer.Length);
                         int component = 0;
                         for (; (component < components.Length); component = (component + 1)) {
                             // Scales each byte to the range 0 to 1 before conversion. For example,
@@ -506,9 +506,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     }
                 }
                 converted.Position = 0;
-                CommandQueue queue = new CommandQueue(this.outputAvailable,this.categoryAvailable, converted);
+                CommandQueue queue = new CommandQueue(this.width,this.height, converted);
                 queue.InsertActivator = this.generatorMap;
-                queue.BuildSymbol(firstNames);
+                queue.BuildSymbol(destination);
             }
             if ((softMask != null)) {
                 softMask.Position = 0;
@@ -520,7 +520,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// zero, the buffer is simply cleared.
         /// </summary>
         internal void EditIcon() {
-            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
+            MenuItemLayout layout = (this.imageData as MenuItemLayout);
             byte[] pixels = layout.SelectServer[1];
             if ((((this.valuesEnabled == 0) 
                         && ((this.namesID == 0) 
@@ -583,10 +583,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Applies the same horizontal span to every row from the first row to the last row, both
         /// inclusive.
         /// </summary>
-        internal void SelectServer(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-            int row = firstNames;
-            for (; (row <= outputAvailable); row = (row + 1)) {
-                this.DisposeProject(activeUri, sessionToken, row);
+        internal void SelectServer(int startX, int firstRow, int endX, int lastRow) {
+            int row = firstRow;
+            for (; (row <= lastRow); row = (row + 1)) {
+                this.DisposeProject(startX, endX, row);
             }
         }
         
@@ -595,14 +595,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// and they are swapped so the start is never after the end. A zero end point returns
         /// without writing.
         /// </summary>
-        internal void DisposeProject(int activeUri, int firstNames, int sessionToken) {
-            if ((firstNames == 0)) {
+        internal void DisposeProject(int startX, int endX, int row) {
+            if ((endX == 0)) {
                 return;
             }
-            if ((firstNames < activeUri)) {
-                int swap = firstNames;
-                firstNames = activeUri;
-                activeUri = swap;
+            if ((endX < startX)) {
+                int swap = endX;
+                endX = startX;
+                startX = swap;
             }
             // The value used here is one when EnableVector is set or when there is no colour
             // filter. Otherwise it is the product of EnableActivity and the filter's
@@ -615,16 +615,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
             int mode = bitsPerPixel;
             switch (mode) {
                 case 1:
-                    this.ListPciture(activeUri, firstNames, sessionToken);
+                    this.ListPciture(startX, endX, row);
                     return;
                 case 2:
-                    this.SortFile(activeUri, firstNames, sessionToken);
+                    this.SortFile(startX, endX, row);
                     return;
                 case 4:
-                    this.RegisterToolbar(activeUri, firstNames, sessionToken);
+                    this.RegisterToolbar(startX, endX, row);
                     return;
                 case 3:
-                    this.OpenConnection(activeUri, firstNames, sessionToken);
+                    this.OpenConnection(startX, endX, row);
                     return;
                 default:
                     throw new TextFileFactory("No process is available for calculating the byte span");
@@ -635,18 +635,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Fills one row span in a 1-bit-per-pixel buffer, most significant bit first. Rows are
         /// padded to whole bytes, so a width of 10 gives a stride of 2.
         /// </summary>
-        private void ListPciture(int activeUri, int firstNames, int sessionToken) {
-            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
-            int remaining = ((firstNames - activeUri) 
+        private void ListPciture(int startX, int endX, int row) {
+            MenuItemLayout layout = (this.imageData as MenuItemLayout);
+            int remaining = ((endX - startX) 
                         + 1);
-            int stride = ((this.outputAvailable + 7) 
+            int stride = ((this.width + 7) 
                         / 8);
-            int offset = ((stride * sessionToken) 
-                        + (activeUri / 8));
+            int offset = ((stride * row) 
+                        + (startX / 8));
             // The first byte may be partial. Example: a span from x=3 to x=5 gives bitOffset 3 and
             // count 3. The mask 255>>3 is 0x1F, and shifting it left by (8-6)&7=2 gives 0x7C,
             // which selects bits 3 to 5.
-            int bitOffset = (activeUri % 8);
+            int bitOffset = (startX % 8);
             byte value = layout.SelectServer[0][offset];
             int count = Math.Min(remaining, (8 - bitOffset));
             // The & 7 keeps both shift counts in the range 0 to 7. When the span reaches the end
@@ -692,12 +692,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// One byte per pixel, so the offset is width times row plus x.
         /// </summary>
-        private void SortFile(int activeUri, int firstNames, int sessionToken) {
-            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
-            int offset = ((this.outputAvailable * sessionToken) 
-                        + activeUri);
-            int x = activeUri;
-            for (; (x <= firstNames); x = (x + 1)) {
+        private void SortFile(int startX, int endX, int row) {
+            MenuItemLayout layout = (this.imageData as MenuItemLayout);
+            int offset = ((this.width * row) 
+                        + startX);
+            int x = startX;
+            for (; (x <= endX); x = (x + 1)) {
                 layout.SelectServer[1][offset] = this.valuesEnabled;
                 offset = (offset + 1);
             }
@@ -706,13 +706,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Three bytes per pixel are written in field order, and the row stride is width times 3.
         /// </summary>
-        private void RegisterToolbar(int activeUri, int firstNames, int sessionToken) {
-            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
-            int stride = (this.outputAvailable * 3);
-            int offset = ((stride * sessionToken) 
-                        + (3 * activeUri));
-            int x = activeUri;
-            for (; (x <= firstNames); x = (x + 1)) {
+        private void RegisterToolbar(int startX, int endX, int row) {
+            MenuItemLayout layout = (this.imageData as MenuItemLayout);
+            int stride = (this.width * 3);
+            int offset = ((stride * row) 
+                        + (3 * startX));
+            int x = startX;
+            for (; (x <= endX); x = (x + 1)) {
                 layout.SelectServer[1][offset] = this.valuesEnabled;
                 offset = (offset + 1);
                 layout.SelectServer[1][offset] = this.namesID;
@@ -726,13 +726,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Four bytes per pixel are written, with rootPath as the fourth byte. The row stride is
         /// width times 4.
         /// </summary>
-        private void OpenConnection(int activeUri, int firstNames, int sessionToken) {
-            MenuItemLayout layout = (this.namesAvailable as MenuItemLayout);
-            int stride = (this.outputAvailable * 4);
-            int offset = ((stride * sessionToken) 
-                        + (4 * activeUri));
-            int x = activeUri;
-            for (; (x <= firstNames); x = (x + 1)) {
+        private void OpenConnection(int startX, int endX, int row) {
+            MenuItemLayout layout = (this.imageData as MenuItemLayout);
+            int stride = (this.width * 4);
+            int offset = ((stride * row) 
+                        + (4 * startX));
+            int x = startX;
+            for (; (x <= endX); x = (x + 1)) {
                 layout.SelectServer[1][offset] = this.valuesEnabled;
                 offset = (offset + 1);
                 layout.SelectServer[1][offset] = this.namesID;
