@@ -18,65 +18,65 @@ namespace IXVAVIK.Applications.PDFXplorer
             sessionToken
         }
 
-        private StreamType activeUri;
-        private int firstNames;
-        private int sessionToken;
-        private int outputAvailable;
+        private StreamType walkStep;
+        private int position;
+        private int end;
+        private int flagMask;
         private int categoryAvailable;
-        private int lastSyncObject;
+        private int segment;
         private bool userDataSet;
         private bool parentColor;
-        private bool urlAvailable;
-        private WindowAttribute.TemplateProvider childContainer;
-        private object addressHandle;
-        private int[] namesAvailable;
-        private int fontCollection;
+        private bool keepSegment;
+        private WindowAttribute.TemplateProvider currentMatcher;
+        private object matcherData;
+        private int[] matchValues;
+        private int valueIndex;
 
         /// <summary>
         /// The current position.
         /// </summary>
         internal int ShowToolbox
         {
-            get { return this.firstNames; }
+            get { return this.position; }
         }
 
         /// <summary>
-        /// Takes the step's settings. With firstNames set the walk serves a context match: every
+        /// Takes the step's settings. With contextMatch set the walk serves a context match: every
         /// record's flags qualify and joiners are passed over.
         /// </summary>
-        internal void AllocateSymbol(StreamType activeUri, bool firstNames)
+        internal void AllocateSymbol(StreamType step, bool contextMatch)
         {
-            this.activeUri = activeUri;
-            this.sessionToken = activeUri.InsertActivator.RebuildBuilder;
-            this.namesAvailable = null;
-            this.childContainer = null;
-            this.addressHandle = null;
-            this.categoryAvailable = activeUri.RebuildBuilder;
-            this.userDataSet = firstNames && activeUri.ResolveSelection;
-            this.parentColor = firstNames || activeUri.ExtractActivator;
-            this.outputAvailable = firstNames ? -1 : activeUri.FreeOutline;
-            this.urlAvailable = activeUri.CloseXmlFile;
-            this.lastSyncObject = 0;
+            this.walkStep = step;
+            this.end = step.InsertActivator.RebuildBuilder;
+            this.matchValues = null;
+            this.currentMatcher = null;
+            this.matcherData = null;
+            this.categoryAvailable = step.RebuildBuilder;
+            this.userDataSet = contextMatch && step.ResolveSelection;
+            this.parentColor = contextMatch || step.ExtractActivator;
+            this.flagMask = contextMatch ? -1 : step.FreeOutline;
+            this.keepSegment = step.CloseXmlFile;
+            this.segment = 0;
         }
 
         /// <summary>
-        /// Starts a walk at activeUri. A walk starting at the run's cursor keeps to the cursor's
+        /// Starts a walk at start. A walk starting at the run's cursor keeps to the cursor's
         /// segment when the step asks for that.
         /// </summary>
-        internal void FormatTreeNode(int activeUri)
+        internal void FormatTreeNode(int start)
         {
-            ActivityList list = this.activeUri.InsertActivator;
-            this.firstNames = activeUri;
-            this.sessionToken = list.RebuildBuilder;
-            this.lastSyncObject = this.urlAvailable && activeUri == list.FreeSolution && activeUri < list.RebuildBuilder ? list.UncheckTextFile().InsertActivator : 0;
+            ActivityList list = this.walkStep.InsertActivator;
+            this.position = start;
+            this.end = list.RebuildBuilder;
+            this.segment = this.keepSegment && start == list.FreeSolution && start < list.RebuildBuilder ? list.UncheckTextFile().InsertActivator : 0;
         }
 
         /// <summary>
         /// Moves the position only; the end and the segment stay as they are.
         /// </summary>
-        internal void OrderStream(int activeUri)
+        internal void OrderStream(int index)
         {
-            this.firstNames = activeUri;
+            this.position = index;
         }
 
         internal void PublishTreeNode(int activeUri)
@@ -84,67 +84,67 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.categoryAvailable = activeUri;
         }
 
-        internal void AttachToolbar(WindowAttribute.TemplateProvider activeUri, object firstNames)
+        internal void AttachToolbar(WindowAttribute.TemplateProvider matcher, object data)
         {
-            this.childContainer = activeUri;
-            this.addressHandle = firstNames;
+            this.currentMatcher = matcher;
+            this.matcherData = data;
         }
 
         /// <summary>
-        /// The values the matcher is given, one per matched record, starting at firstNames.
+        /// The values the matcher is given, one per matched record, starting at startIndex.
         /// </summary>
-        internal void CloseReference(int[] activeUri, int firstNames)
+        internal void CloseReference(int[] values, int startIndex)
         {
-            this.namesAvailable = activeUri;
-            this.fontCollection = firstNames;
+            this.matchValues = values;
+            this.valueIndex = startIndex;
         }
 
         /// <summary>
         /// Steps forward to the next record that is not passed over. On a mismatch
-        /// activeUri[0] is the end of the range read, so the caller can mark it.
+        /// rangeEnd[0] is the end of the range read, so the caller can mark it.
         /// </summary>
-        internal bool EnablePage(int[] activeUri)
+        internal bool EnablePage(int[] rangeEnd)
         {
-            DeploymentInvoker[] records = this.activeUri.InsertActivator.FreeOutline;
-            int stop = this.sessionToken - 1;
-            while (this.firstNames < stop)
+            DeploymentInvoker[] records = this.walkStep.InsertActivator.FreeOutline;
+            int stop = this.end - 1;
+            while (this.position < stop)
             {
-                this.firstNames++;
-                switch (this.Reduce(records[this.firstNames]))
+                this.position++;
+                switch (this.Reduce(records[this.position]))
                 {
                     case SymbolHelper.activeUri:
-                        this.fontCollection++;
+                        this.valueIndex++;
                         return true;
                     case SymbolHelper.firstNames:
-                        activeUri[0] = this.firstNames + 1;
+                        rangeEnd[0] = this.position + 1;
                         return false;
                 }
             }
-            activeUri[0] = this.sessionToken;
+            rangeEnd[0] = this.end;
             return false;
         }
 
         /// <summary>
-        /// Steps backward over the output side. On a mismatch activeUri[0] is the start of the
+        /// Steps backward over the output side. On a mismatch rangeStart[0] is the start of the
         /// range read.
         /// </summary>
-        internal bool DeleteIcon(int[] activeUri)
+        internal bool DeleteIcon(int[] rangeStart)
         {
-            DeploymentInvoker[] records = this.activeUri.InsertActivator.OutputRecords;
-            while (this.firstNames > 0)
+            DeploymentInvoker[] records = this.walkStep.InsertActivator.OutputRecords;
+            while (this.position > 0)
             {
-                this.firstNames--;
-                switch (this.Reduce(records[this.firstNames]))
+                this.position--;
+                switch (this.Reduce(records[this.position]))
                 {
                     case SymbolHelper.activeUri:
-                        this.fontCollection++;
+                        this.valueIndex++;
                         return true;
                     case SymbolHelper.firstNames:
-                        activeUri[0] = System.Math.Max(1, this.firstNames) - 1;
+                        rangeStart[0] = System.Math.Max(1, this.position) - 1;
                         return false;
                 }
             }
-            activeUri[0] = 0;
+            rangeStart[0] = 0;
             return false;
         }
 
@@ -153,22 +153,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// unless the matcher accepts it, and a joiner counts as ignorable only when joiners are
         /// to be ignored.
         /// </summary>
-        internal SymbolHelper Reduce(DeploymentInvoker activeUri)
+        internal SymbolHelper Reduce(DeploymentInvoker record)
         {
-            if (!this.activeUri.EditIcon(activeUri, this.categoryAvailable))
+            if (!this.walkStep.EditIcon(record, this.categoryAvailable))
                 return SymbolHelper.sessionToken;
-            bool maybeSkip = activeUri.RebuildCondition() &&
-                (this.userDataSet || !activeUri.ListPciture()) &&
-                (this.parentColor || !activeUri.SortFile());
+            bool maybeSkip = record.RebuildCondition() &&
+                (this.userDataSet || !record.ListPciture()) &&
+                (this.parentColor || !record.SortFile());
 
             int match;
-            if ((activeUri.EnablePage & this.outputAvailable) == 0 ||
-                (this.lastSyncObject != 0 && this.lastSyncObject != activeUri.InsertActivator))
+            if ((record.EnablePage & this.flagMask) == 0 ||
+                (this.segment != 0 && this.segment != record.InsertActivator))
                 match = 0;
-            else if (this.childContainer != null)
+            else if (this.currentMatcher != null)
             {
-                int value = this.namesAvailable != null && this.fontCollection < this.namesAvailable.Length ? this.namesAvailable[this.fontCollection] : 0;
-                match = this.childContainer.AllocateDockingPane(activeUri, value, this.addressHandle) ? 1 : 0;
+                int value = this.matchValues != null && this.valueIndex < this.matchValues.Length ? this.matchValues[this.valueIndex] : 0;
+                match = this.currentMatcher.AllocateDockingPane(record, value, this.matcherData) ? 1 : 0;
             }
             else
                 match = 2;
