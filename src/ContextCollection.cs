@@ -12,18 +12,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int firstNames;
         internal int sessionToken;
         internal int outputAvailable;
-        private Stream categoryAvailable;
+        private Stream target;
 
-        internal ContextCollection(Stream activeUri)
+        internal ContextCollection(Stream output)
         {
-            this.categoryAvailable = activeUri;
+            this.target = output;
             this.firstNames = 4096;
             this.activeUri = new byte[this.firstNames];
         }
 
         internal void BuildAssembly()
         {
-            categoryAvailable.Write(activeUri, 0, outputAvailable);
+            target.Write(activeUri, 0, outputAvailable);
         }
     }
 }

@@ -5,11 +5,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class FileScope
     {
-        private ActivityResolver activeUri;
+        private ActivityResolver documentStream;
 
-        internal FileScope(ActivityResolver activeUri)
+        internal FileScope(ActivityResolver stream)
         {
-            this.activeUri = activeUri;
+            this.documentStream = stream;
         }
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ActivityResolver FormatNetwork
         {
-            get { return activeUri; }
+            get { return documentStream; }
         }
     }
 }

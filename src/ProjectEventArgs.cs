@@ -9,11 +9,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
     internal class ProjectEventArgs : DialogHelper {
         #region private fields.
 
-        private Stream activeUri;
+        private Stream nextStream;
 
-        private int firstNames;
+        private int bitsLeft;
 
-        private int sessionToken;
+        private int currentByte;
 
         #endregion
 
@@ -22,8 +22,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal ProjectEventArgs() {
         }
 
-        public ProjectEventArgs(Stream activeUri)
-            : base(activeUri) {
+        public ProjectEventArgs(Stream input)
+            : base(input) {
         }
 
         #endregion
@@ -37,9 +37,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal override void FormatNetwork(System.IO.Stream activeUri) {
             if (this.outputAvailable == null) {
                 this.outputAvailable = activeUri;
-                this.activeUri = null;
+                this.nextStream = null;
             } else {
-                this.activeUri = activeUri;
+                this.nextStream = activeUri;
             }
         }
         #endregion
@@ -53,20 +53,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override int BuildAssembly(int activeUri) {
             int result;
 
-            if ((activeUri > this.firstNames) == (LineTableEditorAttribute.AllocateDockingPane(1691341) != 0)) {
-                this.firstNames -= activeUri;
-                result = (this.sessionToken >> (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691345))) & ((LineTableEditorAttribute.AllocateDockingPane(1691349) << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691353))) - LineTableEditorAttribute.AllocateDockingPane(1691357));
+            if ((activeUri > this.bitsLeft) == (LineTableEditorAttribute.AllocateDockingPane(1691341) != 0)) {
+                this.bitsLeft -= activeUri;
+                result = (this.currentByte >> (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691345))) & ((LineTableEditorAttribute.AllocateDockingPane(1691349) << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691353))) - LineTableEditorAttribute.AllocateDockingPane(1691357));
             } else {
                 // The bits still available are the unread bytes times eight, plus the bits left in
                 // the current byte.
-                long lenAccu = ((this.outputAvailable.Length - this.outputAvailable.Position) * LineTableEditorAttribute.AllocateDockingPane(1691361)) + this.firstNames;
+                long lenAccu = ((this.outputAvailable.Length - this.outputAvailable.Position) * LineTableEditorAttribute.AllocateDockingPane(1691361)) + this.bitsLeft;
 
-                if (activeUri <= lenAccu ? LineTableEditorAttribute.AllocateDockingPane(1691365) != 0 : this.activeUri == null) {
+                if (activeUri <= lenAccu ? LineTableEditorAttribute.AllocateDockingPane(1691365) != 0 : this.nextStream == null) {
                     result = LineTableEditorAttribute.AllocateDockingPane(1691369);
                 } else {
-                    result = this.sessionToken & ((LineTableEditorAttribute.AllocateDockingPane(1691373) << (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691377))) - LineTableEditorAttribute.AllocateDockingPane(1691381));
-                    activeUri -= this.firstNames;
-                    this.firstNames = LineTableEditorAttribute.AllocateDockingPane(1691385);
+                    result = this.currentByte & ((LineTableEditorAttribute.AllocateDockingPane(1691373) << (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691377))) - LineTableEditorAttribute.AllocateDockingPane(1691381));
+                    activeUri -= this.bitsLeft;
+                    this.bitsLeft = LineTableEditorAttribute.AllocateDockingPane(1691385);
 
                     while (activeUri > LineTableEditorAttribute.AllocateDockingPane(1691401)) {
                         int v = this.outputAvailable.ReadByte();
@@ -74,8 +74,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         // A ReadByte result of end-of-stream switches to the follow-on stream, and
                         // the byte is read again from there.
                         if (v == LineTableEditorAttribute.AllocateDockingPane(1691389)) {
-                            this.outputAvailable = this.activeUri;
-                            this.activeUri = null;
+                            this.outputAvailable = this.nextStream;
+                            this.nextStream = null;
                             v = this.outputAvailable.ReadByte();
                         }
                         result = (result << LineTableEditorAttribute.AllocateDockingPane(1691393)) | (byte)v;
@@ -83,16 +83,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     }
 
                     if (activeUri > LineTableEditorAttribute.AllocateDockingPane(1691405)) {
-                        this.sessionToken = this.outputAvailable.ReadByte();
+                        this.currentByte = this.outputAvailable.ReadByte();
 
-                        if (this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1691409)) {
-                            this.outputAvailable = this.activeUri;
-                            this.activeUri = null;
-                            this.sessionToken = this.outputAvailable.ReadByte();
+                        if (this.currentByte == LineTableEditorAttribute.AllocateDockingPane(1691409)) {
+                            this.outputAvailable = this.nextStream;
+                            this.nextStream = null;
+                            this.currentByte = this.outputAvailable.ReadByte();
                         }
                         // Keeps the unused low bits of the last byte for the next read.
-                        this.firstNames = LineTableEditorAttribute.AllocateDockingPane(1691413) - activeUri;
-                        result = (result << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691417))) | (this.sessionToken >> (this.firstNames & LineTableEditorAttribute.AllocateDockingPane(1691421)));
+                        this.bitsLeft = LineTableEditorAttribute.AllocateDockingPane(1691413) - activeUri;
+                        result = (result << (activeUri & LineTableEditorAttribute.AllocateDockingPane(1691417))) | (this.currentByte >> (this.bitsLeft & LineTableEditorAttribute.AllocateDockingPane(1691421)));
                     }
                 }
             }
