@@ -12,8 +12,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		#region Construction
 
-		internal FormTree( PaneScope activeUri )
-			: base( activeUri )
+		internal FormTree( PaneScope dictionary )
+			: base( dictionary )
 		{
 		}
 
@@ -47,11 +47,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initializes a new instance of the FormTree class.
 		/// </summary>
-		public FormTree( double[] activeUri, double[] firstNames, int sessionToken )
+		public FormTree( double[] firstEndpoint, double[] secondEndpoint, int exponent )
 		{
-			PublishTreeNode = activeUri;
-			AttachToolbar = firstNames;
-			CloseReference = sessionToken;
+			PublishTreeNode = firstEndpoint;
+			AttachToolbar = secondEndpoint;
+			CloseReference = exponent;
 			FormatTreeNode[DomainList.nextSyncObject] = new ContextHelper( LineTableEditorAttribute.BuildAssembly(35057) );
 		}
 
@@ -67,10 +67,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri = null;
-				ProjectCollection firstNames = FormatTreeNode[DomainList.currentName] as ProjectCollection;
-				if ( firstNames != null ) activeUri = firstNames.SplitIcon();
-				return activeUri;
+				double[] values = null;
+				ProjectCollection array = FormatTreeNode[DomainList.currentName] as ProjectCollection;
+				if ( array != null ) values = array.SplitIcon();
+				return values;
 			}
 			set
 			{
@@ -89,10 +89,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri = null;
-				ProjectCollection firstNames = FormatTreeNode[DomainList.syncObjectList] as ProjectCollection;
-				if ( firstNames != null ) activeUri = firstNames.SplitIcon();
-				return activeUri;
+				double[] values = null;
+				ProjectCollection array = FormatTreeNode[DomainList.syncObjectList] as ProjectCollection;
+				if ( array != null ) values = array.SplitIcon();
+				return values;
 			}
 			set
 			{
@@ -125,19 +125,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				int activeUri = base.BuildAssembly;
-				if ( activeUri == LineTableEditorAttribute.AllocateDockingPane(34868) )
+				int count = base.BuildAssembly;
+				if ( count == LineTableEditorAttribute.AllocateDockingPane(34868) )
 				{
-					double[] firstNames = PublishTreeNode;
-					if ( firstNames != null ) activeUri = firstNames.Length;
+					double[] first = PublishTreeNode;
+					if ( first != null ) count = first.Length;
 					else
 					{
-						double[] sessionToken = AttachToolbar;
-						if ( sessionToken != null ) activeUri = sessionToken.Length;
-						else activeUri = LineTableEditorAttribute.AllocateDockingPane(34872);
+						double[] second = AttachToolbar;
+						if ( second != null ) count = second.Length;
+						else count = LineTableEditorAttribute.AllocateDockingPane(34872);
 					}
 				}
-				return activeUri;
+				return count;
 			}
 		}
 
@@ -146,39 +146,39 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// Missing endpoints are treated as zero arrays of the output count, so they need no
 			// null checks later.
-			int buildPrefix = BuildAssembly;
-			double[] firstNames = PublishTreeNode;
-			if ( firstNames == null ) firstNames = new double[buildPrefix];
-			double[] sessionToken = AttachToolbar;
-			if ( sessionToken == null ) sessionToken = new double[buildPrefix];
-			double[] projectFormat = DisablePage;
-			double[] closeFormat = BuildSymbol;
-			double coordinate = CloseReference;
+			int count = BuildAssembly;
+			double[] first = PublishTreeNode;
+			if ( first == null ) first = new double[count];
+			double[] second = AttachToolbar;
+			if ( second == null ) second = new double[count];
+			double[] range = DisablePage;
+			double[] domain = BuildSymbol;
+			double exponent = CloseReference;
 
 			// The first input is clamped to the domain before the exponent is applied, so a
 			// negative input cannot reach Math.Pow with a fractional power.
-			double sectionType = activeUri[LineTableEditorAttribute.AllocateDockingPane(34876)] > closeFormat[LineTableEditorAttribute.AllocateDockingPane(34880)] ? closeFormat[LineTableEditorAttribute.AllocateDockingPane(34900)] : activeUri[LineTableEditorAttribute.AllocateDockingPane(34884)] < closeFormat[LineTableEditorAttribute.AllocateDockingPane(34888)] ? closeFormat[LineTableEditorAttribute.AllocateDockingPane(34896)] : activeUri[LineTableEditorAttribute.AllocateDockingPane(34892)];
+			double input = activeUri[LineTableEditorAttribute.AllocateDockingPane(34876)] > domain[LineTableEditorAttribute.AllocateDockingPane(34880)] ? domain[LineTableEditorAttribute.AllocateDockingPane(34900)] : activeUri[LineTableEditorAttribute.AllocateDockingPane(34884)] < domain[LineTableEditorAttribute.AllocateDockingPane(34888)] ? domain[LineTableEditorAttribute.AllocateDockingPane(34896)] : activeUri[LineTableEditorAttribute.AllocateDockingPane(34892)];
 			// Example: input 0.5, exponent 2 gives 0.25, the weight of the second endpoint.
-			double scale = Math.Pow( sectionType, coordinate );
-			double[] casted = new double[buildPrefix];
-			for ( int n = LineTableEditorAttribute.AllocateDockingPane(34904); n < buildPrefix; n += LineTableEditorAttribute.AllocateDockingPane(34908))
+			double scale = Math.Pow( input, exponent );
+			double[] output = new double[count];
+			for ( int n = LineTableEditorAttribute.AllocateDockingPane(34904); n < count; n += LineTableEditorAttribute.AllocateDockingPane(34908))
 			{
 				// Linear blend: weight 0 gives the first endpoint, weight 1 gives the second; e.g.
 				// 2 + 0.25 * (6 - 2) = 3.
-				casted[n] = firstNames[n] + scale * ( sessionToken[n] - firstNames[n] );
+				output[n] = first[n] + scale * ( second[n] - first[n] );
 			}
 
 			// Without a range the outputs are returned unclamped.
-			if ( projectFormat != null )
+			if ( range != null )
 			{
-				for ( int n = LineTableEditorAttribute.AllocateDockingPane(34912); n < buildPrefix; n += LineTableEditorAttribute.AllocateDockingPane(34940))
+				for ( int n = LineTableEditorAttribute.AllocateDockingPane(34912); n < count; n += LineTableEditorAttribute.AllocateDockingPane(34940))
 				{
 					// The range array holds a min/max pair for each output, so the bounds for
 					// output n sit at 2n and 2n+1.
-					casted[n] = casted[n] > projectFormat[LineTableEditorAttribute.AllocateDockingPane(34916) * n + LineTableEditorAttribute.AllocateDockingPane(34920)] ? projectFormat[LineTableEditorAttribute.AllocateDockingPane(34932) * n + LineTableEditorAttribute.AllocateDockingPane(34936)] : casted[n] < projectFormat[LineTableEditorAttribute.AllocateDockingPane(34924) * n] ? projectFormat[LineTableEditorAttribute.AllocateDockingPane(34928) * n] : casted[n];
+					output[n] = output[n] > range[LineTableEditorAttribute.AllocateDockingPane(34916) * n + LineTableEditorAttribute.AllocateDockingPane(34920)] ? range[LineTableEditorAttribute.AllocateDockingPane(34932) * n + LineTableEditorAttribute.AllocateDockingPane(34936)] : output[n] < range[LineTableEditorAttribute.AllocateDockingPane(34924) * n] ? range[LineTableEditorAttribute.AllocateDockingPane(34928) * n] : output[n];
 				}
 			}
-			return casted;
+			return output;
 		}
 
 		#endregion
