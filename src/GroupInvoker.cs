@@ -96,9 +96,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (activeWorkflow != null)
             {
                 // Warmup validator
-                Project outputAvailable = new Project(this.userDataSet, this, this.parentColor);
-                outputAvailable.OpenTreeNode = this.userDataSet;
-                OptionsSet categoryAvailable = new OptionsSet();
+                Project parser = new Project(this.userDataSet, this, this.parentColor);
+                parser.OpenTreeNode = this.userDataSet;
+                OptionsSet content = new OptionsSet();
                 // Every page item is written into one buffer with a separator byte after each,
                 // then the buffer is walked as a single sequence.
                 for (int documentIndex = LineTableEditorAttribute.AllocateDockingPane(30780); documentIndex < activeWorkflow.LoadDirectory; documentIndex += LineTableEditorAttribute.AllocateDockingPane(30788))
@@ -106,16 +106,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     PcitureLayout documentPage = activeWorkflow[documentIndex] as PcitureLayout;
                     if (documentPage != null)
                     {
-                        categoryAvailable.DisableFunction(documentPage.OpenTreeNode);
-                        categoryAvailable.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(30784));
+                        content.DisableFunction(documentPage.OpenTreeNode);
+                        content.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(30784));
                     }
                 }
 
                 // Rewind so the combined buffer is read from the start.
-                categoryAvailable.Position = LineTableEditorAttribute.AllocateDockingPane(30792);
-                outputAvailable.DisposeStub(categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(30796) != 0, LineTableEditorAttribute.AllocateDockingPane(30800) != 0);
+                content.Position = LineTableEditorAttribute.AllocateDockingPane(30792);
+                parser.DisposeStub(content, LineTableEditorAttribute.AllocateDockingPane(30796) != 0, LineTableEditorAttribute.AllocateDockingPane(30800) != 0);
 
-                outputAvailable.ResolveDeployment();
+                parser.ResolveDeployment();
             }
 
             OptionsSet bufferStream = this.addressHandle.Pop();

@@ -8,22 +8,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class WindowToken
     {
         #region Fields
-        private PackageResolver activeUri;
+        private PackageResolver documentObject;
         #endregion
 
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="WindowToken"/> class.
         /// </summary>
-        /// <param name="activeUri">The visitor.</param>
-        public WindowToken(PackageResolver activeUri)
+        /// <param name="document">The visitor.</param>
+        public WindowToken(PackageResolver document)
         {
-            if (activeUri == null)
+            if (document == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(39951));
             }
 
-            this.activeUri = activeUri;
+            this.documentObject = document;
         }
         #endregion
 
@@ -31,12 +31,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Updates the pdf doc.
         /// </summary>
-        /// <param name="activeUri">The current PDF doc.</param>
-        public void ListImage(GroupInvoker activeUri)
+        /// <param name="visitor">The current PDF doc.</param>
+        public void ListImage(GroupInvoker visitor)
         {
             // The document must be set before EnablePage, which reads it right away.
-            activeUri.ExtractActivator = this.activeUri;
-            activeUri.EnablePage();
+            visitor.ExtractActivator = this.documentObject;
+            visitor.EnablePage();
         }
         #endregion
     }
