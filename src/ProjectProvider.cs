@@ -11,16 +11,16 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class ProjectProvider
     {
         #region Local Fields
-        private XmlFile activeUri;
-        private ComponentManager firstNames;
+        private XmlFile root;
+        private ComponentManager manager;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         internal ProjectProvider() : this(new XmlFile())
         {
-            activeUri[DomainList.dataInstance] = DomainList.lockCollection;
-            activeUri[DomainList.activeUrl] = DomainList.variableLength;
+            root[DomainList.dataInstance] = DomainList.lockCollection;
+            root[DomainList.activeUrl] = DomainList.variableLength;
             // Goes through the property so that the manager's dictionary is also linked into this
             // one.
             FormatNetwork = new ComponentManager();
@@ -29,23 +29,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal ProjectProvider(XmlFile activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal ProjectProvider(XmlFile dictionary)
         {
-            this.activeUri = activeUri;
+            this.root = dictionary;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal XmlFile AllocateDockingPane { get { return activeUri; } }
+        internal XmlFile AllocateDockingPane { get { return root; } }
 
         /// <summary> Gets or sets the version which the document claims to conform to. </summary>
         internal string DisconnectFile
         {
             get
             {
-                return activeUri.RebuildXmlFile(@"Version", "");
+                return root.RebuildXmlFile(@"Version", "");
             }
 
             set
@@ -53,11 +53,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Null removes the version entry rather than storing an empty value.
                 if (value != null)
                 {
-                    activeUri[DomainList.wrapperInstance] = new SelectionResolver(value);
+                    root[DomainList.wrapperInstance] = new SelectionResolver(value);
                 }
                 else
                 {
-                    activeUri[DomainList.wrapperInstance] = null;
+                    root[DomainList.wrapperInstance] = null;
                 }
             }
         }
@@ -67,17 +67,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ComponentManager FormatNetwork
         {
-            get { return firstNames; }
+            get { return manager; }
             set
             {
-                firstNames = value;
-                if (firstNames != null)
+                manager = value;
+                if (manager != null)
                 {
-                    activeUri[DomainList.lastName] = firstNames.AllocateDockingPane;
+                    root[DomainList.lastName] = manager.AllocateDockingPane;
                 }
                 else
                 {
-                    activeUri[DomainList.lastName] = null;
+                    root[DomainList.lastName] = null;
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 bool rval = false;
-                if (activeUri[DomainList.managerDisposed] is PaneScope managerDisposed)
+                if (root[DomainList.managerDisposed] is PaneScope managerDisposed)
                 {
                     if (managerDisposed[DomainList.lockCount] is PaneScope lockCount)
                     {
@@ -107,10 +107,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // so an unchanged set adds nothing.
                 if (value != BuildAssembly)
                 {
-                    if (!(activeUri[DomainList.managerDisposed] is PaneScope managerDisposed))
+                    if (!(root[DomainList.managerDisposed] is PaneScope managerDisposed))
                     {
                         managerDisposed = new PaneScope();
-                        activeUri[DomainList.managerDisposed] = managerDisposed;
+                        root[DomainList.managerDisposed] = managerDisposed;
                     }
                     if (!(managerDisposed[DomainList.lockCount] is PaneScope lockCount))
                     {
@@ -131,7 +131,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 double rval = 7.09;
-                if (activeUri[DomainList.managerDisposed] is PaneScope managerDisposed)
+                if (root[DomainList.managerDisposed] is PaneScope managerDisposed)
                 {
                     if (managerDisposed[DomainList.lockCount] is PaneScope lockCount)
                     {
@@ -167,10 +167,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Reading the current value first skips all writes when nothing changes.
                 if (value != AllocateSymbol)
                 {
-                    if (!(activeUri[DomainList.managerDisposed] is PaneScope managerDisposed))
+                    if (!(root[DomainList.managerDisposed] is PaneScope managerDisposed))
                     {
                         managerDisposed = new PaneScope();
-                        activeUri[DomainList.managerDisposed] = managerDisposed;
+                        root[DomainList.managerDisposed] = managerDisposed;
                     }
                     if (!(managerDisposed[DomainList.lockCount] is PaneScope lockCount))
                     {
