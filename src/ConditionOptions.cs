@@ -40,28 +40,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static ConditionOptions TestBookmark(Stream activeUri)
+        internal static ConditionOptions TestBookmark(Stream input)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = input.Position;
             ConditionOptions result = new ConditionOptions();
-            result.parentSession = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            result.parentSession = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
 
-            UInt16 glyphCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 recordCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 glyphCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
+            UInt16 recordCount = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
 
             UInt16[] coverageOffsets = new UInt16[(Int32)glyphCount];
-            ToolboxScope.ClearStore(activeUri, coverageOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(input, coverageOffsets, ref result.timerInitialized);
             result.addressHeader = new SolutionDesigner[(Int32)glyphCount];
 
             result.nextFont = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1686416)];
-            ToolboxScope.ClearStore(activeUri, result.nextFont, ref result.timerInitialized);
+            ToolboxScope.ClearStore(input, result.nextFont, ref result.timerInitialized);
 
             for (Int32 index = LineTableEditorAttribute.AllocateDockingPane(1686420); index < coverageOffsets.Length; index += LineTableEditorAttribute.AllocateDockingPane(1686432))
             {
                 if (coverageOffsets[index] > LineTableEditorAttribute.AllocateDockingPane(1686424))
                 {
-                    Int64 position = activeUri.Seek(start + coverageOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686428));
-                    result.addressHeader[index] = SolutionDesigner.GenerateNetwork(activeUri);
+                    Int64 position = input.Seek(start + coverageOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686428));
+                    result.addressHeader[index] = SolutionDesigner.GenerateNetwork(input);
                 }
             }
 

@@ -44,30 +44,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static IconHelper GenerateNetwork(Stream activeUri, AssemblyStack firstNames)
+        internal static IconHelper GenerateNetwork(Stream input, AssemblyStack firstNames)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = input.Position;
             Boolean valid = LineTableEditorAttribute.AllocateDockingPane(1686160) != 0;
             IconHelper table = null;
 
-            UInt16 format = ToolboxScope.DisableDevice(activeUri, ref valid);
+            UInt16 format = ToolboxScope.DisableDevice(input, ref valid);
 
             if (valid)
             {
-                activeUri.Seek(LineTableEditorAttribute.AllocateDockingPane(1686164), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686168));
+                input.Seek(LineTableEditorAttribute.AllocateDockingPane(1686164), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686168));
 
                 switch (format - LineTableEditorAttribute.AllocateDockingPane(1686172))
                 {
                     case 0:
-                        table = BuilderResolver.TestComponent(activeUri);
+                        table = BuilderResolver.TestComponent(input);
                         break;
 
                     case 1:
-                        table = ConfigSerializer.ChangeConnection(activeUri);
+                        table = ConfigSerializer.ChangeConnection(input);
                         break;
 
                     case 2:
-                        table = ConditionOptions.TestBookmark(activeUri);
+                        table = ConditionOptions.TestBookmark(input);
                         break;
                 }
             }

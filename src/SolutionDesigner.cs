@@ -14,61 +14,61 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.wrapperHandle = new Dictionary<int,int>();
         }
 
-        internal SolutionDesigner(int[] activeUri, int firstNames) : this()
+        internal SolutionDesigner(int[] glyphs, int count) : this()
         {
-            int localCount = (activeUri == null) ? 0 : Math.Min(firstNames, activeUri.Length);
-            for (int runtimeStart = 0; runtimeStart < localCount; runtimeStart += 1)
+            int localCount = (glyphs == null) ? 0 : Math.Min(count, glyphs.Length);
+            for (int index = 0; index < localCount; index += 1)
             {
-                this.wrapperHandle[activeUri[runtimeStart]] = runtimeStart;
+                this.wrapperHandle[glyphs[index]] = index;
             }     
         }
 
-        internal static SolutionDesigner GenerateNetwork(Stream activeUri)
+        internal static SolutionDesigner GenerateNetwork(Stream input)
         {
             bool timerInitialized = true;
             SolutionDesigner retVal = new SolutionDesigner();
 
-            UInt16 localTrackingCurrentRaw = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
-            UInt16 localFunctionCodeRaw = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
+            UInt16 format = ToolboxScope.DisableDevice(input, ref timerInitialized);
+            UInt16 count = ToolboxScope.DisableDevice(input, ref timerInitialized);
 
-            int localBufferSize = 0;
+            int size = 0;
 
-            switch (localTrackingCurrentRaw)
+            switch (format)
             {
                 case 0: // Discrete
-                    localBufferSize = localFunctionCodeRaw;
+                    size = count;
                     break;
                 case 1: //Range
-                    localBufferSize = localFunctionCodeRaw * 3;
+                    size = count * 3;
                     break;
                 default:
                     timerInitialized = false;
                     break;
             }
 
-            if ((uint)localBufferSize > 0)
+            if ((uint)size > 0)
             {
-                UInt16[] initBuffer = new UInt16[localBufferSize];
-                ToolboxScope.ClearStore(activeUri, initBuffer, ref timerInitialized);
+                UInt16[] initBuffer = new UInt16[size];
+                ToolboxScope.ClearStore(input, initBuffer, ref timerInitialized);
 
-                switch (localTrackingCurrentRaw)
+                switch (format)
                 {
                     case 0: //discrete
-                        for (int runtimeStart = 0; runtimeStart < initBuffer.Length; runtimeStart += 1)
+                        for (int index = 0; index < initBuffer.Length; index += 1)
                         {
-                            retVal.wrapperHandle[initBuffer[runtimeStart]] = runtimeStart;
+                            retVal.wrapperHandle[initBuffer[index]] = index;
                         }
                         break;
                     case 1: //range
-                        for (int runtimeStart = 0; runtimeStart < initBuffer.Length; runtimeStart += 3)
+                        for (int index = 0; index < initBuffer.Length; index += 3)
                         {
-                            int symbolStart = (int)initBuffer[runtimeStart];
-                            int symbolEnd = (int)initBuffer[runtimeStart + 1];
-                            int runtimeStart2 = (int)initBuffer[runtimeStart + 2];
+                            int symbolStart = (int)initBuffer[index];
+                            int symbolEnd = (int)initBuffer[index + 1];
+                            int coverageIndex = (int)initBuffer[index + 2];
 
-                            for (int runtimeStart3 = symbolStart; runtimeStart3 <= symbolEnd; runtimeStart3 = runtimeStart3 + 1)
+                            for (int glyph = symbolStart; glyph <= symbolEnd; glyph = glyph + 1)
                             {
-                                retVal.wrapperHandle[runtimeStart3] = runtimeStart2++;
+                                retVal.wrapperHandle[glyph] = coverageIndex++;
                             }
                         }
                         break;
@@ -79,23 +79,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             return retVal;
         }
 
-        internal int OpenOutline(int activeUri)
+        internal int OpenOutline(int glyph)
         {
-            if (this.wrapperHandle.ContainsKey(activeUri))
-                return this.wrapperHandle[activeUri];
+            if (this.wrapperHandle.ContainsKey(glyph))
+                return this.wrapperHandle[glyph];
             else
                 return -1;
         }
 
 
-        internal bool SortMenu(int activeUri)
+        internal bool SortMenu(int glyph)
         {
-            return this.wrapperHandle.ContainsKey(activeUri);
+            return this.wrapperHandle.ContainsKey(glyph);
         }
 
-        internal void EnableContext(int activeUri)
+        internal void EnableContext(int glyph)
         {
-            bool runtimeStart = this.wrapperHandle.Remove(activeUri);
+            bool removed = this.wrapperHandle.Remove(glyph);
         }
 
 
