@@ -4,34 +4,34 @@ using System.Windows.Forms;
 namespace IXVAVIK.Applications.PDFXplorer
 {
 	/// <summary>
-	/// Read-buffered wrapper: childContainer holds addressHandle bytes read from the inner stream
-	/// at fontCollection, and namesAvailable is the read index inside them.
+	/// Read-buffered wrapper: readBuffer holds bufferLength bytes read from the inner stream
+	/// at bufferStart, and bufferIndex is the read index inside them.
 	/// </summary>
 	internal class ControlStack : ActivityResolver
 	{
-		private System.IO.Stream urlAvailable;
-		private byte[] childContainer;
-		private int addressHandle;
-		private int namesAvailable;
-		private long fontCollection;
+		private System.IO.Stream innerStream;
+		private byte[] readBuffer;
+		private int bufferLength;
+		private int bufferIndex;
+		private long bufferStart;
 
 		//<constructors>
-		internal ControlStack(System.IO.Stream activeUri)
+		internal ControlStack(System.IO.Stream stream)
 		{
-			this.urlAvailable = activeUri;
-			this.namesAvailable = 0;
+			this.innerStream = stream;
+			this.bufferIndex = 0;
 			// Both the constructor and refills read from the inner stream's position, so it needs
 			// to be positioned before wrapping.
-			this.fontCollection = activeUri.Position;
-			this.childContainer = new byte[1024];
-			this.addressHandle = activeUri.Read(this.childContainer, 0, this.childContainer.Length);
+			this.bufferStart = stream.Position;
+			this.readBuffer = new byte[1024];
+			this.bufferLength = stream.Read(this.readBuffer, 0, this.readBuffer.Length);
 		}
 
 		public override long Length
 		{
 			get
 			{
-				return this.urlAvailable.Length;
+				return this.innerStream.Length;
 			}
 		}
 
@@ -39,7 +39,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return fontCollection + this.namesAvailable;
+				return bufferStart + this.bufferIndex;
 			}
 			set
 			{
@@ -47,27 +47,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// Positions inside the loaded buffer only move the index; all others seek the
 					// inner stream and refill the buffer.
-					if (value == this.fontCollection)
+					if (value == this.bufferStart)
 					{
-						this.namesAvailable = 0;
+						this.bufferIndex = 0;
 					}
-					else if (value < this.fontCollection)
+					else if (value < this.bufferStart)
 					{
-						this.urlAvailable.Position = value;
-                        this.fontCollection = this.urlAvailable.Position;
-                        this.namesAvailable = 0;
-                        this.addressHandle = urlAvailable.Read(this.childContainer, 0, this.childContainer.Length);
+						this.innerStream.Position = value;
+                        this.bufferStart = this.innerStream.Position;
+                        this.bufferIndex = 0;
+                        this.bufferLength = innerStream.Read(this.readBuffer, 0, this.readBuffer.Length);
 					}
-					else if (value - this.fontCollection < this.addressHandle)
+					else if (value - this.bufferStart < this.bufferLength)
 					{
-						this.namesAvailable = (int)(value - this.fontCollection);
+						this.bufferIndex = (int)(value - this.bufferStart);
 					}
 					else
 					{
-						this.urlAvailable.Position = value;
-                        this.fontCollection = this.urlAvailable.Position;
-                        this.namesAvailable = 0;
-                        this.addressHandle = urlAvailable.Read(this.childContainer, 0, this.childContainer.Length);
+						this.innerStream.Position = value;
+                        this.bufferStart = this.innerStream.Position;
+                        this.bufferIndex = 0;
+                        this.bufferLength = innerStream.Read(this.readBuffer, 0, this.readBuffer.Length);
 					}
 				}
 			}
@@ -76,70 +76,70 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.urlAvailable.CanRead;
+				return this.innerStream.CanRead;
 			}
 		}
 		public override bool CanWrite
 		{
 			get
 			{
-				return this.urlAvailable.CanWrite;
+				return this.innerStream.CanWrite;
 			}
 		}
 		public override bool CanSeek
 		{
 			get
 			{
-				return this.urlAvailable.CanSeek;
+				return this.innerStream.CanSeek;
 			}
 		}
 		public override int Read(byte[] buffer, int offset, int count)
 		{
 			// Serves first from the buffer, then reads the rest straight from the inner stream,
 			// which makes the buffer refill at the new inner position.
-			int bytesRead = count < this.addressHandle - this.namesAvailable ? count : this.addressHandle - this.namesAvailable;
-			Array.Copy(this.childContainer, this.namesAvailable, buffer, offset, bytesRead);
-			this.namesAvailable += bytesRead;
+			int bytesRead = count < this.bufferLength - this.bufferIndex ? count : this.bufferLength - this.bufferIndex;
+			Array.Copy(this.readBuffer, this.bufferIndex, buffer, offset, bytesRead);
+			this.bufferIndex += bytesRead;
 			count -= bytesRead;
 			offset += bytesRead;
 			bool updateCache = false;
 
 			if (count > 0)
 			{
-				bytesRead += this.urlAvailable.Read(buffer, offset, count);
+				bytesRead += this.innerStream.Read(buffer, offset, count);
 				updateCache = true;
 			}
-			else if (this.namesAvailable == this.addressHandle)
+			else if (this.bufferIndex == this.bufferLength)
 			{
 				// A fully used buffer is refilled from the byte right after it, so the next Read
 				// starts with fresh data.
-				this.urlAvailable.Position = this.fontCollection + this.addressHandle;
+				this.innerStream.Position = this.bufferStart + this.bufferLength;
 				updateCache = true;
 			}
 
 			if (updateCache)
 			{
-                this.fontCollection = this.urlAvailable.Position;
-                this.namesAvailable = 0;
-                this.addressHandle = urlAvailable.Read(this.childContainer, 0, this.childContainer.Length);
+                this.bufferStart = this.innerStream.Position;
+                this.bufferIndex = 0;
+                this.bufferLength = innerStream.Read(this.readBuffer, 0, this.readBuffer.Length);
 			}
 			return bytesRead;
 		}
 
 		public override int ReadByte()
 		{
-			if (this.namesAvailable == this.addressHandle)
+			if (this.bufferIndex == this.bufferLength)
 			{
 				// When the buffer is used up, the base moves past it and the next 1024 bytes are
 				// loaded; an empty refill gives -1.
-				this.fontCollection += this.addressHandle;
-				this.urlAvailable.Position = this.fontCollection;
-				this.namesAvailable = 0;
-				this.addressHandle = urlAvailable.Read(this.childContainer, 0, this.childContainer.Length);
+				this.bufferStart += this.bufferLength;
+				this.innerStream.Position = this.bufferStart;
+				this.bufferIndex = 0;
+				this.bufferLength = innerStream.Read(this.readBuffer, 0, this.readBuffer.Length);
 			}
-			if (this.namesAvailable < this.addressHandle)
+			if (this.bufferIndex < this.bufferLength)
 			{
-				return this.childContainer[this.namesAvailable++];
+				return this.readBuffer[this.bufferIndex++];
 			}
 			return -1;
 		}
@@ -150,22 +150,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public override void Write(byte[] buffer, int offset, int count)
 		{
-			this.urlAvailable.Write(buffer, offset, count);
+			this.innerStream.Write(buffer, offset, count);
 		}
 
 		public override void WriteByte(byte value)
 		{
-			this.urlAvailable.WriteByte(value);
+			this.innerStream.WriteByte(value);
 		}
 
 		public override void SetLength(long value)
 		{
-			this.urlAvailable.SetLength(value);
+			this.innerStream.SetLength(value);
 		}
 
 		public override void Flush()
 		{
-			this.urlAvailable.Flush();
+			this.innerStream.Flush();
 		}
 
 		public override long Seek(long offset, System.IO.SeekOrigin origin)
@@ -180,27 +180,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 					break;
 				case System.IO.SeekOrigin.End:
 					// A negative offset is added to Length and a positive one subtracted, as in OptionsSet.Seek.
-					this.Position = offset < 0 ? urlAvailable.Length + offset : urlAvailable.Length - offset;
+					this.Position = offset < 0 ? innerStream.Length + offset : innerStream.Length - offset;
 					break;
 			}
 			return this.Position;
 		}
 
 		// Reads a line from the stream and returns the number of bytes stored.
-		internal int EditIcon(byte[] activeUri)
+		internal int EditIcon(byte[] line)
 		{
 			int count = 0;
 			int value = -1;
 			// Stops at a full array, at a line end or at the end of the stream, where the -1 is not
 			// stored.
-			while (count < activeUri.Length && value != '\n')
+			while (count < line.Length && value != '\n')
 			{
 				value = ReadByte();
 				if (value == -1)
 				{
 					break;
 				}
-				activeUri[count] = (byte)value;
+				line[count] = (byte)value;
 				count++;
 				if (value == '\r')
 				{
@@ -208,9 +208,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					if (value == '\n')
 					{
 						value = ReadByte();
-						if (count < activeUri.Length)
+						if (count < line.Length)
 						{
-							activeUri[count] = (byte)value;
+							line[count] = (byte)value;
 							count++;
 						}
 					}
@@ -231,19 +231,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		public override int Peek()
 		{
 			int toReturn = -1;
-			if (this.namesAvailable < this.addressHandle)
+			if (this.bufferIndex < this.bufferLength)
 			{
-				toReturn = this.childContainer[this.namesAvailable];
+				toReturn = this.readBuffer[this.bufferIndex];
 			}
 			else
 			{
-				long oldPosition = urlAvailable.Position;
-				toReturn = urlAvailable.ReadByte();
+				long oldPosition = innerStream.Position;
+				toReturn = innerStream.ReadByte();
 				// The inner position is restored only if a byte was read; at the end of the stream
 				// it is left where it is.
 				if (toReturn != -1)
 				{
-					urlAvailable.Position = oldPosition;
+					innerStream.Position = oldPosition;
 				}
 			}
 			return toReturn;
