@@ -419,9 +419,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// enciphered with it, and some combinations add further passes whose key is XOR-ed with
 		/// the pass counter.
 		/// </summary>
-		private void SplitDomain(byte[] activeUri)
+		private void SplitDomain(byte[] fileKey)
 		{
-			if (activeUri == null)
+			if (fileKey == null)
 			{
 				byte[] array = uriInstance.SelectServer(paddedOwnerPassword);
 				if ((keyLength != LineTableEditorAttribute.AllocateDockingPane(1708924) ? LineTableEditorAttribute.AllocateDockingPane(1708932) : revision == LineTableEditorAttribute.AllocateDockingPane(1708928) ? 1 : 0) != 0)
@@ -457,7 +457,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// A supplied owner entry is copied in, truncated to the shorter of the two
 				// lengths. Any bytes past its length keep their previous contents.
-				Array.Copy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1709008), uriDisposed, LineTableEditorAttribute.AllocateDockingPane(1709012), Math.Min(uriDisposed.Length, activeUri.Length));
+				Array.Copy(fileKey, LineTableEditorAttribute.AllocateDockingPane(1709008), uriDisposed, LineTableEditorAttribute.AllocateDockingPane(1709012), Math.Min(uriDisposed.Length, fileKey.Length));
 			}
 		}
 
@@ -508,24 +508,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Builds the per-object key. It hashes encryptionKey, then three bytes of activeUri and
-		/// two of firstNames (both low byte first), then the optional sessionToken. The hash is cut
-		/// to objectKeyLength. For example, activeUri = 0x012345 contributes the bytes 45 23 01.
+		/// Builds the per-object key. It hashes encryptionKey, then three bytes of objectNumber and
+		/// two of generation (both low byte first), then the optional extra. The hash is cut
+		/// to objectKeyLength. For example, objectNumber = 0x012345 contributes the bytes 45 23 01.
 		/// </summary>
-		protected byte[] PrintServer(int activeUri, int firstNames, byte[] sessionToken)
+		protected byte[] PrintServer(int objectNumber, int generation, byte[] extra)
 		{
 			byte[] array = new byte[LineTableEditorAttribute.AllocateDockingPane(1709112)];
-			array[LineTableEditorAttribute.AllocateDockingPane(1709116)] = (byte)activeUri;
-			array[LineTableEditorAttribute.AllocateDockingPane(1709120)] = (byte)(activeUri >> LineTableEditorAttribute.AllocateDockingPane(1709124));
-			array[LineTableEditorAttribute.AllocateDockingPane(1709128)] = (byte)(activeUri >> LineTableEditorAttribute.AllocateDockingPane(1709132));
-			array[LineTableEditorAttribute.AllocateDockingPane(1709136)] = (byte)firstNames;
-			array[LineTableEditorAttribute.AllocateDockingPane(1709140)] = (byte)(firstNames >> LineTableEditorAttribute.AllocateDockingPane(1709144));
+			array[LineTableEditorAttribute.AllocateDockingPane(1709116)] = (byte)objectNumber;
+			array[LineTableEditorAttribute.AllocateDockingPane(1709120)] = (byte)(objectNumber >> LineTableEditorAttribute.AllocateDockingPane(1709124));
+			array[LineTableEditorAttribute.AllocateDockingPane(1709128)] = (byte)(objectNumber >> LineTableEditorAttribute.AllocateDockingPane(1709132));
+			array[LineTableEditorAttribute.AllocateDockingPane(1709136)] = (byte)generation;
+			array[LineTableEditorAttribute.AllocateDockingPane(1709140)] = (byte)(generation >> LineTableEditorAttribute.AllocateDockingPane(1709144));
 			var memoryStream = new System.IO.MemoryStream();
 			memoryStream.Write(encryptionKey, LineTableEditorAttribute.AllocateDockingPane(1709148), encryptionKey.Length);
 			memoryStream.Write(array, LineTableEditorAttribute.AllocateDockingPane(1709152), array.Length);
-			if (sessionToken != null)
+			if (extra != null)
 			{
-				memoryStream.Write(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1709156), sessionToken.Length);
+				memoryStream.Write(extra, LineTableEditorAttribute.AllocateDockingPane(1709156), extra.Length);
 			}
 			byte[] array2 = uriInstance.SelectServer(memoryStream.ToArray());
 			byte[] array3 = new byte[objectKeyLength];
@@ -535,10 +535,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		/// <summary>
 		/// Key schedule: initializes containerCollection as the identity permutation, then shuffles
-		/// it with the key bytes from activeUri[firstNames..]. The key index wraps modulo
-		/// sessionToken, so sessionToken must be positive and at most the key's length.
+		/// it with the key bytes from key[offset..]. The key index wraps modulo
+		/// length, so length must be positive and at most the key's length.
 		/// </summary>
-		protected void EditMethod(byte[] activeUri, int firstNames, int sessionToken)
+		protected void EditMethod(byte[] key, int offset, int length)
 		{
 			int num = LineTableEditorAttribute.AllocateDockingPane(1709168);
 			int num2 = LineTableEditorAttribute.AllocateDockingPane(1709172);
@@ -550,52 +550,52 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// The mask keeps num2 inside the permutation table; without it the swap below
 				// would index out of range.
-				num2 = activeUri[num + firstNames] + containerCollection[j] + num2 & LineTableEditorAttribute.AllocateDockingPane(1709192);
+				num2 = key[num + offset] + containerCollection[j] + num2 & LineTableEditorAttribute.AllocateDockingPane(1709192);
 				byte b = containerCollection[j];
 				containerCollection[j] = containerCollection[num2];
 				containerCollection[num2] = b;
-				num = (num + LineTableEditorAttribute.AllocateDockingPane(1709196)) % sessionToken;
+				num = (num + LineTableEditorAttribute.AllocateDockingPane(1709196)) % length;
 			}
 		}
 
 		/// <summary>
-		/// Keystream step. It XORs activeUri[firstNames .. firstNames+sessionToken) into
-		/// outputAvailable starting at 0, and advances containerCollection as it goes. Each call
+		/// Keystream step. It XORs input[offset .. offset+count) into
+		/// output starting at 0, and advances containerCollection as it goes. Each call
 		/// therefore continues the stream; call EditMethod first to restart it.
 		/// </summary>
-		protected void DisposeProject(byte[] activeUri, int firstNames, int sessionToken, byte[] outputAvailable)
+		protected void DisposeProject(byte[] input, int offset, int count, byte[] output)
 		{
-			// sessionToken is turned from a count into an end index. For example, firstNames = 4
-			// and sessionToken = 10 process indices 4 to 13.
-			sessionToken += firstNames;
+			// count is turned from a count into an end index. For example, offset = 4
+			// and count = 10 process indices 4 to 13.
+			count += offset;
 			int num = LineTableEditorAttribute.AllocateDockingPane(1709208);
 			int num2 = LineTableEditorAttribute.AllocateDockingPane(1709212);
-			for (int i = firstNames; i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(1709232))
+			for (int i = offset; i < count; i += LineTableEditorAttribute.AllocateDockingPane(1709232))
 			{
 				num = num + LineTableEditorAttribute.AllocateDockingPane(1709216) & LineTableEditorAttribute.AllocateDockingPane(1709220);
 				num2 = containerCollection[num] + num2 & LineTableEditorAttribute.AllocateDockingPane(1709224);
 				byte b = containerCollection[num];
 				containerCollection[num] = containerCollection[num2];
 				containerCollection[num2] = b;
-				outputAvailable[i - firstNames] = (byte)(activeUri[i] ^ containerCollection[containerCollection[num] + containerCollection[num2] & LineTableEditorAttribute.AllocateDockingPane(1709228)]);
+				output[i - offset] = (byte)(input[i] ^ containerCollection[containerCollection[num] + containerCollection[num2] & LineTableEditorAttribute.AllocateDockingPane(1709228)]);
 			}
 		}
 
 		/// <summary>
-		/// Checks the user password against the stored user entry (activeUri). For one keyLength
+		/// Checks the user password against the stored user entry (userEntry). For one keyLength
 		/// this is a salted hash comparison; otherwise it rebuilds the entries with
-		/// ExtractActivator(firstNames) and compares the leading bytes with childValues. Returns
+		/// ExtractActivator(fileKey) and compares the leading bytes with childValues. Returns
 		/// false on the first differing byte.
 		/// </summary>
-		internal bool EditStream(byte[] activeUri, byte[] firstNames)
+		internal bool EditStream(byte[] userEntry, byte[] fileKey)
 		{
 			bool result = LineTableEditorAttribute.AllocateDockingPane(1709236) != 0;
 			if (keyLength == LineTableEditorAttribute.AllocateDockingPane(1709240))
 			{
 				byte[] array = new byte[LineTableEditorAttribute.AllocateDockingPane(1709244)];
 				byte[] array2 = new byte[LineTableEditorAttribute.AllocateDockingPane(1709248)];
-				Array.Copy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1709252), array, LineTableEditorAttribute.AllocateDockingPane(1709256), LineTableEditorAttribute.AllocateDockingPane(1709260));
-				Array.Copy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1709264), array2, LineTableEditorAttribute.AllocateDockingPane(1709268), LineTableEditorAttribute.AllocateDockingPane(1709272));
+				Array.Copy(userEntry, LineTableEditorAttribute.AllocateDockingPane(1709252), array, LineTableEditorAttribute.AllocateDockingPane(1709256), LineTableEditorAttribute.AllocateDockingPane(1709260));
+				Array.Copy(userEntry, LineTableEditorAttribute.AllocateDockingPane(1709264), array2, LineTableEditorAttribute.AllocateDockingPane(1709268), LineTableEditorAttribute.AllocateDockingPane(1709272));
 				// A null password is treated as empty. ConnectPage normalizes the password before
 				// UTF-8 encoding, and the bytes are capped at a fixed length.
 				string path = userPassword ?? "";
@@ -623,7 +623,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				for (int i = LineTableEditorAttribute.AllocateDockingPane(1709316); i < LineTableEditorAttribute.AllocateDockingPane(1709332); i += LineTableEditorAttribute.AllocateDockingPane(1709328))
 				{
-					if ((activeUri[i] == array4[i] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709320))
+					if ((userEntry[i] == array4[i] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709320))
 					{
 						result = LineTableEditorAttribute.AllocateDockingPane(1709324) != 0;
 						break;
@@ -632,13 +632,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else
 			{
-				ExtractActivator(firstNames);
+				ExtractActivator(fileKey);
 				// How many bytes are compared depends on keyLength and revision, because some
 				// schemes fill only part of childValues deterministically.
 				int num2 = !(keyLength == LineTableEditorAttribute.AllocateDockingPane(1709336) && revision != LineTableEditorAttribute.AllocateDockingPane(1709340)) ? LineTableEditorAttribute.AllocateDockingPane(1709348) : LineTableEditorAttribute.AllocateDockingPane(1709344);
 				for (int j = LineTableEditorAttribute.AllocateDockingPane(1709352); j < num2; j += LineTableEditorAttribute.AllocateDockingPane(1709364))
 				{
-					if ((activeUri[j] == childValues[j] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709356))
+					if ((userEntry[j] == childValues[j] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709356))
 					{
 						result = LineTableEditorAttribute.AllocateDockingPane(1709360) != 0;
 						break;
@@ -650,18 +650,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		/// <summary>
 		/// Checks the owner password. For one keyLength it hashes password, salt, and the first
-		/// bytes of the user entry (activeUri) and compares the result with firstNames. Otherwise
+		/// bytes of the user entry (userEntry) and compares the result with ownerEntry. Otherwise
 		/// it recovers the user password from the owner entry, stores it in userPasswordBytes, and
 		/// runs the user check.
 		/// </summary>
-		internal bool Resolve(byte[] activeUri, byte[] firstNames)
+		internal bool Resolve(byte[] userEntry, byte[] ownerEntry)
 		{
 			if (keyLength == LineTableEditorAttribute.AllocateDockingPane(1709368))
 			{
 				byte[] array = new byte[LineTableEditorAttribute.AllocateDockingPane(1709372)];
 				byte[] array2 = new byte[LineTableEditorAttribute.AllocateDockingPane(1709376)];
-				Array.Copy(firstNames, LineTableEditorAttribute.AllocateDockingPane(1709380), array, LineTableEditorAttribute.AllocateDockingPane(1709384), LineTableEditorAttribute.AllocateDockingPane(1709388));
-				Array.Copy(firstNames, LineTableEditorAttribute.AllocateDockingPane(1709392), array2, LineTableEditorAttribute.AllocateDockingPane(1709396), LineTableEditorAttribute.AllocateDockingPane(1709400));
+				Array.Copy(ownerEntry, LineTableEditorAttribute.AllocateDockingPane(1709380), array, LineTableEditorAttribute.AllocateDockingPane(1709384), LineTableEditorAttribute.AllocateDockingPane(1709388));
+				Array.Copy(ownerEntry, LineTableEditorAttribute.AllocateDockingPane(1709392), array2, LineTableEditorAttribute.AllocateDockingPane(1709396), LineTableEditorAttribute.AllocateDockingPane(1709400));
 				string path = ownerPassword ?? "";
 				string browsePath = TreeNodeEditor.ConnectPage(path);
 				byte[] bytes = Encoding.UTF8.GetBytes(browsePath);
@@ -669,18 +669,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 				byte[] array3 = new byte[num + LineTableEditorAttribute.AllocateDockingPane(1709412) + LineTableEditorAttribute.AllocateDockingPane(1709416)];
 				Array.Copy(bytes, LineTableEditorAttribute.AllocateDockingPane(1709420), array3, LineTableEditorAttribute.AllocateDockingPane(1709424), num);
 				Array.Copy(array, LineTableEditorAttribute.AllocateDockingPane(1709428), array3, num, LineTableEditorAttribute.AllocateDockingPane(1709432));
-				Array.Copy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1709436), array3, num + LineTableEditorAttribute.AllocateDockingPane(1709440), LineTableEditorAttribute.AllocateDockingPane(1709444));
+				Array.Copy(userEntry, LineTableEditorAttribute.AllocateDockingPane(1709436), array3, num + LineTableEditorAttribute.AllocateDockingPane(1709440), LineTableEditorAttribute.AllocateDockingPane(1709444));
 				PathOptions pathOptions = new PathOptions();
 				byte[] array4 = pathOptions.EnableVector(array3);
 				if (revision == LineTableEditorAttribute.AllocateDockingPane(1709448))
 				{
 					// Only a fixed-length prefix of the user entry takes part in the hardened
 					// hash, so longer entries are cut before EnableTemplate.
-					if (activeUri.Length > LineTableEditorAttribute.AllocateDockingPane(1709452))
+					if (userEntry.Length > LineTableEditorAttribute.AllocateDockingPane(1709452))
 					{
 						byte[] array5 = new byte[LineTableEditorAttribute.AllocateDockingPane(1709456)];
-						Buffer.BlockCopy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1709460), array5, LineTableEditorAttribute.AllocateDockingPane(1709464), LineTableEditorAttribute.AllocateDockingPane(1709468));
-						activeUri = array5;
+						Buffer.BlockCopy(userEntry, LineTableEditorAttribute.AllocateDockingPane(1709460), array5, LineTableEditorAttribute.AllocateDockingPane(1709464), LineTableEditorAttribute.AllocateDockingPane(1709468));
+						userEntry = array5;
 					}
 					if (num < bytes.Length)
 					{
@@ -688,12 +688,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 						Buffer.BlockCopy(bytes, LineTableEditorAttribute.AllocateDockingPane(1709472), array6, LineTableEditorAttribute.AllocateDockingPane(1709476), num);
 						bytes = array6;
 					}
-					array4 = EnableTemplate(bytes, array4, activeUri);
+					array4 = EnableTemplate(bytes, array4, userEntry);
 				}
 				bool result = LineTableEditorAttribute.AllocateDockingPane(1709480) != 0;
 				for (int i = LineTableEditorAttribute.AllocateDockingPane(1709484); i < LineTableEditorAttribute.AllocateDockingPane(1709500); i += LineTableEditorAttribute.AllocateDockingPane(1709496))
 				{
-					if ((firstNames[i] == array4[i] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709488))
+					if ((ownerEntry[i] == array4[i] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709488))
 					{
 						result = LineTableEditorAttribute.AllocateDockingPane(1709492) != 0;
 						break;
@@ -720,11 +720,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if ((keyLength != LineTableEditorAttribute.AllocateDockingPane(1709544) ? LineTableEditorAttribute.AllocateDockingPane(1709556) : (revision == LineTableEditorAttribute.AllocateDockingPane(1709548) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709552) ? 1 : 0) != 0)
 			{
 				EditMethod(array8, LineTableEditorAttribute.AllocateDockingPane(1709560), array8.Length);
-				DisposeProject(firstNames, LineTableEditorAttribute.AllocateDockingPane(1709564), firstNames.Length, array9);
+				DisposeProject(ownerEntry, LineTableEditorAttribute.AllocateDockingPane(1709564), ownerEntry.Length, array9);
 			}
 			else
 			{
-				Array.Copy(firstNames, LineTableEditorAttribute.AllocateDockingPane(1709568), array9, LineTableEditorAttribute.AllocateDockingPane(1709572), Math.Min(array9.Length, firstNames.Length));
+				Array.Copy(ownerEntry, LineTableEditorAttribute.AllocateDockingPane(1709568), array9, LineTableEditorAttribute.AllocateDockingPane(1709572), Math.Min(array9.Length, ownerEntry.Length));
 				for (int k = LineTableEditorAttribute.AllocateDockingPane(1709576); (k < LineTableEditorAttribute.AllocateDockingPane(1709600) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1709604); k -= LineTableEditorAttribute.AllocateDockingPane(1709596))
 				{
 					for (int l = LineTableEditorAttribute.AllocateDockingPane(1709580); l < array8.Length; l += LineTableEditorAttribute.AllocateDockingPane(1709584))
@@ -738,7 +738,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// The recovered padded user password becomes the user password for the key derivation
 			// that EditStream performs next.
 			userPasswordBytes = array9;
-			return EditStream(activeUri, firstNames);
+			return EditStream(userEntry, ownerEntry);
 		}
 
 		/// <summary>
