@@ -29,56 +29,56 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.ReplaceOptions(this.firstNames);
 		}
 
-		public ComponentOptions(string activeUri)
+		public ComponentOptions(string path)
 		{
 			// Read-only open of an existing file; no other writer may share it while it loads.
-			FileStream a = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
+			FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
 			try
 			{
-				this.firstNames = new MenuItemSet(a, null, null);
+				this.firstNames = new MenuItemSet(file, null, null);
 				this.ReplaceOptions(this.firstNames);
 				// Close before Dispose is harmless; the finally block still releases the stream if
 				// loading throws.
-				a.Close();
+				file.Close();
 			}
 			finally
 			{
-				if (a != null)
-					((IDisposable)a).Dispose();
+				if (file != null)
+					((IDisposable)file).Dispose();
 			}
 		}
 
-		public ComponentOptions(string activeUri, string firstNames)
+		public ComponentOptions(string path, string firstNames)
 		{
 			// Read-only open of an existing file; FileNotFoundException if it is absent.
 			// firstNames is passed to the loader with the stream.
-			FileStream a = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+			FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			try
 			{
-				this.firstNames = new MenuItemSet(a, firstNames, null);
+				this.firstNames = new MenuItemSet(file, firstNames, null);
 				this.ReplaceOptions(this.firstNames);
-				a.Close();
+				file.Close();
 			}
 			finally
 			{
-				if (a != null)
-					((IDisposable)a).Dispose();
+				if (file != null)
+					((IDisposable)file).Dispose();
 			}
 		}
 
-		public ComponentOptions(Stream activeUri) : this(activeUri, (string)null)
+		public ComponentOptions(Stream stream) : this(stream, (string)null)
 		{}
 
-		public ComponentOptions(Stream activeUri, string firstNames)
+		public ComponentOptions(Stream stream, string firstNames)
 		{
 			// The caller keeps ownership of the stream; it is neither closed nor disposed here.
-			this.firstNames = new MenuItemSet(activeUri, firstNames, null);
+			this.firstNames = new MenuItemSet(stream, firstNames, null);
 			this.ReplaceOptions(this.firstNames);
 		}
 
-		internal ComponentOptions(MenuItemSet activeUri)
+		internal ComponentOptions(MenuItemSet document)
 		{
-			this.ReplaceOptions(activeUri);
+			this.ReplaceOptions(document);
 		}
 
 		#endregion

@@ -8,28 +8,28 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class TreeNodeCollection
     {
-        private ICryptoTransform activeUri;
+        private ICryptoTransform transform;
 
         /// <summary>
         /// Sets the direction (true to encrypt) and the key.
         /// </summary>
-        internal void FreeOutline(bool activeUri, byte[] firstNames)
+        internal void FreeOutline(bool encrypt, byte[] key)
         {
             using (Aes aes = Aes.Create())
             {
                 aes.Mode = CipherMode.ECB;
                 aes.Padding = PaddingMode.None;
-                aes.Key = firstNames;
-                this.activeUri = activeUri ? aes.CreateEncryptor() : aes.CreateDecryptor();
+                aes.Key = key;
+                this.transform = encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor();
             }
         }
 
         /// <summary>
-        /// Ciphers the 16 bytes at firstNames of activeUri into outputAvailable at sessionToken.
+        /// Ciphers the 16 bytes at inputOffset of input into outputOffset at output.
         /// </summary>
-        internal int ExtractActivator(byte[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable)
+        internal int ExtractActivator(byte[] input, int inputOffset, byte[] output, int outputOffset)
         {
-            return this.activeUri.TransformBlock(activeUri, firstNames, 16, sessionToken, outputAvailable);
+            return this.transform.TransformBlock(input, inputOffset, 16, output, outputOffset);
         }
     }
 }
