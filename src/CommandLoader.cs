@@ -9,41 +9,41 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class CommandLoader : AspectEventArgs
     {
         #region Local Fields
-        private ContextHelper activeUri;
+        private ContextHelper number;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public CommandLoader()
         {
-            activeUri = new ContextHelper();
+            number = new ContextHelper();
         }
 
         /// <summary> Constructs a new instance of this class with the specified value. </summary>
         ///
-        /// <param name="activeUri"> The initial value. </param>
-        public CommandLoader(int activeUri)
+        /// <param name="value"> The initial value. </param>
+        public CommandLoader(int value)
         {
-            this.activeUri = new ContextHelper(activeUri);
+            this.number = new ContextHelper(value);
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal CommandLoader(ContextHelper activeUri)
+        /// <param name="instance"> The underlying instance. </param>
+        internal CommandLoader(ContextHelper instance)
         {
-            this.activeUri = activeUri;
+            this.number = instance;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        public IconType Reduce { get { return activeUri; } }
+        public IconType Reduce { get { return number; } }
 
         /// <summary>
         /// The stored value is cast to int, so any fractional part is dropped when read.
         /// </summary>
-        public int EnablePage { get { return (int)activeUri.ExitPciture; } set { activeUri.ExitPciture = value; } }
+        public int EnablePage { get { return (int)number.ExitPciture; } set { number.ExitPciture = value; } }
         #endregion
     }
 }

@@ -14,31 +14,31 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class DatabaseList : Collection<string>
     {
         #region Local Fields
-        private ProjectCollection activeUri;
+        private ProjectCollection paths;
         /// <summary>
         /// Holds a single bare path until the first insert turns it into a list.
         /// </summary>
-        private StubToken firstNames;
+        private StubToken singlePath;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public DatabaseList()
         {
-            activeUri = new ProjectCollection();
+            paths = new ProjectCollection();
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying list. </param>
-        internal DatabaseList(ProjectCollection activeUri)
+        /// <param name="list"> The underlying list. </param>
+        internal DatabaseList(ProjectCollection list)
         {
-            this.activeUri = activeUri;
-            for (int i = 0; i < activeUri.LoadDirectory; ++i)
+            this.paths = list;
+            for (int i = 0; i < list.LoadDirectory; ++i)
             {
                 // Entries that are not paths appear as null so indexes stay aligned with the
                 // stored list.
-                if (activeUri[i] is StubToken value)
+                if (list[i] is StubToken value)
                 {
                     base.InsertItem(i, value.ExitPciture);
                 }
@@ -51,18 +51,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance for a single item. </summary>
         ///
-        /// <param name="activeUri"> The underlying item. </param>
-        internal DatabaseList(StubToken activeUri)
+        /// <param name="path"> The underlying item. </param>
+        internal DatabaseList(StubToken path)
         {
-            firstNames = activeUri;
+            singlePath = path;
             // Base insert is used so that this override's validation and mirroring are skipped.
-            base.InsertItem(0, activeUri.ExitPciture);
+            base.InsertItem(0, path.ExitPciture);
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal IconType AllocateDockingPane { get { return (activeUri != null) ? (IconType)activeUri : (IconType)firstNames; } }
+        internal IconType AllocateDockingPane { get { return (paths != null) ? (IconType)paths : (IconType)singlePath; } }
         #endregion
         
         #region Collection Event Handling
@@ -72,11 +72,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void PromoteSingleItem()
         {
-            if (activeUri == null && firstNames != null)
+            if (paths == null && singlePath != null)
             {
-                activeUri = new ProjectCollection();
-                activeUri.ConnectFunction(firstNames);
-                firstNames = null;
+                paths = new ProjectCollection();
+                paths.ConnectFunction(singlePath);
+                singlePath = null;
             }
         }
 
@@ -103,7 +103,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 newItem = @"\" + newItem;
             }
             newItem = PaneLoader.BuildAssembly(newItem, true);
-            activeUri.RebuildPlugin(index, new StubToken(newItem));
+            paths.RebuildPlugin(index, new StubToken(newItem));
         }
 
         /// <summary> Replace an actual item with another item. </summary>
@@ -128,7 +128,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             newItem = PaneLoader.BuildAssembly(newItem, true);
             // A single-item instance has already been promoted to a list above.
-            activeUri[index] = new StubToken(newItem);
+            paths[index] = new StubToken(newItem);
         }
 
         /// <summary> Remove an actual item from the list. </summary>
@@ -139,7 +139,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             PromoteSingleItem();
             base.RemoveItem(index);
             // The stored list exists here, as a single-item instance is promoted above.
-            activeUri.SplitDomain(index);
+            paths.SplitDomain(index);
         }
 
         /// <summary> Remove all items from the list. </summary>
@@ -147,7 +147,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             PromoteSingleItem();
             base.ClearItems();
-            activeUri.DisableEmulator();
+            paths.DisableEmulator();
         }
         #endregion
     }

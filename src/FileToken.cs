@@ -11,63 +11,63 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class FileToken
     {
         #region Local Fields
-        private Dictionary<string, StreamCollection> activeUri;
-        private OutlineEditor firstNames;
+        private Dictionary<string, StreamCollection> items;
+        private OutlineEditor nameTree;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public FileToken()
         {
-            firstNames = new OutlineEditor();
-            activeUri = new Dictionary<string, StreamCollection>();
+            nameTree = new OutlineEditor();
+            items = new Dictionary<string, StreamCollection>();
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal FileToken(PaneScope activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal FileToken(PaneScope dictionary)
         {
             // This constructor starts with an empty local dictionary.
-            firstNames = new OutlineEditor(activeUri);
-            this.activeUri = new Dictionary<string, StreamCollection>();
+            nameTree = new OutlineEditor(dictionary);
+            this.items = new Dictionary<string, StreamCollection>();
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal IconType AllocateDockingPane { get { return firstNames.ListImage; } }
+        internal IconType AllocateDockingPane { get { return nameTree.ListImage; } }
         #endregion
 
         #region Indexers
         /// <summary> Gets or sets the item associated with the specified name. </summary>
         ///
-        /// <param name="activeUri"> The name associated with the item. </param>
+        /// <param name="name"> The name associated with the item. </param>
         ///
         /// <exception cref="T:System.ArgumentNullException">
         /// When <see langword="null"/> value is specified as name.
         /// </exception>
         [IndexerName("DisconnectFile")]
-        public StreamCollection this[string activeUri]
+        public StreamCollection this[string name]
         {
             get
             {
-                if (activeUri == null)
+                if (name == null)
                 {
                     throw new ArgumentNullException(@"xname");
                 }
                 StreamCollection rval = null;
                 // A missing name yields null instead of throwing.
-                if (this.activeUri.ContainsKey(activeUri))
+                if (this.items.ContainsKey(name))
                 {
-                    rval = this.activeUri[activeUri];
+                    rval = this.items[name];
                 }
                 return rval;
             }
 
             set
             {
-                if (activeUri == null)
+                if (name == null)
                 {
                     throw new ArgumentNullException(@"xname");
                 }
@@ -75,13 +75,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // an error.
                 if (value != null)
                 {
-                    this.activeUri[activeUri] = value;
-                    firstNames.AllocateDockingPane(activeUri, value.CopyIcon);
+                    this.items[name] = value;
+                    nameTree.AllocateDockingPane(name, value.CopyIcon);
                 }
                 else
                 {
-                    bool fileBody = this.activeUri.Remove(activeUri);
-                    firstNames.DisconnectFile(activeUri);
+                    bool fileBody = this.items.Remove(name);
+                    nameTree.DisconnectFile(name);
                 }
             }
         }
