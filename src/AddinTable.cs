@@ -25,14 +25,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.UncheckOptions(false);
         }
 
-        internal AddinTable( PaneScope activeUri)
-            : base(activeUri)
+        internal AddinTable( PaneScope dictionary)
+            : base(dictionary)
         {
             this.queryDisposed = ProcessSerializer.Addin;
 
             // The container entry is optional. Without it, no context set is attached and the
             // threshold falls back to its default when the stream is built.
-            PaneScope containerScope = activeUri[DomainList.currentContainer] as PaneScope;
+            PaneScope containerScope = dictionary[DomainList.currentContainer] as PaneScope;
 
             if(containerScope != null)
             {

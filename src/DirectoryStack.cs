@@ -9,11 +9,11 @@ namespace IXVAVIK.Applications.PDFXplorer
   /// </summary>
   public class DirectoryStack : Collection<StoreSite>
   {
-    private IconList activeUri;
+    private IconList host;
 
-    internal DirectoryStack(IconList activeUri)
+    internal DirectoryStack(IconList owner)
     {
-      this.activeUri = activeUri;
+      this.host = owner;
     }
 
     protected override void InsertItem(int index, StoreSite newItem)
@@ -22,54 +22,54 @@ namespace IXVAVIK.Applications.PDFXplorer
       // listed twice or shared.
       if (newItem.EnableAssistant != null)
       {
-        if (newItem.EnableAssistant == this.activeUri)
+        if (newItem.EnableAssistant == this.host)
           throw new ArgumentException(ToolboxStream.ListImage(53868));
         throw new ArgumentException(ToolboxStream.ListImage(53981));
       }
       // Each of these checks refuses a panel type that does not suit the host's kind, read from
       // its DisableFunction value.
-      if (((int) this.activeUri.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40369) ? LineTableEditorAttribute.AllocateDockingPane(40373) : (newItem is PaneContext ? 1 : 0)) != 0)
+      if (((int) this.host.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40369) ? LineTableEditorAttribute.AllocateDockingPane(40373) : (newItem is PaneContext ? 1 : 0)) != 0)
         throw new ArgumentException(ToolboxStream.ListImage(54235));
-      if (((int) this.activeUri.DisableFunction == 0 ? LineTableEditorAttribute.AllocateDockingPane(40377) : (newItem is DeviceToken ? 1 : 0)) != 0)
+      if (((int) this.host.DisableFunction == 0 ? LineTableEditorAttribute.AllocateDockingPane(40377) : (newItem is DeviceToken ? 1 : 0)) != 0)
         throw new ArgumentException(ToolboxStream.ListImage(54360));
-      if (((int) this.activeUri.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40381) ? LineTableEditorAttribute.AllocateDockingPane(40385) : (newItem is OutlineType ? 1 : 0)) != 0)
+      if (((int) this.host.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40381) ? LineTableEditorAttribute.AllocateDockingPane(40385) : (newItem is OutlineType ? 1 : 0)) != 0)
         throw new ArgumentException(ToolboxStream.ListImage(54477));
-      if (((int) this.activeUri.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40389) ? LineTableEditorAttribute.AllocateDockingPane(40393) : (newItem is EditorLayout ? 1 : 0)) != 0)
+      if (((int) this.host.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40389) ? LineTableEditorAttribute.AllocateDockingPane(40393) : (newItem is EditorLayout ? 1 : 0)) != 0)
         throw new ArgumentException(ToolboxStream.ListImage(54607));
-      if (((int) this.activeUri.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40397) ? LineTableEditorAttribute.AllocateDockingPane(40401) : (newItem is MethodSet ? 1 : 0)) != 0)
+      if (((int) this.host.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40397) ? LineTableEditorAttribute.AllocateDockingPane(40401) : (newItem is MethodSet ? 1 : 0)) != 0)
         throw new ArgumentException(ToolboxStream.ListImage(54745));
       if (newItem is MenuFactory)
       {
-        if (((int) this.activeUri.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40405) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(40409))
+        if (((int) this.host.DisableFunction == LineTableEditorAttribute.AllocateDockingPane(40405) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(40409))
           throw new ArgumentException(ToolboxStream.ListImage(54866));
         // Registers the panel's client with the host's shared registry before the duplicate check,
         // so registration happens even if the panel is already listed.
-        ProjectCollection projectCollection = this.activeUri.TestRegistry[DomainList.pathInstance] as ProjectCollection;
+        ProjectCollection projectCollection = this.host.TestRegistry[DomainList.pathInstance] as ProjectCollection;
         if (projectCollection == null ? LineTableEditorAttribute.AllocateDockingPane(40417) != 0 : projectCollection.PrintServer(newItem.LoadClient) == null)
         {
           projectCollection.ConnectFunction(newItem.LoadClient);
-          newItem.LoadClient[DomainList.idID] = (IconType) this.activeUri.TestRegistry;
+          newItem.LoadClient[DomainList.idID] = (IconType) this.host.TestRegistry;
         }
       }
       // A panel already in the list is not inserted again and keeps its current owner.
       if (this.IndexOf(newItem) != LineTableEditorAttribute.AllocateDockingPane(40421))
         return;
-      if ((newItem.LoadClient == this.activeUri.TestRegistry ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(40425))
+      if ((newItem.LoadClient == this.host.TestRegistry ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(40425))
       {
         // SaveDevice runs on the host before registration here; the registry lookup assumes the
         // host always holds a ProjectCollection.
-        this.activeUri.SaveDevice();
-        ProjectCollection projectCollection = this.activeUri.TestRegistry[DomainList.pathInstance] as ProjectCollection;
+        this.host.SaveDevice();
+        ProjectCollection projectCollection = this.host.TestRegistry[DomainList.pathInstance] as ProjectCollection;
         if (projectCollection.PrintServer(newItem.LoadClient) == null)
         {
           projectCollection.ConnectFunction(newItem.LoadClient);
-          newItem.LoadClient[DomainList.idID] = (IconType) this.activeUri.TestRegistry;
+          newItem.LoadClient[DomainList.idID] = (IconType) this.host.TestRegistry;
         }
       }
       base.InsertItem(index, newItem);
       // The owner is set only after the base insert succeeds, so a failed insert leaves the panel
       // unowned.
-      newItem.EnableAssistant = this.activeUri;
+      newItem.EnableAssistant = this.host;
     }
 
     protected override void SetItem(int index, StoreSite newItem)
@@ -85,10 +85,10 @@ namespace IXVAVIK.Applications.PDFXplorer
       catch
       {
         base.InsertItem(index, storeSite);
-        storeSite.EnableAssistant = this.activeUri;
+        storeSite.EnableAssistant = this.host;
         throw;
       }
-      newItem.EnableAssistant = this.activeUri;
+      newItem.EnableAssistant = this.host;
     }
 
     protected override void RemoveItem(int index)
@@ -98,7 +98,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       // clear its registry link, then detach it from its page.
       storeSite.EnableAssistant.SaveDevice();
       storeSite.EnableAssistant = (IconList) null;
-      ProjectCollection projectCollection = this.activeUri.TestRegistry[DomainList.pathInstance] as ProjectCollection;
+      ProjectCollection projectCollection = this.host.TestRegistry[DomainList.pathInstance] as ProjectCollection;
       projectCollection.UnregisterPane(storeSite.LoadClient);
       storeSite.LoadClient[DomainList.idID] = null;
       storeSite.TogglePage?.IncreaseAssistant.Remove((GroupList) storeSite);
