@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Wraps an existing dictionary. The nested layout is reused if present and created only if
         /// missing, so parentSession is never null after construction.
         /// </summary>
-        internal ImageContext(PaneScope activeUri) : base(activeUri)
+        internal ImageContext(PaneScope dictionary) : base(dictionary)
         {
             this.queryDisposed = 0;
 

@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Passes both arguments unchanged to the base; this type adds no state.
         /// </summary>
-        internal MethodSet(PaneScope activeUri, bool firstNames) : base(activeUri, firstNames)
+        internal MethodSet(PaneScope dictionary, bool firstNames) : base(dictionary, firstNames)
         {
         }
     }

@@ -20,8 +20,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
 		/// SelectionSite constructor
 		/// </summary>
-        internal SelectionSite(PaneScope activeUri, bool firstNames)
-            : base(activeUri, firstNames)
+        internal SelectionSite(PaneScope dictionary, bool firstNames)
+            : base(dictionary, firstNames)
 		{
 		}
 

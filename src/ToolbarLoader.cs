@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Constructors
 
-        internal ToolbarLoader(PaneScope activeUri) : base(activeUri)
+        internal ToolbarLoader(PaneScope dictionary) : base(dictionary)
         {
         }
 
