@@ -7,22 +7,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class ContextProvider
     {
         internal const double outputAvailable = 128.0;
-        byte[] activeUri = null;
-        PackageResolver firstNames;
+        byte[] buffer = null;
+        PackageResolver page;
         /// <summary>
         /// This factor multiplies each run's InsertActivator to give the vertical distance beyond
         /// which two runs count as separate lines. The expression evaluates to 160.0, because the
         /// 128 cancels out.
         /// </summary>
-        double sessionToken = 160.0 * 128.0 / 128.0;
+        double lineGapFactor = 160.0 * 128.0 / 128.0;
         SolutionInfo categoryAvailable;
 
         /// <summary>
         /// Initialize a new instance of this <see cref="ContextProvider"/>.
         /// </summary>
-        public ContextProvider(PackageResolver activeUri)
+        public ContextProvider(PackageResolver owner)
         {
-            this.firstNames = activeUri;
+            this.page = owner;
             this.categoryAvailable = new SolutionInfo();
         }
 
@@ -38,7 +38,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             List<DockingPaneInfo> themes = new List<DockingPaneInfo>();
 
-            PaneScope expressions = this.firstNames.SelectServer[DomainList.parentSyncObject] as
+            PaneScope expressions = this.page.SelectServer[DomainList.parentSyncObject] as
             PaneScope;
             if (expressions != null)
             {
@@ -67,46 +67,46 @@ namespace IXVAVIK.Applications.PDFXplorer
             return ShowToolbox(activeUri, firstNames, new EmulatorService());
         }
 
-        public QueueStack ShowToolbox(bool activeUri, bool firstNames, EmulatorService sessionToken)
+        public QueueStack ShowToolbox(bool activeUri, bool firstNames, EmulatorService settings)
         {
-            if (sessionToken == null)
+            if (settings == null)
             {
                 throw new ArgumentNullException("settings");
             }
 
             // The byte buffer from the settings is kept in a field so that the later AttachToolbar
             // and CloseReference calls reuse it instead of allocating their own.
-            this.activeUri = sessionToken.outputAvailable;
+            this.buffer = settings.outputAvailable;
 
-            QueueStack outputAvailable = new QueueStack(
+            QueueStack result = new QueueStack(
                 new List<PaneTree>());
 
-            ProjectCollection categoryAvailable = this.firstNames.SelectServer[DomainList.sessionInitialized] as
+            ProjectCollection contents = this.page.SelectServer[DomainList.sessionInitialized] as
             ProjectCollection;
 
-            if (categoryAvailable != null)
+            if (contents != null)
             {
-                PaneFactory factory = new PaneFactory((SolutionEditor)this.firstNames,
-                    50, this.activeUri);
-                sessionToken.ShowToolbox.ShowToolbox =
-                    this.firstNames.SelectServer;
-                sessionToken.ShowToolbox.CloseReference =
+                PaneFactory factory = new PaneFactory((SolutionEditor)this.page,
+                    50, this.buffer);
+                settings.ShowToolbox.ShowToolbox =
+                    this.page.SelectServer;
+                settings.ShowToolbox.CloseReference =
                     this.categoryAvailable;
-                sessionToken.ShowToolbox.BuildSymbol =
+                settings.ShowToolbox.BuildSymbol =
                     activeUri;
-                sessionToken.ShowToolbox.DisablePage =
+                settings.ShowToolbox.DisablePage =
                     firstNames;
-                sessionToken.ShowToolbox.FormatTreeNode =
-                    sessionToken.BuildAssembly;
-                factory.OpenTreeNode = sessionToken.ShowToolbox;
+                settings.ShowToolbox.FormatTreeNode =
+                    settings.BuildAssembly;
+                factory.OpenTreeNode = settings.ShowToolbox;
 
                 OptionsSet toolbox = new OptionsSet();
 
                 for (int sessionInitialized = 0;
-                    sessionInitialized < categoryAvailable.LoadDirectory;
+                    sessionInitialized < contents.LoadDirectory;
                     ++sessionInitialized)
                 {
-                    PcitureLayout pciture = categoryAvailable[sessionInitialized] as
+                    PcitureLayout pciture = contents[sessionInitialized] as
                     PcitureLayout;
                     if (pciture != null)
                     {
@@ -127,42 +127,42 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // before the items are wrapped in the result.
                 PublishTreeNode(factory.AllocateAddin);
 
-                outputAvailable = new QueueStack(factory.AllocateAddin);
+                result = new QueueStack(factory.AllocateAddin);
             }
 
-            return outputAvailable;
+            return result;
         }
 
-        void PublishTreeNode(IList<PaneTree> activeUri)
+        void PublishTreeNode(IList<PaneTree> items)
         {
-            for (int sessionItem = 0; sessionItem < activeUri.Count; ++sessionItem)
+            for (int sessionItem = 0; sessionItem < items.Count; ++sessionItem)
             {
                 // Each item kind keeps its points in a different member, so each branch converts
                 // its own arrays. The impliedNumber kind holds nested items and recurses into
                 // them.
-                if (activeUri[sessionItem].LoadDirectory == ItemType.varDisplay)
+                if (items[sessionItem].LoadDirectory == ItemType.varDisplay)
                 {
-                    EmulatorScope editor = activeUri[sessionItem] as EmulatorScope;
+                    EmulatorScope editor = items[sessionItem] as EmulatorScope;
                     for (int commands = 0; commands < editor.SearchToolbox.FreeSolution.Length;
                         ++commands)
                     {
                         editor.SearchToolbox.FreeSolution[commands] = SymbolManager.ConnectPage(
-                            editor.SearchToolbox.FreeSolution[commands], firstNames);
+                            editor.SearchToolbox.FreeSolution[commands], page);
                     }
                 }
-                else if (activeUri[sessionItem].LoadDirectory == ItemType.impliedNumber)
+                else if (items[sessionItem].LoadDirectory == ItemType.impliedNumber)
                 {
-                    DriveContext heading = activeUri[sessionItem] as DriveContext;
+                    DriveContext heading = items[sessionItem] as DriveContext;
                     for (int invoker = 0; invoker < heading.ReduceMenuItem.Length; ++invoker)
                     {
                         heading.ReduceMenuItem[invoker] = SymbolManager.ConnectPage(
-                            heading.ReduceMenuItem[invoker], firstNames);
+                            heading.ReduceMenuItem[invoker], page);
                     }
                     PublishTreeNode(heading.EnableActivity);
                 }
-                else if (activeUri[sessionItem].LoadDirectory == ItemType.impliedPlusOperator)
+                else if (items[sessionItem].LoadDirectory == ItemType.impliedPlusOperator)
                 {
-                    VectorCollection markAsResult = activeUri[sessionItem] as VectorCollection;
+                    VectorCollection markAsResult = items[sessionItem] as VectorCollection;
                     ImageAttribute activationScope = markAsResult.SortFile;
                     for (int activationScopeSet = 0; activationScopeSet <
                         activationScope.ExitMemory.Count; ++activationScopeSet)
@@ -173,7 +173,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             ++activator)
                         {
                             activationScopeSetInstance.CloseReference[activator] = SymbolManager.ConnectPage(
-                                activationScopeSetInstance.CloseReference[activator], firstNames);
+                                activationScopeSetInstance.CloseReference[activator], page);
                         }
                     }
 
@@ -191,9 +191,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         activationScope.EnableVector[3] = activationScope.ExitMemory[0].CloseReference[1];
                     }
                 }
-                else if (activeUri[sessionItem].LoadDirectory == ItemType.varDefinitionSoft)
+                else if (items[sessionItem].LoadDirectory == ItemType.varDefinitionSoft)
                 {
-                    ProcessOptions processOptions = activeUri[sessionItem] as ProcessOptions;
+                    ProcessOptions processOptions = items[sessionItem] as ProcessOptions;
                     for (int processOptionsEntry = 0; processOptionsEntry <
                         processOptions.SaveBuilder.Count; ++processOptionsEntry)
                     {
@@ -205,7 +205,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             {
                                 processOptions.SaveBuilder[processOptionsEntry].DisconnectFile[activationOptions] = SymbolManager.ConnectPage(
                                     processOptions.SaveBuilder[processOptionsEntry].DisconnectFile[activationOptions],
-                                    firstNames);
+                                    page);
                             }
                         }
 
@@ -239,23 +239,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public MemoryEventArgs AttachToolbar(bool activeUri)
         {
-            if (this.activeUri == null)
+            if (this.buffer == null)
             {
                 // A default buffer is allocated only when no earlier call has set one. The size is
                 // arbitrary and carries no further meaning.
-                this.activeUri = new byte[720];
+                this.buffer = new byte[720];
             }
 
             MemoryEventArgs audits = new MemoryEventArgs(new List<GroupOptions>());
 
-            ProjectCollection firstNames = this.firstNames.SelectServer[DomainList.sessionInitialized] as
+            ProjectCollection firstNames = this.page.SelectServer[DomainList.sessionInitialized] as
             ProjectCollection;
             if (firstNames != null)
             {
-                SymbolDesigner edController = new SymbolDesigner((SolutionEditor)this.firstNames,
-                    this.activeUri);
+                SymbolDesigner edController = new SymbolDesigner((SolutionEditor)this.page,
+                    this.buffer);
                 edController.DetachOptions = activeUri;
-                edController.OpenTreeNode = this.firstNames.SelectServer;
+                edController.OpenTreeNode = this.page.SelectServer;
 
                 for (int sessionToken = 0; sessionToken < firstNames.LoadDirectory; ++sessionToken)
                 {
@@ -278,7 +278,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         edController.QuoteConnection[sessionItem].FreeSolution[commands] =
                             SymbolManager.ConnectPage(edController.QuoteConnection[sessionItem].FreeSolution[commands],
-                            this.firstNames);
+                            this.page);
                     }
                 }
 
@@ -290,21 +290,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public AssemblySet CloseReference(string activeUri)
         {
-            if (this.activeUri == null)
+            if (this.buffer == null)
             {
                 // A default buffer is allocated only when no earlier call has set one.
-                this.activeUri = new byte[1024];
+                this.buffer = new byte[1024];
             }
             AssemblySet eventcreditRSet = null;
 
-            ProjectCollection firstNames = this.firstNames.SelectServer[DomainList.sessionInitialized] as
+            ProjectCollection firstNames = this.page.SelectServer[DomainList.sessionInitialized] as
             ProjectCollection;
             if (firstNames != null)
             {
-                DeploymentSettings defSettings = new DeploymentSettings((SolutionEditor)this.firstNames,
-                    this.activeUri);
+                DeploymentSettings defSettings = new DeploymentSettings((SolutionEditor)this.page,
+                    this.buffer);
                 defSettings.GenerateEmulator = activeUri;
-                defSettings.OpenTreeNode = this.firstNames.SelectServer;
+                defSettings.OpenTreeNode = this.page.SelectServer;
 
                 for (int sessionToken = 0; sessionToken < firstNames.LoadDirectory; ++sessionToken)
                 {
@@ -330,11 +330,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     PaneScope document = new PaneScope();
                     document[DomainList.sessionInitialized] = pciture;
                     document[DomainList.parentSyncObject] = defSettings.InsertWindow;
-                    document[DomainList.handlerHandle] = this.firstNames.SelectServer[
+                    document[DomainList.handlerHandle] = this.page.SelectServer[
                     DomainList.handlerHandle];
-                    document[DomainList.nameHeader] = this.firstNames.SelectServer[
+                    document[DomainList.nameHeader] = this.page.SelectServer[
                     DomainList.nameHeader];
-                    document[DomainList.timerHandle] = this.firstNames.SelectServer[
+                    document[DomainList.timerHandle] = this.page.SelectServer[
                     DomainList.timerHandle];
 
                     eventcreditRSet = new AssemblySet(document);
@@ -356,7 +356,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentNullException("settings");
             }
 
-            this.activeUri = activeUri.outputAvailable;
+            this.buffer = activeUri.outputAvailable;
 
             FunctionService firstNames = null;
             // When the flag is set, the positioned runs come from the full parse. Otherwise only
@@ -364,7 +364,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // and no geometry.
             if (activeUri.BuildAssembly.PublishTreeNode)
             {
-                firstNames = FormatTreeNode(new FileDesigner(this.activeUri), activeUri);
+                firstNames = FormatTreeNode(new FileDesigner(this.buffer), activeUri);
             }
             else
             {
@@ -393,7 +393,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             FunctionService sessionToken = new FunctionService(new List<ImageAttribute>());
 
-            ProjectCollection categoryAvailable = this.firstNames.SelectServer[DomainList.sessionInitialized] as
+            ProjectCollection categoryAvailable = this.page.SelectServer[DomainList.sessionInitialized] as
             ProjectCollection;
             if (categoryAvailable != null)
             {
@@ -402,12 +402,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (firstNames.FormatNetwork.FormatTreeNode != null && firstNames.FormatNetwork.FormatTreeNode.BuildAssembly != null)
                 {
                     firstNames.FormatNetwork.FormatTreeNode.AllocateSymbol =
-                        SymbolManager.DisconnectFile(firstNames.FormatNetwork.FormatTreeNode.BuildAssembly, this.firstNames);
+                        SymbolManager.DisconnectFile(firstNames.FormatNetwork.FormatTreeNode.BuildAssembly, this.page);
                 }
 
-                activeUri.QuoteBitmap(this.firstNames);
+                activeUri.QuoteBitmap(this.page);
                 firstNames.FormatNetwork.ShowToolbox =
-                    this.firstNames.SelectServer;
+                    this.page.SelectServer;
                 firstNames.FormatNetwork.CloseReference =
                     this.categoryAvailable;
                 activeUri.OpenTreeNode = firstNames.FormatNetwork;
@@ -452,13 +452,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // When DisableBookmark is null, the ResolvePane box is used as the page area for
                 // the coordinate transform.
-                FileEditor session = this.firstNames.DisableBookmark;
+                FileEditor session = this.page.DisableBookmark;
                 if (session == null)
                 {
-                    session = this.firstNames.ResolvePane;
+                    session = this.page.ResolvePane;
                 }
 
-                int sessionTokenNew = this.firstNames.EditIcon;
+                int sessionTokenNew = this.page.EditIcon;
                 double boxLeft = session.AllocateDockingPane;
                 double boxBottom = session.DisconnectFile;
                 double boxRight = session.BuildAssembly;
@@ -498,14 +498,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             List<string> sessionToken = new List<string>();
 
-            ProjectCollection firstNames = this.firstNames.SelectServer[DomainList.sessionInitialized] as
+            ProjectCollection firstNames = this.page.SelectServer[DomainList.sessionInitialized] as
             ProjectCollection;
             if (firstNames != null)
             {
-                Pciture declarationX = new Pciture(this.activeUri);
-                declarationX.QuoteBitmap(this.firstNames);
+                Pciture declarationX = new Pciture(this.buffer);
+                declarationX.QuoteBitmap(this.page);
                 activeUri.FormatNetwork.ShowToolbox =
-                    this.firstNames.SelectServer;
+                    this.page.SelectServer;
                 activeUri.FormatNetwork.CloseReference =
                     this.categoryAvailable;
                 declarationX.OpenTreeNode = activeUri.FormatNetwork;
@@ -545,7 +545,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentNullException("settings");
             }
 
-            this.activeUri = activeUri.outputAvailable;
+            this.buffer = activeUri.outputAvailable;
 
             StringBuilder firstNames = new StringBuilder();
 
@@ -554,7 +554,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // adds a single space, unless the run already starts with one or is empty.
             if (activeUri.BuildAssembly.PublishTreeNode)
             {
-                FunctionService sessionToken = FormatTreeNode(new Pciture(this.activeUri),
+                FunctionService sessionToken = FormatTreeNode(new Pciture(this.buffer),
                     activeUri);
 
 
@@ -565,10 +565,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (Math.Abs(sessionToken[outputAvailable - 1].EnableVector[0].DisconnectFile
                             - sessionToken[outputAvailable].EnableVector[0].DisconnectFile) >
-                            sessionToken[outputAvailable].InsertActivator * this.sessionToken
+                            sessionToken[outputAvailable].InsertActivator * this.lineGapFactor
                             && Math.Abs(sessionToken[outputAvailable - 1].EnableVector[3].DisconnectFile
                             - sessionToken[outputAvailable].EnableVector[3].DisconnectFile) >
-                            sessionToken[outputAvailable].InsertActivator * this.sessionToken)
+                            sessionToken[outputAvailable].InsertActivator * this.lineGapFactor)
                         {
                             firstNames.Append("\r\n");
                         }
@@ -614,7 +614,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentNullException("settings");
             }
 
-            this.activeUri = activeUri.outputAvailable;
+            this.buffer = activeUri.outputAvailable;
 
             // temporarily disable option for the sliced flattening
             // to avoid infinite recursion
@@ -623,7 +623,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             List<ReferenceToken> vtas = new List<ReferenceToken>();
             List<ImageAttribute> slice = new List<ImageAttribute>();
-            FunctionService sessionToken = FormatTreeNode(new Pciture(this.activeUri),
+            FunctionService sessionToken = FormatTreeNode(new Pciture(this.buffer),
                 activeUri);
 
             for (int outputAvailable = 0; outputAvailable < sessionToken.Count;
@@ -633,10 +633,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (Math.Abs(sessionToken[outputAvailable - 1].EnableVector[0].DisconnectFile
                         - sessionToken[outputAvailable].EnableVector[0].DisconnectFile) >
-                        sessionToken[outputAvailable].InsertActivator * this.sessionToken
+                        sessionToken[outputAvailable].InsertActivator * this.lineGapFactor
                         && Math.Abs(sessionToken[outputAvailable - 1].EnableVector[3].DisconnectFile
                         - sessionToken[outputAvailable].EnableVector[3].DisconnectFile) >
-                        sessionToken[outputAvailable].InsertActivator * this.sessionToken)
+                        sessionToken[outputAvailable].InsertActivator * this.lineGapFactor)
                     {
                         ReferenceToken pdfActualText = new ReferenceToken();
                         pdfActualText.BuildAssembly = new FunctionService(slice);
@@ -675,7 +675,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentNullException("settings");
             }
 
-            this.activeUri = activeUri.outputAvailable;
+            this.buffer = activeUri.outputAvailable;
 
             // temporarily disable option for the sliced flattening
             // to avoid infinite recursion
@@ -759,7 +759,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public ConditionAttribute EnablePage()
         {
             ActivatorStack instane = new ActivatorStack();
-            WindowToken exceptions = new WindowToken(firstNames);
+            WindowToken exceptions = new WindowToken(page);
             exceptions.ListImage(instane);
 
             return instane.ResolveSelection;
@@ -788,7 +788,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentException("value");
             }
 
-            this.activeUri = sessionToken.outputAvailable;
+            this.buffer = sessionToken.outputAvailable;
 
             // prevent an infinite recursion introduced
             // by the sliced flattening data structure
@@ -1155,9 +1155,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             ImageAttribute sessionToken, bool outputAvailable, bool categoryAvailable)
         {
             if (Math.Abs(sessionToken.EnableVector[0].DisconnectFile - firstNames.EnableVector[0].DisconnectFile)
-                            > firstNames.InsertActivator * this.sessionToken
+                            > firstNames.InsertActivator * this.lineGapFactor
                 && Math.Abs(sessionToken.EnableVector[3].DisconnectFile - firstNames.EnableVector[3].DisconnectFile)
-                            > firstNames.InsertActivator * this.sessionToken)
+                            > firstNames.InsertActivator * this.lineGapFactor)
             {
                 if (outputAvailable
                         || !categoryAvailable)
