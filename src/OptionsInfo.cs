@@ -14,18 +14,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// May stay null when the parameterless constructor is used. In that case only the operator
         /// name is written.
         /// </summary>
-        private StubToken userDataSet;
+        private StubToken userData;
 
         public OptionsInfo()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674262))
         {
         }
 
-        /// <param name="activeUri">The userData.</param>
-        public OptionsInfo(StubToken activeUri)
+        /// <param name="data">The userData.</param>
+        public OptionsInfo(StubToken data)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674266))
         {
-            this.userDataSet = activeUri;
+            this.userData = data;
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public StubToken HideQueue
         {
-            get { return userDataSet; }
+            get { return userData; }
             // Null is rejected here, although the parameterless constructor leaves the field null,
             // so the getter can still return null.
             set
@@ -43,7 +43,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(370241));
                 }
 
-                userDataSet = value;
+                userData = value;
             }
         }
 
@@ -55,9 +55,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // A missing operand is skipped rather than written as empty, so the output is then
             // just the name.
-            if (userDataSet != null)
+            if (userData != null)
             {
-                IconFactory.ListImage(activeUri, userDataSet.ExitPciture);
+                IconFactory.ListImage(activeUri, userData.ExitPciture);
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674258));
             }
 

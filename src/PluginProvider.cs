@@ -15,14 +15,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         public PluginProvider()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675674)) { }
 
-        public PluginProvider(SelectionResolver activeUri) : this(activeUri, null) { }
+        public PluginProvider(SelectionResolver reference) : this(reference, null) { }
 
 
-        internal PluginProvider(SelectionResolver activeUri, VectorCollection firstNames)
+        internal PluginProvider(SelectionResolver reference, VectorCollection arguments)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675678))
         {
-            this.lastContainer = activeUri;
-            this.lastCaption = firstNames;
+            this.lastContainer = reference;
+            this.lastCaption = arguments;
         }
         #region Public Properties
         public SelectionResolver LoadClient

@@ -27,23 +27,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">object reference</param>
-		public TemplateResolver(SelectionResolver activeUri, double firstNames, double sessionToken) : this(activeUri, firstNames, sessionToken, null) 
+		/// <param name="reference">object reference</param>
+		public TemplateResolver(SelectionResolver reference, double firstNames, double sessionToken) : this(reference, firstNames, sessionToken, null) 
 		{}
 		
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">object reference</param>
-		/// <param name="outputAvailable">arguments</param>
-		internal TemplateResolver(SelectionResolver activeUri, double firstNames, double sessionToken, VectorCollection outputAvailable)
+		/// <param name="reference">object reference</param>
+		/// <param name="arguments">arguments</param>
+		internal TemplateResolver(SelectionResolver reference, double firstNames, double sessionToken, VectorCollection arguments)
 			
 			: base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675670))
 		{
-			captionAvailable = activeUri;
+			captionAvailable = reference;
 			pathAvailable = firstNames;
 			lastKeywords = sessionToken;
-			lastCaption = outputAvailable;
+			lastCaption = arguments;
 		} 
 
 		#endregion
