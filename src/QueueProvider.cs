@@ -13,22 +13,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     partial class QueueProvider
     {
-        PaneScope activeUri;
-        private bool firstNames;
+        PaneScope imageDictionary;
+        private bool isCmyk;
         private int sessionToken;
         private int outputAvailable;
         private bool categoryAvailable;
 
-        internal QueueProvider(PaneScope activeUri)
+        internal QueueProvider(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.imageDictionary = dictionary;
             this.outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1856850);
-            if (this.activeUri != null)
+            if (this.imageDictionary != null)
             {
-                this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(13990), "");
-                this.firstNames = QueueProvider.AllocateSymbol(this.activeUri);
-                this.sessionToken = this.activeUri.PrintQueue(DomainList.addressID, LineTableEditorAttribute.AllocateDockingPane(1856854));
-                PaneScope pane = this.activeUri[DomainList.lastOutput] as PaneScope;
+                this.imageDictionary.RebuildXmlFile(ToolboxStream.ListImage(13990), "");
+                this.isCmyk = QueueProvider.AllocateSymbol(this.imageDictionary);
+                this.sessionToken = this.imageDictionary.PrintQueue(DomainList.addressID, LineTableEditorAttribute.AllocateDockingPane(1856854));
+                PaneScope pane = this.imageDictionary[DomainList.lastOutput] as PaneScope;
                 if (pane != null)
                 {
                     this.outputAvailable = pane.PrintQueue(DomainList.sessionToken, LineTableEditorAttribute.AllocateDockingPane(1856858));
@@ -39,9 +39,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// True when the image's colour space has four components, so the decoder converts the
         /// CMYK samples it reads.
         /// </summary>
-        internal static bool AllocateSymbol(PaneScope activeUri)
+        internal static bool AllocateSymbol(PaneScope dictionary)
         {
-            IconType colorSpace = activeUri[DomainList.variableList];
+            IconType colorSpace = dictionary[DomainList.variableList];
             if (colorSpace == null)
             {
                 return false;
@@ -105,7 +105,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // With either flag set the bitmap path is always taken; otherwise the bitmapMode
             // argument alone decides.
-            if ((this.firstNames || this.categoryAvailable) ? LineTableEditorAttribute.AllocateDockingPane(1856722) != 0 : (bitmapMode ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1856718))
+            if ((this.isCmyk || this.categoryAvailable) ? LineTableEditorAttribute.AllocateDockingPane(1856722) != 0 : (bitmapMode ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1856718))
             {
                 Bitmap bitmap = null;
                 try
@@ -194,7 +194,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 DiskDictionary em = new DiskDictionary(sourceStream);
                 // The fallback decoder is given the flags read from the pane at construction; if
                 // it rejects the stream the destination is emptied.
-                if (em.RebuildCondition(this.firstNames, this.sessionToken, this.outputAvailable))
+                if (em.RebuildCondition(this.isCmyk, this.sessionToken, this.outputAvailable))
                 {
                     em.ConnectFunction(destination, writeToSlice);
                 }
