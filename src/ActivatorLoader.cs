@@ -31,14 +31,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// <summary>
             /// Adds a feature with the given flags and value; tag 0 adds nothing.
             /// </summary>
-            internal void DisablePage(uint activeUri, ServerTable firstNames, uint sessionToken)
+            internal void DisablePage(uint tag, ServerTable flags, uint value)
             {
-                if (activeUri == 0)
+                if (tag == 0)
                     return;
                 Entry entry = new Entry();
-                entry.Tag = activeUri;
-                entry.Flags = firstNames;
-                entry.Value = sessionToken;
+                entry.Tag = tag;
+                entry.Flags = flags;
+                entry.Value = value;
                 entry.Stage = this.Stage;
                 this.Features.Add(entry);
             }
@@ -46,25 +46,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// <summary>
             /// Adds a feature that applies to the whole run.
             /// </summary>
-            internal void Reduce(uint activeUri, ServerTable firstNames, uint sessionToken)
+            internal void Reduce(uint tag, ServerTable flags, uint value)
             {
-                DisablePage(activeUri, firstNames | ServerTable.firstNames, sessionToken);
+                DisablePage(tag, flags | ServerTable.firstNames, value);
             }
 
             /// <summary>
             /// Turns a feature on for the whole run.
             /// </summary>
-            internal void EnablePage(uint activeUri)
+            internal void EnablePage(uint tag)
             {
-                Reduce(activeUri, ServerTable.activeUri, 1);
+                Reduce(tag, ServerTable.activeUri, 1);
             }
 
             /// <summary>
             /// Ends the current stage with a pause; a null pause only separates stages.
             /// </summary>
-            internal void DeleteIcon(ConnectionLoader activeUri)
+            internal void DeleteIcon(ConnectionLoader pause)
             {
-                this.Pauses.Add(new KeyValuePair<int, ConnectionLoader>(this.Stage, activeUri));
+                this.Pauses.Add(new KeyValuePair<int, ConnectionLoader>(this.Stage, pause));
                 this.Stage++;
             }
         }

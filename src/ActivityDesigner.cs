@@ -172,7 +172,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// each tile's offset and size are multiplied by the ratios from ClearRegistry, so cached
         /// tiles can be stretched to the current size before SaveBuilder rebuilds them.
         /// </summary>
-        internal void DisableEmulator(Graphics activeUri, Rectangle firstNames, bool sessionToken)
+        internal void DisableEmulator(Graphics graphics, Rectangle clip, bool sessionToken)
         {
             if ((fontCollection ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(77001))
             {
@@ -194,9 +194,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // A tile is drawn only when its scaled rectangle meets the clip and it has a
                     // cached image. Tiles whose image has not been produced yet are skipped rather
                     // than drawn blank.
-                    if ((!firstNames.IntersectsWith(new Rectangle(y, @as, bs, bt)) ? LineTableEditorAttribute.AllocateDockingPane(77037) : (x.Value.SaveBuilder != null ? 1 : 0)) != 0)
+                    if ((!clip.IntersectsWith(new Rectangle(y, @as, bs, bt)) ? LineTableEditorAttribute.AllocateDockingPane(77037) : (x.Value.SaveBuilder != null ? 1 : 0)) != 0)
                     {
-                        activeUri.DrawImage((Image)((x.Value.SaveBuilder).AllocateSymbol), y, @as, bs, bt);
+                        graphics.DrawImage((Image)((x.Value.SaveBuilder).AllocateSymbol), y, @as, bs, bt);
                     }
                 }
             }
@@ -208,15 +208,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The unscaled path tests the tile at its stored size and draws it without
                     // resizing. This is only correct while the cached tiles still match the
                     // current element size.
-                    if ((!firstNames.IntersectsWith(new Rectangle(uriDisposed.CheckRegistry + nodeToken + bw.Value.CloseXmlFile, uriDisposed.RebuildXmlFile + valuesEnabled + bw.Value.FreeSolution, bw.Value.TestRegistry, bw.Value.ReduceVector)) ? LineTableEditorAttribute.AllocateDockingPane(77041) : (bw.Value.SaveBuilder != null ? 1 : 0)) != 0)
+                    if ((!clip.IntersectsWith(new Rectangle(uriDisposed.CheckRegistry + nodeToken + bw.Value.CloseXmlFile, uriDisposed.RebuildXmlFile + valuesEnabled + bw.Value.FreeSolution, bw.Value.TestRegistry, bw.Value.ReduceVector)) ? LineTableEditorAttribute.AllocateDockingPane(77041) : (bw.Value.SaveBuilder != null ? 1 : 0)) != 0)
                     {
-                        activeUri.DrawImageUnscaled((Image)((bw.Value.SaveBuilder).AllocateSymbol), uriDisposed.CheckRegistry + nodeToken + bw.Value.CloseXmlFile, uriDisposed.RebuildXmlFile + valuesEnabled + bw.Value.FreeSolution);
+                        graphics.DrawImageUnscaled((Image)((bw.Value.SaveBuilder).AllocateSymbol), uriDisposed.CheckRegistry + nodeToken + bw.Value.CloseXmlFile, uriDisposed.RebuildXmlFile + valuesEnabled + bw.Value.FreeSolution);
                     }
                 }
             }
             if (lineSet)
             {
-                ViewContext(activeUri, EditVector);
+                ViewContext(graphics, EditVector);
             }
         }
         /// <summary>

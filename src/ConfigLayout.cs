@@ -17,23 +17,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal Int16 SearchPlugin { get { return this.rootVariable; } }
         internal Int16 LoadRegistry { get { return this.addressSet; } }
 
-        internal static ConfigLayout GenerateNetwork(Stream activeUri)
+        internal static ConfigLayout GenerateNetwork(Stream input)
         {
             ConfigLayout retVal = new ConfigLayout();
  
-            retVal.logSet = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            retVal.rootVariable = ToolboxScope.AllocatePath(activeUri, ref retVal.timerInitialized);
-            retVal.addressSet = ToolboxScope.AllocatePath(activeUri, ref retVal.timerInitialized);
+            retVal.logSet = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            retVal.rootVariable = ToolboxScope.AllocatePath(input, ref retVal.timerInitialized);
+            retVal.addressSet = ToolboxScope.AllocatePath(input, ref retVal.timerInitialized);
 
             if (retVal.logSet == 1)
             {
-                retVal.nameDisposed = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+                retVal.nameDisposed = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             }
 
             if (retVal.logSet == 2)
             {
-                UInt16 localCountRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-                UInt16 localCountRaw2 = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+                UInt16 localCountRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+                UInt16 localCountRaw2 = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             }
 
             return retVal;
