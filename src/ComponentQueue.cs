@@ -16,29 +16,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// at once, while others only change the code, so a later character can still override it.
         /// An empty string returns the starting value.
         /// </summary>
-        internal static int ConnectPage(string activeUri)
+        internal static int ConnectPage(string text)
         {
             int imageRotationDegree = LineTableEditorAttribute.AllocateDockingPane(85658);
-            for (int i = 0; i < activeUri.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                if (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85666)
+                if (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85666)
                     ? LineTableEditorAttribute.AllocateDockingPane(85674) != 0
                     : imageRotationDegree == LineTableEditorAttribute.AllocateDockingPane(85670))
                 {
                     imageRotationDegree = LineTableEditorAttribute.AllocateDockingPane(85678);
                 }
-                if (((activeUri[i] >= LineTableEditorAttribute.AllocateDockingPane(85682)) && (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85686)))
-                    || ((activeUri[i] >= LineTableEditorAttribute.AllocateDockingPane(85690)) && (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85694)))
-                    || ((activeUri[i] >= LineTableEditorAttribute.AllocateDockingPane(85698)) && (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85702))))
+                if (((text[i] >= LineTableEditorAttribute.AllocateDockingPane(85682)) && (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85686)))
+                    || ((text[i] >= LineTableEditorAttribute.AllocateDockingPane(85690)) && (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85694)))
+                    || ((text[i] >= LineTableEditorAttribute.AllocateDockingPane(85698)) && (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85702))))
                 {
                     imageRotationDegree = LineTableEditorAttribute.AllocateDockingPane(85718);
                     break;
                 }
-                if ((activeUri[i] >= LineTableEditorAttribute.AllocateDockingPane(85722)) && (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85726)))
+                if ((text[i] >= LineTableEditorAttribute.AllocateDockingPane(85722)) && (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85726)))
                 {
                     imageRotationDegree = LineTableEditorAttribute.AllocateDockingPane(85738);
                 }
-                if ((activeUri[i] >= LineTableEditorAttribute.AllocateDockingPane(85742)) && (activeUri[i] <= LineTableEditorAttribute.AllocateDockingPane(85746)))
+                if ((text[i] >= LineTableEditorAttribute.AllocateDockingPane(85742)) && (text[i] <= LineTableEditorAttribute.AllocateDockingPane(85746)))
                 {
                     imageRotationDegree = LineTableEditorAttribute.AllocateDockingPane(85758);
                     break;

@@ -49,26 +49,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal double DisablePage
         {
             get {
-                double outputAvailable = 0;
+                double maximum = 0;
 
                 for (int index = 0; index < activeUri.Count; index++) {
-                    outputAvailable = Math.Max(outputAvailable, activeUri[index].DisablePage);
+                    maximum = Math.Max(maximum, activeUri[index].DisablePage);
                 }
 
-                return outputAvailable;
+                return maximum;
             }
         }
 
         internal double Reduce
         {
             get {
-                double outputAvailable = 0;
+                double maximum = 0;
 
                 for (int index = 0; index < activeUri.Count; index++) {
-                    outputAvailable = Math.Max(outputAvailable, activeUri[index].Reduce);
+                    maximum = Math.Max(maximum, activeUri[index].Reduce);
                 }
 
-                return outputAvailable;
+                return maximum;
             }
         }
 
@@ -78,13 +78,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal double EnablePage
         {
             get {
-                double outputAvailable = 0;
+                double total = 0;
 
                 for (int index = 0; index < activeUri.Count; index++) {
-                    outputAvailable += activeUri[index].EnablePage;
+                    total += activeUri[index].EnablePage;
                 }
 
-                return outputAvailable;
+                return total;
             }
         }
 
@@ -130,37 +130,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Returns the horizontal start of the line within the available width firstNames. The
+        /// Returns the horizontal start of the line within the available width width. The
         /// value starts from the left indent, then centre or right alignment adds part or all of
         /// the free space.
         /// </summary>
-        internal static double EnableNetwork(StoreResolver activeUri, double firstNames)
+        internal static double EnableNetwork(StoreResolver line, double width)
         {
-            double innerDeleteReference = activeUri.InsertActivator.DeleteConfig == null || activeUri.OpenDockingPane ? 0 : activeUri.InsertActivator.DeleteConfig.EnablePage;
+            double leading = line.InsertActivator.DeleteConfig == null || line.OpenDockingPane ? 0 : line.InsertActivator.DeleteConfig.EnablePage;
             // This is the free space left after both indents and the leading value. For example,
             // with a width of 500 and indents of 20 and 10, the free space is 470. With content
             // 300 wide, a centred line starts at 20+85=105 and a right-aligned one at
             // 20+470-300=190.
-            double urlFactory = firstNames - activeUri.InsertActivator.EnableVector - activeUri.InsertActivator.EnableNetwork - innerDeleteReference;
-            double outputAvailable = activeUri.InsertActivator.EnableVector + innerDeleteReference;
+            double freeSpace = width - line.InsertActivator.EnableVector - line.InsertActivator.EnableNetwork - leading;
+            double start = line.InsertActivator.EnableVector + leading;
 
             // A value of 1.0 or more only counts on lines flagged by OpenDockingPane, and a value
             // under 1.0 only on lines without that flag.
-            if (activeUri.OpenDockingPane && activeUri.InsertActivator.ShowContext >= 1.0) {
-                outputAvailable += activeUri.InsertActivator.ShowContext;
+            if (line.OpenDockingPane && line.InsertActivator.ShowContext >= 1.0) {
+                start += line.InsertActivator.ShowContext;
             }
 
-            if (!activeUri.OpenDockingPane && activeUri.InsertActivator.ShowContext < 1.0) {
-                outputAvailable -= activeUri.InsertActivator.ShowContext;
+            if (!line.OpenDockingPane && line.InsertActivator.ShowContext < 1.0) {
+                start -= line.InsertActivator.ShowContext;
             }
 
-            if (activeUri.InsertActivator.EnablePage == TextAlignment.Center) {
-                outputAvailable += (urlFactory - activeUri.EnablePage) / 2.0;
-            } else if (activeUri.InsertActivator.EnablePage == TextAlignment.Right) {
-                outputAvailable = outputAvailable + urlFactory - activeUri.EnablePage;
+            if (line.InsertActivator.EnablePage == TextAlignment.Center) {
+                start += (freeSpace - line.EnablePage) / 2.0;
+            } else if (line.InsertActivator.EnablePage == TextAlignment.Right) {
+                start = start + freeSpace - line.EnablePage;
             }
 
-            return outputAvailable;
+            return start;
         }
 
         internal virtual void AttachToolbar(ActivatorSite activeUri)
