@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Shorthand constructor: the origin comes from fixed offsets and the two arguments give
         /// the size.
         /// </summary>
-        public PageType(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(93134), LineTableEditorAttribute.AllocateDockingPane(93138), activeUri, firstNames) {
+        public PageType(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(93134), LineTableEditorAttribute.AllocateDockingPane(93138), width, height) {
         }
 
         public PageType() {
@@ -22,8 +22,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Origin first, then size; the bounds rectangle is built from these four values.
         /// </summary>
-        internal PageType(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+        internal PageType(int x, int y, int width, int height) {
+            ReduceVector(x, y, width, height);
         }
 
         /// <summary>
