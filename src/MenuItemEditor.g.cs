@@ -8,42 +8,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	internal class MenuItemEditor : IDisposable
 	{
-		private MenuItemFactory activeUri;
-		private IntPtr firstNames;
-		private bool sessionToken;
-		private Bitmap outputAvailable;
+		private MenuItemFactory owner;
+		private IntPtr pixels;
+		private bool disposed;
+		private Bitmap bitmap;
 		internal IntPtr BuildAssembly
 		{
 			get
 			{
-				return firstNames;
+				return pixels;
 			}
 		}
 		internal Bitmap AllocateSymbol
 		{
 			get
 			{
-				return outputAvailable;
+				return bitmap;
 			}
 		}
-		internal MenuItemEditor(int activeUri, int firstNames, float sessionToken, MenuItemFactory outputAvailable)
+		internal MenuItemEditor(int width, int height, float resolution, MenuItemFactory factory)
 		{
-			this.activeUri = outputAvailable;
-			this.firstNames = Marshal.AllocHGlobal(activeUri * firstNames * LineTableEditorAttribute.AllocateDockingPane(70509));
-			this.outputAvailable = new Bitmap(activeUri, firstNames, activeUri * LineTableEditorAttribute.AllocateDockingPane(70513), (PixelFormat)LineTableEditorAttribute.AllocateDockingPane(70517), this.firstNames);
-			this.outputAvailable.SetResolution(sessionToken, sessionToken);
+			this.owner = factory;
+			this.pixels = Marshal.AllocHGlobal(width * height * LineTableEditorAttribute.AllocateDockingPane(70509));
+			this.bitmap = new Bitmap(width, height, width * LineTableEditorAttribute.AllocateDockingPane(70513), (PixelFormat)LineTableEditorAttribute.AllocateDockingPane(70517), this.pixels);
+			this.bitmap.SetResolution(resolution, resolution);
 		}
-		protected virtual void FormatNetwork(bool activeUri)
+		protected virtual void FormatNetwork(bool disposing)
 		{
-			if ((sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70497))
+			if ((disposed ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70497))
 			{
-				if (activeUri)
+				if (disposing)
 				{
-					outputAvailable.Dispose();
-					outputAvailable = null;
-					Marshal.FreeHGlobal(firstNames);
+					bitmap.Dispose();
+					bitmap = null;
+					Marshal.FreeHGlobal(pixels);
 				}
-				sessionToken = (LineTableEditorAttribute.AllocateDockingPane(70501) != 0);
+				disposed = (LineTableEditorAttribute.AllocateDockingPane(70501) != 0);
 			}
 		}
 		public void Dispose()
