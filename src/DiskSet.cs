@@ -542,68 +542,68 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Looks up a predefined table by name. Several names share one builder. An unknown name
         /// throws NotSupportedException.
         /// </summary>
-        internal static DiskSet SplitDrive(string activeUri)
+        internal static DiskSet SplitDrive(string name)
         {
             DiskSet newDiskSet = null;
-            if (activeUri == ToolboxStream.ListImage(386457))
+            if (name == ToolboxStream.ListImage(386457))
                 newDiskSet = DeleteConfig();
-            else if (activeUri == ToolboxStream.ListImage(386490))
+            else if (name == ToolboxStream.ListImage(386490))
                 newDiskSet = ExitMemory();
-            else if (activeUri == ToolboxStream.ListImage(386521))
+            else if (name == ToolboxStream.ListImage(386521))
                 newDiskSet = FreeOutline();
-            else if (activeUri == ToolboxStream.ListImage(386558))
+            else if (name == ToolboxStream.ListImage(386558))
                 newDiskSet = FreeOutline();
-            else if (activeUri == ToolboxStream.ListImage(386595))
+            else if (name == ToolboxStream.ListImage(386595))
                 newDiskSet = RebuildBuilder();
-            else if (activeUri == ToolboxStream.ListImage(645163))
+            else if (name == ToolboxStream.ListImage(645163))
                 newDiskSet = ResolveSelection();
-            else if (activeUri == ToolboxStream.ListImage(645188))
+            else if (name == ToolboxStream.ListImage(645188))
                 newDiskSet = ExtractActivator();
-            else if (activeUri == ToolboxStream.ListImage(645213))
+            else if (name == ToolboxStream.ListImage(645213))
                 newDiskSet = ExtractActivator();
-            else if (activeUri == ToolboxStream.ListImage(645238))
+            else if (name == ToolboxStream.ListImage(645238))
                 newDiskSet = CloseXmlFile();
-            else if (activeUri == ToolboxStream.ListImage(431595))
+            else if (name == ToolboxStream.ListImage(431595))
                 newDiskSet = FreeSolution();
-            else if (activeUri == ToolboxStream.ListImage(645265))
+            else if (name == ToolboxStream.ListImage(645265))
                 newDiskSet = TestRegistry();
-            else if (activeUri == ToolboxStream.ListImage(431624))
+            else if (name == ToolboxStream.ListImage(431624))
                 newDiskSet = ReduceVector();
-            else if (activeUri == ToolboxStream.ListImage(645296))
+            else if (name == ToolboxStream.ListImage(645296))
                 newDiskSet = OrderEditor();
-            else if (activeUri == ToolboxStream.ListImage(645323))
+            else if (name == ToolboxStream.ListImage(645323))
                 newDiskSet = EnableActivity();
-            else if (activeUri == ToolboxStream.ListImage(386300))
+            else if (name == ToolboxStream.ListImage(386300))
                 newDiskSet = ReduceMenuItem();
-            else if (activeUri == ToolboxStream.ListImage(645352))
+            else if (name == ToolboxStream.ListImage(645352))
                 newDiskSet = ReduceMenuItem();
-            else if (activeUri == ToolboxStream.ListImage(645375))
+            else if (name == ToolboxStream.ListImage(645375))
                 newDiskSet = ReplaceOptions();
-            else if (activeUri == ToolboxStream.ListImage(645392))
+            else if (name == ToolboxStream.ListImage(645392))
                 newDiskSet = ReplaceOptions();
-            else if (activeUri == ToolboxStream.ListImage(645409))
+            else if (name == ToolboxStream.ListImage(645409))
                 newDiskSet = SearchToolbox();
-            else if (activeUri == ToolboxStream.ListImage(645430))
+            else if (name == ToolboxStream.ListImage(645430))
                 newDiskSet = SaveBuilder();
-            else if (activeUri == ToolboxStream.ListImage(431508))
+            else if (name == ToolboxStream.ListImage(431508))
                 newDiskSet = DisableFunction();
-            else if (activeUri == ToolboxStream.ListImage(645451))
+            else if (name == ToolboxStream.ListImage(645451))
                 newDiskSet = ExitNetwork();
-            else if (activeUri == ToolboxStream.ListImage(645480))
+            else if (name == ToolboxStream.ListImage(645480))
                 newDiskSet = EditIcon();
-            else if (activeUri == ToolboxStream.ListImage(431537))
+            else if (name == ToolboxStream.ListImage(431537))
                 newDiskSet = DisableFunction();
-            else if (activeUri == ToolboxStream.ListImage(645515))
+            else if (name == ToolboxStream.ListImage(645515))
                 newDiskSet = DisposeProject();
-            else if (activeUri == ToolboxStream.ListImage(645540))
+            else if (name == ToolboxStream.ListImage(645540))
                 newDiskSet = ListPciture();
-            else if (activeUri == ToolboxStream.ListImage(645561))
+            else if (name == ToolboxStream.ListImage(645561))
                 newDiskSet = SortFile();
-            else if (activeUri == ToolboxStream.ListImage(645586))
+            else if (name == ToolboxStream.ListImage(645586))
                 newDiskSet = RegisterToolbar();
-            else if (activeUri == ToolboxStream.ListImage(431568))
+            else if (name == ToolboxStream.ListImage(431568))
                 newDiskSet = OpenConnection();
-            if (newDiskSet == null) throw new NotSupportedException(ToolboxStream.ListImage(645615) + activeUri + ToolboxStream.ListImage(645634));
+            if (newDiskSet == null) throw new NotSupportedException(ToolboxStream.ListImage(645615) + name + ToolboxStream.ListImage(645634));
             return newDiskSet;
         }
 

@@ -7,29 +7,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class NetworkQueue
     {
-        PaneScope activeUri;
+        PaneScope settings;
 
         public NetworkQueue()
         {
-            activeUri = new XmlFile();
+            settings = new XmlFile();
             // Goes through the setter, so the default is clamped and stored like any other value.
             DisconnectFile = 1.0;
         }
 
-        internal NetworkQueue(PaneScope activeUri)
+        internal NetworkQueue(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.settings = dictionary;
         }
 
         internal PaneScope ListImage
         {
             get
             {
-                return activeUri;
+                return settings;
             }
             set
             {
-                activeUri = value;
+                settings = value;
             }
         }
 
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.RebuildXmlFile("A07E1", null);
+                return settings.RebuildXmlFile("A07E1", null);
             }
             set
             {
@@ -46,7 +46,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new System.ArgumentNullException("value", "DD3F1");
                 }
-                activeUri[DomainList.wrapperInstance] =
+                settings[DomainList.wrapperInstance] =
                     new SelectionResolver(value);
             }
         }
@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.ResolvePane("97B62", 0.0);
+                return settings.ResolvePane("97B62", 0.0);
             }
             set
             {
@@ -69,7 +69,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     value = 1.0;
                 }
-                activeUri[DomainList.lastLine] = new ContextHelper(value);
+                settings[DomainList.lastLine] = new ContextHelper(value);
             }
         }
 
@@ -77,12 +77,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.DeleteRegistry("E5C7F", false);
+                return settings.DeleteRegistry("E5C7F", false);
             }
 
             set
             {
-                activeUri[DomainList.addressLength] = new FormOptions(value);
+                settings[DomainList.addressLength] = new FormOptions(value);
             }
         }
 
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 double[] value = null;
                 ProjectCollection collection =
-                    activeUri[DomainList.lastFont] as ProjectCollection;
+                    settings[DomainList.lastFont] as ProjectCollection;
 
                 if (collection != null)
                 {
@@ -114,11 +114,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     ProjectCollection collection =
                         new ProjectCollection(value);
-                    activeUri[DomainList.lastFont] = collection;
+                    settings[DomainList.lastFont] = collection;
                 }
                 else
                 {
-                    activeUri[DomainList.lastFont] = null;
+                    settings[DomainList.lastFont] = null;
                 }
             }
 
