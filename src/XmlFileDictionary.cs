@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <seealso cref="ActivatorManager"/>
 	internal class XmlFileDictionary : TreeNodeDesigner
 	{
-		private Dictionary<int, string> firstNames;
-		private Dictionary<int, int> lastSyncObject;
+		private Dictionary<int, string> texts;
+		private Dictionary<int, int> flags;
 
 		/// <summary>
 		/// Both dictionaries start empty; each code keeps its text in one and a per-code flag in
@@ -15,23 +15,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal XmlFileDictionary()
 		{
-			firstNames = new Dictionary<int, string>();
-			lastSyncObject = new Dictionary<int, int>();
+			texts = new Dictionary<int, string>();
+			flags = new Dictionary<int, int>();
 		}
 		
-		internal XmlFileDictionary(ProcessInfo activeUri) : this()
+		internal XmlFileDictionary(ProcessInfo source) : this()
 		{	
 			// A null source leaves both dictionaries empty.
-			if (activeUri != null)
+			if (source != null)
 			{
 				char[] chars = null;
 				for (int src =LineTableEditorAttribute.AllocateDockingPane(2568067); src < LineTableEditorAttribute.AllocateDockingPane(2568079); src += LineTableEditorAttribute.AllocateDockingPane(2568075))
 				{
 					// Each code in the fixed range is copied from the source map and given the
 					// same default flag.
-					chars = activeUri.EnablePage(src);
-					firstNames[src] = new string(chars);
-					lastSyncObject[src] = LineTableEditorAttribute.AllocateDockingPane(2568071);
+					chars = source.EnablePage(src);
+					texts[src] = new string(chars);
+					flags[src] = LineTableEditorAttribute.AllocateDockingPane(2568071);
 				}
 			}
 		}
@@ -40,7 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames.Count == LineTableEditorAttribute.AllocateDockingPane(2567987);
+				return texts.Count == LineTableEditorAttribute.AllocateDockingPane(2567987);
 			}
 		}
 
@@ -48,18 +48,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// A code with no flag entry returns the default; otherwise the flag value decides, and
 		/// only the other flag value falls back to whether text exists for the code.
 		/// </summary>
-		internal bool ExitMemory(int activeUri)
+		internal bool ExitMemory(int code)
 		{
 			bool a = LineTableEditorAttribute.AllocateDockingPane(2567991) != 0;
-			if (lastSyncObject.ContainsKey(activeUri))
+			if (flags.ContainsKey(code))
 			{
-				if (lastSyncObject[activeUri] == LineTableEditorAttribute.AllocateDockingPane(2567995))
+				if (flags[code] == LineTableEditorAttribute.AllocateDockingPane(2567995))
 				{
 					a = LineTableEditorAttribute.AllocateDockingPane(2567999) != 0;
 				}
 				else
 				{
-					a = firstNames.ContainsKey(activeUri);
+					a = texts.ContainsKey(code);
 				}
 			}     
 			return a;
@@ -69,10 +69,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The result depends only on the flag entry; a missing entry takes the fixed branch of the
 		/// conditional.
 		/// </summary>
-		internal bool FreeOutline(int activeUri)
+		internal bool FreeOutline(int code)
 		{
 			bool a = LineTableEditorAttribute.AllocateDockingPane(2568003) != 0;
-			if (!lastSyncObject.ContainsKey(activeUri) ? LineTableEditorAttribute.AllocateDockingPane(2568011) != 0 : lastSyncObject[activeUri] == LineTableEditorAttribute.AllocateDockingPane(2568007))
+			if (!flags.ContainsKey(code) ? LineTableEditorAttribute.AllocateDockingPane(2568011) != 0 : flags[code] == LineTableEditorAttribute.AllocateDockingPane(2568007))
 			{
 				a = LineTableEditorAttribute.AllocateDockingPane(2568015) != 0;
 			}
@@ -82,9 +82,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Overwrites any existing flag for the code without checking that text exists.
 		/// </summary>
-		internal void RebuildBuilder(int activeUri, int firstNames)
+		internal void RebuildBuilder(int code, int flag)
 		{
-			lastSyncObject[activeUri] = firstNames;
+			flags[code] = flag;
 		}
 
 		/// <summary>
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void CopyIcon(int activeUri, string firstNames)
 		{
-			this.firstNames[activeUri] = firstNames;
+			this.texts[activeUri] = firstNames;
 		}
 
 		/// <summary>
