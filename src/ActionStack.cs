@@ -2,8 +2,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     internal class ActionStack : GroupManager
     {
-        internal ActionStack(GroupOptions activeUri)
-            : base(activeUri)
+        internal ActionStack(GroupOptions image)
+            : base(image)
         {
         }
 

@@ -12,9 +12,9 @@ internal class ConditionSettings : ToolboxStack {
 
   private int rootPath;
 
-  internal ConditionSettings(GroupOptions activeUri, ProjectAttribute firstNames, byte[] sessionToken, byte outputAvailable) : base(activeUri, firstNames, sessionToken, outputAvailable) {
+  internal ConditionSettings(GroupOptions image, ProjectAttribute firstNames, byte[] sessionToken, byte outputAvailable) : base(image, firstNames, sessionToken, outputAvailable) {
     namesID = LineTableEditorAttribute.AllocateDockingPane(104782);
-    rootPath = activeUri.EnableActivity;
+    rootPath = image.EnableActivity;
     // Pixels per byte is derived from the bit depth; for example, 8 divided by a depth of 2 gives
     // 4.
     this.firstNames = LineTableEditorAttribute.AllocateDockingPane(104786) / rootPath;
@@ -23,15 +23,15 @@ internal class ConditionSettings : ToolboxStack {
       case 0:
         this.activeUri = LineTableEditorAttribute.AllocateDockingPane(104794);
         // Row stride in bytes is the width rounded up to whole bytes at this depth.
-        this.sessionToken = (activeUri.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104798)) / LineTableEditorAttribute.AllocateDockingPane(104802);
+        this.sessionToken = (image.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104798)) / LineTableEditorAttribute.AllocateDockingPane(104802);
         break;
       case 1:
         this.activeUri = LineTableEditorAttribute.AllocateDockingPane(104806);
-        this.sessionToken = (activeUri.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104810)) / LineTableEditorAttribute.AllocateDockingPane(104814);
+        this.sessionToken = (image.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104810)) / LineTableEditorAttribute.AllocateDockingPane(104814);
         break;
       case 3:
         this.activeUri = LineTableEditorAttribute.AllocateDockingPane(104818);
-        this.sessionToken = (activeUri.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104822)) / LineTableEditorAttribute.AllocateDockingPane(104826);
+        this.sessionToken = (image.DeleteConfig + LineTableEditorAttribute.AllocateDockingPane(104822)) / LineTableEditorAttribute.AllocateDockingPane(104826);
         break;
       // Unlisted depths get only a mask, so the row stride stays at its default.
       default:
