@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// equals width times height.
     /// </summary>
     internal class FormTable : PartitionScope {
-        public FormTable(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(93466), LineTableEditorAttribute.AllocateDockingPane(93470), activeUri, firstNames) {
+        public FormTable(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(93466), LineTableEditorAttribute.AllocateDockingPane(93470), width, height) {
         }
 
         public FormTable() {
@@ -20,8 +20,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
             this.DisableEmulator(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable);
         }
 
-        internal FormTable(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+        internal FormTable(int x, int y, int width, int height) {
+            ReduceVector(x, y, width, height);
         }
 
         /// <summary>
