@@ -9,9 +9,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private StubToken key;
 
-        public FunctionTable(IconType activeUri, IconType firstNames, StubToken sessionToken) : base(activeUri, firstNames)
+        public FunctionTable(IconType owner, IconType data, StubToken key) : base(owner, data)
         {
-            Key = sessionToken;
+            Key = key;
             // The type code comes from AllocateDockingPane(14584), which sets this entry apart
             // from SolutionProvider's 14520.
             Type = (char)LineTableEditorAttribute.AllocateDockingPane(14584);

@@ -19,26 +19,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	/// </summary>
 	public partial class ProjectDesigner : XtraForm {
 		//--- Attributs
-		TreeListNode activeUri;
-		string firstNames;
-		MethodFactory sessionToken;
-		BaseDocument outputAvailable;
-		BaseDocument categoryAvailable;
-		BaseDocument lastSyncObject;
-		BaseDocument userDataSet;
-		List<StreamLayout> parentColor;
+		TreeListNode menuNode;
+		string filePath;
+		MethodFactory factory;
+		BaseDocument propertyDocument;
+		BaseDocument pageDocument;
+		BaseDocument diskDocument;
+		BaseDocument editorDocument;
+		List<StreamLayout> streamLayouts;
 
 		/// <summary>
 		/// Builds every control before anything else, because the rest of the form reads those
 		/// fields. The path is only stored here. The document is opened later, when the form is
 		/// first shown (UncheckOptions).
 		/// </summary>
-		public ProjectDesigner(string activeUri)
+		public ProjectDesigner(string path)
 		{
 			GenerateEmulator();
 			RebuildPlugin();
-			parentColor = new List<StreamLayout>();
-			firstNames = activeUri;
+			streamLayouts = new List<StreamLayout>();
+			filePath = path;
 		}
 		
 		internal DevExpress.Utils.SharedImageCollection ConnectFunction
@@ -198,7 +198,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// <summary>
 		/// Decorates a node according to its data kind: caption suffix, state image and whether it
 		/// can expand. Kinds not listed keep the plain caption, image 1 and no expand arrow.
-		/// Stream-like kinds are registered in parentColor so they can be disposed when another
+		/// Stream-like kinds are registered in streamLayouts so they can be disposed when another
 		/// file is loaded.
 		/// </summary>
 		private void EditStream(TreeListNode node, string caption, DiskLayout layout)
@@ -236,14 +236,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				{
 					// Registered so TestPciture can dispose it before the next document replaces
 					// this one.
-					parentColor.Add(new StreamLayout(layout.Data, node, caption));
+					streamLayouts.Add(new StreamLayout(layout.Data, node, caption));
 					caption = caption + " (" + layout.Data.ToString();
 					imageIndex = 6;
 					break;
 				}
 				case FunctionEditor.Refresh:
 				{
-					parentColor.Add(new StreamLayout(layout.Data, node, caption));
+					streamLayouts.Add(new StreamLayout(layout.Data, node, caption));
 					caption = caption + " (" + layout.Data.ToString();
 					imageIndex = 6;
 					break;
@@ -256,14 +256,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				}
 				case FunctionEditor.Deレ0000000062:
 				{
-					parentColor.Add(new StreamLayout(layout.Data, node, caption));
+					streamLayouts.Add(new StreamLayout(layout.Data, node, caption));
 					caption = caption + " (" + layout.Data.ToString();
 					imageIndex = 3;
 					break;
 				}
 				case FunctionEditor.Deレ0000000063:
 				{
-					parentColor.Add(new StreamLayout(layout.Data, node, caption));
+					streamLayouts.Add(new StreamLayout(layout.Data, node, caption));
 					caption = caption + " [" + layout.Data.ToString() + "]";
 					imageIndex = 8;
 					break;
@@ -303,13 +303,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		/// <summary>
 		/// Walks down from a start node, expanding as it goes. The first single child is entered,
-		/// then the first child starting with txtDynamicLog, then one starting with firstNames,
-		/// then one starting with sessionToken. These are the parameters, which hide the fields of
-		/// the same names. Expanding a node raises BeforeExpand, which fills its children before
-		/// the loops read Nodes. It returns the deepest node reached: the start node when the first
-		/// lookup fails.
+		/// then the first child starting with txtDynamicLog, then one starting with prefix,
+		/// then one starting with childPrefix. Expanding a node raises BeforeExpand, which fills
+		/// its children before the loops read Nodes. It returns the deepest node reached: the start
+		/// node when the first lookup fails.
 		/// </summary>
-		internal TreeListNode EnableTemplate(TreeListNode activeUri, string firstNames, string sessionToken)
+		internal TreeListNode EnableTemplate(TreeListNode activeUri, string prefix, string childPrefix)
 		{
 			activeUri.Expanded = true;
 			if (activeUri.Nodes.Count == 1)
@@ -338,7 +337,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				bool found = false;
 				for (int index = 0; index < current.Nodes.Count; index++)
 				{
-					if (current.Nodes[index].GetDisplayText(sessionMap).StartsWith(firstNames))
+					if (current.Nodes[index].GetDisplayText(sessionMap).StartsWith(prefix))
 					{
 						current = current.Nodes[index];
 						found = true;
@@ -352,7 +351,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						current = current.Nodes[0];
 					for (int index = 0; index < current.Nodes.Count; index++)
 					{
-						if (current.Nodes[index].GetDisplayText(sessionMap).StartsWith(sessionToken))
+						if (current.Nodes[index].GetDisplayText(sessionMap).StartsWith(childPrefix))
 						{
 							current = current.Nodes[index];
 							if ((current.Tag as DiskLayout).Owner == null)
@@ -373,13 +372,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// Finds the tree node of an object by its ancestry. It returns null when any level of the
 		/// chain has no matching node.
 		/// </summary>
-		internal TreeListNode BatchBuildToolbox(XmlFile activeUri)
+		internal TreeListNode BatchBuildToolbox(XmlFile xmlFile)
 		{
 			var chain = new List<XmlFile>();
-			chain.Add(activeUri);
+			chain.Add(xmlFile);
 			// The chain is built from the object up through the idID links and ordered root first.
 			// For example, object C with parent B and grandparent A gives [A, B, C].
-			XmlFile parent = activeUri[DomainList.idID] as XmlFile;
+			XmlFile parent = xmlFile[DomainList.idID] as XmlFile;
 			while (parent != null && !chain.Contains(parent))
 			{
 				// Insert at the front keeps the chain ordered from root to leaf.
@@ -395,7 +394,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				var layout = rootNode.Nodes[index].Tag as DiskLayout;
 				// Reference comparison: only the node holding this exact OrderEditor instance
 				// matches.
-				if ((object)layout.Data == (object)sessionToken.ExitNetwork.OrderEditor)
+				if ((object)layout.Data == (object)factory.ExitNetwork.OrderEditor)
 				{
 					ownerNode = rootNode.Nodes[index];
 					break;
@@ -453,9 +452,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// Focusing the node raises FocusedNodeChanged, which updates the property page. Showing
 		/// the panel makes the change visible even if the panel was hidden.
 		/// </summary>
-		internal void RemoveBookmark(TreeListNode activeUri)
+		internal void RemoveBookmark(TreeListNode node)
 		{
-			lineSet.FocusedNode = activeUri;
+			lineSet.FocusedNode = node;
 			previousOptions.Show();
 		}
 		
@@ -467,11 +466,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		{
 			// Closes the disk document of the previous file first, so it never shows data from the
 			// old factory.
-			if (lastSyncObject != null)
+			if (diskDocument != null)
 			{
-				cancelToken.RemoveDocument(lastSyncObject.Control);
-				lastSyncObject.Dispose();
-				lastSyncObject = null;
+				cancelToken.RemoveDocument(diskDocument.Control);
+				diskDocument.Dispose();
+				diskDocument = null;
 			}
 			long length = 0;
 			// The file is open only while the factory is built and SplitIcon runs. Everything
@@ -479,12 +478,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			using (FileStream stream = System.IO.File.OpenRead(path))
 			{
 				length = stream.Length;
-				sessionToken = new MethodFactory(stream, password);
+				factory = new MethodFactory(stream, password);
 				// Runs before the stream is closed.
-				SplitIcon(sessionToken);
+				SplitIcon(factory);
 			}
-			string title = ExitPciture(sessionToken.ExitNetwork);
-			int version = ViewTreeNode(sessionToken.ExitNetwork);
+			string title = ExitPciture(factory.ExitNetwork);
+			int version = ViewTreeNode(factory.ExitNetwork);
 			// A non-zero version adds " [MD]" to the status text, as the pages root caption does
 			// for EditIcon.
 			string status = string.Format(Resources.txtAdvanced, title, length, version, version != 0 ? " [MD]" : "");
@@ -495,14 +494,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			previousOptions.Show();
 			
 			//Réinitaliser la vue de travail
-			if (outputAvailable != null)
+			if (propertyDocument != null)
 			{
-				var directory = outputAvailable.Control as DirectoryType;
+				var directory = propertyDocument.Control as DirectoryType;
 				directory.DisablePage(null, null);
 			}
-			UnregisterPane(sessionToken.ExitNetwork, path);
-			SplitDomain(sessionToken.ExitNetwork, path);
-			DisableEmulator(sessionToken.ExitNetwork, path);
+			UnregisterPane(factory.ExitNetwork, path);
+			SplitDomain(factory.ExitNetwork, path);
+			DisableEmulator(factory.ExitNetwork, path);
 		}
 		
 		/// <summary>
@@ -559,14 +558,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// disposed and the list cleared first. The path is stored before loading, so a later
 		/// reload or save uses it even if this load fails.
 		/// </summary>
-		internal void TestPciture(string activeUri)
+		internal void TestPciture(string path)
 		{
-			foreach (var layout in parentColor)
+			foreach (var layout in streamLayouts)
 			{
 				layout.Dispose();
 			}
-			parentColor.Clear();
-			firstNames = activeUri;
+			streamLayouts.Clear();
+			filePath = path;
 			
 			// The first attempt uses an empty password. A BookmarkFactory exception asks for one
 			// and retries. The loop only ends on success, on cancel, or on any other exception,
@@ -576,7 +575,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			{
 				try
 				{
-					EditMenuItem(activeUri, password);
+					EditMenuItem(path, password);
 					break;
 				}
 				catch (BookmarkFactory)
@@ -678,7 +677,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private void CopyCondition()
 		{
 			ResolveMethod();
-			nodeLength.DataSource = sessionToken.ExitNetwork.SaveBuilder;
+			nodeLength.DataSource = factory.ExitNetwork.SaveBuilder;
 		}
 		
 		/// <summary>
@@ -686,8 +685,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		private void UncheckOptions(object sender, EventArgs e)
 		{
-			if (firstNames != null)
-				TestPciture(firstNames);
+			if (filePath != null)
+				TestPciture(filePath);
 		}
 		
 		/// <summary>
@@ -697,8 +696,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private void IncreaseAssistant(object sender, FormClosingEventArgs e)
 		{
 			//Enregistrer la feuille active
-			if (lastSyncObject != null)
-				(lastSyncObject.Control as SymbolOptions).BuildAssembly();
+			if (diskDocument != null)
+				(diskDocument.Control as SymbolOptions).BuildAssembly();
 		}
 		
 		private void ReplaceAssembly(object sender, ItemClickEventArgs e)
@@ -715,12 +714,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		private void HideQueue(object sender, ItemClickEventArgs e)
 		{
-			if (outputAvailable != null)
+			if (propertyDocument != null)
 			{
-				var directory = outputAvailable.Control as DirectoryType;
+				var directory = propertyDocument.Control as DirectoryType;
 				directory.Reduce();
 			}
-			if (InsertIcon(firstNames))
+			if (InsertIcon(filePath))
 				CopyCondition();
 		}
 
@@ -730,14 +729,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		private void ResolveDeployment(object sender, ItemClickEventArgs e)
 		{
-			if (outputAvailable != null)
+			if (propertyDocument != null)
 			{
-				var directory = outputAvailable.Control as DirectoryType;
+				var directory = propertyDocument.Control as DirectoryType;
 				directory.Reduce();
 			}
 			if (idEnabled.ShowDialog() == DialogResult.OK)
 			{
-				firstNames = idEnabled.FileName;
+				filePath = idEnabled.FileName;
 				if (InsertIcon(idEnabled.FileName))
 					CopyCondition();
 			}
@@ -822,9 +821,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private void PrintQueue(object sender, BeforeFocusNodeEventArgs e)
 		{
 			//Evénement déclaché lorsqu'un item est sélectionner dans la vue montage (TreeList)
-			if (outputAvailable != null)
+			if (propertyDocument != null)
 			{
-				var directory = outputAvailable.Control as DirectoryType;
+				var directory = propertyDocument.Control as DirectoryType;
 				directory.Reduce();
 			}
 		}
@@ -841,13 +840,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (e.Node == null)
 				return;
 
-			if (outputAvailable == null)
+			if (propertyDocument == null)
 			{
 				directory = new DirectoryType();
-				outputAvailable = cancelToken.AddDocument(directory);
-				outputAvailable.ImageIndex = 8;
+				propertyDocument = cancelToken.AddDocument(directory);
+				propertyDocument.ImageIndex = 8;
 			}
-			directory = outputAvailable.Control as DirectoryType;
+			directory = propertyDocument.Control as DirectoryType;
 			var itemSet = e.Node.Tag as MenuItemSet;
 			// The root has no single object, so a temporary XmlFile holding the two top entries is
 			// shown instead.
@@ -857,7 +856,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				options[DomainList.colorEnabled] = itemSet.OrderEditor;
 				options[DomainList.lineAvailable] = itemSet.EnableActivity;
 				directory.DisablePage(options, e.Node);
-				outputAvailable.Caption = Resources.txtOptions;
+				propertyDocument.Caption = Resources.txtOptions;
 			}
 			else
 			{
@@ -867,7 +866,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				if (xmlFile != null)
 				{
 					directory.DisablePage(xmlFile, e.Node);
-					outputAvailable.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
+					propertyDocument.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
 				}
 				else
 				{
@@ -885,7 +884,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						}
 						xmlFile = layout.Data as XmlFile;
 						directory.DisablePage(xmlFile, e.Node);
-						outputAvailable.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
+						propertyDocument.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
 					}
 					else
 					{
@@ -894,7 +893,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						if (nodeFile != null)
 						{
 							directory.DisablePage(nodeFile, e.Node);
-							outputAvailable.Caption = string.Format(Resources.txtDynamicCacheInfo, nodeFile.ExtractReference, nodeFile.AllocateMemory);
+							propertyDocument.Caption = string.Format(Resources.txtDynamicCacheInfo, nodeFile.ExtractReference, nodeFile.AllocateMemory);
 						}
 						else if (e.OldNode == null || (e.OldNode.Tag as DiskLayout).Data is XmlFile)
 						{
@@ -907,14 +906,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 							}
 							xmlFile = layout.Data as XmlFile;
 							directory.DisablePage(xmlFile, e.Node);
-							outputAvailable.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
+							propertyDocument.Caption = string.Format(Resources.txtDynamicCacheInfo, xmlFile.ExtractReference, xmlFile.AllocateMemory);
 						}
 					}
 				}
 			}
 			// The property document is activated again only when it is already the active tab. A
 			// selection change therefore never takes focus from another tab.
-			if (cancelToken.ActiveDocument == outputAvailable)
+			if (cancelToken.ActiveDocument == propertyDocument)
 				cancelToken.ActivateDocument(directory);
 		}
 		
@@ -1099,16 +1098,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			XmlFile xmlFile = (parentNode.Tag as DiskLayout).Data as XmlFile;
 
 			PageInfo page;
-			if (categoryAvailable == null)
+			if (pageDocument == null)
 			{
 				page = new PageInfo();
-				categoryAvailable = cancelToken.AddDocument(page);
-				categoryAvailable.ImageIndex = 10;
+				pageDocument = cancelToken.AddDocument(page);
+				pageDocument.ImageIndex = 10;
 			}
-			categoryAvailable.Caption = string.Format(Resources.txtAssocTitle, xmlFile.ExtractReference, xmlFile.AllocateMemory);
-			page = categoryAvailable.Control as PageInfo;
+			pageDocument.Caption = string.Format(Resources.txtAssocTitle, xmlFile.ExtractReference, xmlFile.AllocateMemory);
+			page = pageDocument.Control as PageInfo;
 			page.AttachToolbar(resolver.OpenStream);
-			if (cancelToken.ActiveDocument == categoryAvailable)
+			if (cancelToken.ActiveDocument == pageDocument)
 				cancelToken.ActivateDocument(page);
 		}
 
@@ -1162,7 +1161,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				{
 					var form = new ResourceEventArgs();
 					form.ExitNetwork(Resources.txtAIC, Resources.txtAICTitle, '7', namesID);
-					form.DisposeProject(sessionToken.ExitNetwork, firstNames, namesID);
+					form.DisposeProject(factory.ExitNetwork, filePath, namesID);
 					dialog = form;
 					source = form;
 					break;
@@ -1242,7 +1241,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				{
 					var form = new ResourceEventArgs();
 					form.ExitNetwork(Resources.txtAIC, Resources.txtAICTitle, '<', namesID);
-					form.DisposeProject(sessionToken.ExitNetwork, firstNames, namesID);
+					form.DisposeProject(factory.ExitNetwork, filePath, namesID);
 					dialog = form;
 					source = form;
 					break;
@@ -1335,7 +1334,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				case "Monitor": {
 					var form = new ResourceEventArgs();
 					form.ExitNetwork(Resources.txtCD, Resources.txtCDTitle, 'A', namesID);
-					form.DisposeProject(sessionToken.ExitNetwork, firstNames, namesID);
+					form.DisposeProject(factory.ExitNetwork, filePath, namesID);
 					dialog = form;
 					source = form;
 					break;
@@ -1395,7 +1394,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				case "Monitor": {
 					var form = new ResourceEventArgs();
 					form.ExitNetwork(Resources.txtCD, Resources.txtCDTitle, 'F', namesID);
-					form.DisposeProject(sessionToken.ExitNetwork, firstNames, namesID);
+					form.DisposeProject(factory.ExitNetwork, filePath, namesID);
 					dialog = form;
 					source = form;
 					break;
@@ -1498,22 +1497,22 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (tag == null)
 				return;
 			// A disk document whose control is gone is recreated rather than reused.
-			if (lastSyncObject == null || lastSyncObject.Control == null) {
+			if (diskDocument == null || diskDocument.Control == null) {
 				options = new SymbolOptions();
-				lastSyncObject = cancelToken.AddDocument(options);
-				lastSyncObject.ImageIndex = 14;
+				diskDocument = cancelToken.AddDocument(options);
+				diskDocument.ImageIndex = 14;
 			}
-			options = lastSyncObject.Control as SymbolOptions;
+			options = diskDocument.Control as SymbolOptions;
 			int deviceIndex = (int)tag[0];
 			PackageResolver resolver = tag[1] as PackageResolver;
 			// On first focus, tag[1] holds the device entry. The resolver is looked up and cached
 			// in the tag so later visits reuse it.
 			if (resolver == null) {
-				resolver = sessionToken.SaveDevice[deviceIndex];
+				resolver = factory.SaveDevice[deviceIndex];
 				tag[1] = resolver;
 			}
-			options.DisconnectFile(sessionToken, deviceIndex);
-			lastSyncObject.Caption = string.Format(Resources.UADisk, deviceIndex + 1);
+			options.DisconnectFile(factory, deviceIndex);
+			diskDocument.Caption = string.Format(Resources.UADisk, deviceIndex + 1);
 			cancelToken.ActivateDocument(options);
 		}
 
@@ -1522,11 +1521,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// disposed control.
 		/// </summary>
 		private void OpenPciture(object sender, DocumentEventArgs e) {
-			if (e.Document == outputAvailable) {
-				outputAvailable = null;
+			if (e.Document == propertyDocument) {
+				propertyDocument = null;
 			}
-			if (e.Document == userDataSet) {
-				userDataSet = null;
+			if (e.Document == editorDocument) {
+				editorDocument = null;
 			}
 		}
 
@@ -1586,14 +1585,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		/// <summary>
-		/// Jumps from a device in the pages tree to its object in the object tree. activeUri is the
+		/// Jumps from a device in the pages tree to its object in the object tree. menuNode is the
 		/// node remembered by ReplacePlugin when its menu opened.
 		/// </summary>
 		private void GenerateLine(object sender, EventArgs e) {
-			object[] tag = activeUri.Tag as object[];
+			object[] tag = menuNode.Tag as object[];
 			PackageResolver resolver = tag[1] as PackageResolver;
 			if (resolver == null) {
-				resolver = sessionToken.SaveDevice[(int)tag[0]];
+				resolver = factory.SaveDevice[(int)tag[0]];
 				tag[1] = resolver;
 			}
 
@@ -1620,7 +1619,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				resolver = new PackageResolver(deviceFile, 0, false, false);
 			}
 			if (deviceFile != null) {
-				int deviceIndex = sessionToken.ExitNetwork.SearchToolbox.SaveDevice.IndexOf(deviceFile);
+				int deviceIndex = factory.ExitNetwork.SearchToolbox.SaveDevice.IndexOf(deviceFile);
 				FileHelper editor = null;
 				for (int index = 0; index < cancelToken.Documents.Count; index++) {
 					editor = cancelToken.Documents[index].Control as FileHelper;
@@ -1654,9 +1653,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 						editor = new FileHelper();
 						editor.RebuildBuilder = deviceFile;
 						editor.ResolveSelection(addin.EditComponent);
-						userDataSet = cancelToken.AddDocument(editor);
-						userDataSet.ImageIndex = 14;
-						userDataSet.Caption = string.Format(Resources.UADisk, deviceIndex + 1);
+						editorDocument = cancelToken.AddDocument(editor);
+						editorDocument.ImageIndex = 14;
+						editorDocument.Caption = string.Format(Resources.UADisk, deviceIndex + 1);
 						cancelToken.ActivateDocument(editor);
 					}, scheduler);
 					loading.Start();
@@ -1671,8 +1670,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		private void ReplacePlugin(object sender, PopupMenuShowingEventArgs e) {
 			if (e.Menu is TreeListNodeMenu) {
-				activeUri = ((TreeListNodeMenu)e.Menu).Node;
-				if (activeUri.Tag is object[] tag) {
+				menuNode = ((TreeListNodeMenu)e.Menu).Node;
+				if (menuNode.Tag is object[] tag) {
 					e.Menu.Items.Add(new DXMenuItem(Resources.txtUH, GenerateLine));
 					e.Menu.Items.Add(new DXMenuItem(Resources.txtEditPage, ShowServer) { Tag = new object[] { tag[1] as XmlFile, tag[1] } });
 				}
@@ -1686,14 +1685,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private void QuoteConnection(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
 			DirectoryType directory = null;
-			if (outputAvailable == null)
+			if (propertyDocument == null)
 			{
 				directory = new DirectoryType();
-				outputAvailable = cancelToken.AddDocument(directory);
-				outputAvailable.ImageIndex = 8;
+				propertyDocument = cancelToken.AddDocument(directory);
+				propertyDocument.ImageIndex = 8;
 			}
 
-			directory = outputAvailable.Control as DirectoryType;
+			directory = propertyDocument.Control as DirectoryType;
 			var gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 			ConfigContext selectRow = gridView.FocusedRowObject as ConfigContext;
 			XmlFile targetSymbol = null;
@@ -1707,7 +1706,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				if (targetSymbol == null)
 				{
 					targetSymbol = new XmlFile();
-					targetUri = Array.IndexOf(sessionToken.ExitNetwork.SearchToolbox.UnregisterActivity, selectRow);
+					targetUri = Array.IndexOf(factory.ExitNetwork.SearchToolbox.UnregisterActivity, selectRow);
 					targetSymbol[DomainList.activeRoot] = selectRow.ShowToolbox;
 				}
 				else
@@ -1718,13 +1717,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (targetSymbol != null)
 			{
 				directory.DisablePage(targetSymbol, null);
-				outputAvailable.Caption = string.Format(Resources.txtDynamicCacheInfo, targetUri, targetSymbol.AllocateMemory);
+				propertyDocument.Caption = string.Format(Resources.txtDynamicCacheInfo, targetUri, targetSymbol.AllocateMemory);
 			}
 			else
 			{
 				// An empty or value-less row clears the page and gives it the generic caption.
 				directory.DisablePage(null, null);
-				outputAvailable.Caption = Resources.txtMenuItemData;
+				propertyDocument.Caption = Resources.txtMenuItemData;
 			}
 
 			cancelToken.ActivateDocument(directory);

@@ -65,7 +65,7 @@ public class EditorTests
 			var entry = tree.AppendNode(new object[] { "entry" }, parent, New("DiskLayout", owner, New("SelectionResolver", bytes)));
 
 			Click(form, "ToggleSymbol", entry);
-			var document = (BaseDocument)Get(form, "categoryAvailable");
+			var document = (BaseDocument)Get(form, "pageDocument");
 			var page = Assert.IsType<PageInfo>(document.Control);
 			// One character a byte, the byte's own code (Latin-1), whatever the system's code page.
 			Assert.Equal("A\u00e9\u00ff\u0080~", ((Control)Get(page, "contentMemoEdit")).Text);
@@ -74,7 +74,7 @@ public class EditorTests
 			// A second stream replaces the text of the same page.
 			var other = tree.AppendNode(new object[] { "other" }, parent, New("DiskLayout", owner, New("SelectionResolver", new byte[] { 0x42 })));
 			Click(form, "ToggleSymbol", other);
-			Assert.Same(document, Get(form, "categoryAvailable"));
+			Assert.Same(document, Get(form, "pageDocument"));
 			Assert.Equal(1, ((BaseView)Get(form, "cancelToken")).Documents.Count(d => d.Control is PageInfo));
 			Assert.Equal("B", ((Control)Get(page, "contentMemoEdit")).Text);
 
@@ -95,7 +95,7 @@ public class EditorTests
 			// A stream node of the previous document still follows its object.
 			var tree = new TreeList();
 			var value = New("SelectionResolver", "old");
-			var layouts = (System.Collections.IList)Get(form, "parentColor");
+			var layouts = (System.Collections.IList)Get(form, "streamLayouts");
 			layouts.Add(New("StreamLayout", value, tree.AppendNode(new object[] { "old" }, null), "old"));
 
 			Answering(dialog =>
@@ -111,7 +111,7 @@ public class EditorTests
 			var box = Assert.Single(shown);
 			Assert.IsNotType<ReferenceType>(box);
 			Assert.Contains(Path.GetFileName(path), (string)Get(box, "msgbox_text"));
-			Assert.Equal(path, Get(form, "firstNames"));
+			Assert.Equal(path, Get(form, "filePath"));
 			Assert.Empty(layouts);
 			Assert.Null(Get(value, "br"));
 		}
