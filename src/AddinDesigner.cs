@@ -167,33 +167,33 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Loads a new instance of the <see cref="AddinDesigner"/> class contained in the specified file.
 	/// </summary>
-	/// <param name="activeUri">The absolute path of the file.</param>
+	/// <param name="path">The absolute path of the file.</param>
 	/// <returns>A new instance of the <see cref="AddinDesigner"/> class.</returns>
 	/// <remarks>This method can throw any of the exceptions that <see cref="FileStream"/> can throw.</remarks>
     public static AddinDesigner SortFile(
-      string activeUri)
+      string path)
     {
-      return SortFile(activeUri, null);
+      return SortFile(path, null);
     }
 
 	/// <summary>
 	/// Loads a new instance of the <see cref="AddinDesigner"/> class contained in the specified file.
 	/// </summary>
-	/// <param name="activeUri">The absolute path of the file.</param>
-	/// <param name="firstNames">The value passed on when reading the data (may be <b>null</b>).</param>
+	/// <param name="path">The absolute path of the file.</param>
+	/// <param name="password">The value passed on when reading the data (may be <b>null</b>).</param>
 	/// <returns>A new instance of the <see cref="AddinDesigner"/> class.</returns>
 	/// <remarks>This method can throw any of the exceptions that <see cref="FileStream"/> can throw.</remarks>
     public static AddinDesigner SortFile(
-      string activeUri,
-      string firstNames)
+      string path,
+      string password)
     {
       // FileShare.Read lets other readers open the file while it is parsed. The finally block
       // closes the stream even if parsing throws.
-      FileStream fs = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
+      FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
 
       try
       {
-        return SortFile(fs, firstNames);
+        return SortFile(fs, password);
       }
       finally
       {
@@ -204,43 +204,43 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified file.
 	/// </summary>
-	/// <param name="activeUri">The file's absolute path.</param>
+	/// <param name="path">The file's absolute path.</param>
 	/// <remarks>
-	/// If <paramref name="activeUri"/> exists, it will be overwritten.
+	/// If <paramref name="path"/> exists, it will be overwritten.
 	/// </remarks>
-    public void SaveBuilder(string activeUri)
+    public void SaveBuilder(string path)
     {
-      SaveBuilder(activeUri, null, false);
+      SaveBuilder(path, null, false);
     }
 
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified file.
 	/// </summary>
-	/// <param name="activeUri">The file's absolute path.</param>
-	/// <param name="firstNames">
+	/// <param name="path">The file's absolute path.</param>
+	/// <param name="handler">
 	/// The ImageList to save with; may be <b>null</b>.
 	/// </param>
 	/// <remarks>
-	/// If <paramref name="activeUri"/> exists, it will be overwritten.
+	/// If <paramref name="path"/> exists, it will be overwritten.
 	/// </remarks>
-    public void SaveBuilder(string activeUri, ImageList firstNames)
+    public void SaveBuilder(string path, ImageList handler)
     {
-      SaveBuilder(activeUri, firstNames, false);
+      SaveBuilder(path, handler, false);
     }
 
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified file.
 	/// </summary>
-	/// <param name="activeUri">The file's absolute path.</param>
-	/// <param name="firstNames">The flag passed on when saving.</param>
+	/// <param name="path">The file's absolute path.</param>
+	/// <param name="useXrefStream">The flag passed on when saving.</param>
 	/// <remarks>
-	/// If <paramref name="activeUri"/> exists, it will be overwritten.
+	/// If <paramref name="path"/> exists, it will be overwritten.
 	/// </remarks>
     public void SaveBuilder(
-      string activeUri,
-      bool firstNames)
+      string path,
+      bool useXrefStream)
     {
-      SaveBuilder(activeUri, null, firstNames);
+      SaveBuilder(path, null, useXrefStream);
     }
 
     // main method to save the data to a file:
@@ -248,26 +248,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified file.
 	/// </summary>
-	/// <param name="activeUri">The file's absolute path.</param>
-	/// <param name="firstNames">
+	/// <param name="path">The file's absolute path.</param>
+	/// <param name="handler">
 	/// The ImageList to save with; may be <b>null</b>.
 	/// </param>
-	/// <param name="sessionToken">The flag passed on when saving.</param>
+	/// <param name="useXrefStream">The flag passed on when saving.</param>
 	/// <remarks>
-	/// If <paramref name="activeUri"/> exists, it will be overwritten.
+	/// If <paramref name="path"/> exists, it will be overwritten.
 	/// </remarks>
     public virtual void SaveBuilder(
-      string activeUri,
-      ImageList firstNames,
-      bool sessionToken)
+      string path,
+      ImageList handler,
+      bool useXrefStream)
     {
       // FileMode.Create truncates an existing file. FileShare.None keeps other processes out until
       // the write finishes.
-      FileStream fs = new FileStream(activeUri, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+      FileStream fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
 
       try
       {
-        SaveBuilder(fs, firstNames, sessionToken);
+        SaveBuilder(fs, handler, useXrefStream);
         // The flush and close run on the success path. The finally block closes again when the
         // stream write throws.
         fs.Flush();
@@ -284,41 +284,41 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Loads a new instance of the <see cref="AddinDesigner"/> class contained in the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">
+	/// <param name="stream">
 	/// The <see cref="Stream"/> from where to load the instance's data.
 	/// </param>
 	/// <returns>A new instance of the <see cref="AddinDesigner"/> class.</returns>
     public static AddinDesigner SortFile(
-      Stream activeUri)
+      Stream stream)
     {
-      return SortFile(activeUri, null);
+      return SortFile(stream, null);
     }
 
 	/// <summary>
 	/// Loads a new instance of the <see cref="AddinDesigner"/> class contained in the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">
+	/// <param name="stream">
 	/// The <see cref="Stream"/> from where to load the instance's data.
 	/// </param>
-	/// <param name="firstNames">The value passed on when reading the data (may be <b>null</b>).</param>
+	/// <param name="password">The value passed on when reading the data (may be <b>null</b>).</param>
 	/// <returns>A new instance of the <see cref="AddinDesigner"/> class.</returns>
     public static AddinDesigner SortFile(
-      Stream activeUri,
-      string firstNames)
+      Stream stream,
+      string password)
     {
       AddinDesigner result = null;
 
       // The parsed content decides the subclass. Without an entry under idAvailable, the result is
       // a MethodFactory; otherwise it is a ComponentOptions.
-      MenuItemSet elmd = new MenuItemSet(activeUri, firstNames);
+      MenuItemSet itemSet = new MenuItemSet(stream, password);
 
-      if (elmd.OrderEditor[DomainList.idAvailable] == null)
+      if (itemSet.OrderEditor[DomainList.idAvailable] == null)
       {
-        result = new MethodFactory(elmd);
+        result = new MethodFactory(itemSet);
       }
       else
       {
-        result = new ComponentOptions(elmd);
+        result = new ComponentOptions(itemSet);
       }
 
       return result;
@@ -327,36 +327,36 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">The <see cref="Stream"/> where to save the data to.</param>
-    public void SaveBuilder(Stream activeUri)
+	/// <param name="stream">The <see cref="Stream"/> where to save the data to.</param>
+    public void SaveBuilder(Stream stream)
     {
-      SaveBuilder(activeUri, null);
+      SaveBuilder(stream, null);
     }
 
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">The <see cref="Stream"/> where to save the data to.</param>
-	/// <param name="firstNames">
+	/// <param name="stream">The <see cref="Stream"/> where to save the data to.</param>
+	/// <param name="handler">
 	/// The ImageList to save with; may be <b>null</b>.
 	/// </param>
     public void SaveBuilder(
-      Stream activeUri,
-      ImageList firstNames)
+      Stream stream,
+      ImageList handler)
     {
-      SaveBuilder(activeUri, firstNames, false);
+      SaveBuilder(stream, handler, false);
     }
 
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">The <see cref="Stream"/> where to save the data to.</param>
-	/// <param name="firstNames">The flag passed on when saving.</param>
+	/// <param name="stream">The <see cref="Stream"/> where to save the data to.</param>
+	/// <param name="useXrefStream">The flag passed on when saving.</param>
     public void SaveBuilder(
-      Stream activeUri,
-      bool firstNames)
+      Stream stream,
+      bool useXrefStream)
     {
-      SaveBuilder(activeUri, null, firstNames);
+      SaveBuilder(stream, null, useXrefStream);
     }
 
     // main method to save the data to a stream:

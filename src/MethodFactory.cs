@@ -33,20 +33,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.ReplaceOptions(this.firstNames);
 		}
 
-		public MethodFactory(string activeUri) : this(activeUri, (string)null)
+		public MethodFactory(string path) : this(path, (string)null)
 		{}
 
-		public MethodFactory(string activeUri, string firstNames)
+		public MethodFactory(string path, string password)
 		{
 			// Read-only open of an existing file; the stream is closed once the document is built.
-			FileStream a = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
+			FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
 			try
 			{
-				this.ReplaceOptions(new MenuItemSet(a, firstNames));
+				this.ReplaceOptions(new MenuItemSet(stream, password));
 			}
 			finally
 			{
-				a.Close();
+				stream.Close();
 			}
 		}
 
@@ -54,22 +54,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Reads the document from the stream; a wrong password ends in the BookmarkFactory exception
 		/// of MenuItemSet. The caller keeps ownership of the stream.
 		/// </summary>
-		public MethodFactory(Stream activeUri, string firstNames)
+		public MethodFactory(Stream stream, string password)
 		{
-			this.ReplaceOptions(new MenuItemSet(activeUri, firstNames));
+			this.ReplaceOptions(new MenuItemSet(stream, password));
 		}
 
 		/// <summary>
 		/// Reads only the parts of the document that the options select.
 		/// </summary>
-		public MethodFactory(Stream activeUri, string firstNames, TreeNodeType sessionToken)
+		public MethodFactory(Stream stream, string password, TreeNodeType options)
 		{
-			this.ReplaceOptions(new MenuItemSet(activeUri, firstNames, sessionToken));
+			this.ReplaceOptions(new MenuItemSet(stream, password, options));
 		}
 
-		internal MethodFactory(MenuItemSet activeUri)
+		internal MethodFactory(MenuItemSet itemSet)
 		{
-			this.ReplaceOptions(activeUri);
+			this.ReplaceOptions(itemSet);
 		}
 
 		#endregion
@@ -93,10 +93,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.form = new ConditionToken(this, catalog);
 			this.form.DeleteIcon();
 
-			PaneScope a = catalog[DomainList.firstSession] as PaneScope;
-			if (a != null)
+			PaneScope optionalContentScope = catalog[DomainList.firstSession] as PaneScope;
+			if (optionalContentScope != null)
 			{
-				this.optionalContent = new StreamTree(a);
+				this.optionalContent = new StreamTree(optionalContentScope);
 			}
 
 			// Outline entries link to the outlines dictionary of the catalog, so it must exist
@@ -108,17 +108,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.outlines = new IconQueue(null);
 			this.outlines.FormatNetwork = this;
 
-			PaneScope b = catalog[DomainList.rootManager] as PaneScope;
-			if (b != null)
+			PaneScope structureRoot = catalog[DomainList.rootManager] as PaneScope;
+			if (structureRoot != null)
 			{
-				this.structure = new TreeNodeStack(b, this);
+				this.structure = new TreeNodeStack(structureRoot, this);
 				this.structure.AttachToolbar = this;
 			}
 
-			PcitureLayout c = catalog[DomainList.previousPropStore] as PcitureLayout;
-			if (c != null)
+			PcitureLayout metadataStream = catalog[DomainList.previousPropStore] as PcitureLayout;
+			if (metadataStream != null)
 			{
-				this.metadata = new AssemblySite(c);
+				this.metadata = new AssemblySite(metadataStream);
 			}
 			else
 			{
@@ -250,7 +250,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the structure tree's parent tree is renumbered. The identifier itself is stored by the
 		/// caller once the save goes ahead.
 		/// </summary>
-		internal void InsertIcon(int activeUri)
+		internal void InsertIcon(int id)
 		{
 			if (this.structure != null)
 			{
@@ -262,10 +262,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// Same order as the base: the random source is taken first, and the identifier is
 			// assigned on the first save only.
-			Random a = this.firstNames.SelectServer();
+			Random random = this.firstNames.SelectServer();
 			if (this.activeUri == -1)
 			{
-				this.activeUri = a.Next();
+				this.activeUri = random.Next();
 			}
 			this.InsertIcon(this.activeUri);
 			this.firstNames.OpenConnection(activeUri, this.sessionToken, this.outputAvailable, firstNames, sessionToken, this.activeUri);
