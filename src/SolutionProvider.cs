@@ -5,15 +5,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class SolutionProvider : DiskLayout
     {
-        private int activeUri;
+        private int index;
 
-        public SolutionProvider(IconType activeUri, IconType firstNames, int sessionToken) : base(activeUri, firstNames)
+        public SolutionProvider(IconType owner, IconType data, int index) : base(owner, data)
         {
             // The index goes through the property, which only stores into the backing field.
-            Index = sessionToken;
+            Index = index;
             Type = (char)LineTableEditorAttribute.AllocateDockingPane(14520);
         }
 
-        public int Index { get => activeUri; set => activeUri = value; }
+        public int Index { get => index; set => index = value; }
     }
 }

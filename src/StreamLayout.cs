@@ -9,19 +9,19 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class StreamLayout : IDisposable
     {
-        private IconType activeUri;
-        private TreeListNode firstNames;
-        private string sessionToken;
-        private bool outputAvailable = false;
+        private IconType data;
+        private TreeListNode node;
+        private string caption;
+        private bool disposed = false;
 
-        internal StreamLayout(IconType activeUri, TreeListNode firstNames, string sessionToken)
+        internal StreamLayout(IconType data, TreeListNode node, string caption)
         {
-            this.activeUri = activeUri;
+            this.data = data;
             // The subscription keeps this instance reachable from the object, so it must be
             // removed in Dispose.
-            this.activeUri.sessionMap += BuildAssembly;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+            this.data.sessionMap += BuildAssembly;
+            this.node = node;
+            this.caption = caption;
 
         }
 
@@ -29,34 +29,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Rebuilds the caption from the stored prefix, a separator, the object's string form and
         /// an optional text pair.
         /// </summary>
-        void BuildAssembly(object activeUri, EventArgs firstNames)
+        void BuildAssembly(object sender, EventArgs e)
         {
             string s1 = "";
             string s2 = "";
             // The extra texts appear only for one GenerateLine value; otherwise s1 and s2 stay
             // empty.
-            if ((int)this.activeUri.GenerateLine == LineTableEditorAttribute.AllocateDockingPane(14588))
+            if ((int)this.data.GenerateLine == LineTableEditorAttribute.AllocateDockingPane(14588))
             {
                 s1 = ToolboxStream.ListImage(22181);
                 s2 = ToolboxStream.ListImage(5000);
             }
             // The cast to object keeps SetValue from treating the integer as a column index.
-            this.firstNames.SetValue((object)LineTableEditorAttribute.AllocateDockingPane(14592), sessionToken + ToolboxStream.ListImage(1317) + s1 + this.activeUri + s2);
+            this.node.SetValue((object)LineTableEditorAttribute.AllocateDockingPane(14592), caption + ToolboxStream.ListImage(1317) + s1 + this.data + s2);
         }
 
         /// <summary>
         /// The flag makes repeated calls harmless, so the unsubscribe runs at most once.
         /// </summary>
-        protected virtual void FormatNetwork(bool activeUri)
+        protected virtual void FormatNetwork(bool disposing)
         {
-            if (outputAvailable == false)
+            if (disposed == false)
             {
-                // The handler is removed only when activeUri is true, as it is in Dispose.
-                if (activeUri == true)
+                // The handler is removed only when disposing is true, as it is in Dispose.
+                if (disposing == true)
                 {
-                    this.activeUri.sessionMap -= BuildAssembly;
+                    this.data.sessionMap -= BuildAssembly;
                 }
-                outputAvailable = true;
+                disposed = true;
             }
         }
 
