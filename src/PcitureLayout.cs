@@ -15,7 +15,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal PcitureLayout(Dictionary<StubToken, IconType> activeUri) : base(activeUri)
+        internal PcitureLayout(Dictionary<StubToken, IconType> entries) : base(entries)
         {
         }
 
@@ -150,13 +150,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Loads the stream for two modes only. Any other RegistryService value returns with
         /// nothing changed and no error.
         /// </summary>
-        public void EnableForm(global::System.IO.Stream activeUri, RegistryService firstNames)
+        public void EnableForm(global::System.IO.Stream input, RegistryService mode)
         {
-            if (activeUri == null)
+            if (input == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(552031));
             }
-            RegistryService registryService = firstNames;
+            RegistryService registryService = mode;
             RegistryService registryService2 = registryService;
             if (registryService2 != RegistryService.adSkeleton)
             {
@@ -170,7 +170,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The dictionary entry is set before the stream is attached, so the stored entry
                 // matches how the data was loaded.
                 base[DomainList.parentKeywords] = DomainList.nextWrapper;
-                this.ReplaceCommand = CommandFactory.AttachToolbar(activeUri);
+                this.ReplaceCommand = CommandFactory.AttachToolbar(input);
                 return;
             }
             // In this mode the input goes through MenuContext into a fresh OptionsSet, and that
@@ -178,7 +178,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             base[DomainList.parentKeywords] = DomainList.currentOutput;
             MenuContext menuContext = new MenuContext(new PaneScope());
             OptionsSet options = new OptionsSet();
-            menuContext.BuildSymbol(activeUri, options);
+            menuContext.BuildSymbol(input, options);
             this.ReplaceCommand = options;
         }
 
@@ -220,38 +220,38 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override void OpenConnection(object activeUri, long firstNames)
         {
-            BuilderFactory nameGroup = activeUri as BuilderFactory;
+            BuilderFactory writer = activeUri as BuilderFactory;
             // Remembers the writer, which ViewContext compares against later.
-            this.generatorMap = nameGroup.PublishTreeNode;
+            this.generatorMap = writer.PublishTreeNode;
             ActivityResolver activityResolver = this.idEnabled;
             if (activityResolver != null)
             {
                 // Transforms the stream with the writer's reference when that reference is a
                 // MemoryList. The length entry is set afterwards, so it records the bytes actually
                 // written.
-                if ((nameGroup.CloseReference is MemoryList ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892403))
+                if ((writer.CloseReference is MemoryList ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892403))
                 {
-                    activityResolver = activityResolver.OrderEditor(nameGroup.CloseReference, (int)this.JoinTreeNode, LineTableEditorAttribute.AllocateDockingPane(1892407));
+                    activityResolver = activityResolver.OrderEditor(writer.CloseReference, (int)this.JoinTreeNode, LineTableEditorAttribute.AllocateDockingPane(1892407));
                 }
                 base[ToolboxStream.ListImage(520713)] = new ContextHelper((double)activityResolver.Length);
             }
             // Stores the stream position as this object's offset before any bytes are written. The
             // offset must point at the object header.
-            nameGroup.FormatTreeNode[this.JoinTreeNode] = nameGroup.AttachToolbar.Position;
+            writer.FormatTreeNode[this.JoinTreeNode] = writer.AttachToolbar.Position;
             long[] header = new long[LineTableEditorAttribute.AllocateDockingPane(1892411)];
             header[LineTableEditorAttribute.AllocateDockingPane(1892415)] = this.JoinTreeNode;
-            IconFactory.DisconnectFile(nameGroup.AttachToolbar, header);
-            nameGroup.AttachToolbar.Write(IconType.uriInstance, LineTableEditorAttribute.AllocateDockingPane(1892419), IconType.categoryInstance);
+            IconFactory.DisconnectFile(writer.AttachToolbar, header);
+            writer.AttachToolbar.Write(IconType.uriInstance, LineTableEditorAttribute.AllocateDockingPane(1892419), IconType.categoryInstance);
             // Dictionary entries are written after the length entry is set and before the stream
             // body. The stream body goes between the two markers only when a stream exists.
-            this.UncheckOptions(nameGroup, this.JoinTreeNode);
+            this.UncheckOptions(writer, this.JoinTreeNode);
             if (activityResolver != null)
             {
-                nameGroup.AttachToolbar.Write(IconType.childValues, LineTableEditorAttribute.AllocateDockingPane(1892423), IconType.childLog);
-                activityResolver.WriteTo(nameGroup.AttachToolbar);
-                nameGroup.AttachToolbar.Write(IconType.firstMessage, LineTableEditorAttribute.AllocateDockingPane(1892427), IconType.previousOptions);
+                writer.AttachToolbar.Write(IconType.childValues, LineTableEditorAttribute.AllocateDockingPane(1892423), IconType.childLog);
+                activityResolver.WriteTo(writer.AttachToolbar);
+                writer.AttachToolbar.Write(IconType.firstMessage, LineTableEditorAttribute.AllocateDockingPane(1892427), IconType.previousOptions);
             }
-            nameGroup.AttachToolbar.Write(IconType.uriDisposed, LineTableEditorAttribute.AllocateDockingPane(1892431), IconType.activeColor);
+            writer.AttachToolbar.Write(IconType.uriDisposed, LineTableEditorAttribute.AllocateDockingPane(1892431), IconType.activeColor);
         }
 
         /// <summary>
@@ -260,19 +260,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected internal override bool UnregisterActivity(IconType activeUri)
         {
-            PcitureLayout restoreLibrary = activeUri as PcitureLayout;
-            if (restoreLibrary == null)
+            PcitureLayout other = activeUri as PcitureLayout;
+            if (other == null)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892435) != 0;
             }
-            bool compareLengths = restoreLibrary.ReplaceCommand == null
+            bool compareLengths = other.ReplaceCommand == null
                 ? this.ReplaceCommand == null
                 : this.ReplaceCommand != null;
             if (!compareLengths)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892451) != 0;
             }
-            if (restoreLibrary.ReplaceCommand != null && (restoreLibrary.ReplaceCommand.Length == this.ReplaceCommand.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892443))
+            if (other.ReplaceCommand != null && (other.ReplaceCommand.Length == this.ReplaceCommand.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892443))
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892447) != 0;
             }

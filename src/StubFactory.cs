@@ -131,10 +131,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Swaps in a temporary editor for one run and then puts the previous one back. The restore
         /// step is reached only if ResolveMethod returns normally.
         /// </summary>
-        internal void IncreaseAssistant(PcitureLayout activeUri)
+        internal void IncreaseAssistant(PcitureLayout layout)
         {
             SolutionEditor previous = firstNames;
-            firstNames = new EmulatorHelper(activeUri);
+            firstNames = new EmulatorHelper(layout);
             ResolveMethod();
             firstNames = previous;
         }
@@ -142,9 +142,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Does nothing when the lookup does not give an ImageEditor.
         /// </summary>
-        internal void ReplaceAssembly(PaneScope activeUri)
+        internal void ReplaceAssembly(PaneScope scope)
         {
-            ImageEditor editor = ClientLayout.FormatNetwork(activeUri) as ImageEditor;
+            ImageEditor editor = ClientLayout.FormatNetwork(scope) as ImageEditor;
             if (editor != null)
             {
                 SolutionEditor previous = firstNames;
@@ -462,7 +462,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Private Field
 
-        private PackageResolver activeUri;
+        private PackageResolver director;
 
         #endregion
 
@@ -471,13 +471,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// A null director throws ArgumentNullException.
         /// </summary>
-        public ConditionList(PackageResolver activeUri)
+        public ConditionList(PackageResolver director)
         {
-            if (activeUri == null)
+            if (director == null)
             {
                 throw new ArgumentNullException("director");
             }
-            this.activeUri = activeUri;
+            this.director = director;
         }
 
         #endregion
@@ -488,10 +488,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Assigns this director to the serializer before running it. The assignment stays in place
         /// after the run returns.
         /// </summary>
-        public void ListImage(MenuItemSerializer activeUri)
+        public void ListImage(MenuItemSerializer serializer)
         {
-            activeUri.CopyCondition = this.activeUri;
-            activeUri.ResolveMethod();
+            serializer.CopyCondition = this.director;
+            serializer.ResolveMethod();
         }
 
         #endregion
