@@ -22,17 +22,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Editor this operator belongs to. It is set only from inside the assembly and is read by
         /// derived types when they resolve resources.
         /// </summary>
-        private SolutionEditor queryDisposed;
+        private SolutionEditor editor;
 
-        private PDFContentStreamOperatorType uriInstance;
+        private PDFContentStreamOperatorType operatorType;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="DriveList"/> class.
         /// </summary>
-        /// <param name="activeUri">The operator type.</param>
-        public DriveList(PDFContentStreamOperatorType activeUri)
+        /// <param name="type">The operator type.</param>
+        public DriveList(PDFContentStreamOperatorType type)
         {
-            this.uriInstance = activeUri;
+            this.operatorType = type;
         }
 
         /// <summary>
@@ -127,8 +127,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public SolutionEditor ExtractReference
         {
-            get { return queryDisposed; }
-            internal set { queryDisposed = value; }
+            get { return editor; }
+            internal set { editor = value; }
         }
         
         /// <summary>
@@ -138,11 +138,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return uriInstance;
+                return operatorType;
             }
             set
             {
-                uriInstance = value;
+                operatorType = value;
             }
         }
 
@@ -154,7 +154,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Throws KeyNotFoundException when the type is not in the static table.
-                return rootPath[uriInstance];
+                return rootPath[operatorType];
             }
         }
 
@@ -166,66 +166,66 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The name comes from the table, so an unknown type throws here before anything is
             // written.
-            IconFactory.ListImage(activeUri, rootPath[uriInstance]);
+            IconFactory.ListImage(activeUri, rootPath[operatorType]);
         }
 
         /// <summary>
         /// Computes the operator code of the specified name.
         /// </summary>
-        /// <param name="activeUri">The string.</param>
+        /// <param name="name">The string.</param>
         /// <returns></returns>
-        internal static PDFContentStreamOperatorType RegisterDisk(string activeUri)
+        internal static PDFContentStreamOperatorType RegisterDisk(string name)
         {
-            int num = LineTableEditorAttribute.AllocateDockingPane(1673910);
-            int num2 = LineTableEditorAttribute.AllocateDockingPane(1673914);
+            int code = LineTableEditorAttribute.AllocateDockingPane(1673910);
+            int weight = LineTableEditorAttribute.AllocateDockingPane(1673914);
             // The loop index starts near the end of the string and moves backward. The test
             // compares a bool-as-int against a constant, so it keeps running while i has not
             // crossed the bound.
-            for (int i = activeUri.Length - LineTableEditorAttribute.AllocateDockingPane(1673918); (i < LineTableEditorAttribute.AllocateDockingPane(1673930) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673934); i = i - LineTableEditorAttribute.AllocateDockingPane(1673926))
+            for (int i = name.Length - LineTableEditorAttribute.AllocateDockingPane(1673918); (i < LineTableEditorAttribute.AllocateDockingPane(1673930) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673934); i = i - LineTableEditorAttribute.AllocateDockingPane(1673926))
             {
                 // Each character's UTF-16 value is multiplied by the current weight, so the same
                 // letters in another order give another code.
-                num = num + (activeUri[i] * num2);
+                code = code + (name[i] * weight);
                 // Scaling the weight after each character makes position matter. It may overflow
                 // and wrap, which is accepted because only equality of the results is used.
-                num2 = num2 * LineTableEditorAttribute.AllocateDockingPane(1673922);
+                weight = weight * LineTableEditorAttribute.AllocateDockingPane(1673922);
             }
 
             // The raw sum is cast without any check, so a name that is not in the table yields a
             // value that later lookups will reject.
-            return (PDFContentStreamOperatorType)num;
+            return (PDFContentStreamOperatorType)code;
         }
 
         /// <summary>
         /// Gets the name of the specified operator.
         /// </summary>
-        /// <param name="activeUri">The operator type.</param>
+        /// <param name="type">The operator type.</param>
         /// <returns>The operator name.</returns>
-        internal static string NavigatePlugin(PDFContentStreamOperatorType activeUri)
+        internal static string NavigatePlugin(PDFContentStreamOperatorType type)
         {
-            return rootPath[activeUri];
+            return rootPath[type];
         }
 
         /// <summary>
         /// Generates the code.
         /// </summary>
-        /// <param name="activeUri">The bytes.</param>
-        /// <param name="firstNames">The count.</param>
+        /// <param name="bytes">The bytes.</param>
+        /// <param name="count">The count.</param>
         /// <returns></returns>
-        internal static PDFContentStreamOperatorType OpenPciture(byte[] activeUri, int firstNames)
+        internal static PDFContentStreamOperatorType OpenPciture(byte[] bytes, int count)
         {
-            int num = LineTableEditorAttribute.AllocateDockingPane(1673938);
-            int num2 = LineTableEditorAttribute.AllocateDockingPane(1673942);
+            int code = LineTableEditorAttribute.AllocateDockingPane(1673938);
+            int weight = LineTableEditorAttribute.AllocateDockingPane(1673942);
             // The loop walks backward from the last counted byte, which matches the direction in
             // RegisterDisk.
-            for (int i = firstNames - LineTableEditorAttribute.AllocateDockingPane(1673946); (i < LineTableEditorAttribute.AllocateDockingPane(1673958) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673962); i = i - LineTableEditorAttribute.AllocateDockingPane(1673954))
+            for (int i = count - LineTableEditorAttribute.AllocateDockingPane(1673946); (i < LineTableEditorAttribute.AllocateDockingPane(1673958) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1673962); i = i - LineTableEditorAttribute.AllocateDockingPane(1673954))
             {
                 // Bytes are widened to int before being weighted, so each value lies in 0..255.
-                num = num + (activeUri[i] * num2);
-                num2 = num2 * LineTableEditorAttribute.AllocateDockingPane(1673950);
+                code = code + (bytes[i] * weight);
+                weight = weight * LineTableEditorAttribute.AllocateDockingPane(1673950);
             }
 
-            return (PDFContentStreamOperatorType)num;
+            return (PDFContentStreamOperatorType)code;
         }
     }
 }

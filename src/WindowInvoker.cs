@@ -10,22 +10,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class WindowInvoker : DriveList
     {
-        private StubToken userDataSet;
+        private StubToken name;
 
-        private IconType parentColor;
+        private IconType operand;
 
         public WindowInvoker()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674306))
         {
         }
 
-        /// <param name="activeUri">The userData.</param>
-        /// <param name="firstNames">The represent.</param>
-        public WindowInvoker(StubToken activeUri, IconType firstNames)
+        /// <param name="name">The userData.</param>
+        /// <param name="operand">The represent.</param>
+        public WindowInvoker(StubToken name, IconType operand)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674310))
         {
-            this.userDataSet = activeUri;
-            this.parentColor = firstNames;
+            this.name = name;
+            this.operand = operand;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.userDataSet;
+                return this.name;
             }
 
             set
@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(370241));
                 }
 
-                userDataSet = value;
+                name = value;
             }
         }
 
@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return parentColor;
+                return operand;
             }
 
             // Besides null, this rejects values whose GenerateLine matches the constant conditions
@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(447483), ToolboxStream.ListImage(447504));
                 }
 
-                parentColor = value;
+                operand = value;
             }
         }
 
@@ -88,18 +88,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void TestPciture(Stream activeUri)
         {
-            if (userDataSet != null)
+            if (name != null)
             {
-                IconFactory.ListImage(activeUri, userDataSet.ExitPciture);
+                IconFactory.ListImage(activeUri, name.ExitPciture);
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674286));
             }
 
-            if (parentColor != null)
+            if (operand != null)
             {
                 // A new writer is created for every call and writes straight into the target
                 // stream, so its bytes land between the name operand and the operator name.
-                BuilderFactory wrtier = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1674290), activeUri, new MemoryList(), true);
-                parentColor.ViewContext(wrtier, LineTableEditorAttribute.AllocateDockingPane(1674298));
+                BuilderFactory writer = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1674290), activeUri, new MemoryList(), true);
+                operand.ViewContext(writer, LineTableEditorAttribute.AllocateDockingPane(1674298));
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674302));
             }
 
@@ -113,18 +113,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class MenuItemManager : DriveList
     {
-        private StubToken categoryInstance;
-        private EmulatorHelper uriDisposed;
+        private StubToken name;
+        private EmulatorHelper resource;
         
         public MenuItemManager()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674334))
         {
         }
 
-        public MenuItemManager(StubToken activeUri)
+        public MenuItemManager(StubToken name)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674338))
         {
-            this.categoryInstance = activeUri;
+            this.name = name;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public StubToken EditVector
         {
-            get { return categoryInstance; }
+            get { return name; }
             set
             {
                 if (value == null)
@@ -140,7 +140,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(447764));
                 }
 
-                categoryInstance = value;
+                name = value;
             }
         }
 
@@ -154,59 +154,59 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Requires ExtractReference to be set, since its SelectServer is read without a
                 // null check.
-                if (uriDisposed == null)
+                if (resource == null)
                 {
-                    bool parentFormalKey = LineTableEditorAttribute.AllocateDockingPane(1674314) != 0;
+                    bool searching = LineTableEditorAttribute.AllocateDockingPane(1674314) != 0;
                     // The search starts at the editor's scope and climbs to enclosing scopes
                     // through the idID entry.
-                    PaneScope queryDisposed = ExtractReference.SelectServer;
-                    var visited = new System.Collections.Generic.HashSet<PaneScope> { queryDisposed };
-                    while (parentFormalKey)
+                    PaneScope scope = ExtractReference.SelectServer;
+                    var visited = new System.Collections.Generic.HashSet<PaneScope> { scope };
+                    while (searching)
                     {
-                        PaneScope mKey = queryDisposed[DomainList.parentSyncObject] as PaneScope;
+                        PaneScope resources = scope[DomainList.parentSyncObject] as PaneScope;
                         // Skips upward past scopes that lack a parentSyncObject entry. The search
                         // stops when the chain ends.
-                        while (parentFormalKey && mKey == null)
+                        while (searching && resources == null)
                         {
-                            queryDisposed = queryDisposed[DomainList.idID] as PaneScope;
-                            if (queryDisposed == null || !visited.Add(queryDisposed))
+                            scope = scope[DomainList.idID] as PaneScope;
+                            if (scope == null || !visited.Add(scope))
                             {
-                                parentFormalKey = LineTableEditorAttribute.AllocateDockingPane(1674318) != 0;
+                                searching = LineTableEditorAttribute.AllocateDockingPane(1674318) != 0;
                             }
                             else
                             {
-                                mKey = queryDisposed[DomainList.parentSyncObject] as PaneScope;
+                                resources = scope[DomainList.parentSyncObject] as PaneScope;
                             }
                         }
 
                         // Even when the name is missing from this scope's table, the search
                         // continues further up instead of failing.
-                        if (mKey != null)
+                        if (resources != null)
                         {
-                            PaneScope typeKey = mKey[DomainList.syncObject] as PaneScope;
-                            if (typeKey != null)
+                            PaneScope entries = resources[DomainList.syncObject] as PaneScope;
+                            if (entries != null)
                             {
                                 // The operand itself is the lookup key in the found scope's table.
-                                PcitureLayout valElementGroup = typeKey[categoryInstance] as PcitureLayout;
-                                if (valElementGroup != null)
+                                PcitureLayout layout = entries[name] as PcitureLayout;
+                                if (layout != null)
                                 {
-                                    uriDisposed = new EmulatorHelper(valElementGroup);
-                                    parentFormalKey = LineTableEditorAttribute.AllocateDockingPane(1674326) != 0;
+                                    resource = new EmulatorHelper(layout);
+                                    searching = LineTableEditorAttribute.AllocateDockingPane(1674326) != 0;
                                 }
                             }
                         }
 
                         // Moves one level up only when nothing was cached. When the chain ends,
                         // the loop exits and null is returned.
-                        if (uriDisposed == null)
+                        if (resource == null)
                         {
-                            queryDisposed = queryDisposed == null ? null : queryDisposed[DomainList.idID] as PaneScope;
-                            parentFormalKey = queryDisposed != null && visited.Add(queryDisposed);
+                            scope = scope == null ? null : scope[DomainList.idID] as PaneScope;
+                            searching = scope != null && visited.Add(scope);
                         }
                     }
                 }
 
-                return uriDisposed;
+                return resource;
             }
 
             set
@@ -216,7 +216,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(447791));
                 }
 
-                uriDisposed = value;
+                resource = value;
             }
         }
 
@@ -226,9 +226,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void TestPciture(Stream activeUri)
         {
-            if (categoryInstance != null)
+            if (name != null)
             {
-                IconFactory.ListImage(activeUri, categoryInstance.ExitPciture);
+                IconFactory.ListImage(activeUri, name.ExitPciture);
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674330));
                 base.TestPciture(activeUri);
             }
