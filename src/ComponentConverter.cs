@@ -10,36 +10,36 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ComponentConverter
     {
-        private Stream activeUri;
-        private ActivatorStream firstNames;
-        private OptionsLoader sessionToken;
-        private System.IO.MemoryStream outputAvailable = new System.IO.MemoryStream();
+        private Stream output;
+        private ActivatorStream mode;
+        private OptionsLoader compressionLevel;
+        private System.IO.MemoryStream input = new System.IO.MemoryStream();
 
-        internal ComponentConverter(Stream activeUri, ActivatorStream firstNames, OptionsLoader sessionToken)
+        internal ComponentConverter(Stream output, ActivatorStream mode, OptionsLoader compressionLevel)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+            this.output = output;
+            this.mode = mode;
+            this.compressionLevel = compressionLevel;
         }
 
         /// <summary>Takes count bytes of input; returns how many were left unused.</summary>
         internal int OrderStream(byte[] buffer, int offset, int count)
         {
-            outputAvailable.Write(buffer, offset, count);
+            input.Write(buffer, offset, count);
             return 0;
         }
 
         /// <summary>Codes all input taken so far and writes the result.</summary>
         internal void BuildSymbol()
         {
-            byte[] data = outputAvailable.ToArray();
-            outputAvailable.SetLength(0);
-            if (firstNames == ActivatorStream.activeUri)
+            byte[] data = input.ToArray();
+            input.SetLength(0);
+            if (mode == ActivatorStream.activeUri)
             {
-                CompressionLevel level = (int)sessionToken == 0 ? CompressionLevel.NoCompression : (int)sessionToken < 6 ? CompressionLevel.Fastest : CompressionLevel.Optimal;
-                activeUri.WriteByte(0x78);
-                activeUri.WriteByte(0x9C);
-                using (DeflateStream deflate = new DeflateStream(activeUri, level, true))
+                CompressionLevel level = (int)compressionLevel == 0 ? CompressionLevel.NoCompression : (int)compressionLevel < 6 ? CompressionLevel.Fastest : CompressionLevel.Optimal;
+                output.WriteByte(0x78);
+                output.WriteByte(0x9C);
+                using (DeflateStream deflate = new DeflateStream(output, level, true))
                     deflate.Write(data, 0, data.Length);
                 uint a = 1, b = 0;
                 foreach (byte d in data)
@@ -48,18 +48,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                     b = (b + a) % 65521;
                 }
                 uint adler = b << 16 | a;
-                activeUri.Write(new byte[] { (byte)(adler >> 24), (byte)(adler >> 16), (byte)(adler >> 8), (byte)adler }, 0, 4);
+                output.Write(new byte[] { (byte)(adler >> 24), (byte)(adler >> 16), (byte)(adler >> 8), (byte)adler }, 0, 4);
             }
             else if (data.Length > 2)
             {
                 using (DeflateStream inflate = new DeflateStream(new System.IO.MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress))
-                    inflate.CopyTo(activeUri);
+                    inflate.CopyTo(output);
             }
         }
 
         internal void DisablePage()
         {
-            outputAvailable.Dispose();
+            input.Dispose();
         }
     }
 }
