@@ -5,16 +5,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     internal partial class FunctionLayout
     {
-        private static int ExitNetwork(byte[] activeUri, int firstNames, int sessionToken)
+        private static int ExitNetwork(byte[] data, int offset, int position)
         {
-            // Returns bit sessionToken of the row starting at byte firstNames, counting from the
-            // most significant bit of each byte; e.g. sessionToken 10 reads byte firstNames+1,
+            // Returns bit position of the row starting at byte offset, counting from the
+            // most significant bit of each byte; e.g. position 10 reads byte offset+1,
             // mask 0x20.
-            return (activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 7) & 7) & 1);
+            return (data[offset + (position >> 3)] >> (7 - (position & 7) & 7) & 1);
         }
-        private static int EditIcon(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+        private static int EditIcon(byte[] data, int offset, int sessionToken, int end)
         {
-            if (firstNames >= activeUri.Length) return outputAvailable;
+            if (offset >= data.Length) return end;
             int next, bit, codeWord;
             if (sessionToken < 8)
             {
@@ -26,11 +26,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 codeWord = lastUrl[sessionToken & 0x7];
             }
-            // Byte index that holds the bit at outputAvailable; the scan stops there instead of
+            // Byte index that holds the bit at end; the scan stops there instead of
             // running past the row.
-            int lastByte = outputAvailable >> 3;
+            int lastByte = end >> 3;
             sessionToken = sessionToken >> 3;
-            next = activeUri[sessionToken];
+            next = data[sessionToken];
             // XOR with the byte shifted right leaves a set bit wherever a bit differs from its
             // left neighbour, so the first set bit marks the next colour change.
             bit = next ^ next >> 1;
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // previousGenerator maps a change mask to the index of its highest set bit; the
                 // result is clamped because the last byte can hold bits beyond the row end.
                 sessionToken = (sessionToken << 3) + previousGenerator[bit];
-                if (sessionToken > outputAvailable) sessionToken = outputAvailable;
+                if (sessionToken > end) sessionToken = end;
                 return sessionToken;
             }
             while (bit == 0x00)
@@ -51,54 +51,54 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // When the row ends exactly on a byte boundary no byte remains to look at, so
                     // the row end is the answer.
-                    if ((sessionToken << 3) == outputAvailable) return outputAvailable;
+                    if ((sessionToken << 3) == end) return end;
                     // The low bit of the previous byte is carried in as bit 7 so a change across
                     // the byte boundary is still seen.
                     bit = next & 0x01;
-                    next = activeUri[sessionToken];
+                    next = data[sessionToken];
                     bit = ((bit << 7) ^ next ^ (next >> 1));
                     sessionToken = (sessionToken << 3) + previousGenerator[bit];
-                    if (sessionToken > outputAvailable) sessionToken = outputAvailable;
+                    if (sessionToken > end) sessionToken = end;
                     return sessionToken;
                 }
                 // The next byte's difference includes the carried-in last bit of the byte just
                 // passed, shifted into the high position.
                 bit = next & 0x01;
-                next = activeUri[sessionToken];
+                next = data[sessionToken];
                 bit = ((bit << 7) ^ next ^ (next >> 1));
             }
             return (sessionToken << 3) + previousGenerator[bit];
         }
-        private static int SelectServer(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        private static int SelectServer(byte[] data, int offset, int sessionToken, int end, int categoryAvailable)
         {
-            if (firstNames >= activeUri.Length || sessionToken >= outputAvailable) return outputAvailable;
+            if (offset >= data.Length || sessionToken >= end) return end;
             // Finds the first change at or after the start; starting below bit 8 is only allowed
             // when looking for colour 0.
-            sessionToken = EditIcon(activeUri, firstNames, (sessionToken > 8 || categoryAvailable == 0) ? sessionToken : 8, outputAvailable);
+            sessionToken = EditIcon(data, offset, (sessionToken > 8 || categoryAvailable == 0) ? sessionToken : 8, end);
             // If the change found is not to the wanted colour, the following change is taken
             // instead, so the result is a change to categoryAvailable.
-            if (sessionToken < outputAvailable && ExitNetwork(activeUri, firstNames, sessionToken) != categoryAvailable) sessionToken = EditIcon(activeUri, firstNames, sessionToken, outputAvailable);
+            if (sessionToken < end && ExitNetwork(data, offset, sessionToken) != categoryAvailable) sessionToken = EditIcon(data, offset, sessionToken, end);
             return sessionToken;
         }
-        private static void DisposeProject(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+        private static void DisposeProject(byte[] data, int offset, int start, int end)
         {
             // An empty or reversed range sets nothing.
-            if (outputAvailable <= sessionToken) return;
-            int lastByte1 = sessionToken >> 3;
-            int lastByte2 = outputAvailable >> 3;
-            int bit1 = sessionToken & 0x7;
-            int bit2 = outputAvailable & 0x7;
+            if (end <= start) return;
+            int lastByte1 = start >> 3;
+            int lastByte2 = end >> 3;
+            int bit1 = start & 0x7;
+            int bit2 = end & 0x7;
             if (lastByte1 == lastByte2)
             {
                 // Start and end fall in the same byte, so the head and tail masks are combined;
                 // bit2 of 0 means the range ends before this byte.
-                if (bit2 > 0) activeUri[firstNames + lastByte1] |= (Byte)(namesID[bit1] & containerCollection[bit2]);
+                if (bit2 > 0) data[offset + lastByte1] |= (Byte)(namesID[bit1] & containerCollection[bit2]);
                 return;
             }
-            activeUri[firstNames + lastByte1] |= namesID[bit1];
+            data[offset + lastByte1] |= namesID[bit1];
             // Whole bytes between head and tail are set outright.
-            for (int i = lastByte1 + 1; i < lastByte2; i++) activeUri[firstNames + i] = 0xff;
-            if (bit2 > 0) activeUri[firstNames + lastByte2] |= containerCollection[bit2];
+            for (int i = lastByte1 + 1; i < lastByte2; i++) data[offset + i] = 0xff;
+            if (bit2 > 0) data[offset + lastByte2] |= containerCollection[bit2];
         }
         internal void ListPciture()
         {
