@@ -179,7 +179,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return false;
             }
             // A run that would pass the row end is rejected instead of being clipped.
-            if (addressHandle + codeWord > categoryAvailable)
+            if (addressHandle + codeWord > columns)
             {
                 return false;
             }
@@ -228,7 +228,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     return false;
                 }
-                if (addressHandle + codeWord > categoryAvailable)
+                if (addressHandle + codeWord > columns)
                 {
                     return false;
                 }
@@ -264,15 +264,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Finds the first change in the reference row at or after the current position
                     // for the current colour, then the change after that; the fill runs up to that
                     // second change.
-                    k = SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
+                    k = SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
                     Int32 m;
-                    if (k >= categoryAvailable)
+                    if (k >= columns)
                     {
-                        m = categoryAvailable;
+                        m = columns;
                     }
                     else
                     {
-                        m = EditIcon(nodeToken, 0, k, categoryAvailable);
+                        m = EditIcon(nodeToken, 0, k, columns);
                     }
                     if (messageID)
                     {
@@ -281,7 +281,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     addressHandle = m;
                     break;
                 case 0x10F:
-                    k = SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
+                    k = SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
                     if (messageID)
                     {
                         DisposeProject(activeFilter, 0, addressHandle, k);
@@ -292,10 +292,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 0x10E:
                     // The reference position is offset by a constant and clamped to the row end
                     // before filling.
-                    k = 14 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
-                    if (k >= categoryAvailable)
+                    k = 14 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -305,10 +305,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     messageID = messageID == false;
                     break;
                 case 0x10D:
-                    k = 13 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
-                    if (k >= categoryAvailable)
+                    k = 13 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -318,10 +318,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     messageID = messageID == false;
                     break;
                 case 0x10C:
-                    k = 12 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
-                    if (k >= categoryAvailable)
+                    k = 12 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -331,16 +331,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     messageID = messageID == false;
                     break;
                 case 0x110:
-                    k = 16 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
+                    k = 16 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
                     // Positions below 4 are raised to 4, the row start, since the offset may be
                     // negative.
                     if (k < 4)
                     {
                         k = 4;
                     }
-                    if (k >= categoryAvailable)
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -350,14 +350,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     messageID = messageID == false;
                     break;
                 case 0x111:
-                    k = 17 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
+                    k = 17 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
                     if (k < 4)
                     {
                         k = 4;
                     }
-                    if (k >= categoryAvailable)
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -367,14 +367,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     messageID = messageID == false;
                     break;
                 case 0x112:
-                    k = 18 + SelectServer(nodeToken, 0, addressHandle, categoryAvailable, messageID ? 1 : 0);
+                    k = 18 + SelectServer(nodeToken, 0, addressHandle, columns, messageID ? 1 : 0);
                     if (k < 4)
                     {
                         k = 4;
                     }
-                    if (k >= categoryAvailable)
+                    if (k >= columns)
                     {
-                        k = categoryAvailable;
+                        k = columns;
                     }
                     if (messageID)
                     {
@@ -435,7 +435,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 valuesEnabled = twoDimensional ? AssistantQueue.AAA : AssistantQueue.LOOP;
                 int idle = 0;
                 bool ok = true;
-                while (addressHandle < categoryAvailable && idle < 8)
+                while (addressHandle < columns && idle < 8)
                 {
                     if (RegisterToolbar(stream) == 0 && childContainer >= 32)
                     {
@@ -455,7 +455,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     break;
                 }
                 UnregisterActivity(outputAvailable, activeFilter, result);
-                if (sessionToken)
+                if (byteAlign)
                 {
                     // Rows start on a byte boundary of the coded data.
                     SortFile((8 - (childContainer & 7)) & 7);

@@ -8,13 +8,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private bool firstNames;
 
-        private bool sessionToken;
+        private bool byteAlign;
 
         private bool outputAvailable;
 
         private bool userDataSet;
 
-        private int categoryAvailable;
+        private int columns;
 
         private int parentColor;
 
@@ -101,15 +101,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             // unqualified name still refers to the parameter set.
             this.activeUri = activeUri.PrintQueue(ToolboxStream.ListImage(52791), LineTableEditorAttribute.AllocateDockingPane(1832867));
             firstNames = activeUri.DeleteRegistry(ToolboxStream.ListImage(525036), LineTableEditorAttribute.AllocateDockingPane(1832871) != 0);
-            sessionToken = activeUri.DeleteRegistry(ToolboxStream.ListImage(525013), LineTableEditorAttribute.AllocateDockingPane(1832875) != 0);
+            byteAlign = activeUri.DeleteRegistry(ToolboxStream.ListImage(525013), LineTableEditorAttribute.AllocateDockingPane(1832875) != 0);
             outputAvailable = activeUri.DeleteRegistry(ToolboxStream.ListImage(524945), LineTableEditorAttribute.AllocateDockingPane(1832879) != 0);
             userDataSet = activeUri.DeleteRegistry(ToolboxStream.ListImage(523469), LineTableEditorAttribute.AllocateDockingPane(1832883) != 0);
-            categoryAvailable = activeUri.PrintQueue(ToolboxStream.ListImage(524114), LineTableEditorAttribute.AllocateDockingPane(1832887));
-            // The working buffer size is derived from categoryAvailable by subtracting a value,
+            columns = activeUri.PrintQueue(ToolboxStream.ListImage(524114), LineTableEditorAttribute.AllocateDockingPane(1832887));
+            // The working buffer size is derived from columns by subtracting a value,
             // shifting right and adding a value, so it grows with that option; a value small
             // enough to make the result negative would make the array allocations below throw.
-            parentColor = (categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1832891) >> LineTableEditorAttribute.AllocateDockingPane(1832895)) + LineTableEditorAttribute.AllocateDockingPane(1832899);
-            // Both buffers share the length computed from categoryAvailable, so that option must
+            parentColor = (columns - LineTableEditorAttribute.AllocateDockingPane(1832891) >> LineTableEditorAttribute.AllocateDockingPane(1832895)) + LineTableEditorAttribute.AllocateDockingPane(1832899);
+            // Both buffers share the length computed from columns, so that option must
             // be read before they are allocated.
             activeFilter = new byte[parentColor];
             nodeToken = new byte[parentColor];
