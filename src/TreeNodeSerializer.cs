@@ -11,11 +11,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 	public abstract class TreeNodeSerializer
 	{
 
-		private PaneScope activeUri;
+		private PaneScope dictionary;
 
-		internal TreeNodeSerializer( PaneScope activeUri )
+		internal TreeNodeSerializer( PaneScope dictionary )
 		{
-			this.activeUri = activeUri;
+			this.dictionary = dictionary;
 		}
 
 		#region Construction
@@ -27,7 +27,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// A stage created in code gets its own empty dictionary; the internal constructor
 			// adopts an existing one instead.
-			activeUri = new XmlFile();
+			dictionary = new XmlFile();
 		}
 
 		#endregion
@@ -36,8 +36,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		internal PaneScope FormatTreeNode
 		{
-			get { return activeUri; }
-			set { activeUri = value; }
+			get { return dictionary; }
+			set { dictionary = value; }
 		}
 
 		internal int OrderStream
@@ -56,10 +56,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri = null;
-				ProjectCollection firstNames = FormatTreeNode[DomainList.addressAvailable] as ProjectCollection;
-				if ( firstNames != null ) activeUri = firstNames.SplitIcon();
-				return activeUri;
+				double[] domain = null;
+				ProjectCollection collection = FormatTreeNode[DomainList.addressAvailable] as ProjectCollection;
+				if ( collection != null ) domain = collection.SplitIcon();
+				return domain;
 			}
 			set
 			{
@@ -73,12 +73,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double[] activeUri = null;
+				double[] range = null;
 
-				ProjectCollection firstNames = FormatTreeNode[DomainList.reason] as ProjectCollection;
-				if ( firstNames != null ) activeUri = firstNames.SplitIcon();
+				ProjectCollection collection = FormatTreeNode[DomainList.reason] as ProjectCollection;
+				if ( collection != null ) range = collection.SplitIcon();
 
-				return activeUri;
+				return range;
 			}
 			set
 			{
@@ -100,19 +100,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// must allow for it.
 		/// </summary>
 		[EditorBrowsable( EditorBrowsableState.Never )]
-		public static TreeNodeSerializer Reduce( PaneScope activeUri )
+		public static TreeNodeSerializer Reduce( PaneScope dictionary )
 		{
-			TreeNodeSerializer buildPrefix = null;
+			TreeNodeSerializer stage = null;
 
-			int firstNames = activeUri.PrintQueue( ToolboxStream.ListImage(50150), LineTableEditorAttribute.AllocateDockingPane(35081) );
-			switch ( firstNames )
+			int stageType = dictionary.PrintQueue( ToolboxStream.ListImage(50150), LineTableEditorAttribute.AllocateDockingPane(35081) );
+			switch ( stageType )
 			{
-				case 0: buildPrefix = new Database( activeUri ); break;
-				case 2: buildPrefix = new FormTree( activeUri ); break;
-				case 3: buildPrefix = new ProjectManager( activeUri ); break;
-				case 4: buildPrefix = new GroupEditor( activeUri ); break;
+				case 0: stage = new Database( dictionary ); break;
+				case 2: stage = new FormTree( dictionary ); break;
+				case 3: stage = new ProjectManager( dictionary ); break;
+				case 4: stage = new GroupEditor( dictionary ); break;
 			}
-			return buildPrefix;
+			return stage;
 		}
 		
 		#endregion
