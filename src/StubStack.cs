@@ -29,26 +29,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Chooses the subclass from BuildToolbox, which is taken relative to a base value. Any
         /// other value returns null, so callers must expect null.
         /// </summary>
-        internal static StubStack Reduce(QueueHelper activeUri)
+        internal static StubStack Reduce(QueueHelper subtable)
         {
-            StubStack a = null;
+            StubStack stack = null;
 
 
-            switch (activeUri.BuildToolbox - LineTableEditorAttribute.AllocateDockingPane(1526543))
+            switch (subtable.BuildToolbox - LineTableEditorAttribute.AllocateDockingPane(1526543))
             {
                 case 0:
-                    a = new FunctionLoader(((DirectoryContext)(activeUri)));
+                    stack = new FunctionLoader(((DirectoryContext)(subtable)));
                     break;
 
                 case 1:
-                    a = new Dialog(((ActionOptions)(activeUri)));
+                    stack = new Dialog(((ActionOptions)(subtable)));
                     break;
 
                 case 2:
-                    a = new ActivityLoader(((PartitionDesigner)(activeUri)));
+                    stack = new ActivityLoader(((PartitionDesigner)(subtable)));
                     break;
             }
-            return a;
+            return stack;
         }
 
         /// <summary>
@@ -62,18 +62,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             private int[] firstNames;
 
             internal
-            ComponentCollection(SolutionDesigner[] activeUri)
+            ComponentCollection(SolutionDesigner[] classes)
                 :
                 base()
             {
                 {
-                    this.activeUri = activeUri;
+                    this.activeUri = classes;
                     // Filled so that firstNames[i] == i. A table built from three classes holds 0,
                     // 1, 2.
-                    firstNames = new int[activeUri.Length];
-                    for ( int sessionToken = LineTableEditorAttribute.AllocateDockingPane(2677852); ((sessionToken < firstNames.Length)); sessionToken += LineTableEditorAttribute.AllocateDockingPane(2677856))
+                    firstNames = new int[classes.Length];
+                    for ( int i = LineTableEditorAttribute.AllocateDockingPane(2677852); ((i < firstNames.Length)); i += LineTableEditorAttribute.AllocateDockingPane(2677856))
                     {
-                        firstNames[sessionToken] = sessionToken;
+                        firstNames[i] = i;
                     }
                 }
             }
@@ -262,33 +262,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
 
-        internal static void CopyIcon( StreamType lineEditor, int count, int[] table, int[] value2, int id )
+        internal static void CopyIcon( StreamType lineEditor, int count, int[] table, int[] pairs, int id )
         {
-            ActivityList typeEditor = lineEditor.InsertActivator;
-            int selectEditor;
-            int shift = typeEditor.DisposeProject;
+            ActivityList activities = lineEditor.InsertActivator;
+            int end;
+            int shift = activities.DisposeProject;
             // The end position after the match, moved the same way as the table: with shift 10,
             // FreeSolution 4 and id 7 it is 13.
-            selectEditor = shift + id - typeEditor.FreeSolution;
+            end = shift + id - activities.FreeSolution;
 
             // The distance from the free position to the shift base. Every stored position is
             // moved by this amount so it refers to the same item after the update.
-            int trigger = shift - typeEditor.FreeSolution;
-            int underlyingPart = LineTableEditorAttribute.AllocateDockingPane( 1526667 );
+            int delta = shift - activities.FreeSolution;
+            int i = LineTableEditorAttribute.AllocateDockingPane( 1526667 );
 
             // Only the first count entries are positions. Entries past count are left as they are.
-            for ( ; underlyingPart < count; underlyingPart += LineTableEditorAttribute.AllocateDockingPane( 1526671 ) )
+            for ( ; i < count; i += LineTableEditorAttribute.AllocateDockingPane( 1526671 ) )
             {
-                table[ underlyingPart ] += trigger;
+                table[ i ] += delta;
             }
 
-            int index3 = LineTableEditorAttribute.AllocateDockingPane( 1526675 );
+            int pair = LineTableEditorAttribute.AllocateDockingPane( 1526675 );
 
-            while ( index3 < value2.Length )
+            while ( pair < pairs.Length )
             {
                 // The low bits of each entry pair give the table index. The next word of the pair
                 // gives the argument for ExitNetwork.
-                int index = value2[ index3 ] & LineTableEditorAttribute.AllocateDockingPane( 1526679 );
+                int index = pairs[ pair ] & LineTableEditorAttribute.AllocateDockingPane( 1526679 );
 
                 // Pairs that point past the current count are skipped. count grows inside the
                 // loop, so a later pair can still reach a slot added here.
@@ -297,102 +297,102 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The end of the run is read before ExitNetwork and again after it. The
                     // difference between the two readings is how many items that call added or
                     // removed.
-                    int text = typeEditor.DisposeProject + typeEditor.ListPciture;
+                    int endBefore = activities.DisposeProject + activities.ListPciture;
 
-                    if ( ( table[ index ] < text ? 1 : 0 ) != LineTableEditorAttribute.AllocateDockingPane( 1526687 ) )
+                    if ( ( table[ index ] < endBefore ? 1 : 0 ) != LineTableEditorAttribute.AllocateDockingPane( 1526687 ) )
                     {
                         // If the stored position can't be taken, the walk over the pairs stops.
                         // Positions already shifted keep their new values.
-                        if ( ( typeEditor.UnregisterPane( table[ index ] ) ? 1 : 0 ) == LineTableEditorAttribute.AllocateDockingPane( 1526691 ) )
+                        if ( ( activities.UnregisterPane( table[ index ] ) ? 1 : 0 ) == LineTableEditorAttribute.AllocateDockingPane( 1526691 ) )
                             break;
 
-                        if ( ( lineEditor.ExitNetwork( value2[ index3 + LineTableEditorAttribute.AllocateDockingPane( 1526695 ) ] & LineTableEditorAttribute.AllocateDockingPane( 1526699 ) ) ? 1 : 0 ) != LineTableEditorAttribute.AllocateDockingPane( 1526703 ) )
+                        if ( ( lineEditor.ExitNetwork( pairs[ pair + LineTableEditorAttribute.AllocateDockingPane( 1526695 ) ] & LineTableEditorAttribute.AllocateDockingPane( 1526699 ) ) ? 1 : 0 ) != LineTableEditorAttribute.AllocateDockingPane( 1526703 ) )
                         {
-                            int num2 = typeEditor.DisposeProject + typeEditor.ListPciture;
+                            int endAfter = activities.DisposeProject + activities.ListPciture;
 
                             // How much the run changed. For example, an end of 20 before and 23
                             // after gives 3, and a change of zero leaves the table alone.
-                            int num3 = num2 - text;
-                            if ( num3 != LineTableEditorAttribute.AllocateDockingPane( 1526707 ) )
+                            int change = endAfter - endBefore;
+                            if ( change != LineTableEditorAttribute.AllocateDockingPane( 1526707 ) )
                             {
-                                selectEditor += num3;
+                                end += change;
                                 // The end position must not fall behind the position that caused
                                 // the change. If it would, the gap is added to the change, so the
                                 // later entries stay in order.
-                                if ( selectEditor < table[ index ] )
+                                if ( end < table[ index ] )
                                 {
-                                    num3 += table[ index ] - selectEditor;
-                                    selectEditor = table[ index ];
+                                    change += table[ index ] - end;
+                                    end = table[ index ];
                                 }
-                                int num4 = index + LineTableEditorAttribute.AllocateDockingPane( 1526711 );
+                                int tail = index + LineTableEditorAttribute.AllocateDockingPane( 1526711 );
 
                                 // When the run grows, the table must not be pushed past its fixed
                                 // size. The walk stops at that point, before anything is moved.
-                                if ( num3 > LineTableEditorAttribute.AllocateDockingPane( 1526715 ) )
+                                if ( change > LineTableEditorAttribute.AllocateDockingPane( 1526715 ) )
                                 {
-                                    if ( num3 + count > LineTableEditorAttribute.AllocateDockingPane( 1526719 ) )
+                                    if ( change + count > LineTableEditorAttribute.AllocateDockingPane( 1526719 ) )
                                         break;
                                 }
                                 else
                                 {
                                     // When the run shrinks, the shift is bounded by the entries
-                                    // that actually follow num4. This keeps the copy below from
+                                    // that actually follow tail. This keeps the copy below from
                                     // reading before the start of the table.
-                                    num3 = Math.Max( num3, num4 - count );
-                                    num4 -= num3;
+                                    change = Math.Max( change, tail - count );
+                                    tail -= change;
                                 }
 
                                 // Copies from the top down when moving entries to higher slots, and
                                 // from the bottom up when moving them to lower slots, so that no
                                 // slot is overwritten before it has been read.
-                                if ( num3 > LineTableEditorAttribute.AllocateDockingPane( 1526715 ) )
-                                for ( int num5 = count - num4 - LineTableEditorAttribute.AllocateDockingPane( 1526723 ); ( num5 < LineTableEditorAttribute.AllocateDockingPane( 1526731 ) ? 1 : 0 ) == LineTableEditorAttribute.AllocateDockingPane( 1526735 ); num5 -= LineTableEditorAttribute.AllocateDockingPane( 1526727 ) )
+                                if ( change > LineTableEditorAttribute.AllocateDockingPane( 1526715 ) )
+                                for ( int j = count - tail - LineTableEditorAttribute.AllocateDockingPane( 1526723 ); ( j < LineTableEditorAttribute.AllocateDockingPane( 1526731 ) ? 1 : 0 ) == LineTableEditorAttribute.AllocateDockingPane( 1526735 ); j -= LineTableEditorAttribute.AllocateDockingPane( 1526727 ) )
                                 {
-                                    table[ num4 + num3 + num5 ] = table[ num4 + num5 ];
+                                    table[ tail + change + j ] = table[ tail + j ];
                                 }
                                 else
-                                for ( int num5 = 0; num5 < count - num4; num5++ )
+                                for ( int j = 0; j < count - tail; j++ )
                                 {
-                                    table[ num4 + num3 + num5 ] = table[ num4 + num5 ];
+                                    table[ tail + change + j ] = table[ tail + j ];
                                 }
 
-                                // After the move, num4 marks the first entry behind the new slots
+                                // After the move, tail marks the first entry behind the new slots
                                 // and count covers the grown table.
-                                num4 += num3;
-                                count += num3;
+                                tail += change;
+                                count += change;
 
                                 // Each new slot gets the position one step after the slot before
                                 // it, so the inserted positions are consecutive.
-                                for ( int num6 = index + LineTableEditorAttribute.AllocateDockingPane( 1526739 ); num6 < num4; num6 += LineTableEditorAttribute.AllocateDockingPane( 1526751 ) )
-                                    table[ num6 ] = table[ num6 - LineTableEditorAttribute.AllocateDockingPane( 1526743 ) ] + LineTableEditorAttribute.AllocateDockingPane( 1526747 );
+                                for ( int slot = index + LineTableEditorAttribute.AllocateDockingPane( 1526739 ); slot < tail; slot += LineTableEditorAttribute.AllocateDockingPane( 1526751 ) )
+                                    table[ slot ] = table[ slot - LineTableEditorAttribute.AllocateDockingPane( 1526743 ) ] + LineTableEditorAttribute.AllocateDockingPane( 1526747 );
                                 // Every entry behind the new slots is moved by the same change, so
                                 // it still follows its item.
-                                for ( ; num4 < count; num4 += LineTableEditorAttribute.AllocateDockingPane( 1526755 ) )
-                                    table[ num4 ] += num3;
+                                for ( ; tail < count; tail += LineTableEditorAttribute.AllocateDockingPane( 1526755 ) )
+                                    table[ tail ] += change;
                             }
                         }
                     }
                 }
 
-                index3 += LineTableEditorAttribute.AllocateDockingPane( 1526759 );
+                pair += LineTableEditorAttribute.AllocateDockingPane( 1526759 );
             }
 
             // The end position is passed on only after all the table changes are done.
-            bool value = typeEditor.UnregisterPane( selectEditor );
+            bool value = activities.UnregisterPane( end );
         }
     }
 
     internal class FunctionLoader : StubStack
     {
-        private DirectoryContext outputAvailable;
+        private DirectoryContext subtable;
 
         internal
-        FunctionLoader(DirectoryContext activeUri)
+        FunctionLoader(DirectoryContext subtable)
             :
             base()
         {
             {
-                outputAvailable = activeUri;
+                this.subtable = subtable;
             }
         }
 
@@ -401,7 +401,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // A coverage lookup on the current item. One result value stands for "not covered" and
             // ends the match at once.
-            int index = outputAvailable.RegisterMenuItem.OpenOutline(activeUri.InsertActivator.UncheckTextFile().DisablePage);
+            int index = subtable.RegisterMenuItem.OpenOutline(activeUri.InsertActivator.UncheckTextFile().DisablePage);
 
             if (index == LineTableEditorAttribute.AllocateDockingPane(1526767))
             {
@@ -409,26 +409,26 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             WindowAttribute.ViewToken viewToken = new WindowAttribute.ViewToken();
-            ToolbarTree uncheckDockingPane = new ToolbarTree(viewToken, null, viewToken, null, viewToken, null);
+            ToolbarTree tree = new ToolbarTree(viewToken, null, viewToken, null, viewToken, null);
             // An index beyond the rule sets also ends the match, so it is never used to index
             // ReplaceSelection.
-            if ((index < outputAvailable.ReplaceSelection.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526775))
+            if ((index < subtable.ReplaceSelection.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526775))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526779) != 0);
             }
 
-            PluginCollection[] list = outputAvailable.ReplaceSelection[index];
+            PluginCollection[] list = subtable.ReplaceSelection[index];
 
-            return (InsertActivator(list, activeUri, uncheckDockingPane));
+            return (InsertActivator(list, activeUri, tree));
         }
 
         private
-        bool InsertActivator(PluginCollection[] activeUri, StreamType firstNames, ToolbarTree sessionToken)
+        bool InsertActivator(PluginCollection[] ruleSets, StreamType stream, ToolbarTree tree)
         {
             // The rule sets are tried in order, and the first one that applies wins.
-            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526783); (indexer < activeUri.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526795))
+            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526783); (indexer < ruleSets.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526795))
             {
-                if (DeleteIcon(firstNames, activeUri[indexer].UpdateMenu.Length, activeUri[indexer].UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526787), activeUri[indexer].CleanAssistant, activeUri[indexer].CleanAssistant.Length, activeUri[indexer].OpenPane, activeUri[indexer].OpenPane.Length, activeUri[indexer].ExitLine, sessionToken) == true)
+                if (DeleteIcon(stream, ruleSets[indexer].UpdateMenu.Length, ruleSets[indexer].UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526787), ruleSets[indexer].CleanAssistant, ruleSets[indexer].CleanAssistant.Length, ruleSets[indexer].OpenPane, ruleSets[indexer].OpenPane.Length, ruleSets[indexer].ExitLine, tree) == true)
                 {
                     return (LineTableEditorAttribute.AllocateDockingPane(1526791) != 0);
                 }
@@ -439,50 +439,50 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class Dialog : StubStack
     {
-        private ActionOptions outputAvailable;
+        private ActionOptions subtable;
 
         internal
-        Dialog(ActionOptions activeUri)
+        Dialog(ActionOptions subtable)
             :
             base()
         {
             {
-                outputAvailable = activeUri;
+                this.subtable = subtable;
             }
         }
 
         public
         override bool FormatNetwork(StreamType activeUri)
         {
-            if ((outputAvailable.SortMenu(activeUri.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526803))
+            if ((subtable.SortMenu(activeUri.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526803))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526807) != 0);
             }
 
-            StubStack.MenuStream a = new StubStack.MenuStream();
+            StubStack.MenuStream matcher = new StubStack.MenuStream();
 
             // The same MenuStream serves all three positions. Each position is paired with its own
             // class table.
-            ToolbarTree uncheckDockingPane = new ToolbarTree(a, outputAvailable.CleanComponent, a, outputAvailable.AttachForm, a, outputAvailable.UncheckDockingPane);
-            int index = outputAvailable.AttachForm.InsertDatabase(activeUri.InsertActivator.UncheckTextFile().DisablePage);
+            ToolbarTree tree = new ToolbarTree(matcher, subtable.CleanComponent, matcher, subtable.AttachForm, matcher, subtable.UncheckDockingPane);
+            int index = subtable.AttachForm.InsertDatabase(activeUri.InsertActivator.UncheckTextFile().DisablePage);
 
             // The class index is checked against the number of rule sets before the lookup.
-            if ((index < outputAvailable.PrintClient.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526811))
+            if ((index < subtable.PrintClient.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526811))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526815) != 0);
             }
 
-            ServerHelper[] list = outputAvailable.PrintClient[index];
+            ServerHelper[] list = subtable.PrintClient[index];
 
-            return (InsertActivator(list, activeUri, uncheckDockingPane));
+            return (InsertActivator(list, activeUri, tree));
         }
 
         private
-        bool InsertActivator(ServerHelper[] activeUri, StreamType firstNames, ToolbarTree sessionToken)
+        bool InsertActivator(ServerHelper[] ruleSets, StreamType stream, ToolbarTree tree)
         {
-            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526819); (indexer < activeUri.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526831))
+            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526819); (indexer < ruleSets.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526831))
             {
-                if (DeleteIcon(firstNames, activeUri[indexer].UpdateMenu.Length, activeUri[indexer].UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526823), activeUri[indexer].CleanAssistant, activeUri[indexer].CleanAssistant.Length, activeUri[indexer].OpenPane, activeUri[indexer].OpenPane.Length, activeUri[indexer].ExitLine, sessionToken) == true)
+                if (DeleteIcon(stream, ruleSets[indexer].UpdateMenu.Length, ruleSets[indexer].UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526823), ruleSets[indexer].CleanAssistant, ruleSets[indexer].CleanAssistant.Length, ruleSets[indexer].OpenPane, ruleSets[indexer].OpenPane.Length, ruleSets[indexer].ExitLine, tree) == true)
                 {
                     return (LineTableEditorAttribute.AllocateDockingPane(1526827) != 0);
                 }
@@ -493,15 +493,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class ActivityLoader : StubStack
     {
-        private PartitionDesigner outputAvailable;
+        private PartitionDesigner subtable;
 
         internal
-        ActivityLoader(PartitionDesigner activeUri)
+        ActivityLoader(PartitionDesigner subtable)
             :
             base()
         {
             {
-                outputAvailable = activeUri;
+                this.subtable = subtable;
             }
         }
 
@@ -510,64 +510,64 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // ToolbarTree takes the HideAction table first and the AllocateWindow table second.
             // These match PublishTreeNode and AllocateSymbol below.
-            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(outputAvailable.AllocateWindow);
-            StubStack.ComponentCollection prepareResultsForDisplay2 = new StubStack.ComponentCollection(outputAvailable.HideAction);
-            StubStack.ComponentCollection prepareResultsForDisplay3 = new StubStack.ComponentCollection(outputAvailable.JoinWindow);
-            ToolbarTree uncheckDockingPane = new ToolbarTree(prepareResultsForDisplay2, null, prepareResultsForDisplay, null, prepareResultsForDisplay3, null);
+            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(subtable.AllocateWindow);
+            StubStack.ComponentCollection prepareResultsForDisplay2 = new StubStack.ComponentCollection(subtable.HideAction);
+            StubStack.ComponentCollection prepareResultsForDisplay3 = new StubStack.ComponentCollection(subtable.JoinWindow);
+            ToolbarTree tree = new ToolbarTree(prepareResultsForDisplay2, null, prepareResultsForDisplay, null, prepareResultsForDisplay3, null);
 
             // The count is the length of AllocateWindow minus an offset. It is paired with the
             // identity index from that same table.
-            return (EnablePage(activeUri, (outputAvailable.AllocateWindow.Length - LineTableEditorAttribute.AllocateDockingPane(1526839)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526843), outputAvailable.HideAction.Length, outputAvailable.JoinWindow.Length, outputAvailable.ExitLine, uncheckDockingPane));
+            return (EnablePage(activeUri, (subtable.AllocateWindow.Length - LineTableEditorAttribute.AllocateDockingPane(1526839)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526843), subtable.HideAction.Length, subtable.JoinWindow.Length, subtable.ExitLine, tree));
         }
 
         public
         override bool FormatNetwork(StreamType activeUri)
         {
-            if ((outputAvailable.SortMenu(activeUri.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526847))
+            if ((subtable.SortMenu(activeUri.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526847))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526851) != 0);
             }
-            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(outputAvailable.AllocateWindow);
-            StubStack.ComponentCollection prepareResultsForDisplay2 = new StubStack.ComponentCollection(outputAvailable.HideAction);
-            StubStack.ComponentCollection prepareResultsForDisplay3 = new StubStack.ComponentCollection(outputAvailable.JoinWindow);
+            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(subtable.AllocateWindow);
+            StubStack.ComponentCollection prepareResultsForDisplay2 = new StubStack.ComponentCollection(subtable.HideAction);
+            StubStack.ComponentCollection prepareResultsForDisplay3 = new StubStack.ComponentCollection(subtable.JoinWindow);
 
-            ToolbarTree uncheckDockingPane = new ToolbarTree(prepareResultsForDisplay2, null, prepareResultsForDisplay, null, prepareResultsForDisplay3, null);
+            ToolbarTree tree = new ToolbarTree(prepareResultsForDisplay2, null, prepareResultsForDisplay, null, prepareResultsForDisplay3, null);
 
-            return (DeleteIcon(activeUri, (outputAvailable.AllocateWindow.Length - LineTableEditorAttribute.AllocateDockingPane(1526855)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526859), prepareResultsForDisplay2.DisconnectFile, outputAvailable.HideAction.Length, prepareResultsForDisplay3.DisconnectFile, outputAvailable.JoinWindow.Length, outputAvailable.ExitLine, uncheckDockingPane));
+            return (DeleteIcon(activeUri, (subtable.AllocateWindow.Length - LineTableEditorAttribute.AllocateDockingPane(1526855)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526859), prepareResultsForDisplay2.DisconnectFile, subtable.HideAction.Length, prepareResultsForDisplay3.DisconnectFile, subtable.JoinWindow.Length, subtable.ExitLine, tree));
         }
 
         protected
         override WindowAttribute.TemplateProvider AllocateSymbol()
         {
-            return (new StubStack.ComponentCollection(outputAvailable.AllocateWindow));
+            return (new StubStack.ComponentCollection(subtable.AllocateWindow));
         }
 
         protected
         override WindowAttribute.TemplateProvider ShowToolbox()
         {
-            return (new StubStack.ComponentCollection(outputAvailable.JoinWindow));
+            return (new StubStack.ComponentCollection(subtable.JoinWindow));
         }
 
         protected
         override WindowAttribute.TemplateProvider PublishTreeNode()
         {
-            return (new StubStack.ComponentCollection(outputAvailable.HideAction));
+            return (new StubStack.ComponentCollection(subtable.HideAction));
         }
     }
 
     internal class SelectionEditor : ReferenceScope
     {
-        private IconHelper outputAvailable;
+        private IconHelper subtable;
 
         protected int[] sessionToken = new int[ LineTableEditorAttribute.AllocateDockingPane(1526943) ];
 
         internal
-        SelectionEditor(IconHelper activeUri)
+        SelectionEditor(IconHelper subtable)
             :
             base()
         {
             {
-                outputAvailable = activeUri;
+                this.subtable = subtable;
             }
         }
 
@@ -576,47 +576,47 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The type is taken relative to a base. Any type not listed returns a fixed result,
             // without looking at the item.
-            switch (outputAvailable.BuildToolbox - LineTableEditorAttribute.AllocateDockingPane(1526863))
+            switch (subtable.BuildToolbox - LineTableEditorAttribute.AllocateDockingPane(1526863))
             {
                 case 0:
-                    return (BuildSymbol(activeUri, ((BuilderResolver)(outputAvailable))));
+                    return (BuildSymbol(activeUri, ((BuilderResolver)(subtable))));
 
                 case 1:
-                    return (DisablePage(activeUri, ((ConfigSerializer)(outputAvailable))));
+                    return (DisablePage(activeUri, ((ConfigSerializer)(subtable))));
 
                 case 2:
-                    return (EnableVector(activeUri, ((ConditionOptions)(outputAvailable))));
+                    return (EnableVector(activeUri, ((ConditionOptions)(subtable))));
                 default:
                     return (LineTableEditorAttribute.AllocateDockingPane(1526867) != 0);
             }
         }
 
         private
-        bool BuildSymbol(StreamType activeUri, BuilderResolver firstNames)
+        bool BuildSymbol(StreamType stream, BuilderResolver table)
         {
-            int index = firstNames.RegisterMenuItem.OpenOutline(activeUri.InsertActivator.UncheckTextFile().DisablePage);
+            int index = table.RegisterMenuItem.OpenOutline(stream.InsertActivator.UncheckTextFile().DisablePage);
 
             if (index == LineTableEditorAttribute.AllocateDockingPane(1526871))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526875) != 0);
             }
 
-            DatabaseTree[] list = firstNames.OpenForm[index];
+            DatabaseTree[] list = table.OpenForm[index];
 
             // Only the middle slot of the tree carries a matcher. The others are null.
-            ToolbarTree uncheckDockingPane = new ToolbarTree((StubStack.ComponentCollection)null, null, new WindowAttribute.ViewToken(), null, null, null);
+            ToolbarTree tree = new ToolbarTree((StubStack.ComponentCollection)null, null, new WindowAttribute.ViewToken(), null, null, null);
 
-            return (InsertActivator(list, activeUri, uncheckDockingPane));
+            return (InsertActivator(list, stream, tree));
         }
 
         private
-        bool InsertActivator(DatabaseTree[] activeUri, StreamType firstNames, ToolbarTree sessionToken)
+        bool InsertActivator(DatabaseTree[] ruleSets, StreamType stream, ToolbarTree tree)
         {
             // The result when none of the rule sets apply.
             bool value = (LineTableEditorAttribute.AllocateDockingPane(1526879) != 0);
-            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526883); (indexer < activeUri.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526891))
+            for (int indexer = LineTableEditorAttribute.AllocateDockingPane(1526883); (indexer < ruleSets.Length); indexer += LineTableEditorAttribute.AllocateDockingPane(1526891))
             {
-                if (ShowContext(activeUri[indexer], firstNames, sessionToken) == true)
+                if (ShowContext(ruleSets[indexer], stream, tree) == true)
                 {
                     return (LineTableEditorAttribute.AllocateDockingPane(1526887) != 0);
                 }
@@ -625,49 +625,49 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         private
-        bool ShowContext(DatabaseTree activeUri, StreamType firstNames, ToolbarTree sessionToken)
+        bool ShowContext(DatabaseTree ruleSet, StreamType stream, ToolbarTree tree)
         {
-            return (EnableNetwork(firstNames, activeUri.UpdateMenu.Length, activeUri.UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526895), activeUri.ExitLine, sessionToken));
+            return (EnableNetwork(stream, ruleSet.UpdateMenu.Length, ruleSet.UpdateMenu, LineTableEditorAttribute.AllocateDockingPane(1526895), ruleSet.ExitLine, tree));
         }
 
         private
-        bool DisablePage(StreamType activeUri, ConfigSerializer firstNames)
+        bool DisablePage(StreamType stream, ConfigSerializer table)
         {
-            if ((outputAvailable.SortMenu(activeUri.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526899))
+            if ((subtable.SortMenu(stream.InsertActivator.UncheckTextFile().DisablePage) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1526899))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526903) != 0);
             }
 
-            MenuItemStack a = firstNames.DisableOptions;
-            int index = a.InsertDatabase(activeUri.InsertActivator.UncheckTextFile().DisablePage);
-            if (index >= firstNames.OpenForm.Length)
+            MenuItemStack classes = table.DisableOptions;
+            int index = classes.InsertDatabase(stream.InsertActivator.UncheckTextFile().DisablePage);
+            if (index >= table.OpenForm.Length)
             {
                 return false;
             }
-            DatabaseTree[] list = firstNames.OpenForm[index];
-            ToolbarTree uncheckDockingPane = new ToolbarTree((StubStack.ComponentCollection)null, null, new StubStack.MenuStream(), a, null, null);
+            DatabaseTree[] list = table.OpenForm[index];
+            ToolbarTree tree = new ToolbarTree((StubStack.ComponentCollection)null, null, new StubStack.MenuStream(), classes, null, null);
 
-            return (InsertActivator(list, activeUri, uncheckDockingPane));
+            return (InsertActivator(list, stream, tree));
         }
 
         private
-        bool EnableVector(StreamType activeUri, ConditionOptions firstNames)
+        bool EnableVector(StreamType stream, ConditionOptions table)
         {
             // Only the first coverage table decides whether the rule runs at all.
-            int index = firstNames.PrintControl[LineTableEditorAttribute.AllocateDockingPane(1526907)].OpenOutline(activeUri.InsertActivator.UncheckTextFile().DisablePage);
+            int index = table.PrintControl[LineTableEditorAttribute.AllocateDockingPane(1526907)].OpenOutline(stream.InsertActivator.UncheckTextFile().DisablePage);
 
             if (index == LineTableEditorAttribute.AllocateDockingPane(1526911))
             {
                 return (LineTableEditorAttribute.AllocateDockingPane(1526915) != 0);
             }
 
-            int[] list2 = firstNames.ExitLine;
+            int[] list2 = table.ExitLine;
 
-            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(firstNames.PrintControl);
+            StubStack.ComponentCollection prepareResultsForDisplay = new StubStack.ComponentCollection(table.PrintControl);
             // One table serves as both matcher and index. This keeps the class index equal to the
             // slot.
-            ToolbarTree uncheckDockingPane = new ToolbarTree((StubStack.ComponentCollection)null, null, prepareResultsForDisplay, prepareResultsForDisplay.DisconnectFile, null, null);
-            return (EnableNetwork(activeUri, (firstNames.PrintControl.Length - LineTableEditorAttribute.AllocateDockingPane(1526919)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526923), list2, uncheckDockingPane));
+            ToolbarTree tree = new ToolbarTree((StubStack.ComponentCollection)null, null, prepareResultsForDisplay, prepareResultsForDisplay.DisconnectFile, null, null);
+            return (EnableNetwork(stream, (table.PrintControl.Length - LineTableEditorAttribute.AllocateDockingPane(1526919)), prepareResultsForDisplay.DisconnectFile, LineTableEditorAttribute.AllocateDockingPane(1526923), list2, tree));
         }
 
         private
