@@ -14,15 +14,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Ctors & Dtor
 
-        private PaneScope activeUri = null;
+        private PaneScope node = null;
 
-        private PaneScope firstNames = null;
+        private PaneScope parentNode = null;
 
         protected bool sessionToken = false;
 
-        private ConditionToken outputAvailable = null;
-        private DirectoryStack categoryAvailable;
-        private DatabaseScope lastSyncObject;
+        private ConditionToken owner = null;
+        private DirectoryStack sites;
+        private DatabaseScope siteKind;
         private DatabaseSettings userDataSet;
 
         protected string parentColor = null;
@@ -42,12 +42,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Only sets the name and default kinds; the node itself is replaced when TestRegistry is
         /// assigned.
         /// </summary>
-        internal IconList(string activeUri)
+        internal IconList(string name)
         {
-            this.parentColor = activeUri;
-            categoryAvailable = new DirectoryStack(this);
-            lastSyncObject = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(39073);
-            this.activeUri = new XmlFile();
+            this.parentColor = name;
+            sites = new DirectoryStack(this);
+            siteKind = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(39073);
+            this.node = new XmlFile();
             userDataSet = (DatabaseSettings)LineTableEditorAttribute.AllocateDockingPane(39077);
         }
 
@@ -55,21 +55,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// TestRegistry must be set before EnableConnection, because the sites it builds read
         /// windows from that node.
         /// </summary>
-        internal IconList(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable)
-            : this(activeUri)
+        internal IconList(string name, PaneScope node, bool createParent, bool outputAvailable)
+            : this(name)
         {
-            this.TestRegistry = firstNames;
+            this.TestRegistry = node;
 
-            // When sessionToken is set, a separate parent node is created and linked back to the
+            // When createParent is set, a separate parent node is created and linked back to the
             // given node's parent link.
-            if (sessionToken)
+            if (createParent)
             {
-                this.parentColor = activeUri;
+                this.parentColor = name;
 
                 this.ReduceVector = PluginHelper.AllocateSymbol(this.TestRegistry);
 
                 this.ReduceVector[DomainList.idID]
-                    = firstNames[DomainList.reasonLength];
+                    = node[DomainList.reasonLength];
             }
 
             EnableConnection(outputAvailable);
@@ -87,48 +87,48 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri;
+                return this.node;
             }
             set
             {
-                this.activeUri = value;
+                this.node = value;
 
                 #region Build editor
 
-                string value2 = "";
-                PaneScope xmlElement = this.activeUri;
+                string path = "";
+                PaneScope current = this.node;
                 // Walks from the node up through its parent links, putting each non-empty name in
                 // front of the text gathered so far with a separator between them. An empty name
                 // on the starting node adds nothing, but an empty parent name is still joined, so
                 // it leaves an empty segment in the path.
                 do
                 {
-                    string buildEditor = xmlElement.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
-                    if (buildEditor != "" || (object)xmlElement != this.activeUri)
+                    string name = current.RebuildXmlFile(ToolboxStream.ListImage(48437), "");
+                    if (name != "" || (object)current != this.node)
                     {
 
-                        if (value2 != "")
+                        if (path != "")
                         {
-                            value2 = buildEditor + ToolboxStream.ListImage(50625) + value2;
+                            path = name + ToolboxStream.ListImage(50625) + path;
                         }
                         else
                         {
-                            value2 = buildEditor;
+                            path = name;
                         }
                     }
 
-                    PaneScope parent = xmlElement[DomainList.idID] as PaneScope;
+                    PaneScope parent = current[DomainList.idID] as PaneScope;
 
                     // Stops at the root, where the parent is missing or links back to the node
                     // itself; without the self check a root that points to itself would loop
                     // forever.
-                    if (parent == null || (object)parent == (object)xmlElement)
+                    if (parent == null || (object)parent == (object)current)
                     {
                         break;
                     }
                     else
                     {
-                        xmlElement = parent;
+                        current = parent;
                     }
 
                 }
@@ -136,11 +136,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Runs only after the path is fully built, so the replacement also covers the
                 // separators added during the walk.
-                value2 = value2.Replace(ToolboxStream.ListImage(52764), ToolboxStream.ListImage(52767));
+                path = path.Replace(ToolboxStream.ListImage(52764), ToolboxStream.ListImage(52767));
 
                 #endregion Build editor
 
-                this.parentColor = value2;
+                this.parentColor = path;
 
                 this.RebuildCondition();
             }
@@ -148,8 +148,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PaneScope ReduceVector
         {
-            get { return firstNames; }
-            set { firstNames = value; }
+            get { return parentNode; }
+            set { parentNode = value; }
         }
 
         /// <summary>
@@ -160,31 +160,31 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 List<PaneScope> path = new List<PaneScope>();
-                path.Add(this.activeUri);
+                path.Add(this.node);
 
-                PaneScope newParent = this.activeUri;
+                PaneScope current = this.node;
                 do
                 {
-                    PaneScope parent = newParent[DomainList.idID] as PaneScope;
+                    PaneScope parent = current[DomainList.idID] as PaneScope;
 
-                    if (parent == null || (object)parent == (object)newParent)
+                    if (parent == null || (object)parent == (object)current)
                     {
                         break;
                     }
 
-                    newParent = parent;
+                    current = parent;
 
                     // A parent that holds a project collection marks the top of the layout, so it
                     // and everything above it are left out of the chain.
-                    ProjectCollection pcColl = newParent[DomainList.versionHeader] as ProjectCollection;
-                    if (pcColl != null)
+                    ProjectCollection collection = current[DomainList.versionHeader] as ProjectCollection;
+                    if (collection != null)
                     {
                         break;
                     }
 
                     // Inserting at the front keeps the list ordered from the top down, because the
                     // walk climbs upward.
-                    path.Insert(0, newParent);
+                    path.Insert(0, current);
                 }
                 while (true);
 
@@ -200,12 +200,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri.PrintQueue(ToolboxStream.ListImage(52770), 0);
+                return this.node.PrintQueue(ToolboxStream.ListImage(52770), 0);
             }
 
             set
             {
-                this.activeUri[DomainList.managerAvailable] = new ContextHelper(value);
+                this.node[DomainList.managerAvailable] = new ContextHelper(value);
             }
         }
 
@@ -228,29 +228,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public PaneScope ReplaceOptions
         {
-            get { return this.activeUri; }
+            get { return this.node; }
         }
 
         public ConditionToken SearchToolbox
         {
-            get { return this.outputAvailable; }
-            internal set { this.outputAvailable = value; }
+            get { return this.owner; }
+            internal set { this.owner = value; }
         }
 
         public DirectoryStack SaveBuilder
         {
-            get { return this.categoryAvailable; }
+            get { return this.sites; }
         }
 
         public DatabaseScope DisableFunction
         {
             get
             {
-                return this.lastSyncObject;
+                return this.siteKind;
             }
             internal set
             {
-                this.lastSyncObject = value;
+                this.siteKind = value;
             }
         }
 
@@ -304,7 +304,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     DomainList.rootOptions] =
                     new SelectionResolver(value);
 
-                firstNames = PluginHelper.AllocateSymbol(this.activeUri);
+                parentNode = PluginHelper.AllocateSymbol(this.node);
 
                 if (this.SearchToolbox != null)
                 {
@@ -362,11 +362,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (value != null)
                     {
-                        this.activeUri[DomainList.logList] = new SelectionResolver(value);
+                        this.node[DomainList.logList] = new SelectionResolver(value);
                     }
                     else
                     {
-                        this.activeUri[DomainList.logList] = null;
+                        this.node[DomainList.logList] = null;
                     }
                 }
             }
@@ -385,11 +385,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (value != null)
                     {
-                        this.activeUri[DomainList.valuesToken] = new SelectionResolver(value);
+                        this.node[DomainList.valuesToken] = new SelectionResolver(value);
                     }
                     else
                     {
-                        this.activeUri[DomainList.valuesToken] = null;
+                        this.node[DomainList.valuesToken] = null;
                     }
                 }
             }
@@ -543,7 +543,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         protected virtual object ShowContext()
         {
-            return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
+            return this.node.RebuildXmlFile(ToolboxStream.ListImage(48860), "");
         }
 
         /// <summary>
@@ -556,13 +556,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (value != this.SelectServer)
             {
                 string newVectorValue = value != null ? value.ToString() : "";
-                this.activeUri[DomainList.addressLength] = new SelectionResolver(newVectorValue);
+                this.node[DomainList.addressLength] = new SelectionResolver(newVectorValue);
             }
         }
 
         protected virtual object FreeOutline()
         {
-            return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(52796), "");
+            return this.node.RebuildXmlFile(ToolboxStream.ListImage(52796), "");
         }
 
         /// <summary>
@@ -573,7 +573,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (value != this.SelectServer)
             {
                 string newVectorValue = value != null ? value.ToString() : "";
-                this.activeUri[DomainList.currentValues] = new SelectionResolver(newVectorValue);
+                this.node[DomainList.currentValues] = new SelectionResolver(newVectorValue);
             }
         }
 
@@ -591,26 +591,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void SaveDevice()
         {
-            if (this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26538), "") == ToolboxStream.ListImage(38775))
+            if (this.node.RebuildXmlFile(ToolboxStream.ListImage(26538), "") == ToolboxStream.ListImage(38775))
             {
                 int index = -1;
 
                 // The index is taken before the node is swapped; after the swap, IndexOf could no
                 // longer find the old entry in the owner's list.
-                if (this.categoryAvailable[0].TogglePage != null && this.categoryAvailable[0].TogglePage.IncreaseAssistant != null)
+                if (this.sites[0].TogglePage != null && this.sites[0].TogglePage.IncreaseAssistant != null)
                 {
-                    index = this.categoryAvailable[0].TogglePage.IncreaseAssistant.IndexOf(this.categoryAvailable[0]);
+                    index = this.sites[0].TogglePage.IncreaseAssistant.IndexOf(this.sites[0]);
                 }
 
-                PaneScope welshPane = DomainInfo.ConnectPage(this.activeUri);
+                PaneScope welshPane = DomainInfo.ConnectPage(this.node);
                 if (welshPane != null)
                 {
-                    this.categoryAvailable[0].LoadClient = welshPane;
+                    this.sites[0].LoadClient = welshPane;
 
                     if (index != -1)
                     {
                         ProjectCollection pcIndex =
-                            this.categoryAvailable[0].TogglePage.
+                            this.sites[0].TogglePage.
                             SelectServer[DomainList.queryHandle] as ProjectCollection;
 
                         pcIndex[index] = welshPane;
@@ -649,26 +649,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void EnableConnection(bool value)
         {
-            string trs = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
+            string trs = this.node.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
 
             if (trs == ToolboxStream.ListImage(38775))
             {
-                StoreSite PluginHelper = this.LoadDirectory(this.activeUri, value);
-                this.categoryAvailable.Add(PluginHelper);
+                StoreSite site = this.LoadDirectory(this.node, value);
+                this.sites.Add(site);
             }
             else
             {
-                ProjectCollection pcWindows = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+                ProjectCollection windows = this.node[DomainList.pathInstance] as ProjectCollection;
 
-                if (pcWindows != null)
+                if (windows != null)
                 {
-                    for (int i = 0; i < pcWindows.LoadDirectory; i++)
+                    for (int i = 0; i < windows.LoadDirectory; i++)
                     {
-                        PaneScope pXmlWindow = pcWindows[i] as PaneScope;
-                        if (pXmlWindow != null)
+                        PaneScope window = windows[i] as PaneScope;
+                        if (window != null)
                         {
-                            StoreSite ListWindow = this.LoadDirectory(pXmlWindow, value);
-                            this.categoryAvailable.Add(ListWindow);
+                            StoreSite site = this.LoadDirectory(window, value);
+                            this.sites.Add(site);
                         }
                     }
                 }
@@ -679,39 +679,39 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Picks the site type from the entry's kind. Any kind not listed gives null, and the
         /// caller adds that null to the collection.
         /// </summary>
-        private StoreSite LoadDirectory(PaneScope activeUri, bool firstNames)
+        private StoreSite LoadDirectory(PaneScope window, bool value)
         {
-            StoreSite TogglePage = null;
+            StoreSite site = null;
 
-            switch (this.lastSyncObject)
+            switch (this.siteKind)
             {
                 case DatabaseScope.navbarCollection:
-                    TogglePage = new DeviceToken(activeUri, firstNames);
+                    site = new DeviceToken(window, value);
                     break;
                 case DatabaseScope.tabCollection:
-                    TogglePage = new OutlineType(activeUri, firstNames);
+                    site = new OutlineType(window, value);
                     break;
                 case DatabaseScope.EditorValues:
-                    TogglePage = new MethodSet(activeUri, firstNames);
+                    site = new MethodSet(window, value);
                     break;
                 case DatabaseScope.contextActivity:
-                    TogglePage = new MenuFactory(activeUri, firstNames);
+                    site = new MenuFactory(window, value);
                     break;
                 case DatabaseScope.toolHandle:
-                    TogglePage = new EditorLayout(activeUri, firstNames);
+                    site = new EditorLayout(window, value);
                     break;
                 case DatabaseScope.ContextSelect:
-                    TogglePage = new SelectionSite(activeUri, firstNames);
+                    site = new SelectionSite(window, value);
                     break;
                 case DatabaseScope.EditorSettings:
-                    TogglePage = new PaneContext(activeUri, firstNames);
+                    site = new PaneContext(window, value);
                     break;
                 case DatabaseScope.parentColor:
-                    TogglePage = new StoreSite(activeUri, firstNames);
+                    site = new StoreSite(window, value);
                     break;
             }
 
-            return TogglePage;
+            return site;
         }
 
         private void RebuildCondition()
@@ -749,9 +749,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Removing the last action also removes the empty keyword node, so no empty container is
         /// left in the XML.
         /// </summary>
-        private void ConnectFunction(string activeUri, FunctionSettings firstNames)
+        private void ConnectFunction(string key, FunctionSettings action)
         {
-            if (firstNames != null)
+            if (action != null)
             {
                 PaneScope keywords =
                     this.TestRegistry[DomainList.keywordsMap] as PaneScope;
@@ -762,14 +762,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     this.TestRegistry[DomainList.keywordsMap] = keywords;
                 }
 
-                keywords[activeUri] = firstNames.CloseReference;
+                keywords[key] = action.CloseReference;
             }
             else
             {
                 PaneScope keywords = this.TestRegistry[DomainList.keywordsMap] as PaneScope;
                 if (keywords != null)
                 {
-                    keywords[activeUri] = null;
+                    keywords[key] = null;
 
                     if (keywords.EditComponent == 0)
                     {
