@@ -7,8 +7,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class AspectManager : ToolboxScope
     {
-        private ushort parentUrl;
-        private MenuItemOptions[] lastPropStore;
+        private ushort count;
+        private MenuItemOptions[] records;
         internal AspectManager()
         {
         }
@@ -16,47 +16,47 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return parentUrl;
+                return count;
             }
             set
             {
-                parentUrl = value;
+                count = value;
             }
         }
         internal MenuItemOptions[] UpdateMemory
         {
             get
             {
-                return lastPropStore;
+                return records;
             }
             set
             {
-                lastPropStore = value;
+                records = value;
             }
         }
         /// <summary>
         /// Remembers the list start so each record's offset can be resolved later. A positive
         /// length only sets EditMemory from whether the block runs past the stream end.
         /// </summary>
-        internal static AspectManager GenerateNetwork(System.IO.Stream activeUri, int firstNames)
+        internal static AspectManager GenerateNetwork(System.IO.Stream stream, int length)
         {
-            long nextUrlRaw = activeUri.Position;
-            AspectManager componentMemory = new AspectManager();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1685464))
+            long start = stream.Position;
+            AspectManager list = new AspectManager();
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1685464))
             {
-                componentMemory.EditMemory = (nextUrlRaw + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685468);
+                list.EditMemory = (start + length > stream.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685468);
             }
-            componentMemory.SaveMemory = DisableDevice(activeUri, ref componentMemory.timerInitialized);
+            list.SaveMemory = DisableDevice(stream, ref list.timerInitialized);
             // A zero count gives an empty array, not null, so callers can loop over it without a
             // check.
-            componentMemory.UpdateMemory = new MenuItemOptions[componentMemory.SaveMemory];
-            for (int cachedEvent = 0; cachedEvent < componentMemory.SaveMemory; cachedEvent += 1)
+            list.UpdateMemory = new MenuItemOptions[list.SaveMemory];
+            for (int i = 0; i < list.SaveMemory; i += 1)
             {
                 // Each record gets the list start, because its offset counts from there and not
                 // from the record itself.
-                componentMemory.UpdateMemory[cachedEvent] = MenuItemOptions.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1685476), nextUrlRaw);
+                list.UpdateMemory[i] = MenuItemOptions.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1685476), start);
             }
-            return componentMemory;
+            return list;
         }
     }
 }
