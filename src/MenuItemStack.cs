@@ -15,19 +15,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             set { this.parentSession = value; }
         }
 
-        internal static MenuItemStack GenerateNetwork(Stream activeUri)
+        internal static MenuItemStack GenerateNetwork(Stream stream)
         {
             bool timerInitialized = true;
             MenuItemStack retVal = null;
-            UInt16 localTrackerContextsRaw = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
+            UInt16 format = ToolboxScope.DisableDevice(stream, ref timerInitialized);
 
-            switch (localTrackerContextsRaw)
+            switch (format)
             {
                 case 10:
-                    retVal = MethodLoader.TestComponent(activeUri);
+                    retVal = MethodLoader.TestComponent(stream);
                     break;
                 case 12:
-                    retVal = ProcessInvoker.ChangeConnection(activeUri);
+                    retVal = ProcessInvoker.ChangeConnection(stream);
                     break;
                 default:
                     timerInitialized = false;
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return retVal;
         }
 
-        internal virtual int InsertDatabase(int activeUri)
+        internal virtual int InsertDatabase(int id)
         {
             return -1;
         }
@@ -47,26 +47,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class MethodLoader : MenuItemStack
     {
-        private UInt16 currentFilter;
-        private UInt16[] variableList;
+        private UInt16 firstId;
+        private UInt16[] classes;
 
         internal MethodLoader() : base()
         {
             this.parentSession = 10;
         }
 
-        internal static MethodLoader TestComponent(Stream activeUri)
+        internal static MethodLoader TestComponent(Stream stream)
         {
             MethodLoader retVal = new MethodLoader();
 
-            retVal.currentFilter = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            retVal.firstId = ToolboxScope.DisableDevice(stream, ref retVal.timerInitialized);
 
-            UInt16 localKeroAtLockTimeRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            UInt16 count = ToolboxScope.DisableDevice(stream, ref retVal.timerInitialized);
 
             if (retVal.timerInitialized == true)
             {
-                retVal.variableList = new UInt16[localKeroAtLockTimeRaw];
-                ToolboxScope.ClearStore(activeUri, retVal.variableList, ref retVal.timerInitialized);
+                retVal.classes = new UInt16[count];
+                ToolboxScope.ClearStore(stream, retVal.classes, ref retVal.timerInitialized);
             }
 
 
@@ -74,52 +74,52 @@ namespace IXVAVIK.Applications.PDFXplorer
             return retVal;
         }
 
-        internal override int InsertDatabase(int activeUri)
+        internal override int InsertDatabase(int id)
         {
 
-            int localKeyEntryRaw = activeUri - this.currentFilter;
+            int index = id - this.firstId;
 
 
-            if (0 > localKeyEntryRaw || localKeyEntryRaw >= this.variableList.Length)
+            if (0 > index || index >= this.classes.Length)
                 return -1;
             else
             {
-                return this.variableList[(int)localKeyEntryRaw];
+                return this.classes[index];
             }
         }
     }
 
     internal class ProcessInvoker : MenuItemStack
     {
-        private UInt16[] idAvailable;
+        private UInt16[] ranges;
 
         internal ProcessInvoker() : base()
         {
             this.parentSession = 12;
         }
 
-        internal static ProcessInvoker ChangeConnection(Stream activeUri)
+        internal static ProcessInvoker ChangeConnection(Stream stream)
         {
             ProcessInvoker retVal = new ProcessInvoker();
 
-            UInt16 localKeyEntryRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            UInt16 count = ToolboxScope.DisableDevice(stream, ref retVal.timerInitialized);
             if (retVal.timerInitialized == true)
             {
-                retVal.idAvailable = new UInt16[localKeyEntryRaw * 3];
-                ToolboxScope.ClearStore(activeUri, retVal.idAvailable, ref retVal.timerInitialized);
+                retVal.ranges = new UInt16[count * 3];
+                ToolboxScope.ClearStore(stream, retVal.ranges, ref retVal.timerInitialized);
             }
 
             return retVal;
         }
 
-        internal override int InsertDatabase(int activeUri)
+        internal override int InsertDatabase(int id)
         {
-             for (int runtimeStart = 0; runtimeStart < this.idAvailable.Length; runtimeStart = runtimeStart + 3)
+             for (int i = 0; i < this.ranges.Length; i = i + 3)
             {
                                 
-                if (this.idAvailable[runtimeStart] <= activeUri && activeUri <= this.idAvailable[runtimeStart+1])
+                if (this.ranges[i] <= id && id <= this.ranges[i+1])
                 {
-                    return this.idAvailable[runtimeStart + 2];
+                    return this.ranges[i + 2];
                 }
             }
 
