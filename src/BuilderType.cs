@@ -18,16 +18,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         #endregion Public constructors
         #region Internal constructors
-        internal BuilderType(PaneScope activeUri) 
-            : base(activeUri)
+        internal BuilderType(PaneScope dictionary) 
+            : base(dictionary)
         {
             queryDisposed = ProcessSerializer.Circle;
             // When loading from an existing dictionary, the border settings are wrapped only if a
             // container entry is present; otherwise urlHandle stays null and no border is drawn.
-            PaneScope inObj = activeUri[DomainList.currentContainer] as PaneScope;
-            if (inObj != null)
+            PaneScope border = dictionary[DomainList.currentContainer] as PaneScope;
+            if (border != null)
             {
-                urlHandle = new ContextSet(inObj);
+                urlHandle = new ContextSet(border);
                 urlHandle.FormatNetwork = this;
             }
         }
@@ -37,43 +37,43 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                PartitionStack doc = null;
-                ProjectCollection posIndex = LoadClient[DomainList.lastOptions] as ProjectCollection;
-                if (posIndex != null)
+                PartitionStack color = null;
+                ProjectCollection components = LoadClient[DomainList.lastOptions] as ProjectCollection;
+                if (components != null)
                 {
-                    double[] shifted = posIndex.SplitIcon();
+                    double[] values = components.SplitIcon();
                     // The colour form follows the number of components: one is gray, three is RGB,
                     // four is a four-component colour. Any other count leaves the result null, so
                     // callers see no interior colour.
-                    switch (shifted.Length)
+                    switch (values.Length)
                     {
                         case 1:
                             {
-                                doc = new GroupInfo(shifted[0]);
+                                color = new GroupInfo(values[0]);
                                 break;
                             }
                         case 3:
                             {
                                 // Components in the range 0 to 1 are scaled to bytes and rounded
                                 // to the nearest value; 0.5 gives 127.5 + 0.5, so 128.
-                                doc = new OptionsQueue(
-                                    (byte)(byte.MaxValue * shifted[0] + 0.5),
-                                    (byte)(byte.MaxValue * shifted[1] + 0.5),
-                                    (byte)(byte.MaxValue * shifted[2] + 0.5));
+                                color = new OptionsQueue(
+                                    (byte)(byte.MaxValue * values[0] + 0.5),
+                                    (byte)(byte.MaxValue * values[1] + 0.5),
+                                    (byte)(byte.MaxValue * values[2] + 0.5));
                                 break;
                             }
                         case 4:
                             {
-                                doc = new OutlineTree(
-                                    shifted[0],
-                                    shifted[1],
-                                    shifted[2],
-                                    shifted[3]);
+                                color = new OutlineTree(
+                                    values[0],
+                                    values[1],
+                                    values[2],
+                                    values[3]);
                                 break;
                             }
                     }
                 }
-                return doc;
+                return color;
             }
             set
             {
@@ -91,8 +91,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                             throw new ArgumentOutOfRangeException(
                                 ToolboxStream.ListImage(650237), ToolboxStream.ListImage(650264));
                         }
-                        double[] pluginIndex = value.ResolveSelection;
-                        LoadClient[DomainList.lastOptions] = new ProjectCollection(pluginIndex);
+                        double[] components = value.ResolveSelection;
+                        LoadClient[DomainList.lastOptions] = new ProjectCollection(components);
                     }
                     else LoadClient[DomainList.lastOptions] = null;
                     // The appearance depends on the interior colour, so it is rebuilt after each
@@ -171,51 +171,51 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             settings[DomainList.parentSyncObject] = psNode;
 
-            FileEditor docInfo = ReplaceAssembly;
-            double paneQueue = docInfo.PublishTreeNode;
-            double additional = docInfo.AttachToolbar;
+            FileEditor box = ReplaceAssembly;
+            double width = box.PublishTreeNode;
+            double height = box.AttachToolbar;
             // A rotation of 90 or 270 degrees, in either direction, swaps width and height so the
             // drawing fills the rotated box. Other angles, such as 45, keep the unswapped size.
             if (HideQueue == 90 || HideQueue == 270 || HideQueue == -90 || HideQueue == -270)
             {
-                paneQueue = docInfo.AttachToolbar;
-                additional = docInfo.PublishTreeNode;
+                width = box.AttachToolbar;
+                height = box.PublishTreeNode;
             }
-            double[] moreOpts = new double[]
+            double[] size = new double[]
             {
-                paneQueue, 
-                additional
+                width, 
+                height
             };
-            settings[DomainList.rootCancel] = new ProjectCollection(moreOpts);
+            settings[DomainList.rootCancel] = new ProjectCollection(size);
             // The bounding box is given in unrotated size. The matrix entry is derived from the
             // same size and the rotation angle.
-            double[] shiftedOpts = ClientEventArgs.AllocateDockingPane(moreOpts, HideQueue);
-            settings[DomainList.messageAvailable] = new ProjectCollection(shiftedOpts);
+            double[] matrix = ClientEventArgs.AllocateDockingPane(size, HideQueue);
+            settings[DomainList.messageAvailable] = new ProjectCollection(matrix);
             
             settings.ReplaceCommand = new OptionsSet();
             IconFactory.ListImage(settings.ReplaceCommand, targetType);
             
-            string[] output = {"", ToolboxStream.ListImage(13875), ToolboxStream.ListImage(53838), ToolboxStream.ListImage(38036)};
-            int selectIndex = 0;
+            string[] operators = {"", ToolboxStream.ListImage(13875), ToolboxStream.ListImage(53838), ToolboxStream.ListImage(38036)};
+            int paint = 0;
             double radius = 0.0;
             ServerSite type = ServerSite.Solid;
-            double[] posIndex = null;
+            double[] dashes = null;
             if (urlHandle != null)
             {
                 radius = urlHandle.ShowToolbox;
                 type = urlHandle.BuildAssembly;
-                posIndex = urlHandle.AllocateSymbol;
+                dashes = urlHandle.AllocateSymbol;
             }
-            PartitionStack pOptions = AllocateMemory();
+            PartitionStack strokeColor = AllocateMemory();
             // A stroke colour is only set when the border has a positive width. A zero-width
             // border draws no outline even if a colour exists.
-            if (pOptions != null && radius > 0.0)
+            if (strokeColor != null && radius > 0.0)
             {
-                int selected = pOptions.OpenDockingPane(
+                int selected = strokeColor.OpenDockingPane(
                     containerCollection, 0);
                 IconFactory.ConnectPage(settings.ReplaceCommand,
                     containerCollection, 3, selected, true);
-                selectIndex = 1;
+                paint = 1;
             }
             if (RegisterEditor != null)
             {
@@ -223,7 +223,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     containerCollection, 1);
                 IconFactory.ConnectPage(settings.ReplaceCommand,
                     containerCollection, 4, curveIndex, false);
-                selectIndex += 2;
+                paint += 2;
             }
             if (radius > 0.0)
             {
@@ -233,11 +233,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (type == ServerSite.CurveClosed)
             {
-                if (posIndex == null)
+                if (dashes == null)
                 {
                     // Without a stored dash pattern, a dash of 0.4 times the width and a gap of
                     // 0.6 times the width are used; a width of 5 gives a dash of 2 and a gap of 3.
-                    posIndex = new double[]
+                    dashes = new double[]
                     {
                         0.4 * radius,
                         0.6 * radius
@@ -245,34 +245,34 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(53846));
                 IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(4945));
-                IconFactory.AllocateDockingPane(settings.ReplaceCommand, posIndex);
+                IconFactory.AllocateDockingPane(settings.ReplaceCommand, dashes);
                 IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(53855));
             }
             // Each quarter of the ellipse is one curve. Its control points sit at half the
             // half-axis from the end points (ratio 0.5), starting at the right-hand point and
             // going around through the four extremes.
             double ratio = 0.5;
-            double displayWidth = paneQueue / 2.0;
-            double displayHeight = additional / 2.0;
+            double centerX = width / 2.0;
+            double centerY = height / 2.0;
             // Half-axis inset: half the box, less half the border width, less 2 more units. With a
             // width of 100 and a border of 2 the centre is at 50 and the half-axis is 47, so the
             // ellipse stays inside the box.
-            double enumIndex = (paneQueue - radius) / 2 - 2.0;
-            double size = (additional - radius) / 2 - 2.0;
+            double radiusX = (width - radius) / 2 - 2.0;
+            double radiusY = (height - radius) / 2 - 2.0;
             // Moves to the rightmost point before the four curve segments.
-            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { displayWidth + enumIndex, displayHeight });
+            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { centerX + radiusX, centerY });
             IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(372082));
-            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { displayWidth + enumIndex, displayHeight + size * ratio, displayWidth + enumIndex * ratio, displayHeight + size, displayWidth, displayHeight + size });
+            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { centerX + radiusX, centerY + radiusY * ratio, centerX + radiusX * ratio, centerY + radiusY, centerX, centerY + radiusY });
             IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(372092));
-            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { displayWidth - enumIndex * ratio, displayHeight + size, displayWidth - enumIndex, displayHeight + size * ratio, displayWidth - enumIndex, displayHeight });
+            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { centerX - radiusX * ratio, centerY + radiusY, centerX - radiusX, centerY + radiusY * ratio, centerX - radiusX, centerY });
             IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(372092));
-            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { displayWidth - enumIndex, displayHeight - size * ratio, displayWidth - enumIndex * ratio, displayHeight - size, displayWidth, displayHeight - size });
+            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { centerX - radiusX, centerY - radiusY * ratio, centerX - radiusX * ratio, centerY - radiusY, centerX, centerY - radiusY });
             IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(372092));
-            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { displayWidth + enumIndex * ratio, displayHeight - size, displayWidth + enumIndex, displayHeight - size * ratio, displayWidth + enumIndex, displayHeight });
+            IconFactory.AllocateDockingPane(settings.ReplaceCommand, new double[] { centerX + radiusX * ratio, centerY - radiusY, centerX + radiusX, centerY - radiusY * ratio, centerX + radiusX, centerY });
             IconFactory.ListImage(settings.ReplaceCommand, ToolboxStream.ListImage(372092));
-            // selectIndex picks the painting operator: 0 for no paint, 1 for stroke only, 2 for
+            // paint picks the painting operator: 0 for no paint, 1 for stroke only, 2 for
             // fill only, 3 for both. The stroke adds 1 and the fill adds 2.
-            IconFactory.ListImage(settings.ReplaceCommand, output[selectIndex] + ToolboxStream.ListImage(12794));
+            IconFactory.ListImage(settings.ReplaceCommand, operators[paint] + ToolboxStream.ListImage(12794));
             // The command stream is finalised before it is stored. The finished form is what is
             // placed in the appearance dictionary.
             settings.ReplaceCommand = CommandFactory.AttachToolbar(settings.ReplaceCommand);

@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ToolboxFactory : ToolboxScope
     {
-        private DiskTree[] namePosition;
+        private DiskTree[] tables;
         internal ToolboxFactory()
         {
         }
@@ -15,46 +15,46 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return namePosition;
+                return tables;
             }
             set
             {
-                namePosition = value;
+                tables = value;
             }
         }
         /// <summary>
-        /// All offsets count from includeablesRaw. Example: a start of 100 and an offset of 26 give
+        /// All offsets count from start. Example: a start of 100 and an offset of 26 give
         /// a seek to 126.
         /// </summary>
-        internal static ToolboxFactory GenerateNetwork(System.IO.Stream activeUri, int firstNames, ClientFactory sessionToken)
+        internal static ToolboxFactory GenerateNetwork(System.IO.Stream stream, int length, ClientFactory sessionToken)
         {
-            long includeablesRaw = activeUri.Position;
-            ToolboxFactory eventsRaw = new ToolboxFactory();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1685532))
+            long start = stream.Position;
+            ToolboxFactory factory = new ToolboxFactory();
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1685532))
             {
-                eventsRaw.EditMemory = (includeablesRaw + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685536);
+                factory.EditMemory = (start + length > stream.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685536);
             }
-            int cabinetMemory = DisableDevice(activeUri, ref eventsRaw.timerInitialized);
-            int[] matchGroups = new int[cabinetMemory];
-            int[] versionRaw = new int[cabinetMemory];
+            int count = DisableDevice(stream, ref factory.timerInitialized);
+            int[] tags = new int[count];
+            int[] offsets = new int[count];
             // All pairs are read first, because seeking to a table would lose the place in the
             // header array.
-            for (int solutionUrl = 0; solutionUrl < cabinetMemory; solutionUrl += 1)
+            for (int i = 0; i < count; i += 1)
             {
-                matchGroups[solutionUrl] = (int)CloseDeployment(activeUri, ref eventsRaw.timerInitialized);
-                versionRaw[solutionUrl] = DisableDevice(activeUri, ref eventsRaw.timerInitialized);
+                tags[i] = (int)CloseDeployment(stream, ref factory.timerInitialized);
+                offsets[i] = DisableDevice(stream, ref factory.timerInitialized);
             }
-            eventsRaw.Rebuild = new DiskTree[cabinetMemory];
-            for (int existingConnection = 0; existingConnection < cabinetMemory; existingConnection += 1)
+            factory.Rebuild = new DiskTree[count];
+            for (int i = 0; i < count; i += 1)
             {
                 // The position is not restored after this loop, so the stream ends wherever the
                 // last table finished.
-                long propAddRemove = activeUri.Seek(includeablesRaw + versionRaw[existingConnection], SeekOrigin.Begin);
-                eventsRaw.Rebuild[existingConnection] = new DiskTree();
-                eventsRaw.Rebuild[existingConnection].PrintResource = (TreeNodeAttribute)matchGroups[existingConnection];
-                eventsRaw.Rebuild[existingConnection].CheckDrive = ImageDesigner.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1685556));
+                long propAddRemove = stream.Seek(start + offsets[i], SeekOrigin.Begin);
+                factory.Rebuild[i] = new DiskTree();
+                factory.Rebuild[i].PrintResource = (TreeNodeAttribute)tags[i];
+                factory.Rebuild[i].CheckDrive = ImageDesigner.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1685556));
             }
-            return eventsRaw;
+            return factory;
         }
     }
 }
