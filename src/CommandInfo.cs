@@ -12,25 +12,25 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// backing ProjectCollection holds its parts by slot.
     /// </summary>
     public class CommandInfo : DockingPaneInfo {
-        private TreeNodeSerializer urlAvailable;
-        private BuilderToken childContainer;
-        private DockingPaneInfo addressHandle;
+        private TreeNodeSerializer transform;
+        private BuilderToken colorants;
+        private DockingPaneInfo alternateSpace;
         private ReferenceDesigner namesAvailable;
-        private Dictionary<double, byte[]>[] fontCollection;
-        private Dictionary<long, byte[]> messageID;
-        private double[] generatorMap;
+        private Dictionary<double, byte[]>[] caches;
+        private Dictionary<long, byte[]> colorCache;
+        private double[] inputs;
 
-        internal CommandInfo(ProjectCollection activeUri, int firstNames)
-            : base(activeUri) {
+        internal CommandInfo(ProjectCollection array, int categoryCount)
+            : base(array) {
             // Slot 4 holds the names, slot 3 the alternate space, slot 2 the tint transform and
             // slot 0 a PaneScope. Slot 0 is read only when there is more than one entry.
             ProjectCollection names = SearchToolbox[4] as ProjectCollection;
-            childContainer = new BuilderToken(names);
+            colorants = new BuilderToken(names);
             IconType alternate = SearchToolbox.EditMethod(3);
-            addressHandle = DockingPaneInfo.ReplaceOptions(alternate);
+            alternateSpace = DockingPaneInfo.ReplaceOptions(alternate);
             PaneScope tintTransform = SearchToolbox[2] as PaneScope;
             if (tintTransform != null) {
-                urlAvailable = TreeNodeSerializer.Reduce(tintTransform);
+                transform = TreeNodeSerializer.Reduce(tintTransform);
             }
 
             if (SearchToolbox.LoadDirectory > 1) {
@@ -43,10 +43,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
             outputAvailable = StringResources.CommandInfo0;
             categoryAvailable = StringResources.CommandInfo1;
             // One result cache per category. categoryAvailable in EnableVector must stay below
-            // firstNames.
-            fontCollection = new Dictionary<double, byte[]>[firstNames];
-            for (int i = 0; i < firstNames; i += 1) {
-                fontCollection[i] = new Dictionary<double, byte[]>();
+            // categoryCount.
+            caches = new Dictionary<double, byte[]>[categoryCount];
+            for (int i = 0; i < categoryCount; i += 1) {
+                caches[i] = new Dictionary<double, byte[]>();
             }
         }
 
@@ -57,21 +57,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
             SearchToolbox.ConnectFunction(new StubToken(StringResources.FontServices));
             ProjectCollection names = new ProjectCollection();
             SearchToolbox.ConnectFunction(names);
-            childContainer = new BuilderToken(names);
-            addressHandle = new StreamOptions();
-            SearchToolbox.ConnectFunction(addressHandle.OrderEditor);
-            urlAvailable = new GroupEditor();
+            colorants = new BuilderToken(names);
+            alternateSpace = new StreamOptions();
+            SearchToolbox.ConnectFunction(alternateSpace.OrderEditor);
+            transform = new GroupEditor();
             double[] domain = new double[3];
             domain[0] = 0.299;
-            urlAvailable.BuildSymbol = domain;
-            urlAvailable.DisablePage = new double[3];
-            (urlAvailable as GroupEditor).EnablePage = new byte[3];
-            SearchToolbox.ConnectFunction(urlAvailable.FormatTreeNode);
+            transform.BuildSymbol = domain;
+            transform.DisablePage = new double[3];
+            (transform as GroupEditor).EnablePage = new byte[3];
+            SearchToolbox.ConnectFunction(transform.FormatTreeNode);
             parentColor = DomainSet.SetRange;
             outputAvailable = StringResources.CommandInfo0;
             categoryAvailable = StringResources.CommandInfo1;
-            fontCollection = new Dictionary<double, byte[]>[1];
-            fontCollection[0] = new Dictionary<double, byte[]>();
+            caches = new Dictionary<double, byte[]>[1];
+            caches[0] = new Dictionary<double, byte[]>();
         }
 
         internal ProjectCollection SearchToolbox {
@@ -83,38 +83,38 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         public TreeNodeSerializer SaveBuilder {
             get {
-                return urlAvailable;
+                return transform;
             }
             set {
                 if (value == null) {
                     throw new ArgumentNullException(StringResources.ShadesInMessage, StringResources.WriteTraceMessage);
                 }
 
-                urlAvailable = value;
+                transform = value;
                 // Replacing the transform also replaces its entry in slot 0 of the backing
                 // collection.
-                SearchToolbox[0] = urlAvailable.FormatTreeNode;
+                SearchToolbox[0] = transform.FormatTreeNode;
             }
         }
 
         public BuilderToken DisableFunction {
             get {
-                return childContainer;
+                return colorants;
             }
         }
 
         public DockingPaneInfo ExitNetwork {
             get {
-                return addressHandle;
+                return alternateSpace;
             }
             set {
                 if (value == null) {
                     throw new ArgumentNullException(StringResources.SelectCopyColorMessage, StringResources.ConnectName);
                 }
 
-                addressHandle = value;
+                alternateSpace = value;
                 // Replacing the alternate space also replaces slot 1 of the backing collection.
-                SearchToolbox[1] = addressHandle.OrderEditor;
+                SearchToolbox[1] = alternateSpace.OrderEditor;
             }
         }
 
@@ -136,13 +136,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         public override int InsertActivator {
             get {
-                return childContainer.Count;
+                return colorants.Count;
             }
         }
 
         internal override DomainSet ShowContext {
             get {
-                return addressHandle.ShowContext;
+                return alternateSpace.ShowContext;
             }
         }
 
@@ -150,85 +150,85 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable) {
             // Multi-component input is always converted, without caching.
             if (activeUri.Length > 1) {
-                double[] intervals = urlAvailable.AllocateSymbol(activeUri);
-                addressHandle.EnableVector(
+                double[] intervals = transform.AllocateSymbol(activeUri);
+                alternateSpace.EnableVector(
                             intervals, 0, sessionToken, outputAvailable);
             } else {
                 // Single-component results are cached per category, keyed by the exact tint value.
                 // Each cache entry holds the three output bytes.
-                if (fontCollection[categoryAvailable].ContainsKey(activeUri[0])) {
-                    byte[] currentLib = fontCollection[categoryAvailable][activeUri[0]];
+                if (caches[categoryAvailable].ContainsKey(activeUri[0])) {
+                    byte[] currentLib = caches[categoryAvailable][activeUri[0]];
                     for (int i = 0; i < 3; i += 1) {
                         sessionToken[outputAvailable + i] = currentLib[i];
                     }
                 } else {
-                    double[] intervals = urlAvailable.AllocateSymbol(activeUri);
-                    addressHandle.EnableVector(
+                    double[] intervals = transform.AllocateSymbol(activeUri);
+                    alternateSpace.EnableVector(
                             intervals, 0, sessionToken, outputAvailable);
                     byte[] cached = new byte[3];
                     for (int i = 0; i < 3; i += 1) {
                         cached[i] = sessionToken[outputAvailable + i];
                     }
 
-                    fontCollection[categoryAvailable][activeUri[0]] = cached;
+                    caches[categoryAvailable][activeUri[0]] = cached;
                 }
             }
         }
 
         internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable) {
-            double[] intervals = urlAvailable.AllocateSymbol(activeUri);
-            addressHandle.EnableNetwork(intervals, 0, sessionToken,
+            double[] intervals = transform.AllocateSymbol(activeUri);
+            alternateSpace.EnableNetwork(intervals, 0, sessionToken,
                            outputAvailable);
         }
 
         internal override PartitionStack SplitDrive(double[] activeUri) {
-            BookmarkTree c = new BookmarkTree(this);
-            c.ResolveSelection = new double[InsertActivator];
-            Array.Copy(activeUri, c.ResolveSelection, c.ResolveSelection.Length);
-            return c;
+            BookmarkTree color = new BookmarkTree(this);
+            color.ResolveSelection = new double[InsertActivator];
+            Array.Copy(activeUri, color.ResolveSelection, color.ResolveSelection.Length);
+            return color;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public void SelectServer() {
-            messageID = new Dictionary<long, byte[]>();
-            generatorMap = new double[3];
+            colorCache = new Dictionary<long, byte[]>();
+            inputs = new double[3];
         }
 
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public void DisposeProject(byte[] activeUri, int firstNames, int sessionToken,
+        public void DisposeProject(byte[] source, int offset, int count,
                 byte[] outputAvailable, int categoryAvailable) {
             // At most three input bytes can be combined into the cache key.
-            if (sessionToken > 3) {
+            if (count > 3) {
                 throw new ArgumentOutOfRangeException(StringResources.CachedImageMessage);
             }
 
 
-            long lastSyncObject = 0;
+            long key = 0;
             // Each byte is OR'd in and then shifted 16 bits. With three bytes, the first ends up
             // shifted 48 bits, which still fits in a long.
-            for (int i = 0; i < sessionToken; i += 1) {
+            for (int i = 0; i < count; i += 1) {
                 // Bytes are scaled to 0..1 before the tint transform. For example, 255 becomes
                 // 1.0.
-                generatorMap[i] = (double)(activeUri[i + firstNames]) / 255.0000000;
-                lastSyncObject |= activeUri[i + firstNames];
-                lastSyncObject <<= 16;
+                inputs[i] = (double)(source[i + offset]) / 255.0000000;
+                key |= source[i + offset];
+                key <<= 16;
             }
 
-            if (messageID.ContainsKey(lastSyncObject)) {
-                byte[] currentLib = messageID[lastSyncObject];
-                outputAvailable[categoryAvailable] = currentLib[0];
-                outputAvailable[categoryAvailable + 1] = currentLib[1];
-                outputAvailable[categoryAvailable + 2] = currentLib[2];
+            if (colorCache.ContainsKey(key)) {
+                byte[] cachedColor = colorCache[key];
+                outputAvailable[categoryAvailable] = cachedColor[0];
+                outputAvailable[categoryAvailable + 1] = cachedColor[1];
+                outputAvailable[categoryAvailable + 2] = cachedColor[2];
             } else {
-                double[] intervals = urlAvailable.AllocateSymbol(generatorMap);
-                addressHandle.EnableVector(intervals, 0, outputAvailable, categoryAvailable);
+                double[] intervals = transform.AllocateSymbol(inputs);
+                alternateSpace.EnableVector(intervals, 0, outputAvailable, categoryAvailable);
                 // Only the first three bytes of a cached entry are read back.
-                byte[] channelInfo = new byte[4];
-                channelInfo[0] = outputAvailable[categoryAvailable];
-                channelInfo[1] = outputAvailable[categoryAvailable + 1];
-                channelInfo[2] = outputAvailable[categoryAvailable + 2];
-                messageID[lastSyncObject] = channelInfo;
+                byte[] color = new byte[4];
+                color[0] = outputAvailable[categoryAvailable];
+                color[1] = outputAvailable[categoryAvailable + 1];
+                color[2] = outputAvailable[categoryAvailable + 2];
+                colorCache[key] = color;
             }
         }
 		
