@@ -57,9 +57,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
         }
 
-        internal void ReduceVector(int activeUri, int firstNames)
+        internal void ReduceVector(int width, int height)
         {
-            ReduceVector(0, 0, activeUri, firstNames);
+            ReduceVector(0, 0, width, height);
         }
 
         /// <summary>True when a surface of the given size fits in the current bounds.</summary>
@@ -86,9 +86,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         public virtual void ReduceMenuItem(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable) { }
 
         /// <summary>Fills with a packed ARGB colour.</summary>
-        internal void ReduceMenuItem(int activeUri)
+        internal void ReduceMenuItem(int color)
         {
-            ReduceMenuItem((byte)(activeUri >> 16), (byte)(activeUri >> 8), (byte)activeUri, (byte)(activeUri >> 24));
+            ReduceMenuItem((byte)(color >> 16), (byte)(color >> 8), (byte)color, (byte)(color >> 24));
         }
 
         public virtual void RebuildBuilder(int activeUri) { }
@@ -120,9 +120,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal virtual void TestRegistry(Stream activeUri) { }
 
         /// <summary>Writes the pixels to the stream.</summary>
-        internal void TestRegistry(Stream activeUri, MemoryHelper firstNames, OptionsToken sessionToken)
+        internal void TestRegistry(Stream stream, MemoryHelper firstNames, OptionsToken sessionToken)
         {
-            TestRegistry(activeUri);
+            TestRegistry(stream);
         }
 
         internal virtual void OpenConnection(Stream activeUri, int[] firstNames, int[] sessionToken) { }
@@ -134,12 +134,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// each pixel is the product of the three grey values scaled back to 0..255. Pixels outside
         /// a surface count as 0; a missing mask lets every pixel through.
         /// </summary>
-        protected static StreamSite MaskOf(StreamSite surface, StreamSite activeUri, StreamSite firstNames, ToolbarLayout sessionToken)
+        protected static StreamSite MaskOf(StreamSite surface, StreamSite activeUri, StreamSite firstNames, ToolbarLayout bounds)
         {
-            StreamSite result = surface.InsertActivator(sessionToken);
-            for (int y = sessionToken.firstNames; y < sessionToken.outputAvailable; y++)
+            StreamSite result = surface.InsertActivator(bounds);
+            for (int y = bounds.firstNames; y < bounds.outputAvailable; y++)
             {
-                for (int x = sessionToken.activeUri; x < sessionToken.sessionToken; x++)
+                for (int x = bounds.activeUri; x < bounds.sessionToken; x++)
                 {
                     int value = surface.SplitDrive(x, y)[0];
                     if (activeUri != null)
@@ -153,12 +153,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>Each grey value mapped through the function, taking 0..255 as 0..1.</summary>
-        protected static byte[] GreyMapOf(TreeNodeSerializer activeUri)
+        protected static byte[] GreyMapOf(TreeNodeSerializer function)
         {
             byte[] map = new byte[256];
             for (int i = 0; i < map.Length; i++)
             {
-                double[] output = activeUri.AllocateSymbol(new double[] { i / 255.0 });
+                double[] output = function.AllocateSymbol(new double[] { i / 255.0 });
                 map[i] = output == null || output.Length == 0 ? (byte)i : (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, output[0])) * 255.0);
             }
             return map;
