@@ -8,26 +8,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The instruction source
         /// </summary>
-        private SelectionProvider activeUri;
+        private SelectionProvider source;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="DeviceType" /> class.
         /// </summary>
-        /// <param name="activeUri">The instruction source</param>
-        internal DeviceType(SelectionProvider activeUri)
+        /// <param name="source">The instruction source</param>
+        internal DeviceType(SelectionProvider source)
         {
-            this.activeUri = activeUri;
+            this.source = source;
         }
 
         /// <summary>
         /// Reads instruction set
         /// </summary>
         /// <param name="bitmapResize">The bitmap resize.</param>
-        /// <param name="firstNames">The first names.</param>
+        /// <param name="builder">The first names.</param>
         /// <returns>
         /// Returns the instruction set
         /// </returns>
-        internal Client ListImage(int bitmapResize, StreamService firstNames)
+        internal Client ListImage(int bitmapResize, StreamService builder)
         {
             // An empty Client is always returned, never null, so callers can read ListImage
             // without a null check.
@@ -40,21 +40,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return image;
             }
 
-            byte[] instruction = this.activeUri.OpenStream(bitmapResize);
+            byte[] instruction = this.source.OpenStream(bitmapResize);
 
-            // A null or empty instruction block yields no outline and leaves firstNames untouched.
+            // A null or empty instruction block yields no outline and leaves builder untouched.
             if (instruction != null && instruction.Length > 0)
             {
                 // The vector mode must be enabled before any instruction is replayed, and
                 // SplitDrive closes it only after the whole block has been read.
-                firstNames.EnableVector();
-                this.ViewReader(instruction, firstNames);
-                firstNames.SplitDrive();
+                builder.EnableVector();
+                this.ViewReader(instruction, builder);
+                builder.SplitDrive();
                 // The first and fourth values are divided by the source's AttachAssistant, so with
                 // a value of 1000 an advance of 500 becomes 0.5.
-                MenuItemCollection metrics = new MenuItemCollection(firstNames.ToolboxStream / this.activeUri.AttachAssistant, firstNames.QueueAssembly, firstNames.Dirtyflag, firstNames.LineHandle / this.activeUri.AttachAssistant, firstNames.TextMetrics, firstNames.AppearanceOriginId);
-                firstNames.DisposeProject(metrics);
-                image.ListImage.Add(firstNames.ReduceMenuItem());
+                MenuItemCollection metrics = new MenuItemCollection(builder.ToolboxStream / this.source.AttachAssistant, builder.QueueAssembly, builder.Dirtyflag, builder.LineHandle / this.source.AttachAssistant, builder.TextMetrics, builder.AppearanceOriginId);
+                builder.DisposeProject(metrics);
+                image.ListImage.Add(builder.ReduceMenuItem());
             }
 
             return image;
@@ -64,8 +64,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Reads the instructions
         /// </summary>
         /// <param name="instruction">The instruction.</param>
-        /// <param name="firstNames">The first names.</param>
-        private void ViewReader(byte[] instruction, StreamService firstNames)
+        /// <param name="builder">The first names.</param>
+        private void ViewReader(byte[] instruction, StreamService builder)
         {
             int i = 0;
             while (i < instruction.Length)
@@ -81,14 +81,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // not 65436.
                         x = (short)((instruction[i + 1] << 0x08) + instruction[i + 2]);
                         y = (short)((instruction[i + 3] << 0x08) + instruction[i + 4]);
-                        firstNames.FreeOutline(x, y);
+                        builder.FreeOutline(x, y);
                         // This step covers the opcode byte plus two operands of two bytes each.
                         i += 0x05;
                         continue;
                     case 0x02:
                         x = (short)((instruction[i + 1] << 0x08) + instruction[i + 2]);
                         y = (short)((instruction[i + 3] << 0x08) + instruction[i + 4]);
-                        firstNames.ExtractActivator(x, y);
+                        builder.ExtractActivator(x, y);
                         i += 0x05;
                         continue;
                     case 0x03:
@@ -100,11 +100,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         cy1 = (short)((instruction[i + 7] << 0x08) + instruction[i + 8]);
                         x2 = (short)((instruction[i + 9] << 0x08) + instruction[i + 10]);
                         y2 = (short)((instruction[i + 11] << 0x08) + instruction[i + 12]);
-                        firstNames.FreeSolution(cx, cy, cx1, cy1, x2, y2);
+                        builder.FreeSolution(cx, cy, cx1, cy1, x2, y2);
                         i += 0x0D;
                         continue;
                     case 0x04:
-                        firstNames.OpenDockingPane();
+                        builder.OpenDockingPane();
                         i += 0x01;
                         continue;
                 }
