@@ -22,7 +22,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// No property exposes this field. It is written by FreeSolution, by CloseXmlFile and by
         /// the bit helpers, which truncate results to 16 bits.
         /// </summary>
-        private short lastSyncObject;
+        private short flagBits;
         private short userDataSet;
         private byte parentColor;
         private byte urlAvailable;
@@ -41,9 +41,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Copy constructor. It copies every field, including the flag field that has no property.
         /// A null source throws NullReferenceException.
         /// </summary>
-        internal DeploymentInvoker(DeploymentInvoker activeUri)
+        internal DeploymentInvoker(DeploymentInvoker source)
         {
-            this.CloseXmlFile(activeUri);
+            this.CloseXmlFile(source);
         }
         #endregion
         #region Properties
@@ -170,27 +170,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Overwrites every field of this record with the source's values. The source must not be
         /// null.
         /// </summary>
-        internal void CloseXmlFile(DeploymentInvoker activeUri)
+        internal void CloseXmlFile(DeploymentInvoker source)
         {
-            this.firstNames = activeUri.firstNames;
-            this.activeUri = activeUri.BuildSymbol;
-            this.sessionToken = activeUri.Reduce;
-            this.outputAvailable = activeUri.outputAvailable;
-            this.categoryAvailable = activeUri.categoryAvailable;
-            this.lastSyncObject = activeUri.lastSyncObject;
-            this.userDataSet = activeUri.userDataSet;
-            this.parentColor = activeUri.parentColor;
-            this.urlAvailable = activeUri.urlAvailable;
-            this.childContainer = activeUri.childContainer;
-            this.addressHandle = activeUri.addressHandle;
-            this.namesAvailable = activeUri.namesAvailable;
+            this.firstNames = source.firstNames;
+            this.activeUri = source.BuildSymbol;
+            this.sessionToken = source.Reduce;
+            this.outputAvailable = source.outputAvailable;
+            this.categoryAvailable = source.categoryAvailable;
+            this.flagBits = source.flagBits;
+            this.userDataSet = source.userDataSet;
+            this.parentColor = source.parentColor;
+            this.urlAvailable = source.urlAvailable;
+            this.childContainer = source.childContainer;
+            this.addressHandle = source.addressHandle;
+            this.namesAvailable = source.namesAvailable;
         }
         /// <summary>
-        /// Rebuilds lastSyncObject from firstNames alone and ignores its previous contents. Bits
+        /// Rebuilds flagBits from firstNames alone and ignores its previous contents. Bits
         /// are only ever ORed into the argument's nodeToken and never cleared there, so repeated
         /// calls accumulate.
         /// </summary>
-        internal void FreeSolution(ActivityList activeUri)
+        internal void FreeSolution(ActivityList activities)
         {
             // The flags start from a value derived from firstNames. When the outer test fails,
             // this value is stored unchanged.
@@ -198,10 +198,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             int flags = baseFlags;
             if ((this.firstNames<LineTableEditorAttribute.AllocateDockingPane(1457727)?1:0)==LineTableEditorAttribute.AllocateDockingPane(1457731))
             {
-                activeUri.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457735);
+                activities.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457735);
                 if (ToolbarAttribute.CloseReference(this.firstNames))
                 {
-                    activeUri.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457739);
+                    activities.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457739);
                     flags |= LineTableEditorAttribute.AllocateDockingPane(1457743);
                     // The branches are tested in order and only the first match adds its bit.
                     // Reordering them changes which bit wins when firstNames satisfies more than
@@ -232,7 +232,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     if((long)this.firstNames==(long)LineTableEditorAttribute.AllocateDockingPane(1457795))
                                     {
-                                        activeUri.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457799);
+                                        activities.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1457799);
                                         flags |= LineTableEditorAttribute.AllocateDockingPane(1457803);
                                     }
                                 }
@@ -251,24 +251,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
             // The cast keeps only the low 16 bits of flags.
-            this.lastSyncObject = (short)flags;
+            this.flagBits = (short)flags;
         }
 
         internal int TestRegistry()
         {
             // Returns a masked subfield of the flag field. SearchToolbox and DisposeProject
             // compare this same subfield against fixed values.
-            return(int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457815);
+            return(int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457815);
         }
 
         /// <summary>
         /// The argument is ORed in without masking. It can therefore set bits inside the preserved
         /// part as well as outside it, and anything above bit 15 is lost in the cast.
         /// </summary>
-        internal void ReduceVector(int activeUri)
+        internal void ReduceVector(int bits)
         {
             unchecked {
-                this.lastSyncObject = (short)(((int)activeUri)|((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457819)));
+                this.flagBits = (short)(((int)bits)|((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457819)));
             }
         }
 
@@ -278,14 +278,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int OrderEditor()
         {
-            return this.ReduceMenuItem()?(int)this.lastSyncObject>>LineTableEditorAttribute.AllocateDockingPane(1457827):LineTableEditorAttribute.AllocateDockingPane(1457823);
+            return this.ReduceMenuItem()?(int)this.flagBits>>LineTableEditorAttribute.AllocateDockingPane(1457827):LineTableEditorAttribute.AllocateDockingPane(1457823);
         }
 
         /// <summary>
         /// Writes the shifted argument only when the ReduceMenuItem test takes the else branch;
         /// otherwise the call does nothing. The argument is not masked before the shift.
         /// </summary>
-        internal void EnableActivity(int activeUri)
+        internal void EnableActivity(int value)
         {
             if((this.ReduceMenuItem()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1457831))
             {
@@ -293,14 +293,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 unchecked {
-                    this.lastSyncObject = (short)(activeUri<<LineTableEditorAttribute.AllocateDockingPane(1457835)|(int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457839));
+                    this.flagBits = (short)(value<<LineTableEditorAttribute.AllocateDockingPane(1457835)|(int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457839));
                 }
             }
         }
 
         internal bool ReduceMenuItem()
         {
-            return ReferenceSite.CloseXmlFile((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457843));
+            return ReferenceSite.CloseXmlFile((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457843));
         }
 
         internal bool ReplaceOptions()
@@ -319,14 +319,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ToolboxManager SaveBuilder()
         {
-            return(ToolboxManager)(this.SearchToolbox()?(int)this.lastSyncObject>>LineTableEditorAttribute.AllocateDockingPane(1457863):LineTableEditorAttribute.AllocateDockingPane(1457859));
+            return(ToolboxManager)(this.SearchToolbox()?(int)this.flagBits>>LineTableEditorAttribute.AllocateDockingPane(1457863):LineTableEditorAttribute.AllocateDockingPane(1457859));
         }
 
         /// <summary>
         /// Stores the enum value only when the SearchToolbox condition allows it, so callers cannot
         /// rely on the write having happened.
         /// </summary>
-        internal void DisableFunction(ToolboxManager activeUri)
+        internal void DisableFunction(ToolboxManager value)
         {
             if((this.SearchToolbox()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1457867))
             {
@@ -334,7 +334,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 unchecked {
-                    this.lastSyncObject = (short)((int)activeUri<<LineTableEditorAttribute.AllocateDockingPane(1457871)|(int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457875));
+                    this.flagBits = (short)((int)value<<LineTableEditorAttribute.AllocateDockingPane(1457871)|(int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457875));
                 }
             }
         }
@@ -345,20 +345,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void ExitNetwork()
         {
             unchecked {
-                this.lastSyncObject = (short)((int)this.lastSyncObject|LineTableEditorAttribute.AllocateDockingPane(1457879));
+                this.flagBits = (short)((int)this.flagBits|LineTableEditorAttribute.AllocateDockingPane(1457879));
             }
         }
 
         internal void EditIcon()
         {
             unchecked {
-                this.lastSyncObject = (short)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457883));
+                this.flagBits = (short)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457883));
             }
         }
 
         internal bool SelectServer()
         {
-            return(uint)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457887))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457891);
+            return(uint)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457887))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457891);
         }
 
         internal bool DisposeProject()
@@ -372,17 +372,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool ListPciture()
         {
-            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457907):((uint)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457899))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457903)?1:0))!=0;
+            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457907):((uint)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457899))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457903)?1:0))!=0;
         }
 
         internal bool SortFile()
         {
-            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457919):((uint)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457911))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457915)?1:0))!=0;
+            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457919):((uint)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457911))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457915)?1:0))!=0;
         }
 
         internal bool RegisterToolbar()
         {
-            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457931):((uint)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457923))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457927)?1:0))!=0;
+            return(!this.DisposeProject()?LineTableEditorAttribute.AllocateDockingPane(1457931):((uint)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457923))>(uint)LineTableEditorAttribute.AllocateDockingPane(1457927)?1:0))!=0;
         }
 
         internal bool OpenConnection()
@@ -416,12 +416,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Combines a bit of lastSyncObject with EditStub. AspectInvoker filters records through
+        /// Combines a bit of flagBits with EditStub. AspectInvoker filters records through
         /// this method.
         /// </summary>
         internal bool SaveDevice()
         {
-            return(((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1457971))==0?LineTableEditorAttribute.AllocateDockingPane(1457979):(this.EditStub()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1457975)?1:0)!=0;
+            return(((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1457971))==0?LineTableEditorAttribute.AllocateDockingPane(1457979):(this.EditStub()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1457975)?1:0)!=0;
         }
 
         internal bool EditStub()
@@ -442,7 +442,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal bool RebuildCondition()
         {
-            return(((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1458003))!=LineTableEditorAttribute.AllocateDockingPane(1458007)?LineTableEditorAttribute.AllocateDockingPane(1458015):(this.EditStub()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1458011)?1:0)!=0;
+            return(((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1458003))!=LineTableEditorAttribute.AllocateDockingPane(1458007)?LineTableEditorAttribute.AllocateDockingPane(1458015):(this.EditStub()?1:0)==LineTableEditorAttribute.AllocateDockingPane(1458011)?1:0)!=0;
         }
         /// <summary>
         /// Uses a fixed default for the second value.
@@ -472,7 +472,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void ToggleReference()
         {
             unchecked {
-                this.lastSyncObject = (short)((int)this.lastSyncObject&LineTableEditorAttribute.AllocateDockingPane(1458035));
+                this.flagBits = (short)((int)this.flagBits&LineTableEditorAttribute.AllocateDockingPane(1458035));
             }
         }
 
@@ -519,27 +519,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Packs the shifted first value, a fixed bit and the masked second value into one byte.
         /// Any bits of the shifted value above bit 7 are lost.
         /// </summary>
-        internal void UnregisterPane(int activeUri, int firstNames)
+        internal void UnregisterPane(int high, int low)
         {
             unchecked {
-                this.parentColor = (byte)((int)activeUri<<LineTableEditorAttribute.AllocateDockingPane(1458067)|LineTableEditorAttribute.AllocateDockingPane(1458071)|firstNames&LineTableEditorAttribute.AllocateDockingPane(1458075));
+                this.parentColor = (byte)((int)high<<LineTableEditorAttribute.AllocateDockingPane(1458067)|LineTableEditorAttribute.AllocateDockingPane(1458071)|low&LineTableEditorAttribute.AllocateDockingPane(1458075));
             }
         }
         /// <summary>
         /// Same as EditMethod with a fixed first value.
         /// </summary>
-        internal void PrintServer(int activeUri)
+        internal void PrintServer(int low)
         {
-            this.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1458079), activeUri);
+            this.EditMethod(LineTableEditorAttribute.AllocateDockingPane(1458079), low);
         }
 
         /// <summary>
         /// Like UnregisterPane but without the fixed bit. The packed result is truncated to 8 bits.
         /// </summary>
-        internal void EditMethod(int activeUri, int firstNames)
+        internal void EditMethod(int high, int low)
         {
             unchecked {
-                this.parentColor = (byte)((int)activeUri<<LineTableEditorAttribute.AllocateDockingPane(1458083)|firstNames&LineTableEditorAttribute.AllocateDockingPane(1458087));
+                this.parentColor = (byte)((int)high<<LineTableEditorAttribute.AllocateDockingPane(1458083)|low&LineTableEditorAttribute.AllocateDockingPane(1458087));
             }
         }
 
@@ -559,7 +559,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             #endregion
             #region Public Methods
-            internal virtual bool ConnectPage(DeploymentInvoker activeUri, DeploymentInvoker firstNames)
+            internal virtual bool ConnectPage(DeploymentInvoker first, DeploymentInvoker second)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(2677704)!=0;
             }
@@ -577,9 +577,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// <summary>
             /// Looks only at the second record.
             /// </summary>
-            internal override bool ConnectPage(DeploymentInvoker activeUri, DeploymentInvoker firstNames)
+            internal override bool ConnectPage(DeploymentInvoker first, DeploymentInvoker second)
             {
-                return firstNames.SelectServer();
+                return second.SelectServer();
             }
             #endregion
         }
@@ -595,9 +595,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             /// <summary>
             /// Pairs match when their DeleteIcon values are equal. Neither record may be null.
             /// </summary>
-            internal override bool ConnectPage(DeploymentInvoker activeUri, DeploymentInvoker firstNames)
+            internal override bool ConnectPage(DeploymentInvoker first, DeploymentInvoker second)
             {
-                return activeUri.DeleteIcon==firstNames.DeleteIcon;
+                return first.DeleteIcon==second.DeleteIcon;
             }
             #endregion
         }
@@ -632,7 +632,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             #endregion
             #region Public Methods
-            internal virtual bool ConnectPage(DeploymentInvoker activeUri)
+            internal virtual bool ConnectPage(DeploymentInvoker record)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(2677720)!=0;
             }
@@ -647,9 +647,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             #endregion
             #region Public Methods
-            internal override bool ConnectPage(DeploymentInvoker activeUri)
+            internal override bool ConnectPage(DeploymentInvoker record)
             {
-                return activeUri.SaveDevice();
+                return record.SaveDevice();
             }
             #endregion
         }
