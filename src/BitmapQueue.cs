@@ -37,14 +37,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int lastValues;
         private int lineSet;
         private BitmapQueue.MemoryConverter[] sessionMap;
-        private ContextCollection propStoreHandle;       
+        private ContextCollection buffers;       
         /// <summary>
         /// The name parameter is not used. Only the shared buffer holder is kept.
         /// </summary>
-        internal BitmapQueue(ContextCollection activeUri, string firstNames)
+        internal BitmapQueue(ContextCollection buffers, string name)
         {
             this.activeUri = LineTableEditorAttribute.AllocateDockingPane(1877029) != 0;
-            propStoreHandle = activeUri;
+            this.buffers = buffers;
         }
         internal bool OrderEditor()
         {
@@ -98,9 +98,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (activeColor == null)
                 SaveBuilder();
-            // The header bytes in propStoreHandle select messageID and whether the table must be
+            // The header bytes in buffers select messageID and whether the table must be
             // rebuilt. rootPath marks that activeColor was already initialised for the other case.
-            if (propStoreHandle.activeUri[LineTableEditorAttribute.AllocateDockingPane(1876037)] != 0 ? LineTableEditorAttribute.AllocateDockingPane(1876053) != 0 : (propStoreHandle.activeUri[LineTableEditorAttribute.AllocateDockingPane(1876041)] & LineTableEditorAttribute.AllocateDockingPane(1876045)) > LineTableEditorAttribute.AllocateDockingPane(1876049))
+            if (buffers.activeUri[LineTableEditorAttribute.AllocateDockingPane(1876037)] != 0 ? LineTableEditorAttribute.AllocateDockingPane(1876053) != 0 : (buffers.activeUri[LineTableEditorAttribute.AllocateDockingPane(1876041)] & LineTableEditorAttribute.AllocateDockingPane(1876045)) > LineTableEditorAttribute.AllocateDockingPane(1876049))
             {
                 if ((rootPath ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1876057))
                 {
@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             valuesEnabled = LineTableEditorAttribute.AllocateDockingPane(1876093);
             // The bit budget is the input byte count shifted to a bit count. Being a long, it does
             // not overflow for large buffers.
-            containerCollection = (long)propStoreHandle.outputAvailable << LineTableEditorAttribute.AllocateDockingPane(1876097);
+            containerCollection = (long)buffers.outputAvailable << LineTableEditorAttribute.AllocateDockingPane(1876097);
             categoryInstance = LineTableEditorAttribute.AllocateDockingPane(1876101);
             // Clears every entry above the preset ones, so codes from a previous stream cannot
             // leak into this one.
@@ -130,13 +130,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             uriDisposed = valuesEnabled - LineTableEditorAttribute.AllocateDockingPane(1876113);
             return LineTableEditorAttribute.AllocateDockingPane(1876117) != 0;
         }
-        private bool ExitNetwork(byte[] activeUri, int firstNames, int sessionToken)
+        private bool ExitNetwork(byte[] buffer, int offset, int count)
         {
-			return SelectServer(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(1876121) != 0, ToolboxStream.ListImage(550795));
+			return SelectServer(buffer, offset, count, LineTableEditorAttribute.AllocateDockingPane(1876121) != 0, ToolboxStream.ListImage(550795));
         }
-        private bool EditIcon(byte[] activeUri, int firstNames, int sessionToken)
+        private bool EditIcon(byte[] buffer, int offset, int count)
         {
-            return SelectServer(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(1876125) != 0, ToolboxStream.ListImage(550814));
+            return SelectServer(buffer, offset, count, LineTableEditorAttribute.AllocateDockingPane(1876125) != 0, ToolboxStream.ListImage(550814));
         }
 		private bool SelectServer(byte[] activeUri, int firstNames, int sessionToken, bool outputAvailable , string categoryAvailable)
         {
@@ -397,7 +397,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             lastValues = LineTableEditorAttribute.AllocateDockingPane(1876529);
             // lineSet leaves room at the end of the output buffer for the bytes a single code can
             // add.
-            lineSet = propStoreHandle.firstNames - LineTableEditorAttribute.AllocateDockingPane(1876533) - LineTableEditorAttribute.AllocateDockingPane(1876537);
+            lineSet = buffers.firstNames - LineTableEditorAttribute.AllocateDockingPane(1876533) - LineTableEditorAttribute.AllocateDockingPane(1876537);
             TogglePackage();
             childValues = LineTableEditorAttribute.AllocateDockingPane(1876541);
             return LineTableEditorAttribute.AllocateDockingPane(1876545) != 0;
@@ -408,11 +408,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private bool SortFile()
         {
-            if (propStoreHandle.sessionToken > LineTableEditorAttribute.AllocateDockingPane(1876549))
+            if (buffers.sessionToken > LineTableEditorAttribute.AllocateDockingPane(1876549))
             {
-                propStoreHandle.outputAvailable = propStoreHandle.sessionToken;
-                this.propStoreHandle.BuildAssembly();
-                this.propStoreHandle.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1876553);
+                buffers.outputAvailable = buffers.sessionToken;
+                this.buffers.BuildAssembly();
+                this.buffers.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1876553);
             }
             if ((childValues == LineTableEditorAttribute.AllocateDockingPane(1876557) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1876561))
             {
@@ -424,10 +424,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The remaining bits are shifted up to the top of a byte so the last partial byte
                 // holds them most-significant first.
-                this.propStoreHandle.activeUri[propStoreHandle.sessionToken] = (byte)(activeFilter << (LineTableEditorAttribute.AllocateDockingPane(1876577) - nodeToken & LineTableEditorAttribute.AllocateDockingPane(1876581)));
-                propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876585);
+                this.buffers.activeUri[buffers.sessionToken] = (byte)(activeFilter << (LineTableEditorAttribute.AllocateDockingPane(1876577) - nodeToken & LineTableEditorAttribute.AllocateDockingPane(1876581)));
+                buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876585);
             }
-            propStoreHandle.outputAvailable = propStoreHandle.sessionToken;
+            buffers.outputAvailable = buffers.sessionToken;
             return LineTableEditorAttribute.AllocateDockingPane(1876589) != 0;
         }
         internal bool RegisterToolbar(byte[] activeUri, int firstNames, int sessionToken)
@@ -488,11 +488,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // The output buffer is flushed before a code is written once it passes
                         // lineSet. UncheckTextFile writes up to two bytes with no bounds check, so
                         // lineSet keeps that margin below the buffer size.
-                        if (this.propStoreHandle.sessionToken > this.lineSet)
+                        if (this.buffers.sessionToken > this.lineSet)
                         {
-                            this.propStoreHandle.outputAvailable = this.propStoreHandle.sessionToken;
-                            this.propStoreHandle.BuildAssembly();
-                            this.propStoreHandle.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1876701);
+                            this.buffers.outputAvailable = this.buffers.sessionToken;
+                            this.buffers.BuildAssembly();
+                            this.buffers.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1876701);
                         }
                         UncheckTextFile((int)childValues);
                         childValues = b;
@@ -562,25 +562,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Builds the mask for a code width from a shift of that width minus a constant. Only the
         /// low bits of the width are used as the shift count.
         /// </summary>
-        private static int ViewContext(int activeUri)
+        private static int ViewContext(int bitCount)
         {
-            return (LineTableEditorAttribute.AllocateDockingPane(1876809) << (int)(activeUri & LineTableEditorAttribute.AllocateDockingPane(1876813))) - LineTableEditorAttribute.AllocateDockingPane(1876817);
+            return (LineTableEditorAttribute.AllocateDockingPane(1876809) << (int)(bitCount & LineTableEditorAttribute.AllocateDockingPane(1876813))) - LineTableEditorAttribute.AllocateDockingPane(1876817);
         }  
         /// <summary>
         /// Writer for most-significant-first codes. The code is appended below the held bits, whole
         /// bytes are emitted from the top, and nodeToken keeps the count of bits not yet written.
         /// </summary>
-        private void UncheckTextFile(int activeUri)
+        private void UncheckTextFile(int code)
         {
-            activeFilter = activeFilter << (int)(fontCollection & LineTableEditorAttribute.AllocateDockingPane(1876821)) | activeUri;
+            activeFilter = activeFilter << (int)(fontCollection & LineTableEditorAttribute.AllocateDockingPane(1876821)) | code;
             nodeToken += (int)fontCollection;
-            propStoreHandle.activeUri[propStoreHandle.sessionToken] = (byte)(activeFilter >> (nodeToken - LineTableEditorAttribute.AllocateDockingPane(1876825) & LineTableEditorAttribute.AllocateDockingPane(1876829)));
-            propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876833);
+            buffers.activeUri[buffers.sessionToken] = (byte)(activeFilter >> (nodeToken - LineTableEditorAttribute.AllocateDockingPane(1876825) & LineTableEditorAttribute.AllocateDockingPane(1876829)));
+            buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876833);
             nodeToken -= LineTableEditorAttribute.AllocateDockingPane(1876837);
             if ((nodeToken < LineTableEditorAttribute.AllocateDockingPane(1876841) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1876845))
             {
-                propStoreHandle.activeUri[propStoreHandle.sessionToken] = (byte)(activeFilter >> (nodeToken - LineTableEditorAttribute.AllocateDockingPane(1876849) & LineTableEditorAttribute.AllocateDockingPane(1876853)));
-                propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876857);
+                buffers.activeUri[buffers.sessionToken] = (byte)(activeFilter >> (nodeToken - LineTableEditorAttribute.AllocateDockingPane(1876849) & LineTableEditorAttribute.AllocateDockingPane(1876853)));
+                buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876857);
                 nodeToken -= LineTableEditorAttribute.AllocateDockingPane(1876861);
             }
             // lastValues sums the output bits, which the ratio check uses.
@@ -611,7 +611,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (b += LineTableEditorAttribute.AllocateDockingPane(1876949); b > LineTableEditorAttribute.AllocateDockingPane(1876965); b -= LineTableEditorAttribute.AllocateDockingPane(1876957), a -= LineTableEditorAttribute.AllocateDockingPane(1876961))
                 sessionMap[a].activeUri = LineTableEditorAttribute.AllocateDockingPane(1876953);
         }
-        private void UnregisterActivity(out short activeUri, bool firstNames)
+        private void UnregisterActivity(out short code, bool firstNames)
         {
 			if (this.activeUri)
             {
@@ -621,60 +621,60 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // the buffer.
                 if (containerCollection < fontCollection)
                 {
-                    activeUri = (short)LineTableEditorAttribute.AllocateDockingPane(1876969);
+                    code = (short)LineTableEditorAttribute.AllocateDockingPane(1876969);
                 }
                 else
                 {
                     if (firstNames)
-                        EditStub(out activeUri);
+                        EditStub(out code);
                     else
-                        SaveDevice(out activeUri);
+                        SaveDevice(out code);
                     containerCollection -= fontCollection;
                 }
             }
             else
             {
                 if (firstNames)
-                    EditStub(out activeUri);
+                    EditStub(out code);
                 else
-                    SaveDevice(out activeUri);
+                    SaveDevice(out code);
             }
         }
-        private void SaveDevice(out short activeUri)
+        private void SaveDevice(out short code)
         {
-            activeFilter = activeFilter << LineTableEditorAttribute.AllocateDockingPane(1876973) | (int)propStoreHandle.activeUri[propStoreHandle.sessionToken];
-            propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876977);
+            activeFilter = activeFilter << LineTableEditorAttribute.AllocateDockingPane(1876973) | (int)buffers.activeUri[buffers.sessionToken];
+            buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876977);
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(1876981);
             // A second byte is read only when one byte did not bring the held bit count up to the
             // code width. This keeps activeFilter from gaining more bits than one code needs plus
             // a byte.
             if (nodeToken < (int)fontCollection)
             {
-                activeFilter = activeFilter << LineTableEditorAttribute.AllocateDockingPane(1876985) | (int)propStoreHandle.activeUri[propStoreHandle.sessionToken];
-                propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876989);
+                activeFilter = activeFilter << LineTableEditorAttribute.AllocateDockingPane(1876985) | (int)buffers.activeUri[buffers.sessionToken];
+                buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1876989);
                 nodeToken += LineTableEditorAttribute.AllocateDockingPane(1876993);
             }
             // Bit order for this reader is most-significant first. Input bytes are shifted in on
             // the right, and the code is the top code-width bits above the nodeToken leftover
             // bits, masked by valuesEnabled.
-            activeUri = ((short)(activeFilter >> (nodeToken - (int)fontCollection & LineTableEditorAttribute.AllocateDockingPane(1876997)) & this.valuesEnabled));
+            code = ((short)(activeFilter >> (nodeToken - (int)fontCollection & LineTableEditorAttribute.AllocateDockingPane(1876997)) & this.valuesEnabled));
             nodeToken -= (int)fontCollection;
         }
-        private void EditStub(out short activeUri)
+        private void EditStub(out short code)
         {
             // Bit order for this reader is least-significant first. Each byte is ORed in above the
             // nodeToken bits already held, the code is taken from the low bits, and those bits are
             // then shifted out.
-            activeFilter |= (int)propStoreHandle.activeUri[propStoreHandle.sessionToken] << (nodeToken & LineTableEditorAttribute.AllocateDockingPane(1877001));
-            propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1877005);
+            activeFilter |= (int)buffers.activeUri[buffers.sessionToken] << (nodeToken & LineTableEditorAttribute.AllocateDockingPane(1877001));
+            buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1877005);
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(1877009);
             if (nodeToken < (int)fontCollection)
             {
-                activeFilter |= (int)propStoreHandle.activeUri[propStoreHandle.sessionToken] << (nodeToken & LineTableEditorAttribute.AllocateDockingPane(1877013));
-                propStoreHandle.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1877017);
+                activeFilter |= (int)buffers.activeUri[buffers.sessionToken] << (nodeToken & LineTableEditorAttribute.AllocateDockingPane(1877013));
+                buffers.sessionToken += LineTableEditorAttribute.AllocateDockingPane(1877017);
                 nodeToken += LineTableEditorAttribute.AllocateDockingPane(1877021);
             }
-            activeUri = (short)(activeFilter & valuesEnabled);
+            code = (short)(activeFilter & valuesEnabled);
             activeFilter = activeFilter >> (fontCollection & LineTableEditorAttribute.AllocateDockingPane(1877025));
             nodeToken -= (int)fontCollection;
         }
