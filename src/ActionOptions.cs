@@ -56,62 +56,62 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Offset fields are read in order: coverage, backtrack classes, input classes, lookahead
         /// classes, then the set count.
         /// </summary>
-        internal static ActionOptions ChangeConnection(System.IO.Stream activeUri)
+        internal static ActionOptions ChangeConnection(System.IO.Stream stream)
         {
-            long typeRaw = activeUri.Position;
-            ActionOptions formSize = new ActionOptions();
-            formSize.parentSession = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort maxY = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort lineVar = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort systemRaw = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort objectIDRaw = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort minWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
-            ushort[] minHeight = new ushort[minWidth];
-            ClearStore(activeUri, minHeight, ref formSize.timerInitialized);
+            long start = stream.Position;
+            ActionOptions result = new ActionOptions();
+            result.parentSession = DisableDevice(stream, ref result.timerInitialized);
+            ushort coverageOffset = DisableDevice(stream, ref result.timerInitialized);
+            ushort backtrackClassOffset = DisableDevice(stream, ref result.timerInitialized);
+            ushort inputClassOffset = DisableDevice(stream, ref result.timerInitialized);
+            ushort lookaheadClassOffset = DisableDevice(stream, ref result.timerInitialized);
+            ushort setCount = DisableDevice(stream, ref result.timerInitialized);
+            ushort[] setOffsets = new ushort[setCount];
+            ClearStore(stream, setOffsets, ref result.timerInitialized);
             // Any offset of zero leaves its table null. Matching later reads the coverage and all
             // three class tables without a null check.
-            if (maxY > 0)
+            if (coverageOffset > 0)
             {
-                long nextLabelVar = activeUri.Seek(typeRaw + maxY, SeekOrigin.Begin);
-                formSize.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                long nextLabelVar = stream.Seek(start + coverageOffset, SeekOrigin.Begin);
+                result.childNames = SolutionDesigner.GenerateNetwork(stream);
             }
-            if (lineVar > 0)
+            if (backtrackClassOffset > 0)
             {
-                long propertyCurrent = activeUri.Seek(typeRaw + lineVar, SeekOrigin.Begin);
-                formSize.sessionHeader = MenuItemStack.GenerateNetwork(activeUri);
+                long propertyCurrent = stream.Seek(start + backtrackClassOffset, SeekOrigin.Begin);
+                result.sessionHeader = MenuItemStack.GenerateNetwork(stream);
             }
-            if (systemRaw > 0)
+            if (inputClassOffset > 0)
             {
-                activeUri.Seek(typeRaw + systemRaw, SeekOrigin.Begin);
-                formSize.urlCollection = MenuItemStack.GenerateNetwork(activeUri);
+                stream.Seek(start + inputClassOffset, SeekOrigin.Begin);
+                result.urlCollection = MenuItemStack.GenerateNetwork(stream);
             }
-            if (objectIDRaw > 0)
+            if (lookaheadClassOffset > 0)
             {
-                long loadedToken = activeUri.Seek(typeRaw + objectIDRaw, SeekOrigin.Begin);
-                formSize.nodeAvailable = MenuItemStack.GenerateNetwork(activeUri);
+                long loadedToken = stream.Seek(start + lookaheadClassOffset, SeekOrigin.Begin);
+                result.nodeAvailable = MenuItemStack.GenerateNetwork(stream);
             }
             // The sets are indexed by input class. A set offset of zero leaves that entry null.
-            formSize.rootPropStore = new ServerHelper[minWidth][];
-            ushort maxWidth;
-            int bookmarkVar = 0;
-            while (bookmarkVar < minWidth)
+            result.rootPropStore = new ServerHelper[setCount][];
+            ushort ruleCount;
+            int i = 0;
+            while (i < setCount)
             {
-                if (minHeight[bookmarkVar] > 0)
+                if (setOffsets[i] > 0)
                 {
-                    long termVersionRaw = activeUri.Seek(typeRaw + minHeight[bookmarkVar], SeekOrigin.Begin);
-                    maxWidth = DisableDevice(activeUri, ref formSize.timerInitialized);
-                    ushort[] minimumX = new ushort[maxWidth];
-                    ClearStore(activeUri, minimumX, ref formSize.timerInitialized);
-                    formSize.rootPropStore[bookmarkVar] = new ServerHelper[maxWidth];
-                    for (int maximumY = 0; maximumY < maxWidth; maximumY += 1)
+                    long termVersionRaw = stream.Seek(start + setOffsets[i], SeekOrigin.Begin);
+                    ruleCount = DisableDevice(stream, ref result.timerInitialized);
+                    ushort[] ruleOffsets = new ushort[ruleCount];
+                    ClearStore(stream, ruleOffsets, ref result.timerInitialized);
+                    result.rootPropStore[i] = new ServerHelper[ruleCount];
+                    for (int j = 0; j < ruleCount; j += 1)
                     {
-                        long cacheExemptRow = activeUri.Seek(typeRaw + minHeight[bookmarkVar] + minimumX[maximumY], SeekOrigin.Begin);
-                        formSize.rootPropStore[bookmarkVar][maximumY] = ServerHelper.GenerateNetwork(activeUri);
+                        long cacheExemptRow = stream.Seek(start + setOffsets[i] + ruleOffsets[j], SeekOrigin.Begin);
+                        result.rootPropStore[i][j] = ServerHelper.GenerateNetwork(stream);
                     }
                 }
-                bookmarkVar += 1;
+                i += 1;
             }
-            return formSize;
+            return result;
         }
         internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
         {
