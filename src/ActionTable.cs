@@ -37,18 +37,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Rebuilds an item from stored settings; when the options or layout entries are absent,
         /// database or connectionString stays null and the accessors fall back to defaults.
         /// </summary>
-        internal ActionTable(PaneScope activeUri)
-            : base(activeUri, false)
+        internal ActionTable(PaneScope dictionary)
+            : base(dictionary, false)
         {
             // populate options
-            PaneScope language = activeUri[DomainList.optionsMap] as PaneScope;
+            PaneScope language = dictionary[DomainList.optionsMap] as PaneScope;
             if (language != null)
             {
                 database = new DatabaseEditor(language);
                 database.FreeOutline = this;
             }
 
-            PaneScope toggle = activeUri[DomainList.wrapperAvailable] as PaneScope;
+            PaneScope toggle = dictionary[DomainList.wrapperAvailable] as PaneScope;
             if (toggle != null)
             {
                 PcitureLayout outlining = toggle[DomainList.timerPosition] as PcitureLayout;

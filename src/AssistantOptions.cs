@@ -34,15 +34,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Returns null when the entry is missing or unrecognized. BookmarkInfo is the only
 		/// subclass recognized here.
 		/// </summary>
-		internal static AssistantOptions OpenDockingPane(PaneScope activeUri)
+		internal static AssistantOptions OpenDockingPane(PaneScope dictionary)
 		{
 			AssistantOptions dSetResult = null;
 
-			StubToken _type = activeUri[DomainList.cancelMap] as StubToken;
+			StubToken _type = dictionary[DomainList.cancelMap] as StubToken;
 			if (_type != null)
 			{
 				if (_type.ExitPciture == ToolboxStream.ListImage(48395))
-					dSetResult = new BookmarkInfo(activeUri);
+					dSetResult = new BookmarkInfo(dictionary);
 			}
 
 			return dSetResult;

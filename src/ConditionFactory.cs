@@ -2,12 +2,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
     
     public class ConditionFactory : IconList {
         
-        public ConditionFactory(string activeUri) : 
-                base(activeUri) {
-            EditStub(activeUri);
+        public ConditionFactory(string name) : 
+                base(name) {
+            EditStub(name);
             DisableFunction = ((DatabaseScope)(LineTableEditorAttribute.AllocateDockingPane(42929)));
             TestRegistry[DomainList.addressToken] = ((IconType)(DomainList.logHeader));
-            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(activeUri)));
+            TestRegistry[DomainList.rootOptions] = ((IconType)(new SelectionResolver(name)));
             TestRegistry[DomainList.addressLength] = ((IconType)(DomainList.lineEnabled));
             TestRegistry[DomainList.pathInstance] = ((IconType)(new ProjectCollection()));
             TestRegistry[DomainList.managerAvailable] = ((IconType)(new ContextHelper(LineTableEditorAttribute.BuildAssembly(42933))));

@@ -42,30 +42,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static ConfigSerializer ChangeConnection(Stream activeUri)
+        internal static ConfigSerializer ChangeConnection(Stream stream)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = stream.Position;
             ConfigSerializer result = new ConfigSerializer();
 
-            result.parentSession = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            result.parentSession = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
 
-            UInt16 coverageOffset = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 classOffset = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 setCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 coverageOffset = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+            UInt16 classOffset = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+            UInt16 setCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
 
             UInt16[] setOffsets = new UInt16[(Int32)setCount];
-            ToolboxScope.ClearStore(activeUri, setOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(stream, setOffsets, ref result.timerInitialized);
 
             if (coverageOffset > LineTableEditorAttribute.AllocateDockingPane(1686288))
             {
-                Int64 coveragePosition = activeUri.Seek(start + coverageOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686292));
-                result.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                Int64 coveragePosition = stream.Seek(start + coverageOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686292));
+                result.childNames = SolutionDesigner.GenerateNetwork(stream);
             }
 
             if (classOffset > LineTableEditorAttribute.AllocateDockingPane(1686296))
             {
-                Int64 classPosition = activeUri.Seek(start + classOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686300));
-                result.currentQuery = MenuItemStack.GenerateNetwork(activeUri);
+                Int64 classPosition = stream.Seek(start + classOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686300));
+                result.currentQuery = MenuItemStack.GenerateNetwork(stream);
             }
 
             result.optionsEnabled = new DatabaseTree[(Int32)setCount][];
@@ -74,17 +74,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (setOffsets[setIndex] > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1686308))
                 {
-                    Int64 setPosition = activeUri.Seek(start + setOffsets[setIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686312));
+                    Int64 setPosition = stream.Seek(start + setOffsets[setIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686312));
 
-                    ruleCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+                    ruleCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
                     UInt16[] ruleOffsets = new UInt16[(Int32)ruleCount];
-                    ToolboxScope.ClearStore(activeUri, ruleOffsets, ref result.timerInitialized);
+                    ToolboxScope.ClearStore(stream, ruleOffsets, ref result.timerInitialized);
 
                     result.optionsEnabled[setIndex] = new DatabaseTree[(Int32)ruleCount];
                     for (Int32 ruleIndex = LineTableEditorAttribute.AllocateDockingPane(1686316); ruleIndex < ruleCount; ruleIndex += LineTableEditorAttribute.AllocateDockingPane(1686324))
                     {
-                        Int64 rulePosition = activeUri.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686320));
-                        result.optionsEnabled[setIndex][ruleIndex] = DatabaseTree.GenerateNetwork(activeUri);
+                        Int64 rulePosition = stream.Seek(start + setOffsets[setIndex] + ruleOffsets[ruleIndex], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686320));
+                        result.optionsEnabled[setIndex][ruleIndex] = DatabaseTree.GenerateNetwork(stream);
                     }
                 }
             }

@@ -60,36 +60,36 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static PartitionDesigner TestBookmark(Stream activeUri)
+        internal static PartitionDesigner TestBookmark(Stream stream)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = stream.Position;
             PartitionDesigner result = new PartitionDesigner();
-            result.parentSession = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-            UInt16 backtrackCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            result.parentSession = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+            UInt16 backtrackCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
             UInt16[] backtrackOffsets = new UInt16[(Int32)backtrackCount];
-            ToolboxScope.ClearStore(activeUri, backtrackOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(stream, backtrackOffsets, ref result.timerInitialized);
             result.namesInitialized = new SolutionDesigner[(Int32)backtrackCount];
 
-            UInt16 inputCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 inputCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
             UInt16[] inputOffsets = new UInt16[(Int32)inputCount];
-            ToolboxScope.ClearStore(activeUri, inputOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(stream, inputOffsets, ref result.timerInitialized);
             result.messageLength = new SolutionDesigner[(Int32)inputCount];
 
-            UInt16 lookaheadCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 lookaheadCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
             UInt16[] lookaheadOffsets = new UInt16[(Int32)lookaheadCount];
-            ToolboxScope.ClearStore(activeUri, lookaheadOffsets, ref result.timerInitialized);
+            ToolboxScope.ClearStore(stream, lookaheadOffsets, ref result.timerInitialized);
             result.windowList = new SolutionDesigner[(Int32)lookaheadCount];
 
-            UInt16 recordCount = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+            UInt16 recordCount = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
             result.nextFont = new Int32[recordCount * LineTableEditorAttribute.AllocateDockingPane(1685972)];
-            ToolboxScope.RegisterReference(activeUri, result.nextFont, ref result.timerInitialized);
+            ToolboxScope.RegisterReference(stream, result.nextFont, ref result.timerInitialized);
 
             for (Int32 index = LineTableEditorAttribute.AllocateDockingPane(1685976); index < backtrackCount; index += LineTableEditorAttribute.AllocateDockingPane(1685988))
             {
                 if (backtrackOffsets[index] > LineTableEditorAttribute.AllocateDockingPane(1685980))
                 {
-                    activeUri.Seek(start + backtrackOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1685984));
-                    result.namesInitialized[index] = SolutionDesigner.GenerateNetwork(activeUri);
+                    stream.Seek(start + backtrackOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1685984));
+                    result.namesInitialized[index] = SolutionDesigner.GenerateNetwork(stream);
                 }
             }
 
@@ -97,8 +97,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (inputOffsets[index] > LineTableEditorAttribute.AllocateDockingPane(1685996))
                 {
-                    activeUri.Seek(start + inputOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686000));
-                    result.messageLength[index] = SolutionDesigner.GenerateNetwork(activeUri);
+                    stream.Seek(start + inputOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686000));
+                    result.messageLength[index] = SolutionDesigner.GenerateNetwork(stream);
                 }
             }
 
@@ -106,8 +106,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (lookaheadOffsets[index] > LineTableEditorAttribute.AllocateDockingPane(1686012))
                 {
-                    Int64 position = activeUri.Seek(start + lookaheadOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686016));
-                    result.windowList[index] = SolutionDesigner.GenerateNetwork(activeUri);
+                    Int64 position = stream.Seek(start + lookaheadOffsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686016));
+                    result.windowList[index] = SolutionDesigner.GenerateNetwork(stream);
                 }
             }
 

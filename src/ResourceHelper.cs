@@ -15,7 +15,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal ResourceHelper(PcitureLayout activeUri) : base(activeUri)
+        internal ResourceHelper(PcitureLayout layout) : base(layout)
         {
         }
 
