@@ -14,13 +14,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
             ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
         }
         
-        internal ConditionFactory(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable) : 
-                base(activeUri) {
-            EditStub(activeUri);
+        internal ConditionFactory(string name, PaneScope node, bool createParent, bool outputAvailable) : 
+                base(name) {
+            EditStub(name);
             DisableFunction = ((DatabaseScope)(LineTableEditorAttribute.AllocateDockingPane(42941)));
-            TestRegistry = firstNames;
-            if (sessionToken) {
-                parentColor = activeUri;
+            TestRegistry = node;
+            if (createParent) {
+                parentColor = name;
                 ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
             }
             EnableConnection(outputAvailable);

@@ -11,11 +11,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // NetworkToken Class Constructor
 		//---------------------------------------------------------------
-        public NetworkToken (string activeUri) : base(activeUri)
+        public NetworkToken (string name) : base(name)
         {
             // Applies the text through EnableVector before the registry entries below are filled
             // in, so that override runs against the registry as the base constructor left it.
-            EditStub(activeUri);
+            EditStub(name);
             this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane( 43821 );
             base.TestRegistry[ (StubToken)DomainList.addressToken ] = (IconType)DomainList.uriInitialized;
             base.TestRegistry[ (StubToken)DomainList.dataInstance ] = (IconType)DomainList.variableInitialized;
@@ -28,13 +28,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.TestRegistry[ (StubToken)DomainList.lineList ] = (IconType)new ProjectCollection(lineValues);
             base.TestRegistry[ (StubToken)DomainList.variableAvailable ] = (IconType)new ContextHelper(LineTableEditorAttribute.BuildAssembly( 43853 ));
 
-            base.TestRegistry[ (StubToken)DomainList.rootOptions ] = (IconType)new SelectionResolver(activeUri);
+            base.TestRegistry[ (StubToken)DomainList.rootOptions ] = (IconType)new SelectionResolver(name);
             // A nested store is built and attached as a single entry, so the sub-entries travel
             // together with this element.
-            PaneScope firstNames = new PaneScope() ;
-            firstNames[ (StubToken)DomainList.activeUrl ] = (IconType)DomainList.activeUrl ;
-            firstNames[ (StubToken)DomainList.childCaption ] = (IconType)new ContextHelper( LineTableEditorAttribute.BuildAssembly( 43861 ) ) ;
-            base.TestRegistry[ (StubToken)DomainList.currentContainer ] = (IconType)firstNames;
+            PaneScope border = new PaneScope() ;
+            border[ (StubToken)DomainList.activeUrl ] = (IconType)DomainList.activeUrl ;
+            border[ (StubToken)DomainList.childCaption ] = (IconType)new ContextHelper( LineTableEditorAttribute.BuildAssembly( 43861 ) ) ;
+            base.TestRegistry[ (StubToken)DomainList.currentContainer ] = (IconType)border;
 
             this.InsertIcon = (LineTableEditorAttribute.AllocateDockingPane( 43869 ) != 0) ;
             this.SortFile = (LineTableEditorAttribute.AllocateDockingPane( 43873 ) != 0) ;
@@ -52,19 +52,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // NetworkToken Class Constructor
 		//---------------------------------------------------------------
-        internal NetworkToken (string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable) : base(activeUri)
+        internal NetworkToken (string name, PaneScope node, bool createParent, bool outputAvailable) : base(name)
         {
             this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane( 43913 );
             // The caller's store is taken as is, not copied, and none of the public constructor's
             // defaults are applied.
-            this.TestRegistry = firstNames;
-            if (sessionToken)
+            this.TestRegistry = node;
+            if (createParent)
             {
-                // Only when sessionToken is set is ReduceVector rebuilt and given the extra entry;
+                // Only when createParent is set is ReduceVector rebuilt and given the extra entry;
                 // otherwise it keeps whatever the base class set.
-                parentColor = activeUri;
+                parentColor = name;
                 this.ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
-                this.ReduceVector[ (StubToken)DomainList.idID] = firstNames[ (StubToken)DomainList.reasonLength ];
+                this.ReduceVector[ (StubToken)DomainList.idID] = node[ (StubToken)DomainList.reasonLength ];
             }
             this.EnableConnection( outputAvailable ) ;
         }
@@ -314,8 +314,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 else
                     base.TestRegistry[ (StubToken)DomainList.addressLength ] = (IconType)null;
                 // Each entry in SaveBuilder is told to refresh after the text changes.
-                for (int activeUri2 = LineTableEditorAttribute.AllocateDockingPane( 43617 ); activeUri2 < base.SaveBuilder.Count; activeUri2 += LineTableEditorAttribute.AllocateDockingPane( 43625 ))
-                    base.SaveBuilder[activeUri2].UncheckOptions(LineTableEditorAttribute.AllocateDockingPane( 43621 ) != 0);
+                for (int i = LineTableEditorAttribute.AllocateDockingPane( 43617 ); i < base.SaveBuilder.Count; i += LineTableEditorAttribute.AllocateDockingPane( 43625 ))
+                    base.SaveBuilder[i].UncheckOptions(LineTableEditorAttribute.AllocateDockingPane( 43621 ) != 0);
             }
 
         }
