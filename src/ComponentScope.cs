@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ComponentScope : Collection<StoreDesigner>
     {
-        private ProjectCollection activeUri;
+        private ProjectCollection array;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ComponentScope"/> class.
@@ -16,46 +16,46 @@ namespace IXVAVIK.Applications.PDFXplorer
         public ComponentScope()
             : base()
         {
-            activeUri = new ProjectCollection();
+            array = new ProjectCollection();
         }
 
         /// <summary>
         /// Adopts the array without adding its entries to the managed list, so the two can differ
         /// in length until items are added.
         /// </summary>
-        internal ComponentScope(ProjectCollection activeUri)
+        internal ComponentScope(ProjectCollection array)
         {
-            this.activeUri = activeUri;
+            this.array = array;
         }
 
         internal IconType ListImage
         {
-            get { return activeUri; }
+            get { return array; }
         }
 
         protected override void InsertItem(int index, StoreDesigner newItem)
         {
             base.InsertItem(index, newItem);
-            activeUri.RebuildPlugin(index, newItem.OpenConnection);
+            array.RebuildPlugin(index, newItem.OpenConnection);
         }
 
         protected override void SetItem(int index, StoreDesigner newItem)
         {
             base.SetItem(index, newItem);
-            activeUri[index] = newItem.OpenConnection;
+            array[index] = newItem.OpenConnection;
         }
 
         /// <param name="index">The zero-based index of the item to remove.</param>
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
-            activeUri.SplitDomain(index);
+            array.SplitDomain(index);
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            activeUri.DisableEmulator();
+            array.DisableEmulator();
         }
     }
 }

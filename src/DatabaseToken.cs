@@ -9,44 +9,44 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class DatabaseToken : AspectEventArgs
     {
         #region Local Fields
-        private PaneScope categoryAvailable;
-        private PackageResolver sessionToken;
+        private PaneScope dictionary;
+        private PackageResolver resolver;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public DatabaseToken()
         {
-            categoryAvailable = new XmlFile();
-            categoryAvailable[DomainList.dataInstance] = DomainList.nameLength;
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.nameLength;
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal DatabaseToken(PaneScope activeUri) { categoryAvailable = activeUri; }
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal DatabaseToken(PaneScope dictionary) { this.dictionary = dictionary; }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        public IconType Reduce { get { return categoryAvailable; } }
+        public IconType Reduce { get { return dictionary; } }
 
         public PackageResolver DeleteIcon
         {
-            get { return sessionToken; }
+            get { return resolver; }
             set
             {
-                sessionToken = value;
+                resolver = value;
                 // Assigning null removes the stored reference along with the resolver.
-                categoryAvailable[DomainList.lockSet] = sessionToken != null ? sessionToken.EditComponent : null;
+                dictionary[DomainList.lockSet] = resolver != null ? resolver.EditComponent : null;
             }
         }
 
         public XmlFile OpenDockingPane
         {
             // Yields null when the entry is absent or has another type.
-            get { return categoryAvailable[DomainList.optionsLength] as XmlFile; }
-            set { categoryAvailable[DomainList.optionsLength] = value; }
+            get { return dictionary[DomainList.optionsLength] as XmlFile; }
+            set { dictionary[DomainList.optionsLength] = value; }
         }
         #endregion
     }

@@ -14,8 +14,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public ProcessEventArgs()
 		{
-            this.activeUri = new XmlFile();
-            this.activeUri[DomainList.dataInstance] = DomainList.captionAvailable;
+            this.dictionary = new XmlFile();
+            this.dictionary[DomainList.dataInstance] = DomainList.captionAvailable;
 		}
 
         /// <summary>
@@ -24,21 +24,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public ProcessEventArgs(PaneScope xmlNode)
 		{
-            this.activeUri = xmlNode;
-            ProjectCollection pages = this.activeUri[DomainList.uriID] as ProjectCollection;
+            this.dictionary = xmlNode;
+            ProjectCollection pages = this.dictionary[DomainList.uriID] as ProjectCollection;
 			if (pages != null)
 			{
-                this.firstNames = new CommandList(pages);
+                this.pages = new CommandList(pages);
 			}
-            ProjectCollection fonts = this.activeUri[DomainList.urlList] as ProjectCollection;
+            ProjectCollection fonts = this.dictionary[DomainList.urlList] as ProjectCollection;
 			if (fonts != null)
 			{
-                this.sessionToken = new CommandList(fonts);
+                this.fonts = new CommandList(fonts);
 			}
-            ProjectCollection names = this.activeUri[DomainList.pathAvailable] as ProjectCollection;
+            ProjectCollection names = this.dictionary[DomainList.pathAvailable] as ProjectCollection;
             if (names != null)
             {
-                this.outputAvailable = new CommandList(names);
+                this.names = new CommandList(names);
             }
 		}
 
@@ -48,58 +48,58 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PaneScope FormatNetwork
 		{
-			get { return activeUri; }
+			get { return dictionary; }
 		}
 
         public CommandList BuildAssembly
 		{
-			get { return this.firstNames; }
+			get { return this.pages; }
 			// Each setter keeps the dictionary in step with its field: assigning null removes the
 			// entry, and assigning a list stores that list's backing collection.
 			set 
 			{
-                this.firstNames = value;
-                if (this.firstNames == null)
+                this.pages = value;
+                if (this.pages == null)
 				{
-                    this.activeUri[DomainList.uriID] = null;
+                    this.dictionary[DomainList.uriID] = null;
 				}
 				else
 				{
-                    this.activeUri[DomainList.uriID] = this.firstNames.ListImage;
+                    this.dictionary[DomainList.uriID] = this.pages.ListImage;
 				}
 			}
 		}
 
         public CommandList AllocateSymbol
 		{
-			get { return this.sessionToken; }
+			get { return this.fonts; }
 			set 
 			{
-                this.sessionToken = value;
-                if (this.sessionToken == null)
+                this.fonts = value;
+                if (this.fonts == null)
 				{
-                    this.activeUri[DomainList.urlList] = null;
+                    this.dictionary[DomainList.urlList] = null;
 				}
 				else
 				{
-                    this.activeUri[DomainList.urlList] = this.sessionToken.ListImage;
+                    this.dictionary[DomainList.urlList] = this.fonts.ListImage;
 				}
 			}
 		}
 
         public CommandList ShowToolbox
         {
-            get { return this.outputAvailable; }
+            get { return this.names; }
             set
             {
-                this.outputAvailable = value;
-                if (this.outputAvailable == null)
+                this.names = value;
+                if (this.names == null)
                 {
-                    this.activeUri[DomainList.pathAvailable] = null;
+                    this.dictionary[DomainList.pathAvailable] = null;
                 }
                 else
                 {
-                    this.activeUri[DomainList.pathAvailable] = this.outputAvailable.ListImage;
+                    this.dictionary[DomainList.pathAvailable] = this.names.ListImage;
                 }
             }
         }
@@ -109,10 +109,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region ProcessEventArgs Fields
 
-        readonly PaneScope activeUri = null;
-		private CommandList firstNames = null;
-		private CommandList sessionToken = null;
-        private CommandList outputAvailable = null;
+        readonly PaneScope dictionary = null;
+		private CommandList pages = null;
+		private CommandList fonts = null;
+        private CommandList names = null;
 		
 		#endregion
 	}

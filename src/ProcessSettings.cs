@@ -9,21 +9,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
   /// which instantiates a collection prespecialised to work with a ProcessSite.
   /// </remarks>
   public class ProcessSettings : Collection<IconList> {
-    private ConditionToken activeUri;
+    private ConditionToken site;
 
     /// <summary>
     /// Constructs an instance of a ProcessInstance for a ProcessSite.
     /// </summary>
-    /// <param name="activeUri">The ProcessSite instance the ProcessInstance instance is being created for.</param>
-    internal ProcessSettings(ConditionToken activeUri) {
-      this.activeUri = activeUri;
-      if (activeUri != null) {
+    /// <param name="site">The ProcessSite instance the ProcessInstance instance is being created for.</param>
+    internal ProcessSettings(ConditionToken site) {
+      this.site = site;
+      if (site != null) {
         // The backing list is created on construction so later inserts, sets and removes find it
         // already attached.
-        var list = activeUri.CloseReference[DomainList.currentQuery] as ProjectCollection;
+        var list = site.CloseReference[DomainList.currentQuery] as ProjectCollection;
         if (list == null) {
           list = new ProjectCollection();
-          activeUri.CloseReference[DomainList.currentQuery] = list;
+          site.CloseReference[DomainList.currentQuery] = list;
         }
       }
     }
@@ -36,10 +36,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
       // Items already in the collection are ignored, so adding a duplicate changes neither this
       // collection nor the stored list.
       if (IndexOf(newItem) == -1) {
-        var list = activeUri.CloseReference[DomainList.currentQuery] as ProjectCollection;
+        var list = site.CloseReference[DomainList.currentQuery] as ProjectCollection;
         if (list == null) {
           list = new ProjectCollection();
-          activeUri.CloseReference[DomainList.currentQuery] = list;
+          site.CloseReference[DomainList.currentQuery] = list;
         }
         base.InsertItem(index, newItem);
         // The stored list is updated after the base insert with the same index, keeping both lists
@@ -54,10 +54,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// <param name="newItem">The ProcessInstance instance that is to replace the ProcessInstance at position index.</param>
     protected override void SetItem(int index, IconList newItem) {
       base.SetItem(index, newItem);
-      var list = activeUri.CloseReference[DomainList.currentQuery] as ProjectCollection;
+      var list = site.CloseReference[DomainList.currentQuery] as ProjectCollection;
       if (list == null) {
         list = new ProjectCollection();
-        activeUri.CloseReference[DomainList.currentQuery] = list;
+        site.CloseReference[DomainList.currentQuery] = list;
       }
       // Replacing writes the new item's data into the stored list at the same position, keeping
       // both in step.
@@ -69,7 +69,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// <param name="index">The index of the ProcessInstance being removed from the collection.</param>
     protected override void RemoveItem(int index) {
       base.RemoveItem(index);
-      var list = activeUri.CloseReference[DomainList.currentQuery] as ProjectCollection;
+      var list = site.CloseReference[DomainList.currentQuery] as ProjectCollection;
       // Unlike insert and set, this does not recreate a missing stored list, so removal relies on
       // it still being attached.
       list.SplitDomain(index);
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     protected override void ClearItems() {
       // Clearing detaches the stored list entirely rather than emptying it; the next insert or set
       // creates a fresh one.
-      activeUri.CloseReference[DomainList.currentQuery] = null;
+      site.CloseReference[DomainList.currentQuery] = null;
       base.ClearItems();
     }
   }
