@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class AddinEditor : Collection<StreamCollection>, ConnectionManager
     {
-        private ProjectCollection fontCollection;
+        private ProjectCollection array;
         private IconType messageID;
 
         /// <summary>
@@ -16,25 +16,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         public AddinEditor()
             : base()
         {
-            fontCollection = new ProjectCollection();
+            array = new ProjectCollection();
         }
 
-        internal AddinEditor(ProjectCollection activeUri, MethodFactory firstNames)
+        internal AddinEditor(ProjectCollection array, MethodFactory document)
         {
-            fontCollection = activeUri;
+            this.array = array;
 
             // Uses the base insert so loading does not write entries back into the array that is
             // being read.
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(34772); i < activeUri.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(34776))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(34772); i < array.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(34776))
             {
-                StreamCollection item = new StreamCollection(activeUri[i] as PaneScope, firstNames);
+                StreamCollection item = new StreamCollection(array[i] as PaneScope, document);
                 base.InsertItem(i, item);
             }
         }
 
         internal IconType SaveBuilder
         {
-            get { return fontCollection; }
+            get { return array; }
         }
 
         internal IconType ShowContext
@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public IconType DisableFunction
         {
-            get { return fontCollection; }
+            get { return array; }
         }
 
         protected override void InsertItem(int index, StreamCollection newItem)
@@ -53,7 +53,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.InsertItem(index, newItem);
             // Items added later take the stored parent object, when one was set.
             if (messageID != null) newItem.ShowContext = messageID;
-            fontCollection.RebuildPlugin(index, newItem.CopyIcon);
+            array.RebuildPlugin(index, newItem.CopyIcon);
         }
 
         protected override void SetItem(int index, StreamCollection newItem)
@@ -61,19 +61,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.SetItem(index, newItem);
             if (messageID != null) newItem.ShowContext = messageID;
 
-            fontCollection[index] = newItem.CopyIcon;
+            array[index] = newItem.CopyIcon;
         }
 
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
-            fontCollection.SplitDomain(index);
+            array.SplitDomain(index);
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            fontCollection.DisableEmulator();
+            array.DisableEmulator();
         }
     }
 }

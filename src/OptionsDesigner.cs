@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class OptionsDesigner : Collection<AspectEventArgs>, ConnectionManager, AspectEventArgs
     {
-        private ProjectCollection generatorMap;
-        private StreamCollection userDataSet;
+        private ProjectCollection kids;
+        private StreamCollection parent;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="OptionsDesigner"/> class.
@@ -18,19 +18,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         public OptionsDesigner()
             : base()
         {
-            generatorMap = new ProjectCollection();
+            kids = new ProjectCollection();
         }
 
-        internal OptionsDesigner(StreamCollection activeUri, ProjectCollection firstNames, MethodFactory sessionToken)
+        internal OptionsDesigner(StreamCollection parent, ProjectCollection kids, MethodFactory document)
         {
-            userDataSet = activeUri;
-            generatorMap = firstNames;
+            this.parent = parent;
+            this.kids = kids;
 
             // Kid entries that resolve to null are skipped, so list indexes can then run behind
             // array indexes.
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(34780); i < firstNames.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(34784))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(34780); i < kids.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(34784))
             {
-                AspectEventArgs item = StreamCollection.SearchToolbox(activeUri, firstNames[i], sessionToken);
+                AspectEventArgs item = StreamCollection.SearchToolbox(parent, kids[i], document);
                 if (item != null)
                 {
                     // The base insert is used so the array being read is not changed while
@@ -42,8 +42,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal StreamCollection InsertActivator
         {
-            get { return userDataSet; }
-            set { userDataSet = value; }
+            get { return parent; }
+            set { parent = value; }
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </value>
         public IconType Reduce
         {
-            get { return generatorMap; }
+            get { return kids; }
         }
 
         protected override void InsertItem(int index, AspectEventArgs newItem)
@@ -64,10 +64,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(49920));
             }
             base.InsertItem(index, newItem);
-            generatorMap.RebuildPlugin(index, newItem.Reduce);
+            kids.RebuildPlugin(index, newItem.Reduce);
             if (newItem is StreamCollection)
             {
-                ((StreamCollection)newItem).InsertActivator = userDataSet;
+                ((StreamCollection)newItem).InsertActivator = parent;
             }
         }
 
@@ -78,24 +78,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(49920));
             }
             base.SetItem(index, newItem);
-            generatorMap[index] = newItem.Reduce;
+            kids[index] = newItem.Reduce;
 
             if (newItem is StreamCollection)
             {
-                ((StreamCollection)newItem).InsertActivator = userDataSet;
+                ((StreamCollection)newItem).InsertActivator = parent;
             }
         }
 
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
-            generatorMap.SplitDomain(index);
+            kids.SplitDomain(index);
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            generatorMap.DisableEmulator();
+            kids.DisableEmulator();
         }
     }
 }
