@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2661170);
 		}
-		internal AspectService(PaneScope activeUri) : base(activeUri)
+		internal AspectService(PaneScope dictionary) : base(dictionary)
 		{
 			queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2661174);
 		}

@@ -5,7 +5,7 @@ using IXVAVIK.Applications.PDFXplorer;
 namespace IXVAVIK.Applications.PDFXplorer
 {
 	/// <summary>
-	/// Wraps one dictionary in activeUri and keeps typed views of three of its entries, rebuilt on
+	/// Wraps the dictionary field and keeps typed views of three of its entries, rebuilt on
 	/// load and written back on set.
 	/// </summary>
 	public class MemorySerializer
@@ -13,13 +13,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Internal data store
 
-		private PaneScope activeUri;
+		private PaneScope dictionary;
 
 		#endregion
 
 		#region Local data store
 
-        private FileEditor firstNames;
+        private FileEditor box;
 		private AssistantOptions sessionToken;
 		private FileCollection outputAvailable;
 
@@ -29,10 +29,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public MemorySerializer()
 		{
-			this.activeUri = new XmlFile();
+			this.dictionary = new XmlFile();
             // A fresh dictionary is tagged under dataInstance and given a default FileEditor, so
             // BuildAssembly is never null for new instances.
-            this.activeUri[DomainList.dataInstance] = DomainList.query;
+            this.dictionary[DomainList.dataInstance] = DomainList.query;
             this.BuildAssembly = new FileEditor(LineTableEditorAttribute.BuildAssembly(32960), LineTableEditorAttribute.BuildAssembly(32968), 80, 25);
 		}
         
@@ -40,19 +40,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// On load, each view is built only if its entry has the expected type; missing or mistyped
 		/// entries leave the view null.
 		/// </summary>
-		internal MemorySerializer(PaneScope activeUri)
+		internal MemorySerializer(PaneScope dictionary)
 		{
-			this.activeUri = activeUri;
-			ProjectCollection a = this.activeUri[DomainList.rootCancel] as ProjectCollection;
+			this.dictionary = dictionary;
+			ProjectCollection a = this.dictionary[DomainList.rootCancel] as ProjectCollection;
 			if (a != null)
 			{
-				this.firstNames = new FileEditor();
-				this.firstNames.ListImage = a;
+				this.box = new FileEditor();
+				this.box.ListImage = a;
 			}
-			PaneScope b = this.activeUri[DomainList.syncObjectHeader] as PaneScope;
+			PaneScope b = this.dictionary[DomainList.syncObjectHeader] as PaneScope;
 			if (b != null)
 				this.sessionToken = AssistantOptions.OpenDockingPane(b);
-			PaneScope e = this.activeUri[DomainList.lastNode] as PaneScope;
+			PaneScope e = this.dictionary[DomainList.lastNode] as PaneScope;
 			if (e != null)
 				this.outputAvailable = new FileCollection(e);
 		}
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.activeUri;
+				return this.dictionary;
 			}
         }
 
@@ -77,15 +77,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames;
+				return this.box;
 			}
 			set
 			{
 				if (value == null)
 					throw new ArgumentNullException(ToolboxStream.ListImage(13451));
 
-				this.firstNames = value;
-                this.activeUri[DomainList.rootCancel] = value.ListImage;
+				this.box = value;
+                this.dictionary[DomainList.rootCancel] = value.ListImage;
 			}
 		}
 
@@ -93,15 +93,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(48645), null);
+				return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(48645), null);
 			}
 			set
 			{
                 // A null string removes the entry instead of storing an empty value.
                 if (value != null)
-                    this.activeUri[DomainList.optionsInitialized] = new SelectionResolver(value);
+                    this.dictionary[DomainList.optionsInitialized] = new SelectionResolver(value);
                 else
-                    this.activeUri[DomainList.optionsInitialized] = null;
+                    this.dictionary[DomainList.optionsInitialized] = null;
 			}
 		}
 
@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 this.sessionToken = value;
                 // Null clears the stored entry so the dictionary and the cached view stay in step.
                 if (this.sessionToken != null)
-                    this.activeUri[DomainList.syncObjectHeader] = this.sessionToken.DeleteIcon;
+                    this.dictionary[DomainList.syncObjectHeader] = this.sessionToken.DeleteIcon;
                 else
-                    this.activeUri[DomainList.syncObjectHeader] = null;
+                    this.dictionary[DomainList.syncObjectHeader] = null;
 			}
 		}
 
@@ -132,9 +132,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				this.outputAvailable = value;
 				if (this.outputAvailable != null)
-                    this.activeUri[DomainList.lastNode] = this.outputAvailable.ListImage;
+                    this.dictionary[DomainList.lastNode] = this.outputAvailable.ListImage;
                 else
-                    this.activeUri[DomainList.lastNode] = null;
+                    this.dictionary[DomainList.lastNode] = null;
 			}
 		}
 

@@ -12,28 +12,28 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class QueueSerializer
     {
         #region Local Fields
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public QueueSerializer()
         {
-            activeUri = new XmlFile();
+            dictionary = new XmlFile();
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal QueueSerializer(PaneScope activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal QueueSerializer(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        public PaneScope ListImage { get { return activeUri; } }
+        public PaneScope ListImage { get { return dictionary; } }
         #endregion
 
         #region Methods
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             activeUri = PaneLoader.BuildAssembly(activeUri, true);
             // The parameter shadows the field, so `this.` is needed to reach the dictionary.
-            this.activeUri[activeUri] = firstNames.OpenConnection;
+            this.dictionary[activeUri] = firstNames.OpenConnection;
         }
 
         /// <summary> Adds a resource location with its corresponding data object. </summary>
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeUri = @"\" + activeUri;
             }
             activeUri = PaneLoader.BuildAssembly(activeUri, true);
-            this.activeUri[activeUri] = firstNames.ListImage;
+            this.dictionary[activeUri] = firstNames.ListImage;
         }
         #endregion
 
@@ -112,7 +112,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeUri = @"\" + activeUri;
             }
             activeUri = PaneLoader.BuildAssembly(activeUri, true);
-            this.activeUri.UnregisterPane(activeUri);
+            this.dictionary.UnregisterPane(activeUri);
         }
         #endregion
 
@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Drops the leading backslash from each key; every key is assumed to have at least one
             // character.
-            string[] rval = activeUri.CopyCondition;
+            string[] rval = dictionary.CopyCondition;
             for (int i = 0; i < rval.Length; i++)
             {
                 rval[i] = rval[i].Substring(1);

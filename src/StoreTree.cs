@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             UncheckOptions(true);
         }
 
-        internal StoreTree(PaneScope activeUri) : base(activeUri)
+        internal StoreTree(PaneScope dictionary) : base(dictionary)
         {
             queryDisposed = ProcessSerializer.None;
             var registryMap = ReplaceAssembly;
