@@ -10,25 +10,25 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Without an explicit flag the default from PDFXSpecifications decides whether first names
         /// are used.
         /// </summary>
-        public ActivatorTree(string activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
+        public ActivatorTree(string path) : this(path, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
 
-        public ActivatorTree(string activeUri, bool firstNames) {
-            using (FileStream fs = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.None)) {
-                Reduce(fs, firstNames);
+        public ActivatorTree(string path, bool useFirstNames) {
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                Reduce(fs, useFirstNames);
             }
         }
 
-        public ActivatorTree(Stream activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
+        public ActivatorTree(Stream stream) : this(stream, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
 
-        public ActivatorTree(Stream activeUri, bool firstNames) {
-            Reduce(activeUri, firstNames);
+        public ActivatorTree(Stream stream, bool useFirstNames) {
+            Reduce(stream, useFirstNames);
         }
 
-        private void Reduce(Stream activeUri, bool firstNames) {
+        private void Reduce(Stream stream, bool useFirstNames) {
             OptionsEditor optimizer = new OptionsEditor();
-            optimizer.ShowToolbox(activeUri, firstNames);
+            optimizer.ShowToolbox(stream, useFirstNames);
 
-            InsertActivator = optimizer.PublishTreeNode(firstNames);
+            InsertActivator = optimizer.PublishTreeNode(useFirstNames);
 
             // This value is only held in a local and is not used afterwards.
             string guid = Guid.NewGuid().ToString(ToolboxStream.ListImage(375680)).ToUpper();
@@ -65,10 +65,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Restores the stream position after the check so the caller can read from the same point.
         /// </summary>
-        internal static bool EnableActivity(Stream activeUri) {
-            long bak = activeUri.Position;
-            bool result = OptionsEditor.CloseReference(activeUri);
-            activeUri.Position = bak;
+        internal static bool EnableActivity(Stream stream) {
+            long position = stream.Position;
+            bool result = OptionsEditor.CloseReference(stream);
+            stream.Position = position;
 
             return result;
         }

@@ -4,15 +4,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class FileType : ImageLayout
     {
-        public FileType(Stream activeUri)
+        public FileType(Stream stream)
         {
             // The stream is read from its current position, and the caller keeps ownership of it.
-            Reduce(activeUri);
+            Reduce(stream);
         }
 
-        public FileType(string activeUri)
+        public FileType(string path)
         {
-            using (var stream = System.IO.File.OpenRead(activeUri))
+            using (var stream = System.IO.File.OpenRead(path))
             {
                 Reduce(stream);
             }
@@ -20,13 +20,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal void Reduce(Stream activeUri)
+        internal void Reduce(Stream stream)
         {
             var context = new MemoryContext();
 
             // Decoding consumes the stream; the resulting picture object replaces the one made by
             // the base constructor.
-            context.AllocateSymbol(activeUri);
+            context.AllocateSymbol(stream);
 
             InsertActivator = context.ShowToolbox();
             // The colour space wrapper is rebuilt from the decoded variableList entry so
@@ -68,7 +68,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         #endregion
 
-        internal static bool EnablePage(Stream activeUri)
+        internal static bool EnablePage(Stream stream)
         {
             // Only the first two of the nine bytes are tested; the rest are read so the probe
             // takes the same fixed span.
@@ -76,11 +76,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // A stream shorter than two bytes leaves zeros in the buffer, which fails the test
             // instead of throwing.
-            activeUri.Read(header, 0, 9);
+            stream.Read(header, 0, 9);
 
             // Rewinding lets the next probe or the decoder start from byte 0, so the stream must
             // be seekable.
-            activeUri.Seek(0, SeekOrigin.Begin);
+            stream.Seek(0, SeekOrigin.Begin);
 
             var isFile = header[0] == 0x0A
                               && header[1] == 0x33;
