@@ -107,31 +107,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 创建抽象记录实体
         /// </summary>
-        /// <param name="activeUri">记录实体</param>
-        /// <param name="firstNames">数据流</param>
-        internal static void DeleteCondition(ConfigManager activeUri, Stream firstNames)
+        /// <param name="record">记录实体</param>
+        /// <param name="stream">数据流</param>
+        internal static void DeleteCondition(ConfigManager record, Stream stream)
         {
             // Header order is fixed: mode, flags, count, then count column values, then an
             // optional encoded value. Derived readers seek by offsets taken from dataID, so this
             // order must match the stream.
-            activeUri.nameCount = ToolboxScope.DisableDevice(firstNames, ref activeUri.timerInitialized);
-            activeUri.addressAvailable = (SolutionSet)ToolboxScope.DisableDevice(firstNames, ref activeUri.timerInitialized);
-            activeUri.valuesInitialized = ToolboxScope.DisableDevice(firstNames, ref activeUri.timerInitialized);
+            record.nameCount = ToolboxScope.DisableDevice(stream, ref record.timerInitialized);
+            record.addressAvailable = (SolutionSet)ToolboxScope.DisableDevice(stream, ref record.timerInitialized);
+            record.valuesInitialized = ToolboxScope.DisableDevice(stream, ref record.timerInitialized);
 
             /* 列数组 */
 
-            activeUri.dataID = new ushort[(int)activeUri.valuesInitialized];
+            record.dataID = new ushort[(int)record.valuesInitialized];
             // A zero count reads no column values and leaves an empty array.
-            ToolboxScope.ClearStore(firstNames, activeUri.dataID, ref activeUri.timerInitialized);
+            ToolboxScope.ClearStore(stream, record.dataID, ref record.timerInitialized);
 
             /* End */
 
             // 编码值
-            if (((int)activeUri.RebuildOutline & LineTableEditorAttribute.AllocateDockingPane(1687588)) == LineTableEditorAttribute.AllocateDockingPane(1687592))
+            if (((int)record.RebuildOutline & LineTableEditorAttribute.AllocateDockingPane(1687588)) == LineTableEditorAttribute.AllocateDockingPane(1687592))
             {
                 // This value is present in the stream only when the flag test passes; reading it
                 // otherwise would shift every later field.
-                activeUri.logToken = ToolboxScope.DisableDevice(firstNames, ref activeUri.timerInitialized);
+                record.logToken = ToolboxScope.DisableDevice(stream, ref record.timerInitialized);
             }
         }
 

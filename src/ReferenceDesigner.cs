@@ -3,10 +3,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Holds a single PaneScope, which can be replaced through ListImage.
     /// </summary>
     public class ReferenceDesigner {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
 
-        internal ReferenceDesigner(PaneScope activeUri) {
-            this.activeUri = activeUri;
+        internal ReferenceDesigner(PaneScope dictionary) {
+            this.dictionary = dictionary;
         }
 
         /// <summary>
@@ -18,10 +18,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         internal PaneScope ListImage {
             get {
-                return activeUri;
+                return dictionary;
             }
             set {
-                activeUri = value;
+                dictionary = value;
             }
         }
     }

@@ -76,51 +76,51 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 创建实体
         /// </summary>
-        /// <param name="activeUri">数据流</param>
+        /// <param name="stream">数据流</param>
         /// <returns></returns>
-        internal static XmlFileInfo GenerateNetwork(Stream activeUri)
+        internal static XmlFileInfo GenerateNetwork(Stream stream)
         {
             // The content offset read below is relative to this record start.
-            long queueOutput = activeUri.Position;
-            XmlFileInfo chunkUrl = new XmlFileInfo();
+            long start = stream.Position;
+            XmlFileInfo info = new XmlFileInfo();
 
             // 期望变化值
-            chunkUrl.parentSession = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            info.parentSession = ToolboxScope.DisableDevice(stream, ref info.timerInitialized);
             // 变化值
-            chunkUrl.rootUrl = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            info.rootUrl = ToolboxScope.DisableDevice(stream, ref info.timerInitialized);
 
             // The expected-size field selects the payload: a single signed offset, or a counted
             // list of reference values. Any other value marks the record as invalid.
-            if (chunkUrl.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687492))
+            if (info.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687492))
             {
                 // 数值数据
-                chunkUrl.dataEnabled = ToolboxScope.AllocatePath(activeUri, ref chunkUrl.timerInitialized);
+                info.dataEnabled = ToolboxScope.AllocatePath(stream, ref info.timerInitialized);
             }
-            else if (chunkUrl.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687496))
+            else if (info.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687496))
             {
                 // 数值引用数量
-                chunkUrl.firstManager = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+                info.firstManager = ToolboxScope.DisableDevice(stream, ref info.timerInitialized);
                 // 引用数值列表
-                chunkUrl.namesMap = new int[chunkUrl.firstManager];
+                info.namesMap = new int[info.firstManager];
                 // The list length is taken from the stream, so a large count allocates a large
                 // array before any data is checked.
-                ToolboxScope.ClearStore(activeUri, chunkUrl.namesMap, ref chunkUrl.timerInitialized);
+                ToolboxScope.ClearStore(stream, info.namesMap, ref info.timerInitialized);
             }
             else
             {
-                chunkUrl.timerInitialized = LineTableEditorAttribute.AllocateDockingPane(1687500) != 0;
+                info.timerInitialized = LineTableEditorAttribute.AllocateDockingPane(1687500) != 0;
             }
 
             // 加载存储数据
-            if (LineTableEditorAttribute.AllocateDockingPane(1687504) < chunkUrl.rootUrl)
+            if (LineTableEditorAttribute.AllocateDockingPane(1687504) < info.rootUrl)
             {
                 // 找到元素位置
-                long menuCreate = activeUri.Seek(queueOutput + chunkUrl.rootUrl, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687508));
+                long menuCreate = stream.Seek(start + info.rootUrl, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687508));
                 // 加载数据
-                chunkUrl.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                info.childNames = SolutionDesigner.GenerateNetwork(stream);
             }
 
-            return chunkUrl;
+            return info;
         }
 
         /// <summary>
