@@ -21,18 +21,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             outputAvailable = LineTableEditorAttribute.BuildAssembly(1676247);
         }
 
-        public DomainLoader(string activeUri) : this(activeUri, null)
+        public DomainLoader(string text) : this(text, null)
         {
         }
 
-        public DomainLoader(string activeUri, PluginTable firstNames) : this()
+        public DomainLoader(string text, PluginTable firstNames) : this()
         {
             // Rejects null text before any part is added.
-            if ((activeUri) == null)
+            if ((text) == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(391058));
             }
-            this.activeUri.Add(new DiskFactory(activeUri));
+            this.activeUri.Add(new DiskFactory(text));
             if ((firstNames) != null)
             {
                 ((this.activeUri[LineTableEditorAttribute.AllocateDockingPane(1676255)].Reduce[LineTableEditorAttribute.AllocateDockingPane(1676259)]) as RegistryInfo).ReduceVector = firstNames;
@@ -44,12 +44,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// creates its own list. The cached layout is not copied and the width is reset, so the
         /// copy lays itself out again.
         /// </summary>
-        public DomainLoader(DomainLoader activeUri)
+        public DomainLoader(DomainLoader source)
         {
             this.activeUri = new ComponentProvider();
-            for (int idx = LineTableEditorAttribute.AllocateDockingPane(1676263); (idx < activeUri.activeUri.Count); idx = (idx + LineTableEditorAttribute.AllocateDockingPane(1676267)))
+            for (int idx = LineTableEditorAttribute.AllocateDockingPane(1676263); (idx < source.activeUri.Count); idx = (idx + LineTableEditorAttribute.AllocateDockingPane(1676267)))
             {
-                this.activeUri.Add(new DiskFactory(activeUri.activeUri[idx]));
+                this.activeUri.Add(new DiskFactory(source.activeUri[idx]));
             }
             outputAvailable = LineTableEditorAttribute.BuildAssembly(1676271);
         }

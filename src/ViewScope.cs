@@ -51,17 +51,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Returns null when the type entry is missing, is not a StubToken, or names neither known
 		/// subclass.
 		/// </summary>
-		internal static ViewScope FormatNetwork(PaneScope activeUri)
+		internal static ViewScope FormatNetwork(PaneScope dictionary)
 		{
 			ViewScope contributor = null;
 
-			StubToken _type = activeUri[DomainList.dataInstance] as StubToken;
+			StubToken _type = dictionary[DomainList.dataInstance] as StubToken;
 			if (_type != null)
 			{
 				if (_type.ExitPciture == ToolboxStream.ListImage(48027))
-					contributor = new DeploymentFactory(activeUri);
+					contributor = new DeploymentFactory(dictionary);
 				else if (_type.ExitPciture == ToolboxStream.ListImage(48042))
-					contributor = new DriveSet(activeUri);
+					contributor = new DriveSet(dictionary);
 			}
 
 			return contributor;
@@ -83,11 +83,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		// Internal constructors
-		internal DeploymentFactory(PaneScope activeUri)
+		internal DeploymentFactory(PaneScope dictionary)
 		{
 			// Wraps the existing dictionary without setting its type entry. Changes write through
 			// to that dictionary.
-			this.activeUri = activeUri;
+			this.activeUri = dictionary;
 		}
 	}
 }
