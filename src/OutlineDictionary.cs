@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// 
     public class OutlineDictionary
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         private EditorResolver firstNames;
         /// <overloads>
         /// Initializes a new instance of the <see cref="OutlineDictionary"/> 
@@ -34,10 +34,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // A new outline starts in the opened state, matching the first case of the
             // DisconnectFile setter.
-            activeUri = new PaneScope();
-            activeUri[DomainList.keywordsSet] = (IconType)DomainList.valuesHandle;
-            activeUri[DomainList.parentHandler] = (IconType)outlineSettings;
-            activeUri[DomainList.dataInstance] = (IconType)DomainList.linePosition;
+            dictionary = new PaneScope();
+            dictionary[DomainList.keywordsSet] = (IconType)DomainList.valuesHandle;
+            dictionary[DomainList.parentHandler] = (IconType)outlineSettings;
+            dictionary[DomainList.dataInstance] = (IconType)DomainList.linePosition;
         }
 
 
@@ -45,13 +45,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Initializes a new instance of the <see cref="OutlineDictionary"/> 
         /// class.
         /// </summary>
-        /// <param name="activeUri">
+        /// <param name="dictionary">
         /// The <see cref="PaneScope"/> object that specifies the 
         /// data for this <see cref="OutlineDictionary"/>.
         /// </param>
-        internal OutlineDictionary(PaneScope activeUri)
+        internal OutlineDictionary(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
 
@@ -68,7 +68,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
         }
 
@@ -89,7 +89,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // so a missing entry maps to the same state as that default. Any unrecognised name
                 // keeps the initial result.
                 MenuItemDictionary result = (MenuItemDictionary)LineTableEditorAttribute.AllocateDockingPane(2664295);
-                string outlineStatus = activeUri.RebuildXmlFile(ToolboxStream.ListImage(
+                string outlineStatus = dictionary.RebuildXmlFile(ToolboxStream.ListImage(
                     524131), ToolboxStream.ListImage(529497));
                 if (outlineStatus == ToolboxStream.ListImage(529497))
                 {
@@ -113,17 +113,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // outline is opened
                     case MenuItemDictionary.activeUri:
-                        activeUri[DomainList.keywordsSet] = (IconType)
+                        dictionary[DomainList.keywordsSet] = (IconType)
                             DomainList.valuesHandle;
                         break;
                     // outline is closed
                     case MenuItemDictionary.firstNames:
-                        activeUri[DomainList.keywordsSet] = (IconType)
+                        dictionary[DomainList.keywordsSet] = (IconType)
                             DomainList.currentTimer;
                         break;
                     // child outlines are opened
                     case MenuItemDictionary.sessionToken:
-                        activeUri[DomainList.keywordsSet] = (IconType)
+                        dictionary[DomainList.keywordsSet] = (IconType)
                             DomainList.pathList;
                         break;
                 }
@@ -152,7 +152,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Assigning null stores null under the key through the null-conditional operator,
                 // so the outline reference is dropped rather than left stale.
-                activeUri[DomainList.urlCache] = (IconType)firstNames?.AllocateDockingPane;
+                dictionary[DomainList.urlCache] = (IconType)firstNames?.AllocateDockingPane;
             }
         }
     }
@@ -314,7 +314,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// 
     public class AssemblyToken
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
 
         /// <overloads>
         /// Initializes a new instance of the <see cref="AssemblyToken"/> class.
@@ -328,22 +328,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // A new association starts in the opened state, the same value the setter writes for
             // the first case.
-            activeUri = new PaneScope();
-            activeUri[DomainList.keywordsSet] = (IconType)
+            dictionary = new PaneScope();
+            dictionary[DomainList.keywordsSet] = (IconType)
                 DomainList.activeLock;
-            activeUri[DomainList.dataInstance] = (IconType)DomainList.namesCache;
+            dictionary[DomainList.dataInstance] = (IconType)DomainList.namesCache;
         }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AssemblyToken"/> class.
         /// </summary>
-        /// <param name="activeUri">
+        /// <param name="dictionary">
         /// The <see cref="PaneScope"/> object that 
         /// specifies the data for this <see cref="AssemblyToken"/>.
         /// </param>
-        internal AssemblyToken(PaneScope activeUri)
+        internal AssemblyToken(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
         }
 
@@ -379,7 +379,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 EditorInfo result = (EditorInfo)LineTableEditorAttribute.AllocateDockingPane(2664331);
                 // This follows the same status lookup as the outline: an absent key falls back to
                 // the default name, and unknown names keep the initial result.
-                string outlineStatus = activeUri.RebuildXmlFile(
+                string outlineStatus = dictionary.RebuildXmlFile(
                     ToolboxStream.ListImage(524131), ToolboxStream.ListImage(
                     529497));
                 if (outlineStatus == ToolboxStream.ListImage(529497))
@@ -404,17 +404,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // association is opened
                     case EditorInfo.activeUri:
-                        activeUri[DomainList.keywordsSet] =
+                        dictionary[DomainList.keywordsSet] =
                             (IconType)DomainList.activeLock;
                         break;
                     // association is closed
                     case EditorInfo.firstNames:
-                        activeUri[DomainList.keywordsSet] =
+                        dictionary[DomainList.keywordsSet] =
                             (IconType)DomainList.pathInitialized;
                         break;
                     // child associations are opened
                     case EditorInfo.sessionToken:
-                        activeUri[DomainList.keywordsSet] =
+                        dictionary[DomainList.keywordsSet] =
                             (IconType)DomainList.nodeDisposed;
                         break;
                 }
@@ -1462,7 +1462,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// 
     public class VectorFactory
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
 
         /// <overloads>
         /// Initializes a new instance of the <see cref="VectorFactory"/> class.
@@ -1475,39 +1475,39 @@ namespace IXVAVIK.Applications.PDFXplorer
         public VectorFactory()
             : this(new XmlFile())
         {
-            activeUri[DomainList.dataInstance] = (IconType)
+            dictionary[DomainList.dataInstance] = (IconType)
                 DomainList.nodeInitialized;
-            activeUri[DomainList.filterHandle] = (IconType)
+            dictionary[DomainList.filterHandle] = (IconType)
                 DomainList.childWrapper;
             // The label starts as an empty string rather than absent, so readers always find a
             // value.
-            activeUri[DomainList.nextNode] = (IconType)new
+            dictionary[DomainList.nextNode] = (IconType)new
                 SelectionResolver("");
         }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="VectorFactory"/> class.
         /// </summary>
-        /// <param name="activeUri">
+        /// <param name="dictionary">
         /// The <see cref="PaneScope"/> object that specifies the data 
         /// for this <see cref="VectorFactory"/>.
         /// </param>
         /// 
-        internal VectorFactory(PaneScope activeUri)
+        internal VectorFactory(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         internal PaneScope ListImage
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
 
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -1523,14 +1523,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // A missing label reads back as an empty string.
-                return activeUri.RebuildXmlFile(ToolboxStream.ListImage(525331), "");
+                return dictionary.RebuildXmlFile(ToolboxStream.ListImage(525331), "");
             }
 
             set
             {
                 // Null is stored as an empty string, so the getter never returns null for a value
                 // this setter wrote.
-                activeUri[DomainList.nextNode] = (IconType)new
+                dictionary[DomainList.nextNode] = (IconType)new
                     SelectionResolver(value != null ? value : "");
             }
         }
