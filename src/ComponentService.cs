@@ -32,13 +32,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This constructor sets both timestamps to the current time only when the loaded
         /// dictionary has no embedded content entry; dates already stored are kept.
         /// </summary>
-        internal ComponentService(PaneScope activeUri)
+        internal ComponentService(PaneScope dictionary)
         {
             firstNames = new SelectionResolver();
            
-            this.activeUri = new DatabaseOptions(activeUri);
+            this.activeUri = new DatabaseOptions(dictionary);
 
-            PaneScope options = activeUri[DomainList.messageLength] as PaneScope;
+            PaneScope options = dictionary[DomainList.messageLength] as PaneScope;
             if (options != null)
             {
                 sessionToken = new PageSite(options);
@@ -53,12 +53,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal ComponentService(byte[] activeUri)
+        internal ComponentService(byte[] content)
             : this()
         {
             // Runs after the default constructor, so a non-null array replaces the default empty
             // content; a null array throws.
-            AllocateSymbol = activeUri;
+            AllocateSymbol = content;
         }        
 
         internal DatabaseOptions FormatNetwork

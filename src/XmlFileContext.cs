@@ -2,12 +2,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
   internal class XmlFileContext : ToolboxInvoker
   {
-    private AssemblyStack firstNames;
+    private AssemblyStack script;
 
-    internal XmlFileContext(AssemblyStack activeUri)
+    internal XmlFileContext(AssemblyStack script)
     {
       this.outputAvailable = 0;
-      this.firstNames = activeUri;
+      this.script = script;
       this.sessionToken = 1 != 0;
     }
 
@@ -15,7 +15,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       // The int selects a ShowDrive entry, which is cast and wrapped in a new DeploymentManager on
       // every call.
-      return this.FormatNetwork((EditorManager) (object) this.firstNames.CopyCommand.ShowDrive[activeUri]);
+      return this.FormatNetwork((EditorManager) (object) this.script.CopyCommand.ShowDrive[activeUri]);
     }
 
     internal ActivityTable FormatNetwork(EditorManager activeUri)
