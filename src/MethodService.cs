@@ -48,60 +48,60 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The mask that switches the feature on for one record; 0 for a feature not chosen.
         /// </summary>
-        internal int BuildSymbol(TreeNodeAttribute activeUri)
+        internal int BuildSymbol(TreeNodeAttribute tag)
         {
-            FeatureEntry feature = Find(activeUri);
+            FeatureEntry feature = Find(tag);
             return feature != null ? feature.sessionToken : 0;
         }
 
         /// <summary>
-        /// The stage the feature is applied in for table activeUri; past the last stage for a
+        /// The stage the feature is applied in for table table; past the last stage for a
         /// feature not chosen.
         /// </summary>
-        internal int Reduce(uint activeUri, TreeNodeAttribute firstNames)
+        internal int Reduce(uint table, TreeNodeAttribute tag)
         {
-            FeatureEntry feature = Find(firstNames);
-            return feature != null ? feature.firstNames[activeUri] : int.MaxValue;
+            FeatureEntry feature = Find(tag);
+            return feature != null ? feature.firstNames[table] : int.MaxValue;
         }
 
         /// <summary>
-        /// The rule tables of stage firstNames of table activeUri; the tables after the last stage
+        /// The rule tables of stage stage of table table; the tables after the last stage
         /// for the stage after it, and none for a stage further on.
         /// </summary>
-        internal List<EditorHelper> EnablePage(uint activeUri, int firstNames)
+        internal List<EditorHelper> EnablePage(uint table, int stage)
         {
-            List<int> stages = this.outputAvailable[activeUri];
-            List<EditorHelper> lookups = this.firstNames[activeUri];
-            if (firstNames < 0 || firstNames > stages.Count)
+            List<int> stages = this.outputAvailable[table];
+            List<EditorHelper> lookups = this.firstNames[table];
+            if (stage < 0 || stage > stages.Count)
                 return new List<EditorHelper>();
-            int start = firstNames == 0 ? 0 : stages[firstNames - 1];
-            int end = firstNames < stages.Count ? stages[firstNames] : lookups.Count;
+            int start = stage == 0 ? 0 : stages[stage - 1];
+            int end = stage < stages.Count ? stages[stage] : lookups.Count;
             return lookups.GetRange(start, end - start);
         }
 
         /// <summary>
-        /// Applies one rule table to the whole run of activeUri: every record the table may cover,
+        /// Applies one rule table to the whole run of stream: every record the table may cover,
         /// that carries the run's mask and passes the run's record filter is offered to the
-        /// table, the others are passed on. Nested rule tables are looked up in firstNames.
+        /// table, the others are passed on. Nested rule tables are looked up in context.
         /// </summary>
-        internal static void InsertActivator(StreamType activeUri, XmlFileContext firstNames, ActivityTable sessionToken)
+        internal static void InsertActivator(StreamType stream, XmlFileContext context, ActivityTable lookup)
         {
-            ActivityList list = activeUri.InsertActivator;
-            if (list.RebuildBuilder == 0 || activeUri.FreeOutline == 0)
+            ActivityList list = stream.InsertActivator;
+            if (list.RebuildBuilder == 0 || stream.FreeOutline == 0)
                 return;
-            activeUri.SearchToolbox(new StreamType.Deployment(firstNames));
-            if (sessionToken.BuildAssembly != null)
-                activeUri.DisableFunction(sessionToken.BuildAssembly.LoadPciture());
+            stream.SearchToolbox(new StreamType.Deployment(context));
+            if (lookup.BuildAssembly != null)
+                stream.DisableFunction(lookup.BuildAssembly.LoadPciture());
 
             list.EnableTemplate();
             list.FreeSolution = 0;
             while (list.FreeSolution < list.RebuildBuilder)
             {
                 DeploymentInvoker record = list.UncheckTextFile();
-                if (!(sessionToken.DisconnectFile(record.DisablePage)
-                    && (record.EnablePage & activeUri.FreeOutline) != 0
-                    && activeUri.EditIcon(record, activeUri.RebuildBuilder)
-                    && sessionToken.AllocateDockingPane(activeUri)))
+                if (!(lookup.DisconnectFile(record.DisablePage)
+                    && (record.EnablePage & stream.FreeOutline) != 0
+                    && stream.EditIcon(record, stream.RebuildBuilder)
+                    && lookup.AllocateDockingPane(stream)))
                 {
                     list.PrintServer();
                 }
