@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Entries stay in the order the overrides were called, so the list replays operations in
         /// the sequence they were received.
         /// </summary>
-        private List<DriveList> activeUri = new List<DriveList>();
+        private List<DriveList> operations = new List<DriveList>();
 
         public AddinHelper()
         {
@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns the live list rather than a copy, so changes made by callers show up in later
         /// reads.
         /// </summary>
-        public List<DriveList> EditComponent { get { return activeUri; } }
+        public List<DriveList> EditComponent { get { return operations; } }
 
         public override void AllocateSymbol()
         {
@@ -76,17 +76,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Each recording override passes its own argument, 14524 to 14580 in steps of 4, so
             // every override maps to a distinct operator type.
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14524));
-            activeUri.Add(method);
+            operations.Add(method);
         }
         public override void OrderStream()
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14528));
-            activeUri.Add(method);
+            operations.Add(method);
         }
         public override void BuildSymbol()
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14532));
-            activeUri.Add(method);
+            operations.Add(method);
         }
 
         public override void DisablePage()
@@ -100,73 +100,73 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The cast assumes the returned value is a defined PDFContentStreamOperatorType; an
             // undefined value is stored unchecked.
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14536));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void EnablePage(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14540));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void DeleteIcon(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14544));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void OpenDockingPane(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14548));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void CopyIcon(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14552));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void InsertActivator(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14556));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void ShowContext(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14560));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void EnableVector(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14564));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void EnableNetwork(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14568));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void SplitDrive(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14572));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void DeleteConfig(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14576));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         public override void ExitMemory(ProcessOptions pdfProcessOptions)
         {
             DriveList method = new DriveList((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(14580));
-            this.activeUri.Add(method);
+            this.operations.Add(method);
         }
 
         /// <summary>
@@ -176,9 +176,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void FreeOutline(double activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject)
         {
             // The parameter activeUri hides the list field, so the add below must go through
-            // this.activeUri.
+            // this.operations.
             ToolboxResolver operation = new ToolboxResolver(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         /// <summary>
@@ -188,13 +188,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void RebuildBuilder(double activeUri, double firstNames, double sessionToken, double outputAvailable)
         {
             DriveEditor operation = new DriveEditor(activeUri, firstNames, sessionToken, outputAvailable);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         public override void ResolveSelection(double activeUri, double firstNames, double sessionToken, double outputAvailable)
         {
             MenuItemContext operation = new MenuItemContext(activeUri, firstNames, sessionToken, outputAvailable);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void ExtractActivator(double activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject)
         {
             DialogDesigner operation = new DialogDesigner(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         /// <summary>
@@ -273,13 +273,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void DisposeProject(double activeUri, double firstNames)
         {
             StubType operation = new StubType(activeUri, firstNames);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         public override void ListPciture(double activeUri, double firstNames)
         {
             EmulatorEditor operation = new EmulatorEditor(activeUri, firstNames);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void SortFile(double activeUri, double firstNames, double sessionToken, double outputAvailable)
         {
             ToolboxContext operation = new ToolboxContext(activeUri, firstNames, sessionToken, outputAvailable);
-            this.activeUri.Add(operation);
+            this.operations.Add(operation);
         }
 
         public override void RegisterToolbar(double activeUri)
