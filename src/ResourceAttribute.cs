@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	static class ResourceAttribute
 	{
 		// Here we define singleton class: It will initialize a form (singleton one instance)
-		static ProjectDesigner activeUri = null;
+		static ProjectDesigner mainWindow = null;
 
 		/// Properties
 		public static ProjectDesigner ListImage
@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// the run.
 			get
 			{
-				return activeUri;
+				return mainWindow;
 			}
 		}
 
@@ -36,8 +36,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// With no arguments, file is null and the window opens without a document.
 			string file = args.Length != 0 ? args[LineTableEditorAttribute.AllocateDockingPane(4936)] : null;
 			// Stored before Run so ListImage returns the window while it is running.
-			activeUri = new ProjectDesigner(file);
-			System.Windows.Forms.Application.Run(activeUri);
+			mainWindow = new ProjectDesigner(file);
+			System.Windows.Forms.Application.Run(mainWindow);
 		}
 	}
 }
