@@ -13,14 +13,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.lineSet = FunctionEditor.serverConnection;
         }
 
-        public SelectionResolver(string activeUri) : this()
+        public SelectionResolver(string text) : this()
         {
-            this.outputAvailable = activeUri;
+            this.text = text;
         }
 
-        internal SelectionResolver(byte[] activeUri) : this()
+        internal SelectionResolver(byte[] bytes) : this()
         {
-            this.colorCount = activeUri;
+            this.colorCount = bytes;
         }
 
         /// <summary>
@@ -31,11 +31,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.outputAvailable;
+                return this.text;
             }
             set
             {
-                this.outputAvailable = value;
+                this.text = value;
                 this.colorCount = null;
                 this.ShowServer();
             }
@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override string ToString()
         {
-            return this.outputAvailable;
+            return this.text;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void ViewContext(BuilderFactory activeUri, long firstNames)
         {
-            byte[] bytes = this.colorCount ?? ConfigOptions.DisconnectFile(this.outputAvailable);
+            byte[] bytes = this.colorCount ?? ConfigOptions.DisconnectFile(this.text);
             if (bytes != null)
             {
                 bytes = activeUri.CloseReference.CloseXmlFile(bytes, (int)firstNames, LineTableEditorAttribute.AllocateDockingPane(1892455));
@@ -77,63 +77,63 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes one opening byte and one closing byte around the content. Null content still
         /// produces both delimiters and nothing between them.
         /// </summary>
-        internal void UnregisterXmlFile(global::System.IO.Stream activeUri, byte[] firstNames)
+        internal void UnregisterXmlFile(global::System.IO.Stream output, byte[] content)
         {
-            activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892459));
-            if (firstNames != null)
+            output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892459));
+            if (content != null)
             {
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(1892463); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(1892563))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(1892463); i < content.Length; i += LineTableEditorAttribute.AllocateDockingPane(1892563))
                 {
                     // Each listed byte value is replaced by a fixed two-byte sequence. All other
                     // bytes pass through unchanged, so output length is input length plus one per
                     // escaped byte plus two delimiters.
-                    if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892467))
+                    if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892467))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892471));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892475));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892471));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892475));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892479))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892479))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892483));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892487));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892483));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892487));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892491))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892491))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892495));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892499));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892495));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892499));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892503))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892503))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892507));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892511));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892507));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892511));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892515))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892515))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892519));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892523));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892519));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892523));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892527))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892527))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892531));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892535));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892531));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892535));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892539))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892539))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892543));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892547));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892543));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892547));
                     }
-                    else if (firstNames[i] == LineTableEditorAttribute.AllocateDockingPane(1892551))
+                    else if (content[i] == LineTableEditorAttribute.AllocateDockingPane(1892551))
                     {
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892555));
-                        activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892559));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892555));
+                        output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892559));
                     }
                     else
                     {
-                        activeUri.WriteByte(firstNames[i]);
+                        output.WriteByte(content[i]);
                     }
                 }
             }
-            activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892567));
+            output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1892567));
         }
 
         /// <summary>
@@ -154,12 +154,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override IconType TogglePackage()
         {
-            SelectionResolver copy = new SelectionResolver(this.outputAvailable);
+            SelectionResolver copy = new SelectionResolver(this.text);
             copy.colorCount = this.colorCount == null ? null : (byte[])this.colorCount.Clone();
             return copy;
         }
 
-        private string outputAvailable;
+        private string text;
 
         private byte[] colorCount;
     }

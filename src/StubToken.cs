@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public StubToken() {
             lineSet = FunctionEditor.textEntry;
         }
-        public StubToken(String activeUri) : this() {
-            ExitPciture = activeUri;
+        public StubToken(String text) : this() {
+            ExitPciture = text;
         }
         public String ExitPciture {
             get {
@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
     }
     internal class ConditionLoader : StubToken {
-        public ConditionLoader(string activeUri) : base(activeUri) { }
+        public ConditionLoader(string text) : base(text) { }
         /// <summary>
         /// Writes the text as is, without the escaping the base class applies.
         /// </summary>
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
     }
     internal class EditorList : StubToken {
-        internal EditorList(String activeUri) : base(activeUri) { }
+        internal EditorList(String text) : base(text) { }
         /// <summary>
         /// Writes nothing, so the value exists in the model but never reaches the output.
         /// </summary>
