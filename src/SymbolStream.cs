@@ -199,13 +199,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The high byte chooses a row, and the low byte chooses the entry. A missing or zero
             // row gives block 0.
-            var block = symbol >> 8;
-            if (block >= MemorySet.userDataSet.Length)
+            var high = symbol >> 8;
+            if (high >= MemorySet.userDataSet.Length)
                 return 0;
-            var bloc = MemorySet.userDataSet[block];
-            if (bloc == 0)
+            var row = MemorySet.userDataSet[high];
+            if (row == 0)
                 return 0;
-            return MemorySet.parentColor[bloc, symbol & 0xff];
+            return MemorySet.parentColor[row, symbol & 0xff];
         }
 
         // Summary:
@@ -272,19 +272,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Example: for U+AC00 + 644, code 644 gives the leading letter 4352 + 644/588 = 4353
             // and the vowel 4449 + 56/28 = 4451. 644 % 28 = 0, so no trailing letter is added.
-            var code = symbol - 44032;
+            var code = symbol - SyllableBase;
             if (code < 0 || code >= SyllableCount)
                 return symbol.ToString();
             var sb = new StringBuilder();
-            var c1 = (char)(4352 + (code / VowelTrailingCount));
-            var c2 = (char)(4449 + ((code % VowelTrailingCount) / 28));
+            var leading = (char)(LeadingBase + (code / VowelTrailingCount));
+            var vowel = (char)(VowelBase + ((code % VowelTrailingCount) / TrailingCount));
             // The trailing letter is written as 4519 plus the remainder. CombineHangul subtracts
             // the same 4519, so the two stay consistent.
-            var c3 = (char)(4519 + (code % 28));
-            sb.Append(c1);
-            sb.Append(c2);
-            if (c3 != 4519)
-                sb.Append(c3);
+            var trailing = (char)(TrailingBase + (code % TrailingCount));
+            sb.Append(leading);
+            sb.Append(vowel);
+            if (trailing != TrailingBase)
+                sb.Append(trailing);
             return sb.ToString();
         }
 
@@ -302,20 +302,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         //     Combined character or -1 of characters dont't combine into one code.
         private static int CombineHangul(char first, char second)
         {
-            var firstValue = first - 4352;
-            if (firstValue >= 0 && firstValue < 19)
+            var firstValue = first - LeadingBase;
+            if (firstValue >= 0 && firstValue < LeadingCount)
             {
-                var secondValue = second - 4449;
-                if (secondValue >= 0 && secondValue < 21)
-                    return 44032 + (firstValue * 21 + secondValue) * 28;
+                var secondValue = second - VowelBase;
+                if (secondValue >= 0 && secondValue < VowelCount)
+                    return SyllableBase + (firstValue * VowelCount + secondValue) * TrailingCount;
             }
-            var firstHarmonized = first - 44032;
+            var firstHarmonized = first - SyllableBase;
             // Only syllables without a trailing part, where the offset is a multiple of 28, accept
             // a trailing letter.
-            if (firstHarmonized >= 0 && firstHarmonized < SyllableCount && firstHarmonized % 28 == 0)
+            if (firstHarmonized >= 0 && firstHarmonized < SyllableCount && firstHarmonized % TrailingCount == 0)
             {
-                var secondHarmonized = second - 4519;
-                if (secondHarmonized > 0 && secondHarmonized < 28)
+                var secondHarmonized = second - TrailingBase;
+                if (secondHarmonized > 0 && secondHarmonized < TrailingCount)
                     return first + secondHarmonized;
             }
             return -1;
