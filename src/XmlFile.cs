@@ -7,14 +7,14 @@ using System.IO;
 namespace IXVAVIK.Applications.PDFXplorer {
 	/// <summary>It is class for serialization of the xml structure</summary>
 	public class XmlFile : PaneScope, MemoryType {
-		long parentColor = 0;
+		long blockOffset = 0;
 		long urlAvailable = 0;
 		/// <summary>
 		/// -1 marks the parent offset as unset; SaveDevice then reserves a fresh slot.
 		/// </summary>
-		long childContainer = -1;
-		long addressHandle = 0;
-		long namesAvailable = 0;
+		long parentOffset = -1;
+		long referencesOffset = 0;
+		long namesOffset = 0;
 		protected int fontCollection = 0;
 		protected int messageID = 0;
 		protected int generatorMap = 0;
@@ -24,21 +24,21 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			lineSet = FunctionEditor.XmlFile;
 		}
 
-		internal XmlFile(Dictionary<StubToken, IconType> activeUri) : base(activeUri) {
+		internal XmlFile(Dictionary<StubToken, IconType> entries) : base(entries) {
 			lineSet = FunctionEditor.XmlFile;
 		}
 
-		internal XmlFile(params IconType[] activeUri) : base(activeUri) {
+		internal XmlFile(params IconType[] items) : base(items) {
 			lineSet = FunctionEditor.XmlFile;
 		}
 
 		/// <summary>Converts a Kv to a nkv to be used in xml</summary>
-		/// <param name="activeUri">Key</param>
-		public XmlFile(PaneScope activeUri) : base() {
+		/// <param name="source">Key</param>
+		public XmlFile(PaneScope source) : base() {
 			lineSet = FunctionEditor.XmlFile;
-			string[] firstNames = activeUri.CopyCondition;
-			foreach(string secondLine in firstNames) {
-				this[secondLine] = activeUri[secondLine];
+			string[] keys = source.CopyCondition;
+			foreach(string key in keys) {
+				this[key] = source[key];
 			}
 			// A converted copy starts dirty so it is written on the next save.
 			EditStub = true;
@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public long SelectServer {
 			get {
-				return parentColor;
+				return blockOffset;
 			}
 			// The setter ignores the value; the offset changes only through JoinTreeNode or
 			// SortFile.
@@ -58,10 +58,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		internal long JoinTreeNode {
 			get {
-				return parentColor;
+				return blockOffset;
 			}
 			set {
-				parentColor = value;
+				blockOffset = value;
 			}
 		}
 
@@ -79,30 +79,30 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// <remarks>Or -1 if not initialized</remarks>
 		public long ReduceComponent {
 			get {
-				return childContainer;
+				return parentOffset;
 			}
 			set {
-				childContainer = value;
+				parentOffset = value;
 			}
 		}
 
 		/// <summary>References offset in Nkv format</summary>
 		public long ExtractReference {
 			get {
-				return addressHandle;
+				return referencesOffset;
 			}
 			internal set {
-				addressHandle = value;
+				referencesOffset = value;
 			}
 		}
 
 		/// <summary>Names offset in Nkv format</summary>
 		public long RebuildStore {
 			get {
-				return namesAvailable;
+				return namesOffset;
 			}
 			internal set {
-				namesAvailable = value;
+				namesOffset = value;
 			}
 		}
 
@@ -110,15 +110,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			ResolveMethod.Clear();
 		}
 
-		internal virtual long SaveDevice(BuilderFactory activeUri, long firstNames) {
+		internal virtual long SaveDevice(BuilderFactory writer, long firstNames) {
 			// Offsets are assigned once per stream id; later calls in the same pass return the
-			// position unchanged.
-			if(activeUri.PublishTreeNode != messageID) { // new(changed) stream
-				messageID = activeUri.PublishTreeNode;
-				if(activeUri.BuildSymbol) {
+			// firstNames unchanged.
+			if(writer.PublishTreeNode != messageID) { // new(changed) stream
+				messageID = writer.PublishTreeNode;
+				if(writer.BuildSymbol) {
 					JoinTreeNode = firstNames;
 					// Reserves 8 bytes for the entry when BuildSymbol is set and 4 otherwise; e.g.
-					// from position 100 the next free position is 108 or 104.
+					// from firstNames 100 the next free firstNames is 108 or 104.
 					firstNames += 8; // count
 				} else {
 					if(ReduceComponent == -1) {
@@ -134,16 +134,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		public bool DisposeProject(object activeUri) {
-			BuilderFactory corpus = activeUri as BuilderFactory;
+			BuilderFactory writer = activeUri as BuilderFactory;
 			// True only on the first call for a given stream id, recording that id for later
 			// calls.
-			bool referencePtive = fontCollection != corpus.PublishTreeNode;
-			fontCollection = corpus.PublishTreeNode;
-			return referencePtive;
+			bool isNew = fontCollection != writer.PublishTreeNode;
+			fontCollection = writer.PublishTreeNode;
+			return isNew;
 		}
 
-		internal bool RegisterContext(int activeUri) {
-			return this.fontCollection == activeUri;
+		internal bool RegisterContext(int streamId) {
+			return this.fontCollection == streamId;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
@@ -153,9 +153,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public long SortFile(object activeUri, long firstNames) {
-			BuilderFactory port = activeUri as BuilderFactory;
-			messageID = port.PublishTreeNode;
-			parentColor = firstNames;
+			BuilderFactory writer = activeUri as BuilderFactory;
+			messageID = writer.PublishTreeNode;
+			blockOffset = firstNames;
 			// Reserves one long (8 bytes) after the recorded offset.
 			return firstNames + sizeof(long);
 		}
@@ -175,15 +175,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual void OpenConnection(object activeUri, long firstNames) {
-			BuilderFactory port = activeUri as BuilderFactory;
-			generatorMap = port.PublishTreeNode;
+			BuilderFactory writer = activeUri as BuilderFactory;
+			generatorMap = writer.PublishTreeNode;
 			// Records where this block starts so references to its offset can be resolved.
-			port.FormatTreeNode[parentColor] = port.AttachToolbar.Position;
-			IconFactory.DisconnectFile(port.AttachToolbar, parentColor);
-			port.AttachToolbar.Write(uriInstance, 0, categoryInstance);
+			writer.FormatTreeNode[blockOffset] = writer.AttachToolbar.Position;
+			IconFactory.DisconnectFile(writer.AttachToolbar, blockOffset);
+			writer.AttachToolbar.Write(uriInstance, 0, categoryInstance);
 			// Entries are written with this node's own offset as context, not the caller's.
-			base.ViewContext(port, parentColor);
-			port.AttachToolbar.Write(uriDisposed, 0, activeColor);
+			base.ViewContext(writer, blockOffset);
+			writer.AttachToolbar.Write(uriDisposed, 0, activeColor);
 		}
 
 		protected internal override bool UnregisterActivity(IconType activeUri) {
@@ -193,46 +193,46 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	}
 	/// <summary>Xml File that contains Templates</summary>
 	internal class DeviceService : XmlFile {
-		ProcessSite activeFilter;
+		ProcessSite site;
 
-		long nodeToken = 0;
-		long valuesEnabled = 0;
+		long dataStart = 0;
+		long dataEnd = 0;
 		long namesID = 0;
 
-		internal DeviceService(ProcessSite activeUri) {
-			this.activeFilter = activeUri;
+		internal DeviceService(ProcessSite site) {
+			this.site = site;
 		}
 
-		internal DeviceService(PaneScope activeUri) {
-			string[] firstNames = activeUri.CopyCondition;
-			foreach(string secondLine in firstNames) {
+		internal DeviceService(PaneScope source) {
+			string[] keys = source.CopyCondition;
+			foreach(string key in keys) {
 				// Each value is copied via TogglePackage, then the sessionInitialized entry is
 				// replaced by a text form of its stream bytes.
-				this[secondLine] = activeUri[secondLine].TogglePackage();
+				this[key] = source[key].TogglePackage();
 			}
-			SelectionResolver thirdValue = activeUri[DomainList.sessionInitialized] as SelectionResolver;
-			if(thirdValue != null) {
-				string selectIcon;
-				selectIcon = ConfigOptions.BuildAssembly(thirdValue.OpenStream);
-				this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(selectIcon);
+			SelectionResolver data = source[DomainList.sessionInitialized] as SelectionResolver;
+			if(data != null) {
+				string text;
+				text = ConfigOptions.BuildAssembly(data.OpenStream);
+				this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(text);
 			}
 		}
 
 		internal long RegisterDisk {
 			get {
-				return nodeToken;
+				return dataStart;
 			}
 			set {
-				nodeToken = value;
+				dataStart = value;
 			}
 		}
 
 		internal long NavigatePlugin {
 			get {
-				return valuesEnabled;
+				return dataEnd;
 			}
 			set {
-				valuesEnabled = value;
+				dataEnd = value;
 			}
 		}
 
@@ -254,44 +254,44 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 			// With a ProcessSite, the data block is sized by its count and zero-filled before writing;
 			// otherwise the copied data is kept.
-			BuilderFactory corpus = activeUri as BuilderFactory;
-			string selectIcon;
-			if(activeFilter != null) {
-				int num = activeFilter.ShowToolbox();
-				selectIcon = ConfigOptions.BuildAssembly(new byte[num]);
-				this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(selectIcon);
+			BuilderFactory writer = activeUri as BuilderFactory;
+			string text;
+			if(site != null) {
+				int count = site.ShowToolbox();
+				text = ConfigOptions.BuildAssembly(new byte[count]);
+				this[DomainList.sessionInitialized] = (IconType)new ProcessHelper(text);
 			}
 			this[DomainList.generatorHandle] = (IconType)new ProcessHelper("true");
-			corpus.FormatTreeNode[JoinTreeNode] = corpus.AttachToolbar.Position;
-			IconFactory.DisconnectFile(corpus.AttachToolbar, JoinTreeNode);
-			IconFactory.ListImage(corpus.AttachToolbar, "DAT");
-			IconFactory.ListImage(corpus.AttachToolbar, "{");
-			foreach(KeyValuePair<StubToken, IconType> secondLine in ResolveMethod) {
-				if(secondLine.Value is XmlFile thirdValue) {
+			writer.FormatTreeNode[JoinTreeNode] = writer.AttachToolbar.Position;
+			IconFactory.DisconnectFile(writer.AttachToolbar, JoinTreeNode);
+			IconFactory.ListImage(writer.AttachToolbar, "DAT");
+			IconFactory.ListImage(writer.AttachToolbar, "{");
+			foreach(KeyValuePair<StubToken, IconType> entry in ResolveMethod) {
+				if(entry.Value is XmlFile child) {
 					// Nested XmlFile values are written as offset references, not inline.
-					IconFactory.ListImage(corpus.AttachToolbar, secondLine.Key.ExitPciture + "=");
-					IconFactory.DisconnectFile(corpus.AttachToolbar, thirdValue.JoinTreeNode);
-					IconFactory.ListImage(corpus.AttachToolbar, ",");
+					IconFactory.ListImage(writer.AttachToolbar, entry.Key.ExitPciture + "=");
+					IconFactory.DisconnectFile(writer.AttachToolbar, child.JoinTreeNode);
+					IconFactory.ListImage(writer.AttachToolbar, ",");
 					continue;
 				}
-				IconFactory.ListImage(corpus.AttachToolbar, secondLine.Key.ExitPciture + "=");
-				if(secondLine.Key.Equals(DomainList.generatorHandle)) {
+				IconFactory.ListImage(writer.AttachToolbar, entry.Key.ExitPciture + "=");
+				if(entry.Key.Equals(DomainList.generatorHandle)) {
 					// Records the stream positions of the written values so they can be found
 					// again in the output.
-					namesID = corpus.AttachToolbar.Position;
+					namesID = writer.AttachToolbar.Position;
 				}
-				if(secondLine.Key.Equals(DomainList.sessionInitialized)) {
-					nodeToken = corpus.AttachToolbar.Position;
+				if(entry.Key.Equals(DomainList.sessionInitialized)) {
+					dataStart = writer.AttachToolbar.Position;
 				}
-				secondLine.Value.ViewContext(corpus, firstNames);
-				if(secondLine.Key.Equals(DomainList.sessionInitialized)) {
-					// Together with nodeToken this brackets the bytes written for the
+				entry.Value.ViewContext(writer, firstNames);
+				if(entry.Key.Equals(DomainList.sessionInitialized)) {
+					// Together with dataStart this brackets the bytes written for the
 					// sessionInitialized value.
-					valuesEnabled = corpus.AttachToolbar.Position;
+					dataEnd = writer.AttachToolbar.Position;
 				}
 			}
-			IconFactory.ListImage(corpus.AttachToolbar, "}");
-			IconFactory.ListImage(corpus.AttachToolbar, "DATEND");
+			IconFactory.ListImage(writer.AttachToolbar, "}");
+			IconFactory.ListImage(writer.AttachToolbar, "DATEND");
 		}
 	}
 }
