@@ -97,10 +97,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::System.Double lastKeywords;
 		public LineStream() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674474)) { }
-		public LineStream(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674478))
+		public LineStream(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674478))
 
 		{
-			this.lastKeywords = activeUri;
+			this.lastKeywords = value;
 		}
 		public global::System.Double QuoteConnection
 		{
@@ -314,39 +314,39 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ProcessStream : DriveList
 	{
-		global::System.Double[] messageEnabled;
-		global::IXVAVIK.Applications.PDFXplorer.StubToken lastUrl;
+		global::System.Double[] numbers;
+		global::IXVAVIK.Applications.PDFXplorer.StubToken name;
 		public ProcessStream() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674798)) { }
 		/// <summary>
 		/// Both arguments are stored as given. A null here only means that part is left out when
 		/// writing.
 		/// </summary>
-		public ProcessStream(global::System.Double[] activeUri, global::IXVAVIK.Applications.PDFXplorer.StubToken firstNames) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674802))
+		public ProcessStream(global::System.Double[] numbers, global::IXVAVIK.Applications.PDFXplorer.StubToken name) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674802))
 
 		{
-			this.messageEnabled = activeUri;
-			this.lastUrl = firstNames;
+			this.numbers = numbers;
+			this.name = name;
 		}
 		public global::System.Double[] ReplaceCommand
 		{
 			get
 			{
-				return this.messageEnabled;
+				return this.numbers;
 			}
 			set
 			{
-				this.messageEnabled = value;
+				this.numbers = value;
 			}
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.StubToken OpenTreeNode
 		{
 			get
 			{
-				return this.lastUrl;
+				return this.name;
 			}
 			set
 			{
-				this.lastUrl = value;
+				this.name = value;
 			}
 		}
 		/// <summary>
@@ -355,15 +355,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
-			if (this.messageEnabled != null)
+			if (this.numbers != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.messageEnabled);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
 			}
-			if (this.lastUrl != null)
+			if (this.name != null)
 			{
 				// The name is written from the token's ExitPciture value. The following byte
 				// separates it from the operator.
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.lastUrl.ExitPciture);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
 				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674794));
 			}
 			base.TestPciture(activeUri);
@@ -378,21 +378,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class BookmarkProvider : DriveList
 	{
-		global::System.Double[] messageEnabled;
+		global::System.Double[] numbers;
 		public BookmarkProvider() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674806)) { }
 		/// <summary>
 		/// The constructor stores the array without the null check that the setter performs.
 		/// </summary>
-		public BookmarkProvider(global::System.Double[] activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674810))
+		public BookmarkProvider(global::System.Double[] numbers) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674810))
 
 		{
-			this.messageEnabled = activeUri;
+			this.numbers = numbers;
 		}
 		public global::System.Double[] ReplaceCommand
 		{
 			get
 			{
-				return this.messageEnabled;
+				return this.numbers;
 			}
 			set
 			{
@@ -401,7 +401,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new global::System.ArgumentNullException(global::IXVAVIK.Applications.PDFXplorer.ToolboxStream.ListImage(395880));
 				}
-				this.messageEnabled = value;
+				this.numbers = value;
 			}
 		}
 		/// <summary>
@@ -409,7 +409,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.messageEnabled);
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
 			base.TestPciture(activeUri);
 		}
 	}
@@ -423,28 +423,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class IconEventArgs : DriveList
 	{
-		global::IXVAVIK.Applications.PDFXplorer.StubToken previousGenerator;
+		global::IXVAVIK.Applications.PDFXplorer.StubToken name;
 		global::System.Boolean idEnabled;
-		global::IXVAVIK.Applications.PDFXplorer.DockingPaneInfo colorCount;
+		global::IXVAVIK.Applications.PDFXplorer.DockingPaneInfo resource;
 		public IconEventArgs() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674826)) { }
-		public IconEventArgs(global::IXVAVIK.Applications.PDFXplorer.StubToken activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674830))
+		public IconEventArgs(global::IXVAVIK.Applications.PDFXplorer.StubToken name) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674830))
 
 		{
-			this.previousGenerator = activeUri;
+			this.name = name;
 		}
 		/// <summary>
 		/// This internal overload also attaches the resource object. It sets the field directly, so
 		/// idEnabled keeps its default of false.
 		/// </summary>
-		internal IconEventArgs(global::IXVAVIK.Applications.PDFXplorer.StubToken activeUri, global::IXVAVIK.Applications.PDFXplorer.DockingPaneInfo firstNames) : this(activeUri)
+		internal IconEventArgs(global::IXVAVIK.Applications.PDFXplorer.StubToken name, global::IXVAVIK.Applications.PDFXplorer.DockingPaneInfo resource) : this(name)
 		{
-			this.colorCount = firstNames;
+			this.resource = resource;
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.StubToken DisposeStub
 		{
 			get
 			{
-				return this.previousGenerator;
+				return this.name;
 			}
 			set
 			{
@@ -453,22 +453,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new global::System.ArgumentNullException(global::IXVAVIK.Applications.PDFXplorer.ToolboxStream.ListImage(447829));
 				}
-				this.previousGenerator = value;
+				this.name = value;
 			}
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.DockingPaneInfo EnableForm
 		{
 			get
 			{
-				return this.colorCount;
+				return this.resource;
 			}
 			set
 			{
 				// idEnabled is computed by comparing the new value's reference with the old one
 				// before the field is overwritten. Swapping these two lines would compare the
 				// value with itself.
-				this.idEnabled = (((object)value == (object)this.colorCount) ? 1 : 0) == global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674814);
-				this.colorCount = value;
+				this.idEnabled = (((object)value == (object)this.resource) ? 1 : 0) == global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674814);
+				this.resource = value;
 			}
 		}
 		/// <summary>
@@ -476,34 +476,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
-			if (this.previousGenerator != null)
+			if (this.name != null)
 			{
 				// Name, one separator byte, then the operator through the base class.
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.previousGenerator.ExitPciture);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
 				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674818));
 				base.TestPciture(activeUri);
 				// Registration happens only when idEnabled is set, a resource object is present
 				// and ExtractReference is non-null. Otherwise only the text is written.
-				if ((global::System.Byte)(((!this.idEnabled || this.colorCount == null) ? global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674822) : ((this.ExtractReference == null) ? 0 : 1))) != 0)
+				if ((global::System.Byte)(((!this.idEnabled || this.resource == null) ? global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674822) : ((this.ExtractReference == null) ? 0 : 1))) != 0)
 				{
 					// The first-level table is created on first use and stored back, so later
 					// operators on the same page share it.
-					global::IXVAVIK.Applications.PDFXplorer.PaneScope fromCore = this.ExtractReference.SelectServer[global::IXVAVIK.Applications.PDFXplorer.DomainList.parentSyncObject] as global::IXVAVIK.Applications.PDFXplorer.PaneScope;
-					if (fromCore == null)
+					global::IXVAVIK.Applications.PDFXplorer.PaneScope firstLevel = this.ExtractReference.SelectServer[global::IXVAVIK.Applications.PDFXplorer.DomainList.parentSyncObject] as global::IXVAVIK.Applications.PDFXplorer.PaneScope;
+					if (firstLevel == null)
 					{
-						fromCore = new global::IXVAVIK.Applications.PDFXplorer.PaneScope();
-						this.ExtractReference.SelectServer[global::IXVAVIK.Applications.PDFXplorer.DomainList.parentSyncObject] = fromCore;
+						firstLevel = new global::IXVAVIK.Applications.PDFXplorer.PaneScope();
+						this.ExtractReference.SelectServer[global::IXVAVIK.Applications.PDFXplorer.DomainList.parentSyncObject] = firstLevel;
 					}
 					// The second-level table is created lazily in the same way.
-					global::IXVAVIK.Applications.PDFXplorer.PaneScope toLock = fromCore[global::IXVAVIK.Applications.PDFXplorer.DomainList.variableList] as global::IXVAVIK.Applications.PDFXplorer.PaneScope;
-					if (toLock == null)
+					global::IXVAVIK.Applications.PDFXplorer.PaneScope secondLevel = firstLevel[global::IXVAVIK.Applications.PDFXplorer.DomainList.variableList] as global::IXVAVIK.Applications.PDFXplorer.PaneScope;
+					if (secondLevel == null)
 					{
-						toLock = new global::IXVAVIK.Applications.PDFXplorer.PaneScope();
-						fromCore[global::IXVAVIK.Applications.PDFXplorer.DomainList.variableList] = toLock;
+						secondLevel = new global::IXVAVIK.Applications.PDFXplorer.PaneScope();
+						firstLevel[global::IXVAVIK.Applications.PDFXplorer.DomainList.variableList] = secondLevel;
 					}
 					// Keyed by the name token. A second operator with the same name overwrites the
 					// earlier entry instead of adding a duplicate.
-					toLock[this.previousGenerator] = this.colorCount.OrderEditor;
+					secondLevel[this.name] = this.resource.OrderEditor;
 				}
 			}
 		}
@@ -523,10 +523,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The constructor stores the value directly. Only later assignments through OpenStream are
 		/// clamped.
 		/// </summary>
-		public SelectionAttribute(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674878))
+		public SelectionAttribute(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674878))
 
 		{
-			this.lockInstance = activeUri;
+			this.lockInstance = value;
 		}
 		public global::System.Double OpenStream
 		{
@@ -561,18 +561,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ClientConverter : DriveList
 	{
-		global::IXVAVIK.Applications.PDFXplorer.StubToken messageCollection;
+		global::IXVAVIK.Applications.PDFXplorer.StubToken name;
 		public ClientConverter() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674886)) { }
-		public ClientConverter(global::IXVAVIK.Applications.PDFXplorer.StubToken activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674890))
+		public ClientConverter(global::IXVAVIK.Applications.PDFXplorer.StubToken name) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674890))
 
 		{
-			this.messageCollection = activeUri;
+			this.name = name;
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.StubToken UnregisterXmlFile
 		{
 			get
 			{
-				return this.messageCollection;
+				return this.name;
 			}
 			set
 			{
@@ -580,7 +580,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new global::System.ArgumentNullException(global::IXVAVIK.Applications.PDFXplorer.ToolboxStream.ListImage(447854));
 				}
-				this.messageCollection = value;
+				this.name = value;
 			}
 		}
 		/// <summary>
@@ -588,9 +588,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
-			if (this.messageCollection != null)
+			if (this.name != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.messageCollection.ExitPciture);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
 				// The separator byte sits between the name and the operator.
 				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674882));
 				base.TestPciture(activeUri);
@@ -608,10 +608,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::System.Double uriSet;
 		public NetworkSet() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674934)) { }
-		public NetworkSet(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674938))
+		public NetworkSet(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674938))
 
 		{
-			this.OpenFile = activeUri;
+			this.OpenFile = value;
 		}
 		public global::System.Double OpenFile
 		{
@@ -649,10 +649,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::System.Double uriSet;
 		public DomainConverter() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674982)) { }
-		public DomainConverter(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674986))
+		public DomainConverter(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674986))
 
 		{
-			this.OpenFile = activeUri;
+			this.OpenFile = value;
 		}
 		public global::System.Double OpenFile
 		{
@@ -686,10 +686,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::IXVAVIK.Applications.PDFXplorer.MemoryEditor rootReason;
 		public ToolbarStream() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674998)) { }
-		public ToolbarStream(global::IXVAVIK.Applications.PDFXplorer.MemoryEditor activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675002))
+		public ToolbarStream(global::IXVAVIK.Applications.PDFXplorer.MemoryEditor value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675002))
 
 		{
-			this.rootReason = activeUri;
+			this.rootReason = value;
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.MemoryEditor ChangePage
 		{
@@ -723,35 +723,35 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class GroupToken : DriveList
 	{
-		global::System.Double[] generatorEnabled;
-		global::System.Double uriToken;
+		global::System.Double[] numbers;
+		global::System.Double number;
 		public GroupToken() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675026)) { }
-		public GroupToken(global::System.Double[] activeUri, global::System.Double firstNames) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675030))
+		public GroupToken(global::System.Double[] numbers, global::System.Double number) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675030))
 
 		{
-			this.generatorEnabled = activeUri;
-			this.uriToken = firstNames;
+			this.numbers = numbers;
+			this.number = number;
 		}
 		public global::System.Double[] OpenEditor
 		{
 			get
 			{
-				return this.generatorEnabled;
+				return this.numbers;
 			}
 			set
 			{
-				this.generatorEnabled = value;
+				this.numbers = value;
 			}
 		}
 		public global::System.Double DetachDomain
 		{
 			get
 			{
-				return this.uriToken;
+				return this.number;
 			}
 			set
 			{
-				this.uriToken = value;
+				this.number = value;
 			}
 		}
 		/// <summary>
@@ -761,16 +761,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
 			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675006));
-			if (this.generatorEnabled != null)
+			if (this.numbers != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.generatorEnabled);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
 			}
 			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675010));
 			// A second byte after the closing one separates the enclosure from the number.
 			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675014));
 			global::System.IO.Stream stream = activeUri;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675018)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675022)] = this.uriToken;
+			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675022)] = this.number;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
 			base.TestPciture(activeUri);
 		}
@@ -786,10 +786,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::IXVAVIK.Applications.PDFXplorer.PaneStack firstCancel;
 		public DeviceStream() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675042)) { }
-		public DeviceStream(global::IXVAVIK.Applications.PDFXplorer.PaneStack activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675046))
+		public DeviceStream(global::IXVAVIK.Applications.PDFXplorer.PaneStack value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675046))
 
 		{
-			this.firstCancel = activeUri;
+			this.firstCancel = value;
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.PaneStack ReplaceMenu
 		{
@@ -824,10 +824,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::System.Double sessionInstance;
 		public DiskContext() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675058)) { }
-		public DiskContext(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675062))
+		public DiskContext(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675062))
 
 		{
-			this.sessionInstance = activeUri;
+			this.sessionInstance = value;
 		}
 		public global::System.Double ToggleStore
 		{
@@ -860,10 +860,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		global::System.Double cancelToken;
 		public OptionsStack() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675074)) { }
-		public OptionsStack(global::System.Double activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675078))
+		public OptionsStack(global::System.Double value) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675078))
 
 		{
-			this.cancelToken = activeUri;
+			this.cancelToken = value;
 		}
 		public global::System.Double EnableAssistant
 		{
@@ -894,18 +894,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ProcessDictionary : DriveList
 	{
-		global::IXVAVIK.Applications.PDFXplorer.StubToken idDisposed;
+		global::IXVAVIK.Applications.PDFXplorer.StubToken name;
 		public ProcessDictionary() : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675086)) { }
-		public ProcessDictionary(global::IXVAVIK.Applications.PDFXplorer.StubToken activeUri) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675090))
+		public ProcessDictionary(global::IXVAVIK.Applications.PDFXplorer.StubToken name) : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675090))
 
 		{
-			this.idDisposed = activeUri;
+			this.name = name;
 		}
 		public global::IXVAVIK.Applications.PDFXplorer.StubToken ProcessPackage
 		{
 			get
 			{
-				return this.idDisposed;
+				return this.name;
 			}
 			set
 			{
@@ -913,7 +913,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new global::System.ArgumentNullException(global::IXVAVIK.Applications.PDFXplorer.ToolboxStream.ListImage(447885));
 				}
-				this.idDisposed = value;
+				this.name = value;
 			}
 		}
 		/// <summary>
@@ -921,9 +921,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal override void TestPciture(global::System.IO.Stream activeUri)
 		{
-			if (this.idDisposed != null)
+			if (this.name != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.idDisposed.ExitPciture);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
 				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675082));
 				base.TestPciture(activeUri);
 			}
