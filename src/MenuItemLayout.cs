@@ -223,10 +223,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// </summary>
         internal void DisableFunction(Stream stream) {
             byte[] buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1692888)];
-            int num = stream.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1692892), buffer.Length);
-            while(num > LineTableEditorAttribute.AllocateDockingPane(1692904)) {
-                this.Write(buffer, LineTableEditorAttribute.AllocateDockingPane(1692896), num);
-                num = stream.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1692900), buffer.Length);
+            int read = stream.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1692892), buffer.Length);
+            while(read > LineTableEditorAttribute.AllocateDockingPane(1692904)) {
+                this.Write(buffer, LineTableEditorAttribute.AllocateDockingPane(1692896), read);
+                read = stream.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1692900), buffer.Length);
             }
         }
         /// <summary>
@@ -267,12 +267,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// returns the number of bytes stored. The terminator is stored too.
         /// </summary>
         internal int EditIcon(byte[] target) {
-            int num = LineTableEditorAttribute.AllocateDockingPane(1692948);
+            int count = LineTableEditorAttribute.AllocateDockingPane(1692948);
             // target must be large enough for the whole line. No bounds check is made, and an
             // overrun throws IndexOutOfRangeException.
             for(int b = this.ReadByte(); (b == LineTableEditorAttribute.AllocateDockingPane(1692976) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1692980); b = this.ReadByte()) {
-                int current = num;
-                num = current + LineTableEditorAttribute.AllocateDockingPane(1692952);
+                int current = count;
+                count = current + LineTableEditorAttribute.AllocateDockingPane(1692952);
                 target[current] = (byte)b;
                 // After this byte, Peek checks whether the next byte belongs to the same
                 // terminator. It is consumed only if it does, so a lone first byte still ends the
@@ -281,8 +281,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     b = this.Peek();
                     if(b == LineTableEditorAttribute.AllocateDockingPane(1692960)) {
                         b = this.ReadByte();
-                        int next = num;
-                        num = next + LineTableEditorAttribute.AllocateDockingPane(1692964);
+                        int next = count;
+                        count = next + LineTableEditorAttribute.AllocateDockingPane(1692964);
                         target[next] = (byte)b;
                     }
                     b = LineTableEditorAttribute.AllocateDockingPane(1692968);
@@ -290,7 +290,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 if(b == LineTableEditorAttribute.AllocateDockingPane(1692972))
                     break;
             }
-            return num;
+            return count;
         }
     }
     #endregion
