@@ -14,24 +14,24 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This is the only input source. Each decoding method advances it, and some step it back
         /// with Seek, so callers share one position.
         /// </summary>
-        private readonly ActivityResolver activeUri;
+        private readonly ActivityResolver source;
 
-        internal DriveFactory(ActivityResolver activeUri)
+        internal DriveFactory(ActivityResolver source)
         {
-            this.activeUri = activeUri;
+            this.source = source;
         }
 
         /// <summary>
         /// Tests a code against two closed ranges first, then against a third test. Only a nonzero
         /// result reports true.
         /// </summary>
-        internal static bool ListImage(int activeUri)
+        internal static bool ListImage(int code)
         {
             int result;
             // Both bounds of each range are inclusive. A code equal to either looked-up bound
             // counts as inside.
-            if ((activeUri >= LineTableEditorAttribute.AllocateDockingPane(1823580) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1823584))
-                || (activeUri >= LineTableEditorAttribute.AllocateDockingPane(1823588) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1823592)))
+            if ((code >= LineTableEditorAttribute.AllocateDockingPane(1823580) && code <= LineTableEditorAttribute.AllocateDockingPane(1823584))
+                || (code >= LineTableEditorAttribute.AllocateDockingPane(1823588) && code <= LineTableEditorAttribute.AllocateDockingPane(1823592)))
             {
                 result = LineTableEditorAttribute.AllocateDockingPane(1823612);
             }
@@ -40,9 +40,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // This compares a below-lower-bound flag and an above-upper-bound flag against
                 // looked-up values, rather than using a plain && chain. Change the three keys
                 // together, or the sense of the test flips.
-                result = activeUri < LineTableEditorAttribute.AllocateDockingPane(1823596)
+                result = code < LineTableEditorAttribute.AllocateDockingPane(1823596)
                     ? LineTableEditorAttribute.AllocateDockingPane(1823608)
-                    : ((activeUri > LineTableEditorAttribute.AllocateDockingPane(1823600) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823604) ? 1 : 0);
+                    : ((code > LineTableEditorAttribute.AllocateDockingPane(1823600) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823604) ? 1 : 0);
             }
             return result != 0;
         }
@@ -52,29 +52,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The first range that matches wins, so the order of the branches matters where ranges
         /// could overlap.
         /// </summary>
-        internal static int AllocateDockingPane(int activeUri)
+        internal static int AllocateDockingPane(int code)
         {
-            if ((activeUri < LineTableEditorAttribute.AllocateDockingPane(1823616)
+            if ((code < LineTableEditorAttribute.AllocateDockingPane(1823616)
                 ? LineTableEditorAttribute.AllocateDockingPane(1823628)
-                : ((activeUri > LineTableEditorAttribute.AllocateDockingPane(1823620) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823624) ? 1 : 0)) != 0)
+                : ((code > LineTableEditorAttribute.AllocateDockingPane(1823620) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823624) ? 1 : 0)) != 0)
             {
                 // The first range needs no extra offset. Its values start at zero relative to the
                 // range base.
-                return activeUri - LineTableEditorAttribute.AllocateDockingPane(1823632);
+                return code - LineTableEditorAttribute.AllocateDockingPane(1823632);
             }
-            else if ((activeUri < LineTableEditorAttribute.AllocateDockingPane(1823636)
+            else if ((code < LineTableEditorAttribute.AllocateDockingPane(1823636)
                 ? LineTableEditorAttribute.AllocateDockingPane(1823648)
-                : ((activeUri > LineTableEditorAttribute.AllocateDockingPane(1823640) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823644) ? 1 : 0)) != 0)
+                : ((code > LineTableEditorAttribute.AllocateDockingPane(1823640) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823644) ? 1 : 0)) != 0)
             {
                 // The later ranges subtract their own base and add a fixed offset. This lets them
                 // continue numbering after the first range instead of restarting at zero.
-                return activeUri - LineTableEditorAttribute.AllocateDockingPane(1823652) + LineTableEditorAttribute.AllocateDockingPane(1823656);
+                return code - LineTableEditorAttribute.AllocateDockingPane(1823652) + LineTableEditorAttribute.AllocateDockingPane(1823656);
             }
-            else if ((activeUri < LineTableEditorAttribute.AllocateDockingPane(1823660)
+            else if ((code < LineTableEditorAttribute.AllocateDockingPane(1823660)
                 ? LineTableEditorAttribute.AllocateDockingPane(1823672)
-                : ((activeUri > LineTableEditorAttribute.AllocateDockingPane(1823664) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823668) ? 1 : 0)) != 0)
+                : ((code > LineTableEditorAttribute.AllocateDockingPane(1823664) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1823668) ? 1 : 0)) != 0)
             {
-                return activeUri - LineTableEditorAttribute.AllocateDockingPane(1823676) + LineTableEditorAttribute.AllocateDockingPane(1823680);
+                return code - LineTableEditorAttribute.AllocateDockingPane(1823676) + LineTableEditorAttribute.AllocateDockingPane(1823680);
             }
             else
             {
@@ -86,19 +86,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Classifies a decoded byte run against a fixed set of known patterns. firstNames is the
-        /// number of valid bytes in activeUri, not the array length. Anything that matches no
+        /// Classifies a decoded byte run against a fixed set of known patterns. length is the
+        /// number of valid bytes in data, not the array length. Anything that matches no
         /// pattern gets the default kind returned at the end.
         /// </summary>
-        internal static ActivityInfo DisconnectFile(byte[] activeUri, int firstNames)
+        internal static ActivityInfo DisconnectFile(byte[] data, int length)
         {
             // Guards every index read below. A count at or under the threshold skips straight to
             // the default kind.
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1823688))
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1823688))
             {
                 // The first byte picks a group of candidate patterns. Only those candidates are
                 // compared, so a pattern filed under the wrong first byte can never match.
-                int marker = activeUri[LineTableEditorAttribute.AllocateDockingPane(1823692)];
+                int marker = data[LineTableEditorAttribute.AllocateDockingPane(1823692)];
                 if (marker <= LineTableEditorAttribute.AllocateDockingPane(1823696))
                 {
                     if (marker == LineTableEditorAttribute.AllocateDockingPane(1823700))
@@ -106,9 +106,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Each pattern check compares the exact length first. The && short-circuit
                         // stops the later byte reads from running on a shorter run. Keep the
                         // length test leftmost when adding patterns.
-                        if ((firstNames != LineTableEditorAttribute.AllocateDockingPane(1823720)
+                        if ((length != LineTableEditorAttribute.AllocateDockingPane(1823720)
                             ? LineTableEditorAttribute.AllocateDockingPane(1823732)
-                            : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823724)] == LineTableEditorAttribute.AllocateDockingPane(1823728) ? 1 : 0)) != 0)
+                            : (data[LineTableEditorAttribute.AllocateDockingPane(1823724)] == LineTableEditorAttribute.AllocateDockingPane(1823728) ? 1 : 0)) != 0)
                         {
                             return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823736);
                         }
@@ -118,31 +118,31 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // When the length and leading bytes all match, the ternary checks one more
                         // byte before accepting. If any earlier comparison fails, the result falls
                         // back to the looked-up constant instead.
-                        if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823984)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823988)] == LineTableEditorAttribute.AllocateDockingPane(1823992)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823996)] == LineTableEditorAttribute.AllocateDockingPane(1824000)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824004)] == LineTableEditorAttribute.AllocateDockingPane(1824008)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824012)] == LineTableEditorAttribute.AllocateDockingPane(1824016)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824020)] == LineTableEditorAttribute.AllocateDockingPane(1824024))
+                        if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823984)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1823988)] == LineTableEditorAttribute.AllocateDockingPane(1823992)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1823996)] == LineTableEditorAttribute.AllocateDockingPane(1824000)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824004)] == LineTableEditorAttribute.AllocateDockingPane(1824008)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824012)] == LineTableEditorAttribute.AllocateDockingPane(1824016)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824020)] == LineTableEditorAttribute.AllocateDockingPane(1824024))
                             ? LineTableEditorAttribute.AllocateDockingPane(1824036)
-                            : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1824028)] == LineTableEditorAttribute.AllocateDockingPane(1824032) ? 1 : 0)) != 0)
+                            : (data[LineTableEditorAttribute.AllocateDockingPane(1824028)] == LineTableEditorAttribute.AllocateDockingPane(1824032) ? 1 : 0)) != 0)
                         {
                             return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824040);
                         }
                         // A second, longer pattern shares the same first byte. It is tried only
                         // after the shorter one fails, and the length test keeps the two from both
                         // matching.
-                        if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1824044)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824048)] == LineTableEditorAttribute.AllocateDockingPane(1824052)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824056)] == LineTableEditorAttribute.AllocateDockingPane(1824060)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824064)] == LineTableEditorAttribute.AllocateDockingPane(1824068)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824072)] == LineTableEditorAttribute.AllocateDockingPane(1824076)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824080)] == LineTableEditorAttribute.AllocateDockingPane(1824084)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824088)] == LineTableEditorAttribute.AllocateDockingPane(1824092)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824096)] == LineTableEditorAttribute.AllocateDockingPane(1824100)
-                                && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824104)] == LineTableEditorAttribute.AllocateDockingPane(1824108))
+                        if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1824044)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824048)] == LineTableEditorAttribute.AllocateDockingPane(1824052)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824056)] == LineTableEditorAttribute.AllocateDockingPane(1824060)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824064)] == LineTableEditorAttribute.AllocateDockingPane(1824068)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824072)] == LineTableEditorAttribute.AllocateDockingPane(1824076)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824080)] == LineTableEditorAttribute.AllocateDockingPane(1824084)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824088)] == LineTableEditorAttribute.AllocateDockingPane(1824092)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824096)] == LineTableEditorAttribute.AllocateDockingPane(1824100)
+                                && data[LineTableEditorAttribute.AllocateDockingPane(1824104)] == LineTableEditorAttribute.AllocateDockingPane(1824108))
                             ? LineTableEditorAttribute.AllocateDockingPane(1824120)
-                            : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1824112)] == LineTableEditorAttribute.AllocateDockingPane(1824116) ? 1 : 0)) != 0)
+                            : (data[LineTableEditorAttribute.AllocateDockingPane(1824112)] == LineTableEditorAttribute.AllocateDockingPane(1824116) ? 1 : 0)) != 0)
                         {
                             return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824124);
                         }
@@ -150,13 +150,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else if (marker == LineTableEditorAttribute.AllocateDockingPane(1823708))
                 {
-                    if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823852)
-                            && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823856)] == LineTableEditorAttribute.AllocateDockingPane(1823860)
-                            && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823864)] == LineTableEditorAttribute.AllocateDockingPane(1823868)
-                            && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823872)] == LineTableEditorAttribute.AllocateDockingPane(1823876)
-                            && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823880)] == LineTableEditorAttribute.AllocateDockingPane(1823884))
+                    if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823852)
+                            && data[LineTableEditorAttribute.AllocateDockingPane(1823856)] == LineTableEditorAttribute.AllocateDockingPane(1823860)
+                            && data[LineTableEditorAttribute.AllocateDockingPane(1823864)] == LineTableEditorAttribute.AllocateDockingPane(1823868)
+                            && data[LineTableEditorAttribute.AllocateDockingPane(1823872)] == LineTableEditorAttribute.AllocateDockingPane(1823876)
+                            && data[LineTableEditorAttribute.AllocateDockingPane(1823880)] == LineTableEditorAttribute.AllocateDockingPane(1823884))
                         ? LineTableEditorAttribute.AllocateDockingPane(1823896)
-                        : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823888)] == LineTableEditorAttribute.AllocateDockingPane(1823892) ? 1 : 0)) != 0)
+                        : (data[LineTableEditorAttribute.AllocateDockingPane(1823888)] == LineTableEditorAttribute.AllocateDockingPane(1823892) ? 1 : 0)) != 0)
                     {
                         return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823900);
                     }
@@ -169,23 +169,23 @@ namespace IXVAVIK.Applications.PDFXplorer
                     switch (marker - LineTableEditorAttribute.AllocateDockingPane(1823712))
                     {
                         case 0:
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823904)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823908)] == LineTableEditorAttribute.AllocateDockingPane(1823912)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823916)] == LineTableEditorAttribute.AllocateDockingPane(1823920)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823924)] == LineTableEditorAttribute.AllocateDockingPane(1823928))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823904)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823908)] == LineTableEditorAttribute.AllocateDockingPane(1823912)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823916)] == LineTableEditorAttribute.AllocateDockingPane(1823920)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823924)] == LineTableEditorAttribute.AllocateDockingPane(1823928))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1823940)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823932)] == LineTableEditorAttribute.AllocateDockingPane(1823936) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1823932)] == LineTableEditorAttribute.AllocateDockingPane(1823936) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823944);
                             }
                             break;
 
                         case 1:
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823948)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823952)] == LineTableEditorAttribute.AllocateDockingPane(1823956)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823960)] == LineTableEditorAttribute.AllocateDockingPane(1823964))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823948)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823952)] == LineTableEditorAttribute.AllocateDockingPane(1823956)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823960)] == LineTableEditorAttribute.AllocateDockingPane(1823964))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1823976)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823968)] == LineTableEditorAttribute.AllocateDockingPane(1823972) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1823968)] == LineTableEditorAttribute.AllocateDockingPane(1823972) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823980);
                             }
@@ -197,52 +197,52 @@ namespace IXVAVIK.Applications.PDFXplorer
                             break;
 
                         case 5:
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1824128)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824132)] == LineTableEditorAttribute.AllocateDockingPane(1824136)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824140)] == LineTableEditorAttribute.AllocateDockingPane(1824144)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824148)] == LineTableEditorAttribute.AllocateDockingPane(1824152)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824156)] == LineTableEditorAttribute.AllocateDockingPane(1824160)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824164)] == LineTableEditorAttribute.AllocateDockingPane(1824168))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1824128)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824132)] == LineTableEditorAttribute.AllocateDockingPane(1824136)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824140)] == LineTableEditorAttribute.AllocateDockingPane(1824144)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824148)] == LineTableEditorAttribute.AllocateDockingPane(1824152)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824156)] == LineTableEditorAttribute.AllocateDockingPane(1824160)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824164)] == LineTableEditorAttribute.AllocateDockingPane(1824168))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1824180)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1824172)] == LineTableEditorAttribute.AllocateDockingPane(1824176) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1824172)] == LineTableEditorAttribute.AllocateDockingPane(1824176) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824184);
                             }
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1824188)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824192)] == LineTableEditorAttribute.AllocateDockingPane(1824196)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824200)] == LineTableEditorAttribute.AllocateDockingPane(1824204)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824208)] == LineTableEditorAttribute.AllocateDockingPane(1824212)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824216)] == LineTableEditorAttribute.AllocateDockingPane(1824220)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824224)] == LineTableEditorAttribute.AllocateDockingPane(1824228)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824232)] == LineTableEditorAttribute.AllocateDockingPane(1824236)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824240)] == LineTableEditorAttribute.AllocateDockingPane(1824244)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824248)] == LineTableEditorAttribute.AllocateDockingPane(1824252))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1824188)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824192)] == LineTableEditorAttribute.AllocateDockingPane(1824196)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824200)] == LineTableEditorAttribute.AllocateDockingPane(1824204)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824208)] == LineTableEditorAttribute.AllocateDockingPane(1824212)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824216)] == LineTableEditorAttribute.AllocateDockingPane(1824220)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824224)] == LineTableEditorAttribute.AllocateDockingPane(1824228)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824232)] == LineTableEditorAttribute.AllocateDockingPane(1824236)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824240)] == LineTableEditorAttribute.AllocateDockingPane(1824244)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1824248)] == LineTableEditorAttribute.AllocateDockingPane(1824252))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1824264)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1824256)] == LineTableEditorAttribute.AllocateDockingPane(1824260) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1824256)] == LineTableEditorAttribute.AllocateDockingPane(1824260) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824268);
                             }
                             break;
 
                         case 6:
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823740)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823744)] == LineTableEditorAttribute.AllocateDockingPane(1823748)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823752)] == LineTableEditorAttribute.AllocateDockingPane(1823756)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823760)] == LineTableEditorAttribute.AllocateDockingPane(1823764))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823740)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823744)] == LineTableEditorAttribute.AllocateDockingPane(1823748)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823752)] == LineTableEditorAttribute.AllocateDockingPane(1823756)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823760)] == LineTableEditorAttribute.AllocateDockingPane(1823764))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1823776)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823768)] == LineTableEditorAttribute.AllocateDockingPane(1823772) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1823768)] == LineTableEditorAttribute.AllocateDockingPane(1823772) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823780);
                             }
-                            if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1823784)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823788)] == LineTableEditorAttribute.AllocateDockingPane(1823792)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823796)] == LineTableEditorAttribute.AllocateDockingPane(1823800)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823804)] == LineTableEditorAttribute.AllocateDockingPane(1823808)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823812)] == LineTableEditorAttribute.AllocateDockingPane(1823816)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823820)] == LineTableEditorAttribute.AllocateDockingPane(1823824)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1823828)] == LineTableEditorAttribute.AllocateDockingPane(1823832))
+                            if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1823784)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823788)] == LineTableEditorAttribute.AllocateDockingPane(1823792)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823796)] == LineTableEditorAttribute.AllocateDockingPane(1823800)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823804)] == LineTableEditorAttribute.AllocateDockingPane(1823808)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823812)] == LineTableEditorAttribute.AllocateDockingPane(1823816)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823820)] == LineTableEditorAttribute.AllocateDockingPane(1823824)
+                                    && data[LineTableEditorAttribute.AllocateDockingPane(1823828)] == LineTableEditorAttribute.AllocateDockingPane(1823832))
                                 ? LineTableEditorAttribute.AllocateDockingPane(1823844)
-                                : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1823836)] == LineTableEditorAttribute.AllocateDockingPane(1823840) ? 1 : 0)) != 0)
+                                : (data[LineTableEditorAttribute.AllocateDockingPane(1823836)] == LineTableEditorAttribute.AllocateDockingPane(1823840) ? 1 : 0)) != 0)
                             {
                                 return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1823848);
                             }
@@ -253,12 +253,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                         default:
                             if (marker == LineTableEditorAttribute.AllocateDockingPane(1823716))
                             {
-                                if ((!(firstNames == LineTableEditorAttribute.AllocateDockingPane(1824272)
-                                        && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824276)] == LineTableEditorAttribute.AllocateDockingPane(1824280)
-                                        && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824284)] == LineTableEditorAttribute.AllocateDockingPane(1824288)
-                                        && activeUri[LineTableEditorAttribute.AllocateDockingPane(1824292)] == LineTableEditorAttribute.AllocateDockingPane(1824296))
+                                if ((!(length == LineTableEditorAttribute.AllocateDockingPane(1824272)
+                                        && data[LineTableEditorAttribute.AllocateDockingPane(1824276)] == LineTableEditorAttribute.AllocateDockingPane(1824280)
+                                        && data[LineTableEditorAttribute.AllocateDockingPane(1824284)] == LineTableEditorAttribute.AllocateDockingPane(1824288)
+                                        && data[LineTableEditorAttribute.AllocateDockingPane(1824292)] == LineTableEditorAttribute.AllocateDockingPane(1824296))
                                     ? LineTableEditorAttribute.AllocateDockingPane(1824308)
-                                    : (activeUri[LineTableEditorAttribute.AllocateDockingPane(1824300)] == LineTableEditorAttribute.AllocateDockingPane(1824304) ? 1 : 0)) != 0)
+                                    : (data[LineTableEditorAttribute.AllocateDockingPane(1824300)] == LineTableEditorAttribute.AllocateDockingPane(1824304) ? 1 : 0)) != 0)
                                 {
                                     return (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824312);
                                 }
@@ -278,16 +278,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void FormatNetwork()
         {
-            int activeUri;
+            int value;
             do
             {
-                activeUri = this.activeUri.ReadByte();
-            } while (PaneLoader.DisconnectFile(activeUri));
+                value = this.source.ReadByte();
+            } while (PaneLoader.DisconnectFile(value));
             // The step only happens under the looked-up condition on the last byte read. Otherwise
             // that byte stays consumed.
-            if ((activeUri == LineTableEditorAttribute.AllocateDockingPane(1824320) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824324))
+            if ((value == LineTableEditorAttribute.AllocateDockingPane(1824320) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824324))
             {
-                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824328), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824332));
+                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824328), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824332));
             }
         }
 
@@ -298,32 +298,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void BuildAssembly()
         {
-            int activeUri;
+            int value;
             int repeat;
             do
             {
-                activeUri = this.activeUri.ReadByte();
-                repeat = (activeUri == LineTableEditorAttribute.AllocateDockingPane(1824336) || activeUri == LineTableEditorAttribute.AllocateDockingPane(1824340))
+                value = this.source.ReadByte();
+                repeat = (value == LineTableEditorAttribute.AllocateDockingPane(1824336) || value == LineTableEditorAttribute.AllocateDockingPane(1824340))
                     ? LineTableEditorAttribute.AllocateDockingPane(1824352)
-                    : ((activeUri == LineTableEditorAttribute.AllocateDockingPane(1824344) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824348) ? 1 : 0);
+                    : ((value == LineTableEditorAttribute.AllocateDockingPane(1824344) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824348) ? 1 : 0);
             } while (repeat != 0);
         }
 
         /// <summary>
         /// Decodes a symbol-like token whose first byte decides how the following bytes are
         /// accepted. It returns the number of bytes written and reports the kind through
-        /// firstNames. Callers step the source back before calling, so the first byte read here is
+        /// kind. Callers step the source back before calling, so the first byte read here is
         /// the one that triggered the call.
         /// </summary>
-        internal int AllocateSymbol(byte[] activeUri, out ActivityInfo firstNames)
+        internal int AllocateSymbol(byte[] buffer, out ActivityInfo kind)
         {
             int index = LineTableEditorAttribute.AllocateDockingPane(1824356);
-            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824360);
+            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824360);
             bool isSpace = LineTableEditorAttribute.AllocateDockingPane(1824364) != 0;
             bool isName = LineTableEditorAttribute.AllocateDockingPane(1824368) != 0;
             // The first byte goes into the buffer without a length check. The caller must pass a
             // buffer of at least one byte.
-            int mode = this.activeUri.ReadByte();
+            int mode = this.source.ReadByte();
             if (mode != LineTableEditorAttribute.AllocateDockingPane(1824372))
             {
                 // Case numbers are offsets from a base byte. One offset starts a run that
@@ -332,9 +332,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 switch (mode - LineTableEditorAttribute.AllocateDockingPane(1824376))
                 {
                     case 3:
-                        activeUri[index] = (byte)mode;
+                        buffer[index] = (byte)mode;
                         index += LineTableEditorAttribute.AllocateDockingPane(1824380);
-                        firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824384);
+                        kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824384);
                         isSpace = LineTableEditorAttribute.AllocateDockingPane(1824388) != 0;
                         break;
 
@@ -350,7 +350,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     case 12:
                     case 13:
                     case 14:
-                        activeUri[index] = (byte)mode;
+                        buffer[index] = (byte)mode;
                         index += LineTableEditorAttribute.AllocateDockingPane(1824392);
                         isName = LineTableEditorAttribute.AllocateDockingPane(1824396) != 0;
                         break;
@@ -358,7 +358,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     default:
                         // A first byte outside both groups is handed back to the source. The
                         // result is then zero bytes with the initial kind.
-                        this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824400), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824404));
+                        this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824400), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824404));
                         break;
                 }
             }
@@ -370,24 +370,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool isStop = LineTableEditorAttribute.AllocateDockingPane(1824408) != 0;
                 // Both phases stop when the buffer is full. Longer input is left unread in the
                 // source rather than causing an overflow.
-                while (index < activeUri.Length)
+                while (index < buffer.Length)
                 {
-                    mode = this.activeUri.ReadByte();
+                    mode = this.source.ReadByte();
                     if (mode != LineTableEditorAttribute.AllocateDockingPane(1824412))
                     {
                         switch (mode - LineTableEditorAttribute.AllocateDockingPane(1824416))
                         {
                             case 3:
-                                activeUri[index] = (byte)mode;
+                                buffer[index] = (byte)mode;
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824420);
-                                firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824424);
+                                kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1824424);
                                 isSpace = LineTableEditorAttribute.AllocateDockingPane(1824428) != 0;
                                 isStop = LineTableEditorAttribute.AllocateDockingPane(1824432) != 0;
                                 break;
 
                             case 0:
                             case 2:
-                                activeUri[index] = (byte)mode;
+                                buffer[index] = (byte)mode;
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824436);
                                 break;
 
@@ -401,14 +401,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                             case 12:
                             case 13:
                             case 14:
-                                activeUri[index] = (byte)mode;
+                                buffer[index] = (byte)mode;
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824440);
                                 break;
 
                             // The first unaccepted byte is pushed back with Seek, so the next
                             // token starts with it.
                             default:
-                                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824444), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824448));
+                                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824444), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824448));
                                 isStop = LineTableEditorAttribute.AllocateDockingPane(1824452) != 0;
                                 break;
                         }
@@ -430,9 +430,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (isSpace)
             {
                 bool isStop = LineTableEditorAttribute.AllocateDockingPane(1824460) != 0;
-                while (index < activeUri.Length)
+                while (index < buffer.Length)
                 {
-                    mode = this.activeUri.ReadByte();
+                    mode = this.source.ReadByte();
                     if (mode != LineTableEditorAttribute.AllocateDockingPane(1824464))
                     {
                         // This byte is skipped silently. It is neither stored nor does it end the
@@ -441,12 +441,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             if ((uint)(mode - LineTableEditorAttribute.AllocateDockingPane(1824472)) <= (uint)LineTableEditorAttribute.AllocateDockingPane(1824476))
                             {
-                                activeUri[index] = (byte)mode;
+                                buffer[index] = (byte)mode;
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824480);
                             }
                             else
                             {
-                                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824484), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824488));
+                                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824484), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824488));
                                 isStop = LineTableEditorAttribute.AllocateDockingPane(1824492) != 0;
                             }
                         }
@@ -468,13 +468,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Decodes a delimited run, handling escape sequences. It returns the number of bytes
         /// written. isTypeValue set to true ends the loop after the current byte.
         /// </summary>
-        internal int ShowToolbox(byte[] activeUri)
+        internal int ShowToolbox(byte[] buffer)
         {
             int index = LineTableEditorAttribute.AllocateDockingPane(1824500);
             bool isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824504) != 0;
-            while (index < activeUri.Length)
+            while (index < buffer.Length)
             {
-                int mode = this.activeUri.ReadByte();
+                int mode = this.source.ReadByte();
                 bool isEnd = false;
                 bool isSkip = false;
                 bool isEscape = false;
@@ -534,7 +534,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // A skip byte is pushed back and ends the run. The caller sees it again as the
                     // start of the next token.
-                    this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824584), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824588));
+                    this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1824584), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1824588));
                     isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824592) != 0;
                 }
                 else if (isEscape)
@@ -545,7 +545,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     bool isSign = LineTableEditorAttribute.AllocateDockingPane(1824596) != 0;
                     int offset = LineTableEditorAttribute.AllocateDockingPane(1824600);
                     int stateBuf = LineTableEditorAttribute.AllocateDockingPane(1824604);
-                    int code = this.activeUri.ReadByte();
+                    int code = this.source.ReadByte();
                     bool isOffset = false;
                     if (code <= LineTableEditorAttribute.AllocateDockingPane(1824608))
                     {
@@ -554,11 +554,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // An escape followed by the terminator writes a literal marker byte
                             // and the terminator byte. It also ends the run, so the closing byte
                             // is kept as data.
-                            activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824676);
+                            buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824676);
                             index += LineTableEditorAttribute.AllocateDockingPane(1824672);
-                            if (index < activeUri.Length)
+                            if (index < buffer.Length)
                             {
-                                activeUri[index] = (byte)code;
+                                buffer[index] = (byte)code;
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824680);
                             }
                             isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824684) != 0;
@@ -588,11 +588,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // no value is combined.
                     if (!isOffset)
                     {
-                        activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824692);
+                        buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824692);
                         index += LineTableEditorAttribute.AllocateDockingPane(1824688);
-                        if (index < activeUri.Length)
+                        if (index < buffer.Length)
                         {
-                            activeUri[index] = (byte)code;
+                            buffer[index] = (byte)code;
                             index += LineTableEditorAttribute.AllocateDockingPane(1824696);
                         }
                         isSign = LineTableEditorAttribute.AllocateDockingPane(1824700) != 0;
@@ -604,17 +604,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (isSign)
                         {
-                            int low = this.activeUri.ReadByte();
+                            int low = this.source.ReadByte();
                             bool isState = false;
                             if (low <= LineTableEditorAttribute.AllocateDockingPane(1824704))
                             {
                                 if (low == LineTableEditorAttribute.AllocateDockingPane(1824708))
                                 {
-                                    activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824760);
+                                    buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824760);
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824756);
-                                    if (index < activeUri.Length)
+                                    if (index < buffer.Length)
                                     {
-                                        activeUri[index] = (byte)code;
+                                        buffer[index] = (byte)code;
                                         index += LineTableEditorAttribute.AllocateDockingPane(1824764);
                                     }
                                     isTypeValue = LineTableEditorAttribute.AllocateDockingPane(1824768) != 0;
@@ -641,16 +641,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // stores code, not low.
                             if (!isState)
                             {
-                                activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824776);
+                                buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824776);
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824772);
-                                if (index < activeUri.Length)
+                                if (index < buffer.Length)
                                 {
-                                    activeUri[index] = (byte)code;
+                                    buffer[index] = (byte)code;
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824780);
                                 }
-                                if (index < activeUri.Length)
+                                if (index < buffer.Length)
                                 {
-                                    activeUri[index] = (byte)low;
+                                    buffer[index] = (byte)low;
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824784);
                                 }
                             }
@@ -663,9 +663,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                             if ((offset == LineTableEditorAttribute.AllocateDockingPane(1824788)
                                 ? LineTableEditorAttribute.AllocateDockingPane(1824800)
                                 : ((stateBuf == LineTableEditorAttribute.AllocateDockingPane(1824792) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1824796) ? 1 : 0)) != 0
-                                && index < activeUri.Length)
+                                && index < buffer.Length)
                             {
-                                activeUri[index] = (byte)(offset + stateBuf);
+                                buffer[index] = (byte)(offset + stateBuf);
                                 index += LineTableEditorAttribute.AllocateDockingPane(1824804);
                             }
                         }
@@ -673,7 +673,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
-                    activeUri[index] = (byte)mode;
+                    buffer[index] = (byte)mode;
                     index += LineTableEditorAttribute.AllocateDockingPane(1824808);
                 }
                 if (isTypeValue)
@@ -689,7 +689,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// and a closing byte removes one and ends the run only when the depth returns to the
         /// looked-up level. The closing byte that ends the run is not stored.
         /// </summary>
-        internal int PublishTreeNode(byte[] activeUri)
+        internal int PublishTreeNode(byte[] buffer)
         {
             int index = LineTableEditorAttribute.AllocateDockingPane(1824812);
             // If the buffer fills before the run closes, lenLimit keeps its initial value, not the
@@ -699,9 +699,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             int stress = LineTableEditorAttribute.AllocateDockingPane(1824820);
             int mode = LineTableEditorAttribute.AllocateDockingPane(1824824);
             int type = LineTableEditorAttribute.AllocateDockingPane(1824828);
-            while (index < activeUri.Length)
+            while (index < buffer.Length)
             {
-                type = this.activeUri.ReadByte();
+                type = this.source.ReadByte();
                 if (type <= LineTableEditorAttribute.AllocateDockingPane(1824832))
                 {
                     if (type == LineTableEditorAttribute.AllocateDockingPane(1824836))
@@ -709,17 +709,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                         lenLimit = index;
                         // Setting index to the buffer length is how every terminator leaves the
                         // loop, since the loop has no other exit.
-                        index = activeUri.Length;
+                        index = buffer.Length;
                     }
                     else if (type == LineTableEditorAttribute.AllocateDockingPane(1824840))
                     {
                         stress += LineTableEditorAttribute.AllocateDockingPane(1824852);
-                        activeUri[index] = (byte)type;
+                        buffer[index] = (byte)type;
                         index += LineTableEditorAttribute.AllocateDockingPane(1824856);
                     }
                     else
                     {
-                        activeUri[index] = (byte)type;
+                        buffer[index] = (byte)type;
                         index += LineTableEditorAttribute.AllocateDockingPane(1825104);
                     }
                 }
@@ -729,11 +729,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if (stress == LineTableEditorAttribute.AllocateDockingPane(1824864))
                     {
                         lenLimit = index;
-                        index = activeUri.Length;
+                        index = buffer.Length;
                     }
                     else
                     {
-                        activeUri[index] = (byte)type;
+                        buffer[index] = (byte)type;
                         index += LineTableEditorAttribute.AllocateDockingPane(1824868);
                     }
                 }
@@ -742,7 +742,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The byte after an escape selects a single-byte replacement, a skipped line
                     // break, a run of up to three digits in the looked-up base, or a literal copy
                     // of the escaped byte.
-                    type = this.activeUri.ReadByte();
+                    type = this.source.ReadByte();
                     bool isCopy = false;
                     if (type <= LineTableEditorAttribute.AllocateDockingPane(1824872))
                     {
@@ -751,7 +751,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             if (type == LineTableEditorAttribute.AllocateDockingPane(1824880))
                             {
                                 lenLimit = index;
-                                index = activeUri.Length;
+                                index = buffer.Length;
                             }
                             else if (type != LineTableEditorAttribute.AllocateDockingPane(1824884))
                             {
@@ -763,12 +763,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // After one line-break byte, an optional second byte is consumed. When
                             // the second byte is not the paired one, it is pushed back, so one
                             // break or a two-byte break are both dropped whole.
-                            type = this.activeUri.ReadByte();
+                            type = this.source.ReadByte();
                             if ((type == LineTableEditorAttribute.AllocateDockingPane(1825076)
                                 ? LineTableEditorAttribute.AllocateDockingPane(1825088)
                                 : ((type == LineTableEditorAttribute.AllocateDockingPane(1825080) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1825084) ? 1 : 0)) != 0)
                             {
-                                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825092), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825096));
+                                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825092), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825096));
                             }
                         }
                         else
@@ -776,11 +776,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                             switch (type - LineTableEditorAttribute.AllocateDockingPane(1824892))
                             {
                                 case 0:
-                                    activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824968);
+                                    buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824968);
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824964);
                                     break;
                                 case 1:
-                                    activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824976);
+                                    buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824976);
                                     index += LineTableEditorAttribute.AllocateDockingPane(1824972);
                                     break;
                                 case 2:
@@ -806,13 +806,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     // is cast to a byte, so values above 255 keep only their low 8
                                     // bits.
                                     mode = type - LineTableEditorAttribute.AllocateDockingPane(1824988);
-                                    type = this.activeUri.ReadByte();
+                                    type = this.source.ReadByte();
                                     if ((type < LineTableEditorAttribute.AllocateDockingPane(1824992)
                                         ? LineTableEditorAttribute.AllocateDockingPane(1825004)
                                         : ((type > LineTableEditorAttribute.AllocateDockingPane(1824996) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1825000) ? 1 : 0)) != 0)
                                     {
                                         mode = mode * LineTableEditorAttribute.AllocateDockingPane(1825008) + (type - LineTableEditorAttribute.AllocateDockingPane(1825012));
-                                        type = this.activeUri.ReadByte();
+                                        type = this.source.ReadByte();
                                         if ((type < LineTableEditorAttribute.AllocateDockingPane(1825016)
                                             ? LineTableEditorAttribute.AllocateDockingPane(1825028)
                                             : ((type > LineTableEditorAttribute.AllocateDockingPane(1825020) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1825024) ? 1 : 0)) != 0)
@@ -826,7 +826,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                             // it is dropped.
                                             if ((type == LineTableEditorAttribute.AllocateDockingPane(1825040) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1825044))
                                             {
-                                                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825048), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825052));
+                                                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825048), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825052));
                                             }
                                         }
                                     }
@@ -834,16 +834,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     {
                                         if ((type == LineTableEditorAttribute.AllocateDockingPane(1825056) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1825060))
                                         {
-                                            this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825064), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825068));
+                                            this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825064), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825068));
                                         }
                                     }
-                                    activeUri[index] = (byte)mode;
+                                    buffer[index] = (byte)mode;
                                     index += LineTableEditorAttribute.AllocateDockingPane(1825072);
                                     break;
                                 default:
                                     if (type == LineTableEditorAttribute.AllocateDockingPane(1824896))
                                     {
-                                        activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824984);
+                                        buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824984);
                                         index += LineTableEditorAttribute.AllocateDockingPane(1824980);
                                     }
                                     else
@@ -858,12 +858,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (type == LineTableEditorAttribute.AllocateDockingPane(1824904))
                         {
-                            activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824952);
+                            buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824952);
                             index += LineTableEditorAttribute.AllocateDockingPane(1824948);
                         }
                         else if (type == LineTableEditorAttribute.AllocateDockingPane(1824908))
                         {
-                            activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824960);
+                            buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824960);
                             index += LineTableEditorAttribute.AllocateDockingPane(1824956);
                         }
                         else
@@ -873,17 +873,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     else if (type == LineTableEditorAttribute.AllocateDockingPane(1824912))
                     {
-                        activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824928);
+                        buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824928);
                         index += LineTableEditorAttribute.AllocateDockingPane(1824924);
                     }
                     else if (type == LineTableEditorAttribute.AllocateDockingPane(1824916))
                     {
-                        activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824936);
+                        buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824936);
                         index += LineTableEditorAttribute.AllocateDockingPane(1824932);
                     }
                     else if (type == LineTableEditorAttribute.AllocateDockingPane(1824920))
                     {
-                        activeUri[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824944);
+                        buffer[index] = (byte)LineTableEditorAttribute.AllocateDockingPane(1824944);
                         index += LineTableEditorAttribute.AllocateDockingPane(1824940);
                     }
                     else
@@ -894,13 +894,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // unknown escape yields just the escaped character.
                     if (isCopy)
                     {
-                        activeUri[index] = (byte)type;
+                        buffer[index] = (byte)type;
                         index += LineTableEditorAttribute.AllocateDockingPane(1825100);
                     }
                 }
                 else
                 {
-                    activeUri[index] = (byte)type;
+                    buffer[index] = (byte)type;
                     index += LineTableEditorAttribute.AllocateDockingPane(1825104);
                 }
             }
@@ -912,7 +912,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// AllocateDockingPane for the digit values. Bytes that are neither digits nor the
         /// terminator are ignored.
         /// </summary>
-        internal int AttachToolbar(byte[] activeUri)
+        internal int AttachToolbar(byte[] buffer)
         {
             int index = LineTableEditorAttribute.AllocateDockingPane(1825108);
             int lenLimit = LineTableEditorAttribute.AllocateDockingPane(1825112);
@@ -922,9 +922,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             int value = LineTableEditorAttribute.AllocateDockingPane(1825120);
             // As in PublishTreeNode, a buffer that fills before the terminator leaves lenLimit at
             // its initial value. A pending odd digit at the terminator is dropped.
-            while (index < activeUri.Length)
+            while (index < buffer.Length)
             {
-                int mode = this.activeUri.ReadByte();
+                int mode = this.source.ReadByte();
                 bool isEnd = false;
                 bool isDigit = false;
                 if (mode <= LineTableEditorAttribute.AllocateDockingPane(1825124))
@@ -974,7 +974,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (isBit)
                     {
-                        activeUri[index] = (byte)(value * LineTableEditorAttribute.AllocateDockingPane(1825168) + AllocateDockingPane(mode));
+                        buffer[index] = (byte)(value * LineTableEditorAttribute.AllocateDockingPane(1825168) + AllocateDockingPane(mode));
                         index += LineTableEditorAttribute.AllocateDockingPane(1825172);
                     }
                     else
@@ -986,7 +986,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 else if (isEnd)
                 {
                     lenLimit = index;
-                    index = activeUri.Length;
+                    index = buffer.Length;
                 }
             }
             return lenLimit;
@@ -997,21 +997,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// decoder. It returns the bytes written and the token kind. Several branches push the
         /// dispatch byte back first, because the decoder they call must read it again.
         /// </summary>
-        internal int CloseReference(byte[] activeUri, out ActivityInfo firstNames)
+        internal int CloseReference(byte[] buffer, out ActivityInfo kind)
         {
             int index = LineTableEditorAttribute.AllocateDockingPane(1825180);
             int mode = LineTableEditorAttribute.AllocateDockingPane(1825184);
             bool isReading = LineTableEditorAttribute.AllocateDockingPane(1825188) != 0;
             while (isReading)
             {
-                mode = this.activeUri.ReadByte();
+                mode = this.source.ReadByte();
                 if (mode <= LineTableEditorAttribute.AllocateDockingPane(1825192))
                 {
                     if (mode <= LineTableEditorAttribute.AllocateDockingPane(1825196))
                     {
                         if (mode == LineTableEditorAttribute.AllocateDockingPane(1825200))
                         {
-                            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825244);
+                            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825244);
                             return index;
                         }
                         if (mode == 0)
@@ -1044,12 +1044,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                             continue;
 
                         case 8:
-                            index = PublishTreeNode(activeUri);
-                            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825252);
+                            index = PublishTreeNode(buffer);
+                            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825252);
                             return index;
 
                         case 9:
-                            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825256);
+                            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825256);
                             // This marker records a kind and then drops out of the loop. The
                             // method then returns the looked-up fallback length and kind from the
                             // end, not this kind.
@@ -1057,8 +1057,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                             continue;
 
                         case 15:
-                            index = ShowToolbox(activeUri);
-                            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825248);
+                            index = ShowToolbox(buffer);
+                            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825248);
                             return index;
 
                         case 11:
@@ -1076,37 +1076,37 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case 25:
                             // Symbol-starting bytes are pushed back so AllocateSymbol can store
                             // them as the first byte of the token.
-                            this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825316), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825320));
-                            index = AllocateSymbol(activeUri, out firstNames);
+                            this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825316), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825320));
+                            index = AllocateSymbol(buffer, out kind);
                             return index;
 
                         case 28:
                             // A doubled marker here means a two-byte token with no payload and
                             // nothing is written. Otherwise the second byte is pushed back and
                             // decoded as digit pairs.
-                            mode = this.activeUri.ReadByte();
+                            mode = this.source.ReadByte();
                             if (mode == LineTableEditorAttribute.AllocateDockingPane(1825264))
                             {
-                                firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825268);
+                                kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825268);
                             }
                             else
                             {
-                                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825272), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825276));
-                                index = AttachToolbar(activeUri);
-                                firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825280);
+                                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825272), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825276));
+                                index = AttachToolbar(buffer);
+                                kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825280);
                             }
                             return index;
 
                         case 30:
                             // The same two-byte check leads to a separate kind. A non-matching
                             // second byte is consumed, not pushed back, before leaving the loop.
-                            mode = this.activeUri.ReadByte();
+                            mode = this.source.ReadByte();
                             if (mode == LineTableEditorAttribute.AllocateDockingPane(1825284))
                             {
-                                firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825288);
+                                kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825288);
                                 return index;
                             }
-                            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825292);
+                            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825292);
                             isReading = LineTableEditorAttribute.AllocateDockingPane(1825296) != 0;
                             continue;
 
@@ -1126,7 +1126,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         default:
                             if (mode == LineTableEditorAttribute.AllocateDockingPane(1825228))
                             {
-                                firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825300);
+                                kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825300);
                                 return index;
                             }
                             break;
@@ -1134,30 +1134,30 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else if (mode == LineTableEditorAttribute.AllocateDockingPane(1825232))
                 {
-                    firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825304);
+                    kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825304);
                     return index;
                 }
                 else if (mode == LineTableEditorAttribute.AllocateDockingPane(1825236))
                 {
-                    firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825308);
+                    kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825308);
                     return index;
                 }
                 else if (mode == LineTableEditorAttribute.AllocateDockingPane(1825240))
                 {
-                    firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825312);
+                    kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825312);
                     return index;
                 }
                 // Any byte not handled above is pushed back and read as a plain run. The kind then
                 // comes from matching the decoded bytes against the known patterns in
                 // DisconnectFile.
-                this.activeUri.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825324), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825328));
-                index = ShowToolbox(activeUri);
-                firstNames = DisconnectFile(activeUri, index);
+                this.source.Seek((long)LineTableEditorAttribute.AllocateDockingPane(1825324), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1825328));
+                index = ShowToolbox(buffer);
+                kind = DisconnectFile(buffer, index);
                 return index;
             }
             // Reached only after isReading is cleared. Both the kind and the length come from the
             // lookup, not from the bytes read.
-            firstNames = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825332);
+            kind = (ActivityInfo)LineTableEditorAttribute.AllocateDockingPane(1825332);
             return LineTableEditorAttribute.AllocateDockingPane(1825336);
         }
     }
