@@ -12,31 +12,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// A <see cref="ActivityResolver"/> object.
         /// </summary>
-        private ActivityResolver activeUri;
+        private ActivityResolver input;
 
         /// <summary>
         /// A <see cref="DriveFactory"/> object.
         /// </summary>
-        private DriveFactory firstNames;
+        private DriveFactory lexer;
 
         /// <summary>
         /// A <see cref="ImageList"/> object.
         /// </summary>
-        private ImageList sessionToken;
+        private ImageList decoder;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="RegistryLayout"/> class.
         /// </summary>
-        /// <param name="activeUri">A <see cref="ActivityResolver"/> object.</param>
-        internal RegistryLayout(ActivityResolver activeUri)
+        /// <param name="input">A <see cref="ActivityResolver"/> object.</param>
+        internal RegistryLayout(ActivityResolver input)
         {
             // The lexer is built over this same stream, so reading through either one moves the
             // same position.
-            this.activeUri = activeUri;
-            this.firstNames = new DriveFactory(activeUri);
+            this.input = input;
+            this.lexer = new DriveFactory(input);
             // The decoder starts as a MemoryList. The BuildAssembly setter can replace it, and
             // string and stream data is then decoded by whichever one is set.
-            this.sessionToken = new MemoryList();
+            this.decoder = new MemoryList();
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri;
+                return this.input;
             }
         }
 
@@ -57,7 +57,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstNames;
+                return this.lexer;
             }
         }
 
@@ -68,23 +68,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.sessionToken;
+                return this.decoder;
             }
 
             set
             {
-                this.sessionToken = value;
+                this.decoder = value;
             }
         }
 
         /// <summary>
         /// Gets the array object from the binary data.
         /// </summary>        
-        /// <param name="activeUri">A <see cref="Byte"/> which holds binary data.</param>
-        /// <param name="firstNames">A <see cref="long"/> which holds the object number.</param>
-        /// <param name="sessionToken">A <see cref="int"/> which holds the generation number.</param>
+        /// <param name="buffer">A <see cref="Byte"/> which holds binary data.</param>
+        /// <param name="objectNumber">A <see cref="long"/> which holds the object number.</param>
+        /// <param name="generation">A <see cref="int"/> which holds the generation number.</param>
         /// <returns>A <see cref="ProjectCollection"/> object.</returns>
-        internal ProjectCollection AllocateSymbol(byte[] activeUri, long firstNames, int sessionToken)
+        internal ProjectCollection AllocateSymbol(byte[] buffer, long objectNumber, int generation)
         {
             // firstNumber and secondNumber hold integers that have been read but not yet added to
             // the array. They are held back because two integers followed by a reference token
@@ -100,7 +100,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Each pass reads exactly one token. A negative length means the lexer failed, and
                 // the whole array is then given up as null.
-                length = this.firstNames.CloseReference(activeUri, out tokenType);
+                length = this.lexer.CloseReference(buffer, out tokenType);
                 if (length < LineTableEditorAttribute.AllocateDockingPane(1825352))
                 {
                     return null;
@@ -148,12 +148,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     case ActivityInfo.activeUri:
                         if (pendingCount == LineTableEditorAttribute.AllocateDockingPane(1825400))
                         {
-                            firstNumber = (int)ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825404), length);
+                            firstNumber = (int)ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825404), length);
                         }
 
                         if (pendingCount == LineTableEditorAttribute.AllocateDockingPane(1825408))
                         {
-                            secondNumber = (int)ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825412), length);
+                            secondNumber = (int)ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825412), length);
                         }
 
                         pendingCount += LineTableEditorAttribute.AllocateDockingPane(1825416);
@@ -173,7 +173,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         continue;
 
                     case ActivityInfo.firstNames:
-                        objects.ConnectFunction(new ContextHelper(ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825436), length)));
+                        objects.ConnectFunction(new ContextHelper(ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825436), length)));
                         continue;
 
                     case ActivityInfo.outputAvailable:
@@ -203,7 +203,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             case 0:
                                 // Dictionary object
-                                PaneScope dictionary = this.ShowToolbox(activeUri, firstNames, sessionToken);
+                                PaneScope dictionary = this.ShowToolbox(buffer, objectNumber, generation);
                                 if (dictionary == null)
                                 {
                                     return null;
@@ -214,7 +214,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                             case 2:
                                 // Array object
-                                ProjectCollection array = this.AllocateSymbol(activeUri, firstNames, sessionToken);
+                                ProjectCollection array = this.AllocateSymbol(buffer, objectNumber, generation);
                                 if (array == null)
                                 {
                                     return null;
@@ -231,7 +231,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                             case 6:
                                 // Name object
-                                objects.ConnectFunction(DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825432), length)));
+                                objects.ConnectFunction(DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(buffer, LineTableEditorAttribute.AllocateDockingPane(1825432), length)));
                                 continue;
 
                             case 7:
@@ -239,11 +239,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 byte[] stringBytes = new byte[length];
                                 // Array.Copy with no offsets copies from index 0. The token's
                                 // bytes are therefore expected at the start of the buffer.
-                                System.Array.Copy(activeUri, stringBytes, length);
+                                System.Array.Copy(buffer, stringBytes, length);
                                 // String bytes go through the decoder together with the object and
                                 // generation numbers of the enclosing object. The long object
                                 // number is cast to int here.
-                                stringBytes = this.sessionToken.FreeSolution(stringBytes, (int)firstNames, sessionToken);
+                                stringBytes = this.decoder.FreeSolution(stringBytes, (int)objectNumber, generation);
                                 if (stringBytes == null)
                                 {
                                     // When decoding gives null, an empty-sized buffer is used
@@ -269,14 +269,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gets the dictionary object from the binary data.
         /// </summary>
-        /// <param name="activeUri">A <see cref="Byte"/> which holds binary file.</param>
-        /// <param name="firstNames">A <see cref="long"/> which holds the object number.</param>
-        /// <param name="sessionToken">A <see cref="int"/> which holds the generation number.</param>
+        /// <param name="buffer">A <see cref="Byte"/> which holds binary file.</param>
+        /// <param name="objectNumber">A <see cref="long"/> which holds the object number.</param>
+        /// <param name="generation">A <see cref="int"/> which holds the generation number.</param>
         /// <returns>A <see cref="PaneScope"/> object.</returns>
-        internal PaneScope ShowToolbox(byte[] activeUri, long firstNames, int sessionToken)
+        internal PaneScope ShowToolbox(byte[] buffer, long objectNumber, int generation)
         {
             // When the entries cannot be parsed, null is returned instead of a PaneScope.
-            Dictionary<StubToken, IconType> DictionaryObject = this.PublishTreeNode(activeUri, firstNames, sessionToken);
+            Dictionary<StubToken, IconType> DictionaryObject = this.PublishTreeNode(buffer, objectNumber, generation);
             if (DictionaryObject == null)
             {
                 return null;
@@ -288,11 +288,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gets the entries of a dictionary object.
         /// </summary>
-        /// <param name="activeUri">A <see cref="Byte"/> which holds the binary file.</param>
-        /// <param name="firstNames">A <see cref="long"/> which holds the object number.</param>
-        /// <param name="sessionToken">A <see cref="int"/> which holds the generation number.</param>
+        /// <param name="buffer">A <see cref="Byte"/> which holds the binary file.</param>
+        /// <param name="objectNumber">A <see cref="long"/> which holds the object number.</param>
+        /// <param name="generation">A <see cref="int"/> which holds the generation number.</param>
         /// <returns>A <see cref="Dictionary" /> object.</returns>       
-        internal Dictionary<StubToken, IconType> PublishTreeNode(byte[] activeUri, long firstNames, int sessionToken)
+        internal Dictionary<StubToken, IconType> PublishTreeNode(byte[] buffer, long objectNumber, int generation)
         {
             ActivityInfo typeInfo;
             string objectKey = null;
@@ -305,7 +305,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             while (true)
             {
-                length = this.firstNames.CloseReference(activeUri, out typeInfo);
+                length = this.lexer.CloseReference(buffer, out typeInfo);
                 if (length < LineTableEditorAttribute.AllocateDockingPane(1825464))
                 {
                     return null;
@@ -329,8 +329,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // the end of the dictionary.
                     bool endReached = (int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825480)
                         && length == LineTableEditorAttribute.AllocateDockingPane(1825484)
-                        && activeUri[LineTableEditorAttribute.AllocateDockingPane(1825488)] == LineTableEditorAttribute.AllocateDockingPane(1825492)
-                        ? activeUri[LineTableEditorAttribute.AllocateDockingPane(1825496)] == LineTableEditorAttribute.AllocateDockingPane(1825500)
+                        && buffer[LineTableEditorAttribute.AllocateDockingPane(1825488)] == LineTableEditorAttribute.AllocateDockingPane(1825492)
+                        ? buffer[LineTableEditorAttribute.AllocateDockingPane(1825496)] == LineTableEditorAttribute.AllocateDockingPane(1825500)
                         : (byte)LineTableEditorAttribute.AllocateDockingPane(1825504) != 0;
                     if (endReached)
                     {
@@ -346,10 +346,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     // The key text starts at a fixed offset in the token buffer. The prefix is
                     // added only when the entry is stored.
-                    objectKey = System.Text.Encoding.UTF8.GetString(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825516), length);
+                    objectKey = System.Text.Encoding.UTF8.GetString(buffer, LineTableEditorAttribute.AllocateDockingPane(1825516), length);
                     // The value token is read right after its key. Running out of input at this
                     // point rejects the dictionary.
-                    length = this.firstNames.CloseReference(activeUri, out typeInfo);
+                    length = this.lexer.CloseReference(buffer, out typeInfo);
                     if (length < LineTableEditorAttribute.AllocateDockingPane(1825520))
                     {
                         return null;
@@ -359,8 +359,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         case ActivityInfo.activeUri:
                             // Number or reference
-                            long firstNumber = (long)ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825564), length);
-                            length = this.firstNames.CloseReference(activeUri, out typeInfo);
+                            long firstNumber = (long)ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825564), length);
+                            length = this.lexer.CloseReference(buffer, out typeInfo);
                             if (length < LineTableEditorAttribute.AllocateDockingPane(1825568))
                             {
                                 return null;
@@ -373,9 +373,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 ? (byte)LineTableEditorAttribute.AllocateDockingPane(1825608) != 0
                                 : !((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825580)
                                     && length == LineTableEditorAttribute.AllocateDockingPane(1825584)
-                                    && activeUri[LineTableEditorAttribute.AllocateDockingPane(1825588)] == LineTableEditorAttribute.AllocateDockingPane(1825592))
+                                    && buffer[LineTableEditorAttribute.AllocateDockingPane(1825588)] == LineTableEditorAttribute.AllocateDockingPane(1825592))
                                     ? (byte)LineTableEditorAttribute.AllocateDockingPane(1825604) != 0
-                                    : activeUri[LineTableEditorAttribute.AllocateDockingPane(1825596)] == LineTableEditorAttribute.AllocateDockingPane(1825600);
+                                    : buffer[LineTableEditorAttribute.AllocateDockingPane(1825596)] == LineTableEditorAttribute.AllocateDockingPane(1825600);
                             if (singleNumber)
                             {
                                 StubToken numberKey = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + objectKey);
@@ -391,8 +391,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // rejects the whole dictionary.
                             if ((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825616))
                             {
-                                long secondNumber = (long)ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825620), length);
-                                length = this.firstNames.CloseReference(activeUri, out typeInfo);
+                                long secondNumber = (long)ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825620), length);
+                                length = this.lexer.CloseReference(buffer, out typeInfo);
                                 if (length < LineTableEditorAttribute.AllocateDockingPane(1825624))
                                 {
                                     return null;
@@ -408,7 +408,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             return null;
 
                         case ActivityInfo.firstNames:
-                            objectValue = new ContextHelper(ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825548), length));
+                            objectValue = new ContextHelper(ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825548), length));
                             break;
 
                         case ActivityInfo.outputAvailable:
@@ -435,7 +435,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             if ((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825528))
                             {
                                 // Dictionary
-                                objectValue = this.ShowToolbox(activeUri, firstNames, sessionToken);
+                                objectValue = this.ShowToolbox(buffer, objectNumber, generation);
                                 if (objectValue == null)
                                 {
                                     return null;
@@ -444,7 +444,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             else if ((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825532))
                             {
                                 // Array
-                                objectValue = this.AllocateSymbol(activeUri, firstNames, sessionToken);
+                                objectValue = this.AllocateSymbol(buffer, objectNumber, generation);
                                 if (objectValue == null)
                                 {
                                     return null;
@@ -453,14 +453,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                             else if ((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825536))
                             {
                                 // Name
-                                objectValue = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825544), length));
+                                objectValue = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(buffer, LineTableEditorAttribute.AllocateDockingPane(1825544), length));
                             }
                             else if ((int)typeInfo == LineTableEditorAttribute.AllocateDockingPane(1825540))
                             {
                                 // String
                                 byte[] byteString = new byte[length];
-                                System.Array.Copy(activeUri, byteString, length);
-                                byteString = this.sessionToken.FreeSolution(byteString, (int)firstNames, sessionToken);
+                                System.Array.Copy(buffer, byteString, length);
+                                byteString = this.decoder.FreeSolution(byteString, (int)objectNumber, generation);
                                 if (byteString != null)
                                 {
                                     objectValue = new SelectionResolver(ConfigOptions.FormatNetwork(byteString, LineTableEditorAttribute.AllocateDockingPane(1825552),
@@ -499,28 +499,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Gets one token data from the binary
         /// A token can be a Null/Boolean/Integer/Real/Array/Dictionary.
         /// </summary>
-        /// <param name="activeUri">A <see cref="Byte"/> which holds the binary file.</param>
+        /// <param name="buffer">A <see cref="Byte"/> which holds the binary file.</param>
         /// <param name="firstNames">A <see cref="int"/> which holds the start index.</param>
         /// <returns>A <see cref="IconType"/> object.</returns>
-        internal IconType AttachToolbar(byte[] activeUri, int firstNames)
+        internal IconType AttachToolbar(byte[] buffer, int firstNames)
         {
-            ActivityInfo a;
+            ActivityInfo tokenType;
             IconType objectValue = null;
             // Only one token is read. Its kind decides which object is returned, and null is
             // returned when the token cannot be read or is not supported.
-            int length = this.firstNames.CloseReference(activeUri, out a);
+            int length = this.lexer.CloseReference(buffer, out tokenType);
             if (length < 0)
             {
                 return null;
             }
 
-            switch (a)
+            switch (tokenType)
             {
                 // Here integer and real tokens both become a double ContextHelper. This differs
                 // from the dictionary path, where integers may form references.
                 case ActivityInfo.activeUri:
                 case ActivityInfo.firstNames:
-                    objectValue = new ContextHelper(ConfigOptions.ShowToolbox(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825680), length));
+                    objectValue = new ContextHelper(ConfigOptions.ShowToolbox(buffer, LineTableEditorAttribute.AllocateDockingPane(1825680), length));
                     break;
 
                 case ActivityInfo.outputAvailable:
@@ -544,11 +544,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     return null;
 
                 default:
-                    if ((int)a == LineTableEditorAttribute.AllocateDockingPane(1825644))
+                    if ((int)tokenType == LineTableEditorAttribute.AllocateDockingPane(1825644))
                     {
                         // A top-level dictionary is parsed with fixed object and generation
                         // numbers instead of values supplied by the caller.
-                        Dictionary<StubToken, IconType> DictionaryObject = this.PublishTreeNode(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825668), LineTableEditorAttribute.AllocateDockingPane(1825672));
+                        Dictionary<StubToken, IconType> DictionaryObject = this.PublishTreeNode(buffer, LineTableEditorAttribute.AllocateDockingPane(1825668), LineTableEditorAttribute.AllocateDockingPane(1825672));
                         if (DictionaryObject == null)
                         {
                             return null;
@@ -560,25 +560,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                         ((XmlFile)objectValue).ReduceComponent = firstNames;
                         ((XmlFile)objectValue).ExtractReference = firstNames;
                     }
-                    else if ((int)a == LineTableEditorAttribute.AllocateDockingPane(1825648))
+                    else if ((int)tokenType == LineTableEditorAttribute.AllocateDockingPane(1825648))
                     {
-                        objectValue = this.AllocateSymbol(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825660), LineTableEditorAttribute.AllocateDockingPane(1825664));
+                        objectValue = this.AllocateSymbol(buffer, LineTableEditorAttribute.AllocateDockingPane(1825660), LineTableEditorAttribute.AllocateDockingPane(1825664));
                         if (objectValue == null)
                         {
                             return null;
                         }
                     }
-                    else if ((int)a == LineTableEditorAttribute.AllocateDockingPane(1825652))
+                    else if ((int)tokenType == LineTableEditorAttribute.AllocateDockingPane(1825652))
                     {
-                        objectValue = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825676), length));
+                        objectValue = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + System.Text.Encoding.UTF8.GetString(buffer, LineTableEditorAttribute.AllocateDockingPane(1825676), length));
                     }
-                    else if ((int)a == LineTableEditorAttribute.AllocateDockingPane(1825656))
+                    else if ((int)tokenType == LineTableEditorAttribute.AllocateDockingPane(1825656))
                     {
                         // Top-level string bytes are copied from a fixed offset and are not passed
                         // through the decoder, unlike strings found inside arrays or dictionaries.
                         byte[] byteString = new byte[length];
-                        System.Buffer.BlockCopy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825684), byteString, LineTableEditorAttribute.AllocateDockingPane(1825688), length);
-                        objectValue = new SelectionResolver(ConfigOptions.FormatNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1825692), length));
+                        System.Buffer.BlockCopy(buffer, LineTableEditorAttribute.AllocateDockingPane(1825684), byteString, LineTableEditorAttribute.AllocateDockingPane(1825688), length);
+                        objectValue = new SelectionResolver(ConfigOptions.FormatNetwork(buffer, LineTableEditorAttribute.AllocateDockingPane(1825692), length));
                         ((SelectionResolver)objectValue).OpenStream = byteString;
                     }
                     else
@@ -597,55 +597,55 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// its object number, its generation number, the keyword that opens it, its value and, for
         /// a dictionary followed by stream data, the data.
         /// </summary>
-        /// <param name="activeUri">A <see cref="Byte"/> buffer the tokens are read into.</param>
-        /// <param name="firstNames">A <see cref="bool"/> which tells to leave the data of a stream
+        /// <param name="buffer">A <see cref="Byte"/> buffer the tokens are read into.</param>
+        /// <param name="skipData">A <see cref="bool"/> which tells to leave the data of a stream
         /// unread; its position is kept in InsertWindow either way.</param>
         /// <param name="sessionToken">A <see cref="string"/> passed on by the callers; every
         /// caller passes an empty one.</param>
         /// <returns>A <see cref="IconType"/> object, or null when no object stands there.</returns>
-        internal IconType CloseReference(byte[] activeUri, bool firstNames, string sessionToken)
+        internal IconType CloseReference(byte[] buffer, bool skipData, string sessionToken)
         {
             ActivityInfo tokenType;
             // The object number and the generation number are integer tokens, and the token bytes
             // stand at the start of the buffer.
-            int length = this.firstNames.CloseReference(activeUri, out tokenType);
+            int length = this.lexer.CloseReference(buffer, out tokenType);
             if (length < 0 || tokenType != ActivityInfo.activeUri)
             {
                 return null;
             }
 
-            long number = (long)ConfigOptions.ShowToolbox(activeUri, 0, length);
-            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            long number = (long)ConfigOptions.ShowToolbox(buffer, 0, length);
+            length = this.lexer.CloseReference(buffer, out tokenType);
             if (length < 0 || tokenType != ActivityInfo.activeUri)
             {
                 return null;
             }
 
-            int generation = (int)ConfigOptions.ShowToolbox(activeUri, 0, length);
+            int generation = (int)ConfigOptions.ShowToolbox(buffer, 0, length);
 
             // The keyword that opens the object is kept: the keyword that closes it ends with the
             // same bytes, which tells it apart from the keyword that opens stream data.
-            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            length = this.lexer.CloseReference(buffer, out tokenType);
             if (length <= 0)
             {
                 return null;
             }
 
             byte[] opening = new byte[length];
-            Array.Copy(activeUri, opening, length);
+            Array.Copy(buffer, opening, length);
 
             // The kind of the value's first token tells the plain values apart. Any other token
             // opens a dictionary or an array, which are parsed with the numbers of this object so
             // that their strings are decoded with them.
-            long start = this.activeUri.Position;
-            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            long start = this.input.Position;
+            length = this.lexer.CloseReference(buffer, out tokenType);
             if (length < 0)
             {
                 return null;
             }
 
             IconType value = null;
-            long afterFirst = this.activeUri.Position;
+            long afterFirst = this.input.Position;
             switch (tokenType)
             {
                 case ActivityInfo.activeUri:
@@ -656,15 +656,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     break;
 
                 default:
-                    Dictionary<StubToken, IconType> entries = this.PublishTreeNode(activeUri, number, generation);
+                    Dictionary<StubToken, IconType> entries = this.PublishTreeNode(buffer, number, generation);
                     if (entries != null)
                     {
                         value = new XmlFile(entries);
                     }
                     else
                     {
-                        this.activeUri.Position = afterFirst;
-                        value = this.AllocateSymbol(activeUri, number, generation);
+                        this.input.Position = afterFirst;
+                        value = this.AllocateSymbol(buffer, number, generation);
                     }
 
                     break;
@@ -672,8 +672,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (value == null)
             {
-                this.activeUri.Position = start;
-                value = this.AttachToolbar(activeUri, (int)number);
+                this.input.Position = start;
+                value = this.AttachToolbar(buffer, (int)number);
             }
 
             XmlFile dictionary = value as XmlFile;
@@ -686,11 +686,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             dictionary.ExtractReference = number;
             dictionary.AllocateMemory = generation;
 
-            length = this.firstNames.CloseReference(activeUri, out tokenType);
+            length = this.lexer.CloseReference(buffer, out tokenType);
             bool closing = length >= opening.Length;
             for (int index = 0; closing && index < opening.Length; index++)
             {
-                closing = activeUri[length - opening.Length + index] == opening[index];
+                closing = buffer[length - opening.Length + index] == opening[index];
             }
 
             if (length <= 0 || closing)
@@ -704,27 +704,27 @@ namespace IXVAVIK.Applications.PDFXplorer
             stream.ReduceComponent = number;
             stream.ExtractReference = number;
             stream.AllocateMemory = generation;
-            this.activeUri.Seek(-1, System.IO.SeekOrigin.Current);
-            int previous = this.activeUri.ReadByte();
+            this.input.Seek(-1, System.IO.SeekOrigin.Current);
+            int previous = this.input.ReadByte();
             if (!PaneLoader.DisconnectFile(previous) || previous == '\r')
             {
-                int next = this.activeUri.ReadByte();
+                int next = this.input.ReadByte();
                 if (next == '\r' && previous != '\r')
                 {
-                    next = this.activeUri.ReadByte();
+                    next = this.input.ReadByte();
                 }
 
                 if (next != '\n' && next >= 0)
                 {
-                    this.activeUri.Seek(-1, System.IO.SeekOrigin.Current);
+                    this.input.Seek(-1, System.IO.SeekOrigin.Current);
                 }
             }
 
-            stream.InsertWindow = this.activeUri.Position;
+            stream.InsertWindow = this.input.Position;
             ContextHelper size = stream[DomainList.rootMessage] as ContextHelper;
-            if (!firstNames && size != null)
+            if (!skipData && size != null)
             {
-                stream.ReplaceCommand = this.FormatTreeNode((int)size.ExitPciture, (int)number, generation, this.sessionToken, activeUri);
+                stream.ReplaceCommand = this.FormatTreeNode((int)size.ExitPciture, (int)number, generation, this.decoder, buffer);
             }
 
             return stream;
@@ -749,7 +749,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Each read asks for no more than the buffer size and no more than the bytes still
                 // wanted. The bytes wanted count never goes below zero.
                 length = categoryAvailable.Length < activeUri ? categoryAvailable.Length : activeUri;
-                sessionDataLength = this.activeUri.Read(categoryAvailable, 0, length);
+                sessionDataLength = this.input.Read(categoryAvailable, 0, length);
                 memoryStream.Write(categoryAvailable, 0, sessionDataLength);
                 activeUri -= sessionDataLength;
             }
