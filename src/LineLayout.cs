@@ -7,30 +7,30 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     class LineLayout
     {
-        Stream activeUri;
-        ComponentConverter firstNames;
-        byte[] sessionToken = new byte[LineTableEditorAttribute.AllocateDockingPane(1856910)];
+        Stream output;
+        ComponentConverter converter;
+        byte[] buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1856910)];
 
         /// <summary>
         /// The converter is built over the same stream that FormatNetwork later rewinds.
         /// </summary>
-        internal LineLayout(Stream activeUri)
+        internal LineLayout(Stream output)
         {
-            this.activeUri = activeUri;
-            this.firstNames = new ComponentConverter(activeUri, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1856914), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1856918));
+            this.output = output;
+            this.converter = new ComponentConverter(output, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1856914), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1856918));
         }
 
         /// <summary>
         /// Pumps the whole input through the converter in chunks of the fixed buffer size until
         /// Read returns zero.
         /// </summary>
-        internal void DisconnectFile(Stream activeUri)
+        internal void DisconnectFile(Stream input)
         {
-            int sw = activeUri.Read(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1856890), sessionToken.Length);
-            while (sw > LineTableEditorAttribute.AllocateDockingPane(1856902))
+            int read = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1856890), buffer.Length);
+            while (read > LineTableEditorAttribute.AllocateDockingPane(1856902))
             {
-                int StreamStupid = firstNames.OrderStream(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1856894), sw);
-                sw = activeUri.Read(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1856898), sessionToken.Length);
+                int StreamStupid = converter.OrderStream(buffer, LineTableEditorAttribute.AllocateDockingPane(1856894), read);
+                read = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1856898), buffer.Length);
             }
         }
         /// <summary>
@@ -38,7 +38,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void DisconnectFile(byte[] cstreambuffer, int cstreambufferlen, int count)
         {
-            this.firstNames.OrderStream(cstreambuffer, cstreambufferlen, count);
+            this.converter.OrderStream(cstreambuffer, cstreambufferlen, count);
         }
         /// <summary>
         /// Finishes the converter in two steps and rewinds the bound stream, so it must follow the
@@ -46,9 +46,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void FormatNetwork()
         {
-            this.firstNames.BuildSymbol();
-            this.firstNames.DisablePage();
-            this.activeUri.Position = LineTableEditorAttribute.AllocateDockingPane(1856906);
+            this.converter.BuildSymbol();
+            this.converter.DisablePage();
+            this.output.Position = LineTableEditorAttribute.AllocateDockingPane(1856906);
         }
     }
 }

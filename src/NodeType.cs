@@ -7,42 +7,42 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Placeholder holding a position and a length, written as two integers followed by " | ".
     /// </summary>
     public class NodeType : IconType {
-        private Int64 parentColor;
-        private Int32 containerCollection;
+        private Int64 position;
+        private Int32 length;
         public NodeType() {
             lineSet = FunctionEditor.activeUri;
         }
         /// <summary>
         /// Both values are taken as 32-bit integers even though the position is stored as 64-bit.
         /// </summary>
-        public NodeType(Int32 activeUri, Int32 firstNames) : this() {
-            parentColor = activeUri;
-            containerCollection = firstNames;
+        public NodeType(Int32 position, Int32 length) : this() {
+            this.position = position;
+            this.length = length;
         }
         public Int64 JoinTreeNode {
             get {
-                return parentColor;
+                return position;
             }
             set {
-                parentColor = value;
+                position = value;
             }
         }
         public Int32 ClearRegistry {
             get {
-                return containerCollection;
+                return length;
             }
             set {
-                containerCollection = value;
+                length = value;
             }
         }
         public override String ToString() {
-            return String.Format(CultureInfo.InvariantCulture, "StreamRange at {0} with length {1}", parentColor, containerCollection);
+            return String.Format(CultureInfo.InvariantCulture, "StreamRange at {0} with length {1}", position, length);
         }
         internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
             Stream/*!*/ y = activeUri.AttachToolbar;
             IconFactory.DisconnectFile(y, new Int64[2] {
-                parentColor,
-                containerCollection,
+                position,
+                length,
             });
             IconFactory.ListImage(activeUri.AttachToolbar, " | ");
         }
