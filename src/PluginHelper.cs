@@ -214,11 +214,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Gives the field dictionary a widget stands for: a copy of its entries, completed with
         /// the entries it inherits from its parent chain (the nearest parent first; the chain
-        /// stops at the form, firstNames, and its child lists are not taken over). Returns null
+        /// stops at the form, formNode, and its child lists are not taken over). Returns null
         /// when neither the widget nor a parent gives a field type.
         /// </summary>
         internal static PaneScope
-        FormatNetwork(PaneScope xmlTable, PaneScope firstNames)
+        FormatNetwork(PaneScope xmlTable, PaneScope formNode)
         {
             if (xmlTable == null)
             {
@@ -226,7 +226,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             PaneScope result = DomainInfo.ListImage(xmlTable);
             var visited = new System.Collections.Generic.HashSet<PaneScope> { xmlTable };
-            for (PaneScope node = xmlTable[DomainList.idID] as PaneScope; node != null && !object.ReferenceEquals(node, firstNames) && visited.Add(node); node = node[DomainList.idID] as PaneScope)
+            for (PaneScope node = xmlTable[DomainList.idID] as PaneScope; node != null && !object.ReferenceEquals(node, formNode) && visited.Add(node); node = node[DomainList.idID] as PaneScope)
             {
                 foreach (var entry in node.ResolveMethod)
                 {
