@@ -19,13 +19,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Uses the page's first box when it is set and falls back to the second, then converts a
         /// copy of the point so the caller's point is left unchanged.
         /// </summary>
-        internal static XmlFileLoader ConnectPage(XmlFileLoader activeUri, PackageResolver firstNames)
+        internal static XmlFileLoader ConnectPage(XmlFileLoader point, PackageResolver page)
         {
-            FileEditor editor = firstNames.DisableBookmark != null ? firstNames.DisableBookmark : firstNames.ResolvePane;
+            FileEditor editor = page.DisableBookmark != null ? page.DisableBookmark : page.ResolvePane;
 
-            XmlFileLoader Olocation = new XmlFileLoader(activeUri.activeUri, activeUri.firstNames);
+            XmlFileLoader Olocation = new XmlFileLoader(point.activeUri, point.firstNames);
                                  
-            ConnectPage(Olocation, editor.AllocateDockingPane, editor.DisconnectFile, editor.BuildAssembly, editor.AllocateSymbol, firstNames.EditIcon);
+            ConnectPage(Olocation, editor.AllocateDockingPane, editor.DisconnectFile, editor.BuildAssembly, editor.AllocateSymbol, page.EditIcon);
            
             return Olocation;
         }
@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// leaves the point at the two initial values read at the top, not at its input
         /// coordinates.
         /// </summary>
-        internal static void ConnectPage(XmlFileLoader activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, int lastSyncObject)
+        internal static void ConnectPage(XmlFileLoader point, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, int lastSyncObject)
         {
             double x = LineTableEditorAttribute.BuildAssembly(85490);
             double y = LineTableEditorAttribute.BuildAssembly(85498);
@@ -45,41 +45,41 @@ namespace IXVAVIK.Applications.PDFXplorer
             // box, so the y axis is flipped.
             if (lastSyncObject == 0)
             {
-                x = activeUri.activeUri - firstNames; y = categoryAvailable - activeUri.firstNames;
+                x = point.activeUri - firstNames; y = categoryAvailable - point.firstNames;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85510) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85526))
             {
-                x = activeUri.firstNames - sessionToken; y = activeUri.activeUri - firstNames;
+                x = point.firstNames - sessionToken; y = point.activeUri - firstNames;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85514) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85530))
             {
-                x = outputAvailable - activeUri.activeUri; y = activeUri.firstNames - sessionToken;
+                x = outputAvailable - point.activeUri; y = point.firstNames - sessionToken;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85518) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85534))
             {
-                x = categoryAvailable - activeUri.firstNames; y = outputAvailable - activeUri.activeUri;
+                x = categoryAvailable - point.firstNames; y = outputAvailable - point.activeUri;
             }
 
             // Both coordinates are assigned only after both are computed, because each branch
             // reads the old x and the old y.
-            activeUri.activeUri = x;
-            activeUri.firstNames = y;
+            point.activeUri = x;
+            point.firstNames = y;
         }
 
         /// <summary>
         /// The reverse of ConnectPage: it turns a point back into the other space, using the same
         /// choice between the two boxes.
         /// </summary>
-        internal static XmlFileLoader ListImage(XmlFileLoader activeUri, PackageResolver firstNames)
+        internal static XmlFileLoader ListImage(XmlFileLoader point, PackageResolver page)
         {
-            FileEditor editor = firstNames.DisableBookmark != null ? firstNames.DisableBookmark : firstNames.ResolvePane;
+            FileEditor editor = page.DisableBookmark != null ? page.DisableBookmark : page.ResolvePane;
 
             double x = editor.AllocateDockingPane;
             double y = editor.DisconnectFile;
             double w = editor.BuildAssembly;
             double h = editor.AllocateSymbol;
 
-            XmlFileLoader Rlocation = ListImage(activeUri, x, y, w, h, firstNames.EditIcon);
+            XmlFileLoader Rlocation = ListImage(point, x, y, w, h, page.EditIcon);
 
             return Rlocation;
         }
@@ -89,7 +89,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The rotation branches mirror ConnectPage's, so a point that goes through both comes back
         /// where it started.
         /// </summary>
-        internal static XmlFileLoader ListImage(XmlFileLoader activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, int lastSyncObject)
+        internal static XmlFileLoader ListImage(XmlFileLoader point, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, int lastSyncObject)
         {
             double x = LineTableEditorAttribute.BuildAssembly(85538);
             double y = LineTableEditorAttribute.BuildAssembly(85546);
@@ -98,19 +98,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (lastSyncObject == 0)
             {
-                x = firstNames + activeUri.AllocateDockingPane; y = categoryAvailable - activeUri.DisconnectFile;
+                x = firstNames + point.AllocateDockingPane; y = categoryAvailable - point.DisconnectFile;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85558) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85574))
             {
-                x = firstNames + activeUri.DisconnectFile; y = sessionToken + activeUri.AllocateDockingPane;
+                x = firstNames + point.DisconnectFile; y = sessionToken + point.AllocateDockingPane;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85562) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85578))
             {
-                x = outputAvailable - activeUri.AllocateDockingPane; y = sessionToken + activeUri.DisconnectFile;
+                x = outputAvailable - point.AllocateDockingPane; y = sessionToken + point.DisconnectFile;
             }
             else if (lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85566) || lastSyncObject == LineTableEditorAttribute.AllocateDockingPane(85582))
             {
-                x = outputAvailable - activeUri.DisconnectFile; y = categoryAvailable - activeUri.AllocateDockingPane;
+                x = outputAvailable - point.DisconnectFile; y = categoryAvailable - point.AllocateDockingPane;
             }
 
             #endregion
@@ -125,10 +125,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// differences. A rotation can swap the corners, so the width and height could come out
         /// negative without this step.
         /// </summary>
-        internal static ProcessLayout AllocateDockingPane(FileEditor activeUri, PackageResolver firstNames)
+        internal static ProcessLayout AllocateDockingPane(FileEditor rect, PackageResolver page)
         {
-            XmlFileLoader OlocationA = ConnectPage(activeUri.FormatNetwork, firstNames);
-            XmlFileLoader OLocationB = ConnectPage(activeUri.ShowToolbox, firstNames);
+            XmlFileLoader OlocationA = ConnectPage(rect.FormatNetwork, page);
+            XmlFileLoader OLocationB = ConnectPage(rect.ShowToolbox, page);
 
             #region Compute Bounds
 
@@ -150,10 +150,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Converts the two opposite corners, origin and origin plus size. The result is built from
         /// the two converted points, not from a position and a size.
         /// </summary>
-        internal static FileEditor DisconnectFile(ProcessLayout activeUri, PackageResolver firstNames)
+        internal static FileEditor DisconnectFile(ProcessLayout rect, PackageResolver page)
         {
-            XmlFileLoader Rlocation = ListImage(new XmlFileLoader(activeUri.FormatNetwork, activeUri.BuildAssembly), firstNames);
-            XmlFileLoader Rsize = ListImage(new XmlFileLoader(activeUri.FormatNetwork + activeUri.AllocateSymbol, activeUri.BuildAssembly + activeUri.ShowToolbox), firstNames);
+            XmlFileLoader Rlocation = ListImage(new XmlFileLoader(rect.FormatNetwork, rect.BuildAssembly), page);
+            XmlFileLoader Rsize = ListImage(new XmlFileLoader(rect.FormatNetwork + rect.AllocateSymbol, rect.BuildAssembly + rect.ShowToolbox), page);
 
             FileEditor bounds = new FileEditor(Rlocation.AllocateDockingPane, Rlocation.DisconnectFile, Rsize.AllocateDockingPane, Rsize.DisconnectFile);
 
@@ -168,14 +168,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Walks the node tree depth first and records each visited node in the dictionary. Because
         /// of this a shared or cyclic node is handled only once.
         /// </summary>
-        internal static void FormatNetwork(PaneScope activeUri, Dictionary<PaneScope, PaneScope> firstNames, int sessionToken)
+        internal static void FormatNetwork(PaneScope current, Dictionary<PaneScope, PaneScope> visited, int marker)
         {
             // Marking the node before it is processed stops recursion into a node that points back
             // to an ancestor.
-            if (firstNames.ContainsKey(activeUri)) return;
-            firstNames[activeUri] = activeUri;
+            if (visited.ContainsKey(current)) return;
+            visited[current] = current;
 
-            if (activeUri[DomainList.windowAvailable] is PaneScope node)
+            if (current[DomainList.windowAvailable] is PaneScope node)
             {
                 string[] keys = node.CopyCondition;
 
@@ -195,7 +195,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // number skips work already done.
                             if (value == null
                                 ? LineTableEditorAttribute.AllocateDockingPane(85594) != 0
-                                : (value.ExitPciture == sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(85590))
+                                : (value.ExitPciture == marker ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(85590))
                             {
                                 DomainProvider paramValue = param.InsertIcon as DomainProvider;
 
@@ -258,7 +258,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                         #endregion
                                     }
 
-                                    namedNode[DiskList.categoryAvailable] = new BitmapTree(sessionToken);
+                                    namedNode[DiskList.categoryAvailable] = new BitmapTree(marker);
                                 }
                             }
                         }
@@ -268,7 +268,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Recursion only goes into children whose type entry matches one specific value. Other
             // children are skipped.
-            if (activeUri[DomainList.syncObject] is PaneScope child)
+            if (current[DomainList.syncObject] is PaneScope child)
             {
                 string[] keys = child.CopyCondition;
 
@@ -288,7 +288,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                             if (nodeValue != null)
                             {
-                                FormatNetwork(nodeValue, firstNames, sessionToken);
+                                FormatNetwork(nodeValue, visited, marker);
                             }
                         }
                     }
@@ -300,15 +300,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Rewrites the string entry only when the marker is found. The part before the marker, and
         /// the marker itself, are replaced by a fixed prefix.
         /// </summary>
-        private static void BuildAssembly(PaneScope activeUri, StubToken firstNames)
+        private static void BuildAssembly(PaneScope node, StubToken key)
         {
-            string value = activeUri.RebuildXmlFile(firstNames, "");
+            string value = node.RebuildXmlFile(key, "");
 
             int i = value.IndexOf(ToolboxStream.ListImage(14690));
             if ((i == LineTableEditorAttribute.AllocateDockingPane(85634) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(85638))
             {
                 value = ToolboxStream.ListImage(5137) + value.Substring(i + LineTableEditorAttribute.AllocateDockingPane(85642));
-                activeUri[firstNames] = new StubToken(value);
+                node[key] = new StubToken(value);
             }
         }
 
@@ -317,26 +317,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// is filled by the first source first and never overwritten, so the first source wins when
         /// the same key appears in both.
         /// </summary>
-        internal static PaneScope AllocateSymbol(PaneScope activeUri, PaneScope firstNames)
+        internal static PaneScope AllocateSymbol(PaneScope first, PaneScope second)
         {
             PaneScope node = new PaneScope();
 
             #region Populate node with reserved
-            AllocateSymbol(ToolboxStream.ListImage(14544), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(14754), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(372303), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(15107), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(14013), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(372324), node, activeUri);
-            AllocateSymbol(ToolboxStream.ListImage(13990), node, activeUri);
+            AllocateSymbol(ToolboxStream.ListImage(14544), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(14754), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(372303), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(15107), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(14013), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(372324), node, first);
+            AllocateSymbol(ToolboxStream.ListImage(13990), node, first);
 
-            AllocateSymbol(ToolboxStream.ListImage(14544), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(14754), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(372303), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(15107), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(14013), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(372324), node, firstNames);
-            AllocateSymbol(ToolboxStream.ListImage(13990), node, firstNames);
+            AllocateSymbol(ToolboxStream.ListImage(14544), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(14754), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(372303), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(15107), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(14013), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(372324), node, second);
+            AllocateSymbol(ToolboxStream.ListImage(13990), node, second);
 
             ProjectCollection plugins = new ProjectCollection();
             plugins.ConnectFunction(new StubToken(ToolboxStream.ListImage(372347)));
@@ -353,19 +353,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Does nothing when the source is null or lacks this category. A missing target category
         /// is created, but existing target keys are kept.
         /// </summary>
-        private static void AllocateSymbol(string activeUri, PaneScope firstNames, PaneScope sessionToken)
+        private static void AllocateSymbol(string category, PaneScope target, PaneScope source)
         {
-            if (sessionToken == null || sessionToken[activeUri] == null) return;
+            if (source == null || source[category] == null) return;
 
-            StubToken GenericType = DomainList.UpdateAddin(activeUri);
+            StubToken GenericType = DomainList.UpdateAddin(category);
 
-            if (!(firstNames[GenericType] is PaneScope child))
+            if (!(target[GenericType] is PaneScope child))
             {
                 child = new PaneScope();
-                firstNames[activeUri] = child;
+                target[category] = child;
             }
 
-            if (sessionToken[GenericType] is PaneScope parent)
+            if (source[GenericType] is PaneScope parent)
             {
                 string[] keys = parent.CopyCondition;
 
@@ -380,18 +380,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// not found, and also returns null when the parent chain comes back to a node already seen, so the loop
         /// does not run forever.
         /// </summary>
-        internal static IconType ShowToolbox(PaneScope activeUri, StubToken firstNames)
+        internal static IconType ShowToolbox(PaneScope scope, StubToken key)
         {
             PaneScope suffix = null;
-            IconType value = activeUri[firstNames];
+            IconType value = scope[key];
 
             if (value == null)
             {
-                suffix = activeUri[DomainList.idID] as PaneScope;
-                HashSet<PaneScope> visited = new HashSet<PaneScope> { activeUri, suffix };
+                suffix = scope[DomainList.idID] as PaneScope;
+                HashSet<PaneScope> visited = new HashSet<PaneScope> { scope, suffix };
                 while (suffix != null)
                 {
-                    value = suffix[firstNames];
+                    value = suffix[key];
                     if (value != null)
                     {
                         break;
@@ -413,12 +413,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Tries the primary key first and the secondary key only when the first lookup does not
         /// give an array.
         /// </summary>
-        internal static ProjectCollection PublishTreeNode(PaneScope activeUri)
+        internal static ProjectCollection PublishTreeNode(PaneScope node)
         {
-            ProjectCollection plugins = ShowToolbox(activeUri, DomainList.nameHeader) as ProjectCollection;
+            ProjectCollection plugins = ShowToolbox(node, DomainList.nameHeader) as ProjectCollection;
             if (plugins == null)
             {
-                plugins = ShowToolbox(activeUri, DomainList.handlerHandle) as ProjectCollection;
+                plugins = ShowToolbox(node, DomainList.handlerHandle) as ProjectCollection;
             }
             return plugins;
         }
