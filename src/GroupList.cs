@@ -65,17 +65,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Wraps a dictionary that already exists. CopyCondition runs only when firstNames is true.
+        /// Wraps a dictionary that already exists. CopyCondition runs only when copy is true.
         /// ListResource always runs, so the cached FunctionSettings fields match whatever entries
         /// the dictionary already holds.
         /// </summary>
-        internal GroupList(PaneScope activeUri, bool firstNames)
+        internal GroupList(PaneScope dictionary, bool copy)
         {
-            this.categoryInstance = activeUri;
+            this.categoryInstance = dictionary;
             this.queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2653430);
             this.containerCollection = new double[LineTableEditorAttribute.AllocateDockingPane(2653434)];
             this.uriDisposed = LineTableEditorAttribute.AllocateDockingPane(2653438) != 0;
-            if (firstNames)
+            if (copy)
             {
                 this.CopyCondition();
             }
@@ -643,12 +643,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public void OpenDialog(bool activeUri)
+        public void OpenDialog(bool force)
         {
             PaneScope dictionary = this.categoryInstance[DomainList.dataHandle] as PaneScope;
             // The refresh runs when there is no dataHandle dictionary, or when the caller forces
-            // it with activeUri.
-            if (dictionary == null || activeUri)
+            // it with force.
+            if (dictionary == null || force)
             {
                 this.UncheckOptions(LineTableEditorAttribute.AllocateDockingPane(2652818) != 0);
             }
@@ -671,32 +671,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// falls back to a plain GroupList. Several type names share TreeNodeList, and two of them
         /// are split further by a subtype found in the lockCount dictionary.
         /// </summary>
-        internal static GroupList DisconnectDomain(PaneScope activeUri)
+        internal static GroupList DisconnectDomain(PaneScope dictionary)
         {
             GroupList result = null;
-            string typeName = activeUri.RebuildXmlFile(DomainList.cancelMap, "");
+            string typeName = dictionary.RebuildXmlFile(DomainList.cancelMap, "");
             if (typeName == ToolboxStream.ListImage(41040))
             {
-                result = new StoreTree(activeUri);
+                result = new StoreTree(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41204))
             {
-                result = new AspectService(activeUri);
+                result = new AspectService(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(525232))
             {
-                result = new TextFileTable(activeUri);
+                result = new TextFileTable(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41107))
             {
-                result = new BuilderType(activeUri);
+                result = new BuilderType(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41092))
             {
                 // A missing lockCount dictionary leaves the subtype empty, which selects the else
                 // branch.
                 string subtypeName = "";
-                var fontsDic = activeUri[DomainList.lockCount] as PaneScope;
+                var fontsDic = dictionary[DomainList.lockCount] as PaneScope;
                 if (fontsDic != null)
                 {
                     subtypeName = fontsDic.RebuildXmlFile(DomainList.activeUrl, "");
@@ -704,16 +704,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (subtypeName == ToolboxStream.ListImage(38795))
                 {
-                    result = new ComponentTable(activeUri);
+                    result = new ComponentTable(dictionary);
                 }
                 else
                 {
-                    result = new AddinTable(activeUri);
+                    result = new AddinTable(dictionary);
                 }
             }
             else if (typeName == ToolboxStream.ListImage(41217))
             {
-                GroupSettings settings = new GroupSettings(activeUri);
+                GroupSettings settings = new GroupSettings(dictionary);
                 // RemoveLine must run after construction, before the wrapper is returned to
                 // callers.
                 settings.RemoveLine();
@@ -721,48 +721,48 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (typeName == ToolboxStream.ListImage(41081))
             {
-                result = new DeploymentProvider(activeUri);
+                result = new DeploymentProvider(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41051))
             {
-                result = new EmulatorStack(activeUri);
+                result = new EmulatorStack(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41122))
             {
-                result = new TreeNodeList(activeUri);
+                result = new TreeNodeList(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41143))
             {
-                result = new TreeNodeList(activeUri);
+                result = new TreeNodeList(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41183))
             {
-                result = new TreeNodeList(activeUri);
+                result = new TreeNodeList(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41164))
             {
-                result = new TreeNodeList(activeUri);
+                result = new TreeNodeList(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41062))
             {
-                result = new RegistryHelper(activeUri);
+                result = new RegistryHelper(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(55169))
             {
-                result = new ActionTable(activeUri);
+                result = new ActionTable(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(47858))
             {
-                result = new ImageContext(activeUri);
+                result = new ImageContext(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(527669))
             {
-                result = new PaneToken(activeUri);
+                result = new PaneToken(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(527198))
             {
                 string subtypeName = "";
-                var fontsDic = activeUri[DomainList.lockCount] as PaneScope;
+                var fontsDic = dictionary[DomainList.lockCount] as PaneScope;
                 if (fontsDic != null)
                 {
                     subtypeName = fontsDic.RebuildXmlFile(DomainList.activeUrl, "");
@@ -770,32 +770,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (subtypeName == ToolboxStream.ListImage(38795))
                 {
-                    result = new PageEventArgs(activeUri);
+                    result = new PageEventArgs(dictionary);
                 }
                 else
                 {
-                    result = new ControlLayout(activeUri);
+                    result = new ControlLayout(dictionary);
                 }
             }
             else if (typeName == ToolboxStream.ListImage(527215))
             {
-                result = new DirectorySite(activeUri);
+                result = new DirectorySite(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(522851))
             {
-                result = new DriveResolver(activeUri);
+                result = new DriveResolver(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(521859))
             {
-                result = new MemoryStack(activeUri);
+                result = new MemoryStack(dictionary);
             }
             else if (typeName == ToolboxStream.ListImage(41226))
             {
-                result = new AspectStream(activeUri);
+                result = new AspectStream(dictionary);
             }
             else
             {
-                result = new GroupList(activeUri, LineTableEditorAttribute.AllocateDockingPane(2652834) != 0);
+                result = new GroupList(dictionary, LineTableEditorAttribute.AllocateDockingPane(2652834) != 0);
             }
 
             return result;
@@ -928,12 +928,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The ref field is overwritten only when the entry exists as a dictionary. A missing or
         /// differently typed entry leaves the field unchanged.
         /// </summary>
-        protected void ReduceOutline(PaneScope activeUri, string firstNames, ref FunctionSettings sessionToken)
+        protected void ReduceOutline(PaneScope dictionary, string key, ref FunctionSettings target)
         {
-            PaneScope entry = activeUri[firstNames] as PaneScope;
+            PaneScope entry = dictionary[key] as PaneScope;
             if (entry != null)
             {
-                sessionToken = FunctionSettings.OrderStream(entry);
+                target = FunctionSettings.OrderStream(entry);
             }
         }
 
@@ -941,9 +941,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A non-null value creates the keywords dictionary on demand. A null value removes the key
         /// and drops the whole dictionary once its count reaches the fixed threshold.
         /// </summary>
-        internal void InsertDomain(string activeUri, FunctionSettings firstNames)
+        internal void InsertDomain(string key, FunctionSettings settings)
         {
-            if (firstNames != null)
+            if (settings != null)
             {
                 PaneScope entries = this.categoryInstance[DomainList.keywordsMap] as PaneScope;
                 if (entries == null)
@@ -952,14 +952,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     this.categoryInstance[DomainList.keywordsMap] = entries;
                 }
 
-                entries[activeUri] = firstNames.CloseReference;
+                entries[key] = settings.CloseReference;
             }
             else
             {
                 PaneScope entries = this.categoryInstance[DomainList.keywordsMap] as PaneScope;
                 if (entries != null)
                 {
-                    entries[activeUri] = null;
+                    entries[key] = null;
                     if (entries.EditComponent == LineTableEditorAttribute.AllocateDockingPane(2652958))
                     {
                         this.categoryInstance[DomainList.keywordsMap] = null;
@@ -977,7 +977,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The index walks the key list by a fixed start and step. Only entries that are
         /// dictionaries are passed on.
         /// </summary>
-        internal void RemoveNode(int activeUri)
+        internal void RemoveNode(int marker)
         {
             PaneScope dictionary = this.categoryInstance[DomainList.dataHandle] as PaneScope;
             if (dictionary != null)
@@ -988,7 +988,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     StubToken key = DomainList.UpdateAddin(keys[index]);
                     if (dictionary[key] is PaneScope entry)
                     {
-                        this.FreeQueue(entry, activeUri);
+                        this.FreeQueue(entry, marker);
                     }
                 }
             }
@@ -1038,33 +1038,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// One processed dictionary is shared by every FormatNetwork call made during this pass.
         /// </summary>
-        private void FreeQueue(PaneScope activeUri, int firstNames)
+        private void FreeQueue(PaneScope dictionary, int marker)
         {
             Dictionary<PaneScope, PaneScope> processed = new Dictionary<PaneScope, PaneScope>();
-            string typeName = activeUri.RebuildXmlFile(DomainList.cancelMap, "");
+            string typeName = dictionary.RebuildXmlFile(DomainList.cancelMap, "");
             // This type is handled through its own parent link. Any other type has each child
             // dictionary's parent handled instead.
             if (typeName == ToolboxStream.ListImage(17525))
             {
-                var parent = activeUri[DomainList.parentSyncObject] as PaneScope;
+                var parent = dictionary[DomainList.parentSyncObject] as PaneScope;
                 if (parent != null)
                 {
-                    SymbolManager.FormatNetwork(parent, processed, firstNames);
+                    SymbolManager.FormatNetwork(parent, processed, marker);
                 }
             }
             else
             {
-                string[] keys = activeUri.CopyCondition;
+                string[] keys = dictionary.CopyCondition;
                 StubToken key = null;
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(2653126); index < keys.Length; index += LineTableEditorAttribute.AllocateDockingPane(2653130))
                 {
                     key = DomainList.UpdateAddin(keys[index]);
-                    if (activeUri[key] is PaneScope entry)
+                    if (dictionary[key] is PaneScope entry)
                     {
                         var parent = entry[DomainList.parentSyncObject] as PaneScope;
                         if (parent != null)
                         {
-                            SymbolManager.FormatNetwork(parent, processed, firstNames);
+                            SymbolManager.FormatNetwork(parent, processed, marker);
                         }
                     }
                 }
@@ -1075,7 +1075,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns true only when every bit of the mask is set. For example, mask 6 with flags 4
         /// gives false. A missing flags entry uses the default value.
         /// </summary>
-        private bool DeleteComponent(int activeUri)
+        private bool DeleteComponent(int mask)
         {
             int flags = LineTableEditorAttribute.AllocateDockingPane(2653134);
             if (this.categoryInstance[DomainList.variableAvailable] is ContextHelper helper)
@@ -1083,14 +1083,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 flags = (int)helper.ExitPciture;
             }
 
-            return (flags & activeUri) == activeUri;
+            return (flags & mask) == mask;
         }
 
         /// <summary>
         /// Creates the flags entry when it is missing. For example, flags 4 with mask 2 set gives
         /// 6, and flags 6 with mask 4 cleared gives 2.
         /// </summary>
-        internal void DeployStream(int activeUri, bool firstNames)
+        internal void DeployStream(int mask, bool enable)
         {
             if (!(this.categoryInstance[DomainList.variableAvailable] is ContextHelper helper))
             {
@@ -1099,13 +1099,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             int flags = (int)helper.ExitPciture;
-            if (firstNames)
+            if (enable)
             {
-                flags |= activeUri;
+                flags |= mask;
             }
             else
             {
-                flags &= ~activeUri;
+                flags &= ~mask;
             }
 
             helper.ExitPciture = flags;
@@ -1116,15 +1116,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// XmlWriter allows no attributes after child content. ReplaceQueue then closes the
         /// element.
         /// </summary>
-        internal void HideStream(System.Xml.XmlWriter activeUri, int firstNames)
+        internal void HideStream(System.Xml.XmlWriter writer, int firstNames)
         {
-            if (this.ExtractReference(activeUri))
+            if (this.ExtractReference(writer))
             {
-                activeUri.WriteAttributeString(ToolboxStream.ListImage(39951), firstNames.ToString());
+                writer.WriteAttributeString(ToolboxStream.ListImage(39951), firstNames.ToString());
 
-                this.PrintQueue(activeUri);
-                this.RebuildStore(activeUri, firstNames);
-                this.ReplaceQueue(activeUri);
+                this.PrintQueue(writer);
+                this.RebuildStore(writer, firstNames);
+                this.ReplaceQueue(writer);
             }
         }
 
@@ -1228,9 +1228,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        protected void ReplaceQueue(System.Xml.XmlWriter activeUri)
+        protected void ReplaceQueue(System.Xml.XmlWriter writer)
         {
-            activeUri.WriteEndElement();
+            writer.WriteEndElement();
         }
 
         /// <summary>
@@ -1325,10 +1325,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Creates a wrapper from the XML element name. An unknown name returns null, and no
         /// loading is attempted for it.
         /// </summary>
-        internal static GroupList ChangeComponent(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode activeUri, GARSALIX.Components.PDF4NET.Core.Xml.XmlNameCache firstNames)
+        internal static GroupList ChangeComponent(GARSALIX.Components.PDF4NET.Core.Xml.XmlNode node, GARSALIX.Components.PDF4NET.Core.Xml.XmlNameCache names)
         {
             GroupList result = null;
-            string name = activeUri.Name.Value;
+            string name = node.Name.Value;
             if (name == ToolboxStream.ListImage(391058))
             {
                 result = new StoreTree();
@@ -1343,7 +1343,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (name == ToolboxStream.ListImage(374851))
             {
-                activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(530714)), out string subtype);
+                node.Attributes.TryGetValue(names.GetName(ToolboxStream.ListImage(530714)), out string subtype);
                 if (subtype == ToolboxStream.ListImage(647993))
                 {
                     result = new ComponentTable();
@@ -1359,7 +1359,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else if (name == ToolboxStream.ListImage(443218))
             {
-                activeUri.Attributes.TryGetValue(firstNames.GetName(ToolboxStream.ListImage(530714)), out string subtype);
+                node.Attributes.TryGetValue(names.GetName(ToolboxStream.ListImage(530714)), out string subtype);
                 if (subtype == ToolboxStream.ListImage(647993))
                 {
                     result = new PageEventArgs();
@@ -1423,7 +1423,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The order is fixed: TestStream sets rootPath before loading, and ExitToolbar
                 // resets it after loading and triggers the refresh hook.
                 result.TestStream();
-                result.CheckRegistry(activeUri, firstNames);
+                result.CheckRegistry(node, names);
                 result.ExitToolbar();
             }
 
