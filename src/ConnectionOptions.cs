@@ -35,30 +35,30 @@ namespace IXVAVIK.Applications.PDFXplorer
                 rootNames = value;
             }
         }
-        internal static ConnectionOptions GenerateNetwork(System.IO.Stream activeUri)
+        internal static ConnectionOptions GenerateNetwork(System.IO.Stream input)
         {
-            long nameIncremented = activeUri.Position;
-            ConnectionOptions kernelData = new ConnectionOptions();
+            long start = input.Position;
+            ConnectionOptions result = new ConnectionOptions();
             // The offset is read before the count and the offset array, matching the byte layout.
-            ushort createSlider = DisableDevice(activeUri, ref kernelData.timerInitialized);
-            ushort clearMemory = DisableDevice(activeUri, ref kernelData.timerInitialized);
-            ushort[] breakPver = new ushort[clearMemory];
-            ClearStore(activeUri, breakPver, ref kernelData.timerInitialized);
+            ushort tableOffset = DisableDevice(input, ref result.timerInitialized);
+            ushort count = DisableDevice(input, ref result.timerInitialized);
+            ushort[] offsets = new ushort[count];
+            ClearStore(input, offsets, ref result.timerInitialized);
             // A zero offset means the table is absent, so RegisterMenuItem stays null.
-            if (createSlider > 0)
+            if (tableOffset > 0)
             {
-                long returnScrollbackY = activeUri.Seek(nameIncremented + createSlider, SeekOrigin.Begin);
-                kernelData.RegisterMenuItem = SolutionDesigner.GenerateNetwork(activeUri);
+                long position = input.Seek(start + tableOffset, SeekOrigin.Begin);
+                result.RegisterMenuItem = SolutionDesigner.GenerateNetwork(input);
             }
-            kernelData.SortStore = new DriveManager[clearMemory];
-            for (int bookmarkVar = 0; bookmarkVar < clearMemory; bookmarkVar += 1)
+            result.SortStore = new DriveManager[count];
+            for (int index = 0; index < count; index += 1)
             {
-                // Each entry is a 16-bit offset from nameIncremented, so targets lie within 65535
+                // Each entry is a 16-bit offset from start, so targets lie within 65535
                 // bytes of the start.
-                long loadedToken = activeUri.Seek(nameIncremented + breakPver[bookmarkVar], SeekOrigin.Begin);
-                kernelData.SortStore[bookmarkVar] = DriveManager.GenerateNetwork(activeUri);
+                long position = input.Seek(start + offsets[index], SeekOrigin.Begin);
+                result.SortStore[index] = DriveManager.GenerateNetwork(input);
             }
-            return kernelData;
+            return result;
         }
     }
 }

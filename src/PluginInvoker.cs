@@ -34,27 +34,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Methods
 
-        internal static PluginInvoker GenerateNetwork(Stream activeUri)
+        internal static PluginInvoker GenerateNetwork(Stream input)
         {
-            Int64 start = activeUri.Position;
+            Int64 start = input.Position;
             PluginInvoker result = null;
 
             Boolean valid = LineTableEditorAttribute.AllocateDockingPane(1686508) != 0;
-            UInt16 format = ToolboxScope.DisableDevice(activeUri, ref valid);
+            UInt16 format = ToolboxScope.DisableDevice(input, ref valid);
 
             if (format == LineTableEditorAttribute.AllocateDockingPane(1686512))
             {
                 result = new PluginInvoker();
 
-                UInt16 count = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+                UInt16 count = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
                 UInt32[] offsets = new UInt32[(Int32)count];
-                ToolboxScope.FindOutline(activeUri, offsets, ref result.timerInitialized);
+                ToolboxScope.FindOutline(input, offsets, ref result.timerInitialized);
                 result.addressHeader = new SolutionDesigner[(Int32)count];
 
                 for (Int32 index = LineTableEditorAttribute.AllocateDockingPane(1686516); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1686524))
                 {
-                    Int64 position = activeUri.Seek(start + offsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686520));
-                    result.addressHeader[index] = SolutionDesigner.GenerateNetwork(activeUri);
+                    Int64 position = input.Seek(start + offsets[index], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1686520));
+                    result.addressHeader[index] = SolutionDesigner.GenerateNetwork(input);
                 }
             }
 
