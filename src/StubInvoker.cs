@@ -11,23 +11,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		[SecurityCritical]
 		[DllImport("gdi32.dll", EntryPoint = "CreateDC")]
-		public static extern IntPtr Reduce(string activeUri, string firstNames, string sessionToken, IntPtr outputAvailable);
+		public static extern IntPtr Reduce(string driver, string device, string output, IntPtr initData);
 
 		[DllImport("gdi32.dll", EntryPoint = "DeleteDC")]
 		[SecurityCritical]
-		public static extern int EnablePage(IntPtr activeUri);
+		public static extern int EnablePage(IntPtr hdc);
 
 		[DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
 		[SecurityCritical]
-		public static extern int DeleteIcon(IntPtr activeUri);
+		public static extern int DeleteIcon(IntPtr handle);
 
 		[DllImport("gdi32.dll", EntryPoint = "SelectObject")]
 		[SecurityCritical]
-		public static extern IntPtr OpenDockingPane(IntPtr activeUri, IntPtr firstNames);
+		public static extern IntPtr OpenDockingPane(IntPtr hdc, IntPtr handle);
 
 		[DllImport("gdi32.dll", EntryPoint = "GetFontData")]
 		[SecurityCritical]
-		public static extern uint CopyIcon(IntPtr activeUri, uint firstNames, uint sessionToken, [In][Out] byte[] outputAvailable, uint categoryAvailable);
+		public static extern uint CopyIcon(IntPtr hdc, uint table, uint offset, [In][Out] byte[] buffer, uint length);
 
 		internal static int[] outputAvailable;
 
@@ -37,11 +37,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the font data can't be had, for instance where there is no GDI.
 		/// </summary>
 		[SecuritySafeCritical]
-		internal static Stream InsertActivator(string activeUri, int firstNames)
+		internal static Stream InsertActivator(string familyName, int style)
 		{
 			try
 			{
-				using (System.Drawing.Font font = new System.Drawing.Font(activeUri, 12f, (System.Drawing.FontStyle)firstNames))
+				using (System.Drawing.Font font = new System.Drawing.Font(familyName, 12f, (System.Drawing.FontStyle)style))
 				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
 				{
 					IntPtr dc = graphics.GetHdc();
@@ -89,9 +89,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The tag list is kept as given and is later walked in order by DisablePage, so its order
 		/// decides which tables are available to those read after them.
 		/// </summary>
-		protected StubInvoker(params int[] activeUri)
+		protected StubInvoker(params int[] tags)
 		{
-			categoryAvailable = activeUri;
+			categoryAvailable = tags;
 			userDataSet = new DomainProvider();
 		}
 
@@ -109,10 +109,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// AttachToolbar runs before the ClientFactory is stored, so an override sees the factory
 		/// before DomainProvider does.
 		/// </summary>
-		internal DomainProvider BuildSymbol(ClientFactory activeUri, bool firstNames)
+		internal DomainProvider BuildSymbol(ClientFactory factory, bool firstNames)
 		{
-			AttachToolbar(activeUri);
-			userDataSet.EnableNetwork = activeUri;
+			AttachToolbar(factory);
+			userDataSet.EnableNetwork = factory;
 			if (firstNames)
 			{
 				userDataSet.CopyCondition();
@@ -138,7 +138,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return true;
 		}
 
-		internal void DisablePage(ClientFactory activeUri)
+		internal void DisablePage(ClientFactory factory)
 		{
 			for (int i = LineTableEditorAttribute.AllocateDockingPane(1683231); i < categoryAvailable.Length; i += LineTableEditorAttribute.AllocateDockingPane(1683383))
 			{
@@ -181,12 +181,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else if (tag == LineTableEditorAttribute.AllocateDockingPane(1683279))
 				{
-					iconScope = TextFileList.GenerateNetwork(lastSyncObject, regionSize, activeUri);
+					iconScope = TextFileList.GenerateNetwork(lastSyncObject, regionSize, factory);
 					userDataSet.ReduceVector = iconScope as TextFileList;
 				}
 				else if (tag == LineTableEditorAttribute.AllocateDockingPane(1683283))
 				{
-					iconScope = AssemblyStack.GenerateNetwork(lastSyncObject, regionSize, activeUri);
+					iconScope = AssemblyStack.GenerateNetwork(lastSyncObject, regionSize, factory);
 					userDataSet.TestRegistry = iconScope as AssemblyStack;
 				}
 				else if (tag == LineTableEditorAttribute.AllocateDockingPane(1683287))
