@@ -82,11 +82,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal bool                            ExitNetwork       { get { return LineTableEditorAttribute.AllocateDockingPane( 1678567 ) != 0; } }
 
 		[EditorBrowsable( EditorBrowsableState.Never )]
-		public ToolboxScope EditIcon ( int activeUri )
+		public ToolboxScope EditIcon ( int tag )
             {
 			ToolboxScope toolboxItem = null;
 
-			this.splitDrive.TryGetValue( activeUri, out toolboxItem );
+			this.splitDrive.TryGetValue( tag, out toolboxItem );
 
 			return toolboxItem;
             }
@@ -281,27 +281,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal int[] Resolve ( int[] showContext, ClientFactory valuesEnabled )
             {
-			int[] outputAvailable = new int[ showContext.Length ];
+			int[] result = new int[ showContext.Length ];
 
 			for( int i = LineTableEditorAttribute.AllocateDockingPane( 1678904 ); i < showContext.Length; i += LineTableEditorAttribute.AllocateDockingPane( 1678908 ) )
-				outputAvailable[ i ] = this.EditStream( showContext[ i ], valuesEnabled );
+				result[ i ] = this.EditStream( showContext[ i ], valuesEnabled );
 
 			if( valuesEnabled != null && valuesEnabled.OrderStream && this.testRegistry != null )
                 {
-				ushort[] labelCollection = new ushort[ outputAvailable.Length ];
-				for( int i = LineTableEditorAttribute.AllocateDockingPane( 1678916 ); i < outputAvailable.Length; i += LineTableEditorAttribute.AllocateDockingPane( 1678920 ) )
-					labelCollection[ i ] = (ushort) outputAvailable[ i ];
+				ushort[] labelCollection = new ushort[ result.Length ];
+				for( int i = LineTableEditorAttribute.AllocateDockingPane( 1678916 ); i < result.Length; i += LineTableEditorAttribute.AllocateDockingPane( 1678920 ) )
+					labelCollection[ i ] = (ushort) result[ i ];
 
 				labelCollection = this.testRegistry.DeployTextFile( labelCollection );
-				if( ( labelCollection.Length == outputAvailable.Length ? 0x1 : 0x0 ) == LineTableEditorAttribute.AllocateDockingPane( 1678924 ) )
+				if( ( labelCollection.Length == result.Length ? 0x1 : 0x0 ) == LineTableEditorAttribute.AllocateDockingPane( 1678924 ) )
                     {
-					outputAvailable = new int[ labelCollection.Length ];
-					for( int i = LineTableEditorAttribute.AllocateDockingPane( 1678928 ); i < outputAvailable.Length; i += LineTableEditorAttribute.AllocateDockingPane( 1678932 ) )
-						outputAvailable[ i ] = labelCollection[ i ];
+					result = new int[ labelCollection.Length ];
+					for( int i = LineTableEditorAttribute.AllocateDockingPane( 1678928 ); i < result.Length; i += LineTableEditorAttribute.AllocateDockingPane( 1678932 ) )
+						result[ i ] = labelCollection[ i ];
                     }
                 }
 
-			return outputAvailable;
+			return result;
             }
 
 		internal void BatchBuildToolbox( int showContext )
