@@ -12,11 +12,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal static readonly StubToken BackgroundKey;
 
-        private PaneScope activeUri;
-        private DockingPaneInfo firstNames;
-        private TreeNodeSerializer[] sessionToken = new TreeNodeSerializer[0];
-        private double[] outputAvailable = new double[4];
-        private double[] categoryAvailable;
+        private PaneScope dictionary;
+        private DockingPaneInfo colorSpace;
+        private TreeNodeSerializer[] functions = new TreeNodeSerializer[0];
+        private double[] bounds = new double[4];
+        private double[] background;
 
         internal MethodLayout()
         {
@@ -27,33 +27,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The shading dictionary (a stream for the mesh kinds).
         /// </summary>
-        internal PaneScope DisablePage { get { return activeUri; } }
+        internal PaneScope DisablePage { get { return dictionary; } }
 
         /// <summary>
         /// The colour space; null when the dictionary names none.
         /// </summary>
-        internal DockingPaneInfo DeleteIcon { get { return firstNames; } }
+        internal DockingPaneInfo DeleteIcon { get { return colorSpace; } }
 
         /// <summary>
         /// The functions: empty when there is none, one entry for a single function, or one per
         /// entry of a function array.
         /// </summary>
-        internal TreeNodeSerializer[] ExitMemory { get { return sessionToken; } }
+        internal TreeNodeSerializer[] ExitMemory { get { return functions; } }
 
         /// <summary>
         /// The bounding box; all zero when the dictionary gives none.
         /// </summary>
-        internal double[] EnablePage { get { return outputAvailable; } }
+        internal double[] EnablePage { get { return bounds; } }
 
         /// <summary>
         /// The background colour components, or null.
         /// </summary>
-        internal double[] ShowContext { get { return categoryAvailable; } }
+        internal double[] ShowContext { get { return background; } }
 
         /// <summary>
         /// True when a background colour is present.
         /// </summary>
-        internal bool InsertActivator { get { return categoryAvailable != null; } }
+        internal bool InsertActivator { get { return background != null; } }
 
         /// <summary>
         /// The pattern's own matrix.
@@ -68,38 +68,38 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Reads a shading dictionary; firstNames is handed on to the colour-space reader.
         /// </summary>
-        internal static MethodLayout FreeOutline(PaneScope activeUri, int firstNames)
+        internal static MethodLayout FreeOutline(PaneScope dictionary, int firstNames)
         {
             MethodLayout result = new MethodLayout();
-            result.activeUri = activeUri;
-            IconType space = activeUri[DomainList.variableList];
+            result.dictionary = dictionary;
+            IconType space = dictionary[DomainList.variableList];
             if (space != null)
             {
-                result.firstNames = DockingPaneInfo.ReplaceOptions(space, firstNames);
+                result.colorSpace = DockingPaneInfo.ReplaceOptions(space, firstNames);
             }
-            IconType function = activeUri[DomainList.firstPropStore];
+            IconType function = dictionary[DomainList.firstPropStore];
             if (function is ProjectCollection list)
             {
-                result.sessionToken = new TreeNodeSerializer[list.LoadDirectory];
+                result.functions = new TreeNodeSerializer[list.LoadDirectory];
                 for (int i = 0; i < list.LoadDirectory; i++)
                 {
                     if (list[i] is PaneScope entry)
                     {
-                        result.sessionToken[i] = TreeNodeSerializer.Reduce(entry);
+                        result.functions[i] = TreeNodeSerializer.Reduce(entry);
                     }
                 }
             }
             else if (function is PaneScope single)
             {
-                result.sessionToken = new TreeNodeSerializer[] { TreeNodeSerializer.Reduce(single) };
+                result.functions = new TreeNodeSerializer[] { TreeNodeSerializer.Reduce(single) };
             }
-            if (activeUri[DomainList.rootCancel] is ProjectCollection box && box.LoadDirectory >= 4)
+            if (dictionary[DomainList.rootCancel] is ProjectCollection box && box.LoadDirectory >= 4)
             {
-                result.outputAvailable = box.SplitIcon();
+                result.bounds = box.SplitIcon();
             }
-            if (BackgroundKey != null && activeUri[BackgroundKey] is ProjectCollection background)
+            if (BackgroundKey != null && dictionary[BackgroundKey] is ProjectCollection background)
             {
-                result.categoryAvailable = background.SplitIcon();
+                result.background = background.SplitIcon();
             }
             return result;
         }
