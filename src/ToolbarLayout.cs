@@ -12,23 +12,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         public ToolboxList()
         {
         }
-        internal static int ConnectPage(int activeUri)
+        internal static int ConnectPage(int value)
         {
             // Adds a shifted copy of the value to itself, which is commonly used to stretch a top
             // channel value onto a power of two before a shift-based divide.
-            return activeUri + (activeUri >> LineTableEditorAttribute.AllocateDockingPane(102258));
+            return value + (value >> LineTableEditorAttribute.AllocateDockingPane(102258));
         }
-        internal static int ListImage(int activeUri, int firstNames)
+        internal static int ListImage(int a, int b)
         {
             // Channel product scaled back down by a shift. This truncates, unlike the rounded
             // AllocateSymbol.
-            return (activeUri * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102262);
+            return (a * b) >> LineTableEditorAttribute.AllocateDockingPane(102262);
         }
-        internal static int AllocateDockingPane(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal static int AllocateDockingPane(int a, int weightA, int b, int weightB)
         {
             // Weighted sum of two products, each scaled separately, so each term is truncated
             // before the addition.
-            return ((activeUri * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102266)) + ((sessionToken * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102270));
+            return ((a * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102266)) + ((b * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102270));
         }
         
         /// <summary>
@@ -36,12 +36,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// channel is cast to byte, so weights whose scaled sum passes the byte range wrap around
         /// instead of clamping.
         /// </summary>
-        internal static int DisconnectFile(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal static int DisconnectFile(int a, int weightA, int b, int weightB)
         {
-            byte bHele = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102274)) & LineTableEditorAttribute.AllocateDockingPane(102278)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102282)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102286)) & LineTableEditorAttribute.AllocateDockingPane(102290)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102294)));
-            byte bGruen = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102298)) & LineTableEditorAttribute.AllocateDockingPane(102302)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102306)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102310)) & LineTableEditorAttribute.AllocateDockingPane(102314)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102318)));
-            byte bBlau = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102322)) & LineTableEditorAttribute.AllocateDockingPane(102326)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102330)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102334)) & LineTableEditorAttribute.AllocateDockingPane(102338)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102342)));
-            byte bAlpha = (byte)((((activeUri & LineTableEditorAttribute.AllocateDockingPane(102346)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102350)) + (((sessionToken & LineTableEditorAttribute.AllocateDockingPane(102354)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102358)));
+            byte bHele = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102274)) & LineTableEditorAttribute.AllocateDockingPane(102278)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102282)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102286)) & LineTableEditorAttribute.AllocateDockingPane(102290)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102294)));
+            byte bGruen = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102298)) & LineTableEditorAttribute.AllocateDockingPane(102302)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102306)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102310)) & LineTableEditorAttribute.AllocateDockingPane(102314)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102318)));
+            byte bBlau = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102322)) & LineTableEditorAttribute.AllocateDockingPane(102326)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102330)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102334)) & LineTableEditorAttribute.AllocateDockingPane(102338)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102342)));
+            byte bAlpha = (byte)((((a & LineTableEditorAttribute.AllocateDockingPane(102346)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102350)) + (((b & LineTableEditorAttribute.AllocateDockingPane(102354)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102358)));
             // The channels are repacked with shifts and addition. This only works because each one
             // has already been cut down to a byte and the fields do not overlap.
             return (bHele << LineTableEditorAttribute.AllocateDockingPane(102362)) + (bGruen << LineTableEditorAttribute.AllocateDockingPane(102366)) + (bBlau << LineTableEditorAttribute.AllocateDockingPane(102370)) + bAlpha;
@@ -50,54 +50,54 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Same per-channel blend as DisconnectFile, with its own set of lookup values.
         /// </summary>
-        internal static int FormatNetwork(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal static int FormatNetwork(int a, int weightA, int b, int weightB)
         {
-            byte bHele = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102374)) & LineTableEditorAttribute.AllocateDockingPane(102378)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102382)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102386)) & LineTableEditorAttribute.AllocateDockingPane(102390)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102394)));
-            byte bGruen = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102398)) & LineTableEditorAttribute.AllocateDockingPane(102402)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102406)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102410)) & LineTableEditorAttribute.AllocateDockingPane(102414)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102418)));
-            byte bBlau = (byte)(((((activeUri >> LineTableEditorAttribute.AllocateDockingPane(102422)) & LineTableEditorAttribute.AllocateDockingPane(102426)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102430)) + ((((sessionToken >> LineTableEditorAttribute.AllocateDockingPane(102434)) & LineTableEditorAttribute.AllocateDockingPane(102438)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102442)));
-            byte bAlpha = (byte)((((activeUri & LineTableEditorAttribute.AllocateDockingPane(102446)) * firstNames) >> LineTableEditorAttribute.AllocateDockingPane(102450)) + (((sessionToken & LineTableEditorAttribute.AllocateDockingPane(102454)) * outputAvailable) >> LineTableEditorAttribute.AllocateDockingPane(102458)));
+            byte bHele = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102374)) & LineTableEditorAttribute.AllocateDockingPane(102378)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102382)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102386)) & LineTableEditorAttribute.AllocateDockingPane(102390)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102394)));
+            byte bGruen = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102398)) & LineTableEditorAttribute.AllocateDockingPane(102402)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102406)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102410)) & LineTableEditorAttribute.AllocateDockingPane(102414)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102418)));
+            byte bBlau = (byte)(((((a >> LineTableEditorAttribute.AllocateDockingPane(102422)) & LineTableEditorAttribute.AllocateDockingPane(102426)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102430)) + ((((b >> LineTableEditorAttribute.AllocateDockingPane(102434)) & LineTableEditorAttribute.AllocateDockingPane(102438)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102442)));
+            byte bAlpha = (byte)((((a & LineTableEditorAttribute.AllocateDockingPane(102446)) * weightA) >> LineTableEditorAttribute.AllocateDockingPane(102450)) + (((b & LineTableEditorAttribute.AllocateDockingPane(102454)) * weightB) >> LineTableEditorAttribute.AllocateDockingPane(102458)));
             return (bHele << LineTableEditorAttribute.AllocateDockingPane(102462)) + (bGruen << LineTableEditorAttribute.AllocateDockingPane(102466)) + (bBlau << LineTableEditorAttribute.AllocateDockingPane(102470)) + bAlpha;
         }
         /// <summary>
         /// Linear interpolation in fixed point. The second value is pre-shifted so that a factor of
         /// zero returns it exactly.
         /// </summary>
-        internal static int BuildAssembly(int activeUri, int firstNames, int sessionToken)
+        internal static int BuildAssembly(int a, int b, int factor)
         {
-            return ((activeUri - firstNames) * sessionToken + (firstNames << LineTableEditorAttribute.AllocateDockingPane(102474))) >> LineTableEditorAttribute.AllocateDockingPane(102478);
+            return ((a - b) * factor + (b << LineTableEditorAttribute.AllocateDockingPane(102474))) >> LineTableEditorAttribute.AllocateDockingPane(102478);
         }
         /// <summary>
         /// Rounded fixed-point multiply. Adding the bias, then adding t shifted right before the
         /// final shift, gives a rounded quotient with no division.
         /// </summary>
-        internal static int AllocateSymbol(int activeUri, int firstNames)
+        internal static int AllocateSymbol(int a, int b)
         {
-            int t = (activeUri * firstNames) + LineTableEditorAttribute.AllocateDockingPane(102482);
+            int t = (a * b) + LineTableEditorAttribute.AllocateDockingPane(102482);
             t = t + (t >> LineTableEditorAttribute.AllocateDockingPane(102486));
             return t >> LineTableEditorAttribute.AllocateDockingPane(102490);
         }
-        internal static int ShowToolbox(int activeUri, int firstNames)
+        internal static int ShowToolbox(int a, int b)
         {
             // a + b - a*b form, so the result is never darker than either input when both lie
             // inside the channel range.
-            return activeUri + firstNames - ToolboxList.AllocateSymbol(activeUri, firstNames);
+            return a + b - ToolboxList.AllocateSymbol(a, b);
         }
         /// <summary>
         /// The second operand is doubled, and the branch chooses between multiply and screen
         /// depending on which side of the threshold it falls.
         /// </summary>
-        internal static int PublishTreeNode(int activeUri, int firstNames)
+        internal static int PublishTreeNode(int a, int b)
         {
-            int p = firstNames << LineTableEditorAttribute.AllocateDockingPane(102494);
-            if ((firstNames > LineTableEditorAttribute.AllocateDockingPane(102498) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(102502))
+            int p = b << LineTableEditorAttribute.AllocateDockingPane(102494);
+            if ((b > LineTableEditorAttribute.AllocateDockingPane(102498) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(102502))
             {
 
-                return ToolboxList.AllocateSymbol(activeUri, p);
+                return ToolboxList.AllocateSymbol(a, p);
             }
             else
             {
 
-                return ToolboxList.ShowToolbox(activeUri, p - ProcessEditor.namesAvailable);
+                return ToolboxList.ShowToolbox(a, p - ProcessEditor.namesAvailable);
             }
         }
         /// <summary>
@@ -158,29 +158,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Two curves depending on the second value. The upper branch uses a square root for the
         /// high part of the first value.
         /// </summary>
-        internal static int FormatTreeNode(int activeUri, int firstNames)
+        internal static int FormatTreeNode(int a, int b)
         {
-            if (firstNames < LineTableEditorAttribute.AllocateDockingPane(102566))
+            if (b < LineTableEditorAttribute.AllocateDockingPane(102566))
             {
 
-                return activeUri - ToolboxList.AllocateSymbol(ToolboxList.AllocateSymbol(LineTableEditorAttribute.AllocateDockingPane(102570) - (firstNames << LineTableEditorAttribute.AllocateDockingPane(102574)), activeUri), LineTableEditorAttribute.AllocateDockingPane(102578) - activeUri);
+                return a - ToolboxList.AllocateSymbol(ToolboxList.AllocateSymbol(LineTableEditorAttribute.AllocateDockingPane(102570) - (b << LineTableEditorAttribute.AllocateDockingPane(102574)), a), LineTableEditorAttribute.AllocateDockingPane(102578) - a);
             }
             else
             {
                 int scaler;
-                if (activeUri < LineTableEditorAttribute.AllocateDockingPane(102582))
+                if (a < LineTableEditorAttribute.AllocateDockingPane(102582))
                 {
 
-                    scaler = ToolboxList.AllocateSymbol(ToolboxList.AllocateSymbol((activeUri << LineTableEditorAttribute.AllocateDockingPane(102586)) - LineTableEditorAttribute.AllocateDockingPane(102590), activeUri) + LineTableEditorAttribute.AllocateDockingPane(102594), activeUri);
+                    scaler = ToolboxList.AllocateSymbol(ToolboxList.AllocateSymbol((a << LineTableEditorAttribute.AllocateDockingPane(102586)) - LineTableEditorAttribute.AllocateDockingPane(102590), a) + LineTableEditorAttribute.AllocateDockingPane(102594), a);
                 }
                 else
                 {
 
                     // The floating-point square root is truncated toward zero by the cast.
-                    scaler = (int)Math.Sqrt(LineTableEditorAttribute.BuildAssembly(102598) * activeUri);
+                    scaler = (int)Math.Sqrt(LineTableEditorAttribute.BuildAssembly(102598) * a);
                 }
 
-                return activeUri + ToolboxList.AllocateSymbol((firstNames << LineTableEditorAttribute.AllocateDockingPane(102606)) - LineTableEditorAttribute.AllocateDockingPane(102610), scaler - activeUri);
+                return a + ToolboxList.AllocateSymbol((b << LineTableEditorAttribute.AllocateDockingPane(102606)) - LineTableEditorAttribute.AllocateDockingPane(102610), scaler - a);
             }
         }
         /// <summary>
@@ -354,12 +354,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.outputAvailable = outputAvailable;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public ToolbarLayout(ToolbarLayout activeUri)
+        public ToolbarLayout(ToolbarLayout other)
         {
-            this.activeUri = activeUri.activeUri;
-            this.firstNames = activeUri.firstNames;
-            this.sessionToken = activeUri.sessionToken;
-            this.outputAvailable = activeUri.outputAvailable;
+            this.activeUri = other.activeUri;
+            this.firstNames = other.firstNames;
+            this.sessionToken = other.sessionToken;
+            this.outputAvailable = other.outputAvailable;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public ToolbarLayout(double activeUri, double firstNames, double sessionToken, double outputAvailable)
@@ -442,38 +442,38 @@ namespace IXVAVIK.Applications.PDFXplorer
             return (minkx <= maxpx ? LineTableEditorAttribute.AllocateDockingPane(102842) : (minky > maxpy ? 1 : 0)) != 0;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public ToolbarLayout[] CloseReference(int activeUri)
+        public ToolbarLayout[] CloseReference(int count)
         {
-            ToolbarLayout[] aImUG = null;
-            if (activeUri == LineTableEditorAttribute.AllocateDockingPane(102846))
+            ToolbarLayout[] parts = null;
+            if (count == LineTableEditorAttribute.AllocateDockingPane(102846))
             {
-                aImUG = new ToolbarLayout[activeUri];
-                ToolbarLayout.FormatTreeNode(this, aImUG, LineTableEditorAttribute.AllocateDockingPane(102854));
+                parts = new ToolbarLayout[count];
+                ToolbarLayout.FormatTreeNode(this, parts, LineTableEditorAttribute.AllocateDockingPane(102854));
             }
-            else if (activeUri == LineTableEditorAttribute.AllocateDockingPane(102850))
+            else if (count == LineTableEditorAttribute.AllocateDockingPane(102850))
             {
-                aImUG = new ToolbarLayout[LineTableEditorAttribute.AllocateDockingPane(102858)];
-                ToolbarLayout.FormatTreeNode(this, aImUG, LineTableEditorAttribute.AllocateDockingPane(102862));
+                parts = new ToolbarLayout[LineTableEditorAttribute.AllocateDockingPane(102858)];
+                ToolbarLayout.FormatTreeNode(this, parts, LineTableEditorAttribute.AllocateDockingPane(102862));
                 // Splits the first half again, then the second. The order of these calls matters
                 // because each one reads a slot written by the call before it.
-                ToolbarLayout.FormatTreeNode(aImUG[LineTableEditorAttribute.AllocateDockingPane(102866)], aImUG, LineTableEditorAttribute.AllocateDockingPane(102870));
-                ToolbarLayout.FormatTreeNode(aImUG[LineTableEditorAttribute.AllocateDockingPane(102874)], aImUG, LineTableEditorAttribute.AllocateDockingPane(102878));
+                ToolbarLayout.FormatTreeNode(parts[LineTableEditorAttribute.AllocateDockingPane(102866)], parts, LineTableEditorAttribute.AllocateDockingPane(102870));
+                ToolbarLayout.FormatTreeNode(parts[LineTableEditorAttribute.AllocateDockingPane(102874)], parts, LineTableEditorAttribute.AllocateDockingPane(102878));
             }
 
 
-            return aImUG;
+            return parts;
         }
         /// <summary>
-        /// Writes two side-by-side halves into consecutive slots starting at sessionToken. The
+        /// Writes two side-by-side halves into consecutive slots starting at index. The
         /// right half takes width minus the left width, so the remainder of an odd integer division
         /// goes to it and no column is lost.
         /// </summary>
-        private static void FormatTreeNode(ToolbarLayout activeUri, ToolbarLayout[] firstNames, int sessionToken)
+        private static void FormatTreeNode(ToolbarLayout rect, ToolbarLayout[] parts, int index)
         {
-            int outputAvailable = activeUri.FormatNetwork;
-            int categoryAvailable = activeUri.BuildAssembly;
-            firstNames[sessionToken] = new ToolbarLayout(activeUri.activeUri, activeUri.firstNames, activeUri.activeUri + outputAvailable / LineTableEditorAttribute.AllocateDockingPane(102882), activeUri.outputAvailable);
-            firstNames[sessionToken + LineTableEditorAttribute.AllocateDockingPane(102886)] = new ToolbarLayout(firstNames[sessionToken].sessionToken, activeUri.firstNames, firstNames[sessionToken].sessionToken + (outputAvailable - firstNames[sessionToken].FormatNetwork), activeUri.outputAvailable);
+            int width = rect.FormatNetwork;
+            int height = rect.BuildAssembly;
+            parts[index] = new ToolbarLayout(rect.activeUri, rect.firstNames, rect.activeUri + width / LineTableEditorAttribute.AllocateDockingPane(102882), rect.outputAvailable);
+            parts[index + LineTableEditorAttribute.AllocateDockingPane(102886)] = new ToolbarLayout(parts[index].sessionToken, rect.firstNames, parts[index].sessionToken + (width - parts[index].FormatNetwork), rect.outputAvailable);
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public double[] OrderStream()
@@ -486,35 +486,35 @@ namespace IXVAVIK.Applications.PDFXplorer
             return values;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public static ToolbarLayout BuildSymbol(ToolbarLayout activeUri, ToolbarLayout firstNames)
+        public static ToolbarLayout BuildSymbol(ToolbarLayout a, ToolbarLayout b)
         {
-            if (activeUri.activeUri > activeUri.sessionToken)
+            if (a.activeUri > a.sessionToken)
             {
 
-                return firstNames;
+                return b;
             }
             else
             {
-                if (firstNames.activeUri > firstNames.sessionToken)
+                if (b.activeUri > b.sessionToken)
                 {
 
-                    return activeUri;
+                    return a;
                 }
                 else
                 {
                     ToolbarLayout item = new ToolbarLayout(LineTableEditorAttribute.AllocateDockingPane(102910), LineTableEditorAttribute.AllocateDockingPane(102914), LineTableEditorAttribute.AllocateDockingPane(102918), LineTableEditorAttribute.AllocateDockingPane(102922));
                     // A zero-width input gives a fresh rectangle built from the lookup values
                     // instead of an intersection.
-                    if ((byte)((activeUri.activeUri == activeUri.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102926) : ((firstNames.activeUri == firstNames.sessionToken) ? 1 : 0)) != 0)
+                    if ((byte)((a.activeUri == a.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102926) : ((b.activeUri == b.sessionToken) ? 1 : 0)) != 0)
                     {
 
                         return item;
                     }
 
-                    item.activeUri = ((activeUri.activeUri < firstNames.activeUri) ? firstNames.activeUri : activeUri.activeUri);
-                    item.firstNames = ((activeUri.firstNames < firstNames.firstNames) ? firstNames.firstNames : activeUri.firstNames);
-                    item.sessionToken = ((activeUri.sessionToken > firstNames.sessionToken) ? firstNames.sessionToken : activeUri.sessionToken);
-                    item.outputAvailable = ((activeUri.outputAvailable > firstNames.outputAvailable) ? firstNames.outputAvailable : activeUri.outputAvailable);
+                    item.activeUri = ((a.activeUri < b.activeUri) ? b.activeUri : a.activeUri);
+                    item.firstNames = ((a.firstNames < b.firstNames) ? b.firstNames : a.firstNames);
+                    item.sessionToken = ((a.sessionToken > b.sessionToken) ? b.sessionToken : a.sessionToken);
+                    item.outputAvailable = ((a.outputAvailable > b.outputAvailable) ? b.outputAvailable : a.outputAvailable);
                     // No overlap: all four fields are collapsed to one value, so the result has
                     // zero size.
                     if ((byte)((item.sessionToken < item.activeUri) ? LineTableEditorAttribute.AllocateDockingPane(102930) : ((item.outputAvailable < item.firstNames) ? 1 : 0)) != 0)
@@ -530,75 +530,75 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public static void BuildSymbol(ToolbarLayout activeUri, ToolbarLayout firstNames, ref ToolbarLayout sessionToken)
+        public static void BuildSymbol(ToolbarLayout a, ToolbarLayout b, ref ToolbarLayout result)
         {
-            if (activeUri.activeUri > activeUri.sessionToken)
+            if (a.activeUri > a.sessionToken)
             {
-                sessionToken = firstNames;
+                result = b;
             }
             else
             {
-                if (firstNames.activeUri > firstNames.sessionToken)
+                if (b.activeUri > b.sessionToken)
                 {
-                    sessionToken = activeUri;
+                    result = a;
                 }
                 else
                 {
                     int num;
-                    if ((byte)((activeUri.activeUri == activeUri.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102938) : ((firstNames.activeUri == firstNames.sessionToken) ? 1 : 0)) != 0)
+                    if ((byte)((a.activeUri == a.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102938) : ((b.activeUri == b.sessionToken) ? 1 : 0)) != 0)
                     {
-                        sessionToken.outputAvailable = (num = LineTableEditorAttribute.AllocateDockingPane(102942));
-                        sessionToken.sessionToken = (num);
-                        sessionToken.firstNames = (num);
-                        sessionToken.activeUri = (num);
+                        result.outputAvailable = (num = LineTableEditorAttribute.AllocateDockingPane(102942));
+                        result.sessionToken = (num);
+                        result.firstNames = (num);
+                        result.activeUri = (num);
                     }
                     else
                     {
-                        sessionToken.activeUri = ((activeUri.activeUri < firstNames.activeUri) ? firstNames.activeUri : activeUri.activeUri);
-                        sessionToken.firstNames = ((activeUri.firstNames < firstNames.firstNames) ? firstNames.firstNames : activeUri.firstNames);
-                        sessionToken.sessionToken = ((activeUri.sessionToken > firstNames.sessionToken) ? firstNames.sessionToken : activeUri.sessionToken);
-                        sessionToken.outputAvailable = ((activeUri.outputAvailable > firstNames.outputAvailable) ? firstNames.outputAvailable : activeUri.outputAvailable);
-                        if ((byte)((sessionToken.sessionToken < sessionToken.activeUri) ? LineTableEditorAttribute.AllocateDockingPane(102946) : ((sessionToken.outputAvailable < sessionToken.firstNames) ? 1 : 0)) != 0)
+                        result.activeUri = ((a.activeUri < b.activeUri) ? b.activeUri : a.activeUri);
+                        result.firstNames = ((a.firstNames < b.firstNames) ? b.firstNames : a.firstNames);
+                        result.sessionToken = ((a.sessionToken > b.sessionToken) ? b.sessionToken : a.sessionToken);
+                        result.outputAvailable = ((a.outputAvailable > b.outputAvailable) ? b.outputAvailable : a.outputAvailable);
+                        if ((byte)((result.sessionToken < result.activeUri) ? LineTableEditorAttribute.AllocateDockingPane(102946) : ((result.outputAvailable < result.firstNames) ? 1 : 0)) != 0)
                         {
-                            sessionToken.outputAvailable = (num = LineTableEditorAttribute.AllocateDockingPane(102950));
-                            sessionToken.sessionToken = (num);
-                            sessionToken.firstNames = (num);
-                            sessionToken.activeUri = (num);
+                            result.outputAvailable = (num = LineTableEditorAttribute.AllocateDockingPane(102950));
+                            result.sessionToken = (num);
+                            result.firstNames = (num);
+                            result.activeUri = (num);
                         }
                     }
                 }
             }
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public static ToolbarLayout DisablePage(ToolbarLayout activeUri, ToolbarLayout firstNames)
+        public static ToolbarLayout DisablePage(ToolbarLayout a, ToolbarLayout b)
         {
             ToolbarLayout item = new ToolbarLayout(LineTableEditorAttribute.AllocateDockingPane(102954), LineTableEditorAttribute.AllocateDockingPane(102958), LineTableEditorAttribute.AllocateDockingPane(102962), LineTableEditorAttribute.AllocateDockingPane(102966));
-            if (activeUri.activeUri > activeUri.sessionToken)
+            if (a.activeUri > a.sessionToken)
             {
-                return activeUri;
+                return a;
             }
-            if (firstNames.activeUri > firstNames.sessionToken)
+            if (b.activeUri > b.sessionToken)
             {
-                return firstNames;
+                return b;
             }
-            if (activeUri.activeUri == activeUri.sessionToken)
+            if (a.activeUri == a.sessionToken)
             {
-                return firstNames;
+                return b;
             }
-            if (firstNames.activeUri == firstNames.sessionToken)
+            if (b.activeUri == b.sessionToken)
             {
-                return activeUri;
+                return a;
             }
-            item.activeUri = ((activeUri.activeUri < firstNames.activeUri) ? activeUri.activeUri : firstNames.activeUri);
-            item.firstNames = ((activeUri.firstNames < firstNames.firstNames) ? activeUri.firstNames : firstNames.firstNames);
-            item.sessionToken = ((activeUri.sessionToken > firstNames.sessionToken) ? activeUri.sessionToken : firstNames.sessionToken);
-            item.outputAvailable = ((activeUri.outputAvailable > firstNames.outputAvailable) ? activeUri.outputAvailable : firstNames.outputAvailable);
+            item.activeUri = ((a.activeUri < b.activeUri) ? a.activeUri : b.activeUri);
+            item.firstNames = ((a.firstNames < b.firstNames) ? a.firstNames : b.firstNames);
+            item.sessionToken = ((a.sessionToken > b.sessionToken) ? a.sessionToken : b.sessionToken);
+            item.outputAvailable = ((a.outputAvailable > b.outputAvailable) ? a.outputAvailable : b.outputAvailable);
             return item;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public static bool Reduce(ToolbarLayout activeUri, ToolbarLayout firstNames)
+        public static bool Reduce(ToolbarLayout a, ToolbarLayout b)
         {
-            return (!(activeUri.activeUri == firstNames.activeUri && activeUri.firstNames == firstNames.firstNames && activeUri.sessionToken == firstNames.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102970) : ((activeUri.outputAvailable == firstNames.outputAvailable) ? 1 : 0)) != 0;
+            return (!(a.activeUri == b.activeUri && a.firstNames == b.firstNames && a.sessionToken == b.sessionToken) ? LineTableEditorAttribute.AllocateDockingPane(102970) : ((a.outputAvailable == b.outputAvailable) ? 1 : 0)) != 0;
         }
         public override string ToString()
         {
