@@ -19,11 +19,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Creates a new <see cref="ProcessService"/> instance.
 		/// </summary>
-		public ProcessService(string activeUri)
-			: base(activeUri)
+		public ProcessService(string name)
+			: base(name)
 		{
 
-			this.EditStub(activeUri);
+			this.EditStub(name);
 
 			// The field kind is fixed here, before the defaults below are written into the field
 			// data.
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// table of constants.
 			this.TestRegistry[DomainList.lineList] = new ProjectCollection(lineBounds);
 			this.TestRegistry[DomainList.variableAvailable] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(41241));
-			this.TestRegistry[DomainList.rootOptions] = new SelectionResolver(activeUri);
+			this.TestRegistry[DomainList.rootOptions] = new SelectionResolver(name);
 			// An empty option array is created up front, so XmlFileProvider always finds a
 			// collection to update when options are added.
 			this.TestRegistry[DomainList.@lock] = new ProjectCollection();
@@ -102,28 +102,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initialises a new <see cref="ProcessService"/> instance.
 		/// </summary>
-		internal ProcessService(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable)
-			: base(activeUri)
+		internal ProcessService(string name, PaneScope dictionary, bool sessionToken, bool outputAvailable)
+			: base(name)
 		{
 			this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(41293);
 
 			// An incoming field that has no option array gets an empty one, written back into the
 			// same dictionary, so the option list can always sync.
-			ProjectCollection options = firstNames[DomainList.@lock] as ProjectCollection;
+			ProjectCollection options = dictionary[DomainList.@lock] as ProjectCollection;
 			if (options == null)
 			{
 				options = new ProjectCollection();
-				firstNames[DomainList.@lock] = options;
+				dictionary[DomainList.@lock] = options;
 			}
 			// The caller's dictionary is used as it is, not copied, so later changes through this
 			// object show up in the caller's data.
-			this.TestRegistry = firstNames;
+			this.TestRegistry = dictionary;
 
 			// ReduceVector and parentColor are set only when sessionToken is true; otherwise they
 			// keep what the base constructor gave them.
 			if (sessionToken)
 			{
-				this.parentColor = activeUri;
+				this.parentColor = name;
 				this.ReduceVector = PluginHelper.AllocateSymbol(this.TestRegistry);
 			}
 
