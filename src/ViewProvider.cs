@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ViewProvider
     {
-        private bool activeUri;
-        private byte[] firstNames;
-        private byte[] outputAvailable;
-        private ICryptoTransform sessionToken;
+        private bool encrypt;
+        private byte[] chain;
+        private byte[] initialChain;
+        private ICryptoTransform transform;
 
         /// <summary>
         /// The block size in bytes.
@@ -25,19 +25,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Sets the direction, the initial chain value and the key (16, 24 or 32 bytes).
         /// </summary>
-        internal void ShowToolbox(bool activeUri, byte[] firstNames, byte[] sessionToken)
+        internal void ShowToolbox(bool encrypt, byte[] iv, byte[] key)
         {
-            this.activeUri = activeUri;
-            this.firstNames = new byte[16];
-            if (firstNames != null)
-                Buffer.BlockCopy(firstNames, 0, this.firstNames, 0, Math.Min(16, firstNames.Length));
-            outputAvailable = (byte[])this.firstNames.Clone();
+            this.encrypt = encrypt;
+            this.chain = new byte[16];
+            if (iv != null)
+                Buffer.BlockCopy(iv, 0, this.chain, 0, Math.Min(16, iv.Length));
+            initialChain = (byte[])this.chain.Clone();
             using (Aes aes = Aes.Create())
             {
                 aes.Mode = CipherMode.ECB;
                 aes.Padding = PaddingMode.None;
-                aes.Key = sessionToken;
-                this.sessionToken = activeUri ? aes.CreateEncryptor() : aes.CreateDecryptor();
+                aes.Key = key;
+                this.transform = encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor();
             }
         }
 
@@ -47,32 +47,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void FormatTreeNode()
         {
-            if (outputAvailable != null)
-                firstNames = (byte[])outputAvailable.Clone();
+            if (initialChain != null)
+                chain = (byte[])initialChain.Clone();
         }
 
         /// <summary>
         /// Runs one block from the input at its offset into the output at its offset; returns
         /// the number of bytes written.
         /// </summary>
-        internal int CloseReference(byte[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable)
+        internal int CloseReference(byte[] input, int inputOffset, byte[] output, int outputAvailable)
         {
             byte[] block = new byte[16];
-            if (this.activeUri)
+            if (this.encrypt)
             {
                 for (int i = 0; i < 16; i++)
-                    block[i] = (byte)(activeUri[firstNames + i] ^ this.firstNames[i]);
-                this.sessionToken.TransformBlock(block, 0, 16, sessionToken, outputAvailable);
-                Buffer.BlockCopy(sessionToken, outputAvailable, this.firstNames, 0, 16);
+                    block[i] = (byte)(input[inputOffset + i] ^ this.chain[i]);
+                this.transform.TransformBlock(block, 0, 16, output, outputAvailable);
+                Buffer.BlockCopy(output, outputAvailable, this.chain, 0, 16);
             }
             else
             {
                 byte[] cipherBlock = new byte[16];
-                Buffer.BlockCopy(activeUri, firstNames, cipherBlock, 0, 16);
-                this.sessionToken.TransformBlock(cipherBlock, 0, 16, block, 0);
+                Buffer.BlockCopy(input, inputOffset, cipherBlock, 0, 16);
+                this.transform.TransformBlock(cipherBlock, 0, 16, block, 0);
                 for (int i = 0; i < 16; i++)
-                    sessionToken[outputAvailable + i] = (byte)(block[i] ^ this.firstNames[i]);
-                this.firstNames = cipherBlock;
+                    output[outputAvailable + i] = (byte)(block[i] ^ this.chain[i]);
+                this.chain = cipherBlock;
             }
             return 16;
         }
