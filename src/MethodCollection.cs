@@ -9,8 +9,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class MethodCollection : AspectEventArgs
     {
         #region Local Fields
-        private PaneScope firstNames;
-        private PackageResolver sessionToken;
+        private PaneScope dictionary;
+        private PackageResolver page;
         private EmulatorHelper outputAvailable;
         #endregion
 
@@ -18,24 +18,24 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary> Constructs a new instance of this class. </summary>
         public MethodCollection()
         {
-            firstNames = new XmlFile();
-            firstNames[DomainList.dataInstance] = DomainList.fontList;
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.fontList;
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        /// <param name="firstNames"> The factory holding the shared entries. </param>
-        internal MethodCollection(PaneScope activeUri, MethodFactory firstNames)
+        /// <param name="dictionary"> The underlying instance. </param>
+        /// <param name="factory"> The factory holding the shared entries. </param>
+        internal MethodCollection(PaneScope dictionary, MethodFactory factory)
         {
-            this.firstNames = activeUri;
-            if (activeUri[DomainList.lockSet] is PaneScope editBody)
+            this.dictionary = dictionary;
+            if (dictionary[DomainList.lockSet] is PaneScope editBody)
             {
                 // A return of -1 means the shared entry was not found, so no resolver is attached.
-                int deleteImage = firstNames.SaveDevice.DisconnectFile(editBody);
-                if (deleteImage != -1)
+                int index = factory.SaveDevice.DisconnectFile(editBody);
+                if (index != -1)
                 {
-                    sessionToken = firstNames.SaveDevice[deleteImage];
+                    page = factory.SaveDevice[index];
                 }
             }
         }
@@ -43,16 +43,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        public IconType Reduce { get { return firstNames; } }
+        public IconType Reduce { get { return dictionary; } }
 
         public PackageResolver DeleteIcon
         {
-            get { return sessionToken; }
+            get { return page; }
             set
             {
-                sessionToken = value;
+                page = value;
                 // Assigning null removes the stored reference along with the resolver.
-                firstNames[DomainList.lockSet] = sessionToken?.EditComponent;
+                dictionary[DomainList.lockSet] = page?.EditComponent;
             }
         }
 
@@ -62,15 +62,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             set
             {
                 outputAvailable = value;
-                firstNames[DomainList.parentSession] = outputAvailable?.EditComponent;
+                dictionary[DomainList.parentSession] = outputAvailable?.EditComponent;
             }
         }
 
         public int EnablePage
         {
             // A missing entry reads as 0.
-            get { return firstNames.PrintQueue(DomainList.valuesSet, 0); }
-            set { firstNames[DomainList.valuesSet] = new ContextHelper(value); }
+            get { return dictionary.PrintQueue(DomainList.valuesSet, 0); }
+            set { dictionary[DomainList.valuesSet] = new ContextHelper(value); }
         }
         #endregion
     }
