@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class OutlineEditor
     {
         //----------------------------
-        private PaneScope activeUri;
+        private PaneScope root;
 
         internal OutlineEditor()
         {
@@ -31,39 +31,39 @@ namespace IXVAVIK.Applications.PDFXplorer
             ProjectCollection translationContext = new ProjectCollection();
             translationContext.ConnectFunction(customPicker);
 
-            activeUri = new XmlFile();
-            activeUri[DomainList.pathInstance] = translationContext;
+            root = new XmlFile();
+            root[DomainList.pathInstance] = translationContext;
         }
 
-        internal OutlineEditor(PaneScope activeUri)
+        internal OutlineEditor(PaneScope root)
         {
-            this.activeUri = activeUri;
+            this.root = root;
         }
 
         internal PaneScope ListImage
         {
-            get { return this.activeUri; }
+            get { return this.root; }
         }
         //----------------------------
 
-        internal void AllocateDockingPane(string activeUri, IconType firstNames)
+        internal void AllocateDockingPane(string key, IconType value)
         {
             // A node that holds a flat list is treated as a single leaf. This is the state after
             // OrderStream or EnablePage with one chunk, and the flat list takes priority over any
             // children.
-            if (this.activeUri[DomainList.nextCancel] != null)
+            if (this.root[DomainList.nextCancel] != null)
             {
-                AllocateSymbol(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri, firstNames);
+                AllocateSymbol(this.root[DomainList.nextCancel] as ProjectCollection, key, value);
                 return;
             }
 
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
             // This collects the path from the top down to the leaf that should take the key. Its
             // last entry is that leaf, which is why the leaf is read from the end of the list.
-            List<PaneScope> items = AttachToolbar(column, activeUri);
+            List<PaneScope> items = AttachToolbar(column, key);
             // Limits are widened along the whole path before the insert, so every node on the path
             // keeps a range that covers the new key.
-            CloseReference(items, activeUri);
+            CloseReference(items, key);
             PaneScope cell = items[items.Count - 1];
             ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
 
@@ -76,47 +76,47 @@ namespace IXVAVIK.Applications.PDFXplorer
                 cell[DomainList.nextCancel] = scopedEvent;
             }
 
-            AllocateSymbol(scopedEvent, activeUri, firstNames);
+            AllocateSymbol(scopedEvent, key, value);
         }
 
-        internal void DisconnectFile(string activeUri)
+        internal void DisconnectFile(string key)
         {
-            if (this.activeUri[DomainList.nextCancel] != null)
+            if (this.root[DomainList.nextCancel] != null)
             {
-                ShowToolbox(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri);
+                ShowToolbox(this.root[DomainList.nextCancel] as ProjectCollection, key);
                 return;
             }
 
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
             // Unlike the insert, this lookup returns null as its last entry when no child range
             // contains the key. In that case there is nothing to remove.
-            List<PaneScope> items = FormatTreeNode(column, activeUri);
+            List<PaneScope> items = FormatTreeNode(column, key);
             PaneScope cell = items[items.Count - 1];
 
             if (cell == null)
                 return;
 
             ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
-            ShowToolbox(scopedEvent, activeUri);
+            ShowToolbox(scopedEvent, key);
         }
 
-        internal IconType FormatNetwork(string activeUri)
+        internal IconType FormatNetwork(string key)
         {
             IconType visible = null;
 
-            if (this.activeUri[DomainList.nextCancel] != null)
+            if (this.root[DomainList.nextCancel] != null)
             {
-                visible = PublishTreeNode(this.activeUri[DomainList.nextCancel] as ProjectCollection, activeUri);
+                visible = PublishTreeNode(this.root[DomainList.nextCancel] as ProjectCollection, key);
                 return visible;
             }
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
-            List<PaneScope> items = FormatTreeNode(column, activeUri);
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
+            List<PaneScope> items = FormatTreeNode(column, key);
             PaneScope cell = items[items.Count - 1];
 
             if (cell != null)
             {
                 ProjectCollection scopedEvent = cell[DomainList.nextCancel] as ProjectCollection;
-                visible = PublishTreeNode(scopedEvent, activeUri);
+                visible = PublishTreeNode(scopedEvent, key);
             }
             return visible;
         }
@@ -126,15 +126,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// when this editor has none. The merged list is not re-sorted here, so Reduce is needed if
         /// order matters.
         /// </summary>
-        internal void BuildAssembly(OutlineEditor activeUri)
+        internal void BuildAssembly(OutlineEditor other)
         {
-            ProjectCollection projectCollection = this.activeUri[DomainList.nextCancel] as ProjectCollection;
-            ProjectCollection page = activeUri.ListImage[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection projectCollection = this.root[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection page = other.ListImage[DomainList.nextCancel] as ProjectCollection;
 
             if (page != null)
             {
                 if (projectCollection == null)
-                    this.activeUri[DomainList.nextCancel] = page;
+                    this.root[DomainList.nextCancel] = page;
                 else
                     projectCollection.ToggleReference(page);
             }
@@ -146,23 +146,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// a, b, c lands at key index 4, before c. Key and value are inserted as a pair so the even
         /// and odd alignment holds.
         /// </summary>
-        private void AllocateSymbol(ProjectCollection activeUri, string firstNames, IconType sessionToken)
+        private void AllocateSymbol(ProjectCollection entries, string key, IconType value)
         {
-            int num = 0;
+            int index = 0;
 
             while (true)
             {
-                if (num >= activeUri.LoadDirectory)
+                if (index >= entries.LoadDirectory)
                     break;
 
-                SelectionResolver itemExtractor = activeUri[num] as SelectionResolver;
-                if (string.CompareOrdinal(itemExtractor.ExitPciture, firstNames) > 0)
+                SelectionResolver itemExtractor = entries[index] as SelectionResolver;
+                if (string.CompareOrdinal(itemExtractor.ExitPciture, key) > 0)
                     break;
 
-                num += 2;
+                index += 2;
             }
-            activeUri.RebuildPlugin(num, new SelectionResolver(firstNames));
-            activeUri.RebuildPlugin(num + 1, sessionToken);
+            entries.RebuildPlugin(index, new SelectionResolver(key));
+            entries.RebuildPlugin(index + 1, value);
         }
 
         /// <summary>
@@ -170,15 +170,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// the key so that index i still points at the key when it is removed. An absent key leaves
         /// the list unchanged.
         /// </summary>
-        private void ShowToolbox(ProjectCollection activeUri, string firstNames)
+        private void ShowToolbox(ProjectCollection entries, string key)
         {
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < entries.LoadDirectory; i = i + 2)
             {
-                SelectionResolver selectionResolver = activeUri[i] as SelectionResolver;
-                if (string.CompareOrdinal(selectionResolver.ExitPciture, firstNames) == 0)
+                SelectionResolver selectionResolver = entries[i] as SelectionResolver;
+                if (string.CompareOrdinal(selectionResolver.ExitPciture, key) == 0)
                 {
-                    activeUri.SplitDomain(i + 1);
-                    activeUri.SplitDomain(i);
+                    entries.SplitDomain(i + 1);
+                    entries.SplitDomain(i);
                     return;
                 }
             }
@@ -188,25 +188,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Returns the value of the first equal key, or null when the key is absent.
         /// </summary>
-        private IconType PublishTreeNode(ProjectCollection activeUri, string firstNames)
+        private IconType PublishTreeNode(ProjectCollection entries, string key)
         {
             IconType visible = null;
-            for (int j = 0; j < activeUri.LoadDirectory; j = j + 2)
+            for (int j = 0; j < entries.LoadDirectory; j = j + 2)
             {
-                SelectionResolver selectionResolver = activeUri[j] as SelectionResolver;
-                if (string.CompareOrdinal(selectionResolver.ExitPciture, firstNames) == 0)
+                SelectionResolver selectionResolver = entries[j] as SelectionResolver;
+                if (string.CompareOrdinal(selectionResolver.ExitPciture, key) == 0)
                 {
-                    visible = activeUri[j + 1];
+                    visible = entries[j + 1];
                     break;
                 }
             }
             return visible;
         }
 
-        private List<PaneScope> AttachToolbar(ProjectCollection activeUri, string firstNames)
+        private List<PaneScope> AttachToolbar(ProjectCollection children, string key)
         {
             List<PaneScope> items = new List<PaneScope>();
-            AttachToolbar(activeUri, firstNames, items);
+            AttachToolbar(children, key, items);
             return items;
         }
 
@@ -215,31 +215,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// above every upper limit it falls back to the last child. So some leaf is always chosen
         /// as long as the list is not empty.
         /// </summary>
-        private void AttachToolbar(ProjectCollection activeUri, string firstNames, List<PaneScope> sessionToken)
+        private void AttachToolbar(ProjectCollection children, string key, List<PaneScope> path)
         {
             PaneScope pane = null;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            for (int i = 0; i < children.LoadDirectory; i++)
             {
                 // This is reset on each pass so that only the current child can be selected.
                 pane = null;
-                PaneScope pane1 = activeUri[i] as PaneScope;
+                PaneScope pane1 = children[i] as PaneScope;
                 ProjectCollection eventSubscription = pane1[DomainList.colorID] as ProjectCollection;
                 string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
                 string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
 
-                if (string.CompareOrdinal(firstNames, str1) <= 0)
+                if (string.CompareOrdinal(key, str1) <= 0)
                     pane = pane1;
-                else if (i == activeUri.LoadDirectory - 1)
+                else if (i == children.LoadDirectory - 1)
                     pane = pane1;
 
                 if (pane != null)
                 {
-                    sessionToken.Add(pane);
+                    path.Add(pane);
                     ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
 
                     if (triangleHandles != null)
-                        AttachToolbar(triangleHandles, firstNames, sessionToken);
+                        AttachToolbar(triangleHandles, key, path);
 
                     return;
                 }
@@ -250,58 +250,58 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Each limit is changed only when the key lies outside it, and EditStub is then set on the
         /// changed limit list. A key already inside the range leaves the node untouched.
         /// </summary>
-        private void CloseReference(List<PaneScope> activeUri, string firstNames)
+        private void CloseReference(List<PaneScope> path, string key)
         {
-            for (int i = 0; i < activeUri.Count; i++)
+            for (int i = 0; i < path.Count; i++)
             {
-                ProjectCollection eventSubscription = activeUri[i][DomainList.colorID] as ProjectCollection;
+                ProjectCollection eventSubscription = path[i][DomainList.colorID] as ProjectCollection;
                 string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
                 string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
 
-                if (string.CompareOrdinal(firstNames, str) < 0)
+                if (string.CompareOrdinal(key, str) < 0)
                 {
-                    eventSubscription[0] = new SelectionResolver(firstNames);
+                    eventSubscription[0] = new SelectionResolver(key);
 
                     eventSubscription.EditStub = true;
                 }
 
-                if (string.CompareOrdinal(firstNames, str1) > 0)
+                if (string.CompareOrdinal(key, str1) > 0)
                 {
-                    eventSubscription[1] = new SelectionResolver(firstNames);
+                    eventSubscription[1] = new SelectionResolver(key);
 
                     eventSubscription.EditStub = true;
                 }
             }
         }
 
-        private List<PaneScope> FormatTreeNode(ProjectCollection activeUri, string firstNames)
+        private List<PaneScope> FormatTreeNode(ProjectCollection children, string key)
         {
             List<PaneScope> items = new List<PaneScope>();
-            FormatTreeNode(activeUri, firstNames, items);
+            FormatTreeNode(children, key, items);
             return items;
         }
 
         /// <summary>
         /// Both limits are inclusive. The first matching child wins.
         /// </summary>
-        private void FormatTreeNode(ProjectCollection activeUri, string firstNames, List<PaneScope> sessionToken)
+        private void FormatTreeNode(ProjectCollection children, string key, List<PaneScope> path)
         {
             bool checkOut = false;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            for (int i = 0; i < children.LoadDirectory; i++)
             {
-                PaneScope pane = activeUri[i] as PaneScope;
+                PaneScope pane = children[i] as PaneScope;
                 ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
                 string str = (eventSubscription[0] as SelectionResolver).ExitPciture;
                 string str1 = (eventSubscription[1] as SelectionResolver).ExitPciture;
 
-                if (string.CompareOrdinal(firstNames, str) >= 0 && (string.CompareOrdinal(firstNames, str1) <= 0))
+                if (string.CompareOrdinal(key, str) >= 0 && (string.CompareOrdinal(key, str1) <= 0))
                 {
-                    sessionToken.Add(pane);
+                    path.Add(pane);
                     ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
 
                     if (triangleHandles != null)
-                        FormatTreeNode(triangleHandles, firstNames, sessionToken);
+                        FormatTreeNode(triangleHandles, key, path);
 
                     checkOut = true;
                     break;
@@ -310,20 +310,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The trailing null marks that the key falls outside every range at this level.
             if (checkOut == false)
-                sessionToken.Add(null);
+                path.Add(null);
         }
 
         //----------------------------
         internal void OrderStream()
         {
-            ProjectCollection activeUri = new ProjectCollection();
-            BuildSymbol(activeUri, this.activeUri);
-            this.activeUri[DomainList.nextCancel] = activeUri;
+            ProjectCollection entries = new ProjectCollection();
+            BuildSymbol(entries, this.root);
+            this.root[DomainList.nextCancel] = entries;
         }
 
-        private void BuildSymbol(ProjectCollection activeUri, PaneScope firstNames)
+        private void BuildSymbol(ProjectCollection entries, PaneScope node)
         {
-            ProjectCollection projectCollection = firstNames[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection projectCollection = node[DomainList.nextCancel] as ProjectCollection;
 
             if (projectCollection != null)
             {
@@ -335,17 +335,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                     PaneScope pane = projectCollection[2 * j + 1] as PaneScope;
                     if (itemExtractor != null && pane != null)
                     {
-                        activeUri.ConnectFunction(itemExtractor);
-                        activeUri.ConnectFunction(pane);
+                        entries.ConnectFunction(itemExtractor);
+                        entries.ConnectFunction(pane);
                     }
                 }
             }
-            ProjectCollection triangleHandles = firstNames[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection triangleHandles = node[DomainList.pathInstance] as ProjectCollection;
             if (triangleHandles != null)
                 for (int j = 0; j < triangleHandles.LoadDirectory; j++)
                 {
                     PaneScope pane = triangleHandles[j] as PaneScope;
-                    BuildSymbol(activeUri, pane);
+                    BuildSymbol(entries, pane);
                 }
         }
 
@@ -354,88 +354,88 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool DisablePage()
         {
-            ProjectCollection activeUri = this.activeUri[DomainList.nextCancel] as ProjectCollection;
-            return activeUri.LoadDirectory == 0;
+            ProjectCollection entries = this.root[DomainList.nextCancel] as ProjectCollection;
+            return entries.LoadDirectory == 0;
         }
 
         //----------------------------
         internal void Reduce()
         {
-            ProjectCollection activeUri = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection entries = this.root[DomainList.nextCancel] as ProjectCollection;
 
-            bool num = true;
-            while (num == true)
+            bool swapped = true;
+            while (swapped == true)
             {
-                num = false;
+                swapped = false;
 
-                for (int i = 2; i < activeUri.LoadDirectory; i = i + 2)
+                for (int i = 2; i < entries.LoadDirectory; i = i + 2)
                 {
-                    if (string.CompareOrdinal((activeUri[i - 2] as SelectionResolver).ExitPciture, (activeUri[i] as SelectionResolver).ExitPciture) > 0)
+                    if (string.CompareOrdinal((entries[i - 2] as SelectionResolver).ExitPciture, (entries[i] as SelectionResolver).ExitPciture) > 0)
                     {
-                        IconType visible = activeUri[i - 2];
-                        activeUri[i - 2] = activeUri[i];
-                        activeUri[i] = visible;
-                        visible = activeUri[i - 1];
-                        activeUri[i - 1] = activeUri[i + 1];
-                        activeUri[i + 1] = visible;
-                        num = true;
+                        IconType visible = entries[i - 2];
+                        entries[i - 2] = entries[i];
+                        entries[i] = visible;
+                        visible = entries[i - 1];
+                        entries[i - 1] = entries[i + 1];
+                        entries[i + 1] = visible;
+                        swapped = true;
                     }
                 }
             }
         }
 
         //----------------------------
-        internal void EnablePage(int activeUri)
+        internal void EnablePage(int chunkSize)
         {
-            ProjectCollection activeUri2 = this.activeUri[DomainList.nextCancel] as ProjectCollection;
+            ProjectCollection entries = this.root[DomainList.nextCancel] as ProjectCollection;
 
-            int num = activeUri2.LoadDirectory / 2;
+            int pairCount = entries.LoadDirectory / 2;
 
-            List<XmlFile> activeUri3 = new List<XmlFile>();
-            List<XmlFile> respectEvent = new List<XmlFile>();
+            List<XmlFile> level = new List<XmlFile>();
+            List<XmlFile> nextLevel = new List<XmlFile>();
             ProjectCollection translationContext = new ProjectCollection();
 
             // The list is expected to be sorted already, since each leaf's limits are taken from
             // its first and last entries.
             XmlFile customPicker = new XmlFile(new IconType[] { DomainList.nextCancel, translationContext });
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < pairCount; i++)
             {
-                // A new chunk starts every activeUri pairs. The finished chunk is closed with its
+                // A new chunk starts every chunkSize pairs. The finished chunk is closed with its
                 // limits before the next one begins.
-                if ((i != 0) && (i % activeUri == 0))
+                if ((i != 0) && (i % chunkSize == 0))
                 {
                     XmlFile xKanriSeisan = customPicker;
                     // The limits are the first key (index 0) and the last key of the chunk.
                     xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 2] });
 
-                    activeUri3.Add(customPicker);
+                    level.Add(customPicker);
 
                     translationContext = new ProjectCollection();
                     customPicker = new XmlFile(new IconType[] { DomainList.nextCancel, translationContext });
                 }
 
-                translationContext.ConnectFunction(activeUri2[2 * i]);
-                translationContext.ConnectFunction(activeUri2[2 * i + 1]);
+                translationContext.ConnectFunction(entries[2 * i]);
+                translationContext.ConnectFunction(entries[2 * i + 1]);
             }
 
-            // The last chunk is closed after the loop because it may hold fewer than activeUri
+            // The last chunk is closed after the loop because it may hold fewer than chunkSize
             // pairs.
             XmlFile hookedEvent = customPicker;
             hookedEvent[DomainList.colorID] = new ProjectCollection(new IconType[] { translationContext[0], translationContext[translationContext.LoadDirectory - 2] });
 
-            activeUri3.Add(customPicker);
+            level.Add(customPicker);
 
             // Each pass groups the current level into parents until a single node is left. With
             // only one leaf, that leaf itself becomes the root.
-            while (activeUri3.Count > 1)
+            while (level.Count > 1)
             {
                 ProjectCollection bookmarkElement = new ProjectCollection();
                 customPicker = new XmlFile(new IconType[] { DomainList.pathInstance, bookmarkElement });
 
-                for (int i = 0; i < activeUri3.Count; i++)
+                for (int i = 0; i < level.Count; i++)
                 {
-                    if ((i != 0) && (i % activeUri == 0))
+                    if ((i != 0) && (i % chunkSize == 0))
                     {
                         PaneScope pane1 = bookmarkElement[0] as PaneScope;
                         ProjectCollection eventSubscription1 = pane1[DomainList.colorID] as ProjectCollection;
@@ -450,18 +450,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // child's upper limit.
                         xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { itemExtractor1, itemExtractor });
 
-                        respectEvent.Add(customPicker);
+                        nextLevel.Add(customPicker);
 
                         customPicker = null;
 
-                        if (i < activeUri3.Count)
+                        if (i < level.Count)
                         {
                             bookmarkElement = new ProjectCollection();
                             customPicker = new XmlFile(new IconType[] { DomainList.pathInstance, bookmarkElement });
                         }
                     }
 
-                    bookmarkElement.ConnectFunction(activeUri3[i]);
+                    bookmarkElement.ConnectFunction(level[i]);
                 }
 
                 // This closes the final, possibly partial group of the level.
@@ -478,15 +478,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     XmlFile xKanriSeisan = customPicker;
                     xKanriSeisan[DomainList.colorID] = new ProjectCollection(new IconType[] { itemExtractor1, itemExtractor });
 
-                    respectEvent.Add(customPicker);
+                    nextLevel.Add(customPicker);
                 }
 
-                activeUri3 = respectEvent;
+                level = nextLevel;
 
-                respectEvent = new List<XmlFile>();
+                nextLevel = new List<XmlFile>();
             }
             // The rebuilt root replaces the old root, including any flat list it held.
-            this.activeUri = activeUri3[0];
+            this.root = level[0];
         }
     }
     #endregion
@@ -500,7 +500,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class BookmarkSettings
     {
-        private PaneScope activeUri;
+        private PaneScope root;
         internal BookmarkSettings()
         {
             // The single starting leaf has both limits at 0, so the first inserts widen them from
@@ -516,36 +516,36 @@ namespace IXVAVIK.Applications.PDFXplorer
             ProjectCollection localServices = new ProjectCollection();
             localServices.ConnectFunction(customPicker);
 
-            activeUri = new XmlFile();
-            activeUri[DomainList.pathInstance] = localServices;
+            root = new XmlFile();
+            root[DomainList.pathInstance] = localServices;
         }
 
-        internal BookmarkSettings(PaneScope activeUri)
+        internal BookmarkSettings(PaneScope root)
         {
-            this.activeUri = activeUri;
+            this.root = root;
         }
 
         internal PaneScope ListImage
         {
-            get { return this.activeUri; }
+            get { return this.root; }
         }
         //----------------------------
 
-        internal void AllocateDockingPane(int activeUri, IconType firstNames)
+        internal void AllocateDockingPane(int key, IconType value)
         {
             // A flat list on the root takes priority over the children, as in the name tree.
-            if (this.activeUri[DomainList.rootUserData] != null)
+            if (this.root[DomainList.rootUserData] != null)
             {
-                BuildAssembly(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri, firstNames);
+                BuildAssembly(this.root[DomainList.rootUserData] as ProjectCollection, key, value);
                 return;
             }
 
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
-            List<PaneScope> items = PublishTreeNode(column, activeUri);
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
+            List<PaneScope> items = PublishTreeNode(column, key);
 
             // Limits on the whole path are widened before the insert so that later lookups can
             // reach the key.
-            AttachToolbar(items, activeUri);
+            AttachToolbar(items, key);
 
             PaneScope pane = items[items.Count - 1];
             ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
@@ -556,48 +556,48 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 pane[DomainList.rootUserData] = scopedEvent;
             }
-            BuildAssembly(scopedEvent, activeUri, firstNames);
+            BuildAssembly(scopedEvent, key, value);
         }
 
-        internal void DisconnectFile(int activeUri)
+        internal void DisconnectFile(int key)
         {
-            if (this.activeUri[DomainList.rootUserData] != null)
+            if (this.root[DomainList.rootUserData] != null)
             {
-                AllocateSymbol(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri);
+                AllocateSymbol(this.root[DomainList.rootUserData] as ProjectCollection, key);
                 return;
             }
 
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
 
             // The last entry is null when no range contains the number, and the removal then does
             // nothing.
-            List<PaneScope> items = CloseReference(column, activeUri);
+            List<PaneScope> items = CloseReference(column, key);
             PaneScope pane = items[items.Count - 1];
             if (pane == null)
                 return;
 
             ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
-            AllocateSymbol(scopedEvent, activeUri);
+            AllocateSymbol(scopedEvent, key);
         }
 
-        internal IconType FormatNetwork(int activeUri)
+        internal IconType FormatNetwork(int key)
         {
             IconType visible = null;
 
-            if (this.activeUri[DomainList.rootUserData] != null)
+            if (this.root[DomainList.rootUserData] != null)
             {
-                visible = ShowToolbox(this.activeUri[DomainList.rootUserData] as ProjectCollection, activeUri);
+                visible = ShowToolbox(this.root[DomainList.rootUserData] as ProjectCollection, key);
                 return visible;
             }
-            ProjectCollection column = this.activeUri[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection column = this.root[DomainList.pathInstance] as ProjectCollection;
 
-            List<PaneScope> items = CloseReference(column, activeUri);
+            List<PaneScope> items = CloseReference(column, key);
             PaneScope pane = items[items.Count - 1];
 
             if (pane != null)
             {
                 ProjectCollection scopedEvent = pane[DomainList.rootUserData] as ProjectCollection;
-                visible = ShowToolbox(scopedEvent, activeUri);
+                visible = ShowToolbox(scopedEvent, key);
             }
             return visible;
         }
@@ -607,69 +607,69 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// existing ones. For example, inserting 5 into 3, 5, 8 lands at key index 4. Key and value
         /// go in together.
         /// </summary>
-        private void BuildAssembly(ProjectCollection activeUri, int firstNames, IconType sessionToken)
+        private void BuildAssembly(ProjectCollection entries, int key, IconType value)
         {
-            int num = 0;
+            int index = 0;
 
             while (true)
             {
-                if (num >= activeUri.LoadDirectory)
+                if (index >= entries.LoadDirectory)
                     break;
 
-                ContextHelper contextHelper = activeUri[num] as ContextHelper;
-                if (contextHelper.ExitPciture > firstNames)
+                ContextHelper contextHelper = entries[index] as ContextHelper;
+                if (contextHelper.ExitPciture > key)
                     break;
 
-                num += 2;
+                index += 2;
             }
-            activeUri.RebuildPlugin(num, new ContextHelper(firstNames));
-            activeUri.RebuildPlugin(num + 1, sessionToken);
+            entries.RebuildPlugin(index, new ContextHelper(key));
+            entries.RebuildPlugin(index + 1, value);
         }
 
         /// <summary>
-        /// Only the first equal key is removed, value first, so index num still holds the key. An
+        /// Only the first equal key is removed, value first, so index i still holds the key. An
         /// absent number changes nothing.
         /// </summary>
-        private void AllocateSymbol(ProjectCollection activeUri, int firstNames)
+        private void AllocateSymbol(ProjectCollection entries, int key)
         {
-            int num = 0;
+            int i = 0;
 
             while (true)
             {
-                if (num >= activeUri.LoadDirectory)
+                if (i >= entries.LoadDirectory)
                     break;
 
-                ContextHelper contextHelper = activeUri[num] as ContextHelper;
-                if (contextHelper.ExitPciture == firstNames)
+                ContextHelper contextHelper = entries[i] as ContextHelper;
+                if (contextHelper.ExitPciture == key)
                 {
-                    activeUri.SplitDomain(num + 1);
-                    activeUri.SplitDomain(num);
+                    entries.SplitDomain(i + 1);
+                    entries.SplitDomain(i);
                     return;
                 }
 
-                num += 2;
+                i += 2;
             }
         }
 
-        private IconType ShowToolbox(ProjectCollection activeUri, int firstNames)
+        private IconType ShowToolbox(ProjectCollection entries, int key)
         {
             IconType visible = null;
-            for (int i = 0; i < activeUri.LoadDirectory; i = i + 2)
+            for (int i = 0; i < entries.LoadDirectory; i = i + 2)
             {
-                ContextHelper contextHelper = activeUri[i] as ContextHelper;
-                if (contextHelper.ExitPciture == firstNames)
+                ContextHelper contextHelper = entries[i] as ContextHelper;
+                if (contextHelper.ExitPciture == key)
                 {
-                    visible = activeUri[i + 1];
+                    visible = entries[i + 1];
                     break;
                 }
             }
             return visible;
         }
 
-        private List<PaneScope> PublishTreeNode(ProjectCollection activeUri, int firstNames)
+        private List<PaneScope> PublishTreeNode(ProjectCollection children, int key)
         {
             List<PaneScope> items = new List<PaneScope>();
-            PublishTreeNode(activeUri, firstNames, items);
+            PublishTreeNode(children, key, items);
             return items;
         }
 
@@ -677,31 +677,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Picks the first child whose upper limit is at least the number, or the last child when
         /// the number is above all of them.
         /// </summary>
-        private void PublishTreeNode(ProjectCollection activeUri, int firstNames, List<PaneScope> sessionToken)
+        private void PublishTreeNode(ProjectCollection children, int key, List<PaneScope> path)
         {
             PaneScope pane = null;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            for (int i = 0; i < children.LoadDirectory; i++)
             {
                 pane = null;
-                PaneScope pane1 = activeUri[i] as PaneScope;
+                PaneScope pane1 = children[i] as PaneScope;
                 ProjectCollection eventSubscription = pane1[DomainList.colorID] as ProjectCollection;
                 // ExitPciture is cast to int here. The lower limit is read but not used in this
                 // choice.
                 int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
                 int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
 
-                if (firstNames <= visible1)
+                if (key <= visible1)
                     pane = pane1;
-                else if (i == activeUri.LoadDirectory - 1)
+                else if (i == children.LoadDirectory - 1)
                     pane = pane1;
 
                 if (pane != null)
                 {
-                    sessionToken.Add(pane);
+                    path.Add(pane);
                     ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
                     if (triangleHandles != null)
-                        PublishTreeNode(triangleHandles, firstNames, sessionToken);
+                        PublishTreeNode(triangleHandles, key, path);
 
                     return;
                 }
@@ -712,63 +712,63 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A limit is changed and EditStub is set only when the number falls outside the current
         /// range.
         /// </summary>
-        private void AttachToolbar(List<PaneScope> activeUri, int firstNames)
+        private void AttachToolbar(List<PaneScope> path, int key)
         {
-            for (int i = 0; i < activeUri.Count; i++)
+            for (int i = 0; i < path.Count; i++)
             {
-                ProjectCollection eventSubscription = activeUri[i][DomainList.colorID] as ProjectCollection;
+                ProjectCollection eventSubscription = path[i][DomainList.colorID] as ProjectCollection;
                 int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
                 int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
 
-                if (firstNames < visible)
+                if (key < visible)
                 {
-                    (eventSubscription[0] as ContextHelper).ExitPciture = firstNames;
+                    (eventSubscription[0] as ContextHelper).ExitPciture = key;
 
                     eventSubscription.EditStub = true;
                 }
 
-                if (firstNames > visible1)
+                if (key > visible1)
                 {
-                    (eventSubscription[1] as ContextHelper).ExitPciture = firstNames;
+                    (eventSubscription[1] as ContextHelper).ExitPciture = key;
 
                     eventSubscription.EditStub = true;
                 }
             }
         }
 
-        private List<PaneScope> CloseReference(ProjectCollection activeUri, int firstNames)
+        private List<PaneScope> CloseReference(ProjectCollection children, int key)
         {
             List<PaneScope> items = new List<PaneScope>();
-            CloseReference(activeUri, firstNames, items);
+            CloseReference(children, key, items);
             return items;
         }
 
-        private void CloseReference(ProjectCollection activeUri, int firstNames, List<PaneScope> sessionToken)
+        private void CloseReference(ProjectCollection children, int key, List<PaneScope> path)
         {
             bool checkOut = false;
 
-            for (int i = 0; i < activeUri.LoadDirectory; i++)
+            for (int i = 0; i < children.LoadDirectory; i++)
             {
-                PaneScope pane = activeUri[i] as PaneScope;
+                PaneScope pane = children[i] as PaneScope;
                 ProjectCollection eventSubscription = pane[DomainList.colorID] as ProjectCollection;
                 int visible = (int)(eventSubscription[0] as ContextHelper).ExitPciture;
                 int visible1 = (int)(eventSubscription[1] as ContextHelper).ExitPciture;
 
                 // Both limits are inclusive. Children that do not contain the number are skipped.
-                if ((firstNames < visible) || (firstNames > visible1))
+                if ((key < visible) || (key > visible1))
                     continue;
 
-                sessionToken.Add(pane);
+                path.Add(pane);
                 ProjectCollection triangleHandles = pane[DomainList.pathInstance] as ProjectCollection;
                 if (triangleHandles != null)
-                    CloseReference(triangleHandles, firstNames, sessionToken);
+                    CloseReference(triangleHandles, key, path);
 
                 checkOut = true;
                 break;
             }
 
             if (checkOut == false)
-                sessionToken.Add(null);
+                path.Add(null);
         }
     }
 
