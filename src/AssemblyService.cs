@@ -59,14 +59,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Reads one uint then one ushort in that order. The truncation flag is only computed when the
     /// declared length passes the threshold.
     /// </summary>
-    internal static AssemblyService GenerateNetwork(System.IO.Stream activeUri, uint firstNames){
-      long start  = activeUri.Position;
+    internal static AssemblyService GenerateNetwork(System.IO.Stream input, uint length){
+      long start  = input.Position;
       AssemblyService result = new AssemblyService();
-      if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1683043)){
-        result.EditMemory =  (start + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683047);
+      if (length > LineTableEditorAttribute.AllocateDockingPane(1683043)){
+        result.EditMemory =  (start + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683047);
       }
-      result.nextNames  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.uriHeader  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+      result.nextNames  = ToolboxScope.CloseDeployment(input, ref result.timerInitialized);
+      result.uriHeader  = ToolboxScope.DisableDevice(input, ref result.timerInitialized);
       return result;
     }
     #endregion

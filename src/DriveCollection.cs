@@ -357,33 +357,33 @@ namespace IXVAVIK.Applications.PDFXplorer
             set { rootCaption = value; }
         }
         /// <summary>
-        /// This reads a glyph-naming table that starts at the stream's current position. firstNames
+        /// This reads a glyph-naming table that starts at the stream's current position. length
         /// is the table length and sessionToken is the number of glyphs to name. The result is
         /// always non-null and holds one name per glyph.
         /// </summary>
-        internal static DriveCollection GenerateNetwork(Stream activeUri, uint firstNames, int sessionToken)
+        internal static DriveCollection GenerateNetwork(Stream input, uint length, int sessionToken)
         {
-            long position = activeUri.Position;
+            long position = input.Position;
             DriveCollection driveCollection = new DriveCollection();
             // For a non-trivial table length, this checks whether the table would run past the end
             // of the stream from the current position. The result is recorded in EditMemory before
             // anything is read.
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1683636))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1683636))
             {
-                driveCollection.EditMemory = (position + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683640);
+                driveCollection.EditMemory = (position + length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683640);
             }
             // The header fields are read in the order they are laid out in the table, and the
             // order must not change. Each read updates timerInitialized, which later loops use to
             // detect a failed or exhausted read.
-            driveCollection.nextNames = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.windowHeader = ToolboxScope.ViewSolution(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.outputSet = ToolboxScope.AllocatePath(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.childWrapper = ToolboxScope.AllocatePath(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.windowCollection = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.firstAddress = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.windowCache = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.rootCancel = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
-            driveCollection.containerEnabled = ToolboxScope.CloseDeployment(activeUri, ref driveCollection.timerInitialized);
+            driveCollection.nextNames = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
+            driveCollection.windowHeader = ToolboxScope.ViewSolution(input, ref driveCollection.timerInitialized);
+            driveCollection.outputSet = ToolboxScope.AllocatePath(input, ref driveCollection.timerInitialized);
+            driveCollection.childWrapper = ToolboxScope.AllocatePath(input, ref driveCollection.timerInitialized);
+            driveCollection.windowCollection = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
+            driveCollection.firstAddress = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
+            driveCollection.windowCache = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
+            driveCollection.rootCancel = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
+            driveCollection.containerEnabled = ToolboxScope.CloseDeployment(input, ref driveCollection.timerInitialized);
             // One name slot is allocated per glyph, as given by the caller. Every branch below
             // writes only indexes below this length.
             driveCollection.SaveOptions = new string[sessionToken];
@@ -414,7 +414,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The glyph count stored in the table is capped at the caller's count. This keeps
                 // every i3 a valid index into SaveOptions, which has exactly sessionToken entries.
-                num82 = ToolboxScope.DisableDevice(activeUri, ref driveCollection.timerInitialized);
+                num82 = ToolboxScope.DisableDevice(input, ref driveCollection.timerInitialized);
                 if (num82 > sessionToken)
                 {
                     num82 = sessionToken;
@@ -422,7 +422,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 Dictionary<int, int> dictionary = new Dictionary<int, int>();
                 for (int i3 = LineTableEditorAttribute.AllocateDockingPane(1683692); i3 < num82; i3 += LineTableEditorAttribute.AllocateDockingPane(1683720))
                 {
-                    int num83 = ToolboxScope.DisableDevice(activeUri, ref driveCollection.timerInitialized);
+                    int num83 = ToolboxScope.DisableDevice(input, ref driveCollection.timerInitialized);
                     // This decides whether the index points into the standard set. Both constants
                     // bound that choice, so changing them must stay in step with the length of
                     // reasonList, or reasonList[num83] can go out of range.
@@ -453,8 +453,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Each stored name is a length value followed by that many ASCII bytes.
                     // ToggleMemory is reused as the read buffer, so only the first num84 bytes of
                     // it are valid for this name.
-                    int num84 = ToolboxScope.PrintProject(activeUri, ref driveCollection.timerInitialized);
-                    ToolboxScope.ConnectToolbar(activeUri, toggleMemory, LineTableEditorAttribute.AllocateDockingPane(1683724), num84, ref driveCollection.timerInitialized);
+                    int num84 = ToolboxScope.PrintProject(input, ref driveCollection.timerInitialized);
+                    ToolboxScope.ConnectToolbar(input, toggleMemory, LineTableEditorAttribute.AllocateDockingPane(1683724), num84, ref driveCollection.timerInitialized);
                     list.Add(Encoding.ASCII.GetString(toggleMemory, LineTableEditorAttribute.AllocateDockingPane(1683728), num84));
                 }
                 using (Dictionary<int, int>.Enumerator enumerator = dictionary.GetEnumerator())
@@ -478,7 +478,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // As in the branch above, the stored count is capped at sessionToken so that i4
                 // stays within SaveOptions.
-                num82 = ToolboxScope.DisableDevice(activeUri, ref driveCollection.timerInitialized);
+                num82 = ToolboxScope.DisableDevice(input, ref driveCollection.timerInitialized);
                 if (num82 > sessionToken)
                 {
                     num82 = sessionToken;
@@ -488,7 +488,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The value read from the font is added to the glyph's own position to give an
                     // index into the standard set. For example, a stored value of 2 at glyph 5
                     // selects reasonList[7].
-                    int num85 = ToolboxScope.PrintProject(activeUri, ref driveCollection.timerInitialized) + i4;
+                    int num85 = ToolboxScope.PrintProject(input, ref driveCollection.timerInitialized) + i4;
                     // Only results that pass these bounds are looked up. Other glyphs keep the
                     // empty string, which also keeps reasonList[num85] inside the array.
                     bool isStandard = num85 <= LineTableEditorAttribute.AllocateDockingPane(1683736)
