@@ -6,37 +6,37 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Loads a stream into a fresh model and limits OrderStream and BuildSymbol to at most 1.
     /// </summary>
     public class AspectSite : ImageLayout {
-        public AspectSite(string activeUri) {
+        public AspectSite(string path) {
             // FileShare.None keeps other writers and readers off the file while it is read; the
             // file is closed once Reduce returns.
-            using (FileStream fileStream = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.None)) {
+            using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None)) {
                 Reduce(fileStream);
             }
         }
 
-        public AspectSite(Stream activeUri) {
-            Reduce(activeUri);
+        public AspectSite(Stream input) {
+            Reduce(input);
         }
 
         /// <summary>
         /// The model is built from a copy of the input unless the input already is an OptionsSet,
         /// in which case that same instance is used without copying.
         /// </summary>
-        private void Reduce(Stream activeUri) {
+        private void Reduce(Stream input) {
             InsertActivator = new PcitureLayout();
             InsertActivator[DomainList.cancelMap] = DomainList.rootSyncObject;
 
-            if (activeUri is OptionsSet termsSelected) {
+            if (input is OptionsSet termsSelected) {
                 InsertActivator.ReplaceCommand = termsSelected;
             } else {
                 // Copies in 32 KB chunks until Read returns 0, so streams that return short reads
                 // still copy fully.
                 byte[] buffer = new byte[32 * 1024];
                 InsertActivator.ReplaceCommand = new OptionsSet();
-                int bytesCount = activeUri.Read(buffer, 0, buffer.Length);
+                int bytesCount = input.Read(buffer, 0, buffer.Length);
                 while (bytesCount > 0) {
                     InsertActivator.ReplaceCommand.Write(buffer, 0, bytesCount);
-                    bytesCount = activeUri.Read(buffer, 0, buffer.Length);
+                    bytesCount = input.Read(buffer, 0, buffer.Length);
                 }
 
                 // Rewinds the copy so the parser below starts at the first byte.
@@ -122,12 +122,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Peeks at the first eight bytes and seeks back, leaving the position unchanged when eight
         /// bytes were read.
         /// </summary>
-        internal static bool OrderEditor(Stream activeUri) {
+        internal static bool OrderEditor(Stream input) {
             byte[] pdfPattFormat = new byte[8];
-            int fileStreamSize = activeUri.Read(pdfPattFormat, 0, pdfPattFormat.Length);
+            int fileStreamSize = input.Read(pdfPattFormat, 0, pdfPattFormat.Length);
             // Seeks back a full eight bytes even if fewer were read, so a short stream ends up
             // before where it started or throws on a non-seekable stream.
-            long bakPosition = activeUri.Seek((long)-pdfPattFormat.Length, SeekOrigin.Current);
+            long bakPosition = input.Seek((long)-pdfPattFormat.Length, SeekOrigin.Current);
 
             bool variance = pdfPattFormat[0] == 0x30 && pdfPattFormat[1] == 0x30 && pdfPattFormat[2] == 0x31 && pdfPattFormat[3] == 0x30 && pdfPattFormat[4] == 0 && // null
                            pdfPattFormat[5] == 0x30 && pdfPattFormat[6] == 0x30 && pdfPattFormat[7] == 0x31

@@ -10,18 +10,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Declarations
 
-        private ProjectCollection activeUri;
+        private ProjectCollection panes;
 
         #endregion
 
         public AspectStack()
         {
-            activeUri = new ProjectCollection();
+            panes = new ProjectCollection();
         }
 
         #region Properties
 
-        internal ProjectCollection ListImage => activeUri;
+        internal ProjectCollection ListImage => panes;
 
         #endregion
 
@@ -31,11 +31,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Inserts only when PrintServer returns 0 for the item's pane; any other result drops
             // the item silently, so the two lists never drift apart.
-            if (activeUri.PrintServer(alternateImage.AllocateDockingPane) == 0)
+            if (panes.PrintServer(alternateImage.AllocateDockingPane) == 0)
             {
                 base.InsertItem(index, alternateImage);
 
-                activeUri.RebuildPlugin(index, alternateImage.AllocateDockingPane);
+                panes.RebuildPlugin(index, alternateImage.AllocateDockingPane);
             }
         }
 
@@ -44,7 +44,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The list slot is replaced first, then the matching pane slot at the same index.
             base.SetItem(index, alternateImage);
 
-            activeUri[index] = alternateImage.AllocateDockingPane;
+            panes[index] = alternateImage.AllocateDockingPane;
         }
 
         protected override void RemoveItem(int index)
@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             base.RemoveItem(index);
 
-            activeUri.UnregisterPane(removed.AllocateDockingPane);
+            panes.UnregisterPane(removed.AllocateDockingPane);
         }
 
         protected override void ClearItems()
@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Both lists are emptied together, leaving them at length zero.
             base.ClearItems();
 
-            activeUri.DisableEmulator();
+            panes.DisableEmulator();
         }
 
         #endregion
