@@ -7,98 +7,98 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Declarations
 
-        private RegistryTable activeUri;
+        private RegistryTable reader;
         /// <summary>
         /// Number of frames found in the file, fixed when the file is read.
         /// </summary>
-        private int firstNames;
+        private int frameCount;
         /// <summary>
         /// Index of the selected frame; -1 until the first selection, so any starting index counts
         /// as a change.
         /// </summary>
-        private int sessionToken;
+        private int frameIndex;
 
         #endregion
 
         #region Constructors
 
-        public DatabaseCollection(string activeUri) : this(activeUri, 0)
+        public DatabaseCollection(string path) : this(path, 0)
         { }
 
-        public DatabaseCollection(string activeUri, int firstNames)
+        public DatabaseCollection(string path, int frame)
         {
-            using (var stream = new System.IO.FileStream(activeUri, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+            using (var stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
-                Reduce(stream, firstNames);
+                Reduce(stream, frame);
             }
         }
 
-        public DatabaseCollection(System.IO.Stream activeUri) : this(activeUri, 0)
+        public DatabaseCollection(System.IO.Stream input) : this(input, 0)
         {
         }
 
-        public DatabaseCollection(System.IO.Stream activeUri, int firstNames)
+        public DatabaseCollection(System.IO.Stream input, int frame)
         {
-            Reduce(activeUri, firstNames);
+            Reduce(input, frame);
         }
 
         #endregion
 
         #region Methods
 
-        internal void Reduce(System.IO.Stream activeUri, int firstNames)
+        internal void Reduce(System.IO.Stream input, int frame)
         {
-            this.activeUri = new RegistryTable();
+            this.reader = new RegistryTable();
 
-            this.activeUri.PublishTreeNode(activeUri);
+            this.reader.PublishTreeNode(input);
 
             // The frame count is taken before selecting so the index can be clamped against it.
-            this.firstNames = this.activeUri.ShowToolbox.Count;
+            this.frameCount = this.reader.ShowToolbox.Count;
 
             // Resetting to -1 forces OpenDockingPane to load a frame even when the requested index
             // is 0.
-            sessionToken = -1;
+            frameIndex = -1;
 
             // Selecting a frame builds the picture object for this image.
-            OpenDockingPane = firstNames;
+            OpenDockingPane = frame;
         }
 
         #endregion
 
         #region Properties
 
-        public int DeleteIcon => firstNames;
+        public int DeleteIcon => frameCount;
 
         public int OpenDockingPane
         {
-            get => sessionToken; set
+            get => frameIndex; set
             {
                 // Setting the current index again does nothing, so the picture object is not
                 // rebuilt.
-                if (value != sessionToken)
+                if (value != frameIndex)
                 {
-                    sessionToken = value;
+                    frameIndex = value;
 
                     // Out-of-range indexes are clamped rather than refused: with 3 frames, 7
                     // becomes 2 and -4 becomes 0.
-                    if (sessionToken > activeUri.ShowToolbox.Count - 1)
+                    if (frameIndex > reader.ShowToolbox.Count - 1)
                     {
-                        sessionToken = activeUri.ShowToolbox.Count - 1;
+                        frameIndex = reader.ShowToolbox.Count - 1;
                     }
 
                     // Runs after the upper clamp, so with zero frames the index ends at 0 and the
                     // lookup below receives index 0.
-                    if (sessionToken < 0)
+                    if (frameIndex < 0)
                     {
-                        sessionToken = 0;
+                        frameIndex = 0;
                     }
 
-                    var frame = activeUri.ShowToolbox[sessionToken];
+                    var frame = reader.ShowToolbox[frameIndex];
 
                     var width = frame.CloseReference;
                     var height = frame.FormatTreeNode;
 
-                    // A frame with zero width or height is refused, and sessionToken has already
+                    // A frame with zero width or height is refused, and frameIndex has already
                     // been changed to its index.
                     if ((width * height) == 0)
                     {
@@ -142,15 +142,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         #endregion
 
-        internal static bool CopyIcon(System.IO.Stream activeUri)
+        internal static bool CopyIcon(System.IO.Stream input)
         {
             // The position is saved and restored so the probe leaves the stream where it found it,
             // whatever AttachToolbar reads.
-            var position = activeUri.Position;
+            var position = input.Position;
 
-            var isDatabase = RegistryTable.AttachToolbar(activeUri);
+            var isDatabase = RegistryTable.AttachToolbar(input);
 
-            activeUri.Position = position;
+            input.Position = position;
 
             return isDatabase;
         }
