@@ -12,29 +12,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal const uint sessionToken = 0xffff;
 
         /// <summary>
-        /// Tries each candidate id in sessionToken in order and returns the first entry that
+        /// Tries each candidate id in candidates in order and returns the first entry that
         /// matches, so earlier candidates win over later ones. If none match, three fixed ids are
-        /// tried in turn, and only then do the outputs fall back to defaults. firstNames selects
+        /// tried in turn, and only then do the outputs fall back to defaults. registry selects
         /// which of the two registries is searched.
         /// </summary>
-        internal static bool FormatNetwork(DomainProvider activeUri, uint firstNames, uint[] sessionToken, uint outputAvailable, out uint categoryAvailable, out uint lastSyncObject)
+        internal static bool FormatNetwork(DomainProvider font, uint registry, uint[] candidates, uint candidateCount, out uint categoryAvailable, out uint lastSyncObject)
         {
             AspectManager rendering;
-            if ((int)firstNames != LineTableEditorAttribute.AllocateDockingPane(1520787))
-                rendering = activeUri.ReduceVector.HideReference;
+            if ((int)registry != LineTableEditorAttribute.AllocateDockingPane(1520787))
+                rendering = font.ReduceVector.HideReference;
             else
-                rendering = activeUri.TestRegistry.HideReference;
+                rendering = font.TestRegistry.HideReference;
 
             // Candidates form the outer loop and entries the inner loop, so the order of the
             // candidates, not the order of the entries, sets the priority.
-            for (uint i = (uint)LineTableEditorAttribute.AllocateDockingPane(1520791); i < outputAvailable; i += (uint)LineTableEditorAttribute.AllocateDockingPane(1520807))
+            for (uint i = (uint)LineTableEditorAttribute.AllocateDockingPane(1520791); i < candidateCount; i += (uint)LineTableEditorAttribute.AllocateDockingPane(1520807))
             {
                 for (uint j = (uint)LineTableEditorAttribute.AllocateDockingPane(1520795); j < rendering.UpdateMemory.Length; j += (uint)LineTableEditorAttribute.AllocateDockingPane(1520803))
                 {
-                    if ((uint)(int)rendering.UpdateMemory[j].DeployQueue == sessionToken[i])
+                    if ((uint)(int)rendering.UpdateMemory[j].DeployQueue == candidates[i])
                     {
                         categoryAvailable = j;
-                        lastSyncObject = sessionToken[i];
+                        lastSyncObject = candidates[i];
                         return LineTableEditorAttribute.AllocateDockingPane(1520799) != 0;
                     }
                 }
@@ -76,28 +76,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Searches the device list of one entry for the first device whose id is in
-        /// outputAvailable, taking candidates in order, and then falls back to one fixed id. The
-        /// search runs only when the sessionToken test passes; otherwise the default result is
-        /// returned. sessionToken must be a valid index into UpdateMemory, because it is not
+        /// candidates, taking candidates in order, and then falls back to one fixed id. The
+        /// search runs only when the entry test passes; otherwise the default result is
+        /// returned. entry must be a valid index into UpdateMemory, because it is not
         /// range-checked here.
         /// </summary>
-        internal static bool BuildAssembly(DomainProvider activeUri, uint firstNames, uint sessionToken, uint[] outputAvailable, uint categoryAvailable, out uint lastSyncObject)
+        internal static bool BuildAssembly(DomainProvider font, uint registry, uint entry, uint[] candidates, uint categoryAvailable, out uint lastSyncObject)
         {
-            if ((((int)sessionToken == LineTableEditorAttribute.AllocateDockingPane(1520883)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1520887))
+            if ((((int)entry == LineTableEditorAttribute.AllocateDockingPane(1520883)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1520887))
             {
-                AspectManager rendering = ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1520891)) ? activeUri.TestRegistry.HideReference : activeUri.ReduceVector.HideReference;
+                AspectManager rendering = ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1520891)) ? font.TestRegistry.HideReference : font.ReduceVector.HideReference;
                 for (uint i = (uint)LineTableEditorAttribute.AllocateDockingPane(1520895); i < categoryAvailable; i += (uint)LineTableEditorAttribute.AllocateDockingPane(1520911))
-                    for (uint j = (uint)LineTableEditorAttribute.AllocateDockingPane(1520899); j < rendering.UpdateMemory[sessionToken].DisableForm.DetachVector; j += (uint)LineTableEditorAttribute.AllocateDockingPane(1520907))
+                    for (uint j = (uint)LineTableEditorAttribute.AllocateDockingPane(1520899); j < rendering.UpdateMemory[entry].DisableForm.DetachVector; j += (uint)LineTableEditorAttribute.AllocateDockingPane(1520907))
                     {
-                        if ((uint)(int)rendering.UpdateMemory[sessionToken].DisableForm.ListDevice[j].ResolveDevice == outputAvailable[i])
+                        if ((uint)(int)rendering.UpdateMemory[entry].DisableForm.ListDevice[j].ResolveDevice == candidates[i])
                         {
                             lastSyncObject = j;
                             return LineTableEditorAttribute.AllocateDockingPane(1520903) != 0;
                         }
                     }
-                for (uint j = (uint)LineTableEditorAttribute.AllocateDockingPane(1520915); j < rendering.UpdateMemory[sessionToken].DisableForm.DetachVector; j += (uint)LineTableEditorAttribute.AllocateDockingPane(1520927))
+                for (uint j = (uint)LineTableEditorAttribute.AllocateDockingPane(1520915); j < rendering.UpdateMemory[entry].DisableForm.DetachVector; j += (uint)LineTableEditorAttribute.AllocateDockingPane(1520927))
                 {
-                    if ((int)rendering.UpdateMemory[sessionToken].DisableForm.ListDevice[j].ResolveDevice == LineTableEditorAttribute.AllocateDockingPane(1520919))
+                    if ((int)rendering.UpdateMemory[entry].DisableForm.ListDevice[j].ResolveDevice == LineTableEditorAttribute.AllocateDockingPane(1520919))
                     {
                         lastSyncObject = j;
                         return LineTableEditorAttribute.AllocateDockingPane(1520923) != 0;
@@ -114,30 +114,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// categoryAvailable and returns its index into Rebuild. Both indices are range-checked
         /// before the device is read.
         /// </summary>
-        internal static bool AllocateSymbol(DomainProvider activeUri, uint firstNames, uint sessionToken, uint outputAvailable, uint categoryAvailable, out uint lastSyncObject)
+        internal static bool AllocateSymbol(DomainProvider font, uint registry, uint entry, uint device, uint categoryAvailable, out uint lastSyncObject)
         {
             AspectManager rendering = null;
             ToolboxFactory toolboxFactory = null;
-            if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1520939))
+            if ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1520939))
             {
-                rendering = activeUri.TestRegistry.HideReference;
-                toolboxFactory = activeUri.TestRegistry.DeleteClient;
+                rendering = font.TestRegistry.HideReference;
+                toolboxFactory = font.TestRegistry.DeleteClient;
             }
-            else if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1520943))
+            else if ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1520943))
             {
-                rendering = activeUri.ReduceVector.HideReference;
-                toolboxFactory = activeUri.ReduceVector.DeleteClient;
+                rendering = font.ReduceVector.HideReference;
+                toolboxFactory = font.ReduceVector.DeleteClient;
             }
 
             bool isValid;
-            if ((sessionToken >= (uint)LineTableEditorAttribute.AllocateDockingPane(1520947)) && (sessionToken < rendering.UpdateMemory.Length) && (outputAvailable >= (uint)LineTableEditorAttribute.AllocateDockingPane(1520951)))
-                isValid = outputAvailable < rendering.UpdateMemory[sessionToken].DisableForm.ListDevice.Length;
+            if ((entry >= (uint)LineTableEditorAttribute.AllocateDockingPane(1520947)) && (entry < rendering.UpdateMemory.Length) && (device >= (uint)LineTableEditorAttribute.AllocateDockingPane(1520951)))
+                isValid = device < rendering.UpdateMemory[entry].DisableForm.ListDevice.Length;
             else
                 isValid = (byte)LineTableEditorAttribute.AllocateDockingPane(1520955) != 0;
 
             if (isValid)
             {
-                TemplateScope codec = rendering.UpdateMemory[sessionToken].DisableForm.ListDevice[outputAvailable].ResolveServer;
+                TemplateScope codec = rendering.UpdateMemory[entry].DisableForm.ListDevice[device].ResolveServer;
 
                 // A device may have no codec list; that case falls through to the default result.
                 if (codec.JoinEditor != null)
@@ -163,27 +163,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Linear search of Rebuild; the first codec with a matching PrintResource wins if ids
         /// repeat.
         /// </summary>
-        internal static bool ShowToolbox(DomainProvider activeUri, uint firstNames, uint sessionToken, out uint outputAvailable)
+        internal static bool ShowToolbox(DomainProvider font, uint registry, uint id, out uint index)
         {
-            ToolboxFactory toolboxFactory = ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1520979)) ? activeUri.TestRegistry.DeleteClient : activeUri.ReduceVector.DeleteClient;
+            ToolboxFactory toolboxFactory = ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1520979)) ? font.TestRegistry.DeleteClient : font.ReduceVector.DeleteClient;
 
             var codecCount = toolboxFactory.Rebuild.Length;
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1520983); i < codecCount; i += LineTableEditorAttribute.AllocateDockingPane(1520991))
             {
-                if (sessionToken == (uint)(int)toolboxFactory.Rebuild[i].PrintResource)
+                if (id == (uint)(int)toolboxFactory.Rebuild[i].PrintResource)
                 {
-                    outputAvailable = (uint)i;
+                    index = (uint)i;
                     return LineTableEditorAttribute.AllocateDockingPane(1520987) != 0;
                 }
             }
 
-            outputAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(1520995);
+            index = (uint)LineTableEditorAttribute.AllocateDockingPane(1520995);
             return LineTableEditorAttribute.AllocateDockingPane(1520999) != 0;
         }
 
-        internal static uint PublishTreeNode(DomainProvider activeUri, uint firstNames)
+        internal static uint PublishTreeNode(DomainProvider font, uint registry)
         {
-            BitmapLayout memory = ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521003)) ? activeUri.TestRegistry.CopyCommand : activeUri.ReduceVector.CopyCommand;
+            BitmapLayout memory = ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521003)) ? font.TestRegistry.CopyCommand : font.ReduceVector.CopyCommand;
             return memory.SplitNode;
         }
 
@@ -191,13 +191,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// An out-of-range index returns the single static array shared by every caller, so callers
         /// must not write into the array they get back.
         /// </summary>
-        internal static ushort[] AttachToolbar(DomainProvider activeUri, uint firstNames, uint sessionToken, uint outputAvailable)
+        internal static ushort[] AttachToolbar(DomainProvider font, uint registry, uint codec, uint outputAvailable)
         {
-            ToolboxFactory toolboxFactory = ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521007)) ? activeUri.TestRegistry.DeleteClient : activeUri.ReduceVector.DeleteClient;
-            return sessionToken < toolboxFactory.Rebuild.Length ? toolboxFactory.Rebuild[sessionToken].CheckDrive.HideGroup : OutlineStack.outputAvailable;
+            ToolboxFactory toolboxFactory = ((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521007)) ? font.TestRegistry.DeleteClient : font.ReduceVector.DeleteClient;
+            return codec < toolboxFactory.Rebuild.Length ? toolboxFactory.Rebuild[codec].CheckDrive.HideGroup : OutlineStack.outputAvailable;
         }
 
-        internal static bool CloseReference(DomainProvider activeUri, uint firstNames, int[] sessionToken, ref uint outputAvailable, out uint categoryAvailable)
+        internal static bool CloseReference(DomainProvider font, uint registry, int[] sessionToken, ref uint outputAvailable, out uint categoryAvailable)
         {
             categoryAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(1521011);
             return LineTableEditorAttribute.AllocateDockingPane(1521015) != 0;
@@ -207,23 +207,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Reads the codec reference of one device; when the entry or device index is out of range,
         /// both outputs take defaults. The return value depends only on categoryAvailable.
         /// </summary>
-        internal static bool FormatTreeNode(DomainProvider activeUri, uint firstNames, uint sessionToken, uint outputAvailable, out uint categoryAvailable, out uint lastSyncObject)
+        internal static bool FormatTreeNode(DomainProvider font, uint registry, uint entry, uint device, out uint categoryAvailable, out uint lastSyncObject)
         {
-            ToolboxFactory toolboxFactory = (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521019)) ? activeUri.TestRegistry.DeleteClient : activeUri.ReduceVector.DeleteClient);
-            AspectManager rendering = (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521023)) ? activeUri.TestRegistry.HideReference : activeUri.ReduceVector.HideReference);
+            ToolboxFactory toolboxFactory = (((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521019)) ? font.TestRegistry.DeleteClient : font.ReduceVector.DeleteClient);
+            AspectManager rendering = (((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521023)) ? font.TestRegistry.HideReference : font.ReduceVector.HideReference);
             TemplateScope codec = null;
 
-            bool hasEntry = (sessionToken >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521027))
-                ? sessionToken < rendering.UpdateMemory.Length
+            bool hasEntry = (entry >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521027))
+                ? entry < rendering.UpdateMemory.Length
                 : (byte)LineTableEditorAttribute.AllocateDockingPane(1521031) != 0;
             if (hasEntry)
             {
-                bool hasDevice = (outputAvailable >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521035))
-                    ? outputAvailable < rendering.UpdateMemory[sessionToken].DisableForm.ListDevice.Length
+                bool hasDevice = (device >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521035))
+                    ? device < rendering.UpdateMemory[entry].DisableForm.ListDevice.Length
                     : (byte)LineTableEditorAttribute.AllocateDockingPane(1521039) != 0;
                 if (hasDevice)
                 {
-                    codec = rendering.UpdateMemory[sessionToken].DisableForm.ListDevice[outputAvailable].ResolveServer;
+                    codec = rendering.UpdateMemory[entry].DisableForm.ListDevice[device].ResolveServer;
                 }
             }
 
@@ -248,26 +248,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// own CloseNetwork codec when the device index is out of range. Existing keys are
         /// overwritten.
         /// </summary>
-        internal static void OrderStream(DomainProvider activeUri, uint firstNames, uint sessionToken, uint outputAvailable, Dictionary<int, int> categoryAvailable)
+        internal static void OrderStream(DomainProvider font, uint registry, uint entry, uint device, Dictionary<int, int> categoryAvailable)
         {
-            ToolboxFactory toolboxFactory = (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521067)) ? activeUri.TestRegistry.DeleteClient : activeUri.ReduceVector.DeleteClient);
-            AspectManager rendering = (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1521071)) ? activeUri.TestRegistry.HideReference : activeUri.ReduceVector.HideReference);
+            ToolboxFactory toolboxFactory = (((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521067)) ? font.TestRegistry.DeleteClient : font.ReduceVector.DeleteClient);
+            AspectManager rendering = (((int)registry == LineTableEditorAttribute.AllocateDockingPane(1521071)) ? font.TestRegistry.HideReference : font.ReduceVector.HideReference);
             TemplateScope codec = null;
 
-            bool hasEntry = (sessionToken >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521075))
-                ? sessionToken < rendering.UpdateMemory.Length
+            bool hasEntry = (entry >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521075))
+                ? entry < rendering.UpdateMemory.Length
                 : (byte)LineTableEditorAttribute.AllocateDockingPane(1521079) != 0;
             if (hasEntry)
             {
-                bool hasDevice = (outputAvailable >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521083))
-                    ? outputAvailable < rendering.UpdateMemory[sessionToken].DisableForm.ListDevice.Length
+                bool hasDevice = (device >= (uint)LineTableEditorAttribute.AllocateDockingPane(1521083))
+                    ? device < rendering.UpdateMemory[entry].DisableForm.ListDevice.Length
                     : (byte)LineTableEditorAttribute.AllocateDockingPane(1521087) != 0;
                 if (hasDevice)
                 {
-                    codec = rendering.UpdateMemory[sessionToken].DisableForm.ListDevice[outputAvailable].ResolveServer;
+                    codec = rendering.UpdateMemory[entry].DisableForm.ListDevice[device].ResolveServer;
                 }
                 else
-                    codec = rendering.UpdateMemory[sessionToken].DisableForm.CloseNetwork;
+                    codec = rendering.UpdateMemory[entry].DisableForm.CloseNetwork;
             }
 
             if (codec != null)
@@ -287,58 +287,58 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns early without building anything when firstNames fails the range test against
         /// SplitNode.
         /// </summary>
-        internal static bool BuildSymbol(DomainProvider activeUri, int firstNames, int[] sessionToken, int outputAvailable, int categoryAvailable, bool lastSyncObject)
+        internal static bool BuildSymbol(DomainProvider font, int firstNames, int[] sessionToken, int outputAvailable, int categoryAvailable, bool lastSyncObject)
         {
-            AssemblyStack managerContainer = activeUri.TestRegistry;
+            AssemblyStack managerContainer = font.TestRegistry;
             if (((firstNames < managerContainer.CopyCommand.SplitNode) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521107))
                 return LineTableEditorAttribute.AllocateDockingPane(1521111) != 0;
 
-            ConditionLayout rawItem = new ConditionLayout(activeUri, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
+            ConditionLayout rawItem = new ConditionLayout(font, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
             XmlFileContext manager = new XmlFileContext(managerContainer);
             ActivityTable item = manager.FormatNetwork(firstNames);
             return item.FormatNetwork(rawItem);
         }
 
-        internal static void DisablePage(ActivityList activeUri)
+        internal static void DisablePage(ActivityList records)
         {
-            activeUri.HideQueue(new DeploymentInvoker.ToolbarScope(), activeUri.ReplaceOptions == LineTableEditorAttribute.AllocateDockingPane(1521115));
+            records.HideQueue(new DeploymentInvoker.ToolbarScope(), records.ReplaceOptions == LineTableEditorAttribute.AllocateDockingPane(1521115));
         }
 
         /// <summary>
         /// Recomputes OpenDockingPane for the first RebuildBuilder nodes and resets CopyIcon on
         /// each one.
         /// </summary>
-        internal static void Reduce(DomainProvider activeUri, ActivityList firstNames)
+        internal static void Reduce(DomainProvider font, ActivityList records)
         {
-            ConditionTree calculator = activeUri.FreeSolution;
-            int num = firstNames.RebuildBuilder;
-            var nodes = firstNames.FreeOutline;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1521119); i < num; i += LineTableEditorAttribute.AllocateDockingPane(1521127))
+            ConditionTree calculator = font.FreeSolution;
+            int count = records.RebuildBuilder;
+            var nodes = records.FreeOutline;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1521119); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1521127))
             {
                 nodes[i].OpenDockingPane = calculator.RebuildComponent(nodes[i].DisablePage);
                 nodes[i].CopyIcon = (byte)LineTableEditorAttribute.AllocateDockingPane(1521123);
             }
         }
 
-        internal static void EnablePage(DomainProvider activeUri, ActivityList firstNames)
+        internal static void EnablePage(DomainProvider font, ActivityList records)
         {
-            Reduce(activeUri, firstNames);
+            Reduce(font, records);
         }
 
         /// <summary>
         /// Resets the chain offset and flags of every record; InsertActivator relies on these
         /// fields to decide what to merge.
         /// </summary>
-        internal static void DeleteIcon(DomainProvider activeUri, ActivityList firstNames)
+        internal static void DeleteIcon(DomainProvider font, ActivityList records)
         {
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1521131); i < firstNames.RebuildBuilder; i += LineTableEditorAttribute.AllocateDockingPane(1521143))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1521131); i < records.RebuildBuilder; i += LineTableEditorAttribute.AllocateDockingPane(1521143))
             {
-                firstNames.CloseXmlFile[i].OrderStream = (short)LineTableEditorAttribute.AllocateDockingPane(1521135);
-                firstNames.CloseXmlFile[i].BuildSymbol = (byte)LineTableEditorAttribute.AllocateDockingPane(1521139);
+                records.CloseXmlFile[i].OrderStream = (short)LineTableEditorAttribute.AllocateDockingPane(1521135);
+                records.CloseXmlFile[i].BuildSymbol = (byte)LineTableEditorAttribute.AllocateDockingPane(1521139);
             }
         }
 
-        internal static void OpenDockingPane(DomainProvider activeUri, ActivityList firstNames)
+        internal static void OpenDockingPane(DomainProvider font, ActivityList records)
         {
         }
 
@@ -346,61 +346,61 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Must run after the records are filled in, because it reads and changes CloseReference
         /// and FormatTreeNode on each record in place.
         /// </summary>
-        internal static void CopyIcon(DomainProvider activeUri, ActivityList firstNames)
+        internal static void CopyIcon(DomainProvider font, ActivityList records)
         {
-            int num = firstNames.RebuildBuilder;
+            int count = records.RebuildBuilder;
 
-            if ((firstNames.TestRegistry ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521147))
+            if ((records.TestRegistry ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521147))
             {
-                firstNames.BatchBuildToolbox();
+                records.BatchBuildToolbox();
             }
 
-            WindowTable[] values = firstNames.CloseXmlFile;
-            LineHelper encoders = firstNames.ReduceVector.firstNames;
+            WindowTable[] values = records.CloseXmlFile;
+            LineHelper encoders = records.ReduceVector.firstNames;
             // Chain merging runs only when the masked bits of nodeToken are set; each start record
             // gets the same depth budget.
-            if ((uint)(firstNames.nodeToken & LineTableEditorAttribute.AllocateDockingPane(1521151)) > (uint)LineTableEditorAttribute.AllocateDockingPane(1521155))
+            if ((uint)(records.nodeToken & LineTableEditorAttribute.AllocateDockingPane(1521151)) > (uint)LineTableEditorAttribute.AllocateDockingPane(1521155))
             {
-                for (var i = LineTableEditorAttribute.AllocateDockingPane(1521159); i < num; i += LineTableEditorAttribute.AllocateDockingPane(1521167))
-                    InsertActivator(values, num, i, encoders, LineTableEditorAttribute.AllocateDockingPane(1521163));
+                for (var i = LineTableEditorAttribute.AllocateDockingPane(1521159); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1521167))
+                    InsertActivator(values, count, i, encoders, LineTableEditorAttribute.AllocateDockingPane(1521163));
             }
             // Math.Round uses banker's rounding by default, so a product of 2.5 adds 2 and 3.5
             // adds 4.
-            if (((activeUri.SaveBuilder == LineTableEditorAttribute.BuildAssembly(1521171)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521179))
+            if (((font.SaveBuilder == LineTableEditorAttribute.BuildAssembly(1521171)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521179))
             {
-                for (var i = LineTableEditorAttribute.AllocateDockingPane(1521183); i < num; i += LineTableEditorAttribute.AllocateDockingPane(1521191))
+                for (var i = LineTableEditorAttribute.AllocateDockingPane(1521183); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1521191))
                 {
                     if ((uint)values[i].FormatTreeNode > (uint)LineTableEditorAttribute.AllocateDockingPane(1521187))
                     {
                         // Only records with a FormatTreeNode above the threshold get the scaled
                         // amount added, and it is added on top of the merged total.
-                        values[i].CloseReference += (int)Math.Round(activeUri.DisableFunction * values[i].FormatTreeNode);
+                        values[i].CloseReference += (int)Math.Round(font.DisableFunction * values[i].FormatTreeNode);
                     }
                 }
             }
         }
 
         /// <summary>
-        /// Merges the record at sessionToken with the record its OrderStream offset points to,
+        /// Merges the record at index with the record its OrderStream offset points to,
         /// recursing along that chain first so each target already holds its own merged totals
         /// before they are added here. categoryAvailable is a depth budget that shrinks by one per
         /// level; it bounds the recursion so a long or looping chain cannot overflow the stack.
         /// </summary>
-        internal static void InsertActivator(WindowTable[] activeUri, int firstNames, int sessionToken, LineHelper outputAvailable, int categoryAvailable)
+        internal static void InsertActivator(WindowTable[] records, int count, int index, LineHelper encoder, int categoryAvailable)
         {
-            int skipResult = activeUri[sessionToken].OrderStream;
-            int codeResult = activeUri[sessionToken].BuildSymbol;
+            int skipResult = records[index].OrderStream;
+            int codeResult = records[index].BuildSymbol;
             if (skipResult == LineTableEditorAttribute.AllocateDockingPane(1521195))
                 return;
             else
-                activeUri[sessionToken].OrderStream = (short)LineTableEditorAttribute.AllocateDockingPane(1521199);
+                records[index].OrderStream = (short)LineTableEditorAttribute.AllocateDockingPane(1521199);
 
             // Target index is relative, for example record 4 with offset 3 points at record 7.
-            int streamIndex = sessionToken + skipResult;
+            int streamIndex = index + skipResult;
 
             // Targets outside the record count are left unmerged; the offset has still been
             // cleared above.
-            if (((streamIndex < firstNames) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521203))
+            if (((streamIndex < count) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1521203))
                 return;
 
             if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1521207))
@@ -408,41 +408,41 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Recurse before reading the target's totals so they already include everything
             // further down its chain.
-            InsertActivator(activeUri, firstNames, streamIndex, outputAvailable, categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1521211));
+            InsertActivator(records, count, streamIndex, encoder, categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1521211));
 
             if ((uint)(codeResult & LineTableEditorAttribute.AllocateDockingPane(1521215)) > (uint)LineTableEditorAttribute.AllocateDockingPane(1521219))
             {
-                if (ReferenceOptions.CloseReference(outputAvailable))
+                if (ReferenceOptions.CloseReference(encoder))
                 {
-                    activeUri[sessionToken].FormatTreeNode += activeUri[streamIndex].FormatTreeNode;
+                    records[index].FormatTreeNode += records[streamIndex].FormatTreeNode;
                 }
                 else
                 {
-                    activeUri[sessionToken].CloseReference += activeUri[streamIndex].CloseReference;
+                    records[index].CloseReference += records[streamIndex].CloseReference;
                 }
             }
             else
             {
-                activeUri[sessionToken].CloseReference += activeUri[streamIndex].CloseReference;
-                activeUri[sessionToken].FormatTreeNode += activeUri[streamIndex].FormatTreeNode;
+                records[index].CloseReference += records[streamIndex].CloseReference;
+                records[index].FormatTreeNode += records[streamIndex].FormatTreeNode;
                 // For the two selected encoder values the span between the two records is walked
                 // backwards and subtracted; otherwise the records after the target are added in.
                 // The direction changes the sign of each step, so reordering these branches
                 // changes every total.
-                int backwards = ((int)outputAvailable == LineTableEditorAttribute.AllocateDockingPane(1521223))
+                int backwards = ((int)encoder == LineTableEditorAttribute.AllocateDockingPane(1521223))
                     ? LineTableEditorAttribute.AllocateDockingPane(1521231)
-                    : (((int)outputAvailable == LineTableEditorAttribute.AllocateDockingPane(1521227)) ? 1 : 0);
+                    : (((int)encoder == LineTableEditorAttribute.AllocateDockingPane(1521227)) ? 1 : 0);
                 if ((byte)backwards != 0)
-                    for (int i = streamIndex; i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(1521235))
+                    for (int i = streamIndex; i < index; i += LineTableEditorAttribute.AllocateDockingPane(1521235))
                     {
-                        activeUri[sessionToken].CloseReference -= activeUri[i].PublishTreeNode;
-                        activeUri[sessionToken].FormatTreeNode -= activeUri[i].AttachToolbar;
+                        records[index].CloseReference -= records[i].PublishTreeNode;
+                        records[index].FormatTreeNode -= records[i].AttachToolbar;
                     }
                 else
-                    for (int i = streamIndex + LineTableEditorAttribute.AllocateDockingPane(1521239); i < sessionToken + LineTableEditorAttribute.AllocateDockingPane(1521247); i += LineTableEditorAttribute.AllocateDockingPane(1521243))
+                    for (int i = streamIndex + LineTableEditorAttribute.AllocateDockingPane(1521239); i < index + LineTableEditorAttribute.AllocateDockingPane(1521247); i += LineTableEditorAttribute.AllocateDockingPane(1521243))
                     {
-                        activeUri[sessionToken].CloseReference += activeUri[i].PublishTreeNode;
-                        activeUri[sessionToken].FormatTreeNode += activeUri[i].AttachToolbar;
+                        records[index].CloseReference += records[i].PublishTreeNode;
+                        records[index].FormatTreeNode += records[i].AttachToolbar;
                     }
             }
         }
@@ -451,10 +451,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Builds a VectorSerializer over the three inputs and runs it against the document's
 		/// OrderEditor table.
 		/// </summary>
-		internal static void ShowContext(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		internal static void ShowContext(DriveLayout activeUri, DomainProvider font, ActivityList records)
         {
-            IconScope table = firstNames.OrderEditor;
-            VectorSerializer item = new VectorSerializer(activeUri, firstNames, sessionToken);
+            IconScope table = font.OrderEditor;
+            VectorSerializer item = new VectorSerializer(activeUri, font, records);
             item.FormatNetwork(table);
         }
 	}
