@@ -5,163 +5,163 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class VectorEventArgs
     {
-        private GroupSet activeUri;
+        private GroupSet selection;
 
-        internal VectorEventArgs(GroupSet activeUri)
+        internal VectorEventArgs(GroupSet selection)
         {
-            this.activeUri = activeUri;
+            this.selection = selection;
         }
 
         public void ListImage()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
                 // The parameterless overloads read the reference object's bounds and do nothing
                 // when SplitIcon is null. This one lines items up with its left edge,
                 // AllocateDockingPane with the horizontal centre (left + width / 2), and
                 // DisconnectFile with the right edge. Example: left 100 and width 50 give 125 and
                 // 150.
-                ListImage(activeUri.SplitIcon.RebuildStore.ExitMemory.FormatNetwork);
+                ListImage(selection.SplitIcon.RebuildStore.ExitMemory.FormatNetwork);
             }
         }
 
-        public void ListImage(double activeUri)
+        public void ListImage(double left)
         {
-            this.activeUri.ReplacePlugin(activeUri);
+            this.selection.ReplacePlugin(left);
         }
 
         public void AllocateDockingPane()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                AllocateDockingPane(activeUri.SplitIcon.RebuildStore.ExitMemory.FormatNetwork + activeUri.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol / 2);
+                AllocateDockingPane(selection.SplitIcon.RebuildStore.ExitMemory.FormatNetwork + selection.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol / 2);
             }
         }
 
-        public void AllocateDockingPane(double activeUri)
+        public void AllocateDockingPane(double center)
         {
-            this.activeUri.DetachOptions(activeUri);
+            this.selection.DetachOptions(center);
         }
 
         public void DisconnectFile()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                DisconnectFile(activeUri.SplitIcon.RebuildStore.ExitMemory.FormatNetwork + activeUri.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol);
+                DisconnectFile(selection.SplitIcon.RebuildStore.ExitMemory.FormatNetwork + selection.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol);
             }
         }
 
-        public void DisconnectFile(double activeUri)
+        public void DisconnectFile(double right)
         {
-            this.activeUri.QuoteConnection(activeUri);
+            this.selection.QuoteConnection(right);
         }
 
         public void FormatNetwork()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
                 // These three use the vertical bounds in the same way: the top, the middle (top +
                 // height / 2) and the bottom edge.
-                FormatNetwork(activeUri.SplitIcon.RebuildStore.ExitMemory.BuildAssembly);
+                FormatNetwork(selection.SplitIcon.RebuildStore.ExitMemory.BuildAssembly);
             }
         }
 
-        public void FormatNetwork(double activeUri)
+        public void FormatNetwork(double top)
         {
-            this.activeUri.GenerateEmulator(activeUri);
+            this.selection.GenerateEmulator(top);
         }
 
         public void BuildAssembly()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                BuildAssembly(activeUri.SplitIcon.RebuildStore.ExitMemory.BuildAssembly + activeUri.SplitIcon.RebuildStore.ExitMemory.ShowToolbox / 2);
+                BuildAssembly(selection.SplitIcon.RebuildStore.ExitMemory.BuildAssembly + selection.SplitIcon.RebuildStore.ExitMemory.ShowToolbox / 2);
             }
         }
 
-        public void BuildAssembly(double activeUri)
+        public void BuildAssembly(double middle)
         {
-            this.activeUri.EnableAssistant(activeUri);
+            this.selection.EnableAssistant(middle);
         }
 
         public void AllocateSymbol()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                AllocateSymbol(activeUri.SplitIcon.RebuildStore.ExitMemory.BuildAssembly + activeUri.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
+                AllocateSymbol(selection.SplitIcon.RebuildStore.ExitMemory.BuildAssembly + selection.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
             }
         }
 
-        public void AllocateSymbol(double activeUri)
+        public void AllocateSymbol(double bottom)
         {
-            this.activeUri.InsertWindow(activeUri);
+            this.selection.InsertWindow(bottom);
         }
 
         public void ShowToolbox()
         {
-            activeUri.OpenTreeNode();
+            selection.OpenTreeNode();
         }
 
         public void PublishTreeNode()
         {
-            activeUri.ReplaceCommand();
+            selection.ReplaceCommand();
         }
 
         public void AttachToolbar()
         {
-            activeUri.DisposeStub();
+            selection.DisposeStub();
         }
 
         public void CloseReference()
         {
-            activeUri.OpenStream();
+            selection.OpenStream();
         }
 
         public void FormatTreeNode()
         {
-            activeUri.EnableForm();
+            selection.EnableForm();
         }
 
 
         public void OrderStream()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                OrderStream(activeUri.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
+                OrderStream(selection.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
             }
         }
 
-        public void OrderStream(double activeUri)
+        public void OrderStream(double height)
         {
-            this.activeUri.OpenFile(activeUri);
+            this.selection.OpenFile(height);
         }
 
         public void BuildSymbol()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
-                BuildSymbol(activeUri.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol);
+                BuildSymbol(selection.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol);
             }
         }
 
-        public void BuildSymbol(double activeUri)
+        public void BuildSymbol(double width)
         {
-            this.activeUri.UnregisterXmlFile(activeUri);
+            this.selection.UnregisterXmlFile(width);
         }
 
         public void DisablePage()
         {
-            if (activeUri.SplitIcon != null)
+            if (selection.SplitIcon != null)
             {
                 // Hands both the reference width and height on, so every selected item gets the
                 // reference's size.
-                DisablePage(activeUri.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol, activeUri.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
+                DisablePage(selection.SplitIcon.RebuildStore.ExitMemory.AllocateSymbol, selection.SplitIcon.RebuildStore.ExitMemory.ShowToolbox);
             }
         }
 
-        public void DisablePage(double activeUri, double firstNames)
+        public void DisablePage(double width, double height)
         {
-            this.activeUri.ChangePage(activeUri, firstNames);
+            this.selection.ChangePage(width, height);
         }
     }
 
