@@ -26,8 +26,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initialises new <see cref="ProjectLayout"/> instance.
 		/// </summary>
-		internal ProjectLayout(string activeUri)
-			: base(activeUri)
+		internal ProjectLayout(string name)
+			: base(name)
 		{
 			this.activeFilter = LineTableEditorAttribute.AllocateDockingPane(41929) != 0;
 			this.generatorMap = LineTableEditorAttribute.AllocateDockingPane(41933) != 0;
