@@ -7,9 +7,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ConfigStack : BookmarkSet
     {
-        private TreeNodeSerializer activeUri;
-        private PartitionStack firstNames;
-        private PartitionStack sessionToken;
+        private TreeNodeSerializer linkedObject;
+        private PartitionStack firstEntry;
+        private PartitionStack secondEntry;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigStack"/> class.
@@ -49,15 +49,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 			PaneScope pageObject = element[DomainList.firstPropStore] as PaneScope;
 			if (pageObject != null)
 			{
-				this.activeUri = TreeNodeSerializer.Reduce(pageObject);
+				this.linkedObject = TreeNodeSerializer.Reduce(pageObject);
 			}
-			if (this.InsertActivator != null && this.activeUri != null)
+			if (this.InsertActivator != null && this.linkedObject != null)
 			{
-				FormTree form = this.activeUri as FormTree;
+				FormTree form = this.linkedObject as FormTree;
 				if (form != null)
 				{
-					this.firstNames = this.InsertActivator.SplitDrive(form.PublishTreeNode);
-					this.sessionToken = this.InsertActivator.SplitDrive(form.AttachToolbar);
+					this.firstEntry = this.InsertActivator.SplitDrive(form.PublishTreeNode);
+					this.secondEntry = this.InsertActivator.SplitDrive(form.AttachToolbar);
 				}
 			}
 		}
@@ -69,7 +69,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			get
 			{
-				return this.activeUri;
+				return this.linkedObject;
 			}
 			set
 			{
@@ -79,8 +79,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new ArgumentNullException(ToolboxStream.ListImage(15124), ToolboxStream.ListImage(439735));
 				}
-				this.activeUri = value;
-                CopyIcon[DomainList.firstPropStore] = this.activeUri.FormatTreeNode;
+				this.linkedObject = value;
+                CopyIcon[DomainList.firstPropStore] = this.linkedObject.FormatTreeNode;
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			get
 			{
-				return this.firstNames;
+				return this.firstEntry;
 			}
 			set
 			{
@@ -213,14 +213,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				// The field and InsertActivator are updated before the FormTree check, so a throw
 				// below leaves them changed.
-				this.firstNames = value;
-				this.InsertActivator = this.firstNames.RebuildBuilder;
+				this.firstEntry = value;
+				this.InsertActivator = this.firstEntry.RebuildBuilder;
 				FormTree form = this.AllocateSymbol as FormTree;
 				if (form == null)
 				{
 					throw new ArgumentException(ToolboxStream.ListImage(440029));
 				}
-				form.PublishTreeNode = this.firstNames.ResolveSelection;
+				form.PublishTreeNode = this.firstEntry.ResolveSelection;
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			get
 			{
-				return this.sessionToken;
+				return this.secondEntry;
 			}
 			set
 			{
@@ -239,14 +239,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new ArgumentNullException(ToolboxStream.ListImage(440207), ToolboxStream.ListImage(440224));
 				}
-				this.sessionToken = value;
-				this.InsertActivator = this.sessionToken.RebuildBuilder;
+				this.secondEntry = value;
+				this.InsertActivator = this.secondEntry.RebuildBuilder;
 				FormTree form = this.AllocateSymbol as FormTree;
 				if (form == null)
 				{
 					throw new ArgumentException(ToolboxStream.ListImage(440273));
 				}
-				form.AttachToolbar = this.sessionToken.ResolveSelection;
+				form.AttachToolbar = this.secondEntry.ResolveSelection;
 			}
 		}
 
@@ -344,9 +344,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// Only in the matching state is InsertActivator passed to the linked object and then
 			// replaced with a new DomainLayout.
 			DomainSet state = this.InsertActivator.ReduceMenuItem;
-			if ((int)state == LineTableEditorAttribute.AllocateDockingPane(1455599) && this.activeUri != null)
+			if ((int)state == LineTableEditorAttribute.AllocateDockingPane(1455599) && this.linkedObject != null)
 			{
-				this.activeUri.ShowToolbox(this.InsertActivator);
+				this.linkedObject.ShowToolbox(this.InsertActivator);
 				this.InsertActivator = new DomainLayout();
 			}
 		}
