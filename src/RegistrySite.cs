@@ -13,12 +13,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Index of the font in a font collection.
         /// </summary>
-        private int parentColor;
+        private int fontIndex;
 
         /// <summary>
         /// Table records by tag.
         /// </summary>
-        private Dictionary<int, OutlineInvoker> urlAvailable;
+        private Dictionary<int, OutlineInvoker> tables;
 
         /// <summary>
         /// Model for font data.
@@ -45,8 +45,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             : base(id)
         {
             lastSyncObject = uri;
-            parentColor = targetType;
-            urlAvailable = new Dictionary<int, OutlineInvoker>();
+            fontIndex = targetType;
+            tables = new Dictionary<int, OutlineInvoker>();
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 uint collectionVersion = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
                 uint fontCount = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
-                bool outOfRange = parentColor < LineTableEditorAttribute.AllocateDockingPane(1684804)
+                bool outOfRange = fontIndex < LineTableEditorAttribute.AllocateDockingPane(1684804)
                     ? LineTableEditorAttribute.AllocateDockingPane(1684812) != 0
-                    : (parentColor < fontCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1684808);
+                    : (fontIndex < fontCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1684808);
                 if (!outOfRange && fontCount > (lastSyncObject.Length - lastSyncObject.Position) / 4)
                 {
                     outOfRange = true;
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     fontOffsets[i] = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
                 }
 
-                long value = lastSyncObject.Seek(fontOffsets[parentColor], SeekOrigin.Begin);
+                long value = lastSyncObject.Seek(fontOffsets[fontIndex], SeekOrigin.Begin);
                 contextToken = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
             }
 
@@ -120,7 +120,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     ai.sessionToken = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
                     ai.outputAvailable = ToolboxScope.CloseDeployment(lastSyncObject, ref timerInitialized);
 
-                    urlAvailable[ai.activeUri] = ai;
+                    tables[ai.activeUri] = ai;
 
                     bool addTag;
                     if (posInRecord > LineTableEditorAttribute.AllocateDockingPane(1684892)
@@ -155,7 +155,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 DisablePage(uri);
             }
 
-            foreach (KeyValuePair<int, OutlineInvoker> kvp in urlAvailable)
+            foreach (KeyValuePair<int, OutlineInvoker> kvp in tables)
             {
                 if (userDataSet.SplitDrive.ContainsKey(kvp.Key))
                 {
@@ -171,7 +171,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>A free Reference.</returns>
         protected override uint CloseReference(int uri)
         {
-            OutlineInvoker ai = urlAvailable[uri];
+            OutlineInvoker ai = tables[uri];
             long value = lastSyncObject.Seek(ai.sessionToken, SeekOrigin.Begin);
             return ai.outputAvailable;
         }
@@ -183,7 +183,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>The format network.</returns>
         protected override bool FormatTreeNode(int uri)
         {
-            return urlAvailable.ContainsKey(uri);
+            return tables.ContainsKey(uri);
         }
 
         /// <summary>
