@@ -7,11 +7,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	internal class ConnectionQueue
 	{
-		private PaneScope activeUri;
+		private PaneScope currentScope;
 
-		private Dictionary<PaneScope, AssemblyManager> firstNames;
+		private Dictionary<PaneScope, AssemblyManager> assemblyManagers;
 
-		private Dictionary<PaneScope, FileSite> sessionToken;
+		private Dictionary<PaneScope, FileSite> fileSites;
 
 		private SolutionInfo outputAvailable;
 
@@ -20,11 +20,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// outputAvailable (CloseReference) starts as null until it is set.
 		/// </summary>
-		internal ConnectionQueue(PaneScope activeUri)
+		internal ConnectionQueue(PaneScope scope)
 		{
-			this.activeUri = activeUri;
-			firstNames = new Dictionary<PaneScope, AssemblyManager>();
-			sessionToken = new Dictionary<PaneScope, FileSite>();
+			this.currentScope = scope;
+			assemblyManagers = new Dictionary<PaneScope, AssemblyManager>();
+			fileSites = new Dictionary<PaneScope, FileSite>();
 			categoryAvailable = new AddinManager();
 		}
 
@@ -32,11 +32,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return activeUri;
+				return currentScope;
 			}
 			set
 			{
-				activeUri = value;
+				currentScope = value;
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return assemblyManagers;
 			}
 		}
 
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return sessionToken;
+				return fileSites;
 			}
 		}
 
@@ -86,9 +86,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal void OrderStream()
 		{
-			firstNames.Clear();
-			sessionToken.Clear();
-			activeUri = null;
+			assemblyManagers.Clear();
+			fileSites.Clear();
+			currentScope = null;
 		}
 	}
 }
