@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Built once when the type is first used.
 		/// </summary>
-		private static ProcessDesigner firstNames = new ProcessDesigner();
+		private static ProcessDesigner instance = new ProcessDesigner();
 
 		/// <summary>
 		/// Same identity byte table as the other single-byte maps; only the character string
@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return instance;
 			}
 		}
 	}
