@@ -6,6 +6,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class TemplateManager
         : DeviceInfo
     {
-        public TemplateManager(string activeUri) : base(activeUri) { }
+        public TemplateManager(string text) : base(text) { }
     }
 }
