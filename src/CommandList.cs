@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public CommandList()
 		{
-            this.activeUri = new ProjectCollection();
+            this.embeddedFiles = new ProjectCollection();
 		}
 		
 		/// <summary>
@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal CommandList(ProjectCollection embeddedFiles)
         {
-            this.activeUri = embeddedFiles;
+            this.embeddedFiles = embeddedFiles;
 			for(int i=0; i<embeddedFiles.LoadDirectory; ++i)
             {
                 base.InsertItem(i, new AssemblyContext(embeddedFiles[i] as PcitureLayout));
@@ -34,7 +34,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal ProjectCollection ListImage
 		{
-			get { return this.activeUri; }
+			get { return this.embeddedFiles; }
 		}
 		#endregion
 
@@ -49,7 +49,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (this.IndexOf(newItem) == -1)
 			{
 				base.InsertItem(index, newItem);
-                this.activeUri.RebuildPlugin(index, newItem.ListImage);
+                this.embeddedFiles.RebuildPlugin(index, newItem.ListImage);
 			}
 		}
 
@@ -60,25 +60,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 		protected override void SetItem(int index, AssemblyContext newItem)
 		{
 			base.SetItem (index, newItem);
-			this.activeUri[index] = newItem.ListImage;
+			this.embeddedFiles[index] = newItem.ListImage;
 		}
 
 		protected override void RemoveItem(int index)
 		{
 			base.RemoveItem (index);
-            this.activeUri.SplitDomain(index);
+            this.embeddedFiles.SplitDomain(index);
 		}
 
 		protected override void ClearItems()
 		{
 			base.ClearItems ();
-            this.activeUri.DisableEmulator();
+            this.embeddedFiles.DisableEmulator();
 		}
 		#endregion
 
 		#region CommandList Fields
 
-		private ProjectCollection activeUri = null;
+		private ProjectCollection embeddedFiles = null;
 
 		#endregion
 	}

@@ -5,24 +5,24 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class StoreDesigner
     {
-        private PaneScope firstNames;
+        private PaneScope dictionary;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="StoreDesigner"/> class.
         /// </summary>
         public StoreDesigner()
         {
-            firstNames = new XmlFile();
+            dictionary = new XmlFile();
         }
 
-        internal StoreDesigner(PaneScope activeUri)
+        internal StoreDesigner(PaneScope dictionary)
         {
-            firstNames = activeUri;
+            this.dictionary = dictionary;
         }
 
         public PaneScope OpenConnection
         {
-            get { return firstNames; }
+            get { return dictionary; }
         }
     }
 }
