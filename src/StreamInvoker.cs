@@ -7,13 +7,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class StreamInvoker
     {
-        private string activeUri;
+        private string text;
         private string firstNames;
         private string sessionToken;
 
-        internal StreamInvoker(string activeUri, string firstNames, string sessionToken)
+        internal StreamInvoker(string text, string firstNames, string sessionToken)
         {
-            this.activeUri = activeUri;
+            this.text = text;
             this.firstNames = firstNames;
             this.sessionToken = sessionToken;
         }
@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The text found.
         /// </summary>
-        public string AllocateSymbol { get { return activeUri; } }
+        public string AllocateSymbol { get { return text; } }
 
         /// <summary>
         /// The runs the match covers.
