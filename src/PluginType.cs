@@ -5,23 +5,23 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PluginType
     {
-        private XmlFileLoader[] activeUri;
-        private string firstNames;
+        private XmlFileLoader[] corners;
+        private string text;
 
-        public PluginType(XmlFileLoader[] activeUri)
+        public PluginType(XmlFileLoader[] corners)
         {
-            this.activeUri = activeUri;
+            this.corners = corners;
         }
 
         public XmlFileLoader[] AllocateSymbol
         {
-            get { return activeUri; }
+            get { return corners; }
         }
 
         public string BuildAssembly
         {
-            get { return firstNames; }
-            set { firstNames = value; }
+            get { return text; }
+            set { text = value; }
         }
     }
 }
