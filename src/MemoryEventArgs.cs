@@ -4,8 +4,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// callers change it.
     /// </summary>
     public class MemoryEventArgs : System.Collections.ObjectModel.ReadOnlyCollection<GroupOptions> {
-        internal MemoryEventArgs(System.Collections.Generic.IList<GroupOptions> activeUri) : 
-                base(activeUri) {
+        internal MemoryEventArgs(System.Collections.Generic.IList<GroupOptions> list) : 
+                base(list) {
         }
     }
 }

@@ -8,8 +8,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class OptionsScope : ReadOnlyCollection<DockingPaneInfo>
     {
-        internal OptionsScope(IList<DockingPaneInfo> activeUri)
-            : base(activeUri)
+        internal OptionsScope(IList<DockingPaneInfo> list)
+            : base(list)
         {
         }
     }
