@@ -26,9 +26,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal ConfigLayout[][] AttachMenu { get { return this.firstQuery; } }
         
 
-        internal static AssistantType GenerateNetwork(Stream activeUri)
+        internal static AssistantType GenerateNetwork(Stream input)
         {
-            long firstArguments = activeUri.Position;
+            long firstArguments = input.Position;
             
             AssistantType retVal = new AssistantType();
             UInt16 localCardinalityRaw;
@@ -37,38 +37,38 @@ namespace IXVAVIK.Applications.PDFXplorer
             UInt16 localPresentationRaw;
             
 
-            retVal.parentSession = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            retVal.parentSession = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
 
-            localCardinalityRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localPropertyActuatorRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            retVal.previousContainer = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localGraphicElementsRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            localPresentationRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            localCardinalityRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localPropertyActuatorRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            retVal.previousContainer = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localGraphicElementsRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            localPresentationRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
            
             if (localCardinalityRaw > 0)
             {
-                long localTagRaw = activeUri.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
-                retVal.propStoreCollection = SolutionDesigner.GenerateNetwork(activeUri);
+                long localTagRaw = input.Seek(firstArguments + localCardinalityRaw, SeekOrigin.Begin);
+                retVal.propStoreCollection = SolutionDesigner.GenerateNetwork(input);
             }
             
             if (localPropertyActuatorRaw > 0)
             {
-                long localRawDataRaw = activeUri.Seek(firstArguments + localPropertyActuatorRaw, SeekOrigin.Begin);
-                retVal.lockToken = SolutionDesigner.GenerateNetwork(activeUri);
+                long localRawDataRaw = input.Seek(firstArguments + localPropertyActuatorRaw, SeekOrigin.Begin);
+                retVal.lockToken = SolutionDesigner.GenerateNetwork(input);
             }
 
             if (localGraphicElementsRaw > 0)
             {
-                long localModulusRaw = activeUri.Seek(firstArguments + localGraphicElementsRaw, SeekOrigin.Begin);
-                retVal.sessionInitialized = PcitureInvoker.GenerateNetwork(activeUri);
+                long localModulusRaw = input.Seek(firstArguments + localGraphicElementsRaw, SeekOrigin.Begin);
+                retVal.sessionInitialized = PcitureInvoker.GenerateNetwork(input);
             }
 
             if (localPresentationRaw > 0)
             {
-                long localExponentRaw = activeUri.Seek(firstArguments + localPresentationRaw, SeekOrigin.Begin);
-                UInt16 localCountOfData = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+                long localExponentRaw = input.Seek(firstArguments + localPresentationRaw, SeekOrigin.Begin);
+                UInt16 localCountOfData = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
                 UInt16[] localPwrLmtSetRaw = new UInt16[localCountOfData * retVal.previousContainer];
-                ToolboxScope.ClearStore(activeUri, localPwrLmtSetRaw, ref retVal.timerInitialized);
+                ToolboxScope.ClearStore(input, localPwrLmtSetRaw, ref retVal.timerInitialized);
             
 
                 retVal.firstQuery = new ConfigLayout[localCountOfData][];
@@ -79,9 +79,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (localPwrLmtSetRaw[runtimeStart * retVal.previousContainer + runtimeStart2] > 0)
                         {
-                            long localExpRaw = activeUri.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart * retVal.previousContainer + runtimeStart2], SeekOrigin.Begin);
+                            long localExpRaw = input.Seek(firstArguments + localPresentationRaw + localPwrLmtSetRaw[runtimeStart * retVal.previousContainer + runtimeStart2], SeekOrigin.Begin);
                             
-                            retVal.firstQuery[runtimeStart][runtimeStart2] = ConfigLayout.GenerateNetwork(activeUri);
+                            retVal.firstQuery[runtimeStart][runtimeStart2] = ConfigLayout.GenerateNetwork(input);
                         }
                     }
                 }
