@@ -23,32 +23,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		internal void AllocateDockingPane(Stream activeUri)
+		internal void AllocateDockingPane(Stream input)
 		{
 			// Uses the default base offset and flags, all read from the shared constant table.
-			this.AllocateDockingPane(activeUri, (long)LineTableEditorAttribute.AllocateDockingPane(1289458), LineTableEditorAttribute.AllocateDockingPane(1289462) != 0, LineTableEditorAttribute.AllocateDockingPane(1289466) != 0);
+			this.AllocateDockingPane(input, (long)LineTableEditorAttribute.AllocateDockingPane(1289458), LineTableEditorAttribute.AllocateDockingPane(1289462) != 0, LineTableEditorAttribute.AllocateDockingPane(1289466) != 0);
 		}
 
 		/// <summary>
-		/// firstNames is added to every directory offset, so offsets are taken relative to it
+		/// baseOffset is added to every directory offset, so offsets are taken relative to it
 		/// rather than to the stream start.
 		/// </summary>
-		internal void AllocateDockingPane(Stream activeUri, long firstNames, bool sessionToken, bool outputAvailable)
+		internal void AllocateDockingPane(Stream input, long baseOffset, bool sessionToken, bool outputAvailable)
 		{
 			PluginEventArgs reader = null;
-			this.baseOffset = firstNames;
+			this.baseOffset = baseOffset;
 			HashSet<long> visitedOffsets = new HashSet<long>();
 			// The first two bytes pick the reader for the file's byte order. Any other pair throws
 			// before anything else is read.
-			int num = activeUri.ReadByte();
-			int num2 = activeUri.ReadByte();
+			int num = input.ReadByte();
+			int num2 = input.ReadByte();
 			if (num == LineTableEditorAttribute.AllocateDockingPane(1289470) ? num2 == LineTableEditorAttribute.AllocateDockingPane(1289474) : LineTableEditorAttribute.AllocateDockingPane(1289478) != 0)
 			{
-				reader = new ToolboxTree(activeUri);
+				reader = new ToolboxTree(input);
 			}
 			else if (num == LineTableEditorAttribute.AllocateDockingPane(1289482) ? num2 == LineTableEditorAttribute.AllocateDockingPane(1289486) : LineTableEditorAttribute.AllocateDockingPane(1289490) != 0)
 			{
-				reader = new VectorDesigner(activeUri);
+				reader = new VectorDesigner(input);
 			}
 			else
 			{
@@ -70,15 +70,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					break;
 				}
-				if ((firstNames + offset < activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1289510))
+				if ((baseOffset + offset < input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1289510))
 				{
 					break;
 				}
-				if (!visitedOffsets.Add(firstNames + offset))
+				if (!visitedOffsets.Add(baseOffset + offset))
 				{
 					break;
 				}
-				activeUri.Seek(firstNames + offset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1289514));
+				input.Seek(baseOffset + offset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1289514));
 				short entryCount = reader.AllocateDockingPane();
 				if (entryCount < LineTableEditorAttribute.AllocateDockingPane(1289518))
 				{
