@@ -155,15 +155,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// True when the point falls inside a fixed-size box around the start handle, in the same
 		/// offset control coordinates the handles are drawn in.
 		/// </summary>
-		private bool ReplacePlugin(int activeUri, int firstNames, XmlFileLoader sessionToken)
+		private bool ReplacePlugin(int x, int y, XmlFileLoader point)
 		{
-			Point coord = uriDisposed.EnableTemplate(sessionToken.AllocateDockingPane, sessionToken.DisconnectFile);
+			Point coord = uriDisposed.EnableTemplate(point.AllocateDockingPane, point.DisconnectFile);
 			Rectangle searchRect = new Rectangle(
 				uriDisposed.CheckRegistry + coord.X - LineTableEditorAttribute.AllocateDockingPane(77513),
 				uriDisposed.RebuildXmlFile + coord.Y - LineTableEditorAttribute.AllocateDockingPane(77517),
 				LineTableEditorAttribute.AllocateDockingPane(77521),
 				LineTableEditorAttribute.AllocateDockingPane(77525));
-			return searchRect.Contains(activeUri, firstNames);
+			return searchRect.Contains(x, y);
 		}
 		/// <summary>
 		/// Builds the drag tool. The mode depends on whether the press hit the start handle, and
