@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Local storage
 
-		private PaneScope firstNames;
+		private PaneScope dictionary;
 
 		#endregion
 
@@ -20,13 +20,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public NetworkTree()
 		{
-			this.firstNames = new PaneScope();
-			this.firstNames[DomainList.dataInstance] = DomainList.wrapperHandle;
+			this.dictionary = new PaneScope();
+			this.dictionary[DomainList.dataInstance] = DomainList.wrapperHandle;
 		}
 
-		internal NetworkTree(PaneScope activeUri)
+		internal NetworkTree(PaneScope dictionary)
 		{
-			this.firstNames = activeUri;
+			this.dictionary = dictionary;
 		}
 
 		#endregion
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames;
+				return this.dictionary;
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
 			{
 				ImageCollection a = ImageCollection.Global1;
-				string b = this.firstNames.RebuildXmlFile(ToolboxStream.ListImage(26538), null);
+				string b = this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26538), null);
 				if (b != null)
 				{
 					// Text absent from the table gives IndexOf -1, cast to ImageCollection rather
@@ -74,7 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(13180), ToolboxStream.ListImage(48722));
 
 				string a = NetworkTree.activeUri[(int)value];
-				this.firstNames[DomainList.cancelMap] = DomainList.UpdateAddin(a);
+				this.dictionary[DomainList.cancelMap] = DomainList.UpdateAddin(a);
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames.RebuildXmlFile(ToolboxStream.ListImage(40825), null);
+				return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(40825), null);
 			}
 			set
 			{
@@ -90,7 +90,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				if (value == null || value.Length == 0)
 					throw new ArgumentNullException(ToolboxStream.ListImage(14564), ToolboxStream.ListImage(48801));
 
-				this.firstNames[DomainList.wrapperInstance] = new SelectionResolver(value);
+				this.dictionary[DomainList.wrapperInstance] = new SelectionResolver(value);
 			}
 		}
 
@@ -98,12 +98,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames.PrintQueue(ToolboxStream.ListImage(38790), 0);
+				return this.dictionary.PrintQueue(ToolboxStream.ListImage(38790), 0);
 			}
 			set
 			{
 				// Stored as a double; the getter reads it back as an int.
-				this.firstNames[DomainList.lastLine] = new ContextHelper((double)value);
+				this.dictionary[DomainList.lastLine] = new ContextHelper((double)value);
 			}
 		}
 
@@ -111,11 +111,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames.DeleteRegistry(ToolboxStream.ListImage(48860), false);
+				return this.dictionary.DeleteRegistry(ToolboxStream.ListImage(48860), false);
 			}
 			set
 			{
-				this.firstNames[DomainList.addressLength] = new FormOptions(value);
+				this.dictionary[DomainList.addressLength] = new FormOptions(value);
 			}
 		}
 
@@ -123,11 +123,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.firstNames.DeleteRegistry(ToolboxStream.ListImage(48865), false);
+				return this.dictionary.DeleteRegistry(ToolboxStream.ListImage(48865), false);
 			}
 			set
 			{
-				this.firstNames[DomainList.activeSession] = new FormOptions(value);
+				this.dictionary[DomainList.activeSession] = new FormOptions(value);
 			}
 		}
 
