@@ -12,12 +12,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected string categoryAvailable;
         protected string userDataSet;
         protected DomainSet parentColor;
-        private IconType lastSyncObject;
+        private IconType definition;
         protected byte[] sessionToken;
 
-        internal DockingPaneInfo(IconType activeUri)
+        internal DockingPaneInfo(IconType source)
         {
-            lastSyncObject = activeUri;
+            definition = source;
             parentColor = (DomainSet) LineTableEditorAttribute.AllocateDockingPane(1356110);
             // Joins a fixed prefix to a new Guid in upper case, so each instance gets its own
             // default name.
@@ -49,11 +49,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return lastSyncObject;
+                return definition;
             }
             set
             {
-                lastSyncObject = value;
+                definition = value;
             }
         }
 
@@ -61,7 +61,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return lastSyncObject;
+                return definition;
             }
         }
 
@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable)
+        public void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset)
         {
-            EnableVector(activeUri, firstNames, sessionToken, outputAvailable, LineTableEditorAttribute.AllocateDockingPane(1356018));
+            EnableVector(input, inputOffset, output, outputOffset, LineTableEditorAttribute.AllocateDockingPane(1356018));
         }
 
         /// <summary>
@@ -144,20 +144,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public static DockingPaneInfo ReplaceOptions(IconType activeUri)
+        public static DockingPaneInfo ReplaceOptions(IconType definition)
         {
-            return ReplaceOptions(activeUri, LineTableEditorAttribute.AllocateDockingPane(1356022));
+            return ReplaceOptions(definition, LineTableEditorAttribute.AllocateDockingPane(1356022));
         }
 
         /// <summary>
         /// Builds the colour space a PDF object names: a device space name, or an array whose first
         /// entry names the family. The names are the ones the spaces are built on (DomainList and
-        /// StringResources). firstNames is the cache slot count handed to the Separation and
+        /// StringResources). cacheSize is the cache slot count handed to the Separation and
         /// DeviceN spaces. Anything else gives null.
         /// </summary>
-        internal static DockingPaneInfo ReplaceOptions(IconType activeUri, int firstNames)
+        internal static DockingPaneInfo ReplaceOptions(IconType definition, int cacheSize)
         {
-            StubToken name = activeUri as StubToken;
+            StubToken name = definition as StubToken;
             if (name != null)
             {
                 if (name.Equals(DomainList.lastReason))
@@ -178,7 +178,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 return null;
             }
-            ProjectCollection array = activeUri as ProjectCollection;
+            ProjectCollection array = definition as ProjectCollection;
             if (array == null || array.LoadDirectory == 0)
             {
                 return null;
@@ -198,11 +198,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (family.Equals(DomainList.versionToken))
             {
-                return new ImageType(array, firstNames);
+                return new ImageType(array, cacheSize);
             }
             if (family.ExitPciture == StringResources.FontServices)
             {
-                return new CommandInfo(array, firstNames);
+                return new CommandInfo(array, cacheSize);
             }
             if (family.Equals(DomainList.categoryCount))
             {
@@ -221,7 +221,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return new PartitionStream(array);
             }
             // A one-entry array holding a device space name stands for that name.
-            return array.LoadDirectory == 1 ? ReplaceOptions(family, firstNames) : null;
+            return array.LoadDirectory == 1 ? ReplaceOptions(family, cacheSize) : null;
         }
 
     }
