@@ -6,102 +6,102 @@ namespace IXVAVIK.Applications.PDFXplorer
     [EditorBrowsable(EditorBrowsableState.Never)]
     public partial class MenuContext
     {
-        private AssistantScope activeUri;
-        private DialogHelper firstNames;
-        private int sessionToken;
-        private int outputAvailable;
-        private int categoryAvailable;
-        private int lastSyncObject;
+        private AssistantScope state;
+        private DialogHelper reader;
+        private int initialCodeWidth;
+        private int codeWidth;
+        private int nextCode;
+        private int previousCode;
         private int userDataSet;
         private int parentColor;
         private bool dataEnded;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public MenuContext(PaneScope activeUri) : this(activeUri, LineTableEditorAttribute.AllocateDockingPane(1877249) != 0)
+        public MenuContext(PaneScope parameters) : this(parameters, LineTableEditorAttribute.AllocateDockingPane(1877249) != 0)
         {
         }
 
-        internal MenuContext(PaneScope activeUri, bool firstNames)
+        internal MenuContext(PaneScope parameters, bool firstNames)
         {
-            this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1877253);
+            this.initialCodeWidth = LineTableEditorAttribute.AllocateDockingPane(1877253);
 
-            AttachToolbar(activeUri, firstNames);            
+            AttachToolbar(parameters, firstNames);            
         }
 
         internal int PublishTreeNode
         {
-            get { return this.sessionToken; }
+            get { return this.initialCodeWidth; }
             set 
             {
-                this.sessionToken = value;
+                this.initialCodeWidth = value;
 
-                this.activeUri.OrderStream = this.sessionToken;
+                this.state.OrderStream = this.initialCodeWidth;
             }
         }
 
-        internal void AttachToolbar(PaneScope activeUri, bool firstNames)
+        internal void AttachToolbar(PaneScope parameters, bool firstNames)
         {
-            if (this.activeUri == null)
+            if (this.state == null)
             {
-                this.activeUri = new AssistantScope();
+                this.state = new AssistantScope();
             }
 
-            this.activeUri.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877033) != 0;
+            this.state.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877033) != 0;
 
-            this.activeUri.FormatTreeNode = (activeUri != null) ? activeUri.PrintQueue(ToolboxStream.ListImage(524828), LineTableEditorAttribute.AllocateDockingPane(1877041)) : LineTableEditorAttribute.AllocateDockingPane(1877037);
+            this.state.FormatTreeNode = (parameters != null) ? parameters.PrintQueue(ToolboxStream.ListImage(524828), LineTableEditorAttribute.AllocateDockingPane(1877041)) : LineTableEditorAttribute.AllocateDockingPane(1877037);
 
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1877045); i < LineTableEditorAttribute.AllocateDockingPane(1877061); i += LineTableEditorAttribute.AllocateDockingPane(1877057))
             {
-                this.activeUri.EnablePage[i].AllocateSymbol = (byte)i;
-                this.activeUri.EnablePage[i].ShowToolbox = (byte)i;
-                this.activeUri.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877049);
-                this.activeUri.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877053);
+                this.state.EnablePage[i].AllocateSymbol = (byte)i;
+                this.state.EnablePage[i].ShowToolbox = (byte)i;
+                this.state.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877049);
+                this.state.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877053);
             }
 
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1877065); i < this.activeUri.EnablePage.Length; i += LineTableEditorAttribute.AllocateDockingPane(1877085))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1877065); i < this.state.EnablePage.Length; i += LineTableEditorAttribute.AllocateDockingPane(1877085))
             {
-                this.activeUri.EnablePage[i].AllocateSymbol = (byte)LineTableEditorAttribute.AllocateDockingPane(1877069);
-                this.activeUri.EnablePage[i].ShowToolbox = (byte)LineTableEditorAttribute.AllocateDockingPane(1877073);
-                this.activeUri.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877077);
-                this.activeUri.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877081);
+                this.state.EnablePage[i].AllocateSymbol = (byte)LineTableEditorAttribute.AllocateDockingPane(1877069);
+                this.state.EnablePage[i].ShowToolbox = (byte)LineTableEditorAttribute.AllocateDockingPane(1877073);
+                this.state.EnablePage[i].BuildAssembly = (ushort)LineTableEditorAttribute.AllocateDockingPane(1877077);
+                this.state.EnablePage[i].FormatNetwork = LineTableEditorAttribute.AllocateDockingPane(1877081);
             }
 
-            this.activeUri.OrderStream = this.sessionToken;
-            this.activeUri.BuildSymbol = LineTableEditorAttribute.AllocateDockingPane(1877089);
-            this.activeUri.Reduce = LineTableEditorAttribute.AllocateDockingPane(1877093);
-            this.activeUri.DisablePage = LineTableEditorAttribute.AllocateDockingPane(1877097);
+            this.state.OrderStream = this.initialCodeWidth;
+            this.state.BuildSymbol = LineTableEditorAttribute.AllocateDockingPane(1877089);
+            this.state.Reduce = LineTableEditorAttribute.AllocateDockingPane(1877093);
+            this.state.DisablePage = LineTableEditorAttribute.AllocateDockingPane(1877097);
 
             if(firstNames)
             {
-                this.firstNames = new ProjectEventArgs();
+                this.reader = new ProjectEventArgs();
             }
             else
             {
-                this.firstNames = new DialogHelper();
+                this.reader = new DialogHelper();
             }
         }
 
         internal void CloseReference()
         {
-            this.activeUri.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877101) != 0;
+            this.state.CloseReference = LineTableEditorAttribute.AllocateDockingPane(1877101) != 0;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public void FormatTreeNode()
         {
-            outputAvailable = (int)this.activeUri.OrderStream;
-            categoryAvailable = (int)this.activeUri.BuildSymbol;
-            lastSyncObject = (int)this.activeUri.DisablePage;
-            userDataSet = (int)this.activeUri.Reduce;
+            codeWidth = this.state.OrderStream;
+            nextCode = this.state.BuildSymbol;
+            previousCode = this.state.DisablePage;
+            userDataSet = this.state.Reduce;
             parentColor = LineTableEditorAttribute.AllocateDockingPane(1877105);
             dataEnded = false;
         }
 
-        internal OptionsSet OrderStream(Stream activeUri)
+        internal OptionsSet OrderStream(Stream input)
         {
             FormatTreeNode();
             OptionsSet s = new OptionsSet();
-            this.OrderStream(activeUri, s);
+            this.OrderStream(input, s);
             s.Position = LineTableEditorAttribute.AllocateDockingPane(1877109);
             return s;
         }
@@ -111,20 +111,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// previous code stay in the state between calls, so the input may come in pieces; a code
         /// that is not yet complete is left for the next piece.
         /// </summary>
-        internal void OrderStream(Stream activeUri, Stream firstNames)
+        internal void OrderStream(Stream input, Stream output)
         {
-            AspectSettings[] table = this.activeUri.EnablePage;
-            this.firstNames.FormatNetwork(activeUri);
+            AspectSettings[] table = this.state.EnablePage;
+            this.reader.FormatNetwork(input);
 
-            while (!this.dataEnded && this.firstNames.AllocateSymbol >= this.outputAvailable)
+            while (!this.dataEnded && this.reader.AllocateSymbol >= this.codeWidth)
             {
-                int code = this.firstNames.BuildAssembly(this.outputAvailable);
+                int code = this.reader.BuildAssembly(this.codeWidth);
 
                 if (code == 256)
                 {
-                    this.outputAvailable = 9;
-                    this.categoryAvailable = 258;
-                    this.lastSyncObject = -1;
+                    this.codeWidth = 9;
+                    this.nextCode = 258;
+                    this.previousCode = -1;
                     continue;
                 }
                 if (code == 257)
@@ -133,8 +133,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     break;
                 }
 
-                int previous = this.lastSyncObject;
-                if (code > this.categoryAvailable || (code == this.categoryAvailable && previous < 0) || code >= table.Length)
+                int previous = this.previousCode;
+                if (code > this.nextCode || (code == this.nextCode && previous < 0) || code >= table.Length)
                 {
                     // A code that the table cannot hold yet ends the data.
                     this.dataEnded = true;
@@ -142,46 +142,46 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
 
                 byte first;
-                if (code < this.categoryAvailable)
+                if (code < this.nextCode)
                 {
-                    first = this.WriteEntry(code, firstNames);
+                    first = this.WriteEntry(code, output);
                 }
                 else
                 {
                     first = table[previous].AllocateSymbol;
-                    this.WriteEntry(previous, firstNames);
-                    firstNames.WriteByte(first);
+                    this.WriteEntry(previous, output);
+                    output.WriteByte(first);
                 }
 
-                if (previous >= 0 && this.categoryAvailable < table.Length)
+                if (previous >= 0 && this.nextCode < table.Length)
                 {
-                    AspectSettings entry = table[this.categoryAvailable];
+                    AspectSettings entry = table[this.nextCode];
                     entry.AllocateSymbol = table[previous].AllocateSymbol;
                     entry.ShowToolbox = first;
                     entry.BuildAssembly = (ushort)(table[previous].BuildAssembly + 1);
                     entry.FormatNetwork = previous;
-                    this.categoryAvailable++;
+                    this.nextCode++;
                 }
 
-                if (this.categoryAvailable + this.activeUri.FormatTreeNode >= (1 << this.outputAvailable) && this.outputAvailable < 12)
+                if (this.nextCode + this.state.FormatTreeNode >= (1 << this.codeWidth) && this.codeWidth < 12)
                 {
-                    this.outputAvailable++;
+                    this.codeWidth++;
                 }
-                this.lastSyncObject = code;
+                this.previousCode = code;
             }
 
-            this.activeUri.OrderStream = this.outputAvailable;
-            this.activeUri.BuildSymbol = this.categoryAvailable;
-            this.activeUri.DisablePage = this.lastSyncObject;
-            this.activeUri.Reduce = this.userDataSet;
+            this.state.OrderStream = this.codeWidth;
+            this.state.BuildSymbol = this.nextCode;
+            this.state.DisablePage = this.previousCode;
+            this.state.Reduce = this.userDataSet;
         }
 
         // Writes the bytes of one table entry in order and returns its first byte.
-        private byte WriteEntry(int code, Stream firstNames)
+        private byte WriteEntry(int code, Stream output)
         {
-            AspectSettings[] table = this.activeUri.EnablePage;
+            AspectSettings[] table = this.state.EnablePage;
             int length = table[code].BuildAssembly;
-            byte[] buffer = this.activeUri.DeleteIcon;
+            byte[] buffer = this.state.DeleteIcon;
             if (buffer.Length < length)
             {
                 buffer = new byte[length];
@@ -191,25 +191,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                 buffer[i] = table[c].ShowToolbox;
                 c = table[c].FormatNetwork;
             }
-            firstNames.Write(buffer, 0, length);
+            output.Write(buffer, 0, length);
             return table[code].AllocateSymbol;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public void BuildSymbol(Stream activeUri, Stream firstNames)
+        public void BuildSymbol(Stream input, Stream output)
         {
-            byte[] read = new byte[LineTableEditorAttribute.AllocateDockingPane(1877229)];
-            ContextCollection s = new ContextCollection(firstNames);
+            byte[] buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1877229)];
+            ContextCollection s = new ContextCollection(output);
             BitmapQueue cnt = new BitmapQueue(s, "");
             bool ok = cnt.DisposeProject();
             bool ko = cnt.ReduceMenuItem();
 
-            int t = activeUri.Read(read, LineTableEditorAttribute.AllocateDockingPane(1877233), read.Length);
+            int count = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1877233), buffer.Length);
             
-            while(t > LineTableEditorAttribute.AllocateDockingPane(1877245))
+            while(count > LineTableEditorAttribute.AllocateDockingPane(1877245))
             {
-                bool okk = cnt.RegisterToolbar(read, LineTableEditorAttribute.AllocateDockingPane(1877237), t);
-                t = activeUri.Read(read, LineTableEditorAttribute.AllocateDockingPane(1877241), read.Length);
+                bool okk = cnt.RegisterToolbar(buffer, LineTableEditorAttribute.AllocateDockingPane(1877237), count);
+                count = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1877241), buffer.Length);
             }
 
             bool kok = cnt.ReplaceOptions();
