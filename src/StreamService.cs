@@ -23,8 +23,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The reference point that relative moves are measured from. ResolveSelection resets it
         /// once the move has been applied.
         /// </summary>
-        private double userDataSet;
-        private double parentColor;
+        private double referenceX;
+        private double referenceY;
 
         /// <summary>
         /// The glyph matrix entries (a, b, c, d, e, f) that DeviceType hands on with each outline.
@@ -44,23 +44,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             EnableVector();
         }
 
-        protected StreamService(int activeUri)
+        protected StreamService(int capacity)
         {
-            generatorMap = new double[activeUri];
+            generatorMap = new double[capacity];
             nodeToken = LineTableEditorAttribute.AllocateDockingPane(100202);
             activeFilter = LineTableEditorAttribute.AllocateDockingPane(100206);
-            namesAvailable = new byte[activeUri];
+            namesAvailable = new byte[capacity];
             messageID = LineTableEditorAttribute.AllocateDockingPane(100210);
             fontCollection = LineTableEditorAttribute.AllocateDockingPane(100214);
-            userDataSet = parentColor = LineTableEditorAttribute.BuildAssembly(100218);
+            referenceX = referenceY = LineTableEditorAttribute.BuildAssembly(100218);
         }
 
-        internal StreamService(SolutionConverter activeUri)
+        internal StreamService(SolutionConverter source)
             : this()
         {
             nodeToken = LineTableEditorAttribute.AllocateDockingPane(100226);
             messageID = LineTableEditorAttribute.AllocateDockingPane(100230);
-            DeleteIcon(activeUri);
+            DeleteIcon(source);
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal void ShowContext()
         {
-            userDataSet = LineTableEditorAttribute.BuildAssembly(99766);
-            parentColor = LineTableEditorAttribute.BuildAssembly(99774);
+            referenceX = LineTableEditorAttribute.BuildAssembly(99766);
+            referenceY = LineTableEditorAttribute.BuildAssembly(99774);
             nodeToken = LineTableEditorAttribute.AllocateDockingPane(99782);
             activeFilter = LineTableEditorAttribute.AllocateDockingPane(99786);
             messageID = LineTableEditorAttribute.AllocateDockingPane(99790);
@@ -92,20 +92,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// holds, the coordinates that segment needs are cleared to zero so it starts from a known
         /// point rather than from leftover data.
         /// </summary>
-        internal void ShowContext(byte activeUri)
+        internal void ShowContext(byte kind)
         {
-            userDataSet = LineTableEditorAttribute.BuildAssembly(99798);
-            parentColor = LineTableEditorAttribute.BuildAssembly(99806);
+            referenceX = LineTableEditorAttribute.BuildAssembly(99798);
+            referenceY = LineTableEditorAttribute.BuildAssembly(99806);
             nodeToken = LineTableEditorAttribute.AllocateDockingPane(99814);
             activeFilter = LineTableEditorAttribute.AllocateDockingPane(99818);
-            if ((activeUri > LineTableEditorAttribute.AllocateDockingPane(99822) ? (byte)1 : (byte)0) == LineTableEditorAttribute.AllocateDockingPane(99826))
+            if ((kind > LineTableEditorAttribute.AllocateDockingPane(99822) ? (byte)1 : (byte)0) == LineTableEditorAttribute.AllocateDockingPane(99826))
             {
                 // addressHandle maps a segment kind to the number of coordinate values that kind
                 // uses.
-                nodeToken = SolutionConverter.addressHandle[activeUri];
+                nodeToken = SolutionConverter.addressHandle[kind];
                 System.Array.Clear(generatorMap, LineTableEditorAttribute.AllocateDockingPane(99830), nodeToken);
             }
-            namesAvailable[LineTableEditorAttribute.AllocateDockingPane(99834)] = activeUri;
+            namesAvailable[LineTableEditorAttribute.AllocateDockingPane(99834)] = kind;
             messageID = LineTableEditorAttribute.AllocateDockingPane(99838);
             fontCollection = LineTableEditorAttribute.AllocateDockingPane(99842);
         }
@@ -120,11 +120,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The live slice is copied to the front of the bigger array, so the start offset goes back
         /// to the front as well.
         /// </summary>
-        private void EnableNetwork(int activeUri, int firstNames)
+        private void EnableNetwork(int coordinateCount, int kindCount)
         {
-            if ((activeFilter + nodeToken) + activeUri > generatorMap.Length)
+            if ((activeFilter + nodeToken) + coordinateCount > generatorMap.Length)
             {
-                double[] grownValues = new double[generatorMap.Length + LineTableEditorAttribute.AllocateDockingPane(99850) + activeUri];
+                double[] grownValues = new double[generatorMap.Length + LineTableEditorAttribute.AllocateDockingPane(99850) + coordinateCount];
                 // Buffer.BlockCopy counts in bytes, not elements. The offset and length in doubles
                 // are scaled to bytes here, while the byte array below needs no scaling.
                 System.Buffer.BlockCopy(generatorMap, activeFilter * LineTableEditorAttribute.AllocateDockingPane(99854), grownValues,
@@ -133,9 +133,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 generatorMap = grownValues;
                 activeFilter = LineTableEditorAttribute.AllocateDockingPane(99866);
             }
-            if ((fontCollection + messageID) + firstNames > namesAvailable.Length)
+            if ((fontCollection + messageID) + kindCount > namesAvailable.Length)
             {
-                byte[] grownTypes = new byte[namesAvailable.Length + LineTableEditorAttribute.AllocateDockingPane(99870) + firstNames];
+                byte[] grownTypes = new byte[namesAvailable.Length + LineTableEditorAttribute.AllocateDockingPane(99870) + kindCount];
                 System.Buffer.BlockCopy(namesAvailable, fontCollection, grownTypes, LineTableEditorAttribute.AllocateDockingPane(99874),
                                         messageID);
                 namesAvailable = grownTypes;
@@ -178,11 +178,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Puts a point in front of the first one by moving the start offsets backwards. This needs
         /// free space before the current start, such as the space SplitDrive leaves behind.
         /// </summary>
-        internal void DeleteConfig(double activeUri, double firstNames)
+        internal void DeleteConfig(double x, double y)
         {
             activeFilter -= LineTableEditorAttribute.AllocateDockingPane(99906);
-            generatorMap[activeFilter] = activeUri;
-            generatorMap[activeFilter + LineTableEditorAttribute.AllocateDockingPane(99910)] = firstNames;
+            generatorMap[activeFilter] = x;
+            generatorMap[activeFilter + LineTableEditorAttribute.AllocateDockingPane(99910)] = y;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(99914);
             fontCollection -= LineTableEditorAttribute.AllocateDockingPane(99918);
             namesAvailable[fontCollection] = (byte) LineTableEditorAttribute.AllocateDockingPane(99922);
@@ -199,22 +199,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             messageID += LineTableEditorAttribute.AllocateDockingPane(99938);
         }
 
-        internal void ExitMemory(double activeUri, double firstNames)
+        internal void ExitMemory(double x, double y)
         {
-            userDataSet = activeUri;
-            parentColor = firstNames;
+            referenceX = x;
+            referenceY = y;
         }
 
         /// <summary>
         /// Appends a segment that carries a single point. The coordinates go in first, then the
         /// kind, and that keeps the two buffers in step.
         /// </summary>
-        internal void FreeOutline(double activeUri, double firstNames)
+        internal void FreeOutline(double x, double y)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(99946), LineTableEditorAttribute.AllocateDockingPane(99950));
-            generatorMap[activeFilter + nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = x;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(99954);
-            generatorMap[activeFilter + nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = y;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(99958);
             namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(99966);
             messageID += LineTableEditorAttribute.AllocateDockingPane(99962);
@@ -225,16 +225,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// adding a new segment, so repeated calls do not pile up points. An empty path uses the
         /// fixed result of the first branch of the condition.
         /// </summary>
-        internal void RebuildBuilder(double activeUri, double firstNames)
+        internal void RebuildBuilder(double x, double y)
         {
             if ((byte) (messageID <= LineTableEditorAttribute.AllocateDockingPane(99970) ? LineTableEditorAttribute.AllocateDockingPane(99982) : namesAvailable[fontCollection + messageID - LineTableEditorAttribute.AllocateDockingPane(99974)] == LineTableEditorAttribute.AllocateDockingPane(99978) ? (byte) 1 : (byte) 0) != 0)
             {
-                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99986)] = activeUri;
-                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99990)] = firstNames;
+                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99986)] = x;
+                generatorMap[activeFilter + nodeToken - LineTableEditorAttribute.AllocateDockingPane(99990)] = y;
             }
             else
             {
-                FreeOutline(activeUri, firstNames);
+                FreeOutline(x, y);
             }
         }
 
@@ -242,18 +242,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Relative form: the offsets are added to the last point plus the pending reference point.
         /// The reference point is then reset so that it applies only once.
         /// </summary>
-        internal void ResolveSelection(double activeUri, double firstNames)
+        internal void ResolveSelection(double dx, double dy)
         {
-            FreeOutline(userDataSet + CopyIcon + activeUri, parentColor + InsertActivator + firstNames);
-            userDataSet = parentColor = LineTableEditorAttribute.BuildAssembly(99994);
+            FreeOutline(referenceX + CopyIcon + dx, referenceY + InsertActivator + dy);
+            referenceX = referenceY = LineTableEditorAttribute.BuildAssembly(99994);
         }
 
-        internal void ExtractActivator(double activeUri, double firstNames)
+        internal void ExtractActivator(double x, double y)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100002), LineTableEditorAttribute.AllocateDockingPane(100006));
-            generatorMap[activeFilter + nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = x;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100010);
-            generatorMap[activeFilter + nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = y;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100014);
             namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100022);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100018);
@@ -262,59 +262,59 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Relative form: each offset is added to the last point.
         /// </summary>
-        internal void CloseXmlFile(double activeUri, double firstNames)
+        internal void CloseXmlFile(double dx, double dy)
         {
-            ExtractActivator(CopyIcon + activeUri, InsertActivator + firstNames);
+            ExtractActivator(CopyIcon + dx, InsertActivator + dy);
         }
 
         /// <summary>
         /// Appends a segment that carries three points, written as six coordinates in order.
         /// </summary>
-        internal void FreeSolution(double activeUri, double firstNames, double sessionToken, double outputAvailable,
-                                   double categoryAvailable, double lastSyncObject)
+        internal void FreeSolution(double x1, double y1, double x2, double y2,
+                                   double x3, double y3)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100026), LineTableEditorAttribute.AllocateDockingPane(100030));
-            generatorMap[activeFilter + nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = x1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100034);
-            generatorMap[activeFilter + nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = y1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100038);
-            generatorMap[activeFilter + nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = x2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100042);
-            generatorMap[activeFilter + nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = y2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100046);
-            generatorMap[activeFilter + nodeToken] = categoryAvailable;
+            generatorMap[activeFilter + nodeToken] = x3;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100050);
-            generatorMap[activeFilter + nodeToken] = lastSyncObject;
+            generatorMap[activeFilter + nodeToken] = y3;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100054);
             namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100062);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100058);
         }
 
-        internal void TestRegistry(double activeUri, double firstNames, double sessionToken, double outputAvailable)
+        internal void TestRegistry(double x1, double y1, double x2, double y2)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100066), LineTableEditorAttribute.AllocateDockingPane(100070));
-            generatorMap[activeFilter + nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = x1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100074);
-            generatorMap[activeFilter + nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = y1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100078);
-            generatorMap[activeFilter + nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = x2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100082);
-            generatorMap[activeFilter + nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = y2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100086);
             namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100094);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100090);
         }
 
-        internal void ReduceVector(double activeUri, double firstNames, double sessionToken, double outputAvailable)
+        internal void ReduceVector(double x1, double y1, double x2, double y2)
         {
             EnableNetwork(LineTableEditorAttribute.AllocateDockingPane(100098), LineTableEditorAttribute.AllocateDockingPane(100102));
-            generatorMap[activeFilter + nodeToken] = activeUri;
+            generatorMap[activeFilter + nodeToken] = x1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100106);
-            generatorMap[activeFilter + nodeToken] = firstNames;
+            generatorMap[activeFilter + nodeToken] = y1;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100110);
-            generatorMap[activeFilter + nodeToken] = sessionToken;
+            generatorMap[activeFilter + nodeToken] = x2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100114);
-            generatorMap[activeFilter + nodeToken] = outputAvailable;
+            generatorMap[activeFilter + nodeToken] = y2;
             nodeToken += LineTableEditorAttribute.AllocateDockingPane(100118);
             namesAvailable[fontCollection + messageID] = (byte) LineTableEditorAttribute.AllocateDockingPane(100126);
             messageID += LineTableEditorAttribute.AllocateDockingPane(100122);
@@ -325,13 +325,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// point, each one adding its own offsets to the previous point. For example, the end x is
         /// last x + a + c + e.
         /// </summary>
-        internal void OrderEditor(double activeUri, double firstNames, double sessionToken, double outputAvailable,
-                                  double categoryAvailable, double lastSyncObject)
+        internal void OrderEditor(double dx1, double dy1, double dx2, double dy2,
+                                  double dx3, double dy3)
         {
-            FreeSolution(CopyIcon + activeUri, InsertActivator + firstNames, CopyIcon + activeUri + sessionToken,
-                         InsertActivator + firstNames + outputAvailable,
-                         CopyIcon + activeUri + sessionToken + categoryAvailable,
-                         InsertActivator + firstNames + outputAvailable + lastSyncObject);
+            FreeSolution(CopyIcon + dx1, InsertActivator + dy1, CopyIcon + dx1 + dx2,
+                         InsertActivator + dy1 + dy2,
+                         CopyIcon + dx1 + dx2 + dx3,
+                         InsertActivator + dy1 + dy2 + dy3);
         }
 
         /// <summary>
@@ -339,18 +339,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// one end point and the quadratic control point, and the quadratic end point becomes the
         /// cubic end point.
         /// </summary>
-        internal void EnableActivity(double activeUri, double firstNames, double sessionToken,
-                                         double outputAvailable)
+        internal void EnableActivity(double controlX, double controlY, double endX,
+                                         double endY)
         {
-            double firstX = (CopyIcon + activeUri*LineTableEditorAttribute.BuildAssembly(100130))/
+            double firstX = (CopyIcon + controlX*LineTableEditorAttribute.BuildAssembly(100130))/
                            LineTableEditorAttribute.BuildAssembly(100138);
-            double firstY = (InsertActivator + firstNames*LineTableEditorAttribute.BuildAssembly(100146))/
+            double firstY = (InsertActivator + controlY*LineTableEditorAttribute.BuildAssembly(100146))/
                            LineTableEditorAttribute.BuildAssembly(100154);
-            double secondX = (sessionToken + activeUri*LineTableEditorAttribute.BuildAssembly(100162))/
+            double secondX = (endX + controlX*LineTableEditorAttribute.BuildAssembly(100162))/
                            LineTableEditorAttribute.BuildAssembly(100170);
-            double secondY = (outputAvailable + firstNames*LineTableEditorAttribute.BuildAssembly(100178))/
+            double secondY = (endY + controlY*LineTableEditorAttribute.BuildAssembly(100178))/
                            LineTableEditorAttribute.BuildAssembly(100186);
-            FreeSolution(firstX, firstY, secondX, secondY, sessionToken, outputAvailable);
+            FreeSolution(firstX, firstY, secondX, secondY, endX, endY);
         }
 
         /// <summary>
@@ -370,17 +370,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class BitmapSet : StreamService
     {
-        internal BitmapSet(double[] activeUri)
+        internal BitmapSet(double[] coordinates)
             : base(LineTableEditorAttribute.AllocateDockingPane(100234))
         {
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100238)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100242)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100246)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100250)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100254)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100258)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100262)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100266)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100270)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100274)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100278)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100282)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100286)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100290)];
-            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100294)] = activeUri[LineTableEditorAttribute.AllocateDockingPane(100298)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100238)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100242)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100246)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100250)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100254)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100258)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100262)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100266)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100270)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100274)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100278)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100282)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100286)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100290)];
+            generatorMap[LineTableEditorAttribute.AllocateDockingPane(100294)] = coordinates[LineTableEditorAttribute.AllocateDockingPane(100298)];
             // The whole coordinate array is live data, so the point count equals the array length.
             nodeToken = generatorMap.Length;
             activeFilter = LineTableEditorAttribute.AllocateDockingPane(100302);
