@@ -12,43 +12,43 @@ namespace IXVAVIK.Applications.PDFXplorer
            CloseReference[DomainList.activeUrl] = (IconType)DomainList.currentGenerator;
         }
 
-        internal ActionQueue(PaneScope activeUri)
-            : this(activeUri, new Dictionary<PaneScope, FunctionSettings>())
+        internal ActionQueue(PaneScope node)
+            : this(node, new Dictionary<PaneScope, FunctionSettings>())
         {
 
         }
-        internal ActionQueue(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68917), activeUri, firstNames)
+        internal ActionQueue(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68917), node, map)
         {
 		// If the object has no stream entry yet, one is built here from its text value and stored
 		// back, so the InsertActivator getter always finds a stream on objects loaded through this
 		// constructor.
-		PcitureLayout serverAvailable = activeUri[DomainList.keywordsAvailable] as PcitureLayout;
-		if(serverAvailable == null)
+		PcitureLayout stream = node[DomainList.keywordsAvailable] as PcitureLayout;
+		if(stream == null)
         {
-            serverAvailable = new PcitureLayout();
-            string filterParse = activeUri.RebuildXmlFile("", "");
-            if(filterParse != "")
+            stream = new PcitureLayout();
+            string text = node.RebuildXmlFile("", "");
+            if(text != "")
             {
                 // The text is encoded as UTF-16 big-endian before it goes into the stream; the
                 // InsertActivator setter uses the same encoding, so both paths store identical
                 // bytes for the same text.
-                byte[] formResolver = Encoding.BigEndianUnicode.GetBytes("" + filterParse);
+                byte[] bytes = Encoding.BigEndianUnicode.GetBytes("" + text);
 				// Longer byte sequences go through AttachToolbar and the entry is marked under
 				// parentKeywords. Shorter ones are kept as raw bytes on the stream object.
-				if(formResolver.Length > LineTableEditorAttribute.AllocateDockingPane(68921))
+				if(bytes.Length > LineTableEditorAttribute.AllocateDockingPane(68921))
                 {
-					serverAvailable.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(formResolver));
-					serverAvailable[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
+					stream.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(bytes));
+					stream[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
                 }
                 else
                 {
-					serverAvailable.DisposeStub = formResolver;
+					stream.DisposeStub = bytes;
                 }
             }
 			// Stored even when the text was empty, so an empty stream object still replaces the
 			// missing entry.
-			activeUri[DomainList.keywordsAvailable] = (IconType)serverAvailable;
+			node[DomainList.keywordsAvailable] = (IconType)stream;
         }
         }
         
@@ -60,9 +60,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // This getter expects the stream entry to exist and its content to be an
                 // OptionsSet. Both constructors and the setter create the entry, but a dictionary
                 // changed elsewhere may not have it.
-                PcitureLayout serverAvailable = CloseReference[DomainList.keywordsAvailable] as PcitureLayout;
-                byte[] formResolver = (serverAvailable.OpenTreeNode as OptionsSet).ReduceVector();
-                return ConfigOptions.FormatNetwork(formResolver, LineTableEditorAttribute.AllocateDockingPane(68901), formResolver.Length) ;
+                PcitureLayout stream = CloseReference[DomainList.keywordsAvailable] as PcitureLayout;
+                byte[] bytes = (stream.OpenTreeNode as OptionsSet).ReduceVector();
+                return ConfigOptions.FormatNetwork(bytes, LineTableEditorAttribute.AllocateDockingPane(68901), bytes.Length) ;
             }
 			// A null value is treated as empty text. The stream entry is created on first use, and
 			// its content is replaced on every write, never appended to.
@@ -73,25 +73,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                     value = "";
                 }
 
-                PcitureLayout serverAvailable = CloseReference[DomainList.keywordsAvailable] as PcitureLayout;
-                if(serverAvailable == null)
+                PcitureLayout stream = CloseReference[DomainList.keywordsAvailable] as PcitureLayout;
+                if(stream == null)
                 {
-                    serverAvailable = new PcitureLayout();
-					CloseReference[DomainList.keywordsAvailable] = (IconType) serverAvailable;
+                    stream = new PcitureLayout();
+					CloseReference[DomainList.keywordsAvailable] = (IconType) stream;
                 }
-                byte[] formResolver = Encoding.BigEndianUnicode.GetBytes("" + value) ;
+                byte[] bytes = Encoding.BigEndianUnicode.GetBytes("" + value) ;
                 // This uses the same length rule as the loading constructor. Above the threshold
                 // the bytes go through AttachToolbar and are marked; otherwise they are written
                 // as-is into a fresh OptionsSet.
-                if (formResolver.Length > LineTableEditorAttribute.AllocateDockingPane(68905))
+                if (bytes.Length > LineTableEditorAttribute.AllocateDockingPane(68905))
                 {
-                    serverAvailable.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(formResolver));
-                    serverAvailable[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
+                    stream.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(bytes));
+                    stream[DomainList.parentKeywords] = (IconType)DomainList.nextWrapper;
                 }
                 else
                 {
-                    serverAvailable.ReplaceCommand = new OptionsSet();
-                    serverAvailable.ReplaceCommand.Write( formResolver, LineTableEditorAttribute.AllocateDockingPane(68909), formResolver.Length) ;
+                    stream.ReplaceCommand = new OptionsSet();
+                    stream.ReplaceCommand.Write( bytes, LineTableEditorAttribute.AllocateDockingPane(68909), bytes.Length) ;
                 }
             }
         }
@@ -104,8 +104,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             CloseReference[DomainList.activeUrl] = (IconType)DomainList.sessionSet;
         }
-        internal NodeStack(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68933), activeUri, firstNames)
+        internal NodeStack(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68933), node, map)
         {
         }
         
@@ -211,8 +211,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             CloseReference[DomainList.activeUrl] = (IconType)DomainList.currentWrapper;
             SplitDrive = (TextFileSet)LineTableEditorAttribute.AllocateDockingPane(68965);
         }
-        internal ActionToken(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            :base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68969), activeUri, firstNames)
+        internal ActionToken(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            :base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68969), node, map)
         {
         }
         
@@ -258,8 +258,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public class FileStack : FunctionSettings 
     {
-        private string userDataSet;
-        private ActivatorHelper lastSyncObject;
+        private string text;
+        private ActivatorHelper collection;
 
         public FileStack()
             : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68981))
@@ -269,23 +269,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		/// <summary>
 		/// The outputMap entry may hold either a collection or a single string. A collection is
-		/// wrapped in lastSyncObject; a string is kept in userDataSet. When it is neither, both
+		/// wrapped in collection; a string is kept in text. When it is neither, both
 		/// fields stay null.
 		/// </summary>
-		internal FileStack( PaneScope activeUri,  Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68985), activeUri, firstNames)
+		internal FileStack( PaneScope node,  Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68985), node, map)
         {
-            ProjectCollection activeBuilding = activeUri[DomainList.outputMap] as ProjectCollection;
+            ProjectCollection activeBuilding = node[DomainList.outputMap] as ProjectCollection;
             if (activeBuilding != null)
             {
-                lastSyncObject = new ActivatorHelper(activeBuilding);
+                collection = new ActivatorHelper(activeBuilding);
             }
             else
             {
-                SelectionResolver fileRegistry = activeUri[DomainList.outputMap] as SelectionResolver;
+                SelectionResolver fileRegistry = node[DomainList.outputMap] as SelectionResolver;
                 if (fileRegistry != null)
                 {
-                    userDataSet = fileRegistry.ExitPciture ;
+                    text = fileRegistry.ExitPciture ;
                 }
             }
         }
@@ -294,25 +294,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// This is only set when the object was loaded with a single string under outputMap. It is
         /// null for new objects and for collection entries.
         /// </summary>
-        internal string DeleteConfig { get { return userDataSet; } }
+        internal string DeleteConfig { get { return text; } }
 
         public ActivatorHelper DeleteIcon
         {
-            get { return lastSyncObject; }
+            get { return collection; }
             // The field and the outputMap entry are updated together so they stay in step.
             // Assigning null stores null under outputMap.
             set
             {
-                if ((lastSyncObject == value ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68973))
+                if ((collection == value ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68973))
                 {
-                    lastSyncObject = value;
-                    if(lastSyncObject == null)
+                    collection = value;
+                    if(collection == null)
                     {
                         CloseReference[DomainList.outputMap] = (IconType)null;
                     }
                     else
                     {
-                        CloseReference[DomainList.outputMap] = (IconType)lastSyncObject.ShowToolbox;
+                        CloseReference[DomainList.outputMap] = (IconType)collection.ShowToolbox;
                     }
                 }
             }
@@ -393,12 +393,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             CloseReference[DomainList.currentHandler] = (IconType)null;
         }
 
-        internal DatabaseEditor( PaneScope activeUri)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68997), activeUri)
+        internal DatabaseEditor( PaneScope node)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68997), node)
         {
             // parentColor is only created when childHandler holds an XmlFile; otherwise ExitMemory
             // returns null.
-            XmlFile documentHandler = activeUri[DomainList.childHandler] as XmlFile;
+            XmlFile documentHandler = node[DomainList.childHandler] as XmlFile;
 			
 			if (documentHandler != null)
             {
@@ -469,11 +469,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Only string entries of the array are copied into the list. Entries of other types are
         /// skipped, so the list can be shorter than the stored array.
         /// </summary>
-        internal ViewLoader(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69037), activeUri, firstNames)
+        internal ViewLoader(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69037), node, map)
         {
             urlAvailable = new List<string>();
-            ProjectCollection signal = activeUri.ResolveDeployment("", null);
+            ProjectCollection signal = node.ResolveDeployment("", null);
 
             if (signal != null)
             {
@@ -548,20 +548,20 @@ namespace IXVAVIK.Applications.PDFXplorer
             CloseReference[DomainList.nextVariable] = (IconType)new ProjectCollection();
         }
 
-        internal LineSet(PaneScope activeUri)
-            : this(activeUri, new Dictionary<PaneScope, FunctionSettings>())
+        internal LineSet(PaneScope node)
+            : this(node, new Dictionary<PaneScope, FunctionSettings>())
         {
 
         }
 
-        internal LineSet(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69061), activeUri, firstNames)
+        internal LineSet(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69061), node, map)
         {
         }
 
-        public void FreeSolution(SelectionSerializer activeUri)
+        public void FreeSolution(SelectionSerializer entry)
         {
-            if (activeUri == null)
+            if (entry == null)
             {
                 // A null argument is rejected before anything is created, so the dictionary is
                 // left unchanged.
@@ -584,7 +584,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 throw new InvalidOperationException("");
             }
 
-            equipCommand.ConnectFunction(activeUri.DisconnectFile);
+            equipCommand.ConnectFunction(entry.DisconnectFile);
 
 
         }
@@ -614,13 +614,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             ReduceVector = (PathType)LineTableEditorAttribute.AllocateDockingPane(69401);
         }
 
-        internal DeploymentAttribute(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69405), activeUri, firstNames)
+        internal DeploymentAttribute(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69405), node, map)
         {
             urlAvailable = new List<string>();
             // Only string entries of the array are copied into the list. Entries of other types
             // are skipped.
-            ProjectCollection signal = activeUri.ResolveDeployment("", null);
+            ProjectCollection signal = node.ResolveDeployment("", null);
 
             if (signal != null)
             {
@@ -984,15 +984,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initialise une nouvelle instance de la classe <see cref="ComponentEditor"/>.
         /// </summary>
-        public ComponentEditor(string activeUri)
+        public ComponentEditor(string value)
             : this()
         {
-            SelectServer = activeUri;
+            SelectServer = value;
 
         }
 
-        internal ComponentEditor(PaneScope activeUri, Dictionary<PaneScope, FunctionSettings> firstNames)
-            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69425), activeUri, firstNames)
+        internal ComponentEditor(PaneScope node, Dictionary<PaneScope, FunctionSettings> map)
+            : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(69425), node, map)
         {
         }
         #endregion
@@ -1040,21 +1040,21 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class EditorProvider : System.Collections.ObjectModel.Collection<TreeNodeContext>
     {
-        private FunctionContext activeUri;
+        private FunctionContext owner;
 
 
-        internal EditorProvider(FunctionContext activeUri)
+        internal EditorProvider(FunctionContext owner)
         {
-            this.activeUri = activeUri;
+            this.owner = owner;
         }
 
         protected override void InsertItem(int index, TreeNodeContext item)
         {
             // The item is moved under this owner before insertion, so its LoadAction always
             // matches the collection it is in.
-            if ((activeUri == item.LoadAction ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(69429))
+            if ((owner == item.LoadAction ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(69429))
             {
-                item.LoadAction = activeUri;
+                item.LoadAction = owner;
             }
 
             // Only an item not already present is inserted. A repeated insert changes the owner
