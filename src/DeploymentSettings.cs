@@ -34,12 +34,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         
         private PaneScope parentReason;
         
-        internal DeploymentSettings(SolutionEditor activeUri, byte[] firstNames) : 
-                this(activeUri, new ConfigService(), firstNames) {
+        internal DeploymentSettings(SolutionEditor editor, byte[] content) : 
+                this(editor, new ConfigService(), content) {
         }
         
-        internal DeploymentSettings(SolutionEditor activeUri, ConfigService firstNames, byte[] sessionToken) : 
-                base(activeUri, firstNames, sessionToken) {
+        internal DeploymentSettings(SolutionEditor editor, ConfigService state, byte[] content) : 
+                base(editor, state, content) {
             this.nodeLength = new OptionsSet();
             this.activeKeywords = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(2667127), this.nodeLength, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(2667131) == 0) == false);
             this.sessionInstance = LineTableEditorAttribute.AllocateDockingPane(2667135);
@@ -94,61 +94,61 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Writes the whole text and graphics state of a ConfigService as content operators, in a
         /// fixed order.
         /// </summary>
-        private void ReplaceCommand(Stream activeUri, ConfigService firstNames) {
-            ClientEventArgs.InsertActivator(activeUri, firstNames.UncheckOptions.AllocateSymbol, firstNames.UncheckOptions.ShowToolbox, firstNames.UncheckOptions.PublishTreeNode, firstNames.UncheckOptions.AttachToolbar, firstNames.UncheckOptions.CloseReference, firstNames.UncheckOptions.FormatTreeNode);
-            ClientEventArgs.DeleteIcon(activeUri, ((int)(firstNames.ExitPciture)));
-            ClientEventArgs.OpenDockingPane(activeUri, ((int)(firstNames.ViewTreeNode)));
-            ClientEventArgs.Reduce(activeUri, firstNames.EditMenuItem);
-            ClientEventArgs.EnablePage(activeUri, firstNames.SplitIcon);
-            ClientEventArgs.ExitMemory(activeUri, firstNames.Resolve);
+        private void ReplaceCommand(Stream output, ConfigService state) {
+            ClientEventArgs.InsertActivator(output, state.UncheckOptions.AllocateSymbol, state.UncheckOptions.ShowToolbox, state.UncheckOptions.PublishTreeNode, state.UncheckOptions.AttachToolbar, state.UncheckOptions.CloseReference, state.UncheckOptions.FormatTreeNode);
+            ClientEventArgs.DeleteIcon(output, ((int)(state.ExitPciture)));
+            ClientEventArgs.OpenDockingPane(output, ((int)(state.ViewTreeNode)));
+            ClientEventArgs.Reduce(output, state.EditMenuItem);
+            ClientEventArgs.EnablePage(output, state.SplitIcon);
+            ClientEventArgs.ExitMemory(output, state.Resolve);
             // Colour is written with pattern operands only when a pattern colour space is in use;
             // otherwise only the component values are written.
-            if ((((firstNames.Resolve == ToolboxStream.ListImage(14013)) ? LineTableEditorAttribute.AllocateDockingPane(2667047) : ((((firstNames.EditMethod == null) ? LineTableEditorAttribute.AllocateDockingPane(2667043) : (((int)(firstNames.EditMethod.ReduceMenuItem)) == LineTableEditorAttribute.AllocateDockingPane(2667039)) ? 1 : 0)))) 
+            if ((((state.Resolve == ToolboxStream.ListImage(14013)) ? LineTableEditorAttribute.AllocateDockingPane(2667047) : ((((state.EditMethod == null) ? LineTableEditorAttribute.AllocateDockingPane(2667043) : (((int)(state.EditMethod.ReduceMenuItem)) == LineTableEditorAttribute.AllocateDockingPane(2667039)) ? 1 : 0)))) 
                         != 0)) {
-                ClientEventArgs.ResolveSelection(activeUri, firstNames.EditMethod, firstNames.EditStream, firstNames.ViewContext, LineTableEditorAttribute.AllocateDockingPane(2667051), firstNames.ViewContext.Length);
+                ClientEventArgs.ResolveSelection(output, state.EditMethod, state.EditStream, state.ViewContext, LineTableEditorAttribute.AllocateDockingPane(2667051), state.ViewContext.Length);
             }
             else {
-                ClientEventArgs.RebuildBuilder(activeUri, firstNames.EditMethod, firstNames.ViewContext, LineTableEditorAttribute.AllocateDockingPane(2667055), firstNames.ViewContext.Length);
+                ClientEventArgs.RebuildBuilder(output, state.EditMethod, state.ViewContext, LineTableEditorAttribute.AllocateDockingPane(2667055), state.ViewContext.Length);
             }
-            ClientEventArgs.FreeOutline(activeUri, firstNames.RemoveBookmark);
-            if ((((firstNames.RemoveBookmark == ToolboxStream.ListImage(14013)) ? LineTableEditorAttribute.AllocateDockingPane(2667067) : ((((firstNames.EnableTemplate == null) ? LineTableEditorAttribute.AllocateDockingPane(2667063) : (((int)(firstNames.EnableTemplate.ReduceMenuItem)) == LineTableEditorAttribute.AllocateDockingPane(2667059)) ? 1 : 0)))) 
+            ClientEventArgs.FreeOutline(output, state.RemoveBookmark);
+            if ((((state.RemoveBookmark == ToolboxStream.ListImage(14013)) ? LineTableEditorAttribute.AllocateDockingPane(2667067) : ((((state.EnableTemplate == null) ? LineTableEditorAttribute.AllocateDockingPane(2667063) : (((int)(state.EnableTemplate.ReduceMenuItem)) == LineTableEditorAttribute.AllocateDockingPane(2667059)) ? 1 : 0)))) 
                         != 0)) {
-                ClientEventArgs.CloseXmlFile(activeUri, firstNames.EnableTemplate, firstNames.BatchBuildToolbox, firstNames.UncheckTextFile, LineTableEditorAttribute.AllocateDockingPane(2667071), firstNames.UncheckTextFile.Length);
+                ClientEventArgs.CloseXmlFile(output, state.EnableTemplate, state.BatchBuildToolbox, state.UncheckTextFile, LineTableEditorAttribute.AllocateDockingPane(2667071), state.UncheckTextFile.Length);
             }
             else {
-                ClientEventArgs.ExtractActivator(activeUri, firstNames.EnableTemplate, firstNames.UncheckTextFile, LineTableEditorAttribute.AllocateDockingPane(2667075), firstNames.UncheckTextFile.Length);
+                ClientEventArgs.ExtractActivator(output, state.EnableTemplate, state.UncheckTextFile, LineTableEditorAttribute.AllocateDockingPane(2667075), state.UncheckTextFile.Length);
             }
-            ClientEventArgs.CopyIcon(activeUri, firstNames.CopyCondition, firstNames.EditComponent);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55527));
+            ClientEventArgs.CopyIcon(output, state.CopyCondition, state.EditComponent);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55527));
             // The font operator is written only when a font name is set; a null or empty name
             // leaves out the font and size.
-            if (((string.IsNullOrEmpty(firstNames.HideQueue) ? 1 : 0) 
+            if (((string.IsNullOrEmpty(state.HideQueue) ? 1 : 0) 
                         == LineTableEditorAttribute.AllocateDockingPane(2667079))) {
-                IconFactory.ListImage(activeUri, string.Concat(firstNames.HideQueue, ToolboxStream.ListImage(1317)));
+                IconFactory.ListImage(output, string.Concat(state.HideQueue, ToolboxStream.ListImage(1317)));
                 double[] sizeValues;
                 sizeValues = new double[LineTableEditorAttribute.AllocateDockingPane(2667083)];
-                sizeValues[LineTableEditorAttribute.AllocateDockingPane(2667087)] = firstNames.ReplaceAssembly;
-                IconFactory.AllocateDockingPane(activeUri, sizeValues);
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372161));
+                sizeValues[LineTableEditorAttribute.AllocateDockingPane(2667087)] = state.ReplaceAssembly;
+                IconFactory.AllocateDockingPane(output, sizeValues);
+                IconFactory.ListImage(output, ToolboxStream.ListImage(372161));
             }
             long[] modeValues;
             modeValues = new long[LineTableEditorAttribute.AllocateDockingPane(2667091)];
-            modeValues[LineTableEditorAttribute.AllocateDockingPane(2667095)] = ((int)(firstNames.RebuildXmlFile));
-            IconFactory.DisconnectFile(activeUri, modeValues);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372136));
+            modeValues[LineTableEditorAttribute.AllocateDockingPane(2667095)] = ((int)(state.RebuildXmlFile));
+            IconFactory.DisconnectFile(output, modeValues);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372136));
             // The text matrix is written from its six parts, in the same order as the matrix
             // operands.
             double[] matrixValues;
             matrixValues = new double[LineTableEditorAttribute.AllocateDockingPane(2667099)];
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667103)] = firstNames.ResolveDeployment.AllocateSymbol;
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667107)] = firstNames.ResolveDeployment.ShowToolbox;
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667111)] = firstNames.ResolveDeployment.PublishTreeNode;
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667115)] = firstNames.ResolveDeployment.AttachToolbar;
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667119)] = firstNames.ResolveDeployment.CloseReference;
-            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667123)] = firstNames.ResolveDeployment.FormatTreeNode;
-            IconFactory.AllocateDockingPane(activeUri, matrixValues);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372120));
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55892));
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667103)] = state.ResolveDeployment.AllocateSymbol;
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667107)] = state.ResolveDeployment.ShowToolbox;
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667111)] = state.ResolveDeployment.PublishTreeNode;
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667115)] = state.ResolveDeployment.AttachToolbar;
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667119)] = state.ResolveDeployment.CloseReference;
+            matrixValues[LineTableEditorAttribute.AllocateDockingPane(2667123)] = state.ResolveDeployment.FormatTreeNode;
+            IconFactory.AllocateDockingPane(output, matrixValues);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372120));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55892));
         }
     }
 }
