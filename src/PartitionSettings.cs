@@ -2,29 +2,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class PartitionSettings : DockingPaneManager
     {
-        PackageResolver lastSyncObject = null;
+        PackageResolver reference = null;
 
         public PartitionSettings()
             : base()
         {
             firstNames = (DomainResolver)LineTableEditorAttribute.AllocateDockingPane(68801);
         }
-        internal PartitionSettings(ProjectCollection activeUri)
+        internal PartitionSettings(ProjectCollection array)
         {
-            this.ShowToolbox = activeUri;
+            this.ShowToolbox = array;
             firstNames = (DomainResolver)LineTableEditorAttribute.AllocateDockingPane(68805);
         }
         public PackageResolver CopyIcon
         {
-            get { return lastSyncObject; }
+            get { return reference; }
             set
             {
                 // Assigning the same instance does nothing; null stores an empty DialogLayout in
                 // place of the reference.
-                if ((ReferenceEquals(lastSyncObject, value) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68757)) {
-                    lastSyncObject = value;
-                    if (lastSyncObject == null) ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68761)] = new DialogLayout();
-                    else ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68765)] = lastSyncObject.SelectServer;
+                if ((ReferenceEquals(reference, value) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(68757)) {
+                    reference = value;
+                    if (reference == null) ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68761)] = new DialogLayout();
+                    else ShowToolbox[LineTableEditorAttribute.AllocateDockingPane(68765)] = reference.SelectServer;
                 }
             }
         }

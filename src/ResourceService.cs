@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <seealso cref="ActivatorManager"/>
 	internal class ResourceService : ProcessInfo
 	{
-		private static ResourceService firstNames = new ResourceService();
+		private static ResourceService defaultInstance = new ResourceService();
 
 		internal ResourceService()
 		{
@@ -21,7 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return defaultInstance;
 			}
 		}
 	}
