@@ -9,9 +9,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	public class SolutionEditor
 	{
-		private String activeUri;
+		private String keyPrefix;
 
-		private Int32 firstNames;
+		private Int32 keyCounter;
 
 		//Session details
 		protected XmlFile sessionToken;
@@ -20,15 +20,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		/// <summary>Initializes a new instance of the <see cref="SolutionEditor" /> class.</summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public SolutionEditor(XmlFile activeUri)
+		public SolutionEditor(XmlFile session)
 		{
 			//Assign the session data
-			sessionToken = activeUri;
+			sessionToken = session;
 
 			// The prefix and starting counter read here are used only by ViewContext to build its
 			// keys.
-			this.activeUri = PaneLoader.AttachToolbar(LineTableEditorAttribute.AllocateDockingPane(24460));
-			firstNames = LineTableEditorAttribute.AllocateDockingPane(24464);
+			this.keyPrefix = PaneLoader.AttachToolbar(LineTableEditorAttribute.AllocateDockingPane(24460));
+			keyCounter = LineTableEditorAttribute.AllocateDockingPane(24464);
 		}
 
 		/// <summary>
@@ -47,15 +47,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				int num = LineTableEditorAttribute.AllocateDockingPane(24332);
+				int value = LineTableEditorAttribute.AllocateDockingPane(24332);
 				// Reads the value from the first entry and falls back to the second only when the
 				// first gives the sentinel value.
-				num = sessionToken.PrintQueue(DomainList.sessionPosition, LineTableEditorAttribute.AllocateDockingPane(24336));
-				if (num == LineTableEditorAttribute.AllocateDockingPane(24340))
+				value = sessionToken.PrintQueue(DomainList.sessionPosition, LineTableEditorAttribute.AllocateDockingPane(24336));
+				if (value == LineTableEditorAttribute.AllocateDockingPane(24340))
 				{
-					num = sessionToken.PrintQueue(DomainList.containerAvailable, LineTableEditorAttribute.AllocateDockingPane(24344));
+					value = sessionToken.PrintQueue(DomainList.containerAvailable, LineTableEditorAttribute.AllocateDockingPane(24344));
 				}
-				return num;
+				return value;
 			}
 		}
 
@@ -67,346 +67,346 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Returns the key already held for this scope, or registers it under a new key. Calling it
 		/// again with the same scope gives the same key.
 		/// </summary>
-		internal String SortFile(PaneScope activeUri)
+		internal String SortFile(PaneScope resource)
 		{
 			// Uses the nearest parent registry found by walking up the scopes. If there is none, a
 			// new one is created on the session scope itself.
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.syncObject] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.syncObject] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.syncObject] = bs;
+				registry = new PaneScope();
+				registries[DomainList.syncObject] = registry;
 			}
-			String e = "";
+			String key = "";
 			// Looks the value up by comparing with ==, so the key of the first match wins.
-			foreach (var y in bs.ResolveMethod)
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri)
+				if (pair.Value == resource)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
 			// An empty key means the value is not registered yet.
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24348))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24348))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24352);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24352);
 
-				e = String.Format(ToolboxStream.ListImage(38039), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38039), counter);
 
 				// Raises the counter until the formatted key is free, so an existing entry is
 				// never overwritten. With a start of 1 and a step of 1, keys taken for 1 and 2
 				// give 3.
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24356);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24356);
 
-					e = String.Format(ToolboxStream.ListImage(38039), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38039), counter);
 				}
 
-				bs[e] = activeUri;
+				registry[key] = resource;
 			}
-			return e;
+			return key;
 		}
 
 		/// <summary>
 		/// Panes of the three listed types keep their own name and are never added to the registry.
 		/// </summary>
-		internal String RegisterToolbar(DockingPaneInfo activeUri)
+		internal String RegisterToolbar(DockingPaneInfo pane)
 		{
-			if (activeUri.ReduceMenuItem == DockPaneType.ActivityFile || activeUri.ReduceMenuItem == DockPaneType.Column || activeUri.ReduceMenuItem == DockPaneType.Empty)
+			if (pane.ReduceMenuItem == DockPaneType.ActivityFile || pane.ReduceMenuItem == DockPaneType.Column || pane.ReduceMenuItem == DockPaneType.Empty)
 			{
-				return activeUri.DeleteConfig;
+				return pane.DeleteConfig;
 			}
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.variableList] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.variableList] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.variableList] = bs;
+				registry = new PaneScope();
+				registries[DomainList.variableList] = registry;
 			}
-			String e = "";
-			foreach (var bt in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (bt.Value == activeUri.OrderEditor)
+				if (pair.Value == pane.OrderEditor)
 				{
-					e = bt.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24376))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24376))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24380);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24380);
 
-				e = String.Format(ToolboxStream.ListImage(38052), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38052), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24384);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24384);
 
-					e = String.Format(ToolboxStream.ListImage(38052), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38052), counter);
 				}
 
-				bs[e] = activeUri.OrderEditor;
+				registry[key] = pane.OrderEditor;
 			}
-			return e;
+			return key;
 		}
 
 		/// <summary>
 		/// Works the same way as SortFile, keyed on the plugin's BatchBuildToolbox value in its own
 		/// registry.
 		/// </summary>
-		internal String OpenConnection(PluginTable activeUri)
+		internal String OpenConnection(PluginTable resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.windowAvailable] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.windowAvailable] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.windowAvailable] = bs;
+				registry = new PaneScope();
+				registries[DomainList.windowAvailable] = registry;
 			}
-			String e = "";
-			foreach (var y in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri.BatchBuildToolbox)
+				if (pair.Value == resource.BatchBuildToolbox)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24388))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24388))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24392);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24392);
 
-				e = String.Format(ToolboxStream.ListImage(38065), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38065), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24396);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24396);
 
-					e = String.Format(ToolboxStream.ListImage(38065), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38065), counter);
 				}
 
-				bs[e] = activeUri.BatchBuildToolbox;
+				registry[key] = resource.BatchBuildToolbox;
 			}
 
-			return e;
+			return key;
 		}
 
 		/// <summary>
 		/// This method never searches for an existing entry, so the same value registered twice
 		/// gets two keys.
 		/// </summary>
-		internal String ViewContext(QueueAttribute activeUri)
+		internal String ViewContext(QueueAttribute resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.userData] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.userData] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.userData] = bs;
+				registry = new PaneScope();
+				registries[DomainList.userData] = registry;
 			}
 
 			// The key is the fixed text, the prefix and the instance counter. Uniqueness depends
 			// on the counter only ever rising for this instance; the registry is not checked
 			// first.
-			String e = ToolboxStream.ListImage(38076) + this.activeUri + firstNames.ToString();
+			String key = ToolboxStream.ListImage(38076) + this.keyPrefix + keyCounter.ToString();
 
-			bs[e] = activeUri.ListImage;
+			registry[key] = resource.ListImage;
 
 			// Advanced after storing so the next call cannot reuse this key.
-			firstNames += LineTableEditorAttribute.AllocateDockingPane(24400);
+			keyCounter += LineTableEditorAttribute.AllocateDockingPane(24400);
 
-			return e;
+			return key;
 		}
 
-		internal String UncheckTextFile(ClientLayout activeUri)
+		internal String UncheckTextFile(ClientLayout resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.logHandle] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.logHandle] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.logHandle] = bs;
+				registry = new PaneScope();
+				registries[DomainList.logHandle] = registry;
 			}
-			String e = "";
-			foreach (var y in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri.DisconnectFile)
+				if (pair.Value == resource.DisconnectFile)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24404))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24404))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24408);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24408);
 
-				e = String.Format(ToolboxStream.ListImage(38083), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38083), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24412);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24412);
 
-					e = String.Format(ToolboxStream.ListImage(38083), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38083), counter);
 				}
 
-				bs[e] = activeUri.DisconnectFile;
+				registry[key] = resource.DisconnectFile;
 			}
-			return e;
+			return key;
 		}
 
-		internal String TogglePackage(BookmarkSet activeUri)
+		internal String TogglePackage(BookmarkSet resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.childPath] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.childPath] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.childPath] = bs;
+				registry = new PaneScope();
+				registries[DomainList.childPath] = registry;
 			}
-			String e = "";
-			foreach (var y in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri.CopyIcon)
+				if (pair.Value == resource.CopyIcon)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24416))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24416))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24420);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24420);
 
-				e = String.Format(ToolboxStream.ListImage(38098), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38098), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24424);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24424);
 
-					e = String.Format(ToolboxStream.ListImage(38098), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38098), counter);
 				}
 
-				bs[e] = activeUri.CopyIcon;
+				registry[key] = resource.CopyIcon;
 			}
-			return e;
+			return key;
 		}
 
 		/// <summary>
 		/// UnregisterActivity and SaveDevice share the versionMap registry, so their keys and
 		/// values live in one table.
 		/// </summary>
-		internal String UnregisterActivity(PaneScope activeUri)
+		internal String UnregisterActivity(PaneScope resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.versionMap] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.versionMap] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.versionMap] = bs;
+				registry = new PaneScope();
+				registries[DomainList.versionMap] = registry;
 			}
-			String e = "";
-			foreach (var y in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri)
+				if (pair.Value == resource)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24428))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24428))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24432);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24432);
 
-				e = String.Format(ToolboxStream.ListImage(38111), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38111), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24436);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24436);
 
-					e = String.Format(ToolboxStream.ListImage(38111), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38111), counter);
 				}
 
-				bs[e] = activeUri;
+				registry[key] = resource;
 			}
-			return e;
+			return key;
 		}
 
-		internal String SaveDevice(IconCollection activeUri)
+		internal String SaveDevice(IconCollection resource)
 		{
-			PaneScope m = EditStub();
-			if (m == null)
+			PaneScope registries = EditStub();
+			if (registries == null)
 			{
-				m = new PaneScope();
-				sessionToken[DomainList.parentSyncObject] = m;
+				registries = new PaneScope();
+				sessionToken[DomainList.parentSyncObject] = registries;
 			}
-			PaneScope bs = m[DomainList.versionMap] as PaneScope;
-			if (bs == null)
+			PaneScope registry = registries[DomainList.versionMap] as PaneScope;
+			if (registry == null)
 			{
-				bs = new PaneScope();
-				m[DomainList.versionMap] = bs;
+				registry = new PaneScope();
+				registries[DomainList.versionMap] = registry;
 			}
-			String e = "";
-			foreach (var y in bs.ResolveMethod)
+			String key = "";
+			foreach (var pair in registry.ResolveMethod)
 			{
-				if (y.Value == activeUri.DisconnectFile)
+				if (pair.Value == resource.DisconnectFile)
 				{
-					e = y.Key.ExitPciture;
+					key = pair.Key.ExitPciture;
 					break;
 				}
 			}
-			if (e.Length == LineTableEditorAttribute.AllocateDockingPane(24440))
+			if (key.Length == LineTableEditorAttribute.AllocateDockingPane(24440))
 			{
-				Int32 firstNames = LineTableEditorAttribute.AllocateDockingPane(24444);
+				Int32 counter = LineTableEditorAttribute.AllocateDockingPane(24444);
 
-				e = String.Format(ToolboxStream.ListImage(38128), firstNames);
+				key = String.Format(ToolboxStream.ListImage(38128), counter);
 
-				while (bs[e] != null)
+				while (registry[key] != null)
 				{
-					firstNames += LineTableEditorAttribute.AllocateDockingPane(24448);
+					counter += LineTableEditorAttribute.AllocateDockingPane(24448);
 
-					e = String.Format(ToolboxStream.ListImage(38128), firstNames);
+					key = String.Format(ToolboxStream.ListImage(38128), counter);
 				}
 
-				bs[e] = activeUri.DisconnectFile;
+				registry[key] = resource.DisconnectFile;
 			}
-			return e;
+			return key;
 		}
 
 		internal virtual IconCollection SearchToolbox(String activeUri) { return null; }
@@ -417,141 +417,141 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal PaneScope EditStub()
 		{
-			PaneScope m = sessionToken[DomainList.parentSyncObject] as PaneScope;
-			PaneScope bs = sessionToken;
-			var visited = new System.Collections.Generic.HashSet<PaneScope> { bs };
-			while (m == null)
+			PaneScope registries = sessionToken[DomainList.parentSyncObject] as PaneScope;
+			PaneScope scope = sessionToken;
+			var visited = new System.Collections.Generic.HashSet<PaneScope> { scope };
+			while (registries == null)
 			{
-				PaneScope y = bs[DomainList.idID] as PaneScope;
-				if (y == null || !visited.Add(y))
+				PaneScope parent = scope[DomainList.idID] as PaneScope;
+				if (parent == null || !visited.Add(parent))
 				{
 					break;
 				}
-				bs = y;
-				m = bs[DomainList.parentSyncObject] as PaneScope;
+				scope = parent;
+				registries = scope[DomainList.parentSyncObject] as PaneScope;
 			}
-			return m;
+			return registries;
 		}
 
 		/// <summary>
 		/// Looks up the key in the named registry of the nearest scope that has one.
 		/// </summary>
-		internal static IconType EnableConnection(PaneScope activeUri, StubToken firstNames, StubToken sessionToken)
+		internal static IconType EnableConnection(PaneScope start, StubToken registryName, StubToken key)
 		{
-			IconType m = null;
-			PaneScope bs = null;
-			PaneScope outputAvailable = activeUri[DomainList.parentSyncObject] as PaneScope;
-			PaneScope e = activeUri;
-			var visited = new System.Collections.Generic.HashSet<PaneScope> { e };
-			while (m == null)
+			IconType result = null;
+			PaneScope registry = null;
+			PaneScope registries = start[DomainList.parentSyncObject] as PaneScope;
+			PaneScope scope = start;
+			var visited = new System.Collections.Generic.HashSet<PaneScope> { scope };
+			while (result == null)
 			{
-				if (outputAvailable != null)
+				if (registries != null)
 				{
-					bs = outputAvailable[firstNames] as PaneScope;
+					registry = registries[registryName] as PaneScope;
 
-					if (bs != null)
+					if (registry != null)
 					{
-						m = bs[sessionToken];
+						result = registry[key];
 					}
 				}
-				if (m == null)
+				if (result == null)
 				{
 					// Once a scope has that registry the search stops, even when the key is
 					// missing there. Outer scopes are consulted only by scopes that lack the
 					// registry.
-					if (bs != null)
+					if (registry != null)
 					{
 						break;
 					}
-					PaneScope y = e[DomainList.idID] as PaneScope;
+					PaneScope parent = scope[DomainList.idID] as PaneScope;
 
 					// Stops at the root, or at a scope already passed (such as one that names
 					// itself as its parent), so the loop cannot run forever.
-					if (y == null || !visited.Add(y))
+					if (parent == null || !visited.Add(parent))
 					{
 						break;
 					}
-					e = y;
-					outputAvailable = e[DomainList.parentSyncObject] as PaneScope;
+					scope = parent;
+					registries = scope[DomainList.parentSyncObject] as PaneScope;
 				}
 			}
-			return m;
+			return result;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public PaneScope LoadDirectory(StubToken activeUri)
+		public PaneScope LoadDirectory(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.userData, activeUri) as PaneScope;
+			return EnableConnection(sessionToken, DomainList.userData, key) as PaneScope;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public IconType RebuildCondition(StubToken activeUri)
+		public IconType RebuildCondition(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.syncObject, activeUri);
+			return EnableConnection(sessionToken, DomainList.syncObject, key);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public PaneScope ConnectFunction(StubToken activeUri)
+		public PaneScope ConnectFunction(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.windowAvailable, activeUri) as PaneScope;
+			return EnableConnection(sessionToken, DomainList.windowAvailable, key) as PaneScope;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public IconType ToggleReference(StubToken activeUri)
+		public IconType ToggleReference(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.variableList, activeUri);
+			return EnableConnection(sessionToken, DomainList.variableList, key);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public PaneScope RebuildPlugin(StubToken activeUri)
+		public PaneScope RebuildPlugin(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.logHandle, activeUri) as PaneScope;
+			return EnableConnection(sessionToken, DomainList.logHandle, key) as PaneScope;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public PaneScope DisableEmulator(StubToken activeUri)
+		public PaneScope DisableEmulator(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.childPath, activeUri) as PaneScope;
+			return EnableConnection(sessionToken, DomainList.childPath, key) as PaneScope;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public PaneScope SplitDomain(StubToken activeUri)
+		public PaneScope SplitDomain(StubToken key)
 		{
-			return EnableConnection(sessionToken, DomainList.versionMap, activeUri) as PaneScope;
+			return EnableConnection(sessionToken, DomainList.versionMap, key) as PaneScope;
 		}
 
 		/// <summary>
 		/// Adds the index and then the assignment's value to the session collection, in that order.
 		/// </summary>
-		public void UnregisterPane(Int32 activeUri, StreamCollection firstNames)
+		public void UnregisterPane(Int32 index, StreamCollection assignment)
 		{
 			//Throw an exception if there is an issue with the binding index
-			if (activeUri < LineTableEditorAttribute.AllocateDockingPane(24456))
+			if (index < LineTableEditorAttribute.AllocateDockingPane(24456))
 			{
 				throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(38141));
 			}
 
 			//Throw an exception if the assignment is null
-			if (firstNames == null)
+			if (assignment == null)
 			{
 				throw new ArgumentNullException(ToolboxStream.ListImage(38228));
 			}
 
 			// The collection is created lazily on first use and is stored on the session scope,
 			// not on a parent scope.
-			ProjectCollection a = sessionToken[DiskList.firstNames] as ProjectCollection;
+			ProjectCollection collection = sessionToken[DiskList.firstNames] as ProjectCollection;
 
 			//If it does not exist, create it
-			if (a == null)
+			if (collection == null)
 			{
-				a = new ProjectCollection();
-				sessionToken[DiskList.firstNames] = a;
+				collection = new ProjectCollection();
+				sessionToken[DiskList.firstNames] = collection;
 			}
 
 			//Set the binding index in the collection
-			a.ConnectFunction(new ContextHelper((Double)activeUri));
+			collection.ConnectFunction(new ContextHelper((Double)index));
 
-			a.ConnectFunction(firstNames.CopyIcon);
+			collection.ConnectFunction(assignment.CopyIcon);
 		}
 
 		internal virtual Double[] SaveBuilder(Double activeUri, Double firstNames, Double sessionToken, Double outputAvailable)
