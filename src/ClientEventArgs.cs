@@ -11,42 +11,42 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Rotates the point (sessionToken, outputAvailable) about the centre (activeUri,
-        /// firstNames) by adding categoryAvailable to its current angle, and keeps its distance
+        /// Rotates the point (x, y) about the centre (centreX,
+        /// centreY) by adding angle to its current angle, and keeps its distance
         /// from the centre. The angle is measured with the second axis flipped: Atan2 takes centre
         /// minus point on that axis, and the result subtracts the sine term. If the point equals
         /// the centre, the radius is 0 and Atan2(0, 0) is 0, so the centre comes back unchanged.
         /// Several callers rely on this by passing the rotation centre itself as a corner.
         /// </summary>
-        internal static void ConnectPage(double activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, out double lastSyncObject, out double userDataSet)
+        internal static void ConnectPage(double centreX, double centreY, double x, double y, double angle, out double newX, out double newY)
         {
             // C# requires both out parameters to be assigned on every path, and these values are
             // overwritten below. If the computation throws first, the caller never sees them.
-            lastSyncObject = sessionToken;
-            userDataSet = outputAvailable;
+            newX = x;
+            newY = y;
 
-            double parentColor = Math.Sqrt((sessionToken - activeUri) * (sessionToken - activeUri)
-                + (outputAvailable - firstNames) * (outputAvailable - firstNames));
+            double radius = Math.Sqrt((x - centreX) * (x - centreX)
+                + (y - centreY) * (y - centreY));
             // The angle from Atan2 is scaled by a ratio of two looked-up constants, then offset by
-            // categoryAvailable. Lines 28 and 29 scale it back with their own pair before Cos and
+            // angle. Lines 28 and 29 scale it back with their own pair before Cos and
             // Sin, so both pairs must stay consistent or the rotated point drifts off the circle.
-            double urlAvailable = Math.Atan2(firstNames - outputAvailable, sessionToken - activeUri)
+            double theta = Math.Atan2(centreY - y, x - centreX)
                 * LineTableEditorAttribute.BuildAssembly(82702) / LineTableEditorAttribute.BuildAssembly(82710);
-            urlAvailable += categoryAvailable;
+            theta += angle;
 
-            lastSyncObject = activeUri + parentColor * Math.Cos(urlAvailable * LineTableEditorAttribute.BuildAssembly(82718) / LineTableEditorAttribute.BuildAssembly(82726));
-            userDataSet = firstNames - parentColor * Math.Sin(urlAvailable * LineTableEditorAttribute.BuildAssembly(82734) / LineTableEditorAttribute.BuildAssembly(82742));
+            newX = centreX + radius * Math.Cos(theta * LineTableEditorAttribute.BuildAssembly(82718) / LineTableEditorAttribute.BuildAssembly(82726));
+            newY = centreY - radius * Math.Sin(theta * LineTableEditorAttribute.BuildAssembly(82734) / LineTableEditorAttribute.BuildAssembly(82742));
         }
 
         /// <summary>
         /// Delegates to MenuItemCollection built over the given array. Any validation of the array
         /// happens there.
         /// </summary>
-        internal static double ListImage(double[] activeUri)
+        internal static double ListImage(double[] values)
         {
-            MenuItemCollection firstNames = new MenuItemCollection(activeUri);
+            MenuItemCollection collection = new MenuItemCollection(values);
 
-            return firstNames.OrderEditor();
+            return collection.OrderEditor();
         }
 
         /// <summary>
@@ -441,123 +441,123 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// 3. Each case starts at a different pair of the four box edges and appends different
         /// fixed operators. Any other value writes nothing to the stream.
         /// </summary>
-        internal static void DisablePage(Stream activeUri, double firstNames, double sessionToken,
+        internal static void DisablePage(Stream output, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, int lastSyncObject)
         {
             switch (lastSyncObject)
             {
                 case 0:
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371773));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371773));
 
-                    IconFactory.AllocateDockingPane(activeUri, new double[]
+                    IconFactory.AllocateDockingPane(output, new double[]
 					{
 						firstNames, categoryAvailable
 					});
 
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371797));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371797));
                     break;
                 case 1:
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371773));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371773));
 
-                    IconFactory.AllocateDockingPane(activeUri, new double[]
+                    IconFactory.AllocateDockingPane(output, new double[]
 					{
 						firstNames, sessionToken
 					});
 
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371830));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371797));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371830));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371797));
                     break;
                 case 2:
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371773));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371773));
 
-                    IconFactory.AllocateDockingPane(activeUri, new double[]
+                    IconFactory.AllocateDockingPane(output, new double[]
 					{
 						outputAvailable, sessionToken
 					});
 
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371863));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371863));
                     break;
                 case 3:
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371773));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371773));
 
-                    IconFactory.AllocateDockingPane(activeUri, new double[]
+                    IconFactory.AllocateDockingPane(output, new double[]
 					{
 						outputAvailable, categoryAvailable
 					});
 
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371896));
-                    IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371797));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371896));
+                    IconFactory.ListImage(output, ToolboxStream.ListImage(371797));
                     break;
             }
         }
 
-        internal static void Reduce(Stream activeUri, double firstNames)
+        internal static void Reduce(Stream output, double value)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames
+				value
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(53841));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(53841));
         }
 
-        internal static void EnablePage(Stream activeUri, double firstNames)
+        internal static void EnablePage(Stream output, double value)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames
+				value
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371929));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371929));
         }
 
 
-        internal static void DeleteIcon(Stream activeUri, int firstNames)
+        internal static void DeleteIcon(Stream output, int value)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames
+				value
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371934));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371934));
         }
 
-        internal static void OpenDockingPane(Stream activeUri, int firstNames)
+        internal static void OpenDockingPane(Stream output, int value)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames
+				value
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371939));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371939));
         }
 
         /// <summary>
         /// With a null array only a single fixed token is written and sessionToken is ignored.
         /// Otherwise the array is written between fixed tokens, followed by sessionToken.
         /// </summary>
-        internal static void CopyIcon(Stream activeUri, double[] firstNames, double sessionToken)
+        internal static void CopyIcon(Stream output, double[] firstNames, double sessionToken)
         {
             if (firstNames == null)
             {
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371944));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(371944));
             }
             else
             {
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(4945));
-                IconFactory.AllocateDockingPane(activeUri, firstNames);
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371959));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(4945));
+                IconFactory.AllocateDockingPane(output, firstNames);
+                IconFactory.ListImage(output, ToolboxStream.ListImage(371959));
 
-                IconFactory.AllocateDockingPane(activeUri, new double[]
+                IconFactory.AllocateDockingPane(output, new double[]
 				{
 					sessionToken
 				});
 
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371964));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(371964));
             }
         }
 
@@ -565,386 +565,386 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes six numbers followed by a fixed operator. The order of the parameters is the
         /// order they appear in the stream.
         /// </summary>
-        internal static void InsertActivator(Stream activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet)
+        internal static void InsertActivator(Stream output, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames, sessionToken, outputAvailable,
 				categoryAvailable,
 				lastSyncObject, userDataSet
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
         }
 
-        internal static void ShowContext(Stream activeUri, string firstNames)
+        internal static void ShowContext(Stream output, string name)
         {
-            IconFactory.ListImage(activeUri, firstNames);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371969));
-        }
-
-
-        internal static void EnableVector(Stream activeUri)
-        {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55899));
+            IconFactory.ListImage(output, name);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371969));
         }
 
 
-        internal static void EnableNetwork(Stream activeUri)
+        internal static void EnableVector(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55922));
-        }
-
-        internal static void SplitDrive(Stream activeUri)
-        {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371978));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55899));
         }
 
 
-        internal static void DeleteConfig(Stream activeUri)
+        internal static void EnableNetwork(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371987));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55922));
         }
 
-        internal static void ExitMemory(Stream activeUri, string firstNames)
+        internal static void SplitDrive(Stream output)
         {
-            IconFactory.ListImage(activeUri, firstNames);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371998));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371978));
         }
 
-        internal static void FreeOutline(Stream activeUri, string firstNames)
+
+        internal static void DeleteConfig(Stream output)
         {
-            IconFactory.ListImage(activeUri, firstNames);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372007));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371987));
+        }
+
+        internal static void ExitMemory(Stream output, string name)
+        {
+            IconFactory.ListImage(output, name);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371998));
+        }
+
+        internal static void FreeOutline(Stream output, string name)
+        {
+            IconFactory.ListImage(output, name);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372007));
         }
 
         /// <summary>
-        /// The text after the array comes from TestRegistry on firstNames, so firstNames must not
+        /// The text after the array comes from TestRegistry on colorSpace, so colorSpace must not
         /// be null.
         /// </summary>
-        internal static void RebuildBuilder(Stream activeUri, DockingPaneInfo firstNames,
-            double[] sessionToken, int outputAvailable, int categoryAvailable)
+        internal static void RebuildBuilder(Stream output, DockingPaneInfo colorSpace,
+            double[] components, int offset, int count)
         {
-            IconFactory.AllocateDockingPane(activeUri, sessionToken, outputAvailable, categoryAvailable);
+            IconFactory.AllocateDockingPane(output, components, offset, count);
 
-            IconFactory.ListImage(activeUri, firstNames.TestRegistry + ToolboxStream.ListImage(12794));
+            IconFactory.ListImage(output, colorSpace.TestRegistry + ToolboxStream.ListImage(12794));
         }
 
         /// <summary>
         /// Both the numeric part and the name are optional and are skipped when null. The closing
         /// operator is always written.
         /// </summary>
-        internal static void ResolveSelection(Stream activeUri, DockingPaneInfo firstNames, string sessionToken, double[] outputAvailable, int categoryAvailable, int lastSyncObject)
+        internal static void ResolveSelection(Stream output, DockingPaneInfo colorSpace, string name, double[] components, int offset, int count)
         {
-            if (outputAvailable != null)
+            if (components != null)
             {
-                IconFactory.AllocateDockingPane(activeUri, outputAvailable, categoryAvailable, lastSyncObject);
+                IconFactory.AllocateDockingPane(output, components, offset, count);
             }
 
-            if (sessionToken != null)
+            if (name != null)
             {
-                IconFactory.ListImage(activeUri, sessionToken + ToolboxStream.ListImage(1317));
+                IconFactory.ListImage(output, name + ToolboxStream.ListImage(1317));
             }
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372016));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372016));
         }
 
         /// <summary>
         /// Same layout as RebuildBuilder but takes its text from ReduceVector.
         /// </summary>
-        internal static void ExtractActivator(Stream activeUri, DockingPaneInfo firstNames, double[] sessionToken, int outputAvailable, int categoryAvailable)
+        internal static void ExtractActivator(Stream output, DockingPaneInfo colorSpace, double[] components, int offset, int count)
         {
-            IconFactory.AllocateDockingPane(activeUri, sessionToken, outputAvailable, categoryAvailable);
+            IconFactory.AllocateDockingPane(output, components, offset, count);
 
-            IconFactory.ListImage(activeUri, firstNames.ReduceVector + ToolboxStream.ListImage(12794));
+            IconFactory.ListImage(output, colorSpace.ReduceVector + ToolboxStream.ListImage(12794));
         }
 
-        internal static void CloseXmlFile(Stream activeUri, DockingPaneInfo firstNames, string sessionToken, double[] outputAvailable, int categoryAvailable, int lastSyncObject)
+        internal static void CloseXmlFile(Stream output, DockingPaneInfo colorSpace, string name, double[] components, int offset, int count)
         {
-            if (outputAvailable != null)
+            if (components != null)
             {
-                IconFactory.AllocateDockingPane(activeUri, outputAvailable, categoryAvailable, lastSyncObject);
+                IconFactory.AllocateDockingPane(output, components, offset, count);
             }
 
-            if (sessionToken != null)
+            if (name != null)
             {
-                IconFactory.ListImage(activeUri, sessionToken + ToolboxStream.ListImage(1317));
+                IconFactory.ListImage(output, name + ToolboxStream.ListImage(1317));
             }
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372025));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372025));
         }
 
-        internal static void FreeSolution(Stream activeUri)
+        internal static void FreeSolution(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372034));
-        }
-
-
-        internal static void TestRegistry(Stream activeUri)
-        {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372039));
-        }
-
-        internal static void ReduceVector(Stream activeUri)
-        {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372044));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372034));
         }
 
 
-        internal static void OrderEditor(Stream activeUri)
+        internal static void TestRegistry(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372051));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372039));
+        }
+
+        internal static void ReduceVector(Stream output)
+        {
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372044));
         }
 
 
-        internal static void EnableActivity(Stream activeUri)
+        internal static void OrderEditor(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372056));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372051));
         }
 
 
-        internal static void ReduceMenuItem(Stream activeUri)
+        internal static void EnableActivity(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372063));
-        }
-
-        internal static void ReplaceOptions(Stream activeUri, string firstNames)
-        {
-            IconFactory.ListImage(activeUri, firstNames);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372068));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372056));
         }
 
 
-        internal static void SearchToolbox(Stream activeUri)
+        internal static void ReduceMenuItem(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372077));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372063));
         }
 
-        internal static void SaveBuilder(Stream activeUri, double firstNames, double sessionToken)
+        internal static void ReplaceOptions(Stream output, string name)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.ListImage(output, name);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372068));
+        }
+
+
+        internal static void SearchToolbox(Stream output)
+        {
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372077));
+        }
+
+        internal static void SaveBuilder(Stream output, double x, double y)
+        {
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames, sessionToken
+				x, y
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372082));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372082));
         }
 
 
-        internal static void DisableFunction(Stream activeUri, double firstNames, double sessionToken)
+        internal static void DisableFunction(Stream output, double x, double y)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames, sessionToken
+				x, y
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372087));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372087));
         }
 
 
-        internal static void ExitNetwork(Stream activeUri, double firstNames, double sessionToken,
-            double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet)
+        internal static void ExitNetwork(Stream output, double x1, double y1,
+            double x2, double y2, double x3, double y3)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames,
-				sessionToken, outputAvailable, categoryAvailable, lastSyncObject,
-				userDataSet
+				x1,
+				y1, x2, y2, x3,
+				y3
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372092));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372092));
         }
 
-        internal static void EditIcon(Stream activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable)
+        internal static void EditIcon(Stream output, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames,
 				sessionToken, outputAvailable, categoryAvailable
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372097));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372097));
         }
 
-        internal static void SelectServer(Stream activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable)
+        internal static void SelectServer(Stream output, double x2, double y2, double x3, double y3)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
-				firstNames,
-				sessionToken, outputAvailable, categoryAvailable
+				x2,
+				y2, x3, y3
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372102));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372102));
         }
 
         /// <summary>
-        /// Writes one move and one line: a single segment from (firstNames, sessionToken) to
-        /// (outputAvailable, categoryAvailable).
+        /// Writes one move and one line: a single segment from (x1, y1) to
+        /// (x2, y2).
         /// </summary>
-        internal static void DisposeProject(Stream activeUri, double firstNames, double sessionToken,
-            double outputAvailable, double categoryAvailable)
+        internal static void DisposeProject(Stream output, double x1, double y1,
+            double x2, double y2)
         {
-            ClientEventArgs.SaveBuilder(activeUri, firstNames, sessionToken);
-            ClientEventArgs.DisableFunction(activeUri, outputAvailable, categoryAvailable);
+            ClientEventArgs.SaveBuilder(output, x1, y1);
+            ClientEventArgs.DisableFunction(output, x2, y2);
         }
 
         /// <summary>
-        /// Closed four-sided outline of a box rotated by lastSyncObject about its own origin
+        /// Closed four-sided outline of a box rotated by angle about its own origin
         /// corner. That corner is the rotation centre, so it is written unrotated, and the other
         /// three corners are rotated before writing.
         /// </summary>
-        internal static void ListPciture(Stream activeUri, double firstNames, double sessionToken,
-            double outputAvailable, double categoryAvailable, double lastSyncObject)
+        internal static void ListPciture(Stream output, double x, double y,
+            double width, double height, double angle)
         {
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, firstNames + outputAvailable, sessionToken,
-                lastSyncObject, out double x1TopNew, out double y1TopNew);
+            ClientEventArgs.ConnectPage(x, y, x + width, y,
+                angle, out double x1TopNew, out double y1TopNew);
 
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable,
-                lastSyncObject, out double x2TopNew, out double y2TopNew);
+            ClientEventArgs.ConnectPage(x, y, x + width, y + height,
+                angle, out double x2TopNew, out double y2TopNew);
 
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, firstNames, sessionToken + categoryAvailable,
-                lastSyncObject, out double x3TopNew, out double y3TopNew);
+            ClientEventArgs.ConnectPage(x, y, x, y + height,
+                angle, out double x3TopNew, out double y3TopNew);
 
-            ClientEventArgs.SaveBuilder(activeUri, firstNames, sessionToken);
-            ClientEventArgs.DisableFunction(activeUri, x1TopNew, y1TopNew);
-            ClientEventArgs.DisableFunction(activeUri, x2TopNew, y2TopNew);
-            ClientEventArgs.DisableFunction(activeUri, x3TopNew, y3TopNew);
+            ClientEventArgs.SaveBuilder(output, x, y);
+            ClientEventArgs.DisableFunction(output, x1TopNew, y1TopNew);
+            ClientEventArgs.DisableFunction(output, x2TopNew, y2TopNew);
+            ClientEventArgs.DisableFunction(output, x3TopNew, y3TopNew);
 
-            ClientEventArgs.SearchToolbox(activeUri);
+            ClientEventArgs.SearchToolbox(output);
         }
 
         /// <summary>
         /// Rounded box: each corner is replaced by a curve whose control point is that original
-        /// corner. The end points are inset along the edges by fractions of lastSyncObject and
-        /// userDataSet.
+        /// corner. The end points are inset along the edges by fractions of cornerWidth and
+        /// cornerHeight.
         /// </summary>
-        internal static void SortFile(Stream activeUri, double firstNames, double sessionToken,
-            double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor)
+        internal static void SortFile(Stream output, double x, double y,
+            double width, double height, double cornerWidth, double cornerHeight, double angle)
         {
             double
-                x1 = firstNames,
-                y1 = sessionToken,
-                x2 = firstNames + outputAvailable,
-                y2 = sessionToken,
-                x3 = firstNames + outputAvailable,
-                y3 = sessionToken + categoryAvailable,
-                x4 = firstNames,
-                y4 = sessionToken + categoryAvailable;
+                x1 = x,
+                y1 = y,
+                x2 = x + width,
+                y2 = y,
+                x3 = x + width,
+                y3 = y + height,
+                x4 = x,
+                y4 = y + height;
 
             // The insets are computed from the unrotated corners. Rotating the corners first would
             // skew the insets, so this block must stay before the rotation block.
-            double x1Inside = x1 + lastSyncObject / LineTableEditorAttribute.BuildAssembly(83602), y1Inside = y1;
-            double x2Inside = x2 - lastSyncObject / LineTableEditorAttribute.BuildAssembly(83610), y2Inside = y2;
+            double x1Inside = x1 + cornerWidth / LineTableEditorAttribute.BuildAssembly(83602), y1Inside = y1;
+            double x2Inside = x2 - cornerWidth / LineTableEditorAttribute.BuildAssembly(83610), y2Inside = y2;
             // Uses x2 and y2 before they are rotated below, so the inset point lies on the
             // unrotated right edge and is then rotated on its own.
-            double x3Inside = x2, y3Inside = y2 + userDataSet / LineTableEditorAttribute.BuildAssembly(83618);
-            double x4Inside = x3, y4Inside = y3 - userDataSet / LineTableEditorAttribute.BuildAssembly(83626);
-            double x5Inside = x3 - lastSyncObject / LineTableEditorAttribute.BuildAssembly(83634), y5Inside = y3;
-            double x6Inside = x4 + lastSyncObject / LineTableEditorAttribute.BuildAssembly(83642), y6Inside = y4;
-            double x7Inside = x4, y7Inside = y4 - userDataSet / LineTableEditorAttribute.BuildAssembly(83650);
-            double x8Inside = x1, y8Inside = y1 + userDataSet / LineTableEditorAttribute.BuildAssembly(83658);
+            double x3Inside = x2, y3Inside = y2 + cornerHeight / LineTableEditorAttribute.BuildAssembly(83618);
+            double x4Inside = x3, y4Inside = y3 - cornerHeight / LineTableEditorAttribute.BuildAssembly(83626);
+            double x5Inside = x3 - cornerWidth / LineTableEditorAttribute.BuildAssembly(83634), y5Inside = y3;
+            double x6Inside = x4 + cornerWidth / LineTableEditorAttribute.BuildAssembly(83642), y6Inside = y4;
+            double x7Inside = x4, y7Inside = y4 - cornerHeight / LineTableEditorAttribute.BuildAssembly(83650);
+            double x8Inside = x1, y8Inside = y1 + cornerHeight / LineTableEditorAttribute.BuildAssembly(83658);
 
             // Rotating all sections about the centroid
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x2, y2, parentColor, out x2, out y2);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x3, y3, parentColor, out x3, out y3);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x4, y4, parentColor, out x4, out y4);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x1Inside, y1Inside, parentColor, out x1Inside, out y1Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x2Inside, y2Inside, parentColor, out x2Inside, out y2Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x3Inside, y3Inside, parentColor, out x3Inside, out y3Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x4Inside, y4Inside, parentColor, out x4Inside, out y4Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x5Inside, y5Inside, parentColor, out x5Inside, out y5Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x6Inside, y6Inside, parentColor, out x6Inside, out y6Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x7Inside, y7Inside, parentColor, out x7Inside, out y7Inside);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x8Inside, y8Inside, parentColor, out x8Inside, out y8Inside);
+            ClientEventArgs.ConnectPage(x, y, x2, y2, angle, out x2, out y2);
+            ClientEventArgs.ConnectPage(x, y, x3, y3, angle, out x3, out y3);
+            ClientEventArgs.ConnectPage(x, y, x4, y4, angle, out x4, out y4);
+            ClientEventArgs.ConnectPage(x, y, x1Inside, y1Inside, angle, out x1Inside, out y1Inside);
+            ClientEventArgs.ConnectPage(x, y, x2Inside, y2Inside, angle, out x2Inside, out y2Inside);
+            ClientEventArgs.ConnectPage(x, y, x3Inside, y3Inside, angle, out x3Inside, out y3Inside);
+            ClientEventArgs.ConnectPage(x, y, x4Inside, y4Inside, angle, out x4Inside, out y4Inside);
+            ClientEventArgs.ConnectPage(x, y, x5Inside, y5Inside, angle, out x5Inside, out y5Inside);
+            ClientEventArgs.ConnectPage(x, y, x6Inside, y6Inside, angle, out x6Inside, out y6Inside);
+            ClientEventArgs.ConnectPage(x, y, x7Inside, y7Inside, angle, out x7Inside, out y7Inside);
+            ClientEventArgs.ConnectPage(x, y, x8Inside, y8Inside, angle, out x8Inside, out y8Inside);
 
-            ClientEventArgs.SaveBuilder(activeUri, x1Inside, y1Inside);
-            ClientEventArgs.DisableFunction(activeUri, x2Inside, y2Inside);
-            ClientEventArgs.SelectServer(activeUri, x2, y2, x3Inside, y3Inside);
+            ClientEventArgs.SaveBuilder(output, x1Inside, y1Inside);
+            ClientEventArgs.DisableFunction(output, x2Inside, y2Inside);
+            ClientEventArgs.SelectServer(output, x2, y2, x3Inside, y3Inside);
 
-            ClientEventArgs.DisableFunction(activeUri, x4Inside, y4Inside);
-            ClientEventArgs.SelectServer(activeUri, x3, y3, x5Inside, y5Inside);
+            ClientEventArgs.DisableFunction(output, x4Inside, y4Inside);
+            ClientEventArgs.SelectServer(output, x3, y3, x5Inside, y5Inside);
 
-            ClientEventArgs.DisableFunction(activeUri, x6Inside, y6Inside);
-            ClientEventArgs.SelectServer(activeUri, x4, y4, x7Inside, y7Inside);
+            ClientEventArgs.DisableFunction(output, x6Inside, y6Inside);
+            ClientEventArgs.SelectServer(output, x4, y4, x7Inside, y7Inside);
 
-            ClientEventArgs.DisableFunction(activeUri, x8Inside, y8Inside);
+            ClientEventArgs.DisableFunction(output, x8Inside, y8Inside);
             // Ends at the first inset point, so the outline closes back onto its starting point.
-            ClientEventArgs.SelectServer(activeUri, x1, y1, x1Inside, y1Inside);
+            ClientEventArgs.SelectServer(output, x1, y1, x1Inside, y1Inside);
         }
 
         /// <summary>
         /// Box with cut corners, each drawn as a curve. Control points are pulled from the cut ends
         /// toward the corner by factor c times the cut size.
         /// </summary>
-        internal static void RegisterToolbar(Stream activeUri, double firstNames,
-            double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor)
+        internal static void RegisterToolbar(Stream output, double x,
+            double y, double width, double height, double cornerWidth, double cornerHeight, double angle)
         {
             double c = LineTableEditorAttribute.BuildAssembly(83666);
-            double cutX = lastSyncObject / LineTableEditorAttribute.BuildAssembly(83674), cutY = userDataSet / LineTableEditorAttribute.BuildAssembly(83682);
+            double cutX = cornerWidth / LineTableEditorAttribute.BuildAssembly(83674), cutY = cornerHeight / LineTableEditorAttribute.BuildAssembly(83682);
 
             double
-                x01 = firstNames + cutX,
-                y01 = sessionToken;
+                x01 = x + cutX,
+                y01 = y;
 
             double
-                x02 = firstNames + outputAvailable - cutX,
-                y02 = sessionToken;
+                x02 = x + width - cutX,
+                y02 = y;
 
             double
                 x03 = x02 + c * cutX,
-                y03 = sessionToken;
+                y03 = y;
 
             double
-                x04 = firstNames + outputAvailable,
-                y04 = sessionToken + cutY - c * cutY;
+                x04 = x + width,
+                y04 = y + cutY - c * cutY;
 
             double
-                x05 = firstNames + outputAvailable,
-                y05 = sessionToken + cutY;
+                x05 = x + width,
+                y05 = y + cutY;
 
             double
-                x06 = firstNames + outputAvailable,
-                y06 = sessionToken + categoryAvailable - cutY;
+                x06 = x + width,
+                y06 = y + height - cutY;
 
             double
-                x07 = firstNames + outputAvailable,
+                x07 = x + width,
                 y07 = y06 + c * cutY;
 
             double
-                x08 = firstNames + outputAvailable - cutX + c * cutX,
-                y08 = sessionToken + categoryAvailable;
+                x08 = x + width - cutX + c * cutX,
+                y08 = y + height;
 
             double
-                x09 = firstNames + outputAvailable - cutX,
-                y09 = sessionToken + categoryAvailable;
+                x09 = x + width - cutX,
+                y09 = y + height;
 
             double
-                x10 = firstNames + cutX,
-                y10 = sessionToken + categoryAvailable;
+                x10 = x + cutX,
+                y10 = y + height;
 
             double
                 x11 = x10 - c * cutX,
-                y11 = sessionToken + categoryAvailable;
+                y11 = y + height;
 
             double
-                x12 = firstNames,
-                y12 = sessionToken + categoryAvailable - cutY + c * cutY;
+                x12 = x,
+                y12 = y + height - cutY + c * cutY;
 
             double
-                x13 = firstNames,
-                y13 = sessionToken + categoryAvailable - cutY;
+                x13 = x,
+                y13 = y + height - cutY;
 
             double
-                x14 = firstNames,
-                y14 = sessionToken + cutY;
+                x14 = x,
+                y14 = y + cutY;
 
             double
-                x15 = firstNames,
-                y15 = sessionToken + cutY - c * cutY;
+                x15 = x,
+                y15 = y + cutY - c * cutY;
 
             double
-                x16 = firstNames + cutX - c * cutX,
-                y16 = sessionToken;
+                x16 = x + cutX - c * cutX,
+                y16 = y;
 
             // Saving the original points
             double
@@ -952,40 +952,40 @@ namespace IXVAVIK.Applications.PDFXplorer
                 y01o = y01;
 
             // Rotating all points about the centroid
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x01, y01, parentColor, out x01, out y01);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x02, y02, parentColor, out x02, out y02);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x03, y03, parentColor, out x03, out y03);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x04, y04, parentColor, out x04, out y04);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x05, y05, parentColor, out x05, out y05);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x06, y06, parentColor, out x06, out y06);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x07, y07, parentColor, out x07, out y07);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x08, y08, parentColor, out x08, out y08);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x09, y09, parentColor, out x09, out y09);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x10, y10, parentColor, out x10, out y10);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x11, y11, parentColor, out x11, out y11);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x12, y12, parentColor, out x12, out y12);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x13, y13, parentColor, out x13, out y13);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x14, y14, parentColor, out x14, out y14);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x15, y15, parentColor, out x15, out y15);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x16, y16, parentColor, out x16, out y16);
-            ClientEventArgs.ConnectPage(firstNames, sessionToken, x01o, y01o, parentColor, out x01o, out y01o);
+            ClientEventArgs.ConnectPage(x, y, x01, y01, angle, out x01, out y01);
+            ClientEventArgs.ConnectPage(x, y, x02, y02, angle, out x02, out y02);
+            ClientEventArgs.ConnectPage(x, y, x03, y03, angle, out x03, out y03);
+            ClientEventArgs.ConnectPage(x, y, x04, y04, angle, out x04, out y04);
+            ClientEventArgs.ConnectPage(x, y, x05, y05, angle, out x05, out y05);
+            ClientEventArgs.ConnectPage(x, y, x06, y06, angle, out x06, out y06);
+            ClientEventArgs.ConnectPage(x, y, x07, y07, angle, out x07, out y07);
+            ClientEventArgs.ConnectPage(x, y, x08, y08, angle, out x08, out y08);
+            ClientEventArgs.ConnectPage(x, y, x09, y09, angle, out x09, out y09);
+            ClientEventArgs.ConnectPage(x, y, x10, y10, angle, out x10, out y10);
+            ClientEventArgs.ConnectPage(x, y, x11, y11, angle, out x11, out y11);
+            ClientEventArgs.ConnectPage(x, y, x12, y12, angle, out x12, out y12);
+            ClientEventArgs.ConnectPage(x, y, x13, y13, angle, out x13, out y13);
+            ClientEventArgs.ConnectPage(x, y, x14, y14, angle, out x14, out y14);
+            ClientEventArgs.ConnectPage(x, y, x15, y15, angle, out x15, out y15);
+            ClientEventArgs.ConnectPage(x, y, x16, y16, angle, out x16, out y16);
+            ClientEventArgs.ConnectPage(x, y, x01o, y01o, angle, out x01o, out y01o);
 
             // Top edge
-            ClientEventArgs.SaveBuilder(activeUri, x01, y01);
-            ClientEventArgs.DisableFunction(activeUri, x02, y02);
-            ClientEventArgs.ExitNetwork(activeUri, x03, y03, x04, y04, x05, y05);
+            ClientEventArgs.SaveBuilder(output, x01, y01);
+            ClientEventArgs.DisableFunction(output, x02, y02);
+            ClientEventArgs.ExitNetwork(output, x03, y03, x04, y04, x05, y05);
 
             // Right edge
-            ClientEventArgs.DisableFunction(activeUri, x06, y06);
-            ClientEventArgs.ExitNetwork(activeUri, x07, y07, x08, y08, x09, y09);
+            ClientEventArgs.DisableFunction(output, x06, y06);
+            ClientEventArgs.ExitNetwork(output, x07, y07, x08, y08, x09, y09);
 
             // Bottom edge
-            ClientEventArgs.DisableFunction(activeUri, x10, y10);
-            ClientEventArgs.ExitNetwork(activeUri, x11, y11, x12, y12, x13, y13);
+            ClientEventArgs.DisableFunction(output, x10, y10);
+            ClientEventArgs.ExitNetwork(output, x11, y11, x12, y12, x13, y13);
 
             // Left edge
-            ClientEventArgs.DisableFunction(activeUri, x14, y14);
-            ClientEventArgs.ExitNetwork(activeUri, x15, y15, x16, y16, x01o, y01o);
+            ClientEventArgs.DisableFunction(output, x14, y14);
+            ClientEventArgs.ExitNetwork(output, x15, y15, x16, y16, x01o, y01o);
         }
 
         /// <summary>
@@ -993,27 +993,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// array must hold an even number of values, at least two; an odd length throws at the last
         /// index.
         /// </summary>
-        internal static void OpenConnection(Stream activeUri, double[] firstNames)
+        internal static void OpenConnection(Stream output, double[] coordinates)
         {
-            ClientEventArgs.SaveBuilder(activeUri, firstNames[LineTableEditorAttribute.AllocateDockingPane(83690)],
-                firstNames[LineTableEditorAttribute.AllocateDockingPane(83694)]);
+            ClientEventArgs.SaveBuilder(output, coordinates[LineTableEditorAttribute.AllocateDockingPane(83690)],
+                coordinates[LineTableEditorAttribute.AllocateDockingPane(83694)]);
 
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(83698); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(83706))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(83698); i < coordinates.Length; i += LineTableEditorAttribute.AllocateDockingPane(83706))
             {
-                ClientEventArgs.DisableFunction(activeUri, firstNames[i], firstNames[i + LineTableEditorAttribute.AllocateDockingPane(83702)]);
+                ClientEventArgs.DisableFunction(output, coordinates[i], coordinates[i + LineTableEditorAttribute.AllocateDockingPane(83702)]);
             }
 
-            ClientEventArgs.SearchToolbox(activeUri);
+            ClientEventArgs.SearchToolbox(output);
         }
 
         /// <summary>
         /// Each inner array becomes its own closed subpath, so all of them end up in one path.
         /// </summary>
-        internal static void ViewContext(Stream activeUri, double[][] firstNames)
+        internal static void ViewContext(Stream output, double[][] subpaths)
         {
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(83710); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(83714))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(83710); i < subpaths.Length; i += LineTableEditorAttribute.AllocateDockingPane(83714))
             {
-                ClientEventArgs.OpenConnection(activeUri, firstNames[i]);
+                ClientEventArgs.OpenConnection(output, subpaths[i]);
             }
         }
 
@@ -1022,7 +1022,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// (firstNames + outputAvailable, sessionToken + y), so the path closes without an explicit
         /// close operator.
         /// </summary>
-        internal static void UncheckTextFile(Stream activeUri, double firstNames, double sessionToken,
+        internal static void UncheckTextFile(Stream output, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject)
         {
             // c scales how far each control point sits from its on-curve point along the ellipse
@@ -1098,11 +1098,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             ClientEventArgs.ConnectPage(firstNames, sessionToken, x12, y12, lastSyncObject, out x12, out y12);
             ClientEventArgs.ConnectPage(firstNames, sessionToken, x13, y13, lastSyncObject, out x13, out y13);
 
-            ClientEventArgs.SaveBuilder(activeUri, x01, y01);
-            ClientEventArgs.ExitNetwork(activeUri, x02, y02, x03, y03, x04, y04);
-            ClientEventArgs.ExitNetwork(activeUri, x05, y05, x06, y06, x07, y07);
-            ClientEventArgs.ExitNetwork(activeUri, x08, y08, x09, y09, x10, y10);
-            ClientEventArgs.ExitNetwork(activeUri, x11, y11, x12, y12, x13, y13);
+            ClientEventArgs.SaveBuilder(output, x01, y01);
+            ClientEventArgs.ExitNetwork(output, x02, y02, x03, y03, x04, y04);
+            ClientEventArgs.ExitNetwork(output, x05, y05, x06, y06, x07, y07);
+            ClientEventArgs.ExitNetwork(output, x08, y08, x09, y09, x10, y10);
+            ClientEventArgs.ExitNetwork(output, x11, y11, x12, y12, x13, y13);
         }
 
         /// <summary>
@@ -1110,7 +1110,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// parentColor about (firstNames, sessionToken). urlAvailable picks how the path starts,
         /// and childContainer changes mode 3 from a fresh start to a continuing line.
         /// </summary>
-        internal static void TogglePackage(Stream activeUri, double firstNames, double sessionToken,
+        internal static void TogglePackage(Stream output, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor,
             int urlAvailable, bool childContainer)
         {
@@ -1212,13 +1212,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case 3:
                             if (urlAvailable == LineTableEditorAttribute.AllocateDockingPane(84018) && childContainer)
                             {
-                                DisableFunction(activeUri,
+                                DisableFunction(output,
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84022)],
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84026)]);
                             }
                             else
                             {
-                                SaveBuilder(activeUri,
+                                SaveBuilder(output,
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84030)],
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84034)]);
                             }
@@ -1226,8 +1226,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case 1:
                             // Starts at the rotated arc centre and draws a line to the arc start,
                             // giving a wedge-shaped outline.
-                            SaveBuilder(activeUri, namesAvailable, userData);
-                            DisableFunction(activeUri,
+                            SaveBuilder(output, namesAvailable, userData);
+                            DisableFunction(output,
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84038)],
                             coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84042)]);
                             break;
@@ -1237,7 +1237,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     sectionAllocationPass1 = false;
                 }
 
-                ClientEventArgs.ExitNetwork(activeUri,
+                ClientEventArgs.ExitNetwork(output,
                     coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84050)],
                     coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84054)],
                     coordTransListForRotation[LineTableEditorAttribute.AllocateDockingPane(84058)],
@@ -1251,7 +1251,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (urlAvailable == LineTableEditorAttribute.AllocateDockingPane(84078) || urlAvailable == LineTableEditorAttribute.AllocateDockingPane(84082) ||
                 (urlAvailable == LineTableEditorAttribute.AllocateDockingPane(84086) && childContainer))
             {
-                ClientEventArgs.SearchToolbox(activeUri);
+                ClientEventArgs.SearchToolbox(output);
             }
         }
 
@@ -1259,7 +1259,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Collects the arc's points into one list, optionally drops trailing values, then writes
         /// the whole list in reverse order as curves.
         /// </summary>
-        internal static void UnregisterActivity(Stream activeUri, double firstNames, double sessionToken,
+        internal static void UnregisterActivity(Stream output, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, bool urlAvailable)
         {
             double minorPitch;
@@ -1385,44 +1385,44 @@ namespace IXVAVIK.Applications.PDFXplorer
             // subpath. When it is not opened, the curves continue from the current point.
             if ((urlAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(84422))
             {
-                ClientEventArgs.SaveBuilder(activeUri, coordTransListTMP[i++], coordTransListTMP[i++]);
+                ClientEventArgs.SaveBuilder(output, coordTransListTMP[i++], coordTransListTMP[i++]);
             }
 
             // Steps six values per curve. The list length after the optional start pair must be a
             // multiple of six, or the last call reads past the end.
             for (; i < coordTransListTMP.Count; i += LineTableEditorAttribute.AllocateDockingPane(84454))
             {
-                ClientEventArgs.ExitNetwork(activeUri,
+                ClientEventArgs.ExitNetwork(output,
                     coordTransListTMP[i], coordTransListTMP[i + LineTableEditorAttribute.AllocateDockingPane(84434)],
                     coordTransListTMP[i + LineTableEditorAttribute.AllocateDockingPane(84438)], coordTransListTMP[i + LineTableEditorAttribute.AllocateDockingPane(84442)],
                     coordTransListTMP[i + LineTableEditorAttribute.AllocateDockingPane(84446)], coordTransListTMP[i + LineTableEditorAttribute.AllocateDockingPane(84450)]);
             }
         }
 
-        internal static void SaveDevice(Stream activeUri, double firstNames, double sessionToken,
+        internal static void SaveDevice(Stream output, double firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable)
         {
-            ClientEventArgs.SaveBuilder(activeUri, firstNames, sessionToken);
-            ClientEventArgs.ExitNetwork(activeUri, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable);
+            ClientEventArgs.SaveBuilder(output, firstNames, sessionToken);
+            ClientEventArgs.ExitNetwork(output, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable);
         }
 
         /// <summary>
         /// Moves to the first pair, then writes one curve per six following values, then closes.
         /// The array length must be two plus a multiple of six.
         /// </summary>
-        internal static void EditStub(Stream activeUri, double[] firstNames)
+        internal static void EditStub(Stream output, double[] coordinates)
         {
-            ClientEventArgs.SaveBuilder(activeUri, firstNames[LineTableEditorAttribute.AllocateDockingPane(84458)],
-                firstNames[LineTableEditorAttribute.AllocateDockingPane(84462)]);
+            ClientEventArgs.SaveBuilder(output, coordinates[LineTableEditorAttribute.AllocateDockingPane(84458)],
+                coordinates[LineTableEditorAttribute.AllocateDockingPane(84462)]);
 
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(84466); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(84490))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(84466); i < coordinates.Length; i += LineTableEditorAttribute.AllocateDockingPane(84490))
             {
-                ClientEventArgs.ExitNetwork(activeUri, firstNames[i], firstNames[i + LineTableEditorAttribute.AllocateDockingPane(84470)],
-                    firstNames[i + LineTableEditorAttribute.AllocateDockingPane(84474)], firstNames[i + LineTableEditorAttribute.AllocateDockingPane(84478)],
-                    firstNames[i + LineTableEditorAttribute.AllocateDockingPane(84482)], firstNames[i + LineTableEditorAttribute.AllocateDockingPane(84486)]);
+                ClientEventArgs.ExitNetwork(output, coordinates[i], coordinates[i + LineTableEditorAttribute.AllocateDockingPane(84470)],
+                    coordinates[i + LineTableEditorAttribute.AllocateDockingPane(84474)], coordinates[i + LineTableEditorAttribute.AllocateDockingPane(84478)],
+                    coordinates[i + LineTableEditorAttribute.AllocateDockingPane(84482)], coordinates[i + LineTableEditorAttribute.AllocateDockingPane(84486)]);
             }
 
-            ClientEventArgs.SearchToolbox(activeUri);
+            ClientEventArgs.SearchToolbox(output);
         }
 
         /// <summary>
@@ -1430,7 +1430,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// opposite to the sign of userDataSet. childContainer and addressHandle select which
         /// anchor point the text origin is moved to.
         /// </summary>
-        internal static void EnableConnection(Stream activeUri, string firstNames, double sessionToken,
+        internal static void EnableConnection(Stream output, string firstNames, double sessionToken,
             double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor,
             double urlAvailable, int childContainer, int addressHandle, bool namesAvailable)
         {
@@ -1466,192 +1466,192 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55899));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55899));
 
             // When set, writes two fixed state blocks with zero-filled arrays before the text
             // matrix, through throwaway DomainLayout instances.
             if (namesAvailable)
             {
-                ClientEventArgs.FreeOutline(activeUri, ToolboxStream.ListImage(39884));
-                ClientEventArgs.ExtractActivator(activeUri, new DomainLayout(), new double[LineTableEditorAttribute.AllocateDockingPane(84546)], LineTableEditorAttribute.AllocateDockingPane(84550),
+                ClientEventArgs.FreeOutline(output, ToolboxStream.ListImage(39884));
+                ClientEventArgs.ExtractActivator(output, new DomainLayout(), new double[LineTableEditorAttribute.AllocateDockingPane(84546)], LineTableEditorAttribute.AllocateDockingPane(84550),
                     LineTableEditorAttribute.AllocateDockingPane(84554));
-                ClientEventArgs.ExitMemory(activeUri, ToolboxStream.ListImage(39884));
-                ClientEventArgs.RebuildBuilder(activeUri, new DomainLayout(), new double[LineTableEditorAttribute.AllocateDockingPane(84558)], LineTableEditorAttribute.AllocateDockingPane(84562),
+                ClientEventArgs.ExitMemory(output, ToolboxStream.ListImage(39884));
+                ClientEventArgs.RebuildBuilder(output, new DomainLayout(), new double[LineTableEditorAttribute.AllocateDockingPane(84558)], LineTableEditorAttribute.AllocateDockingPane(84562),
                     LineTableEditorAttribute.AllocateDockingPane(84566));
             }
 
             // Standard rotation matrix plus translation, so the text baseline starts at
             // (normalDist, normalPitch).
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				cosTheta, sinTheta, -sinTheta, cosTheta, normalDist, normalPitch
 			});
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
 
             // Extra offset scaled by the two selector ints. With both selectors 0 this offset is
             // zero.
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				parentColor * addressHandle,
 				-urlAvailable * childContainer
 			});
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(371790));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(371790));
 
-            IconFactory.ListImage(activeUri, firstNames + ToolboxStream.ListImage(372107));
+            IconFactory.ListImage(output, firstNames + ToolboxStream.ListImage(372107));
         }
 
         /// <summary>
         /// Writes an inline image: matrix and parameters first, then the header, then the raw
         /// bytes, then the end marker. The stream needs that order to parse the data.
         /// </summary>
-        internal static void LoadDirectory(Stream activeUri, byte[] firstNames, string sessionToken,
+        internal static void LoadDirectory(Stream output, byte[] firstNames, string sessionToken,
             double outputAvailable, int categoryAvailable, double lastSyncObject, double userDataSet, double parentColor,
             double urlAvailable, double childContainer)
         {
-            ClientEventArgs.RebuildCondition(activeUri, categoryAvailable, lastSyncObject, userDataSet,
+            ClientEventArgs.RebuildCondition(output, categoryAvailable, lastSyncObject, userDataSet,
                 parentColor, urlAvailable, childContainer);
 
-            ClientEventArgs.SplitDomain(activeUri, sessionToken, outputAvailable);
-            ClientEventArgs.ToggleReference(activeUri, firstNames);
-            ClientEventArgs.UnregisterPane(activeUri);
+            ClientEventArgs.SplitDomain(output, sessionToken, outputAvailable);
+            ClientEventArgs.ToggleReference(output, firstNames);
+            ClientEventArgs.UnregisterPane(output);
         }
 
-        internal static void RebuildCondition(Stream activeUri, int firstNames,
+        internal static void RebuildCondition(Stream output, int firstNames,
             double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet)
         {
             userDataSet = -userDataSet;
             double sinTheta = Math.Sin(LineTableEditorAttribute.BuildAssembly(84610) * userDataSet / LineTableEditorAttribute.BuildAssembly(84618));
             double cosTheta = Math.Cos(LineTableEditorAttribute.BuildAssembly(84626) * userDataSet / LineTableEditorAttribute.BuildAssembly(84634));
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55527));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55527));
 
             // Unlike EnableConnection, this matrix has sinTheta and -cosTheta in the second row,
             // which mirrors the second axis.
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				cosTheta, sinTheta, sinTheta, -cosTheta, categoryAvailable, lastSyncObject
 			});
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372120));
-            IconFactory.ListImage(activeUri, firstNames.ToString() + ToolboxStream.ListImage(372127));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372120));
+            IconFactory.ListImage(output, firstNames.ToString() + ToolboxStream.ListImage(372127));
 
-            ClientEventArgs.PrintServer(activeUri, sessionToken);
-            ClientEventArgs.EditMethod(activeUri, outputAvailable);
+            ClientEventArgs.PrintServer(output, sessionToken);
+            ClientEventArgs.EditMethod(output, outputAvailable);
         }
 
-        internal static void ConnectFunction(Stream activeUri, int firstNames)
+        internal static void ConnectFunction(Stream output, int firstNames)
         {
-            IconFactory.DisconnectFile(activeUri, new long[]
+            IconFactory.DisconnectFile(output, new long[]
 			{
 				firstNames
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372136));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372136));
         }
 
         /// <summary>
         /// Writes the whole array.
         /// </summary>
-        internal static void ToggleReference(Stream activeUri, byte[] firstNames)
+        internal static void ToggleReference(Stream output, byte[] firstNames)
         {
-            ClientEventArgs.ToggleReference(activeUri, firstNames, firstNames.Length);
+            ClientEventArgs.ToggleReference(output, firstNames, firstNames.Length);
         }
 
-        internal static void ToggleReference(Stream activeUri, byte[] firstNames, int sessionToken)
+        internal static void ToggleReference(Stream output, byte[] firstNames, int sessionToken)
         {
             // A single separator byte is written before the data so the raw bytes do not run into
             // the preceding token.
-            activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(84678));
+            output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(84678));
             // sessionToken bytes are copied from the looked-up offset. Together they must not
             // exceed the array length, or Stream.Write throws.
-            activeUri.Write(firstNames, LineTableEditorAttribute.AllocateDockingPane(84682), sessionToken);
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372143));
+            output.Write(firstNames, LineTableEditorAttribute.AllocateDockingPane(84682), sessionToken);
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372143));
         }
 
-        internal static void RebuildPlugin(Stream activeUri, double firstNames)
+        internal static void RebuildPlugin(Stream output, double firstNames)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372154));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372154));
         }
 
-        internal static void DisableEmulator(Stream activeUri, double firstNames, double sessionToken)
+        internal static void DisableEmulator(Stream output, double firstNames, double sessionToken)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames,
 				sessionToken
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(52742));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(52742));
         }
 
-        internal static void SplitDomain(Stream activeUri, string firstNames, double sessionToken)
+        internal static void SplitDomain(Stream output, string firstNames, double sessionToken)
         {
-            IconFactory.ListImage(activeUri, firstNames + ToolboxStream.ListImage(1317));
+            IconFactory.ListImage(output, firstNames + ToolboxStream.ListImage(1317));
 
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				sessionToken
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372161));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372161));
         }
 
-        internal static void UnregisterPane(Stream activeUri)
+        internal static void UnregisterPane(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(55892));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(55892));
         }
 
-        internal static void PrintServer(Stream activeUri, double firstNames)
+        internal static void PrintServer(Stream output, double firstNames)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372168));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372168));
         }
 
-        internal static void EditMethod(Stream activeUri, double firstNames)
+        internal static void EditMethod(Stream output, double firstNames)
         {
-            IconFactory.AllocateDockingPane(activeUri, new double[]
+            IconFactory.AllocateDockingPane(output, new double[]
 			{
 				firstNames
 			});
 
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372175));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372175));
         }
 
-        internal static void EditStream(Stream activeUri, string firstNames)
+        internal static void EditStream(Stream output, string firstNames)
         {
             // The flag passed to PaneLoader depends on whether the name starts with a fixed
             // prefix, so names with and without it are handled differently.
             string firstConnector = PaneLoader.BuildAssembly(firstNames, firstNames.StartsWith(ToolboxStream.ListImage(5137)));
-            IconFactory.ListImage(activeUri, firstConnector + ToolboxStream.ListImage(372182));
+            IconFactory.ListImage(output, firstConnector + ToolboxStream.ListImage(372182));
         }
 
-        internal static void EditStream(Stream activeUri, string firstNames, PaneScope sessionToken)
+        internal static void EditStream(Stream output, string firstNames, PaneScope sessionToken)
         {
             string firstConnector = PaneLoader.BuildAssembly(firstNames, firstNames.StartsWith(ToolboxStream.ListImage(5137)));
-            IconFactory.ListImage(activeUri, firstConnector + ToolboxStream.ListImage(1317));
+            IconFactory.ListImage(output, firstConnector + ToolboxStream.ListImage(1317));
             // sessionToken writes its content into the same stream through this pipeline, between
             // the name and the closing token.
-            BuilderFactory pipeline = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(84730), activeUri, new MemoryList(), LineTableEditorAttribute.AllocateDockingPane(84734) != 0);
+            BuilderFactory pipeline = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(84730), output, new MemoryList(), LineTableEditorAttribute.AllocateDockingPane(84734) != 0);
             sessionToken.ViewContext(pipeline, LineTableEditorAttribute.AllocateDockingPane(84738));
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372193));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372193));
         }
 
-        internal static void Resolve(Stream activeUri, string firstNames)
+        internal static void Resolve(Stream output, string firstNames)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372204) + firstNames + ToolboxStream.ListImage(372193));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372204) + firstNames + ToolboxStream.ListImage(372193));
         }
 
-        internal static void EnableTemplate(Stream activeUri)
+        internal static void EnableTemplate(Stream output)
         {
-            IconFactory.ListImage(activeUri, ToolboxStream.ListImage(372213));
+            IconFactory.ListImage(output, ToolboxStream.ListImage(372213));
         }
     }
 }
