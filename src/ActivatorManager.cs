@@ -18,9 +18,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Opens the file and reads the map from it; the stream is closed even if parsing throws.
 		/// </summary>
-		public static ActivatorManager ResolveSelection(string activeUri)
+		public static ActivatorManager ResolveSelection(string path)
 		{
-			using (FileStream file = new FileStream(activeUri, (FileMode)LineTableEditorAttribute.AllocateDockingPane(2650481), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(2650485), (FileShare)LineTableEditorAttribute.AllocateDockingPane(2650489)))
+			using (FileStream file = new FileStream(path, (FileMode)LineTableEditorAttribute.AllocateDockingPane(2650481), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(2650485), (FileShare)LineTableEditorAttribute.AllocateDockingPane(2650489)))
 			{
 				return ResolveSelection(file);
 			}
@@ -30,19 +30,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Reads a name up to a terminating byte, then fixed-size records of source code and target
 		/// character until a short read.
 		/// </summary>
-		public static ActivatorManager ResolveSelection(Stream activeUri)
+		public static ActivatorManager ResolveSelection(Stream input)
 		{
 			DeploymentList mapping = new DeploymentList();
 			byte[] buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(2650493)];
 			int xmlCount = LineTableEditorAttribute.AllocateDockingPane(2650497);
-			int v = activeUri.ReadByte();
+			int v = input.ReadByte();
 			// The loop stops at the terminator or end of stream; a name longer than the buffer
 			// overflows it.
 			while ((v == LineTableEditorAttribute.AllocateDockingPane(2650505)) == (LineTableEditorAttribute.AllocateDockingPane(2650509) != 0))
 			{
 				buffer[xmlCount] = (byte)v;
 				xmlCount += LineTableEditorAttribute.AllocateDockingPane(2650501);
-				v = activeUri.ReadByte();
+				v = input.ReadByte();
 			}
 
 			// The stored name is the buffered bytes, minus a fixed count from the end, decoded
@@ -51,7 +51,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int src = LineTableEditorAttribute.AllocateDockingPane(2650521);
 			int dest = LineTableEditorAttribute.AllocateDockingPane(2650525);
 			// A trailing partial record is ignored because only full reads are accepted.
-			while (activeUri.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(2650553), LineTableEditorAttribute.AllocateDockingPane(2650557)) == LineTableEditorAttribute.AllocateDockingPane(2650561))
+			while (input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(2650553), LineTableEditorAttribute.AllocateDockingPane(2650557)) == LineTableEditorAttribute.AllocateDockingPane(2650561))
 			{
 				// Both values are big-endian 16-bit: high byte scaled plus low byte.
 				src = buffer[LineTableEditorAttribute.AllocateDockingPane(2650529)]*LineTableEditorAttribute.AllocateDockingPane(2650533) + buffer[LineTableEditorAttribute.AllocateDockingPane(2650537)];
@@ -67,29 +67,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Unknown names fall back to the default single-byte map.
 		/// </summary>
-		internal static ActivatorManager ExtractActivator(string activeUri)
+		internal static ActivatorManager ExtractActivator(string name)
 		{
 			ActivatorManager cultureInfo = new ResourceService();
 
-			if (activeUri == ToolboxStream.ListImage(381628))
+			if (name == ToolboxStream.ListImage(381628))
 			{
 				cultureInfo = new ProcessDesigner();
 			}
-			else if (activeUri == ToolboxStream.ListImage(372280)
-				|| activeUri == ToolboxStream.ListImage(431508)
-				|| activeUri == ToolboxStream.ListImage(431537)
-				|| activeUri == ToolboxStream.ListImage(431568)
-				|| activeUri == ToolboxStream.ListImage(645586)
-				|| activeUri == ToolboxStream.ListImage(431595)
-				|| activeUri == ToolboxStream.ListImage(645265)
-				|| activeUri == ToolboxStream.ListImage(431624)
-				|| activeUri == ToolboxStream.ListImage(645323))
+			else if (name == ToolboxStream.ListImage(372280)
+				|| name == ToolboxStream.ListImage(431508)
+				|| name == ToolboxStream.ListImage(431537)
+				|| name == ToolboxStream.ListImage(431568)
+				|| name == ToolboxStream.ListImage(645586)
+				|| name == ToolboxStream.ListImage(431595)
+				|| name == ToolboxStream.ListImage(645265)
+				|| name == ToolboxStream.ListImage(431624)
+				|| name == ToolboxStream.ListImage(645323))
 			{
 				// The listed names all share the same map class, built with one flag value; the
 				// next name uses the other.
 				cultureInfo = new ConnectionStream(LineTableEditorAttribute.AllocateDockingPane(2650625) != 0);
 			}
-			else if (activeUri == ToolboxStream.ListImage(386258))
+			else if (name == ToolboxStream.ListImage(386258))
 			{
 				cultureInfo = new ConnectionStream(LineTableEditorAttribute.AllocateDockingPane(2650629) != 0);
 			}
@@ -100,17 +100,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// A plain name object picks a map by name; a dictionary takes a base map from one key and
 		/// applies overrides from an array.
 		/// </summary>
-		internal static ActivatorManager CloseXmlFile(IconType activeUri)
+		internal static ActivatorManager CloseXmlFile(IconType source)
 		{
 			ActivatorManager cultureInfo = new ResourceService();
-			StubToken pTagName = activeUri as StubToken;
+			StubToken pTagName = source as StubToken;
 			if (pTagName != null)
 			{
 				cultureInfo = ExtractActivator(pTagName.ExitPciture);
 			}
 			else
 			{
-				PaneScope t = activeUri as PaneScope;
+				PaneScope t = source as PaneScope;
 				if (t != null)
 				{
 					pTagName = t[DomainList.windowCollection] as StubToken;
@@ -196,9 +196,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Decodes the whole array; null input gives null.
 		/// </summary>
-		internal string OpenDockingPane(byte[] activeUri)
+		internal string OpenDockingPane(byte[] bytes)
 		{
-			return activeUri != null ? OpenDockingPane(activeUri, LineTableEditorAttribute.AllocateDockingPane(2650665), activeUri.Length) : null;
+			return bytes != null ? OpenDockingPane(bytes, LineTableEditorAttribute.AllocateDockingPane(2650665), bytes.Length) : null;
 		}
 
 		internal virtual string OpenDockingPane(byte[] activeUri, int firstNames, int sessionToken)

@@ -9,13 +9,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	public class BookmarkSet
 	{
 		
-        private PaneScope outputAvailable;
+        private PaneScope dictionary;
         
-        private DockingPaneInfo categoryAvailable;
+        private DockingPaneInfo colorSpace;
         
         internal BookmarkSet()
         {
-            this.outputAvailable = new XmlFile();
+            this.dictionary = new XmlFile();
             this.InsertActivator = new EditorToken();
         }
         
@@ -23,13 +23,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// The activator is built only when its entry exists, so it can remain null for loaded
         /// objects.
         /// </summary>
-        internal BookmarkSet(PaneScope activeUri)
+        internal BookmarkSet(PaneScope dictionary)
         {
-            this.outputAvailable = activeUri;
-            IconType activeNow = activeUri[DomainList.variableList];
+            this.dictionary = dictionary;
+            IconType activeNow = dictionary[DomainList.variableList];
             if ((activeNow != null))
             {
-                this.categoryAvailable = DockingPaneInfo.ReplaceOptions(activeNow);
+                this.colorSpace = DockingPaneInfo.ReplaceOptions(activeNow);
             }
         }
         
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         {
             get
             {
-                return outputAvailable;
+                return dictionary;
             }
         }
         
@@ -49,7 +49,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         {
             get
             {
-                return categoryAvailable;
+                return colorSpace;
             }
             set
             {
@@ -57,8 +57,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 {
                     throw new System.ArgumentNullException("value", "The activeKeywords cannot be null!");
                 }
-                this.categoryAvailable = value;
-                this.outputAvailable["outputcolor"] = this.categoryAvailable.OrderEditor;
+                this.colorSpace = value;
+                this.dictionary["outputcolor"] = this.colorSpace.OrderEditor;
             }
         }
         
@@ -67,11 +67,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
             get
             {
                 // Falls back to the given default when the dialog key is absent.
-                return this.outputAvailable.DeleteRegistry("dialog", LineTableEditorAttribute.AllocateDockingPane(1456231) != 0);
+                return this.dictionary.DeleteRegistry("dialog", LineTableEditorAttribute.AllocateDockingPane(1456231) != 0);
             }
             set
             {
-                this.outputAvailable[DomainList.parentManager] = new FormOptions(value);
+                this.dictionary[DomainList.parentManager] = new FormOptions(value);
             }
         }
         
@@ -79,23 +79,23 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Picks the subclass from a stored number offset by a base value; any value outside the
         /// three known cases gets the plain base type.
         /// </summary>
-        internal static BookmarkSet EnableVector(PaneScope activeUri)
+        internal static BookmarkSet EnableVector(PaneScope dictionary)
         {
             BookmarkSet result = null;
-            int activeMenuItem = ((int)(activeUri.DisableBookmark(DomainList.currentKeywords, LineTableEditorAttribute.BuildAssembly(1456235))));
+            int activeMenuItem = ((int)(dictionary.DisableBookmark(DomainList.currentKeywords, LineTableEditorAttribute.BuildAssembly(1456235))));
             switch ((activeMenuItem - LineTableEditorAttribute.AllocateDockingPane(1456243)))
             {
                 case 0:
-                    result = new ServerInvoker(activeUri);
+                    result = new ServerInvoker(dictionary);
                     break;
                 case 1:
-                    result = new ConfigStack(activeUri);
+                    result = new ConfigStack(dictionary);
                     break;
                 case 2:
-                    result = new MemoryScope(activeUri);
+                    result = new MemoryScope(dictionary);
                     break;
                 default:
-                    result = new BookmarkSet(activeUri);
+                    result = new BookmarkSet(dictionary);
                     break;
             }
             return result;

@@ -8,10 +8,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// <summary>
     /// Constructs a loader instance.
     /// </summary>
-    /// <param name="activeUri">The ProcessSite instance the file belongs to.</param>
-    public DiskProvider(string activeUri)
-      : base(activeUri) {
-      EditStub(activeUri);
+    /// <param name="path">The ProcessSite instance the file belongs to.</param>
+    public DiskProvider(string path)
+      : base(path) {
+      EditStub(path);
       DisableFunction = DatabaseScope.MyDocuments;
       TestRegistry[DomainList.addressToken] = DomainList.logHeader;
       TestRegistry[DomainList.dataInstance] = DomainList.variableInitialized;
@@ -23,7 +23,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
       TestRegistry[DomainList.lineList] = new ProjectCollection(new double[] { 1, 3 });
       // Default line width of 7.
       TestRegistry[DomainList.variableAvailable] = new ContextHelper(7.0);
-      TestRegistry[DomainList.rootOptions] = new SelectionResolver(activeUri);
+      TestRegistry[DomainList.rootOptions] = new SelectionResolver(path);
       var scaleEntry = new PaneScope();
       scaleEntry[DomainList.activeUrl] = DomainList.activeUrl;
       // Default scale factor of 1 on the scale entry.
@@ -45,16 +45,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
       (SaveBuilder[0] as MethodSet).ClearRegistry = new ResourceHelper(1.0, 1.0);
       (SaveBuilder[1] as MethodSet).SortTextFile = new ResourceHelper(1.0, 1.0);
     }
-    internal DiskProvider(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable)
-      : base(activeUri) {
+    internal DiskProvider(string path, PaneScope settings, bool keepPath, bool outputAvailable)
+      : base(path) {
       DisableFunction = DatabaseScope.MyDocuments;
       // The supplied settings are used as given; none of the defaults from the public constructor
       // are applied.
-      TestRegistry = firstNames;
+      TestRegistry = settings;
       // The path is kept and the derived value rebuilt only when requested; otherwise both are
       // left as the base class set them.
-      if (sessionToken) {
-        parentColor = activeUri;
+      if (keepPath) {
+        parentColor = path;
         ReduceVector = PluginHelper.AllocateSymbol(TestRegistry);
       }
       EnableConnection(outputAvailable);
