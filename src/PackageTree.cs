@@ -58,34 +58,34 @@ namespace IXVAVIK.Applications.PDFXplorer
             nodeToken = a;
         }
 
-        private static uint ShowContext(uint activeUri, uint firstNames, uint sessionToken)
+        private static uint ShowContext(uint x, uint y, uint z)
         {
             // Picks bits of the third argument where the first is 0 and of the second where the
             // first is 1.
-            return activeUri & firstNames | ~activeUri & sessionToken;
+            return x & y | ~x & z;
         }
 
-        private static uint EnableVector(uint activeUri, uint firstNames, uint sessionToken)
+        private static uint EnableVector(uint x, uint y, uint z)
         {
             // Same bit select as ShowContext, but steered by the third argument.
-            return activeUri & sessionToken | firstNames & ~sessionToken;
+            return x & z | y & ~z;
         }
 
-        private static uint EnableNetwork(uint activeUri, uint firstNames, uint sessionToken)
+        private static uint EnableNetwork(uint x, uint y, uint z)
         {
-            return activeUri ^ firstNames ^ sessionToken;
+            return x ^ y ^ z;
         }
 
-        private static uint SplitDrive(uint activeUri, uint firstNames, uint sessionToken)
+        private static uint SplitDrive(uint x, uint y, uint z)
         {
-            return firstNames ^ (activeUri | ~sessionToken);
+            return y ^ (x | ~z);
         }
 
-        private static uint DeleteConfig(uint activeUri, byte firstNames)
+        private static uint DeleteConfig(uint value, byte count)
         {
             // Rotate left by the given count. The right shift uses (32 - n) & 31 so that a count
             // of 0 shifts by 0 instead of 32, which C# would also mask to 0.
-            return activeUri << (firstNames & 31) | activeUri >> (32 - firstNames & 31);
+            return value << (count & 31) | value >> (32 - count & 31);
         }
 
         /// <summary>
@@ -93,32 +93,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// add the next state word. The other three step helpers differ only in the mixing
         /// function.
         /// </summary>
-        private static void ExitMemory(ref uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable, uint categoryAvailable, byte lastSyncObject, uint userDataSet)
+        private static void ExitMemory(ref uint a, uint b, uint c, uint d, uint x, byte s, uint t)
         {
-            activeUri = activeUri + (ShowContext(firstNames, sessionToken, outputAvailable) + categoryAvailable + userDataSet);
-            activeUri = DeleteConfig(activeUri, lastSyncObject);
-            activeUri = activeUri + firstNames;
+            a = a + (ShowContext(b, c, d) + x + t);
+            a = DeleteConfig(a, s);
+            a = a + b;
         }
 
-        private static void FreeOutline(ref uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable, uint categoryAvailable, byte lastSyncObject, uint userDataSet)
+        private static void FreeOutline(ref uint a, uint b, uint c, uint d, uint x, byte s, uint t)
         {
-            activeUri = activeUri + (EnableVector(firstNames, sessionToken, outputAvailable) + categoryAvailable + userDataSet);
-            activeUri = DeleteConfig(activeUri, lastSyncObject);
-            activeUri = activeUri + firstNames;
+            a = a + (EnableVector(b, c, d) + x + t);
+            a = DeleteConfig(a, s);
+            a = a + b;
         }
 
-        private static void RebuildBuilder(ref uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable, uint categoryAvailable, byte lastSyncObject, uint userDataSet)
+        private static void RebuildBuilder(ref uint a, uint b, uint c, uint d, uint x, byte s, uint t)
         {
-            activeUri = activeUri + (EnableNetwork(firstNames, sessionToken, outputAvailable) + categoryAvailable + userDataSet);
-            activeUri = DeleteConfig(activeUri, lastSyncObject);
-            activeUri = activeUri + firstNames;
+            a = a + (EnableNetwork(b, c, d) + x + t);
+            a = DeleteConfig(a, s);
+            a = a + b;
         }
 
-        private static void ResolveSelection(ref uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable, uint categoryAvailable, byte lastSyncObject, uint userDataSet)
+        private static void ResolveSelection(ref uint a, uint b, uint c, uint d, uint x, byte s, uint t)
         {
-            activeUri = activeUri + (SplitDrive(firstNames, sessionToken, outputAvailable) + categoryAvailable + userDataSet);
-            activeUri = DeleteConfig(activeUri, lastSyncObject);
-            activeUri = activeUri + firstNames;
+            a = a + (SplitDrive(b, c, d) + x + t);
+            a = DeleteConfig(a, s);
+            a = a + b;
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             valuesEnabled[3] = (uint)271733878;
         }
 
-        private void CloseXmlFile(byte[] activeUri, int firstNames, int sessionToken)
+        private void CloseXmlFile(byte[] input, int start, int end)
         {
             int a;
             // Bytes already buffered from the previous call: the low bit counter divided by 8,
@@ -151,39 +151,39 @@ namespace IXVAVIK.Applications.PDFXplorer
             ref uint bs = ref namesID[0];
             // The bit count is kept as a 64-bit value split across namesID[0] (low word) and
             // namesID[1] (high word); the byte count is shifted left 3 to turn bytes into bits.
-            int bt = (int)bs + (sessionToken - firstNames << 3);
+            int bt = (int)bs + (end - start << 3);
             int e;
             uint x = (uint)bt;
             bs = (uint)bt;
             // If the low word came out smaller than what was added, the 32-bit addition wrapped,
             // so carry one into the high word.
-            if (x < (uint)(sessionToken - firstNames << 3))
+            if (x < (uint)(end - start << 3))
                 namesID[1] += (uint)1;
             // The top 3 bits of the byte count are lost by the shift into the low word; they go
             // into the high word here.
-            namesID[1] += (uint)(sessionToken - firstNames) >> 29;
+            namesID[1] += (uint)(end - start) >> 29;
             // Free room left in the 64-byte buffer before it is full.
             e = 64 - b;
             // Only when the new data fills the buffer is any block compressed; otherwise
             // everything is just appended to the buffer.
-            if ((sessionToken - firstNames < e ? 1 : 0) == 0)
+            if ((end - start < e ? 1 : 0) == 0)
             {
                 // Top up the buffered partial block to 64 bytes and compress it before taking
                 // whole blocks straight from the input.
-                EnableActivity(containerCollection, b, activeUri, firstNames, e);
+                EnableActivity(containerCollection, b, input, start, e);
                 TestRegistry(containerCollection, 0);
                 a = e;
                 // Whole 64-byte blocks are compressed in place without copying; a stops at the
                 // first byte of the leftover tail.
-                for (; a + 63 < sessionToken - firstNames; a += 64)
-                    TestRegistry(activeUri, firstNames + a);
+                for (; a + 63 < end - start; a += 64)
+                    TestRegistry(input, start + a);
                 b = 0;
             }
             else
                 a = 0;
             // Whatever is left, fewer than 64 bytes, is kept in the buffer for the next call or
             // for the final padding.
-            EnableActivity(containerCollection, b, activeUri, firstNames + a, sessionToken - firstNames - a);
+            EnableActivity(containerCollection, b, input, start + a, end - start - a);
         }
 
         private byte[] FreeSolution()
@@ -225,7 +225,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Compresses one 64-byte block starting at the given offset into the four state words. The
         /// caller must ensure 64 bytes are available from that offset.
         /// </summary>
-        private void TestRegistry(byte[] activeUri, int firstNames)
+        private void TestRegistry(byte[] block, int offset)
         {
             uint a = valuesEnabled[0];
             uint b = valuesEnabled[1];
@@ -233,7 +233,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             uint m = valuesEnabled[3];
             uint[] x = new uint[16];
             // The block is read as 16 little-endian 32-bit words.
-            OrderEditor(x, 0, activeUri, firstNames, 64);
+            OrderEditor(x, 0, block, offset, 64);
             // Each group of 16 steps uses a fixed order of message words, rotation counts and
             // constants; the rotating choice of which state variable is updated (a, m, e, b) must
             // stay as written, or the result changes.
@@ -312,48 +312,48 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Writes categoryAvailable bytes as little-endian words, 4 bytes per word; the count is
+        /// Writes count bytes as little-endian words, 4 bytes per word; the count is
         /// expected to be a multiple of 4.
         /// </summary>
-        private static void ReduceVector(byte[] activeUri, int firstNames, uint[] sessionToken, int outputAvailable, int categoryAvailable)
+        private static void ReduceVector(byte[] bytes, int byteIndex, uint[] words, int wordIndex, int count)
         {
             int a, b;
-            int e = firstNames + categoryAvailable;
-            a = outputAvailable;
-            b = firstNames;
+            int e = byteIndex + count;
+            a = wordIndex;
+            b = byteIndex;
             for (; b < e; a += 1, b += 4)
             {
-                activeUri[b] = (byte)((int)sessionToken[a] & 255);
-                activeUri[b + 1] = (byte)((int)(sessionToken[a] >> 8) & 255);
-                activeUri[b + 2] = (byte)((int)(sessionToken[a] >> 16) & 255);
-                activeUri[b + 3] = (byte)((int)(sessionToken[a] >> 24) & 255);
+                bytes[b] = (byte)((int)words[a] & 255);
+                bytes[b + 1] = (byte)((int)(words[a] >> 8) & 255);
+                bytes[b + 2] = (byte)((int)(words[a] >> 16) & 255);
+                bytes[b + 3] = (byte)((int)(words[a] >> 24) & 255);
             }
         }
 
         /// <summary>
         /// Reverse of ReduceVector: reads 4 bytes per word, little-endian.
         /// </summary>
-        private static void OrderEditor(uint[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        private static void OrderEditor(uint[] words, int wordIndex, byte[] bytes, int byteIndex, int count)
         {
             int a, b;
-            int e = outputAvailable + categoryAvailable;
-            a = firstNames;
-            b = outputAvailable;
+            int e = byteIndex + count;
+            a = wordIndex;
+            b = byteIndex;
             for (; b < e; a += 1, b += 4)
-                activeUri[a] = sessionToken[b] | (uint)sessionToken[b + 1] << 8 | (uint)sessionToken[b + 2] << 16 | (uint)sessionToken[b + 3] << 24;
+                words[a] = bytes[b] | (uint)bytes[b + 1] << 8 | (uint)bytes[b + 2] << 16 | (uint)bytes[b + 3] << 24;
         }
 
         /// <summary>
-        /// Plain byte copy of categoryAvailable bytes between the two arrays.
+        /// Plain byte copy of count bytes between the two arrays.
         /// </summary>
-        private static void EnableActivity(byte[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        private static void EnableActivity(byte[] destination, int destinationIndex, byte[] source, int sourceIndex, int count)
         {
             int a, b;
-            int e = outputAvailable + categoryAvailable;
-            a = outputAvailable;
-            b = firstNames;
+            int e = sourceIndex + count;
+            a = sourceIndex;
+            b = destinationIndex;
             for (; a < e; ++a, ++b)
-                activeUri[b] = sessionToken[a];
+                destination[b] = source[a];
         }
 
         internal bool ReduceMenuItem
@@ -418,19 +418,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Hashes the whole buffer. A null buffer throws when its length is read.
         /// </summary>
-        internal byte[] SelectServer(byte[] activeUri)
+        internal byte[] SelectServer(byte[] input)
         {
-            return SelectServer(activeUri, 0, activeUri.Length);
+            return SelectServer(input, 0, input.Length);
         }
 
         /// <summary>
         /// Hashes one range from a fresh state and returns the 16-byte digest, which is also kept
         /// in SearchToolbox. Earlier input fed to this instance has no effect on the result.
         /// </summary>
-        internal byte[] SelectServer(byte[] activeUri, int firstNames, int sessionToken)
+        internal byte[] SelectServer(byte[] input, int start, int end)
         {
             ExtractActivator();
-            CloseXmlFile(activeUri, firstNames, sessionToken);
+            CloseXmlFile(input, start, end);
             rootPath = FreeSolution();
             return rootPath;
         }
