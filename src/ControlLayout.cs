@@ -19,7 +19,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Only queryDisposed is set here; the style defaults from the parameterless constructor
         /// are not applied.
         /// </summary>
-        internal ControlLayout(PaneScope activeUri) : base(activeUri)
+        internal ControlLayout(PaneScope dictionary) : base(dictionary)
         {
             queryDisposed = (ProcessSerializer)128;
         }

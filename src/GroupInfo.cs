@@ -12,11 +12,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
             addressHandle = 0.5;
         }
 
-        public GroupInfo(double activeUri)
+        public GroupInfo(double value)
             : this() {
             // This constructor assigns the value directly, without the range check that
             // CloseXmlFile applies.
-            addressHandle = activeUri;
+            addressHandle = value;
         }
 
         public double CloseXmlFile {

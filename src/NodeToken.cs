@@ -5,7 +5,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class NodeToken : IconType
     {
-        private object userDataSet;
+        private object userData;
 
         internal NodeToken()
         {
@@ -13,19 +13,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal NodeToken(object data)
         {
-            userDataSet = data;
+            userData = data;
         }
 
         internal object InsertIcon
         {
             get
             {
-                return userDataSet;
+                return userData;
             }
 
             set
             {
-                userDataSet = value;
+                userData = value;
             }
         }
 
