@@ -36,11 +36,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Loading path: firstCancel is created from the container entry when the source holds
 		/// one, and otherwise starts as a new empty container.
 		/// </summary>
-		internal DeploymentProvider(PaneScope activeUri)
-			: base(activeUri)
+		internal DeploymentProvider(PaneScope dictionary)
+			: base(dictionary)
 		{
 			queryDisposed = ProcessSerializer.Line;
-			PaneScope containerScope = activeUri[DomainList.currentContainer] as PaneScope;
+			PaneScope containerScope = dictionary[DomainList.currentContainer] as PaneScope;
 			firstCancel = ((containerScope == null) ? new ContextSet() : new ContextSet(containerScope));
 			firstCancel.FormatNetwork = this;
 		}
@@ -387,18 +387,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Sets both points at once. This recomputes the line and bounds a single time instead of
 		/// once per point.
 		/// </summary>
-		public void ReduceLine(XmlFileLoader activeUri, XmlFileLoader firstNames)
+		public void ReduceLine(XmlFileLoader begin, XmlFileLoader end)
 		{
-			if (activeUri == null)
+			if (begin == null)
 			{
 				throw new ArgumentNullException("begin");
 			}
-			if (firstNames == null)
+			if (end == null)
 			{
 				throw new ArgumentNullException("end");
 			}
-			sessionInstance = activeUri;
-			idDisposed = firstNames;
+			sessionInstance = begin;
+			idDisposed = end;
 			if (propStoreHandle != null)
 			{
 				ToggleSymbol(propStoreHandle);
@@ -589,23 +589,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Begin marker. Its point is returned unchanged when no marker shape applies, and null
 		/// when the kind is Undefined.
 		/// </summary>
-		private XmlFileLoader AttachMethod(Stream activeUri, XmlFileLoader firstNames, XmlFileLoader sessionToken)
+		private XmlFileLoader AttachMethod(Stream output, XmlFileLoader begin, XmlFileLoader end)
 		{
 			ContextEditor enablePartition = EnablePartition;
 			XmlFileLoader result = null;
 			switch (enablePartition)
 			{
 			case ContextEditor.outputAvailable:
-				result = firstNames;
+				result = begin;
 				break;
 			case ContextEditor.activeUri:
-				result = RemoveNetwork(activeUri, firstNames, sessionToken);
+				result = RemoveNetwork(output, begin, end);
 				break;
 			case ContextEditor.sessionToken:
-				result = PublishOutline(activeUri, firstNames, sessionToken, outputAvailable: false);
+				result = PublishOutline(output, begin, end, outputAvailable: false);
 				break;
 			case ContextEditor.firstNames:
-				result = PublishOutline(activeUri, firstNames, sessionToken, outputAvailable: true);
+				result = PublishOutline(output, begin, end, outputAvailable: true);
 				break;
 			}
 			return result;
@@ -615,23 +615,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Same as AttachMethod, but for the end point. The arguments are swapped so each marker
 		/// faces the opposite end.
 		/// </summary>
-		private XmlFileLoader AttachDialog(Stream activeUri, XmlFileLoader firstNames, XmlFileLoader sessionToken)
+		private XmlFileLoader AttachDialog(Stream output, XmlFileLoader begin, XmlFileLoader end)
 		{
 			ContextEditor allocateDialog = AllocateDialog;
 			XmlFileLoader result = null;
 			switch (allocateDialog)
 			{
 			case ContextEditor.outputAvailable:
-				result = sessionToken;
+				result = end;
 				break;
 			case ContextEditor.activeUri:
-				result = RemoveNetwork(activeUri, sessionToken, firstNames);
+				result = RemoveNetwork(output, end, begin);
 				break;
 			case ContextEditor.sessionToken:
-				result = PublishOutline(activeUri, sessionToken, firstNames, outputAvailable: false);
+				result = PublishOutline(output, end, begin, outputAvailable: false);
 				break;
 			case ContextEditor.firstNames:
-				result = PublishOutline(activeUri, sessionToken, firstNames, outputAvailable: true);
+				result = PublishOutline(output, end, begin, outputAvailable: true);
 				break;
 			}
 			return result;
@@ -641,111 +641,111 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Draws a triangular marker at the first point, pointing away from the second. It is
 		/// filled only when the flag is true.
 		/// </summary>
-		private XmlFileLoader PublishOutline(Stream activeUri, XmlFileLoader firstNames, XmlFileLoader sessionToken, bool outputAvailable)
+		private XmlFileLoader PublishOutline(Stream output, XmlFileLoader point, XmlFileLoader other, bool outputAvailable)
 		{
 			double zoom = firstCancel.ShowToolbox;
-			double length = Math.Sqrt((firstNames.AllocateDockingPane - sessionToken.AllocateDockingPane) * (firstNames.AllocateDockingPane - sessionToken.AllocateDockingPane) + (firstNames.DisconnectFile - sessionToken.DisconnectFile) * (firstNames.DisconnectFile - sessionToken.DisconnectFile));
+			double length = Math.Sqrt((point.AllocateDockingPane - other.AllocateDockingPane) * (point.AllocateDockingPane - other.AllocateDockingPane) + (point.DisconnectFile - other.DisconnectFile) * (point.DisconnectFile - other.DisconnectFile));
 			// The marker is a tenth of the line length, capped at 10 × zoom. A 200-unit line at
 			// zoom 1 gives min(20, 10) = 10.
 			double size = Math.Min(length / 10.0, zoom * 10.0);
 			// The y difference is negated, so cos and sin below step from the first point toward
 			// the second.
-			double angle = Math.Atan2(firstNames.DisconnectFile - sessionToken.DisconnectFile, sessionToken.AllocateDockingPane - firstNames.AllocateDockingPane);
-			double baseX = firstNames.AllocateDockingPane + size * Math.Cos(angle);
-			double baseY = firstNames.DisconnectFile - size * Math.Sin(angle);
+			double angle = Math.Atan2(point.DisconnectFile - other.DisconnectFile, other.AllocateDockingPane - point.AllocateDockingPane);
+			double baseX = point.AllocateDockingPane + size * Math.Cos(angle);
+			double baseY = point.DisconnectFile - size * Math.Sin(angle);
 			// The half-width is a quarter of the size, taken perpendicular to the line on each
 			// side of the base point.
 			double leftX = baseX - size / 4.0 * Math.Sin(angle);
 			double leftY = baseY - size / 4.0 * Math.Cos(angle);
 			double rightX = baseX + size / 4.0 * Math.Sin(angle);
 			double rightY = baseY + size / 4.0 * Math.Cos(angle);
-			IconFactory.AllocateDockingPane(activeUri, new double[2]
+			IconFactory.AllocateDockingPane(output, new double[2]
 			{
 				leftX,
 				leftY
 			});
-			IconFactory.ListImage(activeUri, " /Sides 3");
-			IconFactory.AllocateDockingPane(activeUri, new double[2]
+			IconFactory.ListImage(output, " /Sides 3");
+			IconFactory.AllocateDockingPane(output, new double[2]
 			{
-				firstNames.AllocateDockingPane,
-				firstNames.DisconnectFile
+				point.AllocateDockingPane,
+				point.DisconnectFile
 			});
-			IconFactory.ListImage(activeUri, " /BBox");
-			IconFactory.AllocateDockingPane(activeUri, new double[2]
+			IconFactory.ListImage(output, " /BBox");
+			IconFactory.AllocateDockingPane(output, new double[2]
 			{
 				rightX,
 				rightY
 			});
-			IconFactory.ListImage(activeUri, " /BBox");
+			IconFactory.ListImage(output, " /BBox");
 			if (outputAvailable)
 			{
-				IconFactory.ListImage(activeUri, " /z 1 DF *");
+				IconFactory.ListImage(output, " /z 1 DF *");
 			}
 			// An open marker returns its base so the line meets the base. A filled one returns the
 			// tip, because the fill covers the overlap.
-			return (!outputAvailable) ? new XmlFileLoader(baseX, baseY) : firstNames;
+			return (!outputAvailable) ? new XmlFileLoader(baseX, baseY) : point;
 		}
 
 		/// <summary>
 		/// Draws a circle of marker size around the first point as four curve segments, one per
 		/// quadrant.
 		/// </summary>
-		private XmlFileLoader RemoveNetwork(Stream activeUri, XmlFileLoader firstNames, XmlFileLoader sessionToken)
+		private XmlFileLoader RemoveNetwork(Stream output, XmlFileLoader point, XmlFileLoader other)
 		{
 			double zoom = firstCancel.ShowToolbox;
-			double length = Math.Sqrt((firstNames.AllocateDockingPane - sessionToken.AllocateDockingPane) * (firstNames.AllocateDockingPane - sessionToken.AllocateDockingPane) + (firstNames.DisconnectFile - sessionToken.DisconnectFile) * (firstNames.DisconnectFile - sessionToken.DisconnectFile));
+			double length = Math.Sqrt((point.AllocateDockingPane - other.AllocateDockingPane) * (point.AllocateDockingPane - other.AllocateDockingPane) + (point.DisconnectFile - other.DisconnectFile) * (point.DisconnectFile - other.DisconnectFile));
 			double radius = Math.Min(length / 10.0, zoom * 10.0);
-			double angle = Math.Atan2(firstNames.DisconnectFile - sessionToken.DisconnectFile, sessionToken.AllocateDockingPane - firstNames.AllocateDockingPane);
-			double exitX = firstNames.AllocateDockingPane + radius * Math.Cos(angle);
-			double exitY = firstNames.DisconnectFile - radius * Math.Sin(angle);
+			double angle = Math.Atan2(point.DisconnectFile - other.DisconnectFile, other.AllocateDockingPane - point.AllocateDockingPane);
+			double exitX = point.AllocateDockingPane + radius * Math.Cos(angle);
+			double exitY = point.DisconnectFile - radius * Math.Sin(angle);
 			// Factor for the curve control points, taken as a fraction of the radius.
 			double kappa = 0.3535533905932738;
-			IconFactory.AllocateDockingPane(activeUri, new double[2]
+			IconFactory.AllocateDockingPane(output, new double[2]
 			{
-				firstNames.AllocateDockingPane + radius,
-				firstNames.DisconnectFile
+				point.AllocateDockingPane + radius,
+				point.DisconnectFile
 			});
-			IconFactory.ListImage(activeUri, " /L");
-			IconFactory.AllocateDockingPane(activeUri, new double[6]
+			IconFactory.ListImage(output, " /L");
+			IconFactory.AllocateDockingPane(output, new double[6]
 			{
-				firstNames.AllocateDockingPane + radius,
-				firstNames.DisconnectFile + radius * kappa,
-				firstNames.AllocateDockingPane + radius * kappa,
-				firstNames.DisconnectFile + radius,
-				firstNames.AllocateDockingPane,
-				firstNames.DisconnectFile + radius
+				point.AllocateDockingPane + radius,
+				point.DisconnectFile + radius * kappa,
+				point.AllocateDockingPane + radius * kappa,
+				point.DisconnectFile + radius,
+				point.AllocateDockingPane,
+				point.DisconnectFile + radius
 			});
-			IconFactory.ListImage(activeUri, " /c");
-			IconFactory.AllocateDockingPane(activeUri, new double[6]
+			IconFactory.ListImage(output, " /c");
+			IconFactory.AllocateDockingPane(output, new double[6]
 			{
-				firstNames.AllocateDockingPane - radius * kappa,
-				firstNames.DisconnectFile + radius,
-				firstNames.AllocateDockingPane - radius,
-				firstNames.DisconnectFile + radius * kappa,
-				firstNames.AllocateDockingPane - radius,
-				firstNames.DisconnectFile
+				point.AllocateDockingPane - radius * kappa,
+				point.DisconnectFile + radius,
+				point.AllocateDockingPane - radius,
+				point.DisconnectFile + radius * kappa,
+				point.AllocateDockingPane - radius,
+				point.DisconnectFile
 			});
-			IconFactory.ListImage(activeUri, " /c");
-			IconFactory.AllocateDockingPane(activeUri, new double[6]
+			IconFactory.ListImage(output, " /c");
+			IconFactory.AllocateDockingPane(output, new double[6]
 			{
-				firstNames.AllocateDockingPane - radius,
-				firstNames.DisconnectFile - radius * kappa,
-				firstNames.AllocateDockingPane - radius * kappa,
-				firstNames.DisconnectFile - radius,
-				firstNames.AllocateDockingPane,
-				firstNames.DisconnectFile - radius
+				point.AllocateDockingPane - radius,
+				point.DisconnectFile - radius * kappa,
+				point.AllocateDockingPane - radius * kappa,
+				point.DisconnectFile - radius,
+				point.AllocateDockingPane,
+				point.DisconnectFile - radius
 			});
-			IconFactory.ListImage(activeUri, " /c");
-			IconFactory.AllocateDockingPane(activeUri, new double[6]
+			IconFactory.ListImage(output, " /c");
+			IconFactory.AllocateDockingPane(output, new double[6]
 			{
-				firstNames.AllocateDockingPane + radius * kappa,
-				firstNames.DisconnectFile - radius,
-				firstNames.AllocateDockingPane + radius,
-				firstNames.DisconnectFile - radius * kappa,
-				firstNames.AllocateDockingPane + radius,
-				firstNames.DisconnectFile
+				point.AllocateDockingPane + radius * kappa,
+				point.DisconnectFile - radius,
+				point.AllocateDockingPane + radius,
+				point.DisconnectFile - radius * kappa,
+				point.AllocateDockingPane + radius,
+				point.DisconnectFile
 			});
-			IconFactory.ListImage(activeUri, " /c");
+			IconFactory.ListImage(output, " /c");
 			// Returns the point where the circle meets the line toward the other end, so the line
 			// starts at the circle edge.
 			return new XmlFileLoader(exitX, exitY);
