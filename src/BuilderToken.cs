@@ -6,47 +6,47 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// List of colorant names kept in step with the entries of a ProjectCollection.
     /// </summary>
     public class BuilderToken : Collection<string> {
-        private ProjectCollection activeUri;
+        private ProjectCollection array;
 
-        internal BuilderToken(ProjectCollection activeUri) {
-            this.activeUri = activeUri;
-            int firstNames = 0;
-            for (int i = 0; i < activeUri.LoadDirectory; i += 1) {
-                // Only StubToken entries become names. firstNames counts just those entries.
-                StubToken sessionToken = activeUri.EditMethod(i) as StubToken;
-                if (sessionToken != null) {
+        internal BuilderToken(ProjectCollection array) {
+            this.array = array;
+            int count = 0;
+            for (int i = 0; i < array.LoadDirectory; i += 1) {
+                // Only StubToken entries become names. count counts just those entries.
+                StubToken token = array.EditMethod(i) as StubToken;
+                if (token != null) {
                     // Drops the first character of the stored token before conversion. The
                     // overrides below add StringResources.RelativeSeparator back when writing.
-                    string searchStatus = PaneLoader.AllocateSymbol(sessionToken.ExitPciture.Substring(1));
+                    string name = PaneLoader.AllocateSymbol(token.ExitPciture.Substring(1));
                     // Calls base.InsertItem so that loading does not write each name back into the
                     // collection it came from.
-                    base.InsertItem(firstNames, searchStatus);
-                    firstNames += 1;
+                    base.InsertItem(count, name);
+                    count += 1;
                 }
             }
         }
 
         /// <summary>
-        /// Every change to the list is mirrored into activeUri at the same index.
+        /// Every change to the list is mirrored into array at the same index.
         /// </summary>
         protected override void InsertItem(int index, string newItem) {
             base.InsertItem(index, newItem);
-            activeUri.RebuildPlugin(index, new StubToken(StringResources.RelativeSeparator + PaneLoader.BuildAssembly(newItem)));
+            array.RebuildPlugin(index, new StubToken(StringResources.RelativeSeparator + PaneLoader.BuildAssembly(newItem)));
         }
 
         protected override void SetItem(int index, string newItem) {
             base.SetItem(index, newItem);
-            activeUri[index] = new StubToken(StringResources.RelativeSeparator + PaneLoader.BuildAssembly(newItem));
+            array[index] = new StubToken(StringResources.RelativeSeparator + PaneLoader.BuildAssembly(newItem));
         }
 
         protected override void RemoveItem(int index) {
             base.RemoveItem(index);
-            activeUri.SplitDomain(index);
+            array.SplitDomain(index);
         }
 
         protected override void ClearItems() {
             base.ClearItems();
-            activeUri.DisableEmulator();
+            array.DisableEmulator();
         }
     }
 

@@ -55,14 +55,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         ///NOT DOCUMENTED. FOR INTERNAL USE ONLY!!!
         /// </summary>
-        internal AssemblyDictionary PrintComponent(ushort[] activeUri)
+        internal AssemblyDictionary PrintComponent(ushort[] pairs)
         {
             for (int index = LineTableEditorAttribute.AllocateDockingPane(1681623); index < timerCount.Length; index += LineTableEditorAttribute.AllocateDockingPane(1681655))
             {
                 bool matched = LineTableEditorAttribute.AllocateDockingPane(1681627) != 0;
-                for (int pairIndex = LineTableEditorAttribute.AllocateDockingPane(1681631); pairIndex < activeUri.Length; pairIndex += LineTableEditorAttribute.AllocateDockingPane(1681647))
+                for (int pairIndex = LineTableEditorAttribute.AllocateDockingPane(1681631); pairIndex < pairs.Length; pairIndex += LineTableEditorAttribute.AllocateDockingPane(1681647))
                 {
-                    if ((byte)(timerCount[index].ClonePlugin != activeUri[pairIndex] ? LineTableEditorAttribute.AllocateDockingPane(1681639) : timerCount[index].SplitFunction == activeUri[pairIndex + LineTableEditorAttribute.AllocateDockingPane(1681635)] ? 1 : 0) != 0)
+                    if ((byte)(timerCount[index].ClonePlugin != pairs[pairIndex] ? LineTableEditorAttribute.AllocateDockingPane(1681639) : timerCount[index].SplitFunction == pairs[pairIndex + LineTableEditorAttribute.AllocateDockingPane(1681635)] ? 1 : 0) != 0)
                     {
                         matched = LineTableEditorAttribute.AllocateDockingPane(1681643) != 0;
                     }
@@ -77,20 +77,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         ///NOT DOCUMENTED. FOR INTERNAL USE ONLY!!!
         /// </summary>
-        internal static DockingPaneList GenerateNetwork(System.IO.Stream activeUri, uint firstNames)
+        internal static DockingPaneList GenerateNetwork(System.IO.Stream input, uint length)
         {
-            long tableStart = activeUri.Position;
+            long tableStart = input.Position;
             DockingPaneList table = new DockingPaneList();
-            if (firstNames > (uint)LineTableEditorAttribute.AllocateDockingPane(1681659))
+            if (length > (uint)LineTableEditorAttribute.AllocateDockingPane(1681659))
             {
-                table.EditMemory = (tableStart + (long)firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681663);
+                table.EditMemory = (tableStart + (long)length > input.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681663);
             }
-            table.nextNames = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-            table.firstFont = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+            table.nextNames = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+            table.firstFont = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
             table.timerCount = new AssemblyDictionary[table.firstFont];
             for (int recordIndex = LineTableEditorAttribute.AllocateDockingPane(1681667); recordIndex < table.firstFont; recordIndex += LineTableEditorAttribute.AllocateDockingPane(1681675))
             {
-                table.timerCount[recordIndex] = AssemblyDictionary.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1681671));
+                table.timerCount[recordIndex] = AssemblyDictionary.GenerateNetwork(input, LineTableEditorAttribute.AllocateDockingPane(1681671));
             }
             for (int subtableIndex = LineTableEditorAttribute.AllocateDockingPane(1681679); subtableIndex < table.TestDeployment; subtableIndex += LineTableEditorAttribute.AllocateDockingPane(1682003))
             {
@@ -99,7 +99,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool offsetValid;
                 if (subtableOffset >= (uint)LineTableEditorAttribute.AllocateDockingPane(1681683))
                 {
-                    offsetValid = (long)subtableOffset < activeUri.Length;
+                    offsetValid = (long)subtableOffset < input.Length;
                 }
                 else
                 {
@@ -109,26 +109,26 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     continue;
                 }
-                activeUri.Seek(tableStart + subtableOffset, (System.IO.SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1681691));
-                record.BuildToolbox = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                input.Seek(tableStart + subtableOffset, (System.IO.SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1681691));
+                record.BuildToolbox = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                 switch (record.BuildToolbox)
                 {
                     case 0:
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        record.UnregisterDrive = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        record.UnregisterDrive = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         for (ushort code = (ushort)LineTableEditorAttribute.AllocateDockingPane(1681695); code < LineTableEditorAttribute.AllocateDockingPane(1681703); code = (ushort)(code + LineTableEditorAttribute.AllocateDockingPane(1681699)))
                         {
-                            record.CloseDomain[code] = ToolboxScope.PrintProject(activeUri, ref table.timerInitialized);
+                            record.CloseDomain[code] = ToolboxScope.PrintProject(input, ref table.timerInitialized);
                         }
                         break;
                     case 2:
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        record.UnregisterDrive = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        record.UnregisterDrive = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         ushort[] subHeaderKeys = new ushort[LineTableEditorAttribute.AllocateDockingPane(1681707)];
                         int maxSubHeader = LineTableEditorAttribute.AllocateDockingPane(1681711);
                         for (int keyIndex = LineTableEditorAttribute.AllocateDockingPane(1681715); keyIndex < subHeaderKeys.Length; keyIndex += LineTableEditorAttribute.AllocateDockingPane(1681723))
                         {
-                            subHeaderKeys[keyIndex] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            subHeaderKeys[keyIndex] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                             maxSubHeader = System.Math.Max(maxSubHeader, subHeaderKeys[keyIndex] / LineTableEditorAttribute.AllocateDockingPane(1681719));
                         }
                         ushort[] firstCodes = new ushort[maxSubHeader + LineTableEditorAttribute.AllocateDockingPane(1681727)];
@@ -138,52 +138,52 @@ namespace IXVAVIK.Applications.PDFXplorer
                         long[] rangePositions = new long[maxSubHeader + LineTableEditorAttribute.AllocateDockingPane(1681743)];
                         for (int headerIndex = LineTableEditorAttribute.AllocateDockingPane(1681747); (headerIndex > maxSubHeader ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681755); headerIndex += LineTableEditorAttribute.AllocateDockingPane(1681751))
                         {
-                            firstCodes[headerIndex] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                            entryCounts[headerIndex] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                            idDeltas[headerIndex] = ToolboxScope.AllocatePath(activeUri, ref table.timerInitialized);
-                            rangePositions[headerIndex] = activeUri.Position;
-                            rangeOffsets[headerIndex] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            firstCodes[headerIndex] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                            entryCounts[headerIndex] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                            idDeltas[headerIndex] = ToolboxScope.AllocatePath(input, ref table.timerInitialized);
+                            rangePositions[headerIndex] = input.Position;
+                            rangeOffsets[headerIndex] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
                         for (int headerIndex = LineTableEditorAttribute.AllocateDockingPane(1681759); (headerIndex > maxSubHeader ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681791); headerIndex += LineTableEditorAttribute.AllocateDockingPane(1681787))
                         {
                             int firstCode = firstCodes[headerIndex];
-                            activeUri.Seek(rangePositions[headerIndex] + (uint)rangeOffsets[headerIndex], (System.IO.SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1681763));
+                            input.Seek(rangePositions[headerIndex] + (uint)rangeOffsets[headerIndex], (System.IO.SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1681763));
                             for (int entryIndex = LineTableEditorAttribute.AllocateDockingPane(1681767); entryIndex < entryCounts[headerIndex]; entryIndex += LineTableEditorAttribute.AllocateDockingPane(1681783))
                             {
                                 int code = ((headerIndex * LineTableEditorAttribute.AllocateDockingPane(1681771)) << LineTableEditorAttribute.AllocateDockingPane(1681775)) + (firstCode + entryIndex);
-                                int glyph = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                                int glyph = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                                 glyph = glyph + idDeltas[headerIndex] % LineTableEditorAttribute.AllocateDockingPane(1681779);
                                 record.CloseDomain[(ushort)code] = glyph;
                             }
                         }
                         break;
                     case 4:
-                        int subtableLength = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        record.UnregisterDrive = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        ushort segmentCount = (ushort)(ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized) / LineTableEditorAttribute.AllocateDockingPane(1681795));
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                        int subtableLength = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        record.UnregisterDrive = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        ushort segmentCount = (ushort)(ToolboxScope.DisableDevice(input, ref table.timerInitialized) / LineTableEditorAttribute.AllocateDockingPane(1681795));
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         ushort[] startCodes = new ushort[segmentCount];
                         ushort[] endCodes = new ushort[segmentCount];
                         int[] segmentDeltas = new int[segmentCount];
                         ushort[] segmentRangeOffsets = new ushort[segmentCount];
                         for (int segment = LineTableEditorAttribute.AllocateDockingPane(1681799); segment < segmentCount; segment += LineTableEditorAttribute.AllocateDockingPane(1681803))
                         {
-                            endCodes[segment] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            endCodes[segment] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         for (int segment = LineTableEditorAttribute.AllocateDockingPane(1681811); segment < segmentCount; segment += LineTableEditorAttribute.AllocateDockingPane(1681827))
                         {
-                            startCodes[segment] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            startCodes[segment] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
                         for (int segment = LineTableEditorAttribute.AllocateDockingPane(1681831); segment < segmentCount; segment += LineTableEditorAttribute.AllocateDockingPane(1681835))
                         {
-                            segmentDeltas[segment] = ToolboxScope.AllocatePath(activeUri, ref table.timerInitialized);
+                            segmentDeltas[segment] = ToolboxScope.AllocatePath(input, ref table.timerInitialized);
                         }
                         for (int segment = LineTableEditorAttribute.AllocateDockingPane(1681839); segment < segmentCount; segment += LineTableEditorAttribute.AllocateDockingPane(1681843))
                         {
-                            segmentRangeOffsets[segment] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            segmentRangeOffsets[segment] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
                         subtableLength = subtableLength - (segmentCount * LineTableEditorAttribute.AllocateDockingPane(1681847) + LineTableEditorAttribute.AllocateDockingPane(1681851));
                         if ((subtableLength > LineTableEditorAttribute.AllocateDockingPane(1681855) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1681859))
@@ -193,7 +193,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         ushort[] glyphIds = new ushort[subtableLength / LineTableEditorAttribute.AllocateDockingPane(1681867)];
                         for (int glyphIndex = LineTableEditorAttribute.AllocateDockingPane(1681871); glyphIndex < glyphIds.Length; glyphIndex += LineTableEditorAttribute.AllocateDockingPane(1681875))
                         {
-                            glyphIds[glyphIndex] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            glyphIds[glyphIndex] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
                         for (int segment = LineTableEditorAttribute.AllocateDockingPane(1681883); segment < segmentCount; segment += LineTableEditorAttribute.AllocateDockingPane(1681967))
                         {
@@ -247,32 +247,32 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                         break;
                     case 6:
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        record.UnregisterDrive = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        ushort firstEntryCode = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        ushort entryCount = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        record.UnregisterDrive = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        ushort firstEntryCode = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        ushort entryCount = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         for (ushort entry = (ushort)LineTableEditorAttribute.AllocateDockingPane(1681971); entry < entryCount; entry = (ushort)(entry + LineTableEditorAttribute.AllocateDockingPane(1681975)))
                         {
-                            record.CloseDomain[(ushort)(entry + firstEntryCode)] = ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
+                            record.CloseDomain[(ushort)(entry + firstEntryCode)] = ToolboxScope.DisableDevice(input, ref table.timerInitialized);
                         }
                         break;
                     case 12:
-                        ToolboxScope.DisableDevice(activeUri, ref table.timerInitialized);
-                        uint groupTableLength = ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
+                        ToolboxScope.DisableDevice(input, ref table.timerInitialized);
+                        uint groupTableLength = ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
                         if (groupTableLength > (uint)LineTableEditorAttribute.AllocateDockingPane(1681979))
                         {
-                            ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
-                            uint groupCount = ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
-                            long maxGroups = System.Math.Max(0L, (activeUri.Length - activeUri.Position) / 12);
+                            ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
+                            uint groupCount = ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
+                            long maxGroups = System.Math.Max(0L, (input.Length - input.Position) / 12);
                             if ((long)groupCount > maxGroups)
                             {
                                 groupCount = (uint)maxGroups;
                             }
                             for (int groupIndex = LineTableEditorAttribute.AllocateDockingPane(1681983); groupIndex < (long)groupCount; groupIndex += LineTableEditorAttribute.AllocateDockingPane(1681999))
                             {
-                                int startCode = (int)ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
-                                int endCode = (int)ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
-                                int glyph = (int)ToolboxScope.CloseDeployment(activeUri, ref table.timerInitialized);
+                                int startCode = (int)ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
+                                int endCode = (int)ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
+                                int glyph = (int)ToolboxScope.CloseDeployment(input, ref table.timerInitialized);
                                 endCode = System.Math.Min(endCode, 0x10FFFF);
                                 if (startCode < 0 || endCode < startCode)
                                 {
