@@ -7,44 +7,44 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PartitionHelper
     {
-        private PartitionHelperType activeUri;
-        private XmlFileLoader[] firstNames;
+        private PartitionHelperType kind;
+        private XmlFileLoader[] points;
 
-        public PartitionHelper(PartitionHelperType activeUri, XmlFileLoader[] firstNames)
+        public PartitionHelper(PartitionHelperType kind, XmlFileLoader[] points)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
+            this.kind = kind;
+            this.points = points;
         }
 
         /// <summary>
         /// Copies the segment; the points are copied too, so converting the copy leaves the
         /// original as it was.
         /// </summary>
-        public PartitionHelper(PartitionHelper activeUri)
+        public PartitionHelper(PartitionHelper other)
         {
-            this.activeUri = activeUri.activeUri;
-            if (activeUri.firstNames != null)
+            this.kind = other.kind;
+            if (other.points != null)
             {
-                firstNames = new XmlFileLoader[activeUri.firstNames.Length];
-                for (int i = 0; i < firstNames.Length; i++)
+                points = new XmlFileLoader[other.points.Length];
+                for (int i = 0; i < points.Length; i++)
                 {
-                    firstNames[i] = new XmlFileLoader(activeUri.firstNames[i]);
+                    points[i] = new XmlFileLoader(other.points[i]);
                 }
             }
         }
 
-        public PartitionHelperType AllocateDockingPane { get { return activeUri; } }
+        public PartitionHelperType AllocateDockingPane { get { return kind; } }
 
-        public XmlFileLoader[] DisconnectFile { get { return firstNames; } }
+        public XmlFileLoader[] DisconnectFile { get { return points; } }
 
         public override string ToString()
         {
-            StringBuilder text = new StringBuilder(activeUri.ToString());
-            if (firstNames != null)
+            StringBuilder text = new StringBuilder(kind.ToString());
+            if (points != null)
             {
-                for (int i = 0; i < firstNames.Length; i++)
+                for (int i = 0; i < points.Length; i++)
                 {
-                    text.Append(' ').Append(firstNames[i].ToString());
+                    text.Append(' ').Append(points[i].ToString());
                 }
             }
             return text.ToString();

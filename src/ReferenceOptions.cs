@@ -7,39 +7,39 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal static class ReferenceOptions
     {
         /// <summary>
-        /// The mask with only bit activeUri set.
+        /// The mask with only bit index set.
         /// </summary>
-        internal static int BuildAssembly(int activeUri)
+        internal static int BuildAssembly(int index)
         {
-            return 1 << activeUri;
+            return 1 << index;
         }
 
         /// <summary>
         /// Like BuildAssembly, but a bit number past the width of an int gives an empty mask
         /// instead of wrapping around.
         /// </summary>
-        internal static int FormatNetwork(int activeUri)
+        internal static int FormatNetwork(int index)
         {
-            return (uint)activeUri < 32 ? 1 << activeUri : 0;
+            return (uint)index < 32 ? 1 << index : 0;
         }
 
         /// <summary>
-        /// True when activeUri lies in the range from firstNames to sessionToken, both ends
+        /// True when value lies in the range from low to high, both ends
         /// included.
         /// </summary>
-        internal static bool DisconnectFile(int activeUri, int firstNames, int sessionToken)
+        internal static bool DisconnectFile(int value, int low, int high)
         {
-            return firstNames <= activeUri && activeUri <= sessionToken;
+            return low <= value && value <= high;
         }
 
         /// <summary>
-        /// True when activeUri lies in any of the ranges given as pairs of lower and upper ends.
+        /// True when value lies in any of the ranges given as pairs of lower and upper ends.
         /// </summary>
-        internal static bool DisconnectFile(int activeUri, params int[] firstNames)
+        internal static bool DisconnectFile(int value, params int[] ranges)
         {
-            for (int i = 0; i + 1 < firstNames.Length; i += 2)
+            for (int i = 0; i + 1 < ranges.Length; i += 2)
             {
-                if (DisconnectFile(activeUri, firstNames[i], firstNames[i + 1]))
+                if (DisconnectFile(value, ranges[i], ranges[i + 1]))
                     return true;
             }
             return false;
@@ -48,9 +48,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// True for the two horizontal directions, left to right and right to left.
         /// </summary>
-        internal static bool CloseReference(LineHelper activeUri)
+        internal static bool CloseReference(LineHelper direction)
         {
-            return activeUri == LineHelper.firstNames || activeUri == LineHelper.sessionToken;
+            return direction == LineHelper.firstNames || direction == LineHelper.sessionToken;
         }
     }
 }
