@@ -68,11 +68,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal const int previousOptions = 29;
 
-        internal static bool CloseXmlFile(int activeUri)
+        internal static bool CloseXmlFile(int index)
         {
             // Only the bits of the item's flags that fall inside the combined mask of three values
             // are kept.
-            int result = ReferenceOptions.FormatNetwork(activeUri) & (ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463949)) | ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463953)) | ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463957)));
+            int result = ReferenceOptions.FormatNetwork(index) & (ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463949)) | ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463953)) | ReferenceOptions.BuildAssembly(@LineTableEditorAttribute.AllocateDockingPane(1463957)));
             // The unsigned comparison treats any negative result as larger than every non-negative
             // threshold.
             return (uint)result > (uint)@LineTableEditorAttribute.AllocateDockingPane(1463961);

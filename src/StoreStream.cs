@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// indexes into it, so the table is shared and must not be replaced after loading.
     /// </summary>
     internal class StoreStream {
-        private static int[] activeUri;
+        private static int[] packedTable;
         public StoreStream() {
         }
         /// <summary>
@@ -14,15 +14,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
         static StoreStream() {
             int[] table = new int[LineTableEditorAttribute.AllocateDockingPane(1461047)];
             LineTableEditorAttribute.AllocateSymbol(table, 1461051);
-            activeUri = table;
+            packedTable = table;
         }
         /// <summary>
         /// Reads a small field packed several to an int: the high bits of index pick the int, the
         /// low bits pick the shift within it, and the final mask trims the field. The caller's
-        /// offset selects which sub-table of activeUri is read.
+        /// offset selects which sub-table of packedTable is read.
         /// </summary>
         internal static int ListImage(int offset, int index) {
-            return StoreStream.activeUri[offset + (index >> LineTableEditorAttribute.AllocateDockingPane(1460935))] >> ((index & LineTableEditorAttribute.AllocateDockingPane(1460939)) << LineTableEditorAttribute.AllocateDockingPane(1460943) & LineTableEditorAttribute.AllocateDockingPane(1460947)) & LineTableEditorAttribute.AllocateDockingPane(1460951);
+            return StoreStream.packedTable[offset + (index >> LineTableEditorAttribute.AllocateDockingPane(1460935))] >> ((index & LineTableEditorAttribute.AllocateDockingPane(1460939)) << LineTableEditorAttribute.AllocateDockingPane(1460943) & LineTableEditorAttribute.AllocateDockingPane(1460947)) & LineTableEditorAttribute.AllocateDockingPane(1460951);
         }
         /// <summary>
         /// Same packed-field read as ListImage but with a different shift derivation, so the two
@@ -30,7 +30,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// table gives wrong values without any error.
         /// </summary>
         internal static int AllocateDockingPane(int offset, int index) {
-            return StoreStream.activeUri[offset + (index >> LineTableEditorAttribute.AllocateDockingPane(1460955))] >> (index & LineTableEditorAttribute.AllocateDockingPane(1460959) & LineTableEditorAttribute.AllocateDockingPane(1460963)) & LineTableEditorAttribute.AllocateDockingPane(1460967);
+            return StoreStream.packedTable[offset + (index >> LineTableEditorAttribute.AllocateDockingPane(1460955))] >> (index & LineTableEditorAttribute.AllocateDockingPane(1460959) & LineTableEditorAttribute.AllocateDockingPane(1460963)) & LineTableEditorAttribute.AllocateDockingPane(1460967);
         }
         /// <summary>
         /// Multi-stage trie lookup: successive groups of code point bits index one stage after
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             // The comparison is done in long so that a negative codePoint is not mistaken for a
             // small in-range value by an unsigned-style check; the lowest bits then pick the entry
             // inside the last block.
-            return (long)codePoint < (long)LineTableEditorAttribute.AllocateDockingPane(1460971) ? AllocateDockingPane(LineTableEditorAttribute.AllocateDockingPane(1460979), (StoreStream.activeUri[LineTableEditorAttribute.AllocateDockingPane(1460983) + ((StoreStream.activeUri[LineTableEditorAttribute.AllocateDockingPane(1460987) + ((ListImage(LineTableEditorAttribute.AllocateDockingPane(1460991), codePoint >> LineTableEditorAttribute.AllocateDockingPane(1460995) >> LineTableEditorAttribute.AllocateDockingPane(1460999) >> LineTableEditorAttribute.AllocateDockingPane(1461003)) << LineTableEditorAttribute.AllocateDockingPane(1461007)) + (codePoint >> LineTableEditorAttribute.AllocateDockingPane(1461011) >> LineTableEditorAttribute.AllocateDockingPane(1461015) & LineTableEditorAttribute.AllocateDockingPane(1461019)))] << LineTableEditorAttribute.AllocateDockingPane(1461023)) + ((long)(codePoint >> LineTableEditorAttribute.AllocateDockingPane(1461027)) & (long)LineTableEditorAttribute.AllocateDockingPane(1461031)))] << LineTableEditorAttribute.AllocateDockingPane(1461035)) + (codePoint & LineTableEditorAttribute.AllocateDockingPane(1461039))) : LineTableEditorAttribute.AllocateDockingPane(1460975);
+            return (long)codePoint < (long)LineTableEditorAttribute.AllocateDockingPane(1460971) ? AllocateDockingPane(LineTableEditorAttribute.AllocateDockingPane(1460979), (StoreStream.packedTable[LineTableEditorAttribute.AllocateDockingPane(1460983) + ((StoreStream.packedTable[LineTableEditorAttribute.AllocateDockingPane(1460987) + ((ListImage(LineTableEditorAttribute.AllocateDockingPane(1460991), codePoint >> LineTableEditorAttribute.AllocateDockingPane(1460995) >> LineTableEditorAttribute.AllocateDockingPane(1460999) >> LineTableEditorAttribute.AllocateDockingPane(1461003)) << LineTableEditorAttribute.AllocateDockingPane(1461007)) + (codePoint >> LineTableEditorAttribute.AllocateDockingPane(1461011) >> LineTableEditorAttribute.AllocateDockingPane(1461015) & LineTableEditorAttribute.AllocateDockingPane(1461019)))] << LineTableEditorAttribute.AllocateDockingPane(1461023)) + ((long)(codePoint >> LineTableEditorAttribute.AllocateDockingPane(1461027)) & (long)LineTableEditorAttribute.AllocateDockingPane(1461031)))] << LineTableEditorAttribute.AllocateDockingPane(1461035)) + (codePoint & LineTableEditorAttribute.AllocateDockingPane(1461039))) : LineTableEditorAttribute.AllocateDockingPane(1460975);
         }
         /// <summary>
         /// True when the looked-up value exceeds a threshold; the unsigned comparison makes any
