@@ -23,8 +23,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">value</param>
-		public ActivatorInfo(double activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675530)) {childData = activeUri;}
+		/// <param name="value">value</param>
+		public ActivatorInfo(double value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675530)) {childData = value;}
 		
 		#endregion
 

@@ -16,12 +16,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         public OptionsLayout()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675638)) { }
 
-        public OptionsLayout(ProjectCollection activeUri) : this(activeUri, null) { }
+        public OptionsLayout(ProjectCollection array) : this(array, null) { }
 
-        internal OptionsLayout(ProjectCollection activeUri, VectorCollection firstNames)
+        internal OptionsLayout(ProjectCollection array, VectorCollection firstNames)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675642))
         {
-            this.captionAvailable = activeUri;
+            this.captionAvailable = array;
             this.lastCaption = firstNames;
         }
         #region Public Properties

@@ -23,7 +23,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		public ReferenceInvoker(int activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675514)) { captionToken = activeUri; }
+		public ReferenceInvoker(int value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675514)) { captionToken = value; }
 		#endregion
 		
 		#region Properties

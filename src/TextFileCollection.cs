@@ -23,7 +23,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		public TextFileCollection(double activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675602)) {pathAvailable = activeUri;} 
+		public TextFileCollection(double value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675602)) {pathAvailable = value;} 
 
 		#endregion
 

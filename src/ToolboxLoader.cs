@@ -16,12 +16,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         public ToolboxLoader()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675342)) { }
 
-        public ToolboxLoader(StubToken activeUri) : this(activeUri, null) { }
+        public ToolboxLoader(StubToken name) : this(name, null) { }
 
-        internal ToolboxLoader(StubToken activeUri, XmlFile firstNames)
+        internal ToolboxLoader(StubToken name, XmlFile firstNames)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675346))
         {
-            this.categorySet = activeUri;
+            this.categorySet = name;
             this.lastGenerator = firstNames;
         }
         #region Public Properties

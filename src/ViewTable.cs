@@ -10,29 +10,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Native array that mirrors the managed stage list.
 		/// </summary>
-		private ProjectCollection activeUri;
+		private ProjectCollection array;
 
-		internal ViewTable( ProjectCollection activeUri )
+		internal ViewTable( ProjectCollection array )
 		{
-			this.activeUri = activeUri;
+			this.array = array;
 
 			// Each entry may be stored inline or as a reference, so a failed direct cast falls
 			// back to resolving the reference.
-			for ( int index = LineTableEditorAttribute.AllocateDockingPane(35089); index < activeUri.LoadDirectory; index += LineTableEditorAttribute.AllocateDockingPane(35093) )
+			for ( int index = LineTableEditorAttribute.AllocateDockingPane(35089); index < array.LoadDirectory; index += LineTableEditorAttribute.AllocateDockingPane(35093) )
 			{
-				XmlFile activeUribuildPrefix = activeUri[index] as XmlFile;
-				if ( activeUribuildPrefix == null )
+				XmlFile stage = array[index] as XmlFile;
+				if ( stage == null )
 				{
-					PaneScope firstNamesactiveUri = activeUri.EditMethod(index) as PaneScope;
-						if ( firstNamesactiveUri != null ) activeUribuildPrefix = firstNamesactiveUri.RebuildDeployment();
+					PaneScope reference = array.EditMethod(index) as PaneScope;
+						if ( reference != null ) stage = reference.RebuildDeployment();
 				}
 
-				if ( activeUribuildPrefix != null )
+				if ( stage != null )
 				{
-					TreeNodeSerializer serverCommand = TreeNodeSerializer.Reduce( activeUribuildPrefix );
+					TreeNodeSerializer item = TreeNodeSerializer.Reduce( stage );
 					// The base insert is called so loading does not write the stages back into the
 					// native array.
-					base.InsertItem( Count, serverCommand );
+					base.InsertItem( Count, item );
 				}
 			}
 		}
@@ -44,14 +44,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			base.InsertItem( index, newItem );
 			// A stage is added to the native array only when it is not already there, so it is not
 			// stored twice.
-			if ( activeUri.PrintServer( newItem.FormatTreeNode ) == LineTableEditorAttribute.AllocateDockingPane(35085) )
-				activeUri.RebuildPlugin( index, newItem.FormatTreeNode );
+			if ( array.PrintServer( newItem.FormatTreeNode ) == LineTableEditorAttribute.AllocateDockingPane(35085) )
+				array.RebuildPlugin( index, newItem.FormatTreeNode );
 		}
 
 		protected override void SetItem( int index, TreeNodeSerializer newItem )
 		{
 			base.SetItem( index, newItem );
-			activeUri[index] = newItem.FormatTreeNode;
+			array[index] = newItem.FormatTreeNode;
 		}
 
 		protected override void RemoveItem( int index )
@@ -60,13 +60,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// index.
 			TreeNodeSerializer removedItem = this[index];
 			base.RemoveItem( index );
-			activeUri.UnregisterPane( removedItem.FormatTreeNode );
+			array.UnregisterPane( removedItem.FormatTreeNode );
 		}
 
 		protected override void ClearItems()
 		{
 			base.ClearItems();
-			activeUri.DisableEmulator();
+			array.DisableEmulator();
 		}
 
 		#endregion
