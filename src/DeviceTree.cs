@@ -14,21 +14,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int DisableNetwork { get { return this.keywordsSet; } }
         internal ConfigLayout ListLine { get { return this.urlCache; } }
 
-        internal static DeviceTree GenerateNetwork(Stream activeUri, uint firstNames)
+        internal static DeviceTree GenerateNetwork(Stream input, uint offset)
         {
             DeviceTree retVal = new DeviceTree();
             
-            retVal.keywordsSet = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
-            UInt16 localDataSizeRaw = ToolboxScope.DisableDevice(activeUri, ref retVal.timerInitialized);
+            retVal.keywordsSet = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
+            UInt16 localDataSizeRaw = ToolboxScope.DisableDevice(input, ref retVal.timerInitialized);
             
             if (localDataSizeRaw > 0)
             {
-                long localNumValueAndPifRaw = activeUri.Position;
+                long localNumValueAndPifRaw = input.Position;
 
-                long localArrayLengthRaw = activeUri.Seek(firstNames + localDataSizeRaw, SeekOrigin.Begin);
+                long localArrayLengthRaw = input.Seek(offset + localDataSizeRaw, SeekOrigin.Begin);
                 
-                retVal.urlCache = ConfigLayout.GenerateNetwork(activeUri);
-                activeUri.Position = localNumValueAndPifRaw;
+                retVal.urlCache = ConfigLayout.GenerateNetwork(input);
+                input.Position = localNumValueAndPifRaw;
             }
 
             return retVal;
