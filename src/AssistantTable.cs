@@ -7,33 +7,33 @@ namespace IXVAVIK.Applications.PDFXplorer
   /// </summary>
   public class AssistantTable
   {
-    private double activeUri;
-    private double firstNames;
+    private double width;
+    private double height;
 
     // 构造函数，不接受任何参数。
     public AssistantTable()
     {
-      this.activeUri = LineTableEditorAttribute.BuildAssembly(1454935);
+      this.width = LineTableEditorAttribute.BuildAssembly(1454935);
 
-      this.firstNames = LineTableEditorAttribute.BuildAssembly(1454943);
+      this.height = LineTableEditorAttribute.BuildAssembly(1454943);
     }
 
     // 构造函数。
-    public AssistantTable(double width, double heiget)
+    public AssistantTable(double width, double height)
     {
-      this.activeUri = width;
-      this.firstNames = heiget;
+      this.width = width;
+      this.height = height;
     }
 
     public double AllocateDockingPane
     {
       get
       {
-        return this.activeUri;
+        return this.width;
       }
       set
       {
-        this.activeUri = value;
+        this.width = value;
       }
     }
 
@@ -41,11 +41,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.firstNames;
+        return this.height;
       }
       set
       {
-        this.firstNames = value;
+        this.height = value;
       }
     }
 
@@ -53,7 +53,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     public override string ToString()
     {
       // No culture is passed, so the output follows the current culture, unlike XmlFileLoader.
-      return String.Format(ToolboxStream.ListImage(439194), this.activeUri, this.firstNames);
+      return String.Format(ToolboxStream.ListImage(439194), this.width, this.height);
     }
   }
 }

@@ -14,43 +14,43 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public EmulatorQueue(ImageLayout activeUri)
+        public EmulatorQueue(ImageLayout pix)
         {
-            if (activeUri == null)
+            if (pix == null)
             {
                 throw new ArgumentNullException("pix");
             }
 
-            if (activeUri.ExitMemory == null)
+            if (pix.ExitMemory == null)
             {
                 throw new ArgumentNullException("pix.Options");
             }
 
             // Reading FreeOutline and InsertActivator through ExitMemory means a zero bit depth
             // makes the product zero and the image is refused.
-            if (activeUri.FreeOutline * activeUri.ExitMemory.InsertActivator == 0)
+            if (pix.FreeOutline * pix.ExitMemory.InsertActivator == 0)
             {
                 throw new ArgumentOutOfRangeException("pix.Options", "Pixel format is not indexed.");
             }
 
             // Replaces the image's colour space before its picture object is taken, so the stored
             // object carries the new colour space entry.
-            activeUri.ExitMemory = new DomainLayout();
+            pix.ExitMemory = new DomainLayout();
 
             // Sets the lastColor flag on the source image so its picture is marked for use as a
             // mask.
-            activeUri.InsertActivator[DomainList.lastColor] = new FormOptions(true);
+            pix.InsertActivator[DomainList.lastColor] = new FormOptions(true);
 
             // Holds the source image's picture object itself, so later changes to that image show
             // through this instance.
-            sessionToken = activeUri.InsertActivator;
+            sessionToken = pix.InsertActivator;
         }
 
-        public EmulatorQueue(string activeUri)
+        public EmulatorQueue(string imagePath)
         {
             // The bitmap only lives for this block, so the picture object must be built from it
             // before disposal.
-            using (var bitmap = new System.Drawing.Bitmap(activeUri))
+            using (var bitmap = new System.Drawing.Bitmap(imagePath))
             {
                 if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
                 {
@@ -62,9 +62,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public EmulatorQueue(System.IO.Stream activeUri)
+        public EmulatorQueue(System.IO.Stream imageStream)
         {
-            using (var bitmap = new System.Drawing.Bitmap(activeUri))
+            using (var bitmap = new System.Drawing.Bitmap(imageStream))
             {
                 if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
                 {
@@ -75,14 +75,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public EmulatorQueue(System.Drawing.Bitmap activeUri)
+        public EmulatorQueue(System.Drawing.Bitmap bitmap)
         {
-            if ((activeUri.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
+            if ((bitmap.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) == 0)
             {
                 throw new ArgumentOutOfRangeException("bitmap", "Pixel format is not indexed.");
             }
 
-            sessionToken = ActivityAttribute.ListImage(activeUri, 0);
+            sessionToken = ActivityAttribute.ListImage(bitmap, 0);
         }
 
         #region internal methods

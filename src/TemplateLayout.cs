@@ -8,16 +8,16 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class TemplateLayout : ResourceFactory
     {
-        private int activeUri;
+        private int size;
 
-        internal TemplateLayout(int activeUri)
+        internal TemplateLayout(int size)
         {
-            this.activeUri = activeUri;
+            this.size = size;
         }
 
         internal override byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken)
         {
-            using (HashAlgorithm hash = this.activeUri == 384 || this.activeUri == 48 ? (HashAlgorithm)SHA384.Create() : SHA512.Create())
+            using (HashAlgorithm hash = this.size == 384 || this.size == 48 ? (HashAlgorithm)SHA384.Create() : SHA512.Create())
             {
                 return hash.ComputeHash(activeUri, firstNames, sessionToken);
             }
