@@ -3,41 +3,41 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class DriveStream : RegistryInfo
     {
 
-        private char outputAvailable;
+        private char marker;
 
         internal DriveStream() : 
                 base("")
         {
         }
 
-        internal DriveStream(string activeUri) : 
-                base(activeUri)
+        internal DriveStream(string text) : 
+                base(text)
         {
         }
 
-        internal DriveStream(string activeUri, PluginTable firstNames) : 
-                base(activeUri, firstNames)
+        internal DriveStream(string text, PluginTable firstNames) : 
+                base(text, firstNames)
         {
         }
 
         /// <summary>
         /// Copies the base data and the marker, so split pieces keep the marker.
         /// </summary>
-        internal DriveStream(DriveStream activeUri) : 
-                base((RegistryInfo)activeUri)
+        internal DriveStream(DriveStream other) : 
+                base((RegistryInfo)other)
         {
-            outputAvailable = activeUri.outputAvailable;
+            marker = other.marker;
         }
 
         internal char FreeOutline
         {
             get
             {
-                return outputAvailable;
+                return marker;
             }
             set
             {
-                outputAvailable = value;
+                marker = value;
             }
         }
 
