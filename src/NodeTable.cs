@@ -5,18 +5,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     class AspectFactory : NodeTable
     {
-        private AddinType activeUri;
+        private AddinType surface;
 
-        private byte[] firstNames;
+        private byte[] buffer;
 
         private const int sessionToken = 0x4000;
 
-        internal AspectFactory(AddinType activeUri)
+        internal AspectFactory(AddinType surface)
         {
-            this.activeUri = activeUri;
+            this.surface = surface;
             // Scratch row holds 0x4000 * 3 / 2 = 24576 bytes. ShowToolbox writes up to index 4 * n
             // - 2 for n source values, so a run longer than 6144 values would overrun it.
-            this.firstNames = new byte[sessionToken * 3 / 2];
+            this.buffer = new byte[sessionToken * 3 / 2];
         }
 
         internal override int AttachToolbar(int activeUri)
@@ -28,70 +28,70 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte lastSyncObject = (byte)(activeUri >> 0 & 0xFF);
             byte urlAvailable = (byte)(activeUri >> 24 & 0xFF);
             // Integer mean, truncated. For example, bytes 10, 20 and 31 give 61 / 3 = 20.
-            byte personalized = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
-            return firstNames << 16 | personalized;
+            byte mean = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
+            return firstNames << 16 | mean;
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
             // Every span written in one pass lands on the same destination row, DeleteIcon, so the
             // row part of the offset is worked out once per span.
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings urlAvailable = activeUri.addressHandle[lastSyncObject];
+                ActionSettings span = activeUri.addressHandle[i];
                 // Destination offset is ((row - origin row) * row width + (x - origin x)) * 4. The
                 // origin is subtracted first, so coordinates before the buffer's top-left would
                 // give a negative offset. For example, row 3, x 5, origin (0,0) and width 100 give
                 // (3 * 100 + 5) * 4 = 1220.
-                this.lastSyncObject.AllocateDockingPane(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (urlAvailable.activeUri - this.activeUri.urlAvailable.activeUri)) * 4, urlAvailable.firstNames, activeUri.namesAvailable, activeUri.childContainer, urlAvailable.sessionToken);
+                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
         internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
             byte round, yellow, c, m;
-            int urlAvailable = 0;
+            int i = 0;
             // Each source int is treated as four 4-bit fields. Only bits 0-15 are read, so the
             // upper half of each int is ignored.
-            while (urlAvailable < sessionToken)
+            while (i < sessionToken)
             {
-                m = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 12 & 0xF);
-                round = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 8 & 0xF);
-                yellow = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 4 & 0xF);
-                c = (byte)(outputAvailable[categoryAvailable + urlAvailable] & 0xF);
+                m = (byte)(outputAvailable[categoryAvailable + i] >> 12 & 0xF);
+                round = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xF);
+                yellow = (byte)(outputAvailable[categoryAvailable + i] >> 4 & 0xF);
+                c = (byte)(outputAvailable[categoryAvailable + i] & 0xF);
                 // The mean of the three lower nibbles goes to byte 0 and the top nibble goes to
                 // byte 2 of each 4-byte slot. Bytes 1 and 3 are never written here, so they keep
                 // whatever an earlier call left in them.
-                this.firstNames[4 * urlAvailable] = (byte)((round + yellow + c) / 3);
-                this.firstNames[4 * urlAvailable + 2] = m;
-                urlAvailable = urlAvailable + 1;
+                this.buffer[4 * i] = (byte)((round + yellow + c) / 3);
+                this.buffer[4 * i + 2] = m;
+                i = i + 1;
             }
 
             // The source offset is 0, since the loop above fills the scratch row from index 0.
-            this.lastSyncObject.AllocateDockingPane(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri)) * 4, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            byte[] cyan = ((AddinType)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int blue = activeUri.DisposeProject;
-            byte[] personalized;
+            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStride = activeUri.DisposeProject;
+            byte[] mask;
             // With no mask, the row gets a fully opaque mask of 255s, one per pixel of the source
             // width. The mask row stride and start are set to 0, so every destination row reuses
             // that same single mask row.
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                blue = 0;
-                personalized = new byte[(activeUri.DisposeProject)];
+                maskX = 0;
+                maskStride = 0;
+                mask = new byte[(activeUri.DisposeProject)];
 
-                for (int magenta = 0; magenta < personalized.Length; magenta = magenta + 1)
+                for (int i = 0; i < mask.Length; i = i + 1)
                 {
-                    personalized[magenta] = 255;
+                    mask[i] = 255;
                 }
             }
             else
@@ -99,15 +99,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // With a mask, its byte array is walked with row stride equal to the source width,
                 // starting at column firstNames. That column is the same as the source x offset,
                 // so mask and source stay aligned.
-                personalized = ((ProjectTable)parentColor).LoadDirectory;
+                mask = ((ProjectTable)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
-                // Source rows are indexed as green + sessionToken relative to the source origin,
-                // and destination rows as green + userDataSet relative to this buffer's origin.
+                // Source rows are indexed as row + sessionToken relative to the source origin,
+                // and destination rows as row + userDataSet relative to this buffer's origin.
                 // The two row counters therefore move together, one row per pass.
-                this.lastSyncObject.AllocateDockingPane(this.activeUri.LoadDirectory, ((green + userDataSet - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (lastSyncObject - this.activeUri.urlAvailable.activeUri)) * 4, outputAvailable, cyan, ((green + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, personalized, green * blue + orange);
+                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri)) * 4, outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, mask, row * maskStride + maskX);
             }
         }
     }
@@ -118,18 +118,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     class Queue : NodeTable
     {
-        private AddinType activeUri;
+        private AddinType surface;
 
-        private byte[] firstNames;
+        private byte[] buffer;
 
         private const int sessionToken = 0x4000;
 
-        internal Queue(AddinType activeUri)
+        internal Queue(AddinType surface)
         {
-            this.activeUri = activeUri;
+            this.surface = surface;
             // Same 24576-byte scratch row as AspectFactory, so the same limit of 6144 values per
             // call applies.
-            this.firstNames = new byte[sessionToken * 3 / 2];
+            this.buffer = new byte[sessionToken * 3 / 2];
         }
 
         internal override int AttachToolbar(int activeUri)
@@ -138,66 +138,66 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte outputAvailable = (byte)(activeUri >> 8 & 0xFF);
             byte lastSyncObject = (byte)(activeUri >> 0 & 0xFF);
             byte urlAvailable = (byte)(activeUri >> 24 & 0xFF);
-            byte personalized = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
-            return firstNames << 16 | personalized;
+            byte mean = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
+            return firstNames << 16 | mean;
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings magenta = activeUri.addressHandle[lastSyncObject];
-                this.lastSyncObject.ListImage(this.activeUri.LoadDirectory, (firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (magenta.activeUri - this.activeUri.urlAvailable.activeUri), magenta.firstNames, activeUri.namesAvailable, activeUri.childContainer, magenta.sessionToken);
+                ActionSettings span = activeUri.addressHandle[i];
+                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
         internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
             byte round, yellow, c, m;
-            int urlAvailable = 0;
-            while (urlAvailable < sessionToken)
+            int i = 0;
+            while (i < sessionToken)
             {
-                m = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 12 & 0xF);
-                round = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 8 & 0xF);
-                yellow = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 4 & 0xF);
-                c = (byte)(outputAvailable[categoryAvailable + urlAvailable] & 0xF);
-                this.firstNames[4 * urlAvailable] = (byte)((round + yellow + c) / 3);
-                this.firstNames[4 * urlAvailable + 2] = m;
-                urlAvailable = urlAvailable + 1;
+                m = (byte)(outputAvailable[categoryAvailable + i] >> 12 & 0xF);
+                round = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xF);
+                yellow = (byte)(outputAvailable[categoryAvailable + i] >> 4 & 0xF);
+                c = (byte)(outputAvailable[categoryAvailable + i] & 0xF);
+                this.buffer[4 * i] = (byte)((round + yellow + c) / 3);
+                this.buffer[4 * i + 2] = m;
+                i = i + 1;
             }
 
-            this.lastSyncObject.ListImage(this.activeUri.LoadDirectory, (firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri), sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.ListImage(this.surface.LoadDirectory, (firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri), sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            byte[] cyan = ((AddinType)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int blue = activeUri.DisposeProject;
-            byte[] personalized;
+            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStride = activeUri.DisposeProject;
+            byte[] mask;
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                blue = 0;
-                personalized = new byte[(activeUri.DisposeProject)];
-                for (int magenta = 0; magenta < activeUri.DisposeProject; magenta = magenta + 1)
+                maskX = 0;
+                maskStride = 0;
+                mask = new byte[(activeUri.DisposeProject)];
+                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
                 {
-                    personalized[magenta] = 255;
+                    mask[i] = 255;
                 }
             }
             else
             {
-                personalized = ((ProjectTable)parentColor).LoadDirectory;
+                mask = ((ProjectTable)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
                 // Only the destination offset is in elements. The source offset keeps the * 4 byte
                 // scaling, because the source here is still a byte buffer.
-                this.lastSyncObject.ListImage(this.activeUri.LoadDirectory, (green + userDataSet - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (lastSyncObject - this.activeUri.urlAvailable.activeUri), outputAvailable, cyan, ((green + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, personalized, green * blue + orange);
+                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri), outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, mask, row * maskStride + maskX);
             }
         }
     }
@@ -208,23 +208,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Target rows are held as separate int arrays, indexed by row relative to the buffer
         /// origin, so no row-stride arithmetic is needed.
         /// </summary>
-        private DockingPaneToken<int> outputAvailable;
+        private DockingPaneToken<int> surface;
 
-        internal EmulatorInfo(DockingPaneToken<int> activeUri)
+        internal EmulatorInfo(DockingPaneToken<int> surface)
         {
-            this.outputAvailable = activeUri;
+            this.surface = surface;
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings magenta = activeUri.addressHandle[lastSyncObject];
+                ActionSettings span = activeUri.addressHandle[i];
                 // The row array is picked by DeleteIcon minus the origin row, and the column
                 // offset inside it is x minus the origin x.
-                this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory[firstNames - this.outputAvailable.urlAvailable.firstNames], magenta.activeUri - this.outputAvailable.urlAvailable.activeUri, magenta.firstNames, activeUri.namesAvailable, activeUri.childContainer, magenta.sessionToken);
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], span.activeUri - this.surface.urlAvailable.activeUri, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
@@ -232,41 +232,41 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Source ints are passed straight through to ConnectPage, with no repacking and no
             // scratch row.
-            this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory[firstNames - this.outputAvailable.urlAvailable.firstNames], activeUri - this.outputAvailable.urlAvailable.activeUri, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
+            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[firstNames - this.surface.urlAvailable.firstNames], activeUri - this.surface.urlAvailable.activeUri, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            int[][] cyan = ((DockingPaneToken<int>)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int pink = 0;
-            byte[][] personalized;
-            // No mask: one opaque row of 255s is made. pink stays 0, so personalized[green * pink]
+            int[][] sourceRows = ((DockingPaneToken<int>)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStep = 0;
+            byte[][] maskRows;
+            // No mask: one opaque row of 255s is made. maskStep stays 0, so maskRows[row * maskStep]
             // always selects that one row.
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                personalized = new byte[1][];
-                personalized[0] = new byte[(activeUri.DisposeProject)];
-                for (int magenta = 0; magenta < personalized[0].Length; magenta = magenta + 1)
+                maskX = 0;
+                maskRows = new byte[1][];
+                maskRows[0] = new byte[(activeUri.DisposeProject)];
+                for (int i = 0; i < maskRows[0].Length; i = i + 1)
                 {
-                    personalized[0][magenta] = 255;
+                    maskRows[0][i] = 255;
                 }
             }
             else
             {
-                // Mask present: pink = 1 gives the mask its own row per pass, through
-                // personalized[green]. This assumes the mask has at least categoryAvailable rows.
-                pink = 1;
-                personalized = ((ServerLayout)parentColor).LoadDirectory;
+                // Mask present: maskStep = 1 gives the mask its own row per pass, through
+                // maskRows[row]. This assumes the mask has at least categoryAvailable rows.
+                maskStep = 1;
+                maskRows = ((ServerLayout)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
-                // The source row is chosen by green + sessionToken relative to the source origin,
+                // The source row is chosen by row + sessionToken relative to the source origin,
                 // and firstNames is passed as the column inside that row.
-                this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory[green + userDataSet - this.outputAvailable.urlAvailable.firstNames], lastSyncObject - this.outputAvailable.urlAvailable.activeUri, outputAvailable, cyan[green + sessionToken - activeUri.urlAvailable.firstNames], firstNames, personalized[green * pink], orange);
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row + userDataSet - this.surface.urlAvailable.firstNames], lastSyncObject - this.surface.urlAvailable.activeUri, outputAvailable, sourceRows[row + sessionToken - activeUri.urlAvailable.firstNames], firstNames, maskRows[row * maskStep], maskX);
             }
         }
     }
@@ -277,66 +277,66 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Single flat int buffer, addressed as row * DisposeProject + column, in ints rather than
         /// bytes.
         /// </summary>
-        private PartitionScope outputAvailable;
+        private PartitionScope surface;
 
-        internal LineContext(PartitionScope activeUri)
+        internal LineContext(PartitionScope surface)
         {
-            this.outputAvailable = activeUri;
+            this.surface = surface;
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings urlAvailable = activeUri.addressHandle[lastSyncObject];
-                this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory, (firstNames - this.outputAvailable.urlAvailable.firstNames) * this.outputAvailable.DisposeProject + (urlAvailable.activeUri - this.outputAvailable.urlAvailable.activeUri), urlAvailable.firstNames, activeUri.namesAvailable, activeUri.childContainer, urlAvailable.sessionToken);
+                ActionSettings span = activeUri.addressHandle[i];
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
         internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
-            this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory, (firstNames - this.outputAvailable.urlAvailable.firstNames) * this.outputAvailable.DisposeProject + (activeUri - this.outputAvailable.urlAvailable.activeUri), sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
+            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri), sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            int[] cyan = ((PartitionScope)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int blue = activeUri.DisposeProject;
-            byte[] personalized;
+            int[] sourceData = ((PartitionScope)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStride = activeUri.DisposeProject;
+            byte[] mask;
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                blue = 0;
-                personalized = new byte[activeUri.DisposeProject];
+                maskX = 0;
+                maskStride = 0;
+                mask = new byte[activeUri.DisposeProject];
 
-                for (int magenta = 0; magenta < activeUri.DisposeProject; magenta = magenta + 1)
+                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
                 {
-                    personalized[magenta] = 255;
+                    mask[i] = 255;
                 }
             }
             else
             {
-                personalized = ((ProjectTable)parentColor).LoadDirectory;
+                mask = ((ProjectTable)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
-                this.lastSyncObject.ConnectPage(this.outputAvailable.LoadDirectory, (green + userDataSet - this.outputAvailable.urlAvailable.firstNames) * this.outputAvailable.DisposeProject + (lastSyncObject - this.outputAvailable.urlAvailable.activeUri), outputAvailable, cyan, (green + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames, personalized, green * blue + orange);
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri), outputAvailable, sourceData, (row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames, mask, row * maskStride + maskX);
             }
         }
     }
 
     class PartitionTree : NodeTable
     {
-        private ProjectTable categoryAvailable;
+        private ProjectTable surface;
 
-        internal PartitionTree(ProjectTable activeUri)
+        internal PartitionTree(ProjectTable surface)
         {
-            this.categoryAvailable = activeUri;
+            this.surface = surface;
         }
 
         /// <summary>
@@ -345,29 +345,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override StreamSite CloseReference()
         {
-            return this.categoryAvailable;
+            return this.surface;
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings urlAvailable = activeUri.addressHandle[lastSyncObject];
+                ActionSettings span = activeUri.addressHandle[i];
                 // Raw byte copy from the span's source offset into the table at (row - origin row)
                 // * width + (x - origin x). The count is the span length in bytes, so this relies
                 // on one byte per pixel.
-                System.Buffer.BlockCopy(activeUri.childContainer, urlAvailable.sessionToken, this.categoryAvailable.LoadDirectory, (firstNames - this.categoryAvailable.urlAvailable.firstNames) * this.categoryAvailable.DisposeProject + (urlAvailable.activeUri - this.categoryAvailable.urlAvailable.activeUri), urlAvailable.firstNames);
+                System.Buffer.BlockCopy(activeUri.childContainer, span.sessionToken, this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames);
             }
         }
     }
 
     class BuilderConverter : NodeTable
     {
-        private DockingPaneToken<byte> activeUri;
+        private DockingPaneToken<byte> surface;
 
-        private byte[] firstNames;
+        private byte[] buffer;
 
         /// <summary>
         /// Scratch row holds 0x10000 * 3 / 2 = 98304 bytes, enough for 24576 four-byte pixels per
@@ -375,144 +375,144 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private const int sessionToken = 0x10000;
 
-        internal BuilderConverter(DockingPaneToken<byte> activeUri)
+        internal BuilderConverter(DockingPaneToken<byte> surface)
         {
-            this.activeUri = activeUri;
-            this.firstNames = new byte[sessionToken * 3 / 2];
+            this.surface = surface;
+            this.buffer = new byte[sessionToken * 3 / 2];
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings urlAvailable = activeUri.addressHandle[lastSyncObject];
+                ActionSettings span = activeUri.addressHandle[i];
                 // Per-row byte arrays, so the offset is just (x - origin x) * 4, with no row
                 // stride.
-                this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory[firstNames - this.activeUri.urlAvailable.firstNames], (urlAvailable.activeUri - this.activeUri.urlAvailable.activeUri) * 4 + 0, urlAvailable.firstNames, activeUri.namesAvailable, activeUri.childContainer, urlAvailable.sessionToken);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], (span.activeUri - this.surface.urlAvailable.activeUri) * 4 + 0, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
         internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
-            int urlAvailable = 0;
-            while (urlAvailable < sessionToken)
+            int i = 0;
+            while (i < sessionToken)
             {
                 // The int is written big-end first: bits 24-31 go to byte 0 and bits 0-7 go to
                 // byte 3. For example, 0x11223344 becomes the bytes 11 22 33 44.
-                this.firstNames[4 * urlAvailable + 3] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 0 & 0xFF);
-                this.firstNames[4 * urlAvailable] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 24 & 0xFF);
-                this.firstNames[4 * urlAvailable + 1] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 16 & 0xFF);
-                this.firstNames[4 * urlAvailable + 2] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 8 & 0xFF);
-                urlAvailable = urlAvailable + 1;
+                this.buffer[4 * i + 3] = (byte)(outputAvailable[categoryAvailable + i] >> 0 & 0xFF);
+                this.buffer[4 * i] = (byte)(outputAvailable[categoryAvailable + i] >> 24 & 0xFF);
+                this.buffer[4 * i + 1] = (byte)(outputAvailable[categoryAvailable + i] >> 16 & 0xFF);
+                this.buffer[4 * i + 2] = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xFF);
+                i = i + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory[firstNames - this.activeUri.urlAvailable.firstNames], (activeUri - this.activeUri.urlAvailable.activeUri) * 4 + 0, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[firstNames - this.surface.urlAvailable.firstNames], (activeUri - this.surface.urlAvailable.activeUri) * 4 + 0, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            byte[][] cyan = ((DockingPaneToken<byte>)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int pink = 0;
-            byte[][] personalized;
+            byte[][] sourceRows = ((DockingPaneToken<byte>)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStep = 0;
+            byte[][] maskRows;
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                personalized = new byte[1][];
-                personalized[0] = new byte[(activeUri.DisposeProject)];
+                maskX = 0;
+                maskRows = new byte[1][];
+                maskRows[0] = new byte[(activeUri.DisposeProject)];
 
-                for (int magenta = 0; magenta < personalized[0].Length; magenta = magenta + 1)
+                for (int i = 0; i < maskRows[0].Length; i = i + 1)
                 {
-                    personalized[0][magenta] = 255;
+                    maskRows[0][i] = 255;
                 }
             }
             else
             {
-                pink = 1;
-                personalized = ((ServerLayout)parentColor).LoadDirectory;
+                maskStep = 1;
+                maskRows = ((ServerLayout)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
                 // Source column firstNames is scaled by 4 because the source rows hold bytes, 4
                 // per pixel.
-                this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory[green + userDataSet - this.activeUri.urlAvailable.firstNames], (lastSyncObject - this.activeUri.urlAvailable.activeUri) * 4 + 0, outputAvailable, cyan[green + sessionToken - activeUri.urlAvailable.firstNames], firstNames * 4, personalized[green * pink], orange);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row + userDataSet - this.surface.urlAvailable.firstNames], (lastSyncObject - this.surface.urlAvailable.activeUri) * 4 + 0, outputAvailable, sourceRows[row + sessionToken - activeUri.urlAvailable.firstNames], firstNames * 4, maskRows[row * maskStep], maskX);
             }
         }
     }
 
     class OutlineTable : NodeTable
     {
-        private AddinType activeUri;
+        private AddinType surface;
 
-        private byte[] firstNames;
+        private byte[] buffer;
 
         private const int sessionToken = 0x4000;
 
-        internal OutlineTable(AddinType activeUri)
+        internal OutlineTable(AddinType surface)
         {
-            this.activeUri = activeUri;
+            this.surface = surface;
             // 0x4000 * 6 / 4 = 24576 bytes, which is the same size as 3 / 2, so this holds at most
             // 6144 four-byte pixels per call.
-            this.firstNames = new byte[sessionToken * 6 / 4];
+            this.buffer = new byte[sessionToken * 6 / 4];
         }
 
         internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
         {
-            int firstNames = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int lastSyncObject = 0; lastSyncObject < outputAvailable; lastSyncObject++)
+            int row = activeUri.DeleteIcon;
+            int spanCount = activeUri.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings urlAvailable = activeUri.addressHandle[lastSyncObject];
-                this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (urlAvailable.activeUri - this.activeUri.urlAvailable.activeUri)) * 4 + 0, urlAvailable.firstNames, activeUri.namesAvailable, activeUri.childContainer, urlAvailable.sessionToken);
+                ActionSettings span = activeUri.addressHandle[i];
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4 + 0, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
             }
         }
 
         internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
         {
-            int urlAvailable = 0;
-            while (urlAvailable < sessionToken)
+            int i = 0;
+            while (i < sessionToken)
             {
                 // Same big-end-first byte order as BuilderConverter, so the two must change
                 // together if the packing changes.
-                this.firstNames[4 * urlAvailable + 3] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 0 & 0xFF);
-                this.firstNames[4 * urlAvailable] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 24 & 0xFF);
-                this.firstNames[4 * urlAvailable + 1] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 16 & 0xFF);
-                this.firstNames[4 * urlAvailable + 2] = (byte)(outputAvailable[categoryAvailable + urlAvailable] >> 8 & 0xFF);
-                urlAvailable = urlAvailable + 1;
+                this.buffer[4 * i + 3] = (byte)(outputAvailable[categoryAvailable + i] >> 0 & 0xFF);
+                this.buffer[4 * i] = (byte)(outputAvailable[categoryAvailable + i] >> 24 & 0xFF);
+                this.buffer[4 * i + 1] = (byte)(outputAvailable[categoryAvailable + i] >> 16 & 0xFF);
+                this.buffer[4 * i + 2] = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xFF);
+                i = i + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory, ((firstNames - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (activeUri - this.activeUri.urlAvailable.activeUri)) * 4 + 0, sessionToken, this.firstNames, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri)) * 4 + 0, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
         }
 
         internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
         {
-            byte[] cyan = ((AddinType)activeUri).LoadDirectory;
-            int orange = firstNames;
-            int blue = activeUri.DisposeProject;
-            byte[] personalized;
+            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
+            int maskX = firstNames;
+            int maskStride = activeUri.DisposeProject;
+            byte[] mask;
             if (parentColor == null)
             {
                 urlAvailable = 0;
-                orange = 0;
-                blue = 0;
-                personalized = new byte[activeUri.DisposeProject];
-                for (int magenta = 0; magenta < activeUri.DisposeProject; magenta = magenta + 1)
+                maskX = 0;
+                maskStride = 0;
+                mask = new byte[activeUri.DisposeProject];
+                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
                 {
-                    personalized[magenta] = 255;
+                    mask[i] = 255;
                 }
             }
             else
             {
-                personalized = ((ProjectTable)parentColor).LoadDirectory;
+                mask = ((ProjectTable)parentColor).LoadDirectory;
             }
 
-            for (int green = 0; green < categoryAvailable; green = green + 1)
+            for (int row = 0; row < categoryAvailable; row = row + 1)
             {
-                this.lastSyncObject.DisconnectFile(this.activeUri.LoadDirectory, ((green + userDataSet - this.activeUri.urlAvailable.firstNames) * this.activeUri.DisposeProject + (lastSyncObject - this.activeUri.urlAvailable.activeUri)) * 4 + 0, outputAvailable, cyan, ((green + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4 + 0, personalized, green * blue + orange);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri)) * 4 + 0, outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4 + 0, mask, row * maskStride + maskX);
             }
         }
     }
@@ -565,50 +565,50 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         internal int[] activeUri;
 
-        internal PaneManager(int[] activeUri)
+        internal PaneManager(int[] colors)
         {
-            this.activeUri = activeUri;
+            this.activeUri = colors;
         }
 
-        internal void ListImage(AddinService activeUri, TreeNodeEventArgs firstNames, NodeTable sessionToken, bool outputAvailable)
+        internal void ListImage(AddinService activeUri, TreeNodeEventArgs line, NodeTable converter, bool outputAvailable)
         {
             // Nothing is drawn unless RebuildBuilder returns true.
             if (activeUri.RebuildBuilder())
             {
-                firstNames.OrderStream(activeUri.containerCollection.categoryAvailable, activeUri.containerCollection.userDataSet, null);
-                while (activeUri.ResolveSelection(firstNames, outputAvailable))
+                line.OrderStream(activeUri.containerCollection.categoryAvailable, activeUri.containerCollection.userDataSet, null);
+                while (activeUri.ResolveSelection(line, outputAvailable))
                 {
-                    sessionToken.AllocateSymbol(firstNames);
+                    converter.AllocateSymbol(line);
                 }
             }
         }
 
-        internal void AllocateDockingPane(AddinService activeUri, TreeNodeEventArgs firstNames, NodeTable sessionToken, OutlineService outputAvailable)
+        internal void AllocateDockingPane(AddinService activeUri, TreeNodeEventArgs line, NodeTable converter, OutlineService outputAvailable)
         {
             if (activeUri.RebuildBuilder())
             {
-                firstNames.OrderStream(activeUri.containerCollection.categoryAvailable, activeUri.containerCollection.userDataSet, null);
+                line.OrderStream(activeUri.containerCollection.categoryAvailable, activeUri.containerCollection.userDataSet, null);
                 // ReduceVector runs once, before any span is walked, and ahead of the per-span
                 // TestRegistry calls in DisconnectFile.
                 outputAvailable.ReduceVector();
-                while (activeUri.ResolveSelection(firstNames, true))
+                while (activeUri.ResolveSelection(line, true))
                 {
-                    this.DisconnectFile(firstNames, sessionToken, outputAvailable);
+                    this.DisconnectFile(line, converter, outputAvailable);
                 }
             }
         }
 
-        internal void DisconnectFile(TreeNodeEventArgs activeUri, NodeTable firstNames, OutlineService sessionToken)
+        internal void DisconnectFile(TreeNodeEventArgs line, NodeTable converter, OutlineService sessionToken)
         {
-            int magenta = activeUri.DeleteIcon;
-            int outputAvailable = activeUri.OpenDockingPane();
-            for (int green = 0; green < outputAvailable; green++)
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
+            for (int i = 0; i < spanCount; i++)
             {
                 // TestRegistry fills the shared int row from index 0 for each span before
                 // ShowToolbox reads it. Because of this, ShowToolbox is always passed 0 as the
                 // source offset.
-                sessionToken.TestRegistry(this.activeUri, 0, activeUri.addressHandle[green].activeUri, magenta, activeUri.addressHandle[green].firstNames);
-                firstNames.ShowToolbox(activeUri.addressHandle[green].activeUri, magenta, activeUri.addressHandle[green].firstNames, this.activeUri, 0, activeUri.childContainer, activeUri.addressHandle[green].sessionToken);
+                sessionToken.TestRegistry(this.activeUri, 0, line.addressHandle[i].activeUri, row, line.addressHandle[i].firstNames);
+                converter.ShowToolbox(line.addressHandle[i].activeUri, row, line.addressHandle[i].firstNames, this.activeUri, 0, line.childContainer, line.addressHandle[i].sessionToken);
             }
         }
     }
