@@ -7,44 +7,44 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	public class PathInvoker : EmulatorList
 	{
-		private Point activeUri;
-		private XmlFileLoader firstNames;
-		private XmlFileLoader sessionToken;
-		private MouseButtons outputAvailable;
+		private Point location;
+		private XmlFileLoader point;
+		private XmlFileLoader contentPoint;
+		private MouseButtons button;
 		public Point ShowToolbox
 		{
 			get
 			{
-				return activeUri;
+				return location;
 			}
 		}
 		public XmlFileLoader PublishTreeNode
 		{
 			get
 			{
-				return firstNames;
+				return point;
 			}
 		}
 		public XmlFileLoader AttachToolbar
 		{
 			get
 			{
-				return sessionToken;
+				return contentPoint;
 			}
 		}
 		public MouseButtons CloseReference
 		{
 			get
 			{
-				return outputAvailable;
+				return button;
 			}
 		}
-		internal PathInvoker(ControlToken activeUri, int firstNames, Point sessionToken, XmlFileLoader outputAvailable, XmlFileLoader categoryAvailable, MouseButtons lastSyncObject) : base(activeUri, firstNames)
+		internal PathInvoker(ControlToken page, int pageIndex, Point location, XmlFileLoader point, XmlFileLoader contentPoint, MouseButtons button) : base(page, pageIndex)
 		{
-			this.activeUri = sessionToken;
-			this.firstNames = outputAvailable;
-			this.sessionToken = categoryAvailable;
-			this.outputAvailable = lastSyncObject;
+			this.location = location;
+			this.point = point;
+			this.contentPoint = contentPoint;
+			this.button = button;
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         int[] widthArray;
         int[] heightArray;
 
-        int categoryAvailable;
+        int pageIndex;
 
         public TreeNodeOptions()
             : this(21, 14)
@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.widthAvailable = projectAvailable;
             this.autoWidth = shapeActive;
 
-            this.categoryAvailable = 1;
+            this.pageIndex = 1;
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // outputModel). It is clipped to the list, so the last page may be short.
             int pageSize = widthAvailable * autoWidth;
 
-            outputArray = categoryAvailable * pageSize;
+            outputArray = pageIndex * pageSize;
             outputModel = Math.Min(topSetting.Count, outputArray + pageSize);
         }
 
@@ -89,7 +89,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void PublishTreeNode(List<ClientStream> topSetting, int outputArray, int outputModel)
         {
             int pageSize = widthAvailable * autoWidth;
-            int pageStart = categoryAvailable * pageSize;
+            int pageStart = pageIndex * pageSize;
             int pageEnd = Math.Min(topSetting.Count, pageStart + pageSize);
 
             for (int i = pageStart; i < pageEnd; i = i + 1)
@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The page shown is the one holding item outputArray: with the default 21
             // x 14 grid a page holds 294 items, so outputArray 300 gives 300 / 294 = 1.
             // Positions are then computed only for that page's items.
-            categoryAvailable = (int)(outputArray / pageSize);
+            pageIndex = (int)(outputArray / pageSize);
 
-            int pageStart = categoryAvailable * pageSize;
+            int pageStart = pageIndex * pageSize;
             int pageEnd = Math.Min(topSetting.Count, pageStart + pageSize);
 
             // The first pass records the widest item of each column and the tallest item of each
@@ -190,7 +190,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // This page test uses plain floor division: with 294 items per page, outputArray 300
             // gives 300 / 294 = 1, and the result is compared with the page chosen by the last
             // layout pass.
-            return categoryAvailable == (int)(outputArray / pageSize);
+            return pageIndex == (int)(outputArray / pageSize);
         }
 
         public override string ToString()
