@@ -1052,7 +1052,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// across a row, and _yprev runs down the rows.
         /// </summary>
         private void OrderEditor(WindowOptions pdfInf, int intCount) {
-            RegistryInfo bmp = null;
+            RegistryInfo cell = null;
             ActivityLayout level = null;
             double _y = LineTableEditorAttribute.BuildAssembly(1452175), _yprev = LineTableEditorAttribute.BuildAssembly(1452183);
             int k = LineTableEditorAttribute.AllocateDockingPane(1452191);
@@ -1061,17 +1061,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                 _y = pdfInf[i].ShowContext;
                 if (pdfInf[i].OpenDockingPane) _yprev += pdfInf[i].InsertActivator.CopyIcon;
                 for (k = LineTableEditorAttribute.AllocateDockingPane(1452199); k<level.Count; k += LineTableEditorAttribute.AllocateDockingPane(1452263)) {
-                    bmp = (RegistryInfo) level[k];
+                    cell = (RegistryInfo) level[k];
                     // The cell height comes from one of two fields, depending on the row's mode
                     // and its two flags.
-                    double _h = ((int) pdfInf[i].InsertActivator.EnablePage != LineTableEditorAttribute.AllocateDockingPane(1452203) || pdfInf[i].CopyIcon || pdfInf[i].DeleteIcon) ? bmp.EnablePage : bmp.DeleteIcon;
+                    double _h = ((int) pdfInf[i].InsertActivator.EnablePage != LineTableEditorAttribute.AllocateDockingPane(1452203) || pdfInf[i].CopyIcon || pdfInf[i].DeleteIcon) ? cell.EnablePage : cell.DeleteIcon;
                     // The larger of the two offsets is kept back from the cell and added again
                     // after its child lists, so later cells stay aligned.
-                    double _offs = Math.Max(bmp.RebuildBuilder, bmp.ExtractActivator);
+                    double _offs = Math.Max(cell.RebuildBuilder, cell.ExtractActivator);
                     _h -= _offs;
-                    if (bmp.EnableActivity != null && bmp.EnableActivity.AllocateDockingPane != null) {
-                        DisablePage.ReduceComponent(_sm.ReplaceCommand, bmp.EnableActivity, theForm);
-                        ClientEventArgs.ListPciture(_sm.ReplaceCommand, _y, _yprev - bmp.ReduceMenuItem, _h, -pdfInf[i].DisablePage, LineTableEditorAttribute.BuildAssembly(1452211));
+                    if (cell.EnableActivity != null && cell.EnableActivity.AllocateDockingPane != null) {
+                        DisablePage.ReduceComponent(_sm.ReplaceCommand, cell.EnableActivity, theForm);
+                        ClientEventArgs.ListPciture(_sm.ReplaceCommand, _y, _yprev - cell.ReduceMenuItem, _h, -pdfInf[i].DisablePage, LineTableEditorAttribute.BuildAssembly(1452211));
                         ClientEventArgs.TestRegistry(_sm.ReplaceCommand);
                     }
                     _y += _h;
@@ -1079,22 +1079,22 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // vertical offset.
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(1452219); j < LineTableEditorAttribute.AllocateDockingPane(1452259); j += LineTableEditorAttribute.AllocateDockingPane(1452255)) {
                         double h = LineTableEditorAttribute.BuildAssembly(1452223);
-                        List<RegistryInfo> objs = null;
+                        List<RegistryInfo> children = null;
                         if (j == LineTableEditorAttribute.AllocateDockingPane(1452231)) {
-                            objs = bmp.ReplaceOptions;
-                            h = bmp.ResolveSelection;
+                            children = cell.ReplaceOptions;
+                            h = cell.ResolveSelection;
                         } else {
-                            objs = bmp.SearchToolbox;
-                            h = bmp.CloseXmlFile;
+                            children = cell.SearchToolbox;
+                            h = cell.CloseXmlFile;
                         }
 
                         double _x = _y;
-                        for (int l = LineTableEditorAttribute.AllocateDockingPane(1452235); l < objs.Count; l += LineTableEditorAttribute.AllocateDockingPane(1452251)) {
-                            RegistryInfo obj = objs[l];
-                            double _w = obj.EnablePage;
-                            if (obj.EnableActivity != null && obj.EnableActivity.AllocateDockingPane != null) {
-                                DisablePage.ReduceComponent(_sm.ReplaceCommand, obj.EnableActivity, theForm);
-                                ClientEventArgs.ListPciture(_sm.ReplaceCommand, _x, -h + _yprev, _w, -obj.Reduce, LineTableEditorAttribute.BuildAssembly(1452243));
+                        for (int l = LineTableEditorAttribute.AllocateDockingPane(1452235); l < children.Count; l += LineTableEditorAttribute.AllocateDockingPane(1452251)) {
+                            RegistryInfo child = children[l];
+                            double _w = child.EnablePage;
+                            if (child.EnableActivity != null && child.EnableActivity.AllocateDockingPane != null) {
+                                DisablePage.ReduceComponent(_sm.ReplaceCommand, child.EnableActivity, theForm);
+                                ClientEventArgs.ListPciture(_sm.ReplaceCommand, _x, -h + _yprev, _w, -child.Reduce, LineTableEditorAttribute.BuildAssembly(1452243));
                                 ClientEventArgs.TestRegistry(_sm.ReplaceCommand);
                             }
                             _x += _w;
@@ -1134,7 +1134,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void SearchToolbox(WindowOptions pdfInf, double posX, double posY, int intCount, double path, StreamCollection strm) {
 
-            RegistryInfo obj = null;
+            RegistryInfo cell = null;
             ActivityLayout level = null;
             double _y = LineTableEditorAttribute.BuildAssembly(1452899), _yprev = LineTableEditorAttribute.BuildAssembly(1452907);
             int k = LineTableEditorAttribute.AllocateDockingPane(1452915);
@@ -1144,12 +1144,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 _y = pdfInf[i].ShowContext;
                 if (pdfInf[i].OpenDockingPane) _yprev += pdfInf[i].InsertActivator.CopyIcon;
                 for (k = LineTableEditorAttribute.AllocateDockingPane(1452923); k < level.Count; k += LineTableEditorAttribute.AllocateDockingPane(1452995)) {
-                    obj = (RegistryInfo) level[k];
-                    double _h = ((int) pdfInf[i].InsertActivator.EnablePage != LineTableEditorAttribute.AllocateDockingPane(1452927) || pdfInf[i].CopyIcon || pdfInf[i].DeleteIcon) ? obj.EnablePage : obj.DeleteIcon;
-                    double _offs = Math.Max(obj.RebuildBuilder, obj.ExtractActivator);
+                    cell = (RegistryInfo) level[k];
+                    double _h = ((int) pdfInf[i].InsertActivator.EnablePage != LineTableEditorAttribute.AllocateDockingPane(1452927) || pdfInf[i].CopyIcon || pdfInf[i].DeleteIcon) ? cell.EnablePage : cell.DeleteIcon;
+                    double _offs = Math.Max(cell.RebuildBuilder, cell.ExtractActivator);
                     _h -= _offs;
-                    if (obj.DeleteConfig != null) {
-                        DriveStream formle = obj as DriveStream;
+                    if (cell.DeleteConfig != null) {
+                        DriveStream formle = cell as DriveStream;
                         // For this cell type the width runs to the table edge: path minus the
                         // current position.
                         double _lw = _h;
@@ -1161,15 +1161,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                             li.DisableActivity = new ContextSet();
                             li.DisableActivity.ShowToolbox = LineTableEditorAttribute.BuildAssembly(1452931);
                             li.DisableActivity.PublishTreeNode = null;
-                            li.FreeWindow = obj.DeleteConfig;
+                            li.FreeWindow = cell.DeleteConfig;
                             li.SelectPciture = (ConfigInfo) LineTableEditorAttribute.AllocateDockingPane(1452939);
                             li.DeleteRegistry = new ProcessLayout(posX + _y, posY + _yprev - pdfInf[i].DisablePage, _lw,
                                                                pdfInf[i].DisablePage);
-                            li.RebuildXmlFile = obj.TestRegistry;
+                            li.RebuildXmlFile = cell.TestRegistry;
                             // The link owner is chosen from the cell, then the row, then the
                             // table-wide strm. If all of them are null, no owner is told about the
                             // link.
-                            target = obj.SplitDrive ??
+                            target = cell.SplitDrive ??
                                    (pdfInf[i].InsertActivator.ExitMemory ?? strm);
 
                             if (target != null) {
@@ -1185,20 +1185,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                     _y += _h;
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(1452947); j < LineTableEditorAttribute.AllocateDockingPane(1452991); j += LineTableEditorAttribute.AllocateDockingPane(1452987)) {
                         double h = LineTableEditorAttribute.BuildAssembly(1452951);
-                        List<RegistryInfo> objs = null;
+                        List<RegistryInfo> children = null;
                         if (j == LineTableEditorAttribute.AllocateDockingPane(1452959)) {
-                            objs = obj.ReplaceOptions;
-                            h = obj.ResolveSelection;
+                            children = cell.ReplaceOptions;
+                            h = cell.ResolveSelection;
                         } else {
-                            objs = obj.SearchToolbox;
-                            h = obj.CloseXmlFile;
+                            children = cell.SearchToolbox;
+                            h = cell.CloseXmlFile;
                         }
 
                         double _x = _y;
-                        for (int l = LineTableEditorAttribute.AllocateDockingPane(1452963); l < objs.Count; l += LineTableEditorAttribute.AllocateDockingPane(1452983)) {
-                            RegistryInfo objs1 = objs[l];
-                            double _w = objs1.EnablePage;
-                            if (objs1.DeleteConfig != null) {
+                        for (int l = LineTableEditorAttribute.AllocateDockingPane(1452963); l < children.Count; l += LineTableEditorAttribute.AllocateDockingPane(1452983)) {
+                            RegistryInfo child = children[l];
+                            double _w = child.EnablePage;
+                            if (child.DeleteConfig != null) {
                                 PackageResolver tbd = theForm as PackageResolver;
                                 if (tbd != null) {
                                     EmulatorStack li = new EmulatorStack();
@@ -1206,15 +1206,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     li.DisableActivity = new ContextSet();
                                     li.DisableActivity.ShowToolbox = LineTableEditorAttribute.BuildAssembly(1452967);
                                     li.DisableActivity.PublishTreeNode = null;
-                                    li.FreeWindow = objs1.DeleteConfig;
+                                    li.FreeWindow = child.DeleteConfig;
                                     li.SelectPciture = (ConfigInfo) LineTableEditorAttribute.AllocateDockingPane(1452975);
-                                    li.DeleteRegistry = new ProcessLayout(posX + _x, -h + posY + _yprev - objs1.Reduce, _w, objs1.Reduce);
-                                    li.RebuildXmlFile = objs1.TestRegistry;
+                                    li.DeleteRegistry = new ProcessLayout(posX + _x, -h + posY + _yprev - child.Reduce, _w, child.Reduce);
+                                    li.RebuildXmlFile = child.TestRegistry;
                                     // For children, the lookup goes from the child to its parent
                                     // cell, then the row, then strm.
-                                    target = objs1.SplitDrive;
+                                    target = child.SplitDrive;
                                     if (target == null) {
-                                        target = obj.SplitDrive;
+                                        target = cell.SplitDrive;
                                         if (target == null) {
                                             target = pdfInf[i].InsertActivator.ExitMemory ?? strm;
                                         }
