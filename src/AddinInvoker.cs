@@ -3,11 +3,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     public class AddinInvoker : DockingPaneInfo
     {
-        internal AddinInvoker(ProjectCollection activeUri)
-            : base(activeUri)
+        internal AddinInvoker(ProjectCollection source)
+            : base(source)
         {
             // This constructor takes existing data and assigns only parentColor. The range entries
-            // are read later from whatever activeUri already holds.
+            // are read later from whatever source already holds.
             parentColor = (DomainSet)LineTableEditorAttribute.AllocateDockingPane(1358773);
         }
         public AddinInvoker()

@@ -12,10 +12,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		#region constructors
 		/// <summary>Initializes a new instance of class.
 		/// </summary>
-		/// <param name="activeUri">An <c>activeUri</c> parameter define instance data.</param>
-		/// <exception cref="System.ArgumentNullException"><c>activeUri</c> is null.</exception>
-		public DatabaseResolver(NetworkCollection activeUri) : base(activeUri) {
-            if (activeUri == null)
+		/// <param name="colorSpace">An <c>colorSpace</c> parameter define instance data.</param>
+		/// <exception cref="System.ArgumentNullException"><c>colorSpace</c> is null.</exception>
+		public DatabaseResolver(NetworkCollection colorSpace) : base(colorSpace) {
+            if (colorSpace == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(390743), ToolboxStream.ListImage(396130));
             }

@@ -10,14 +10,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Builds a new object from scratch: every default entry is written into TestRegistry
         /// before ReduceVector is derived from it, so the symbol reflects the full default set.
         /// </summary>
-        public DriveSerializer(string activeUri)
-        : base(activeUri)
+        public DriveSerializer(string name)
+        : base(name)
         {
-            this.EditStub(activeUri);
+            this.EditStub(name);
             this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(38465);
             // EditStub runs twice, each followed by a new DisableFunction value; the second
             // assignment replaces the first, so this order decides which value remains.
-            this.EditStub(activeUri);
+            this.EditStub(name);
             this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(38469);
             this.TestRegistry[DomainList.addressToken] = (IconType)DomainList.rootPropStore;
             this.TestRegistry[DomainList.managerAvailable] = (IconType)new ContextHelper(LineTableEditorAttribute.BuildAssembly(38473));
@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             ProjectCollection projectCollection = new ProjectCollection(numArray);
             paneScope1[stubToken] = (IconType)projectCollection;
             this.TestRegistry[DomainList.variableAvailable] = (IconType)new ContextHelper(LineTableEditorAttribute.BuildAssembly(38509));
-            this.TestRegistry[DomainList.rootOptions] = (IconType)new SelectionResolver(activeUri);
+            this.TestRegistry[DomainList.rootOptions] = (IconType)new SelectionResolver(name);
             // The entry under DomainList.@lock starts as an empty collection; the internal
             // constructor relies on this key holding a ProjectCollection.
             this.TestRegistry[DomainList.@lock] = (IconType)new ProjectCollection();
@@ -51,25 +51,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Wraps an existing registry instead of building defaults. The passed registry is adopted,
         /// not copied, so the repair below also changes the caller's object.
         /// </summary>
-        internal DriveSerializer(string activeUri, PaneScope firstNames, bool sessionToken, bool outputAvailable)
-        : base(activeUri)
+        internal DriveSerializer(string name, PaneScope registry, bool sessionToken, bool outputAvailable)
+        : base(name)
         {
             this.DisableFunction = (DatabaseScope)LineTableEditorAttribute.AllocateDockingPane(38561);
             // A missing entry, or one of another type, is replaced with an empty collection so
             // later code can always find a ProjectCollection under this key.
-            ProjectCollection projectCollection = firstNames[DomainList.@lock] as ProjectCollection;
+            ProjectCollection projectCollection = registry[DomainList.@lock] as ProjectCollection;
             if (projectCollection == null)
             {
                 projectCollection = new ProjectCollection();
-                firstNames[DomainList.@lock] = (IconType)projectCollection;
+                registry[DomainList.@lock] = (IconType)projectCollection;
             }
 
-            this.TestRegistry = firstNames;
+            this.TestRegistry = registry;
             // Only when sessionToken is set are parentColor stored and ReduceVector derived;
             // otherwise both keep whatever the base constructor left.
             if (sessionToken)
             {
-                this.parentColor = activeUri;
+                this.parentColor = name;
                 this.ReduceVector = PluginHelper.AllocateSymbol(this.TestRegistry);
             }
 

@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The loading constructor rebuilds its wrappers from whatever LoadClient already holds and
 		/// creates only what the saved data lacks.
 		/// </summary>
-		internal PaneToken(PaneScope activeUri) : base(activeUri, LineTableEditorAttribute.AllocateDockingPane(2660570) != 0)
+		internal PaneToken(PaneScope dictionary) : base(dictionary, LineTableEditorAttribute.AllocateDockingPane(2660570) != 0)
 		{
 
 			queryDisposed = (ProcessSerializer)LineTableEditorAttribute.AllocateDockingPane(2660574);
