@@ -20,16 +20,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                 firstCaption = value;
             }
         }
-        internal static DriveManager GenerateNetwork(System.IO.Stream activeUri)
+        internal static DriveManager GenerateNetwork(System.IO.Stream input)
         {
             DriveManager volumeUrl = new DriveManager();
-            ushort versionModified = DisableDevice(activeUri, ref volumeUrl.timerInitialized);
+            ushort versionModified = DisableDevice(input, ref volumeUrl.timerInitialized);
             // With a count of zero, DeleteFile stays null rather than empty, so callers must check
             // for null.
             if (versionModified > 0)
             {
                 volumeUrl.firstCaption = new ushort[versionModified];
-                ClearStore(activeUri, volumeUrl.firstCaption, ref volumeUrl.timerInitialized);
+                ClearStore(input, volumeUrl.firstCaption, ref volumeUrl.timerInitialized);
             }
             return volumeUrl;
         }

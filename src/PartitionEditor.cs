@@ -389,49 +389,49 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Fields are read strictly in stream order, so reordering any assignment shifts every later
     /// field.
     /// </summary>
-    internal static PartitionEditor GenerateNetwork(System.IO.Stream activeUri, uint firstNames, int sessionToken)
+    internal static PartitionEditor GenerateNetwork(System.IO.Stream stream, uint length, int sessionToken)
     {
-      long start  = activeUri.Position;
+      long start  = stream.Position;
       PartitionEditor result = new PartitionEditor();
-      if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1683175))
+      if (length > LineTableEditorAttribute.AllocateDockingPane(1683175))
       {
-        result.EditMemory =  (start + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683179);
+        result.EditMemory =  (start + length > stream.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1683179);
       }
-      result.nextNames  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.userDataEnabled  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.keywordsMap  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.filterLength  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.pathLength  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.reasonLength  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.rootHandler  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.filterDisposed  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.generatorCount  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.versionCount  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.parentLog  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.cancelHeader  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.namesDisposed  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.managerSet  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.childUserData  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.parentCaption  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
+      result.nextNames  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.userDataEnabled  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.keywordsMap  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.filterLength  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.pathLength  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.reasonLength  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.rootHandler  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.filterDisposed  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.generatorCount  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.versionCount  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.parentLog  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.cancelHeader  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.namesDisposed  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.managerSet  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.childUserData  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.parentCaption  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
       // Fixed-size byte block read in place between the signed fields and the uint fields.
       result.firstCategory  = new byte[LineTableEditorAttribute.AllocateDockingPane(1683183)];
-      ToolboxScope.ConnectToolbar(activeUri, result.firstCategory, ref result.timerInitialized);
-      result.messageMap  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.pathHandle  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.currentCancel  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.containerPosition  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.variableInitialized  = ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-      result.queryHandle  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.parentManager  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.dataHandle  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.generatorDisposed  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.addressMap  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-      result.parentAddress  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
+      ToolboxScope.ConnectToolbar(stream, result.firstCategory, ref result.timerInitialized);
+      result.messageMap  = ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+      result.pathHandle  = ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+      result.currentCancel  = ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+      result.containerPosition  = ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+      result.variableInitialized  = ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+      result.queryHandle  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.parentManager  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.dataHandle  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.generatorDisposed  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.addressMap  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+      result.parentAddress  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
       // Computed from the three fields just read, not read from the stream. The cast to short
       // wraps on overflow.
       result.dataToken  = (short) (result.FormatCondition - result.SplitResource + result.DeployFile);
-      result.timerList  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
-      result.addressInstance  = ToolboxScope.DisableDevice(activeUri, ref result.timerInitialized);
+      result.timerList  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
+      result.addressInstance  = ToolboxScope.DisableDevice(stream, ref result.timerInitialized);
       // Defaults used when the leading version value does not exceed the threshold below. In that
       // case the two uints are not present in the stream.
       result.queryHeader  = LineTableEditorAttribute.AllocateDockingPane(1683187);
@@ -439,14 +439,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
       // Only later versions carry these two uint fields, so reading them unconditionally would
       // misalign older tables.
       if (result.nextNames > LineTableEditorAttribute.AllocateDockingPane(1683195)){
-        result.queryHeader  = (int) ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
-        result.activeTimer  = (int) ToolboxScope.CloseDeployment(activeUri, ref result.timerInitialized);
+        result.queryHeader  = (int) ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
+        result.activeTimer  = (int) ToolboxScope.CloseDeployment(stream, ref result.timerInitialized);
       }
       // Another version gate. When the fields are absent, ProcessActivity is derived from
       // sessionToken and ToggleConfig keeps its default of zero.
       if (result.nextNames > LineTableEditorAttribute.AllocateDockingPane(1683199)){
-        result.managerCache  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
-        result.categoryInitialized  = ToolboxScope.AllocatePath(activeUri, ref result.timerInitialized);
+        result.managerCache  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
+        result.categoryInitialized  = ToolboxScope.AllocatePath(stream, ref result.timerInitialized);
       }else {
         result.categoryInitialized  = (short) (LineTableEditorAttribute.BuildAssembly(1683203) * sessionToken);
       }
