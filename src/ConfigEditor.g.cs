@@ -9,16 +9,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	internal class ConfigEditor
 	{
-		private object activeUri = new object();
+		private object syncRoot = new object();
 		private XmlFileSettings firstNames;
-		private Thread sessionToken;
-		private ConcurrentQueue<NetworkSettings> outputAvailable;
+		private Thread thread;
+		private ConcurrentQueue<NetworkSettings> queue;
 		private MemoryHelper categoryAvailable;
-		private volatile bool lastSyncObject;
-		private NetworkSettings userDataSet;
+		private volatile bool stopRequested;
+		private NetworkSettings currentRequest;
 		private BuilderTable parentColor;
 		private MethodSite urlAvailable;
-		private ManualResetEventSlim childContainer;
+		private ManualResetEventSlim stoppedEvent;
 		private int addressHandle;
 		private int namesAvailable;
 		private TreeNodeContext.GroupTree fontCollection;
@@ -56,38 +56,38 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return valuesEnabled;
 			}
 		}
-		internal ConfigEditor(XmlFileSettings activeUri)
+		internal ConfigEditor(XmlFileSettings settings)
 		{
-			outputAvailable = new ConcurrentQueue<NetworkSettings>();
+			queue = new ConcurrentQueue<NetworkSettings>();
 			categoryAvailable = new MemoryHelper();
-			sessionToken = new Thread(new ThreadStart(EnableVector));
-			sessionToken.IsBackground = (LineTableEditorAttribute.AllocateDockingPane(70457) != 0);
-			sessionToken.Name = ToolboxStream.ListImage(365574);
+			thread = new Thread(new ThreadStart(EnableVector));
+			thread.IsBackground = (LineTableEditorAttribute.AllocateDockingPane(70457) != 0);
+			thread.Name = ToolboxStream.ListImage(365574);
 			messageID = (LineTableEditorAttribute.AllocateDockingPane(70461) != 0);
-			firstNames = activeUri;
-			sessionToken.Start();
+			firstNames = settings;
+			thread.Start();
 		}
-		internal void InsertActivator(NetworkSettings activeUri, TreeNodeContext.GroupTree firstNames)
+		internal void InsertActivator(NetworkSettings request, TreeNodeContext.GroupTree firstNames)
 		{
 			fontCollection = firstNames;
-			addressHandle = activeUri.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70249)].ExitMemory;
-			namesAvailable = activeUri.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70253)].RebuildBuilder;
-			outputAvailable.Enqueue(activeUri);
-			lock (this.activeUri)
+			addressHandle = request.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70249)].ExitMemory;
+			namesAvailable = request.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70253)].RebuildBuilder;
+			queue.Enqueue(request);
+			lock (this.syncRoot)
 			{
 				valuesEnabled = (LineTableEditorAttribute.AllocateDockingPane(70261) != 0);
 				messageID = (LineTableEditorAttribute.AllocateDockingPane(70265) != 0);
-				Monitor.Pulse(this.activeUri);
+				Monitor.Pulse(this.syncRoot);
 			}
 		}
-		internal void ShowContext(ManualResetEventSlim activeUri)
+		internal void ShowContext(ManualResetEventSlim stopped)
 		{
-			childContainer = activeUri;
-			lastSyncObject = (LineTableEditorAttribute.AllocateDockingPane(70269) != 0);
-			lock (this.activeUri)
+			stoppedEvent = stopped;
+			stopRequested = (LineTableEditorAttribute.AllocateDockingPane(70269) != 0);
+			lock (this.syncRoot)
 			{
 				messageID = (LineTableEditorAttribute.AllocateDockingPane(70277) != 0);
-				Monitor.Pulse(this.activeUri);
+				Monitor.Pulse(this.syncRoot);
 			}
 		}
 		internal void EnableVector()
@@ -99,34 +99,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 			SynchronizationContext synchronizationContext = null;
 			while (true)
 			{
-				if (dequeued = outputAvailable.TryDequeue(out userDataSet))
+				if (dequeued = queue.TryDequeue(out currentRequest))
 				{
-					synchronizationContext = userDataSet.FormatTreeNode;
-					if ((SplitDrive(userDataSet, fontCollection) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70293))
+					synchronizationContext = currentRequest.FormatTreeNode;
+					if ((SplitDrive(currentRequest, fontCollection) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70293))
 					{
 						continue;
 					}
-					ActivityEditor enableVector = userDataSet.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70297)].EnableVector;
+					ActivityEditor enableVector = currentRequest.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70297)].EnableVector;
 					categoryAvailable.ResolveSelection = (enableVector.HideQueue ? LineTableEditorAttribute.AllocateDockingPane(70305) : LineTableEditorAttribute.AllocateDockingPane(70301));
 					try
 					{
-						urlAvailable.InsertActivator(LineTableEditorAttribute.AllocateDockingPane(70309), userDataSet.DeleteIcon, new ToolbarLayout(enableVector.ToggleSymbol, enableVector.JoinTreeNode, enableVector.ToggleSymbol + enableVector.DeleteRegistry, enableVector.JoinTreeNode + enableVector.RebuildDeployment), enableVector.OrderEditor, enableVector.EnableActivity, userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70313)], userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70317)], userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70321)] - userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70325)], userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70329)] - userDataSet.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70333)], userDataSet.InsertActivator, userDataSet.ShowContext, userDataSet.EnablePage, categoryAvailable);
+						urlAvailable.InsertActivator(LineTableEditorAttribute.AllocateDockingPane(70309), currentRequest.DeleteIcon, new ToolbarLayout(enableVector.ToggleSymbol, enableVector.JoinTreeNode, enableVector.ToggleSymbol + enableVector.DeleteRegistry, enableVector.JoinTreeNode + enableVector.RebuildDeployment), enableVector.OrderEditor, enableVector.EnableActivity, currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70313)], currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70317)], currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70321)] - currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70325)], currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70329)] - currentRequest.DisablePage[LineTableEditorAttribute.AllocateDockingPane(70333)], currentRequest.InsertActivator, currentRequest.ShowContext, currentRequest.EnablePage, categoryAvailable);
 					}
 					catch
 					{
 					}
-					if ((userDataSet.Reduce.ShowToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70337))
+					if ((currentRequest.Reduce.ShowToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70337))
 					{
-						DeleteConfig(userDataSet.DeleteIcon, userDataSet.OrderStream, userDataSet.DisablePage, LineTableEditorAttribute.AllocateDockingPane(70341) != 0);
-						synchronizationContext.Post(generatorMap, userDataSet);
+						DeleteConfig(currentRequest.DeleteIcon, currentRequest.OrderStream, currentRequest.DisablePage, LineTableEditorAttribute.AllocateDockingPane(70341) != 0);
+						synchronizationContext.Post(generatorMap, currentRequest);
 					}
 					else
 					{
-						synchronizationContext.Post(nodeToken, userDataSet);
+						synchronizationContext.Post(nodeToken, currentRequest);
 					}
 					urlAvailable.OpenDockingPane();
 				}
-				if (lastSyncObject)
+				if (stopRequested)
 				{
 					break;
 				}
@@ -136,46 +136,46 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						synchronizationContext.Post(activeFilter, null);
 					}
-					lock (activeUri)
+					lock (syncRoot)
 					{
 						synchronizationContext = null;
 						valuesEnabled = (LineTableEditorAttribute.AllocateDockingPane(70353) != 0);
 						while ((messageID ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70357))
 						{
-							Monitor.Wait(activeUri);
+							Monitor.Wait(syncRoot);
 						}
 						messageID = (LineTableEditorAttribute.AllocateDockingPane(70361) != 0);
 					}
-					if (lastSyncObject)
+					if (stopRequested)
 					{
 						break;
 					}
 				}
 			}
 			urlAvailable.childContainer -= new PaneTable(EnableNetwork);
-			childContainer.Set();
+			stoppedEvent.Set();
 			firstNames = null;
 		}
 		private void EnableNetwork()
 		{
-			if ((lastSyncObject ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70369))
+			if ((stopRequested ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70369))
 			{
 			}
 		}
-		private bool SplitDrive(NetworkSettings activeUri, TreeNodeContext.GroupTree firstNames)
+		private bool SplitDrive(NetworkSettings request, TreeNodeContext.GroupTree firstNames)
 		{
-			if ((userDataSet.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70373)].ExitMemory == firstNames.FormatNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70377))
+			if ((currentRequest.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70373)].ExitMemory == firstNames.FormatNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70377))
 			{
 				return (LineTableEditorAttribute.AllocateDockingPane(70381) != 0);
 			}
-			if ((userDataSet.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70385)].RebuildBuilder == firstNames.BuildAssembly ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70389))
+			if ((currentRequest.OrderStream[LineTableEditorAttribute.AllocateDockingPane(70385)].RebuildBuilder == firstNames.BuildAssembly ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70389))
 			{
 				return (LineTableEditorAttribute.AllocateDockingPane(70393) != 0);
 			}
 			bool changed = (LineTableEditorAttribute.AllocateDockingPane(70397) != 0);
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(70401); (i < userDataSet.OrderStream.Count); i += LineTableEditorAttribute.AllocateDockingPane(70409))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(70401); (i < currentRequest.OrderStream.Count); i += LineTableEditorAttribute.AllocateDockingPane(70409))
 			{
-				if (userDataSet.OrderStream[i].EnableVector.RegisterToolbar(userDataSet.OrderStream[i], firstNames.ShowToolbox.Width, firstNames.ShowToolbox.Height))
+				if (currentRequest.OrderStream[i].EnableVector.RegisterToolbar(currentRequest.OrderStream[i], firstNames.ShowToolbox.Width, firstNames.ShowToolbox.Height))
 				{
 					changed = (LineTableEditorAttribute.AllocateDockingPane(70405) != 0);
 					break;
@@ -184,27 +184,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (changed)
 			{
 				double allocateSymbol = firstNames.AllocateSymbol;
-				for (int j = LineTableEditorAttribute.AllocateDockingPane(70413); (j < userDataSet.OrderStream.Count); j += LineTableEditorAttribute.AllocateDockingPane(70425))
+				for (int j = LineTableEditorAttribute.AllocateDockingPane(70413); (j < currentRequest.OrderStream.Count); j += LineTableEditorAttribute.AllocateDockingPane(70425))
 				{
-					if ((userDataSet.OrderStream[j].ExitNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70417))
+					if ((currentRequest.OrderStream[j].ExitNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70417))
 					{
-						userDataSet.OrderStream[j].DisableFunction((userDataSet.OrderStream[j].EnableVector.HideQueue ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70421), allocateSymbol, userDataSet.OrderStream[j].EnableVector.ResolvePane.SortBuilder);
+						currentRequest.OrderStream[j].DisableFunction((currentRequest.OrderStream[j].EnableVector.HideQueue ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70421), allocateSymbol, currentRequest.OrderStream[j].EnableVector.ResolvePane.SortBuilder);
 					}
 				}
 			}
 			else
 			{
-				activeUri.FormatTreeNode.Post(nodeToken, userDataSet);
+				request.FormatTreeNode.Post(nodeToken, currentRequest);
 			}
 			return changed;
 		}
-		private void DeleteConfig(int[] activeUri, List<MenuItemAttribute> firstNames, int[] sessionToken, bool outputAvailable)
+		private void DeleteConfig(int[] pixels, List<MenuItemAttribute> items, int[] bounds, bool outputAvailable)
 		{
-			int offsetX = sessionToken[LineTableEditorAttribute.AllocateDockingPane(70429)];
-			int offsetY = sessionToken[LineTableEditorAttribute.AllocateDockingPane(70433)];
-			int width = sessionToken[LineTableEditorAttribute.AllocateDockingPane(70437)] - sessionToken[LineTableEditorAttribute.AllocateDockingPane(70441)];
-			int height = sessionToken[LineTableEditorAttribute.AllocateDockingPane(70445)] - sessionToken[LineTableEditorAttribute.AllocateDockingPane(70449)];
-			using (List<MenuItemAttribute>.Enumerator enumerator = firstNames.GetEnumerator())
+			int offsetX = bounds[LineTableEditorAttribute.AllocateDockingPane(70429)];
+			int offsetY = bounds[LineTableEditorAttribute.AllocateDockingPane(70433)];
+			int width = bounds[LineTableEditorAttribute.AllocateDockingPane(70437)] - bounds[LineTableEditorAttribute.AllocateDockingPane(70441)];
+			int height = bounds[LineTableEditorAttribute.AllocateDockingPane(70445)] - bounds[LineTableEditorAttribute.AllocateDockingPane(70449)];
+			using (List<MenuItemAttribute>.Enumerator enumerator = items.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -215,7 +215,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					int reduceVector = current.ReduceVector;
 					if (current.ExitNetwork)
 					{
-						current.DisposeProject(activeUri, closeXmlFile - offsetX, freeSolution - offsetY, width);
+						current.DisposeProject(pixels, closeXmlFile - offsetX, freeSolution - offsetY, width);
 					}
 					current.OrderEditor = ((outputAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(70453));
 				}
