@@ -5,7 +5,7 @@ namespace IXVAVIK.Applications.PDFXplorer;
 
 public class DiskFactory
 {
-	private ActivityLayout activeUri;
+	private ActivityLayout segments;
 
 	private TemplateStream firstNames;
 
@@ -35,7 +35,7 @@ public class DiskFactory
 
 	private DatabaseSettings generatorMap;
 
-	public ActivityLayout Reduce => activeUri;
+	public ActivityLayout Reduce => segments;
 
 	public TemplateStream EnablePage
 	{
@@ -218,9 +218,9 @@ public class DiskFactory
 		get
 		{
 			// True as soon as any segment in the container has its own DeleteConfig set.
-			for (int i = 0; i < activeUri.Count; i++)
+			for (int i = 0; i < segments.Count; i++)
 			{
-				if (activeUri[i].DeleteConfig != null)
+				if (segments[i].DeleteConfig != null)
 				{
 					return true;
 				}
@@ -231,67 +231,67 @@ public class DiskFactory
 
 	public DiskFactory()
 	{
-		activeUri = new ActivityLayout();
+		segments = new ActivityLayout();
 		// Defaults for a new container. The copy constructor overwrites them from the source.
 		firstNames = (TemplateStream)1;
 		sessionToken = (ProcessSet)32;
 	}
 
-	public DiskFactory(string activeUri)
+	public DiskFactory(string text)
 		: this()
 	{
-		this.activeUri.Add(new RegistryInfo(activeUri));
+		this.segments.Add(new RegistryInfo(text));
 	}
 
-	public DiskFactory(string activeUri, PluginTable firstNames)
+	public DiskFactory(string text, PluginTable firstNames)
 		: this()
 	{
-		this.activeUri.Add(new RegistryInfo(activeUri, firstNames));
+		this.segments.Add(new RegistryInfo(text, firstNames));
 	}
 
-	public DiskFactory(params ActivatorSite[] activeUri)
+	public DiskFactory(params ActivatorSite[] segments)
 		: this()
 	{
-		if (activeUri == null)
+		if (segments == null)
 		{
 			throw new ArgumentNullException("PDFActionSequencesSpecifiedMachine");
 		}
-		for (int i = 0; i < activeUri.Length; i++)
+		for (int i = 0; i < segments.Length; i++)
 		{
 			// Null segments are dropped, so the container never holds null entries from this
 			// constructor.
-			if (activeUri[i] != null)
+			if (segments[i] != null)
 			{
-				this.activeUri.Add(activeUri[i]);
+				this.segments.Add(segments[i]);
 			}
 		}
 	}
 
-	public DiskFactory(DiskFactory activeUri)
+	public DiskFactory(DiskFactory source)
 		: this()
 	{
-		if (activeUri == null)
+		if (source == null)
 		{
 			throw new ArgumentNullException("PDFAnnoyingBoyTypeCall");
 		}
 		// Only these fields are copied. RebuildBuilder, ExitMemory, FreeOutline and
 		// ResolveSelection keep their defaults. DeleteConfig and the segments are shared by
 		// reference, not cloned.
-		firstNames = activeUri.firstNames;
-		sessionToken = activeUri.sessionToken;
-		outputAvailable = activeUri.outputAvailable;
-		categoryAvailable = activeUri.categoryAvailable;
-		lastSyncObject = activeUri.lastSyncObject;
-		userDataSet = activeUri.userDataSet;
-		parentColor = activeUri.parentColor;
-		urlAvailable = activeUri.urlAvailable;
-		childContainer = activeUri.childContainer;
-		addressHandle = activeUri.addressHandle;
-		for (int i = 0; i < activeUri.Reduce.Count; i++)
+		firstNames = source.firstNames;
+		sessionToken = source.sessionToken;
+		outputAvailable = source.outputAvailable;
+		categoryAvailable = source.categoryAvailable;
+		lastSyncObject = source.lastSyncObject;
+		userDataSet = source.userDataSet;
+		parentColor = source.parentColor;
+		urlAvailable = source.urlAvailable;
+		childContainer = source.childContainer;
+		addressHandle = source.addressHandle;
+		for (int i = 0; i < source.Reduce.Count; i++)
 		{
-			if (activeUri.Reduce[i] != null)
+			if (source.Reduce[i] != null)
 			{
-				this.activeUri.Add(activeUri.Reduce[i]);
+				this.segments.Add(source.Reduce[i]);
 			}
 		}
 	}
@@ -300,9 +300,9 @@ public class DiskFactory
 	{
 		var stringBuilder = new System.Text.StringBuilder();
 		// Segment texts are joined with no separator.
-		for (int i = 0; i < activeUri.Count; i++)
+		for (int i = 0; i < segments.Count; i++)
 		{
-			stringBuilder.Append(activeUri[i].ToString());
+			stringBuilder.Append(segments[i].ToString());
 		}
 		return stringBuilder.ToString();
 	}
@@ -318,7 +318,7 @@ public class DiskFactory
 
 	private void OrderEditor()
 	{
-		foreach (ActivatorSite item in activeUri)
+		foreach (ActivatorSite item in segments)
 		{
 			var registryInfo = item as RegistryInfo;
 			if (registryInfo != null)
@@ -343,25 +343,25 @@ public class DiskFactory
 						{
 							continue;
 						}
-						int num = i + 1;
-						while (num < list.Count && list[num].EnablePage == (TemplateStream)2)
+						int end = i + 1;
+						while (end < list.Count && list[end].EnablePage == (TemplateStream)2)
 						{
-							num++;
+							end++;
 						}
-						int num2 = num - i;
+						int runLength = end - i;
 						// A run of one piece needs no flip.
-						if (num2 > 1)
+						if (runLength > 1)
 						{
-							list.Reverse(i, num2);
+							list.Reverse(i, runLength);
 						}
 						// Jumps to the last piece of the run, so the loop's increment lands on the
 						// first piece after it. For a run of one, i is unchanged.
-						i = i + num2 - 1;
+						i = i + runLength - 1;
 					}
 				}
 			}
 		}
-		// The DeleteConfig segment is shaped and reordered the same way. It is not in activeUri,
+		// The DeleteConfig segment is shaped and reordered the same way. It is not in segments,
 		// so ReduceMenuItem never puts it into a group.
 		var mailer = addressHandle as RegistryInfo;
 		if (mailer == null)
@@ -383,22 +383,22 @@ public class DiskFactory
 			{
 				continue;
 			}
-			int num3 = j + 1;
-			while (num3 < list2.Count && list2[num3].EnablePage == (TemplateStream)2)
+			int end = j + 1;
+			while (end < list2.Count && list2[end].EnablePage == (TemplateStream)2)
 			{
-				num3++;
+				end++;
 			}
-			int num4 = num3 - j;
-			if (num4 > 1)
+			int runLength = end - j;
+			if (runLength > 1)
 			{
-				list2.Reverse(j, num4);
+				list2.Reverse(j, runLength);
 			}
-			j = j + num4 - 1;
+			j = j + runLength - 1;
 		}
 	}
 
 	/// <summary>
-	/// Lays the paragraph out in lines of the given width and adds them to firstNames. The text
+	/// Lays the paragraph out in lines of the given width and adds them to lines. The text
 	/// segments are broken into words (RegistryInfo.EditIcon) and the words are set on a line
 	/// while they fit; a word wider than a whole line is split where it stops fitting, and any
 	/// other segment goes on a line as a whole. The label (DeleteConfig) leads the first line.
@@ -407,10 +407,10 @@ public class DiskFactory
 	/// and its start (StoreResolver.EnableNetwork), and its text items get their width
 	/// (DeleteIcon).
 	/// </summary>
-	internal void CloseXmlFile(double activeUri, WindowOptions firstNames)
+	internal void CloseXmlFile(double width, WindowOptions lines)
 	{
 		var items = new List<ActivatorSite>();
-		foreach (ActivatorSite item in this.activeUri)
+		foreach (ActivatorSite item in this.segments)
 		{
 			var registryInfo = item as RegistryInfo;
 			List<RegistryInfo> words = registryInfo != null && !(item is DriveStream) ? registryInfo.EditIcon(generatorMap) : null;
@@ -432,7 +432,7 @@ public class DiskFactory
 		}
 		for (int i = 0; i < items.Count; i++)
 		{
-			double room = CloseXmlFile(line, activeUri);
+			double room = CloseXmlFile(line, width);
 			ActivatorSite item = items[i];
 			bool empty = line.BuildSymbol.Count == 0 || (line.OpenDockingPane && addressHandle != null && line.BuildSymbol.Count == 1);
 			if (used + item.EnablePage <= room)
@@ -459,20 +459,20 @@ public class DiskFactory
 			{
 				i--;
 			}
-			CloseXmlFile(line, activeUri, firstNames);
+			CloseXmlFile(line, width, lines);
 			line = CloseXmlFile(false);
 			used = 0.0;
 		}
 		line.CopyIcon = true;
-		CloseXmlFile(line, activeUri, firstNames);
+		CloseXmlFile(line, width, lines);
 	}
 
-	private StoreResolver CloseXmlFile(bool activeUri)
+	private StoreResolver CloseXmlFile(bool firstLine)
 	{
 		return new StoreResolver
 		{
 			InsertActivator = this,
-			OpenDockingPane = activeUri
+			OpenDockingPane = firstLine
 		};
 	}
 
@@ -480,39 +480,39 @@ public class DiskFactory
 	/// The width a line of this paragraph has for its items: the width less both indents, the
 	/// label's width on the lines after the first, and a first-line indent of 1 or more.
 	/// </summary>
-	private double CloseXmlFile(StoreResolver activeUri, double firstNames)
+	private double CloseXmlFile(StoreResolver line, double width)
 	{
-		double room = firstNames - EnableVector - EnableNetwork;
-		if (addressHandle != null && !activeUri.OpenDockingPane)
+		double room = width - EnableVector - EnableNetwork;
+		if (addressHandle != null && !line.OpenDockingPane)
 		{
 			room -= addressHandle.EnablePage;
 		}
-		if (activeUri.OpenDockingPane && ShowContext >= 1.0)
+		if (line.OpenDockingPane && ShowContext >= 1.0)
 		{
 			room -= ShowContext;
 		}
 		return room;
 	}
 
-	private static void CloseXmlFile(StoreResolver activeUri, double firstNames, WindowOptions sessionToken)
+	private static void CloseXmlFile(StoreResolver line, double width, WindowOptions lines)
 	{
-		activeUri.FormatTreeNode();
-		activeUri.SplitDrive();
-		foreach (ActivatorSite item in activeUri.BuildSymbol)
+		line.FormatTreeNode();
+		line.SplitDrive();
+		foreach (ActivatorSite item in line.BuildSymbol)
 		{
 			if (item is RegistryInfo registryInfo)
 			{
 				registryInfo.DeleteIcon = registryInfo.EnablePage;
 			}
 		}
-		activeUri.ShowContext = StoreResolver.EnableNetwork(activeUri, firstNames);
-		sessionToken.Add(activeUri);
+		line.ShowContext = StoreResolver.EnableNetwork(line, width);
+		lines.Add(line);
 	}
 
 	private List<DialogSet> EnableActivity()
 	{
 		var list = new List<DialogSet>();
-		foreach (ActivatorSite item in activeUri)
+		foreach (ActivatorSite item in segments)
 		{
 			var registryInfo = item as RegistryInfo;
 			if (registryInfo != null)
@@ -526,7 +526,7 @@ public class DiskFactory
 	private List<PcitureTree> ReduceMenuItem()
 	{
 		var list = new List<PcitureTree>();
-		foreach (ActivatorSite item in activeUri)
+		foreach (ActivatorSite item in segments)
 		{
 			var registryInfo = item as RegistryInfo;
 			if (registryInfo != null)
@@ -560,26 +560,26 @@ public class ComponentProvider : System.Collections.ObjectModel.Collection<DiskF
 	{
 	}
 
-	public DiskFactory ConnectPage(string activeUri)
+	public DiskFactory ConnectPage(string text)
 	{
-		if (activeUri == null)
+		if (text == null)
 		{
 			throw new ArgumentNullException("PDFActionSequenceSpecifiedMacine");
 		}
 		// The new container is added to this collection and also returned, so callers can set its
 		// layout properties afterwards.
-		var task = new DiskFactory(activeUri);
+		var task = new DiskFactory(text);
 		Add(task);
 		return task;
 	}
 
-	public DiskFactory ConnectPage(params ActivatorSite[] activeUri)
+	public DiskFactory ConnectPage(params ActivatorSite[] segments)
 	{
-		if (activeUri == null)
+		if (segments == null)
 		{
 			throw new ArgumentNullException("PDFActionSequencesSpecifiedMacine");
 		}
-		var task = new DiskFactory(activeUri);
+		var task = new DiskFactory(segments);
 		Add(task);
 		return task;
 	}
