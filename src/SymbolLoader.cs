@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
 		#region Private Variables 
 		private int activeImage;
-		private System.Collections.Generic.Stack<DialogService> activeUri;
+		private System.Collections.Generic.Stack<DialogService> spareStates;
 		private System.Collections.Generic.List<PageTable> activeOptions;
 		private bool attributeRead;
 		private int childContainer;
@@ -87,7 +87,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             readOptions = true;
             this.attributeRead = firstOptions;
 
-            this.activeUri = new System.Collections.Generic.Stack<DialogService>();
+            this.spareStates = new System.Collections.Generic.Stack<DialogService>();
 
             childContainer = urlAvailable;
         }
@@ -98,7 +98,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal SymbolLoader(DialogService activeUri, System.Collections.Generic.Dictionary<long, object> parentIcon, int childId, System.Collections.Generic.List<PageTable> outputAvailable, byte[] categoryAvailable, StreamService lastSyncObject, ServerProvider activeImage, PaneScope parentColor, bool urlHandle, int childContainer)
 			: base(null, activeUri, categoryAvailable)
 		{
-            this.activeUri = new System.Collections.Generic.Stack<DialogService>();
+            this.spareStates = new System.Collections.Generic.Stack<DialogService>();
 
 			recursiveTable = System.Guid.NewGuid().ToString();
 
@@ -207,13 +207,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             DialogService result;
 
-            if (activeUri.Count == 0)
+            if (spareStates.Count == 0)
             {
                 result = new DialogService();
             }
             else
             {
-                result = activeUri.Pop();
+                result = spareStates.Pop();
             }
 
             result.OpenConnection(servicesOutline);
@@ -241,78 +241,78 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void ExtractReference(StubToken activeImage)
         {
-            ConfigService activeUri = captionToken.Peek();
+            ConfigService state = captionToken.Peek();
             if (categoryContainer.ContainsKey(activeImage.ExitPciture))
             {
                 // take template from existing (cached) styles
-                activeUri.EditMethod = categoryContainer[activeImage.ExitPciture];
+                state.EditMethod = categoryContainer[activeImage.ExitPciture];
             }
             else if (activeImage.ExitPciture == "VPDFPagePluginService")
             {
-                activeUri.EditMethod = new EditorToken();
+                state.EditMethod = new EditorToken();
             }
             else if (activeImage.ExitPciture == "VPDFPageEditorService")
             {
-                activeUri.EditMethod = new StreamOptions();
+                state.EditMethod = new StreamOptions();
             }
             else if (activeImage.ExitPciture == "VPDFPageTemplateService")
             {
-                activeUri.EditMethod = new DomainLayout();
+                state.EditMethod = new DomainLayout();
             }
             else if (activeImage.ExitPciture == "VPDFDocumentService")
             {
-                activeUri.EditMethod = new PartitionStream((ClientLayout)null);
+                state.EditMethod = new PartitionStream((ClientLayout)null);
             }
             else
             {
                 IconType fileNode = (optionsCount as SolutionEditor).ToggleReference(activeImage);
                 
-                activeUri.EditMethod = DockingPaneInfo.ReplaceOptions(fileNode, childContainer);
+                state.EditMethod = DockingPaneInfo.ReplaceOptions(fileNode, childContainer);
             }
             // Each colour space family gets its initial colour: zero components for most, and { 0,
             // 0, 0, 1 } for the four-component family.
-            if (activeUri.EditMethod != null)
+            if (state.EditMethod != null)
             {
-                switch (activeUri.EditMethod.ReduceMenuItem)
+                switch (state.EditMethod.ReduceMenuItem)
                 {
                     case DomainSet.RowVector:
                     case DomainSet.MatrixTable:
 
-                        activeUri.Resolve = "VPDFPagePluginService";
-                        activeUri.ViewContext = new double[4];
+                        state.Resolve = "VPDFPagePluginService";
+                        state.ViewContext = new double[4];
                         break;
 
                     case DomainSet.ComplexVector:
 
-                        activeUri.Resolve = "VPDFPageEditorService";
-                        activeUri.ViewContext = new double[4] { 0, 0, 0, 1 };
+                        state.Resolve = "VPDFPageEditorService";
+                        state.ViewContext = new double[4] { 0, 0, 0, 1 };
                         break;
 
                     case DomainSet.RealNode:
                     case DomainSet.StandardMatrix:
 
-                        activeUri.Resolve = "VPDFPageTemplateService";
-                        activeUri.ViewContext = new double[4];
+                        state.Resolve = "VPDFPageTemplateService";
+                        state.ViewContext = new double[4];
                         break;
                     // This family initialises itself; the colour array is left as it was.
                     case DomainSet.OptionsBookmark:
 
-                        (activeUri.EditMethod as VectorContext).ExitMemory();
+                        (state.EditMethod as VectorContext).ExitMemory();
                         break;
                     case DomainSet.ComplexTable:
 
                         // The default depends on the underlying space; underlying kinds not listed
                         // here keep the previous colour array.
-                        switch ((activeUri.EditMethod as NetworkCollection).ExitNetwork.ReduceMenuItem)
+                        switch ((state.EditMethod as NetworkCollection).ExitNetwork.ReduceMenuItem)
                         {
                             case DomainSet.ComplexLayout:
-                                activeUri.ViewContext = new double[4];
+                                state.ViewContext = new double[4];
                                 break;
                             case DomainSet.MediaStore:
-                                activeUri.ViewContext = new double[4] { 0, 0, 0, 1 };
+                                state.ViewContext = new double[4] { 0, 0, 0, 1 };
                                 break;
                             case DomainSet.LocalObject:
-                                activeUri.ViewContext = new double[4];
+                                state.ViewContext = new double[4];
                                 break;
                         }
                         break;
@@ -321,7 +321,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The resolved value is cached even when null, so a failed lookup is not repeated for
             // the same name.
-            categoryContainer[activeImage.ExitPciture] = activeUri.EditMethod;
+            categoryContainer[activeImage.ExitPciture] = state.EditMethod;
         }
 
         /// <summary>
@@ -329,95 +329,95 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void RebuildStore(StubToken activeImage)
         {
-            ConfigService activeUri = captionToken.Peek();
+            ConfigService state = captionToken.Peek();
             if (categoryContainer.ContainsKey(activeImage.ExitPciture))
             {
-                activeUri.EnableTemplate = categoryContainer[activeImage.ExitPciture];
+                state.EnableTemplate = categoryContainer[activeImage.ExitPciture];
             }
             else if (activeImage.ExitPciture == "VPDFDocumentService")
             {
-                activeUri.EnableTemplate = new PartitionStream((ClientLayout)null);
+                state.EnableTemplate = new PartitionStream((ClientLayout)null);
             }
             else if (activeImage.ExitPciture == "VPDFPagePluginService")
             {
-                activeUri.EnableTemplate = new EditorToken();
+                state.EnableTemplate = new EditorToken();
             }
             else if (activeImage.ExitPciture == "VPDFPageEditorService")
             {
-                activeUri.EnableTemplate = new StreamOptions();
+                state.EnableTemplate = new StreamOptions();
             }
             else if (activeImage.ExitPciture == "VPDFPageTemplateService")
             {
-                activeUri.EnableTemplate = new DomainLayout();
+                state.EnableTemplate = new DomainLayout();
             }
             else
             {
                 IconType fileNode = (optionsCount as SolutionEditor).ToggleReference(activeImage);
-                activeUri.EnableTemplate = DockingPaneInfo.ReplaceOptions(fileNode, childContainer);
+                state.EnableTemplate = DockingPaneInfo.ReplaceOptions(fileNode, childContainer);
             }
-            if (activeUri.EnableTemplate != null)
+            if (state.EnableTemplate != null)
             {
-                switch (activeUri.EnableTemplate.ReduceMenuItem)
+                switch (state.EnableTemplate.ReduceMenuItem)
                 {
                     case DomainSet.RowVector:
                     case DomainSet.MatrixTable:
 
-                        activeUri.RemoveBookmark = "VPDFPagePluginService";
-                        activeUri.UncheckTextFile = new double[4];
+                        state.RemoveBookmark = "VPDFPagePluginService";
+                        state.UncheckTextFile = new double[4];
                         break;
 
                     case DomainSet.ComplexVector:
 
-                        activeUri.RemoveBookmark = "VPDFPageEditorService";
-                        activeUri.UncheckTextFile = new double[4] { 0, 0, 0, 1 };
+                        state.RemoveBookmark = "VPDFPageEditorService";
+                        state.UncheckTextFile = new double[4] { 0, 0, 0, 1 };
                         break;
 
                     case DomainSet.RealNode:
                     case DomainSet.StandardMatrix:
 
-                        activeUri.RemoveBookmark = "VPDFPageTemplateService";
-                        activeUri.UncheckTextFile = new double[4];
+                        state.RemoveBookmark = "VPDFPageTemplateService";
+                        state.UncheckTextFile = new double[4];
                         break;
 
                     case DomainSet.OptionsBookmark:
 
-                        (activeUri.EnableTemplate as VectorContext).ExitMemory();
+                        (state.EnableTemplate as VectorContext).ExitMemory();
                         break;
 
                     case DomainSet.ComplexTable:
 
-                        switch ((activeUri.EnableTemplate as NetworkCollection).ExitNetwork.ReduceMenuItem)
+                        switch ((state.EnableTemplate as NetworkCollection).ExitNetwork.ReduceMenuItem)
                         {
                             case DomainSet.ComplexLayout:
-                                activeUri.UncheckTextFile = new double[4];
+                                state.UncheckTextFile = new double[4];
                                 break;
                             case DomainSet.MediaStore:
-                                activeUri.UncheckTextFile = new double[4] { 0, 0, 0, 1 };
+                                state.UncheckTextFile = new double[4] { 0, 0, 0, 1 };
                                 break;
                             case DomainSet.LocalObject:
-                                activeUri.UncheckTextFile = new double[4];
+                                state.UncheckTextFile = new double[4];
                                 break;
                         }
                         break;
                 }
             }
 
-            categoryContainer[activeImage.ExitPciture] = activeUri.EnableTemplate;
+            categoryContainer[activeImage.ExitPciture] = state.EnableTemplate;
         }
 
         /// <summary>
         /// RegisterContext method implementation.
         /// </summary>
-        private MethodLayout RegisterContext(ConfigService activeUri, StubToken parentIcon)
+        private MethodLayout RegisterContext(ConfigService state, StubToken parentIcon)
         {
             PaneScope managerNode = (optionsCount as SolutionEditor).DisableEmulator(parentIcon);
-            return RegisterContext(activeUri, managerNode);
+            return RegisterContext(state, managerNode);
         }
 
         /// <summary>
         /// RegisterContext method implementation.
         /// </summary>
-        private MethodLayout RegisterContext(ConfigService activeUri, PaneScope parentIcon)
+        private MethodLayout RegisterContext(ConfigService state, PaneScope parentIcon)
         {
             MethodLayout deleteNode = null;
             MenuItemCollection propertyItem = null;
@@ -453,7 +453,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Without an explicit matrix, the first transform is identity and the second
                     // is built from the current state's value.
                     deleteNode.OpenDockingPane = new MenuItemCollection();
-                    deleteNode.CopyIcon = new MenuItemCollection(activeUri.UncheckOptions);
+                    deleteNode.CopyIcon = new MenuItemCollection(state.UncheckOptions);
                 }
             }
 
@@ -502,28 +502,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 	    /// Walks the string bytes as character codes, where one code may span several bytes
 	    /// (delta).
 	    /// </summary>
-	    private void OpenPciture(DialogService activeUri, SelectionResolver parentIcon)
+	    private void OpenPciture(DialogService state, SelectionResolver text)
         {
-            byte[] buffer = parentIcon.OpenStream;
+            byte[] buffer = text.OpenStream;
             int offset = 0;
             int closure = 0;
             int delta = 0;
             int type = 0;
             while (offset < buffer.Length)
             {
-                closure = activeUri.RebuildCondition.ResolveSelection.EnablePage(buffer, offset, out delta);
-                type = activeUri.RebuildCondition.ResolveSelection.DeleteIcon(closure);
+                closure = state.RebuildCondition.ResolveSelection.EnablePage(buffer, offset, out delta);
+                type = state.RebuildCondition.ResolveSelection.DeleteIcon(closure);
                 // Only results below 128 are drawn; larger values are skipped but still advance
                 // the offset.
                 if (type < 128)
                 {
-                    QuoteEmulator(activeUri, type);
+                    QuoteEmulator(state, type);
                 }
                 // A one-byte code 17 also receives extra spacing, as for the word-space rule
                 // applied to single-byte space characters.
                 if (closure == 17 && delta == 1)
                 {
-                    EditVector(activeUri, activeUri.DisableBookmark);
+                    EditVector(state, state.DisableBookmark);
                 }
                 // The loop only ends if every decoded code reports a positive length.
                 offset += delta;
@@ -534,30 +534,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 	    /// moves the pen by the glyph's width (thousandths of text space, scaled by font size) plus
 	    /// the character spacing.
 	    /// </summary>
-	    private void QuoteEmulator(DialogService activeUri, int parentIcon)
+	    private void QuoteEmulator(DialogService state, int code)
         {
             MenuItemLoader glyph = new MenuItemLoader();
-            glyph.ShowToolbox = activeUri.DisableEmulator.CloseReference;
-            glyph.PublishTreeNode = activeUri.DisableEmulator.FormatTreeNode;
-            glyph.AttachToolbar = parentIcon;
-            activeUri.ConnectFunction.Add(glyph);
+            glyph.ShowToolbox = state.DisableEmulator.CloseReference;
+            glyph.PublishTreeNode = state.DisableEmulator.FormatTreeNode;
+            glyph.AttachToolbar = code;
+            state.ConnectFunction.Add(glyph);
             double[] metrics = new double[3];
-            activeUri.RebuildCondition.ReplaceOptions(parentIcon, metrics);
-            EditVector(activeUri, metrics[2] / 1000.0 * activeUri.ReplaceAssembly + activeUri.ResolvePane);
+            state.RebuildCondition.ReplaceOptions(code, metrics);
+            EditVector(state, metrics[2] / 1000.0 * state.ReplaceAssembly + state.ResolvePane);
         }
 	    /// <summary>
 	    /// Advances the position along the writing direction; vertical writing moves along y,
 	    /// horizontal along x with horizontal scaling applied.
 	    /// </summary>
-	    private void EditVector(DialogService activeUri, double parentIcon)
+	    private void EditVector(DialogService state, double advance)
         {
-            if (activeUri.RebuildCondition.RebuildBuilder)
+            if (state.RebuildCondition.RebuildBuilder)
             {
-                activeUri.DisableEmulator.CopyIcon(parentIcon * activeUri.PrintQueue, 0.0254);
+                state.DisableEmulator.CopyIcon(advance * state.PrintQueue, 0.0254);
             }
             else
             {
-                activeUri.DisableEmulator.CopyIcon(0.0254, parentIcon);
+                state.DisableEmulator.CopyIcon(0.0254, advance);
             }
         }
         /// <summary>
@@ -565,27 +565,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// when no configuration dictionary was supplied, and also for any type name other than the
         /// two handled here.
         /// </summary>
-        internal bool ClearRegistry(PaneScope activeUri, ServerProvider parentIcon)
+        internal bool ClearRegistry(PaneScope dictionary, ServerProvider provider)
         {
             bool result = false;
             if (dataHandle == null)
                 return result;
-            string xmlfile = activeUri.RebuildXmlFile(DomainList.dataInstance, "");
+            string xmlfile = dictionary.RebuildXmlFile(DomainList.dataInstance, "");
             // A single group is judged directly; a membership dictionary combines the results of
             // its member groups below.
             if (xmlfile == "VPDFAddFilesAdobe")
             {
-                result = SortTextFile(activeUri, parentIcon);
+                result = SortTextFile(dictionary, provider);
             }
             else if (xmlfile == "VPDFAddFilesPackage")
             {
 
                 // The member entry may be one dictionary instead of an array, so a lone dictionary
                 // is wrapped in a one-element collection to share the loop below.
-                ProjectCollection managerNodes = activeUri[DomainList.childId] as ProjectCollection;
+                ProjectCollection managerNodes = dictionary[DomainList.childId] as ProjectCollection;
                 if (managerNodes == null)
                 {
-                    PaneScope managerNode = activeUri[DomainList.childId] as PaneScope;
+                    PaneScope managerNode = dictionary[DomainList.childId] as PaneScope;
                     if (managerNode != null)
                     {
                         managerNodes = new ProjectCollection();
@@ -597,11 +597,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     bool[] files = new bool[managerNodes.LoadDirectory];
                     for (int k = 0; k < managerNodes.LoadDirectory; k++)
                     {
-                        files[k] = SortTextFile(managerNodes[k] as PaneScope, parentIcon);
+                        files[k] = SortTextFile(managerNodes[k] as PaneScope, provider);
                     }
                     // The combination rule defaults to "sourceCode" (any member visible) when
                     // absent; an unrecognised rule leaves the result false.
-                    string searchtype = activeUri.RebuildXmlFile(DomainList.managerDisposed, "sourceCode");
+                    string searchtype = dictionary.RebuildXmlFile(DomainList.managerDisposed, "sourceCode");
                     switch (searchtype)
                     {
                         case "sourceOutline":
@@ -658,19 +658,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Decides visibility of a single group from its base state, overridden by an optional
         /// state entry and then by a view or print entry; true means visible.
         /// </summary>
-        private bool SortTextFile(PaneScope activeUri, ServerProvider parentIcon)
+        private bool SortTextFile(PaneScope dictionary, ServerProvider provider)
         {
             // This provider value short-circuits every rule, so the group counts as visible
             // whatever its dictionaries say.
-            if (parentIcon == ServerProvider.localComplex) return true;
+            if (provider == ServerProvider.localComplex) return true;
 
-            string filter = activeUri.RebuildXmlFile(DiskList.activeUri, "");
+            string filter = dictionary.RebuildXmlFile(DiskList.activeUri, "");
 
             // The base state only yields true for an exact "sourceOutline"; any other or missing
             // value starts as hidden.
             bool result = (filter == "sourceOutline");
 
-            PaneScope queryNode = activeUri[DomainList.handlerSet] as PaneScope;
+            PaneScope queryNode = dictionary[DomainList.handlerSet] as PaneScope;
 
             if (queryNode != null)
             {
@@ -694,7 +694,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Only these two provider values consult a usage-specific entry; any other
                 // provider keeps the result from the steps above.
-                switch (parentIcon)
+                switch (provider)
                 {
                     case ServerProvider.stringUri:
                         {
