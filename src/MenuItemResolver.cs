@@ -7,26 +7,26 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal struct MenuItemResolver
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int activeUri;
+        private int x;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int firstNames;
+        private int y;
 
-        public MenuItemResolver(int activeUri, int firstNames)
+        public MenuItemResolver(int x, int y)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
+            this.x = x;
+            this.y = y;
         }
 
         internal int X
         {
-            get { return this.activeUri; }
-            set { this.activeUri = value; }
+            get { return this.x; }
+            set { this.x = value; }
         }
 
         internal int Y
         {
-            get { return this.firstNames; }
-            set { this.firstNames = value; }
+            get { return this.y; }
+            set { this.y = value; }
         }
     }
 }

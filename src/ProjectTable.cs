@@ -11,9 +11,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Origin first, then size; the bounds rectangle is built from these four values.
         /// </summary>
-        internal ProjectTable(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal ProjectTable(int x, int y, int width, int height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
 
         /// <summary>

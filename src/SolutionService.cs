@@ -14,24 +14,24 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// </summary>
         private object activeUri;
 
-        public SolutionService(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(93618), LineTableEditorAttribute.AllocateDockingPane(93622), activeUri, firstNames) {
+        public SolutionService(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(93618), LineTableEditorAttribute.AllocateDockingPane(93622), width, height) {
         }
 
         public SolutionService() : this(LineTableEditorAttribute.AllocateDockingPane(93626), LineTableEditorAttribute.AllocateDockingPane(93630), LineTableEditorAttribute.AllocateDockingPane(93634), LineTableEditorAttribute.AllocateDockingPane(93638)) {
         }
 
-        internal SolutionService(int activeUri, int firstNames, int sessionToken, int outputAvailable) : this((T0[])null, activeUri, firstNames, sessionToken, outputAvailable) {
+        internal SolutionService(int x, int y, int width, int height) : this((T0[])null, x, y, width, height) {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public SolutionService(T0[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
+        public SolutionService(T0[] pixels, int x, int y, int width, int height) {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(93642) != 0;
             if (typeof(T0) == typeof(byte)) {
-                generatorMap = new PluginList(firstNames, sessionToken, outputAvailable, categoryAvailable);
+                generatorMap = new PluginList(x, y, width, height);
                 this.activeUri = ((object)generatorMap as PluginList).LoadDirectory;
             } else if (typeof(T0) == typeof(int)) {
-                int[] localLoadDirectory = (object)activeUri as int[];
-                generatorMap = new MethodHelper(localLoadDirectory, firstNames, sessionToken, outputAvailable, categoryAvailable);
+                int[] localLoadDirectory = (object)pixels as int[];
+                generatorMap = new MethodHelper(localLoadDirectory, x, y, width, height);
                 this.activeUri = ((object)generatorMap as MethodHelper).LoadDirectory;
             } else {
                 throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(374894));
