@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         ToolboxHelper colorCount;
         RegistryContext lockInstance;
 
-        internal FunctionResolver(TreeNodeContext activeUri, ToolboxHelper firstNames, RegistryContext sessionToken) : base(activeUri)
+        internal FunctionResolver(TreeNodeContext viewer, ToolboxHelper firstNames, RegistryContext sessionToken) : base(viewer)
         {
             colorCount = firstNames;
             lockInstance = sessionToken;
@@ -95,9 +95,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (idEnabled != null)
             {
-                Point firstNames = new Point(activeColor.CheckRegistry, activeColor.RebuildXmlFile);
-                idEnabled.RebuildCondition(activeColor, firstNames, MouseButtons.None);
-                idEnabled.ToggleReference(activeColor, firstNames, MouseButtons.None);
+                Point origin = new Point(activeColor.CheckRegistry, activeColor.RebuildXmlFile);
+                idEnabled.RebuildCondition(activeColor, origin, MouseButtons.None);
+                idEnabled.ToggleReference(activeColor, origin, MouseButtons.None);
                 idEnabled.Dispose();
             }
         }

@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// When FreeWindow is set its kind picks between jumping to a target, opening another file
         /// at a page, or opening an address; without it the ExitAspect target is used.
         /// </summary>
-        internal void RebuildXmlFile(TreeNodeContext activeUri)
+        internal void RebuildXmlFile(TreeNodeContext viewer)
         {
             if (valuesEnabled.FreeWindow != null)
             {
@@ -84,7 +84,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (kind == LineTableEditorAttribute.AllocateDockingPane(80598))
                 {
                     PageDesigner pd = valuesEnabled.FreeWindow as PageDesigner;
-                    DeleteRegistry(activeUri, pd.DeleteIcon);
+                    DeleteRegistry(viewer, pd.DeleteIcon);
                 }
                 else if (kind == LineTableEditorAttribute.AllocateDockingPane(80602))
                 {
@@ -97,9 +97,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // current document.
                         if (System.IO.File.Exists(ld.ShowContext))
                         {
-                            activeUri.LoadAction.EnablePage();
-                            activeUri.ReduceOutline = key;
-                            activeUri.LoadAction.Reduce(new MethodFactory(ld.ShowContext));
+                            viewer.LoadAction.EnablePage();
+                            viewer.ReduceOutline = key;
+                            viewer.LoadAction.Reduce(new MethodFactory(ld.ShowContext));
                         }
                     }
                 }
@@ -125,7 +125,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                DeleteRegistry(activeUri, valuesEnabled.ExitAspect);
+                DeleteRegistry(viewer, valuesEnabled.ExitAspect);
             }
         }
 
@@ -134,35 +134,35 @@ namespace IXVAVIK.Applications.PDFXplorer
             return target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps || target.Scheme == Uri.UriSchemeMailto;
         }
 
-        private void DeleteRegistry(TreeNodeContext activeUri, PaneQueue firstNames)
+        private void DeleteRegistry(TreeNodeContext viewer, PaneQueue target)
         {
-            if (firstNames != null)
+            if (target != null)
             {
                 // A named target is resolved in the open document's table; an unknown name leaves
                 // nothing to go to.
-                CommandEventArgs pp = firstNames as CommandEventArgs;
+                CommandEventArgs pp = target as CommandEventArgs;
                 if (pp != null)
                 {
-                    firstNames = activeUri.LoadAction.OrderStream.LoadDirectory[pp.FormatTreeNode];
-                    if (firstNames != null)
+                    target = viewer.LoadAction.OrderStream.LoadDirectory[pp.FormatTreeNode];
+                    if (target != null)
                     {
-                        firstNames = (firstNames as CommandEventArgs).OrderStream;
+                        target = (target as CommandEventArgs).OrderStream;
                     }
                 }
             }
 
-            if (firstNames != null)
+            if (target != null)
             {
                 int index = LineTableEditorAttribute.AllocateDockingPane(80610);
 
-                PartitionSettings pdad = firstNames as PartitionSettings;
+                PartitionSettings pdad = target as PartitionSettings;
                 if (pdad != null)
                 {
-                    index = activeUri.LoadAction.OrderStream.SaveDevice.IndexOf(pdad.CopyIcon);
+                    index = viewer.LoadAction.OrderStream.SaveDevice.IndexOf(pdad.CopyIcon);
                 }
                 else
                 {
-                    ActivatorHelper cint = firstNames as ActivatorHelper;
+                    ActivatorHelper cint = target as ActivatorHelper;
                     if (cint != null)
                     {
                         index = cint.InsertActivator;
@@ -171,9 +171,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // The page index is applied only when it lies within the document's SaveDevice
                 // count.
-                if (index < LineTableEditorAttribute.AllocateDockingPane(80614) ? LineTableEditorAttribute.AllocateDockingPane(80618) != 0 : index < activeUri.LoadAction.OrderStream.SaveDevice.Count)
+                if (index < LineTableEditorAttribute.AllocateDockingPane(80614) ? LineTableEditorAttribute.AllocateDockingPane(80618) != 0 : index < viewer.LoadAction.OrderStream.SaveDevice.Count)
                 {
-                    activeUri.ReduceOutline = index;
+                    viewer.ReduceOutline = index;
                 }
             }
         }

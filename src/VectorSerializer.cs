@@ -30,21 +30,21 @@ namespace IXVAVIK.Applications.PDFXplorer
       }
     }
 
-    private bool BuildAssembly(PaneHelper activeUri)
+    private bool BuildAssembly(PaneHelper entry)
     {
       // Types 0 and 4 get processing; any other type counts as handled with nothing done.
-      switch (activeUri.BuildToolbox)
+      switch (entry.BuildToolbox)
       {
         case 0:
-          return this.AllocateSymbol(activeUri);
+          return this.AllocateSymbol(entry);
         case 4:
-          return this.ShowToolbox(activeUri);
+          return this.ShowToolbox(entry);
         default:
           return true;
       }
     }
 
-    private bool AllocateSymbol(PaneHelper activeUri)
+    private bool AllocateSymbol(PaneHelper entry)
     {
       // Compares the EnableActivity flag as 0 or 1 against a looked-up value; on a match the entry
       // is reported as not handled.
@@ -53,11 +53,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         return false;
       }
       // Entries with ExitOptions set are skipped but still reported as handled.
-      if (activeUri.ExitOptions)
+      if (entry.ExitOptions)
       {
         return true;
       }
-      new PackageList(activeUri, activeUri.LoadPane).AllocateDockingPane(this.firstNames, this.sessionToken, this.activeUri.ReduceVector, this.outputAvailable != 0);
+      new PackageList(entry, entry.LoadPane).AllocateDockingPane(this.firstNames, this.sessionToken, this.activeUri.ReduceVector, this.outputAvailable != 0);
       return true;
     }
 
@@ -65,9 +65,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// A type 4 entry carries no data beyond the kerning pairs PaneHelper reads for every entry,
     /// so it goes through the same pair walk, with the same checks, as type 0.
     /// </summary>
-    private bool ShowToolbox(PaneHelper activeUri)
+    private bool ShowToolbox(PaneHelper entry)
     {
-      return this.AllocateSymbol(activeUri);
+      return this.AllocateSymbol(entry);
     }
   }
 }
