@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class FormList
     {
-        private byte[] activeUri;
-        private DatabaseProvider firstNames;
-        private double[] sessionToken;
+        private byte[] buffer;
+        private DatabaseProvider font;
+        private double[] storage;
         /// <summary>
         /// Upper bound on nested subroutine calls. Both call paths check it before recursing, so a
         /// program that calls itself stops at this depth instead of overflowing the stack.
@@ -33,13 +33,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Keeps the font provider for glyph, subroutine and storage lookups. The two arrays get
         /// fixed lengths here and are never resized. Storage reads and writes check against
-        /// sessionToken.Length.
+        /// storage.Length.
         /// </summary>
-        internal FormList(DatabaseProvider activeUri)
+        internal FormList(DatabaseProvider font)
         {
-            this.firstNames = activeUri;
-            this.activeUri = new byte[LineTableEditorAttribute.AllocateDockingPane(122602)];
-            this.sessionToken = new double[LineTableEditorAttribute.AllocateDockingPane(122606)];
+            this.font = font;
+            this.buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(122602)];
+            this.storage = new double[LineTableEditorAttribute.AllocateDockingPane(122606)];
         }
 
         /// <summary>
@@ -47,62 +47,62 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// When the index cannot be resolved, or when interpretation throws, it comes back with an
         /// empty ListImage rather than as a failure.
         /// </summary>
-        internal Client DisconnectFile(int activeUri, StreamService firstNames)
+        internal Client DisconnectFile(int glyphIndex, StreamService builder)
         {
             Client client = new Client();
             // This branch runs only when the font carries a secondary index mapping. In that case
             // a glyph index above the threshold is remapped before lookup, and a remap result
             // equal to the sentinel means "no glyph". Without such a mapping, an index outside
             // ShowPath ends the call early.
-            if ((byte)((int)this.firstNames.QuoteEmulator.childValues == LineTableEditorAttribute.AllocateDockingPane(121354) ? LineTableEditorAttribute.AllocateDockingPane(121358) : this.firstNames.SortTextFile.sessionToken != null ? 1 : 0) != 0)
+            if ((byte)((int)this.font.QuoteEmulator.childValues == LineTableEditorAttribute.AllocateDockingPane(121354) ? LineTableEditorAttribute.AllocateDockingPane(121358) : this.font.SortTextFile.sessionToken != null ? 1 : 0) != 0)
             {
-                if ((uint)activeUri > (uint)LineTableEditorAttribute.AllocateDockingPane(121362))
+                if ((uint)glyphIndex > (uint)LineTableEditorAttribute.AllocateDockingPane(121362))
                 {
-                    activeUri = this.firstNames.SortTextFile.FormatNetwork((ushort)activeUri);
-                    if (activeUri == LineTableEditorAttribute.AllocateDockingPane(121366))
+                    glyphIndex = this.font.SortTextFile.FormatNetwork((ushort)glyphIndex);
+                    if (glyphIndex == LineTableEditorAttribute.AllocateDockingPane(121366))
                         return client;
                 }
             }
-            else if ((activeUri < this.firstNames.ShowPath ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121370))
+            else if ((glyphIndex < this.font.ShowPath ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121370))
                 return client;
             // A null program means the glyph has no drawing data. The method then returns the
             // empty Client instead of throwing.
-            byte[] numArray = this.firstNames.OpenStream(activeUri);
-            if (numArray != null)
+            byte[] program = this.font.OpenStream(glyphIndex);
+            if (program != null)
             {
                 // Per-glyph value taken from the provider and passed down to every nested
                 // interpretation, including subroutine and accent calls, so all of them resolve
                 // against the same context.
-                int num = this.firstNames.EnableForm(activeUri);
+                int num = this.font.EnableForm(glyphIndex);
                 // Running count used by the hint operators. It starts fresh for each glyph.
                 // Subroutines and accent parts share it by reference, so hint counts carry across
                 // call boundaries inside one glyph.
-                int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(121374);
-                QueueStream sessionToken = new QueueStream();
+                int hintCount = LineTableEditorAttribute.AllocateDockingPane(121374);
+                QueueStream stack = new QueueStream();
                 // Resets the output builder before drawing. This must come before interpretation,
                 // or segments from the previous glyph would leak into this one.
-                firstNames.EnableVector();
+                builder.EnableVector();
                 try
                 {
                     // Any exception thrown while interpreting is swallowed by the empty catch
                     // below. A malformed glyph therefore produces a Client with no image and does
                     // not break the explorer.
-                    this.FormatNetwork(numArray, num, sessionToken, ref outputAvailable, firstNames);
+                    this.FormatNetwork(program, num, stack, ref hintCount, builder);
                     // The default font matrix comes from the top-level font data. A sub-font may
                     // override it below.
-                    MenuItemCollection hideOption = this.firstNames.QuoteEmulator.fontCollection;
+                    MenuItemCollection hideOption = this.font.QuoteEmulator.fontCollection;
                     // Only the first sub-font entry is consulted, and only when it exists and
                     // carries its own matrix.
-                    if ((byte)(this.firstNames.ClearRegistry == null ? LineTableEditorAttribute.AllocateDockingPane(121382) : this.firstNames.ClearRegistry.Count > LineTableEditorAttribute.AllocateDockingPane(121378) ? 1 : 0) != 0)
+                    if ((byte)(this.font.ClearRegistry == null ? LineTableEditorAttribute.AllocateDockingPane(121382) : this.font.ClearRegistry.Count > LineTableEditorAttribute.AllocateDockingPane(121378) ? 1 : 0) != 0)
                     {
-                        EmulatorCollection clearRegistry = this.firstNames.ClearRegistry[LineTableEditorAttribute.AllocateDockingPane(121386)];
+                        EmulatorCollection clearRegistry = this.font.ClearRegistry[LineTableEditorAttribute.AllocateDockingPane(121386)];
                         if ((byte)(clearRegistry == null ? LineTableEditorAttribute.AllocateDockingPane(121390) : clearRegistry.fontCollection != null ? 1 : 0) != 0)
                         {
                             // When this flag is set, the sub-font matrix is combined with the
                             // top-level one on a copy. The shared top-level collection is
                             // therefore never changed in place. Otherwise the sub-font matrix
                             // replaces it outright.
-                            if (this.firstNames.QuoteEmulator.messageID)
+                            if (this.font.QuoteEmulator.messageID)
                             {
                                 hideOption = new MenuItemCollection(hideOption);
                                 hideOption.OpenDockingPane(clearRegistry.fontCollection);
@@ -114,8 +114,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // A fresh copy is handed to the builder, so later changes made through the
                     // builder cannot reach the font's stored matrix.
                     MenuItemCollection fontCollection = new MenuItemCollection(hideOption);
-                    firstNames.DisposeProject(fontCollection);
-                    client.ListImage.Add(firstNames.ReduceMenuItem());
+                    builder.DisposeProject(fontCollection);
+                    client.ListImage.Add(builder.ReduceMenuItem());
                 }
                 catch
                 {
@@ -131,42 +131,42 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// more. Nested programs reuse this method recursively with the same stack, width flag and
         /// hint count.
         /// </summary>
-        private void FormatNetwork(byte[] activeUri, int firstNames, QueueStream sessionToken, ref int outputAvailable, StreamService categoryAvailable)
+        private void FormatNetwork(byte[] program, int firstNames, QueueStream stack, ref int hintCount, StreamService builder)
         {
             // Becomes false after the first stack-clearing operator has had the chance to drop a
             // leading extra operand. That leading operand may appear only once per glyph. It is
             // passed by reference so subroutines see the same state.
-            bool flag = LineTableEditorAttribute.AllocateDockingPane(121394) != 0;
+            bool widthFlag = LineTableEditorAttribute.AllocateDockingPane(121394) != 0;
             int num = LineTableEditorAttribute.AllocateDockingPane(121398);
             double x = LineTableEditorAttribute.BuildAssembly(121402);
-            for (int index = LineTableEditorAttribute.AllocateDockingPane(121410); index < activeUri.Length; index += LineTableEditorAttribute.AllocateDockingPane(121574))
+            for (int index = LineTableEditorAttribute.AllocateDockingPane(121410); index < program.Length; index += LineTableEditorAttribute.AllocateDockingPane(121574))
             {
                 // A single byte chooses the encoding. The range checks below split operands from
                 // operators, so their order matters: an operand range must be tested before the
                 // operator switch.
-                num = (int)activeUri[index];
+                num = (int)program[index];
                 // One-byte operand. The value is the byte minus a fixed bias, and it consumes no
                 // extra bytes.
                 if ((byte)(num < LineTableEditorAttribute.AllocateDockingPane(121414) ? LineTableEditorAttribute.AllocateDockingPane(121426) : (num > LineTableEditorAttribute.AllocateDockingPane(121418) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121422) ? 1 : 0) != 0)
                 {
                     x = (double)(num - LineTableEditorAttribute.AllocateDockingPane(121430));
-                    sessionToken.BuildAssembly(x);
+                    stack.BuildAssembly(x);
                 }
                 else if ((byte)(num < LineTableEditorAttribute.AllocateDockingPane(121434) ? LineTableEditorAttribute.AllocateDockingPane(121446) : (num > LineTableEditorAttribute.AllocateDockingPane(121438) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121442) ? 1 : 0) != 0)
                 {
                     // Reads the following byte without checking the length. A program that ends
                     // right after this prefix throws, and the caller's catch turns that into an
                     // empty glyph.
-                    int num1 = (int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121450)];
+                    int num1 = (int)program[index + LineTableEditorAttribute.AllocateDockingPane(121450)];
                     x = (double)((num - LineTableEditorAttribute.AllocateDockingPane(121454)) * LineTableEditorAttribute.AllocateDockingPane(121458) + num1 + LineTableEditorAttribute.AllocateDockingPane(121462));
-                    sessionToken.BuildAssembly(x);
+                    stack.BuildAssembly(x);
                     index += LineTableEditorAttribute.AllocateDockingPane(121466);
                 }
                 else if ((byte)(num < LineTableEditorAttribute.AllocateDockingPane(121470) ? LineTableEditorAttribute.AllocateDockingPane(121482) : (num > LineTableEditorAttribute.AllocateDockingPane(121474) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121478) ? 1 : 0) != 0)
                 {
-                    int num1 = (int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121486)];
+                    int num1 = (int)program[index + LineTableEditorAttribute.AllocateDockingPane(121486)];
                     x = (double)(-(num - LineTableEditorAttribute.AllocateDockingPane(121490)) * LineTableEditorAttribute.AllocateDockingPane(121494) - num1 - LineTableEditorAttribute.AllocateDockingPane(121498));
-                    sessionToken.BuildAssembly(x);
+                    stack.BuildAssembly(x);
                     index += LineTableEditorAttribute.AllocateDockingPane(121502);
                 }
                 else
@@ -180,112 +180,112 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Cases 0 and 17 share a handler, and cases 2 and 22 share another. Both
                         // handlers count operand pairs as hints.
                         case 0:
-                            this.BuildAssembly(sessionToken, ref outputAvailable, ref flag);
+                            this.BuildAssembly(stack, ref hintCount, ref widthFlag);
                             break;
                         case 2:
-                            this.AllocateSymbol(sessionToken, ref outputAvailable, ref flag);
+                            this.AllocateSymbol(stack, ref hintCount, ref widthFlag);
                             break;
                         case 3:
-                            this.FormatTreeNode(sessionToken, categoryAvailable, ref flag);
+                            this.FormatTreeNode(stack, builder, ref widthFlag);
                             break;
                         case 4:
-                            this.OrderStream(sessionToken, categoryAvailable);
+                            this.OrderStream(stack, builder);
                             break;
                         case 5:
-                            this.BuildSymbol(sessionToken, categoryAvailable);
+                            this.BuildSymbol(stack, builder);
                             break;
                         case 6:
-                            this.DisablePage(sessionToken, categoryAvailable);
+                            this.DisablePage(stack, builder);
                             break;
                         case 7:
-                            this.Reduce(sessionToken, categoryAvailable);
+                            this.Reduce(stack, builder);
                             break;
                         // Local subroutine call. It recurses into this loop at the same stack.
                         case 9:
-                            this.RebuildBuilder(firstNames, sessionToken, ref outputAvailable, categoryAvailable);
+                            this.RebuildBuilder(firstNames, stack, ref hintCount, builder);
                             break;
                         // Two-byte escape. The second byte picks an extended operator from the
                         // inner switch. Unknown extended codes are ignored, but their two bytes
                         // are still skipped.
                         case 11:
-                            num2 = activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121562)];
+                            num2 = program[index + LineTableEditorAttribute.AllocateDockingPane(121562)];
                             switch (num2 - LineTableEditorAttribute.AllocateDockingPane(121566))
                             {
                                 case 0:
-                                    this.ExtractActivator(sessionToken);
+                                    this.ExtractActivator(stack);
                                     break;
                                 case 1:
-                                    this.CloseXmlFile(sessionToken);
+                                    this.CloseXmlFile(stack);
                                     break;
                                 case 2:
-                                    this.FreeSolution(sessionToken);
+                                    this.FreeSolution(stack);
                                     break;
                                 // The cases from here through 27 are pure stack arithmetic,
                                 // comparison, storage and stack manipulation. None of them draws.
                                 case 6:
-                                    this.ReduceMenuItem(sessionToken);
+                                    this.ReduceMenuItem(stack);
                                     break;
                                 case 7:
-                                    this.ReplaceOptions(sessionToken);
+                                    this.ReplaceOptions(stack);
                                     break;
                                 case 8:
-                                    this.SearchToolbox(sessionToken);
+                                    this.SearchToolbox(stack);
                                     break;
                                 case 9:
-                                    this.SaveBuilder(sessionToken);
+                                    this.SaveBuilder(stack);
                                     break;
                                 case 11:
-                                    this.DisableFunction(sessionToken);
+                                    this.DisableFunction(stack);
                                     break;
                                 case 12:
-                                    this.TestRegistry(sessionToken);
+                                    this.TestRegistry(stack);
                                     break;
                                 case 15:
-                                    this.DisposeProject(sessionToken);
+                                    this.DisposeProject(stack);
                                     break;
                                 case 17:
-                                    this.OrderEditor(sessionToken);
+                                    this.OrderEditor(stack);
                                     break;
                                 case 18:
-                                    this.EnableActivity(sessionToken);
+                                    this.EnableActivity(stack);
                                     break;
                                 case 19:
-                                    this.ReduceVector(sessionToken);
+                                    this.ReduceVector(stack);
                                     break;
                                 case 20:
-                                    this.ExitNetwork(sessionToken);
+                                    this.ExitNetwork(stack);
                                     break;
                                 case 21:
-                                    this.EditIcon(sessionToken);
+                                    this.EditIcon(stack);
                                     break;
                                 case 23:
-                                    this.SelectServer(sessionToken);
+                                    this.SelectServer(stack);
                                     break;
                                 case 24:
-                                    this.OpenConnection(sessionToken);
+                                    this.OpenConnection(stack);
                                     break;
                                 case 25:
-                                    this.ListPciture(sessionToken);
+                                    this.ListPciture(stack);
                                     break;
                                 case 26:
-                                    this.SortFile(sessionToken);
+                                    this.SortFile(stack);
                                     break;
                                 case 27:
-                                    this.RegisterToolbar(sessionToken);
+                                    this.RegisterToolbar(stack);
                                     break;
                                 // The four composite curve operators each draw two curve segments.
                                 // They take their control points straight from the stack.
                                 case 31:
-                                    this.EnableNetwork(sessionToken, categoryAvailable);
+                                    this.EnableNetwork(stack, builder);
                                     break;
                                 case 32:
-                                    this.EnableVector(sessionToken, categoryAvailable);
+                                    this.EnableVector(stack, builder);
                                     break;
                                 case 33:
-                                    this.DeleteConfig(sessionToken, categoryAvailable);
+                                    this.DeleteConfig(stack, builder);
                                     break;
                                 case 34:
-                                    this.SplitDrive(sessionToken, categoryAvailable);
+                                    this.SplitDrive(stack, builder);
                                     break;
                             }
                             index += LineTableEditorAttribute.AllocateDockingPane(121570);
@@ -293,59 +293,59 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Ends the glyph. When the stack holds a composition request, it draws a
                         // base glyph and an accent glyph instead.
                         case 13:
-                            this.ExitMemory(firstNames, sessionToken, ref outputAvailable, categoryAvailable);
+                            this.ExitMemory(firstNames, stack, ref hintCount, builder);
                             break;
                         case 17:
-                            this.BuildAssembly(sessionToken, ref outputAvailable, ref flag);
+                            this.BuildAssembly(stack, ref hintCount, ref widthFlag);
                             break;
                         case 18:
                             // Hint-mask operators are followed by inline mask bytes. Their count
                             // depends on the hints declared so far, and the returned byte count is
                             // added to the index so that the mask bytes are not read as operators.
-                            index += this.ShowToolbox(sessionToken, ref outputAvailable, ref flag);
+                            index += this.ShowToolbox(stack, ref hintCount, ref widthFlag);
                             break;
                         case 19:
-                            index += this.PublishTreeNode(sessionToken, ref outputAvailable, ref flag);
+                            index += this.PublishTreeNode(stack, ref hintCount, ref widthFlag);
                             break;
                         case 20:
-                            this.AttachToolbar(sessionToken, categoryAvailable, ref flag);
+                            this.AttachToolbar(stack, builder, ref widthFlag);
                             break;
                         case 21:
-                            this.CloseReference(sessionToken, categoryAvailable, ref flag);
+                            this.CloseReference(stack, builder, ref widthFlag);
                             break;
                         case 22:
-                            this.AllocateSymbol(sessionToken, ref outputAvailable, ref flag);
+                            this.AllocateSymbol(stack, ref hintCount, ref widthFlag);
                             break;
                         case 23:
-                            this.EnablePage(sessionToken, categoryAvailable);
+                            this.EnablePage(stack, builder);
                             break;
                         case 24:
-                            this.DeleteIcon(sessionToken, categoryAvailable);
+                            this.DeleteIcon(stack, builder);
                             break;
                         case 25:
-                            this.OpenDockingPane(sessionToken, categoryAvailable);
+                            this.OpenDockingPane(stack, builder);
                             break;
                         case 26:
-                            this.CopyIcon(sessionToken, categoryAvailable);
+                            this.CopyIcon(stack, builder);
                             break;
                         // Signed 16-bit integer operand. The high byte is shifted and the low byte
                         // added, and the cast to short sign-extends it. Two extra bytes are
                         // consumed.
                         case 27:
-                            x = (double)(short)(((int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121546)] << LineTableEditorAttribute.AllocateDockingPane(121550)) + (int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121554)]);
-                            sessionToken.BuildAssembly(x);
+                            x = (double)(short)(((int)program[index + LineTableEditorAttribute.AllocateDockingPane(121546)] << LineTableEditorAttribute.AllocateDockingPane(121550)) + (int)program[index + LineTableEditorAttribute.AllocateDockingPane(121554)]);
+                            stack.BuildAssembly(x);
                             index += LineTableEditorAttribute.AllocateDockingPane(121558);
                             break;
                         // Global subroutine call. It differs from the local call only in which
                         // table supplies the bytes.
                         case 28:
-                            this.ResolveSelection(firstNames, sessionToken, ref outputAvailable, categoryAvailable);
+                            this.ResolveSelection(firstNames, stack, ref hintCount, builder);
                             break;
                         case 29:
-                            this.InsertActivator(sessionToken, categoryAvailable);
+                            this.InsertActivator(stack, builder);
                             break;
                         case 30:
-                            this.ShowContext(sessionToken, categoryAvailable);
+                            this.ShowContext(stack, builder);
                             break;
                         // These operator codes are accepted and ignored. They neither consume nor
                         // clear the stack.
@@ -364,12 +364,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // extra bytes are consumed.
                             if (num == LineTableEditorAttribute.AllocateDockingPane(121510))
                             {
-                                num1 = (int)(short)(((int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121514)] << LineTableEditorAttribute.AllocateDockingPane(121518)) + (int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121522)]);
-                                int num3 = ((int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121526)] << LineTableEditorAttribute.AllocateDockingPane(121530)) + (int)activeUri[index + LineTableEditorAttribute.AllocateDockingPane(121534)];
+                                num1 = (int)(short)(((int)program[index + LineTableEditorAttribute.AllocateDockingPane(121514)] << LineTableEditorAttribute.AllocateDockingPane(121518)) + (int)program[index + LineTableEditorAttribute.AllocateDockingPane(121522)]);
+                                int num3 = ((int)program[index + LineTableEditorAttribute.AllocateDockingPane(121526)] << LineTableEditorAttribute.AllocateDockingPane(121530)) + (int)program[index + LineTableEditorAttribute.AllocateDockingPane(121534)];
                                 // Because FormatNetwork returns a floating divisor, the fraction
                                 // is not truncated to zero by integer division.
                                 x = num1 + num3 / LineTableEditorAttribute.FormatNetwork(121538);
-                                sessionToken.BuildAssembly(x);
+                                stack.BuildAssembly(x);
                                 index += LineTableEditorAttribute.AllocateDockingPane(121542);
                             }
                             break;
@@ -383,22 +383,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// leading extra value: it is popped once and the width flag is cleared. Each remaining
         /// pair is then popped and counted toward the hint total that later sizes the mask bytes.
         /// </summary>
-        private void BuildAssembly(QueueStream activeUri, ref int firstNames, ref bool sessionToken)
+        private void BuildAssembly(QueueStream stack, ref int hintCount, ref bool widthFlag)
         {
             // The parity test applies only while the flag is still set. After the first clearing
             // operator, an odd count no longer drops an operand.
-            if ((byte)(!sessionToken ? LineTableEditorAttribute.AllocateDockingPane(121586) : activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121578) == LineTableEditorAttribute.AllocateDockingPane(121582) ? 1 : 0) != 0)
+            if ((byte)(!widthFlag ? LineTableEditorAttribute.AllocateDockingPane(121586) : stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121578) == LineTableEditorAttribute.AllocateDockingPane(121582) ? 1 : 0) != 0)
             {
-                double num = activeUri.PublishTreeNode();
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(121590) != 0;
+                double num = stack.PublishTreeNode();
+                widthFlag = LineTableEditorAttribute.AllocateDockingPane(121590) != 0;
             }
             // Pops two operands per iteration. With an odd count that is left unhandled, the final
             // pop relies on the stack's own behaviour when it is empty.
-            while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121598))
+            while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121598))
             {
-                firstNames = firstNames + LineTableEditorAttribute.AllocateDockingPane(121594);
-                double num1 = activeUri.ShowToolbox();
-                double num2 = activeUri.ShowToolbox();
+                hintCount = hintCount + LineTableEditorAttribute.AllocateDockingPane(121594);
+                double num1 = stack.ShowToolbox();
+                double num2 = stack.ShowToolbox();
             }
         }
 
@@ -406,18 +406,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same as the other hint declaration. The two exist separately only because they are
         /// reached from different operator codes, and both add to the same running count.
         /// </summary>
-        private void AllocateSymbol(QueueStream activeUri, ref int firstNames, ref bool sessionToken)
+        private void AllocateSymbol(QueueStream stack, ref int hintCount, ref bool widthFlag)
         {
-            if ((byte)(!sessionToken ? LineTableEditorAttribute.AllocateDockingPane(121610) : activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121602) == LineTableEditorAttribute.AllocateDockingPane(121606) ? 1 : 0) != 0)
+            if ((byte)(!widthFlag ? LineTableEditorAttribute.AllocateDockingPane(121610) : stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121602) == LineTableEditorAttribute.AllocateDockingPane(121606) ? 1 : 0) != 0)
             {
-                double num = activeUri.PublishTreeNode();
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(121614) != 0;
+                double num = stack.PublishTreeNode();
+                widthFlag = LineTableEditorAttribute.AllocateDockingPane(121614) != 0;
             }
-            while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121622))
+            while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121622))
             {
-                firstNames = firstNames + LineTableEditorAttribute.AllocateDockingPane(121618);
-                double num1 = activeUri.ShowToolbox();
-                double num2 = activeUri.ShowToolbox();
+                hintCount = hintCount + LineTableEditorAttribute.AllocateDockingPane(121618);
+                double num1 = stack.ShowToolbox();
+                double num2 = stack.ShowToolbox();
             }
         }
 
@@ -427,15 +427,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// follow in the program, derived from the hint count by rounding up to whole bytes. The
         /// stack is cleared afterwards.
         /// </summary>
-        private int ShowToolbox(QueueStream activeUri, ref int firstNames, ref bool sessionToken)
+        private int ShowToolbox(QueueStream stack, ref int hintCount, ref bool widthFlag)
         {
             int num = LineTableEditorAttribute.AllocateDockingPane(121626);
-            if (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121630))
-                this.AllocateSymbol(activeUri, ref firstNames, ref sessionToken);
+            if (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121630))
+                this.AllocateSymbol(stack, ref hintCount, ref widthFlag);
             // When no hints have been declared, the default byte count stays.
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(121634))
-                num = (firstNames - LineTableEditorAttribute.AllocateDockingPane(121638)) / LineTableEditorAttribute.AllocateDockingPane(121642) + LineTableEditorAttribute.AllocateDockingPane(121646);
-            activeUri.AttachToolbar();
+            if (hintCount > LineTableEditorAttribute.AllocateDockingPane(121634))
+                num = (hintCount - LineTableEditorAttribute.AllocateDockingPane(121638)) / LineTableEditorAttribute.AllocateDockingPane(121642) + LineTableEditorAttribute.AllocateDockingPane(121646);
+            stack.AttachToolbar();
             return num;
         }
 
@@ -443,14 +443,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Counter mask. It uses the same size calculation and stack clearing as the hint mask, so
         /// the caller skips the same number of inline bytes.
         /// </summary>
-        private int PublishTreeNode(QueueStream activeUri, ref int firstNames, ref bool sessionToken)
+        private int PublishTreeNode(QueueStream stack, ref int hintCount, ref bool widthFlag)
         {
             int num = LineTableEditorAttribute.AllocateDockingPane(121650);
-            if (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121654))
-                this.AllocateSymbol(activeUri, ref firstNames, ref sessionToken);
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(121658))
-                num = (firstNames - LineTableEditorAttribute.AllocateDockingPane(121662)) / LineTableEditorAttribute.AllocateDockingPane(121666) + LineTableEditorAttribute.AllocateDockingPane(121670);
-            activeUri.AttachToolbar();
+            if (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121654))
+                this.AllocateSymbol(stack, ref hintCount, ref widthFlag);
+            if (hintCount > LineTableEditorAttribute.AllocateDockingPane(121658))
+                num = (hintCount - LineTableEditorAttribute.AllocateDockingPane(121662)) / LineTableEditorAttribute.AllocateDockingPane(121666) + LineTableEditorAttribute.AllocateDockingPane(121670);
+            stack.AttachToolbar();
             return num;
         }
 
@@ -458,66 +458,66 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Relative move on both axes. A leading extra operand left over from an odd count is
         /// dropped only on the first clearing operator.
         /// </summary>
-        private void AttachToolbar(QueueStream activeUri, StreamService firstNames, ref bool sessionToken)
+        private void AttachToolbar(QueueStream stack, StreamService builder, ref bool widthFlag)
         {
-            if ((byte)(!sessionToken ? LineTableEditorAttribute.AllocateDockingPane(121682) : activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121674) == LineTableEditorAttribute.AllocateDockingPane(121678) ? 1 : 0) != 0)
+            if ((byte)(!widthFlag ? LineTableEditorAttribute.AllocateDockingPane(121682) : stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121674) == LineTableEditorAttribute.AllocateDockingPane(121678) ? 1 : 0) != 0)
             {
-                double num = activeUri.PublishTreeNode();
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(121686) != 0;
+                double num = stack.PublishTreeNode();
+                widthFlag = LineTableEditorAttribute.AllocateDockingPane(121686) != 0;
             }
             // The first value popped here is passed as the first coordinate. The stack's pop order
             // decides which axis each operand feeds, so reordering these two lines swaps x and y.
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            firstNames.ResolveSelection(activeUri1, firstNames1);
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            builder.ResolveSelection(activeUri1, firstNames1);
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Relative move on one axis only. The other delta is a fixed constant. It takes the same
         /// one-time leading-operand drop as the other moves.
         /// </summary>
-        private void CloseReference(QueueStream activeUri, StreamService firstNames, ref bool sessionToken)
+        private void CloseReference(QueueStream stack, StreamService builder, ref bool widthFlag)
         {
-            if ((byte)(!sessionToken ? LineTableEditorAttribute.AllocateDockingPane(121698) : activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121690) == LineTableEditorAttribute.AllocateDockingPane(121694) ? 1 : 0) != 0)
+            if ((byte)(!widthFlag ? LineTableEditorAttribute.AllocateDockingPane(121698) : stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121690) == LineTableEditorAttribute.AllocateDockingPane(121694) ? 1 : 0) != 0)
             {
-                double num = activeUri.PublishTreeNode();
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(121702) != 0;
+                double num = stack.PublishTreeNode();
+                widthFlag = LineTableEditorAttribute.AllocateDockingPane(121702) != 0;
             }
-            double activeUri1 = activeUri.PublishTreeNode();
-            firstNames.ResolveSelection(activeUri1, LineTableEditorAttribute.BuildAssembly(121706));
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            builder.ResolveSelection(activeUri1, LineTableEditorAttribute.BuildAssembly(121706));
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Move along the opposite single axis to the one above. The constant delta goes in the
         /// first slot.
         /// </summary>
-        private void FormatTreeNode(QueueStream activeUri, StreamService firstNames, ref bool sessionToken)
+        private void FormatTreeNode(QueueStream stack, StreamService builder, ref bool widthFlag)
         {
-            if ((byte)(!sessionToken ? LineTableEditorAttribute.AllocateDockingPane(121722) : activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121714) == LineTableEditorAttribute.AllocateDockingPane(121718) ? 1 : 0) != 0)
+            if ((byte)(!widthFlag ? LineTableEditorAttribute.AllocateDockingPane(121722) : stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121714) == LineTableEditorAttribute.AllocateDockingPane(121718) ? 1 : 0) != 0)
             {
-                double num = activeUri.PublishTreeNode();
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(121726) != 0;
+                double num = stack.PublishTreeNode();
+                widthFlag = LineTableEditorAttribute.AllocateDockingPane(121726) != 0;
             }
-            double firstNames1 = activeUri.PublishTreeNode();
-            firstNames.ResolveSelection(LineTableEditorAttribute.BuildAssembly(121730), firstNames1);
-            activeUri.AttachToolbar();
+            double firstNames1 = stack.PublishTreeNode();
+            builder.ResolveSelection(LineTableEditorAttribute.BuildAssembly(121730), firstNames1);
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Straight-line segments, one per operand pair. The loop condition compares against the
         /// stack depth, so the loop stops when too few operands remain for another pair.
         /// </summary>
-        private void OrderStream(QueueStream activeUri, StreamService firstNames)
+        private void OrderStream(QueueStream stack, StreamService builder)
         {
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121738) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121742))
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121738) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121742))
             {
-                double activeUri1 = activeUri.PublishTreeNode();
-                double firstNames1 = activeUri.PublishTreeNode();
-                firstNames.CloseXmlFile(activeUri1, firstNames1);
+                double activeUri1 = stack.PublishTreeNode();
+                double firstNames1 = stack.PublishTreeNode();
+                builder.CloseXmlFile(activeUri1, firstNames1);
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
@@ -525,28 +525,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// one axis and the following pairs alternate. An even count starts the alternation
         /// immediately. Each segment sets one delta and fixes the other.
         /// </summary>
-        private void BuildSymbol(QueueStream activeUri, StreamService firstNames)
+        private void BuildSymbol(QueueStream stack, StreamService builder)
         {
-            if (activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121746) == LineTableEditorAttribute.AllocateDockingPane(121750))
+            if (stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121746) == LineTableEditorAttribute.AllocateDockingPane(121750))
             {
-                double firstNames1 = activeUri.PublishTreeNode();
-                firstNames.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121754));
-                while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121778))
+                double firstNames1 = stack.PublishTreeNode();
+                builder.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121754));
+                while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121778))
                 {
-                    double num = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121762), num);
-                    firstNames1 = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121770));
+                    double num = stack.PublishTreeNode();
+                    builder.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121762), num);
+                    firstNames1 = stack.PublishTreeNode();
+                    builder.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121770));
                 }
             }
             else
             {
-                while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121798))
+                while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121798))
                 {
-                    double firstNames1 = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121782));
-                    double num = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121790), num);
+                    double firstNames1 = stack.PublishTreeNode();
+                    builder.CloseXmlFile(firstNames1, LineTableEditorAttribute.BuildAssembly(121782));
+                    double num = stack.PublishTreeNode();
+                    builder.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121790), num);
                 }
             }
         }
@@ -555,28 +555,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same alternation as the previous method, but starting on the other axis. The constant
         /// and the popped value swap argument positions throughout.
         /// </summary>
-        private void DisablePage(QueueStream activeUri, StreamService firstNames)
+        private void DisablePage(QueueStream stack, StreamService builder)
         {
-            if (activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121802) == LineTableEditorAttribute.AllocateDockingPane(121806))
+            if (stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121802) == LineTableEditorAttribute.AllocateDockingPane(121806))
             {
-                double firstNames1 = activeUri.PublishTreeNode();
-                firstNames.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121810), firstNames1);
-                while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121834))
+                double firstNames1 = stack.PublishTreeNode();
+                builder.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121810), firstNames1);
+                while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121834))
                 {
-                    double num = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(num, LineTableEditorAttribute.BuildAssembly(121818));
-                    firstNames1 = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121826), firstNames1);
+                    double num = stack.PublishTreeNode();
+                    builder.CloseXmlFile(num, LineTableEditorAttribute.BuildAssembly(121818));
+                    firstNames1 = stack.PublishTreeNode();
+                    builder.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121826), firstNames1);
                 }
             }
             else
             {
-                while (activeUri.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121854))
+                while (stack.FormatNetwork > LineTableEditorAttribute.AllocateDockingPane(121854))
                 {
-                    double firstNames1 = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121838), firstNames1);
-                    double num = activeUri.PublishTreeNode();
-                    firstNames.CloseXmlFile(num, LineTableEditorAttribute.BuildAssembly(121846));
+                    double firstNames1 = stack.PublishTreeNode();
+                    builder.CloseXmlFile(LineTableEditorAttribute.BuildAssembly(121838), firstNames1);
+                    double num = stack.PublishTreeNode();
+                    builder.CloseXmlFile(num, LineTableEditorAttribute.BuildAssembly(121846));
                 }
             }
         }
@@ -585,63 +585,63 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Curves, one per six operands. Six values are popped per iteration and passed straight
         /// through in pop order.
         /// </summary>
-        private void Reduce(QueueStream activeUri, StreamService firstNames)
+        private void Reduce(QueueStream stack, StreamService builder)
         {
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121858) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121862))
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121858) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121862))
             {
-                double activeUri1 = activeUri.PublishTreeNode();
-                double firstNames1 = activeUri.PublishTreeNode();
-                double sessionToken = activeUri.PublishTreeNode();
-                double outputAvailable = activeUri.PublishTreeNode();
-                double categoryAvailable = activeUri.PublishTreeNode();
-                double allocateSymbol = activeUri.PublishTreeNode();
-                firstNames.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
+                double activeUri1 = stack.PublishTreeNode();
+                double firstNames1 = stack.PublishTreeNode();
+                double sessionToken = stack.PublishTreeNode();
+                double outputAvailable = stack.PublishTreeNode();
+                double categoryAvailable = stack.PublishTreeNode();
+                double allocateSymbol = stack.PublishTreeNode();
+                builder.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Curves followed by one closing straight line. The loop must leave exactly one pair,
         /// which is why its bound differs from the plain curve loop.
         /// </summary>
-        private void EnablePage(QueueStream activeUri, StreamService firstNames)
+        private void EnablePage(QueueStream stack, StreamService builder)
         {
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121866) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121870))
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121866) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121870))
             {
-                double sessionToken = activeUri.PublishTreeNode();
-                double outputAvailable = activeUri.PublishTreeNode();
-                double categoryAvailable = activeUri.PublishTreeNode();
-                double allocateSymbol = activeUri.PublishTreeNode();
-                double pageIndex = activeUri.PublishTreeNode();
-                double childIndex = activeUri.PublishTreeNode();
-                firstNames.OrderEditor(sessionToken, outputAvailable, categoryAvailable, allocateSymbol, pageIndex, childIndex);
+                double sessionToken = stack.PublishTreeNode();
+                double outputAvailable = stack.PublishTreeNode();
+                double categoryAvailable = stack.PublishTreeNode();
+                double allocateSymbol = stack.PublishTreeNode();
+                double pageIndex = stack.PublishTreeNode();
+                double childIndex = stack.PublishTreeNode();
+                builder.OrderEditor(sessionToken, outputAvailable, categoryAvailable, allocateSymbol, pageIndex, childIndex);
             }
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            firstNames.CloseXmlFile(activeUri1, firstNames1);
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            builder.CloseXmlFile(activeUri1, firstNames1);
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Lines followed by one closing curve. The line loop leaves exactly six operands for the
         /// final curve.
         /// </summary>
-        private void DeleteIcon(QueueStream activeUri, StreamService firstNames)
+        private void DeleteIcon(QueueStream stack, StreamService builder)
         {
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121874) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121878))
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121874) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121878))
             {
-                double activeUri1 = activeUri.PublishTreeNode();
-                double firstNames1 = activeUri.PublishTreeNode();
-                firstNames.CloseXmlFile(activeUri1, firstNames1);
+                double activeUri1 = stack.PublishTreeNode();
+                double firstNames1 = stack.PublishTreeNode();
+                builder.CloseXmlFile(activeUri1, firstNames1);
             }
-            double sessionToken = activeUri.PublishTreeNode();
-            double outputAvailable = activeUri.PublishTreeNode();
-            double categoryAvailable = activeUri.PublishTreeNode();
-            double allocateSymbol = activeUri.PublishTreeNode();
-            double pageIndex = activeUri.PublishTreeNode();
-            double childIndex = activeUri.PublishTreeNode();
-            firstNames.OrderEditor(sessionToken, outputAvailable, categoryAvailable, allocateSymbol, pageIndex, childIndex);
-            activeUri.AttachToolbar();
+            double sessionToken = stack.PublishTreeNode();
+            double outputAvailable = stack.PublishTreeNode();
+            double categoryAvailable = stack.PublishTreeNode();
+            double allocateSymbol = stack.PublishTreeNode();
+            double pageIndex = stack.PublishTreeNode();
+            double childIndex = stack.PublishTreeNode();
+            builder.OrderEditor(sessionToken, outputAvailable, categoryAvailable, allocateSymbol, pageIndex, childIndex);
+            stack.AttachToolbar();
         }
 
         /// <summary>
@@ -649,42 +649,42 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// offset, used only for the first curve. It is reset to the constant after each iteration,
         /// so later curves start without an offset.
         /// </summary>
-        private void OpenDockingPane(QueueStream activeUri, StreamService firstNames)
+        private void OpenDockingPane(QueueStream stack, StreamService builder)
         {
             double num1 = LineTableEditorAttribute.BuildAssembly(121882);
-            if (activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121890) == LineTableEditorAttribute.AllocateDockingPane(121894))
-                num1 = activeUri.PublishTreeNode();
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121914) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121918))
+            if (stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121890) == LineTableEditorAttribute.AllocateDockingPane(121894))
+                num1 = stack.PublishTreeNode();
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121914) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121918))
             {
-                double num2 = activeUri.PublishTreeNode();
-                double num3 = activeUri.PublishTreeNode();
-                double num4 = activeUri.PublishTreeNode();
-                double num5 = activeUri.PublishTreeNode();
-                firstNames.OrderEditor(num1, num2, num3, num4, LineTableEditorAttribute.BuildAssembly(121898), num5);
+                double num2 = stack.PublishTreeNode();
+                double num3 = stack.PublishTreeNode();
+                double num4 = stack.PublishTreeNode();
+                double num5 = stack.PublishTreeNode();
+                builder.OrderEditor(num1, num2, num3, num4, LineTableEditorAttribute.BuildAssembly(121898), num5);
                 num1 = LineTableEditorAttribute.BuildAssembly(121906);
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Mirror of the previous method for the other axis. The optional first offset goes into
         /// the second argument slot.
         /// </summary>
-        private void CopyIcon(QueueStream activeUri, StreamService firstNames)
+        private void CopyIcon(QueueStream stack, StreamService builder)
         {
             double num1 = LineTableEditorAttribute.BuildAssembly(121922);
-            if (activeUri.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121930) == LineTableEditorAttribute.AllocateDockingPane(121934))
-                num1 = activeUri.PublishTreeNode();
-            while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121954) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121958))
+            if (stack.FormatNetwork % LineTableEditorAttribute.AllocateDockingPane(121930) == LineTableEditorAttribute.AllocateDockingPane(121934))
+                num1 = stack.PublishTreeNode();
+            while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(121954) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121958))
             {
-                double num2 = activeUri.PublishTreeNode();
-                double num3 = activeUri.PublishTreeNode();
-                double num4 = activeUri.PublishTreeNode();
-                double num5 = activeUri.PublishTreeNode();
-                firstNames.OrderEditor(num2, num1, num3, num4, num5, LineTableEditorAttribute.BuildAssembly(121938));
+                double num2 = stack.PublishTreeNode();
+                double num3 = stack.PublishTreeNode();
+                double num4 = stack.PublishTreeNode();
+                double num5 = stack.PublishTreeNode();
+                builder.OrderEditor(num2, num1, num3, num4, num5, LineTableEditorAttribute.BuildAssembly(121938));
                 num1 = LineTableEditorAttribute.BuildAssembly(121946);
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
@@ -692,115 +692,115 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// period decides which axis the first curve starts on. When exactly one extra operand
         /// remains at the end, it becomes the final curve's off-axis end component.
         /// </summary>
-        private void InsertActivator(QueueStream activeUri, StreamService firstNames)
+        private void InsertActivator(QueueStream stack, StreamService builder)
         {
-            int num = activeUri.FormatNetwork;
+            int num = stack.FormatNetwork;
             // The test is on the count captured before any pops. Changing the order of these
             // checks picks the wrong starting axis for counts that satisfy both.
             if ((byte)((num - LineTableEditorAttribute.AllocateDockingPane(121962)) % LineTableEditorAttribute.AllocateDockingPane(121966) == 0 ? LineTableEditorAttribute.AllocateDockingPane(121982) : (num - LineTableEditorAttribute.AllocateDockingPane(121970)) % LineTableEditorAttribute.AllocateDockingPane(121974) == LineTableEditorAttribute.AllocateDockingPane(121978) ? 1 : 0) != 0)
             {
                 double num1 = LineTableEditorAttribute.BuildAssembly(121986);
                 if (num == LineTableEditorAttribute.AllocateDockingPane(121994))
-                    num1 = activeUri.ShowToolbox();
-                firstNames.OrderEditor(LineTableEditorAttribute.BuildAssembly(121998), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1);
-                while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122042) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122046))
+                    num1 = stack.ShowToolbox();
+                builder.OrderEditor(LineTableEditorAttribute.BuildAssembly(121998), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), num1);
+                while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122042) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122046))
                 {
                     // Inside the loop, each iteration draws two curves with opposite start axes.
                     // The extra trailing operand is looked for only when the stack is down to the
                     // last few values.
-                    firstNames.OrderEditor(activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122006), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122014), activeUri.PublishTreeNode());
-                    num1 = activeUri.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122022) ? activeUri.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122026);
-                    firstNames.OrderEditor(LineTableEditorAttribute.BuildAssembly(122034), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1);
+                    builder.OrderEditor(stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122006), stack.PublishTreeNode(), stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122014), stack.PublishTreeNode());
+                    num1 = stack.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122022) ? stack.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122026);
+                    builder.OrderEditor(LineTableEditorAttribute.BuildAssembly(122034), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), num1);
                 }
             }
             else
             {
                 if ((byte)(num % LineTableEditorAttribute.AllocateDockingPane(122050) == 0 ? LineTableEditorAttribute.AllocateDockingPane(122062) : num % LineTableEditorAttribute.AllocateDockingPane(122054) == LineTableEditorAttribute.AllocateDockingPane(122058) ? 1 : 0) != 0)
                 {
-                    while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122102) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122106))
+                    while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122102) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122106))
                     {
-                        firstNames.OrderEditor(LineTableEditorAttribute.BuildAssembly(122066), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122074));
-                        double num1 = activeUri.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122082) ? activeUri.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122086);
-                        firstNames.OrderEditor(activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122094), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1, activeUri.PublishTreeNode());
+                        builder.OrderEditor(LineTableEditorAttribute.BuildAssembly(122066), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122074));
+                        double num1 = stack.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122082) ? stack.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122086);
+                        builder.OrderEditor(stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122094), stack.PublishTreeNode(), stack.PublishTreeNode(), num1, stack.PublishTreeNode());
                     }
                 }
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Same as the previous method with the starting axes swapped. The argument slots that hold
         /// constants mirror that method's.
         /// </summary>
-        private void ShowContext(QueueStream activeUri, StreamService firstNames)
+        private void ShowContext(QueueStream stack, StreamService builder)
         {
-            int num = activeUri.FormatNetwork;
+            int num = stack.FormatNetwork;
             if ((byte)((num - LineTableEditorAttribute.AllocateDockingPane(122110)) % LineTableEditorAttribute.AllocateDockingPane(122114) == 0 ? LineTableEditorAttribute.AllocateDockingPane(122130) : (num - LineTableEditorAttribute.AllocateDockingPane(122118)) % LineTableEditorAttribute.AllocateDockingPane(122122) == LineTableEditorAttribute.AllocateDockingPane(122126) ? 1 : 0) != 0)
             {
                 double num1 = LineTableEditorAttribute.BuildAssembly(122134);
                 if (num == LineTableEditorAttribute.AllocateDockingPane(122142))
-                    num1 = activeUri.ShowToolbox();
-                firstNames.OrderEditor(activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122146), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1, activeUri.PublishTreeNode());
-                while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122190) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122194))
+                    num1 = stack.ShowToolbox();
+                builder.OrderEditor(stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122146), stack.PublishTreeNode(), stack.PublishTreeNode(), num1, stack.PublishTreeNode());
+                while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122190) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122194))
                 {
-                    firstNames.OrderEditor(LineTableEditorAttribute.BuildAssembly(122154), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122162));
-                    num1 = activeUri.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122170) ? activeUri.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122174);
-                    firstNames.OrderEditor(activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122182), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1, activeUri.PublishTreeNode());
+                    builder.OrderEditor(LineTableEditorAttribute.BuildAssembly(122154), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122162));
+                    num1 = stack.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122170) ? stack.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122174);
+                    builder.OrderEditor(stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122182), stack.PublishTreeNode(), stack.PublishTreeNode(), num1, stack.PublishTreeNode());
                 }
             }
             else
             {
                 if ((byte)(num % LineTableEditorAttribute.AllocateDockingPane(122198) == 0 ? LineTableEditorAttribute.AllocateDockingPane(122210) : num % LineTableEditorAttribute.AllocateDockingPane(122202) == LineTableEditorAttribute.AllocateDockingPane(122206) ? 1 : 0) != 0)
                 {
-                    while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122250) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122254))
+                    while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122250) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122254))
                     {
-                        firstNames.OrderEditor(activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122214), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122222), activeUri.PublishTreeNode());
-                        double num1 = activeUri.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122230) ? activeUri.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122234);
-                        firstNames.OrderEditor(LineTableEditorAttribute.BuildAssembly(122242), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), activeUri.PublishTreeNode(), num1);
+                        builder.OrderEditor(stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122214), stack.PublishTreeNode(), stack.PublishTreeNode(), LineTableEditorAttribute.BuildAssembly(122222), stack.PublishTreeNode());
+                        double num1 = stack.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(122230) ? stack.ShowToolbox() : LineTableEditorAttribute.BuildAssembly(122234);
+                        builder.OrderEditor(LineTableEditorAttribute.BuildAssembly(122242), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), stack.PublishTreeNode(), num1);
                     }
                 }
             }
-            activeUri.AttachToolbar();
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Two curves from twelve operands, passed through unchanged.
         /// </summary>
-        private void EnableVector(QueueStream activeUri, StreamService firstNames)
+        private void EnableVector(QueueStream stack, StreamService builder)
         {
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            double sessionToken = activeUri.PublishTreeNode();
-            double outputAvailable = activeUri.PublishTreeNode();
-            double categoryAvailable = activeUri.PublishTreeNode();
-            double allocateSymbol = activeUri.PublishTreeNode();
-            firstNames.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
-            double pageIndex = activeUri.PublishTreeNode();
-            double childIndex1 = activeUri.PublishTreeNode();
-            double childIndex2 = activeUri.PublishTreeNode();
-            double reduceMenuItem1 = activeUri.PublishTreeNode();
-            double reduceMenuItem2 = activeUri.PublishTreeNode();
-            double reduceMenuItem3 = activeUri.PublishTreeNode();
-            firstNames.OrderEditor(pageIndex, childIndex1, childIndex2, reduceMenuItem1, reduceMenuItem2, reduceMenuItem3);
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            double sessionToken = stack.PublishTreeNode();
+            double outputAvailable = stack.PublishTreeNode();
+            double categoryAvailable = stack.PublishTreeNode();
+            double allocateSymbol = stack.PublishTreeNode();
+            builder.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
+            double pageIndex = stack.PublishTreeNode();
+            double childIndex1 = stack.PublishTreeNode();
+            double childIndex2 = stack.PublishTreeNode();
+            double reduceMenuItem1 = stack.PublishTreeNode();
+            double reduceMenuItem2 = stack.PublishTreeNode();
+            double reduceMenuItem3 = stack.PublishTreeNode();
+            builder.OrderEditor(pageIndex, childIndex1, childIndex2, reduceMenuItem1, reduceMenuItem2, reduceMenuItem3);
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Two curves from seven operands. Several control-point deltas on one axis are fixed, so
         /// both curves stay level at their ends.
         /// </summary>
-        private void EnableNetwork(QueueStream activeUri, StreamService firstNames)
+        private void EnableNetwork(QueueStream stack, StreamService builder)
         {
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            double sessionToken = activeUri.PublishTreeNode();
-            double outputAvailable = activeUri.PublishTreeNode();
-            double categoryAvailable = activeUri.PublishTreeNode();
-            double allocateSymbol = activeUri.PublishTreeNode();
-            double pageIndex = activeUri.PublishTreeNode();
-            firstNames.OrderEditor(activeUri1, LineTableEditorAttribute.BuildAssembly(122258), firstNames1, sessionToken, outputAvailable, LineTableEditorAttribute.BuildAssembly(122266));
-            firstNames.OrderEditor(categoryAvailable, LineTableEditorAttribute.BuildAssembly(122274), allocateSymbol, LineTableEditorAttribute.BuildAssembly(122282) - sessionToken, pageIndex, LineTableEditorAttribute.BuildAssembly(122290));
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            double sessionToken = stack.PublishTreeNode();
+            double outputAvailable = stack.PublishTreeNode();
+            double categoryAvailable = stack.PublishTreeNode();
+            double allocateSymbol = stack.PublishTreeNode();
+            double pageIndex = stack.PublishTreeNode();
+            builder.OrderEditor(activeUri1, LineTableEditorAttribute.BuildAssembly(122258), firstNames1, sessionToken, outputAvailable, LineTableEditorAttribute.BuildAssembly(122266));
+            builder.OrderEditor(categoryAvailable, LineTableEditorAttribute.BuildAssembly(122274), allocateSymbol, LineTableEditorAttribute.BuildAssembly(122282) - sessionToken, pageIndex, LineTableEditorAttribute.BuildAssembly(122290));
+            stack.AttachToolbar();
         }
 
         /// <summary>
@@ -809,21 +809,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// example, deltas summing to 40 on one axis and 10 on the other put it on the first axis
         /// and make the other the negated sum of that axis's deltas.
         /// </summary>
-        private void SplitDrive(QueueStream activeUri, StreamService firstNames)
+        private void SplitDrive(QueueStream stack, StreamService builder)
         {
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            double sessionToken = activeUri.PublishTreeNode();
-            double outputAvailable = activeUri.PublishTreeNode();
-            double categoryAvailable = activeUri.PublishTreeNode();
-            double allocateSymbol = activeUri.PublishTreeNode();
-            double pageIndex = activeUri.PublishTreeNode();
-            double childIndex1 = activeUri.PublishTreeNode();
-            double childIndex2 = activeUri.PublishTreeNode();
-            double reduceMenuItem = activeUri.PublishTreeNode();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            double sessionToken = stack.PublishTreeNode();
+            double outputAvailable = stack.PublishTreeNode();
+            double categoryAvailable = stack.PublishTreeNode();
+            double allocateSymbol = stack.PublishTreeNode();
+            double pageIndex = stack.PublishTreeNode();
+            double childIndex1 = stack.PublishTreeNode();
+            double childIndex2 = stack.PublishTreeNode();
+            double reduceMenuItem = stack.PublishTreeNode();
             double num1 = activeUri1 + sessionToken + categoryAvailable + pageIndex + childIndex2;
             double num2 = firstNames1 + outputAvailable + allocateSymbol + childIndex1 + reduceMenuItem;
-            double num3 = activeUri.PublishTreeNode();
+            double num3 = stack.PublishTreeNode();
             double num4 = LineTableEditorAttribute.BuildAssembly(122298) - num1;
             double num5 = LineTableEditorAttribute.BuildAssembly(122306) - num2;
             // A tie goes to the second axis, because the comparison is strictly greater.
@@ -831,29 +831,29 @@ namespace IXVAVIK.Applications.PDFXplorer
                 num4 = num3;
             else
                 num5 = num3;
-            firstNames.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
-            firstNames.OrderEditor(pageIndex, childIndex1, childIndex2, reduceMenuItem, num4, num5);
-            activeUri.AttachToolbar();
+            builder.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, allocateSymbol);
+            builder.OrderEditor(pageIndex, childIndex1, childIndex2, reduceMenuItem, num4, num5);
+            stack.AttachToolbar();
         }
 
         /// <summary>
         /// Two curves from nine operands. The middle join has fixed deltas on one axis, and the end
         /// returns to the starting coordinate on that axis.
         /// </summary>
-        private void DeleteConfig(QueueStream activeUri, StreamService firstNames)
+        private void DeleteConfig(QueueStream stack, StreamService builder)
         {
-            double activeUri1 = activeUri.PublishTreeNode();
-            double firstNames1 = activeUri.PublishTreeNode();
-            double sessionToken = activeUri.PublishTreeNode();
-            double outputAvailable = activeUri.PublishTreeNode();
-            double categoryAvailable = activeUri.PublishTreeNode();
-            double allocateSymbol = activeUri.PublishTreeNode();
-            double pageIndex = activeUri.PublishTreeNode();
-            double childIndex1 = activeUri.PublishTreeNode();
-            double childIndex2 = activeUri.PublishTreeNode();
-            firstNames.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, LineTableEditorAttribute.BuildAssembly(122314));
-            firstNames.OrderEditor(allocateSymbol, LineTableEditorAttribute.BuildAssembly(122322), pageIndex, childIndex1, childIndex2, LineTableEditorAttribute.BuildAssembly(122330) - (firstNames1 + outputAvailable + childIndex1));
-            activeUri.AttachToolbar();
+            double activeUri1 = stack.PublishTreeNode();
+            double firstNames1 = stack.PublishTreeNode();
+            double sessionToken = stack.PublishTreeNode();
+            double outputAvailable = stack.PublishTreeNode();
+            double categoryAvailable = stack.PublishTreeNode();
+            double allocateSymbol = stack.PublishTreeNode();
+            double pageIndex = stack.PublishTreeNode();
+            double childIndex1 = stack.PublishTreeNode();
+            double childIndex2 = stack.PublishTreeNode();
+            builder.OrderEditor(activeUri1, firstNames1, sessionToken, outputAvailable, categoryAvailable, LineTableEditorAttribute.BuildAssembly(122314));
+            builder.OrderEditor(allocateSymbol, LineTableEditorAttribute.BuildAssembly(122322), pageIndex, childIndex1, childIndex2, LineTableEditorAttribute.BuildAssembly(122330) - (firstNames1 + outputAvailable + childIndex1));
+            stack.AttachToolbar();
         }
 
         /// <summary>
@@ -861,13 +861,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// shifted by the accent offset, and the accent is drawn after it. Only one level of
         /// composition is allowed.
         /// </summary>
-        private void ExitMemory(int activeUri, QueueStream firstNames, ref int sessionToken, StreamService outputAvailable)
+        private void ExitMemory(int activeUri, QueueStream stack, ref int hintCount, StreamService builder)
         {
             byte[] accentBytes;
             byte[] baseBytes;
             double offsetX;
             double offsetY;
-            this.FreeOutline(firstNames, out accentBytes, out baseBytes, out offsetX, out offsetY);
+            this.FreeOutline(stack, out accentBytes, out baseBytes, out offsetX, out offsetY);
             // Both part programs must resolve. If either lookup fails, nothing is drawn for the
             // composition.
             if ((byte)(accentBytes == null ? LineTableEditorAttribute.AllocateDockingPane(122338) : baseBytes != null ? 1 : 0) != 0)
@@ -879,12 +879,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 this.accentDepth++;
                 try
                 {
-                    this.FormatNetwork(baseBytes, activeUri, firstNames, ref sessionToken, outputAvailable);
-                    outputAvailable.FreeOutline(offsetX, offsetY);
+                    this.FormatNetwork(baseBytes, activeUri, stack, ref hintCount, builder);
+                    builder.FreeOutline(offsetX, offsetY);
                     // The hint count is reset between the two parts. This keeps the accent's mask
                     // sizes from including hints declared by the base glyph.
-                    sessionToken = LineTableEditorAttribute.AllocateDockingPane(122342);
-                    this.FormatNetwork(accentBytes, activeUri, firstNames, ref sessionToken, outputAvailable);
+                    hintCount = LineTableEditorAttribute.AllocateDockingPane(122342);
+                    this.FormatNetwork(accentBytes, activeUri, stack, ref hintCount, builder);
                 }
                 finally
                 {
@@ -898,30 +898,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// tail are discarded first, then offset x, offset y and two character codes are popped.
         /// Each code is mapped to a glyph before its program is fetched.
         /// </summary>
-        private void FreeOutline(QueueStream activeUri, out byte[] firstNames, out byte[] sessionToken, out double outputAvailable, out double categoryAvailable)
+        private void FreeOutline(QueueStream stack, out byte[] accentBytes, out byte[] baseBytes, out double offsetX, out double offsetY)
         {
-            int num1 = LineTableEditorAttribute.AllocateDockingPane(122346);
-            int num2 = LineTableEditorAttribute.AllocateDockingPane(122350);
-            firstNames = sessionToken = null;
-            outputAvailable = categoryAvailable = LineTableEditorAttribute.BuildAssembly(122354);
+            int accentCode = LineTableEditorAttribute.AllocateDockingPane(122346);
+            int baseCode = LineTableEditorAttribute.AllocateDockingPane(122350);
+            accentBytes = baseBytes = null;
+            offsetX = offsetY = LineTableEditorAttribute.BuildAssembly(122354);
             // When too few operands remain, both outputs stay null and the offsets keep their
             // defaults. The caller then treats this as no composition.
-            if ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122362) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122366))
+            if ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122362) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122366))
             {
                 // Discards from the bottom side until exactly the fixed tail remains, so the pops
                 // below see the intended values.
-                while ((activeUri.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122370) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122374))
+                while ((stack.FormatNetwork < LineTableEditorAttribute.AllocateDockingPane(122370) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122374))
                 {
-                    double activeUri1 = activeUri.PublishTreeNode();
+                    double activeUri1 = stack.PublishTreeNode();
                 }
-                outputAvailable = activeUri.PublishTreeNode();
-                categoryAvailable = activeUri.PublishTreeNode();
-                num2 = (int)activeUri.PublishTreeNode();
-                num1 = (int)activeUri.PublishTreeNode();
-                int num3 = this.firstNames.OpenEditor(num1);
-                firstNames = this.firstNames.OpenStream(num3);
-                int num4 = this.firstNames.OpenEditor(num2);
-                sessionToken = this.firstNames.OpenStream(num4);
+                offsetX = stack.PublishTreeNode();
+                offsetY = stack.PublishTreeNode();
+                baseCode = (int)stack.PublishTreeNode();
+                accentCode = (int)stack.PublishTreeNode();
+                int accentGlyph = this.font.OpenEditor(accentCode);
+                accentBytes = this.font.OpenStream(accentGlyph);
+                int baseGlyph = this.font.OpenEditor(baseCode);
+                baseBytes = this.font.OpenStream(baseGlyph);
             }
         }
 
@@ -929,20 +929,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Local subroutine call. The index is popped before the depth check, so even a refused
         /// call consumes its operand. A missing subroutine is skipped silently.
         /// </summary>
-        private void RebuildBuilder(int activeUri, QueueStream firstNames, ref int sessionToken, StreamService outputAvailable)
+        private void RebuildBuilder(int activeUri, QueueStream stack, ref int hintCount, StreamService builder)
         {
-            int offset = (int)firstNames.ShowToolbox();
+            int offset = (int)stack.ShowToolbox();
             if (this.subroutineDepth >= MaxSubroutineDepth)
                 return;
             // The boolean passed here tells the provider to apply its index bias. The popped value
             // is the raw, unbiased operand.
-            byte[] buffer = this.firstNames.OpenFile(activeUri, offset, LineTableEditorAttribute.AllocateDockingPane(122378) != 0);
+            byte[] buffer = this.font.OpenFile(activeUri, offset, LineTableEditorAttribute.AllocateDockingPane(122378) != 0);
             if (buffer == null)
                 return;
             this.subroutineDepth++;
             try
             {
-                this.FormatNetwork(buffer, activeUri, firstNames, ref sessionToken, outputAvailable);
+                this.FormatNetwork(buffer, activeUri, stack, ref hintCount, builder);
             }
             finally
             {
@@ -954,18 +954,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Global subroutine call. It has the same depth limit and operand handling as the local
         /// call, but looks up a different table and takes no glyph-index argument.
         /// </summary>
-        private void ResolveSelection(int activeUri, QueueStream firstNames, ref int sessionToken, StreamService outputAvailable)
+        private void ResolveSelection(int activeUri, QueueStream stack, ref int hintCount, StreamService builder)
         {
-            int offset = (int)firstNames.ShowToolbox();
+            int offset = (int)stack.ShowToolbox();
             if (this.subroutineDepth >= MaxSubroutineDepth)
                 return;
-            byte[] buffer = this.firstNames.UnregisterXmlFile(offset, LineTableEditorAttribute.AllocateDockingPane(122382) != 0);
+            byte[] buffer = this.font.UnregisterXmlFile(offset, LineTableEditorAttribute.AllocateDockingPane(122382) != 0);
             if (buffer == null)
                 return;
             this.subroutineDepth++;
             try
             {
-                this.FormatNetwork(buffer, activeUri, firstNames, ref sessionToken, outputAvailable);
+                this.FormatNetwork(buffer, activeUri, stack, ref hintCount, builder);
             }
             finally
             {
@@ -976,138 +976,138 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Logical AND of two popped values. The result is pushed as one of two constants.
         /// </summary>
-        private void ExtractActivator(QueueStream activeUri)
+        private void ExtractActivator(QueueStream stack)
         {
-            double num1 = activeUri.ShowToolbox();
-            double num2 = activeUri.ShowToolbox();
+            double num1 = stack.ShowToolbox();
+            double num2 = stack.ShowToolbox();
             if ((byte)(num2 == LineTableEditorAttribute.BuildAssembly(122386) ? LineTableEditorAttribute.AllocateDockingPane(122406) : (num1 == LineTableEditorAttribute.BuildAssembly(122394) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122402) ? 1 : 0) != 0)
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122410));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122410));
             else
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122418));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122418));
         }
 
         /// <summary>
         /// Logical OR of two popped values. Each operand is compared with the same constant that
         /// the AND uses.
         /// </summary>
-        private void CloseXmlFile(QueueStream activeUri)
+        private void CloseXmlFile(QueueStream stack)
         {
-            double num1 = activeUri.ShowToolbox();
-            double num2 = activeUri.ShowToolbox();
+            double num1 = stack.ShowToolbox();
+            double num2 = stack.ShowToolbox();
             if ((byte)(num2 != LineTableEditorAttribute.BuildAssembly(122426) ? LineTableEditorAttribute.AllocateDockingPane(122446) : (num1 == LineTableEditorAttribute.BuildAssembly(122434) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122442) ? 1 : 0) != 0)
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122450));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122450));
             else
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122458));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122458));
         }
 
         /// <summary>
         /// Logical NOT of one popped value.
         /// </summary>
-        private void FreeSolution(QueueStream activeUri)
+        private void FreeSolution(QueueStream stack)
         {
-            if ((activeUri.ShowToolbox() == LineTableEditorAttribute.BuildAssembly(122466) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122474))
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122478));
+            if ((stack.ShowToolbox() == LineTableEditorAttribute.BuildAssembly(122466) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122474))
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122478));
             else
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122486));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122486));
         }
 
         /// <summary>
         /// Equality test. Pushes one constant when the two popped values are exactly equal, and the
         /// other otherwise. Floating values that differ only by rounding compare as unequal.
         /// </summary>
-        private void TestRegistry(QueueStream activeUri)
+        private void TestRegistry(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            if (activeUri.ShowToolbox() == activeUri1)
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122494));
+            double activeUri1 = stack.ShowToolbox();
+            if (stack.ShowToolbox() == activeUri1)
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122494));
             else
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122502));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122502));
         }
 
         /// <summary>
         /// Conditional select. Pops four values and pushes one of the last two, depending on how
         /// the first two compare.
         /// </summary>
-        private void ReduceVector(QueueStream activeUri)
+        private void ReduceVector(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            double firstNames = activeUri.ShowToolbox();
-            double sessionToken = activeUri.ShowToolbox();
-            double outputAvailable = activeUri.ShowToolbox();
+            double activeUri1 = stack.ShowToolbox();
+            double firstNames = stack.ShowToolbox();
+            double sessionToken = stack.ShowToolbox();
+            double outputAvailable = stack.ShowToolbox();
             if ((!(firstNames <= activeUri1) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122510))
-                activeUri.BuildAssembly(outputAvailable);
+                stack.BuildAssembly(outputAvailable);
             else
-                activeUri.BuildAssembly(sessionToken);
+                stack.BuildAssembly(sessionToken);
         }
 
         /// <summary>
         /// Writes to transient storage. Pops an index and then a value. An index outside the array
         /// is ignored, and both operands are still consumed.
         /// </summary>
-        private void OrderEditor(QueueStream activeUri)
+        private void OrderEditor(QueueStream stack)
         {
-            int offset = (int)activeUri.ShowToolbox();
-            double num = activeUri.ShowToolbox();
-            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122514) ? LineTableEditorAttribute.AllocateDockingPane(122518) : offset < this.sessionToken.Length ? 1 : 0) != 0)
-                this.sessionToken[offset] = num;
+            int offset = (int)stack.ShowToolbox();
+            double num = stack.ShowToolbox();
+            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122514) ? LineTableEditorAttribute.AllocateDockingPane(122518) : offset < this.storage.Length ? 1 : 0) != 0)
+                this.storage[offset] = num;
         }
 
         /// <summary>
         /// Reads from transient storage. An out-of-range index pushes nothing, which leaves the
         /// stack one shorter than a successful read would.
         /// </summary>
-        private void EnableActivity(QueueStream activeUri)
+        private void EnableActivity(QueueStream stack)
         {
-            int offset = (int)activeUri.ShowToolbox();
-            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122522) ? LineTableEditorAttribute.AllocateDockingPane(122526) : offset < this.sessionToken.Length ? 1 : 0) != 0)
-                activeUri.BuildAssembly(this.sessionToken[offset]);
+            int offset = (int)stack.ShowToolbox();
+            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122522) ? LineTableEditorAttribute.AllocateDockingPane(122526) : offset < this.storage.Length ? 1 : 0) != 0)
+                stack.BuildAssembly(this.storage[offset]);
         }
 
-        private void ReduceMenuItem(QueueStream activeUri)
+        private void ReduceMenuItem(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(Math.Abs(activeUri1));
+            double activeUri1 = stack.ShowToolbox();
+            stack.BuildAssembly(Math.Abs(activeUri1));
         }
 
         /// <summary>
         /// Addition. The operand order matters only for the subtraction and division below.
         /// </summary>
-        private void ReplaceOptions(QueueStream activeUri)
+        private void ReplaceOptions(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            double firstNames = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(firstNames + activeUri1);
+            double activeUri1 = stack.ShowToolbox();
+            double firstNames = stack.ShowToolbox();
+            stack.BuildAssembly(firstNames + activeUri1);
         }
 
         /// <summary>
         /// Subtraction: the deeper operand minus the top one. Swapping the pop order flips the
         /// sign.
         /// </summary>
-        private void SearchToolbox(QueueStream activeUri)
+        private void SearchToolbox(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            double firstNames = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(firstNames - activeUri1);
+            double activeUri1 = stack.ShowToolbox();
+            double firstNames = stack.ShowToolbox();
+            stack.BuildAssembly(firstNames - activeUri1);
         }
 
         /// <summary>
         /// Division with a guard. A zero divisor pushes a constant, so the result is never infinity
         /// or NaN.
         /// </summary>
-        private void SaveBuilder(QueueStream activeUri)
+        private void SaveBuilder(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            double firstNames = activeUri.ShowToolbox();
+            double activeUri1 = stack.ShowToolbox();
+            double firstNames = stack.ShowToolbox();
             if (activeUri1 == LineTableEditorAttribute.BuildAssembly(122530))
-                activeUri.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122538));
+                stack.BuildAssembly(LineTableEditorAttribute.BuildAssembly(122538));
             else
-                activeUri.BuildAssembly(firstNames / activeUri1);
+                stack.BuildAssembly(firstNames / activeUri1);
         }
 
-        private void DisableFunction(QueueStream activeUri)
+        private void DisableFunction(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(-activeUri1);
+            double activeUri1 = stack.ShowToolbox();
+            stack.BuildAssembly(-activeUri1);
         }
 
         /// <summary>
@@ -1115,84 +1115,84 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// fixed alternative. Each call seeds a new Random, so calls made close together can repeat
         /// values.
         /// </summary>
-        private void ExitNetwork(QueueStream activeUri)
+        private void ExitNetwork(QueueStream stack)
         {
             double num = (double)(float)new Random().NextDouble();
             if (num == LineTableEditorAttribute.BuildAssembly(122546))
                 num = LineTableEditorAttribute.BuildAssembly(122554);
-            activeUri.BuildAssembly(num);
+            stack.BuildAssembly(num);
         }
 
-        private void EditIcon(QueueStream activeUri)
+        private void EditIcon(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
-            double firstNames = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(firstNames * activeUri1);
+            double activeUri1 = stack.ShowToolbox();
+            double firstNames = stack.ShowToolbox();
+            stack.BuildAssembly(firstNames * activeUri1);
         }
 
         /// <summary>
         /// Square root with negative input clamped to a fixed floor, so it never yields NaN. The
         /// result is rounded to float precision.
         /// </summary>
-        private void SelectServer(QueueStream activeUri)
+        private void SelectServer(QueueStream stack)
         {
-            double activeUri1 = activeUri.ShowToolbox();
+            double activeUri1 = stack.ShowToolbox();
             if (activeUri1 < LineTableEditorAttribute.BuildAssembly(122562))
                 activeUri1 = LineTableEditorAttribute.BuildAssembly(122570);
-            activeUri.BuildAssembly((double)(float)Math.Sqrt(activeUri1));
+            stack.BuildAssembly((double)(float)Math.Sqrt(activeUri1));
         }
 
         /// <summary>
         /// Drops the top operand.
         /// </summary>
-        private void DisposeProject(QueueStream activeUri)
+        private void DisposeProject(QueueStream stack)
         {
-            activeUri.ShowToolbox();
+            stack.ShowToolbox();
         }
 
         /// <summary>
         /// Duplicates the top operand by popping it and pushing it twice.
         /// </summary>
-        private void ListPciture(QueueStream activeUri)
+        private void ListPciture(QueueStream stack)
         {
-            double firstNames = activeUri.ShowToolbox();
-            double num = activeUri.ShowToolbox();
-            activeUri.BuildAssembly(firstNames);
-            activeUri.BuildAssembly(num);
+            double firstNames = stack.ShowToolbox();
+            double num = stack.ShowToolbox();
+            stack.BuildAssembly(firstNames);
+            stack.BuildAssembly(num);
         }
 
         /// <summary>
         /// Copies the element at a given depth below the top onto the stack. A negative index or
         /// one beyond the stack depth falls back to a fixed index instead of throwing.
         /// </summary>
-        private void SortFile(QueueStream activeUri)
+        private void SortFile(QueueStream stack)
         {
-            int offset = (int)activeUri.ShowToolbox();
-            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122578) ? LineTableEditorAttribute.AllocateDockingPane(122586) : (offset < activeUri.FormatNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122582) ? 1 : 0) != 0)
+            int offset = (int)stack.ShowToolbox();
+            if ((byte)(offset < LineTableEditorAttribute.AllocateDockingPane(122578) ? LineTableEditorAttribute.AllocateDockingPane(122586) : (offset < stack.FormatNetwork ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(122582) ? 1 : 0) != 0)
                 offset = LineTableEditorAttribute.AllocateDockingPane(122590);
-            activeUri.BuildAssembly(activeUri[activeUri.FormatNetwork - offset - LineTableEditorAttribute.AllocateDockingPane(122594)]);
+            stack.BuildAssembly(stack[stack.FormatNetwork - offset - LineTableEditorAttribute.AllocateDockingPane(122594)]);
         }
 
         /// <summary>
         /// Rolls part of the stack. Pops a shift amount and then a count, and does nothing when the
         /// count is not positive.
         /// </summary>
-        private void RegisterToolbar(QueueStream activeUri)
+        private void RegisterToolbar(QueueStream stack)
         {
-            int index1 = (int)activeUri.ShowToolbox();
-            int index2 = (int)activeUri.ShowToolbox();
+            int index1 = (int)stack.ShowToolbox();
+            int index2 = (int)stack.ShowToolbox();
             if (index2 <= LineTableEditorAttribute.AllocateDockingPane(122598))
                 return;
-            activeUri.FormatTreeNode(index2, index1);
+            stack.FormatTreeNode(index2, index1);
         }
 
         /// <summary>
         /// Exchanges or re-pushes through the stack's own helper. Its value comes from the
         /// QueueStream and is pushed back unchanged.
         /// </summary>
-        private void OpenConnection(QueueStream activeUri)
+        private void OpenConnection(QueueStream stack)
         {
-            activeUri.BuildAssembly(activeUri.AllocateSymbol());
+            stack.BuildAssembly(stack.AllocateSymbol());
         }
     }
 }
