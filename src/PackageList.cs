@@ -11,26 +11,26 @@ namespace IXVAVIK.Applications.PDFXplorer
       this.firstNames = firstNames;
     }
 
-    internal void AllocateDockingPane(DomainProvider activeUri, ActivityList firstNames, int sessionToken, bool outputAvailable)
+    internal void AllocateDockingPane(DomainProvider activeUri, ActivityList points, int mask, bool outputAvailable)
     {
       // Prepares the point list before a StreamType is built over it.
-      firstNames.InsertIcon(4, 4);
-      StreamType streamType = new StreamType(4, activeUri, firstNames, (ToolboxInvoker) null);
-      streamType.OrderEditor(sessionToken, 1 != 0);
+      points.InsertIcon(4, 4);
+      StreamType streamType = new StreamType(4, activeUri, points, (ToolboxInvoker) null);
+      streamType.OrderEditor(mask, 1 != 0);
       streamType.DisableFunction(0);
       SelectionList enableNetwork = streamType.EnableNetwork;
       // primaryMode chooses which pair of point fields gets the adjustment in the loop below.
-      int primaryMode = ReferenceOptions.CloseReference(firstNames.ReduceVector.firstNames) ? 1 : 0;
-      int rebuildBuilder = firstNames.RebuildBuilder;
-      DeploymentInvoker[] freeOutline = firstNames.FreeOutline;
-      WindowTable[] closeXmlFile = firstNames.CloseXmlFile;
+      int primaryMode = ReferenceOptions.CloseReference(points.ReduceVector.firstNames) ? 1 : 0;
+      int rebuildBuilder = points.RebuildBuilder;
+      DeploymentInvoker[] freeOutline = points.FreeOutline;
+      WindowTable[] closeXmlFile = points.CloseXmlFile;
       int index = 0;
       // Walks points from 0 to RebuildBuilder; each branch moves index forward, so the loop ends.
       while (index < rebuildBuilder)
       {
-        // Points whose EnablePage shares no bit with the sessionToken mask are passed over one at
+        // Points whose EnablePage shares no bit with the mask are passed over one at
         // a time.
-        if (((int) freeOutline[index].EnablePage & sessionToken) == 0)
+        if (((int) freeOutline[index].EnablePage & mask) == 0)
         {
           ++index;
         }
@@ -61,7 +61,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                   // When firstNames is set the end point receives the amount outright and a flag
                   // is merged into nodeToken.
                   closeXmlFile[end].FormatTreeNode = amount;
-                  firstNames.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1520539);
+                  points.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1520539);
                 }
                 else
                 {
@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (this.firstNames)
                 {
                   closeXmlFile[end].CloseReference = amount;
-                  firstNames.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1520547);
+                  points.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1520547);
                 }
                 else
                 {
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
               }
               // end + 1 makes the range inclusive of the end point.
-              firstNames.ExitPciture(start, end + 1);
+              points.ExitPciture(start, end + 1);
             }
             // Resumes at the range end, so the end point is looked at again as the next start.
             index = enableNetwork.ShowToolbox;
