@@ -18,12 +18,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns the table entry only when the index passes the check against outputAvailable;
         /// otherwise it returns the default value from the table.
         /// </summary>
-        internal ushort FormatNetwork(ushort activeUri)
+        internal ushort FormatNetwork(ushort index)
         {
             ushort albumResult = (ushort)LineTableEditorAttribute.AllocateDockingPane(116392);
 
-            if ((activeUri > outputAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(116396))
-                albumResult = sessionToken[activeUri];
+            if ((index > outputAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(116396))
+                albumResult = sessionToken[index];
 
             return albumResult;
         }

@@ -36,10 +36,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Each call replaces the current reader, and lastValues and previousOptions are copied
         /// from the new one; the result is always true.
         /// </summary>
-        internal bool GenerateLine(string activeUri)
+        internal bool GenerateLine(string path)
         {
             this.windowPosition = new SolutionEventArgs();
-            this.windowPosition.GenerateLine(new System.IO.FileStream(activeUri, System.IO.FileMode.Open, System.IO.FileAccess.Read), 0);
+            this.windowPosition.GenerateLine(new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read), 0);
             this.lastValues = this.windowPosition.AttachAssistant;
             this.previousOptions = this.windowPosition.DisconnectForm;
             return true;

@@ -44,31 +44,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                double num = LineTableEditorAttribute.BuildAssembly(1677511);
+                double width = LineTableEditorAttribute.BuildAssembly(1677511);
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(1677519); i < this.messageID.Count; i += LineTableEditorAttribute.AllocateDockingPane(1677523))
                 {
-                    num += this.messageID[i].EnablePage;
+                    width += this.messageID[i].EnablePage;
                 }
-                return num;
+                return width;
             }
         }
 
-        internal PcitureTree[] EnableNetwork(double activeUri)
+        internal PcitureTree[] EnableNetwork(double width)
         {
             PcitureTree tree = new PcitureTree();
             PcitureTree tree2 = new PcitureTree();
             int index = LineTableEditorAttribute.AllocateDockingPane(1677527);
-            double num2 = LineTableEditorAttribute.BuildAssembly(1677531);
-            while ((index >= this.messageID.Count) ? (LineTableEditorAttribute.AllocateDockingPane(1677547) != 0) : ((!((num2 + this.messageID[index].EnablePage) <= activeUri) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1677543)))
+            double used = LineTableEditorAttribute.BuildAssembly(1677531);
+            while ((index >= this.messageID.Count) ? (LineTableEditorAttribute.AllocateDockingPane(1677547) != 0) : ((!((used + this.messageID[index].EnablePage) <= width) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1677543)))
             {
                 tree.messageID.Add(this.messageID[index]);
-                num2 += this.messageID[index].EnablePage;
+                used += this.messageID[index].EnablePage;
                 index += LineTableEditorAttribute.AllocateDockingPane(1677539);
             }
             if (index < this.messageID.Count)
             {
-                double num3 = activeUri - num2;
-                RegistryInfo[] infoArray = this.messageID[index].EnableNetwork(num3);
+                double room = width - used;
+                RegistryInfo[] infoArray = this.messageID[index].EnableNetwork(room);
                 if (infoArray[LineTableEditorAttribute.AllocateDockingPane(1677551)] != null)
                 {
                     tree.messageID.Add(infoArray[LineTableEditorAttribute.AllocateDockingPane(1677555)]);

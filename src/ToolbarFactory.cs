@@ -8,20 +8,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ToolbarFactory
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
 
         public ToolbarFactory()
         {
-            activeUri = new XmlFile();
+            dictionary = new XmlFile();
             // These defaults match the getter fallbacks of 1.0 and false.
-            activeUri[DomainList.currentTimer] = new ContextHelper(1.0);
-            activeUri[DomainList.currentUserData] = new FormOptions(false);
+            dictionary[DomainList.currentTimer] = new ContextHelper(1.0);
+            dictionary[DomainList.currentUserData] = new FormOptions(false);
         }
 
 
-        internal ToolbarFactory(PaneScope activeUri)
+        internal ToolbarFactory(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
 
@@ -29,11 +29,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 double[] value = null;
-                ProjectCollection collection = activeUri[DomainList.lastName] as ProjectCollection;
+                ProjectCollection collection = dictionary[DomainList.lastName] as ProjectCollection;
                 if (collection != null)
                 {
                     value = collection.SplitIcon();
@@ -62,11 +62,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     ProjectCollection collection =
                         new ProjectCollection(value);
-                    activeUri[DomainList.lastName] = collection;
+                    dictionary[DomainList.lastName] = collection;
                 }
                 else
                 {
-                    activeUri[DomainList.lastName] = null;
+                    dictionary[DomainList.lastName] = null;
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 object[] value = null;
-                ProjectCollection collection = activeUri[DomainList.lastLine] as ProjectCollection;
+                ProjectCollection collection = dictionary[DomainList.lastLine] as ProjectCollection;
                 if (collection != null)
                 {
                     // The result has one slot per stored item, so its length follows the stored
@@ -129,11 +129,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                     }
 
-                    activeUri[DomainList.lastLine] = collection;
+                    dictionary[DomainList.lastLine] = collection;
                 }
                 else
                 {
-                    activeUri[DomainList.lastLine] = null;
+                    dictionary[DomainList.lastLine] = null;
                 }
             }
         }
@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.ResolvePane("-17", 1.0);
+                return dictionary.ResolvePane("-17", 1.0);
             }
 
             set
@@ -158,7 +158,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     value = 10;
                 }
 
-                activeUri[DomainList.currentTimer] = new ContextHelper(value);
+                dictionary[DomainList.currentTimer] = new ContextHelper(value);
             }
         }
 
@@ -168,7 +168,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 OptionsQueue value = null;
                 ProjectCollection collection =
-                  activeUri[DomainList.pathInitialized] as ProjectCollection;
+                  dictionary[DomainList.pathInitialized] as ProjectCollection;
 
                 // The setter stores four items, a text followed by three fractions, so the
                 // fractions are read from indices 1 to 3.
@@ -201,11 +201,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     collection.ConnectFunction(
                       new ContextHelper((double)value.OrderEditor / 255));
 
-                    activeUri[DomainList.pathInitialized] = collection;
+                    dictionary[DomainList.pathInitialized] = collection;
                 }
                 else
                 {
-                    activeUri[DomainList.pathInitialized] = null;
+                    dictionary[DomainList.pathInitialized] = null;
                 }
             }
         }
@@ -215,12 +215,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // A missing entry reads as false.
-                return activeUri.DeleteRegistry("7EA14", false);
+                return dictionary.DeleteRegistry("7EA14", false);
             }
 
             set
             {
-                activeUri[DomainList.currentUserData] = new FormOptions(value);
+                dictionary[DomainList.currentUserData] = new FormOptions(value);
             }
         }
 
@@ -230,7 +230,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 OptionsQueue value = null;
                 ProjectCollection collection =
-                  activeUri[DomainList.lastOptions] as ProjectCollection;
+                  dictionary[DomainList.lastOptions] as ProjectCollection;
 
                 // As with the other colour, the setter writes four items and this getter reads
                 // the three fractions after the leading text.
@@ -263,11 +263,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     collection.ConnectFunction(
                       new ContextHelper((double)value.OrderEditor / 255));
 
-                    activeUri[DomainList.lastOptions] = collection;
+                    dictionary[DomainList.lastOptions] = collection;
                 }
                 else
                 {
-                    activeUri[DomainList.lastOptions] = null;
+                    dictionary[DomainList.lastOptions] = null;
                 }
             }
 
