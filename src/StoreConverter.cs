@@ -1,14 +1,14 @@
 namespace IXVAVIK.Applications.PDFXplorer;
 
 internal class StoreConverter : NodeTable {
-  private ServerLayout categoryAvailable;
+  private ServerLayout surface;
 
-  internal StoreConverter(ServerLayout activeUri) {
-    categoryAvailable = activeUri;
+  internal StoreConverter(ServerLayout destination) {
+    surface = destination;
   }
 
   internal override StreamSite CloseReference() {
-    return categoryAvailable;
+    return surface;
   }
 
   internal override void AllocateSymbol(TreeNodeEventArgs activeUri) {
@@ -17,7 +17,7 @@ internal class StoreConverter : NodeTable {
     int index = LineTableEditorAttribute.AllocateDockingPane(104430);
     while ((index > last ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(104438)) {
       ActionSettings segment = activeUri.addressHandle[index];
-      System.Buffer.BlockCopy(activeUri.childContainer, segment.sessionToken, categoryAvailable.LoadDirectory[rowIndex - categoryAvailable.urlAvailable.firstNames], segment.activeUri - categoryAvailable.urlAvailable.activeUri, segment.firstNames);
+      System.Buffer.BlockCopy(activeUri.childContainer, segment.sessionToken, surface.LoadDirectory[rowIndex - surface.urlAvailable.firstNames], segment.activeUri - surface.urlAvailable.activeUri, segment.firstNames);
       index += LineTableEditorAttribute.AllocateDockingPane(104434);
     }
   }

@@ -8,68 +8,68 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ViewLayout
 	{
-		private PaneScope activeUri;
+		private PaneScope dictionary;
 
 		/// <summary>
 		/// Initializes a new instance of the ViewLayout class.
 		/// </summary>
 		public ViewLayout()
 		{
-			activeUri = new PaneScope();
+			dictionary = new PaneScope();
 
 			// A new entry starts with both required keys filled, so the getters have values before
 			// any setter runs.
-			activeUri[DomainList.wrapperInstance] = new SelectionResolver( ToolboxStream.ListImage(50107) );
-			activeUri[DomainList.addressLength] = new SelectionResolver( ToolboxStream.ListImage(50120) );
+			dictionary[DomainList.wrapperInstance] = new SelectionResolver( ToolboxStream.ListImage(50107) );
+			dictionary[DomainList.addressLength] = new SelectionResolver( ToolboxStream.ListImage(50120) );
 		}
 
 		/// <summary>
 		/// Initializes a new instance of the ViewLayout class.
 		/// </summary>
-		internal ViewLayout( PaneScope activeUri )
+		internal ViewLayout( PaneScope dictionary )
 		{
-			this.activeUri = activeUri;
+			this.dictionary = dictionary;
 		}
 
 		internal PaneScope ListImage
 		{
-			get { return activeUri; }
+			get { return dictionary; }
 		}
 
 		public string AllocateDockingPane
 		{
-			get { return activeUri.RebuildXmlFile( DomainList.wrapperInstance ); }
+			get { return dictionary.RebuildXmlFile( DomainList.wrapperInstance ); }
 			set
 			{
 				// The name is required, so null and empty are both rejected instead of clearing
 				// the key.
 				if ( string.IsNullOrEmpty(value) ) throw new ArgumentNullException( ToolboxStream.ListImage(50023) );
-				activeUri[DomainList.wrapperInstance] = new SelectionResolver( value );
+				dictionary[DomainList.wrapperInstance] = new SelectionResolver( value );
 			}
 		}
 
 		public IconType DisconnectFile
 		{
-			get { return activeUri[DomainList.addressLength]; }
+			get { return dictionary[DomainList.addressLength]; }
 			set
 			{
 				if ( value == null ) throw new ArgumentNullException( ToolboxStream.ListImage(50064) );
-				activeUri[DomainList.addressLength] = value;
+				dictionary[DomainList.addressLength] = value;
 			}
 		}
 
 		public string FormatNetwork
 		{
-			get { return activeUri.RebuildXmlFile( DomainList.variableAvailable ); }
+			get { return dictionary.RebuildXmlFile( DomainList.variableAvailable ); }
 			// Unlike the name, this entry is optional: null removes the key.
-			set { activeUri[DomainList.variableAvailable] = value != null ? new SelectionResolver(value) : null; }
+			set { dictionary[DomainList.variableAvailable] = value != null ? new SelectionResolver(value) : null; }
 		}
 
 		public bool BuildAssembly
 		{
 			// When the key is absent, the getter returns the supplied default.
-			get { return activeUri.DeleteRegistry(DomainList.previousLog,LineTableEditorAttribute.AllocateDockingPane(34856)!=0); }
-			set { activeUri[DomainList.previousLog] = new FormOptions( value ); }
+			get { return dictionary.DeleteRegistry(DomainList.previousLog,LineTableEditorAttribute.AllocateDockingPane(34856)!=0); }
+			set { dictionary[DomainList.previousLog] = new FormOptions( value ); }
 		}
 	}
 }

@@ -42,16 +42,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     invoker.DisablePage = length;
                     activity.EnableTemplate();
                     activity.FreeSolution = 0;
-                    int num = -1;
+                    int previousActivator = -1;
                     while (activity.FreeSolution < activity.RebuildBuilder)
                     {
-                        int num2 = activity.UncheckTextFile().InsertActivator;
-                        // num keeps consecutive tokens with the same activator from each starting
+                        int activator = activity.UncheckTextFile().InsertActivator;
+                        // previousActivator keeps consecutive tokens with the same activator from each starting
                         // its own entry.
-                        if ((num2 & (Constants.INSERT_FEATURE + Constants.INSERT_NUMBER)) == folderAvailable &&
-                            num != num2)
+                        if ((activator & (Constants.INSERT_FEATURE + Constants.INSERT_NUMBER)) == folderAvailable &&
+                            previousActivator != activator)
                         {
-                            num = num2;
+                            previousActivator = activator;
                             DeploymentInvoker deployment = new DeploymentInvoker(invoker);
                             deployment.DeleteIcon = activity.UncheckTextFile().DeleteIcon;
                             deployment.EnablePage = activity.UncheckTextFile().EnablePage;
@@ -61,7 +61,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             if (categoryAvailable == 2)
                             {
                                 while (activity.FreeSolution < activity.RebuildBuilder &&
-                                    num == activity.UncheckTextFile().InsertActivator &&
+                                    previousActivator == activity.UncheckTextFile().InsertActivator &&
                                     activity.UncheckTextFile().RebuildBuilder == categoryAvailable)
                                 {
                                     bool tail = activity.PrintServer();
