@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// or directly by the owning space.
 		/// </summary>
 		private double windowUri;
-		public LineType(PageEditor activeUri) : base(activeUri)
+		public LineType(PageEditor space) : base(space)
 		{
 		}
 		
@@ -32,22 +32,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		
 		public override bool Equals(object obj)
 		{// Beginning of operation
-			LineType fromService;
+			LineType other;
 			
-			fromService = obj as LineType;
-			if (fromService == null)
+			other = obj as LineType;
+			if (other == null)
 			{// Beginning of block
 				return false;
 			}// End of block
 			
 			// Instances belonging to different colour spaces never compare equal, even when their
 			// component values match.
-			if ((bool)(RebuildBuilder.Equals(fromService.RebuildBuilder) != true))
+			if (RebuildBuilder.Equals(other.RebuildBuilder) != true)
 			{// Beginning of block
 				return false;
 			}// End of block
 			
-			return fromService.InsertActivator == InsertActivator;
+			return other.InsertActivator == InsertActivator;
 		}// End of operation for method Equals
 		
 		/// <summary>
@@ -65,10 +65,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public override PartitionStack DeleteIcon()
 		{// Beginning of operation
-			var fromService = new LineType(RebuildBuilder as PageEditor);
-			fromService.InsertActivator		= InsertActivator;
+			var copy = new LineType(RebuildBuilder as PageEditor);
+			copy.InsertActivator		= InsertActivator;
 			
-			return fromService;
+			return copy;
 		}// End of operation for method DeleteIcon
 		
 		/// <summary>

@@ -368,21 +368,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             bool result = false;
 
-            IconTree IconTree = obj as IconTree;
+            IconTree other = obj as IconTree;
 
-            if (IconTree != null)
+            if (other != null)
             {
                 // Object equals
                 if (this.rawValue == null)
                 {
-                    result = (this.position == IconTree.DisablePage);
+                    result = (this.position == other.DisablePage);
                 }
-                else if ((IconTree.FormatTreeNode != null) && (IconTree.FormatTreeNode.Length == this.rawValue.Length))
+                else if ((other.FormatTreeNode != null) && (other.FormatTreeNode.Length == this.rawValue.Length))
                 {
                     result = true;
                     for (int count = 0; count < this.rawValue.Length; count++)
                     {
-                        if (this.rawValue[count] != IconTree.FormatTreeNode[count])
+                        if (this.rawValue[count] != other.FormatTreeNode[count])
                         {
                             result = false;
                             break;
