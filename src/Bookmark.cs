@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private MemoryHelper urlAvailable;
 		private MethodSite nodeToken;
 
-		internal Bookmark(MethodSite activeUri, MemoryHelper firstNames)
+		internal Bookmark(MethodSite site, MemoryHelper helper)
 		{
-			this.nodeToken = activeUri;
-			this.urlAvailable = firstNames;
+			this.nodeToken = site;
+			this.urlAvailable = helper;
 			// The inherited entry must already exist here. This detail object is created once and
 			// reused by every handler that fills it, which is why those handlers clear its arrays
 			// before writing.
@@ -87,12 +87,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			generatorMap.fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(101934);
 			activeUri.SelectServer(ref generatorMap.messageID, ref generatorMap.generatorMap, ref generatorMap.activeFilter, ref generatorMap.nodeToken);
 			// The half-width is derived from the state value and widens the box by the same amount
-			// on every side. For example, with num = 2 a box from 10 to 20 becomes 8 to 22.
-			double num = firstNames.EditMenuItem / LineTableEditorAttribute.BuildAssembly(101938);
-			generatorMap.messageID -= num;
-			generatorMap.generatorMap -= num;
-			generatorMap.activeFilter += num;
-			generatorMap.nodeToken += num;
+			// on every side. For example, with halfWidth = 2 a box from 10 to 20 becomes 8 to 22.
+			double halfWidth = firstNames.EditMenuItem / LineTableEditorAttribute.BuildAssembly(101938);
+			generatorMap.messageID -= halfWidth;
+			generatorMap.generatorMap -= halfWidth;
+			generatorMap.activeFilter += halfWidth;
+			generatorMap.nodeToken += halfWidth;
 			// Both corners are mapped through the current transform. A transform can flip an axis,
 			// so the mapped corners may come out swapped, and the Min/Max below restores left <=
 			// right and bottom <= top.
@@ -198,8 +198,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// Masked bits of the state value are shifted into the kind value and added, not
 				// OR-ed. If they overlapped bits that were already added, the sum would carry into
 				// higher bits.
-				uint num = (uint)(firstNames.LoadDirectory & LineTableEditorAttribute.AllocateDockingPane(102038));
-				generatorMap.fontCollection += num << LineTableEditorAttribute.AllocateDockingPane(102042);
+				uint bits = (uint)(firstNames.LoadDirectory & LineTableEditorAttribute.AllocateDockingPane(102038));
+				generatorMap.fontCollection += bits << LineTableEditorAttribute.AllocateDockingPane(102042);
 			}
 			nodeToken.Reduce(generatorMap, urlAvailable);
 		}
