@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         private short fontCollection;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public BitmapEditor(int activeUri, int firstNames, ActivityResolver sessionToken) : base(activeUri, firstNames, sessionToken) {
+        public BitmapEditor(int width, int height, ActivityResolver resolver) : base(width, height, resolver) {
             // Defaults for the header values; the four-argument constructor also records the data
             // length used by Reduce.
             childContainer = LineTableEditorAttribute.AllocateDockingPane(1290430);
@@ -23,11 +23,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public BitmapEditor(int activeUri, int firstNames, IconSite sessionToken, long outputAvailable) : base(activeUri, firstNames, sessionToken) {
+        public BitmapEditor(int width, int height, IconSite site, long dataLength) : base(width, height, site) {
             childContainer = LineTableEditorAttribute.AllocateDockingPane(1290442);
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(1290446);
             fontCollection = (short)LineTableEditorAttribute.AllocateDockingPane(1290450);
-            lastSyncObject = outputAvailable;
+            lastSyncObject = dataLength;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -67,14 +67,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public void TestRegistry(Stream activeUri, int firstNames, int sessionToken, int outputAvailable) {
+        public void TestRegistry(Stream output, int flags, int mode, int outputAvailable) {
             // Chooses the storage mode from the caller's argument. Zero and one specific value map
             // to fixed modes, and anything else uses the fallback.
-            DatabaseSite supportedBitmap = (DatabaseSite)(sessionToken == 0 ? LineTableEditorAttribute.AllocateDockingPane(1289630)
-                : (sessionToken == LineTableEditorAttribute.AllocateDockingPane(1289618) ? LineTableEditorAttribute.AllocateDockingPane(1289626) : LineTableEditorAttribute.AllocateDockingPane(1289622)));
-            BinaryWriter activeToken = new System.IO.BinaryWriter(activeUri);
+            DatabaseSite supportedBitmap = (DatabaseSite)(mode == 0 ? LineTableEditorAttribute.AllocateDockingPane(1289630)
+                : (mode == LineTableEditorAttribute.AllocateDockingPane(1289618) ? LineTableEditorAttribute.AllocateDockingPane(1289626) : LineTableEditorAttribute.AllocateDockingPane(1289622)));
+            BinaryWriter activeToken = new System.IO.BinaryWriter(output);
 
-            if ((firstNames & LineTableEditorAttribute.AllocateDockingPane(1289634)) == LineTableEditorAttribute.AllocateDockingPane(1289638)) {
+            if ((flags & LineTableEditorAttribute.AllocateDockingPane(1289634)) == LineTableEditorAttribute.AllocateDockingPane(1289638)) {
                 activeToken.Write((short)LineTableEditorAttribute.AllocateDockingPane(1289642));
                 activeToken.Write((short)LineTableEditorAttribute.AllocateDockingPane(1289646));
                 activeToken.Write(LineTableEditorAttribute.AllocateDockingPane(1289650));
@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             // Position just after the optional header. All offsets below are computed from it, so
             // the stream must keep its position consistent until the patching is done.
-            long uncompressedCommon = activeUri.Position;
+            long uncompressedCommon = output.Position;
 
             // Entry count for the tag directory. It grows by one when a colour table exists and by
             // one when namesAvailable is set, matching the conditional entries written further
@@ -182,7 +182,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             // Either a fixed value or the offset of the next data region is written here. In the
             // second case the position is remembered so it can be patched later.
-            if ((firstNames & LineTableEditorAttribute.AllocateDockingPane(1289922)) == LineTableEditorAttribute.AllocateDockingPane(1289926)) {
+            if ((flags & LineTableEditorAttribute.AllocateDockingPane(1289922)) == LineTableEditorAttribute.AllocateDockingPane(1289926)) {
                 activeToken.Write(LineTableEditorAttribute.AllocateDockingPane(1289930));
             }
             else {
@@ -227,7 +227,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 }
 
                 // Writes the whole rearranged table, so pixelWidth must equal the buffer length.
-                activeUri.Write(arrayBuffer, LineTableEditorAttribute.AllocateDockingPane(1290058), pixelWidth);
+                output.Write(arrayBuffer, LineTableEditorAttribute.AllocateDockingPane(1290058), pixelWidth);
             }
 
             // Zeroed space reserved for per-block values, sized from the block count. It is
@@ -256,31 +256,31 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Single-count entry, using the fixed default count.
         /// </summary>
-        protected void ReduceVector(BinaryWriter activeUri, short firstNames, short sessionToken, int outputAvailable) {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable, LineTableEditorAttribute.AllocateDockingPane(1290078));
+        protected void ReduceVector(BinaryWriter writer, short tag, short type, int value) {
+            ReduceVector(writer, tag, type, value, LineTableEditorAttribute.AllocateDockingPane(1290078));
         }
 
         /// <summary>
         /// One directory entry: tag, type, count, then value, in exactly this order and these
         /// widths. Readers rely on this fixed layout.
         /// </summary>
-        protected void ReduceVector(BinaryWriter activeUri, short firstNames, short sessionToken,
-            int outputAvailable, int categoryAvailable) {
-            activeUri.Write(firstNames);
-            activeUri.Write(sessionToken);
-            activeUri.Write(categoryAvailable);
-            activeUri.Write(outputAvailable);
+        protected void ReduceVector(BinaryWriter writer, short tag, short type,
+            int value, int count) {
+            writer.Write(tag);
+            writer.Write(type);
+            writer.Write(count);
+            writer.Write(value);
         }
 
         /// <summary>
         /// Same layout as the int overload, for offsets that need the full unsigned range.
         /// </summary>
-        protected void ReduceVector(BinaryWriter activeUri, short firstNames, short sessionToken,
-            uint outputAvailable, int categoryAvailable) {
-            activeUri.Write(firstNames);
-            activeUri.Write(sessionToken);
-            activeUri.Write(categoryAvailable);
-            activeUri.Write(outputAvailable);
+        protected void ReduceVector(BinaryWriter writer, short tag, short type,
+            uint value, int count) {
+            writer.Write(tag);
+            writer.Write(type);
+            writer.Write(count);
+            writer.Write(value);
         }
 
         /// <summary>
@@ -328,49 +328,49 @@ namespace IXVAVIK.Applications.PDFXplorer {
             return eachType;
         }
 
-        protected virtual void EnablePage(BinaryWriter activeUri, DatabaseSite firstNames, int sessionToken,
-            int outputAvailable, int categoryAvailable, int lastSyncObject) {
+        protected virtual void EnablePage(BinaryWriter writer, DatabaseSite mode, int dataOffset,
+            int sizeEntryOffset, int nextOffsetEntry, int lastSyncObject) {
             // Same seek-and-patch pattern as DeleteIcon, but it patches only the size entry and
             // the next offset.
-            if (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1290122) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290126)) {
-                long fileOffsetGraphDataPre = activeUri.BaseStream.Position;
+            if (((int)mode == LineTableEditorAttribute.AllocateDockingPane(1290122) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290126)) {
+                long fileOffsetGraphDataPre = writer.BaseStream.Position;
 
                 long bmpColorSize = LineTableEditorAttribute.AllocateDockingPane(1290130);
 
-                if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1290134)) {
-                    bmpColorSize = CommandFactory.AttachToolbar(this.outputAvailable, activeUri.BaseStream);
+                if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1290134)) {
+                    bmpColorSize = CommandFactory.AttachToolbar(this.outputAvailable, writer.BaseStream);
                 }
                 else {
                     MenuContext localBitmap = new MenuContext(new PaneScope());
-                    localBitmap.BuildSymbol(this.outputAvailable, activeUri.BaseStream);
-                    bmpColorSize = activeUri.BaseStream.Position - fileOffsetGraphDataPre;
+                    localBitmap.BuildSymbol(this.outputAvailable, writer.BaseStream);
+                    bmpColorSize = writer.BaseStream.Position - fileOffsetGraphDataPre;
                 }
 
-                activeUri.Flush();
+                writer.Flush();
 
                 fileOffsetGraphDataPre += bmpColorSize;
 
                 // Returns to the reserved size entry and writes the measured size into it.
-                activeUri.Seek(outputAvailable, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290138));
+                writer.Seek(sizeEntryOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290138));
 
-                ReduceVector(activeUri, (short)LineTableEditorAttribute.AllocateDockingPane(1290142), (short)LineTableEditorAttribute.AllocateDockingPane(1290146), (int)bmpColorSize);
+                ReduceVector(writer, (short)LineTableEditorAttribute.AllocateDockingPane(1290142), (short)LineTableEditorAttribute.AllocateDockingPane(1290146), (int)bmpColorSize);
 
-                if (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(1290150)) {
-                    long temp = activeUri.Seek(categoryAvailable, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290154));
-                    activeUri.Write(sessionToken + (int)bmpColorSize);
+                if (nextOffsetEntry > LineTableEditorAttribute.AllocateDockingPane(1290150)) {
+                    long temp = writer.Seek(nextOffsetEntry, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290154));
+                    writer.Write(dataOffset + (int)bmpColorSize);
                 }
 
-                long temp1 = activeUri.BaseStream.Seek((int)fileOffsetGraphDataPre, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290158));
+                long temp1 = writer.BaseStream.Seek((int)fileOffsetGraphDataPre, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290158));
             }
             else {
-                this.outputAvailable.WriteTo(activeUri.BaseStream);
+                this.outputAvailable.WriteTo(writer.BaseStream);
             }
         }
 
-        protected virtual void DeleteIcon(BinaryWriter activeUri, DatabaseSite firstNames, uint sessionToken,
-            uint outputAvailable, uint categoryAvailable, int lastSyncObject, int userDataSet) {
-            if (((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1290162) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290166)) {
-                long fileOffsetGraphPre = activeUri.BaseStream.Position;
+        protected virtual void DeleteIcon(BinaryWriter writer, DatabaseSite mode, uint dataOffset,
+            uint sizeEntryOffset, uint nextOffsetEntry, int blockCount, int userDataSet) {
+            if (((int)mode == LineTableEditorAttribute.AllocateDockingPane(1290162) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290166)) {
+                long fileOffsetGraphPre = writer.BaseStream.Position;
                 // Row size derived from the dimensions and OrderEditor, with an added constant
                 // before the division.
                 int rowSize = (this.activeUri * OrderEditor() * this.sessionToken + LineTableEditorAttribute.AllocateDockingPane(1290170)) / LineTableEditorAttribute.AllocateDockingPane(1290174);
@@ -378,13 +378,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
                 long bmpColorSize = LineTableEditorAttribute.AllocateDockingPane(1290178);
 
-                if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1290182)) {
+                if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1290182)) {
                     byte[] colorscale = new byte[LineTableEditorAttribute.AllocateDockingPane(1290186)];
                     byte[] compressedColors = new byte[colorscale.Length * LineTableEditorAttribute.AllocateDockingPane(1290190)];
 
                     var compressedStream = new System.IO.MemoryStream(compressedColors);
 
-                    Stream destinationStream = activeUri.BaseStream;
+                    Stream destinationStream = writer.BaseStream;
                     byte[] arrayBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1290194)];
                     // Two header bytes are written before the compressed stream. They are counted
                     // in the size by the constant added later.
@@ -399,11 +399,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     // Rows come from the row source when one is set, otherwise from the in-memory
                     // buffer.
                     if (this.categoryAvailable != null) {
-                        bmpColorSize = ReduceMenuItem(activeUri.BaseStream, rowBuffer, compressedColors, compressedStream,
+                        bmpColorSize = ReduceMenuItem(writer.BaseStream, rowBuffer, compressedColors, compressedStream,
                             ref checksumAdler, ref checksumCrc);
                     }
                     else {
-                        bmpColorSize = EnableActivity(activeUri.BaseStream, rowBuffer, compressedColors, compressedStream,
+                        bmpColorSize = EnableActivity(writer.BaseStream, rowBuffer, compressedColors, compressedStream,
                             ref checksumAdler, ref checksumCrc);
                     }
 
@@ -412,15 +412,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
                     // Disposing the deflate stream flushes its last block into compressedStream.
                     // Those trailing bytes are only written here, after the using block ends.
-                    activeUri.BaseStream.Write(compressedColors, LineTableEditorAttribute.AllocateDockingPane(1290234), (int)compressedStream.Position);
+                    writer.BaseStream.Write(compressedColors, LineTableEditorAttribute.AllocateDockingPane(1290234), (int)compressedStream.Position);
                     bmpColorSize += compressedStream.Position;
 
                     // The checksums go out one byte at a time with the high byte first, so the
                     // result does not depend on BinaryWriter's byte order.
-                    activeUri.BaseStream.WriteByte((byte)(checksumCrc >> LineTableEditorAttribute.AllocateDockingPane(1290238)));
-                    activeUri.BaseStream.WriteByte((byte)checksumCrc);
-                    activeUri.BaseStream.WriteByte((byte)(checksumAdler >> LineTableEditorAttribute.AllocateDockingPane(1290242)));
-                    activeUri.BaseStream.WriteByte((byte)checksumAdler);
+                    writer.BaseStream.WriteByte((byte)(checksumCrc >> LineTableEditorAttribute.AllocateDockingPane(1290238)));
+                    writer.BaseStream.WriteByte((byte)checksumCrc);
+                    writer.BaseStream.WriteByte((byte)(checksumAdler >> LineTableEditorAttribute.AllocateDockingPane(1290242)));
+                    writer.BaseStream.WriteByte((byte)checksumAdler);
 
                     // Accounts for the four checksum bytes.
                     bmpColorSize += LineTableEditorAttribute.AllocateDockingPane(1290246);
@@ -429,7 +429,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     if (this.categoryAvailable != null) {
                         // Encodes rows one at a time through a queue over the destination stream.
                         // The size is measured afterwards from the change in stream position.
-                        ContextCollection pdfCanvas = new ContextCollection(activeUri.BaseStream);
+                        ContextCollection pdfCanvas = new ContextCollection(writer.BaseStream);
 
                         BitmapQueue localQueue = new BitmapQueue(pdfCanvas, "");
 
@@ -444,48 +444,48 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     }
                     else {
                         MenuContext localBitmap = new MenuContext(new PaneScope());
-                        localBitmap.BuildSymbol(this.outputAvailable, activeUri.BaseStream);
+                        localBitmap.BuildSymbol(this.outputAvailable, writer.BaseStream);
                     }
 
-                    bmpColorSize = activeUri.BaseStream.Position - fileOffsetGraphPre;
+                    bmpColorSize = writer.BaseStream.Position - fileOffsetGraphPre;
                 }
 
-                activeUri.Flush();
+                writer.Flush();
 
                 fileOffsetGraphPre += bmpColorSize;
 
                 // Seek back to the tag entry reserved earlier and overwrite it with the real byte
                 // count of the pixel data. That count is only known once the data has been
                 // written.
-                activeUri.BaseStream.Seek((long)outputAvailable, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290266));
+                writer.BaseStream.Seek((long)sizeEntryOffset, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290266));
 
-                ReduceVector(activeUri, (short)LineTableEditorAttribute.AllocateDockingPane(1290270), (short)LineTableEditorAttribute.AllocateDockingPane(1290274), (int)bmpColorSize);
+                ReduceVector(writer, (short)LineTableEditorAttribute.AllocateDockingPane(1290270), (short)LineTableEditorAttribute.AllocateDockingPane(1290274), (int)bmpColorSize);
 
-                if (categoryAvailable > (uint)LineTableEditorAttribute.AllocateDockingPane(1290278)) {
-                    activeUri.Flush();
-                    long temp = activeUri.BaseStream.Seek((long)categoryAvailable, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290282));
+                if (nextOffsetEntry > (uint)LineTableEditorAttribute.AllocateDockingPane(1290278)) {
+                    writer.Flush();
+                    long temp = writer.BaseStream.Seek((long)nextOffsetEntry, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290282));
 
-                    long bitmapBinarySize = sessionToken + bmpColorSize;
+                    long bitmapBinarySize = dataOffset + bmpColorSize;
 
                     // If the running total reaches the limit, a marker is written, the writer is
                     // closed (which also closes the caller's stream), and an exception is raised.
                     if ((bitmapBinarySize < (long)(uint)LineTableEditorAttribute.AllocateDockingPane(1290286) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290290)) {
-                        activeUri.Write(LineTableEditorAttribute.AllocateDockingPane(1290294));
+                        writer.Write(LineTableEditorAttribute.AllocateDockingPane(1290294));
 
-                        activeUri.Flush();
-                        activeUri.Close();
+                        writer.Flush();
+                        writer.Close();
 
                         throw new SelectionType(ToolboxStream.ListImage(390263), userDataSet + LineTableEditorAttribute.AllocateDockingPane(1290298));
                     }
 
                     // Patches the later offset slot with the previous offset plus the data size
                     // just written.
-                    activeUri.Write(sessionToken + (uint)bmpColorSize);
+                    writer.Write(dataOffset + (uint)bmpColorSize);
                 }
 
                 // Return to the end of the data so that any further writes append instead of
                 // overwriting the patched header.
-                activeUri.BaseStream.Seek(fileOffsetGraphPre, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290302));
+                writer.BaseStream.Seek(fileOffsetGraphPre, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290302));
             }
             else {
                 // Raw path: rows are copied unencoded, either row by row from the source or as the
@@ -496,48 +496,48 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
                     for (int iH = LineTableEditorAttribute.AllocateDockingPane(1290306); iH < this.firstNames; iH += LineTableEditorAttribute.AllocateDockingPane(1290318)) {
                         this.categoryAvailable.SaveBuilder(iH, rowBuffer, LineTableEditorAttribute.AllocateDockingPane(1290310), rowBuffer.Length);
-                        activeUri.BaseStream.Write(rowBuffer, LineTableEditorAttribute.AllocateDockingPane(1290314), rowBuffer.Length);
+                        writer.BaseStream.Write(rowBuffer, LineTableEditorAttribute.AllocateDockingPane(1290314), rowBuffer.Length);
                     }
                 }
                 else {
-                    this.outputAvailable.WriteTo(activeUri.BaseStream);
+                    this.outputAvailable.WriteTo(writer.BaseStream);
                 }
             }
         }
 
-        private long EnableActivity(Stream activeUri, byte[] firstNames, byte[] sessionToken,
-              System.IO.MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
+        private long EnableActivity(Stream output, byte[] row, byte[] compressed,
+              System.IO.MemoryStream compressedStream, ref uint byteSum, ref uint sumOfSums) {
             long bmpColorsSize = LineTableEditorAttribute.AllocateDockingPane(1290322);
 
             using (System.IO.Compression.DeflateStream compressionStream = new System.IO.Compression.DeflateStream(
-                outputAvailable, (System.IO.Compression.CompressionMode)LineTableEditorAttribute.AllocateDockingPane(1290326),
+                compressedStream, (System.IO.Compression.CompressionMode)LineTableEditorAttribute.AllocateDockingPane(1290326),
                 LineTableEditorAttribute.AllocateDockingPane(1290330) != 0)) {
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(1290334); i < this.firstNames; i += LineTableEditorAttribute.AllocateDockingPane(1290374)) {
                     // Reads one row from the in-memory buffer. The whole row buffer is compressed
                     // and summed regardless of how many bytes were read.
-                    int bytesRead = this.outputAvailable.Read(firstNames, LineTableEditorAttribute.AllocateDockingPane(1290338),
-                        firstNames.Length - LineTableEditorAttribute.AllocateDockingPane(1290342));
-                    compressionStream.Write(firstNames, LineTableEditorAttribute.AllocateDockingPane(1290346), firstNames.Length);
+                    int bytesRead = this.outputAvailable.Read(row, LineTableEditorAttribute.AllocateDockingPane(1290338),
+                        row.Length - LineTableEditorAttribute.AllocateDockingPane(1290342));
+                    compressionStream.Write(row, LineTableEditorAttribute.AllocateDockingPane(1290346), row.Length);
 
                     // Each row drains whatever the deflater has produced so far into the
                     // destination. The compressed buffer is fixed in size, so one row's output
                     // must fit in it.
-                    activeUri.Write(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1290350), (int)outputAvailable.Position);
-                    bmpColorsSize += outputAvailable.Position;
+                    output.Write(compressed, LineTableEditorAttribute.AllocateDockingPane(1290350), (int)compressedStream.Position);
+                    bmpColorsSize += compressedStream.Position;
 
                     // Rewinding lets the same buffer be reused for the next row. Without this,
                     // Position keeps growing and the bytes already written would be sent again.
-                    outputAvailable.Position = LineTableEditorAttribute.AllocateDockingPane(1290354);
+                    compressedStream.Position = LineTableEditorAttribute.AllocateDockingPane(1290354);
 
-                    for (int j = LineTableEditorAttribute.AllocateDockingPane(1290358); j < firstNames.Length; j += LineTableEditorAttribute.AllocateDockingPane(1290370)) {
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(1290358); j < row.Length; j += LineTableEditorAttribute.AllocateDockingPane(1290370)) {
                         // Two running sums, each reduced modulo a fixed value after every byte.
                         // The first adds each byte; the second adds the first sum. Both are passed
                         // by ref, so they carry on across rows and end up covering the whole
                         // image.
-                        categoryAvailable = (categoryAvailable + firstNames[j]) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290362);
+                        byteSum = (byteSum + row[j]) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290362);
                         // At the call site this ref parameter is the value written last as a
-                        // two-byte pair, and categoryAvailable is the one written before it.
-                        lastSyncObject = (lastSyncObject + categoryAvailable) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290366);
+                        // two-byte pair, and byteSum is the one written before it.
+                        sumOfSums = (sumOfSums + byteSum) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290366);
                     }
                 }
             }
@@ -545,27 +545,27 @@ namespace IXVAVIK.Applications.PDFXplorer {
             return bmpColorsSize;
         }
 
-        private long ReduceMenuItem(Stream activeUri, byte[] firstNames, byte[] sessionToken,
-              System.IO.MemoryStream outputAvailable, ref uint categoryAvailable, ref uint lastSyncObject) {
+        private long ReduceMenuItem(Stream output, byte[] row, byte[] compressed,
+              System.IO.MemoryStream compressedStream, ref uint byteSum, ref uint sumOfSums) {
             long bmpColorsSize = LineTableEditorAttribute.AllocateDockingPane(1290378);
 
             using (System.IO.Compression.DeflateStream compressionStream = new System.IO.Compression.DeflateStream(
-                outputAvailable, (System.IO.Compression.CompressionMode)LineTableEditorAttribute.AllocateDockingPane(1290382),
+                compressedStream, (System.IO.Compression.CompressionMode)LineTableEditorAttribute.AllocateDockingPane(1290382),
                 LineTableEditorAttribute.AllocateDockingPane(1290386) != 0)) {
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(1290390); i < this.firstNames; i += LineTableEditorAttribute.AllocateDockingPane(1290426)) {
                     // Fills the row buffer from the row source for row i before compressing it.
-                    this.categoryAvailable.SaveBuilder(i, firstNames, LineTableEditorAttribute.AllocateDockingPane(1290394), firstNames.Length);
+                    this.categoryAvailable.SaveBuilder(i, row, LineTableEditorAttribute.AllocateDockingPane(1290394), row.Length);
 
-                    compressionStream.Write(firstNames, LineTableEditorAttribute.AllocateDockingPane(1290398), firstNames.Length);
+                    compressionStream.Write(row, LineTableEditorAttribute.AllocateDockingPane(1290398), row.Length);
 
-                    activeUri.Write(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1290402), (int)outputAvailable.Position);
-                    bmpColorsSize += outputAvailable.Position;
+                    output.Write(compressed, LineTableEditorAttribute.AllocateDockingPane(1290402), (int)compressedStream.Position);
+                    bmpColorsSize += compressedStream.Position;
 
-                    outputAvailable.Position = LineTableEditorAttribute.AllocateDockingPane(1290406);
+                    compressedStream.Position = LineTableEditorAttribute.AllocateDockingPane(1290406);
 
-                    for (int j = LineTableEditorAttribute.AllocateDockingPane(1290410); j < firstNames.Length; j += LineTableEditorAttribute.AllocateDockingPane(1290422)) {
-                        categoryAvailable = (categoryAvailable + firstNames[j]) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290414);
-                        lastSyncObject = (lastSyncObject + categoryAvailable) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290418);
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(1290410); j < row.Length; j += LineTableEditorAttribute.AllocateDockingPane(1290422)) {
+                        byteSum = (byteSum + row[j]) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290414);
+                        sumOfSums = (sumOfSums + byteSum) % (uint)LineTableEditorAttribute.AllocateDockingPane(1290418);
                     }
                 }
             }
