@@ -6,52 +6,52 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class AssistantSite
     {
-        private PaneScope activeUri;
-        private PackageType firstNames;
+        private PaneScope dictionary;
+        private PackageType package;
 
         internal AssistantSite()
         {
-            this.activeUri = new PaneScope();
+            this.dictionary = new PaneScope();
         }
 
         /// <summary>
         /// The nested object is wrapped only when it is present with the expected type; otherwise
         /// DisconnectFile stays null.
         /// </summary>
-        internal AssistantSite(PaneScope activeUri)
+        internal AssistantSite(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
 
-            if (activeUri[DomainList.variableAvailable] is PcitureLayout siteNetwork)
+            if (dictionary[DomainList.variableAvailable] is PcitureLayout siteNetwork)
             {
-                this.firstNames = new PackageType(siteNetwork);
+                this.package = new PackageType(siteNetwork);
             }
         }
 
         internal PaneScope AllocateDockingPane
         {
-            get { return this.activeUri; }
+            get { return this.dictionary; }
         }
 
         internal PackageType DisconnectFile
         {
             get
             {
-                return this.firstNames;
+                return this.package;
             }
 
             // The wrapper and the stored key are kept in step, and assigning null removes the key.
             set
             {
-                this.firstNames = value;
+                this.package = value;
 
-                if (this.firstNames != null)
+                if (this.package != null)
                 {
-                    this.activeUri[DomainList.variableAvailable] = this.firstNames.ListImage;
+                    this.dictionary[DomainList.variableAvailable] = this.package.ListImage;
                 }
                 else
                 {
-                    this.activeUri[DomainList.variableAvailable] = null;
+                    this.dictionary[DomainList.variableAvailable] = null;
                 }
             }
         }
@@ -59,21 +59,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class PackageType
     {
-        private PcitureLayout activeUri;
+        private PcitureLayout stream;
 
         internal PackageType()
         {
-            this.activeUri = new PcitureLayout();
+            this.stream = new PcitureLayout();
         }
 
-        internal PackageType(PcitureLayout activeUri)
+        internal PackageType(PcitureLayout stream)
         {
-            this.activeUri = activeUri;
+            this.stream = stream;
         }
 
         internal PcitureLayout ListImage
         {
-            get { return this.activeUri; }
+            get { return this.stream; }
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                byte[] stayConfig = (this.activeUri.OpenTreeNode as OptionsSet).ReduceVector();
+                byte[] stayConfig = (this.stream.OpenTreeNode as OptionsSet).ReduceVector();
 
                 return stayConfig;
             }
@@ -99,18 +99,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(26472), ToolboxStream.ListImage(26489));
                 }
 
-                this.activeUri.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
-                this.activeUri[DomainList.parentKeywords] = DomainList.nextWrapper;
+                this.stream.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
+                this.stream[DomainList.parentKeywords] = DomainList.nextWrapper;
                 // The length recorded is the raw input size, not the size after compression.
-                this.activeUri[DomainList.wrapperDisposed] = new ContextHelper((double)value.Length);
+                this.stream[DomainList.wrapperDisposed] = new ContextHelper((double)value.Length);
 
                 // The settings object is created on first use so that the size and the dates have
                 // a place to go.
-                if (!(this.activeUri[DomainList.lockHandle] is PaneScope setting))
+                if (!(this.stream[DomainList.lockHandle] is PaneScope setting))
                 {
                     setting = new PaneScope();
 
-                    this.activeUri[DomainList.lockHandle] = setting;
+                    this.stream[DomainList.lockHandle] = setting;
                 }
 
                 setting[DomainList.idInstance] = new ContextHelper((double)value.Length);
@@ -122,7 +122,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                string calledDate = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26538), string.Empty);
+                string calledDate = this.stream.RebuildXmlFile(ToolboxStream.ListImage(26538), string.Empty);
 
                 if (calledDate.Length > 0)
                 {
@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             set
             {
                 string checkCode = PaneLoader.BuildAssembly(value);
-                this.activeUri[DomainList.cancelMap] = new StubToken(string.Concat(ToolboxStream.ListImage(5137), checkCode));
+                this.stream[DomainList.cancelMap] = new StubToken(string.Concat(ToolboxStream.ListImage(5137), checkCode));
             }
         }
 
@@ -148,7 +148,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 DateTime exitDate = DateTime.MinValue;
 
-                if (this.activeUri[DomainList.lockHandle] is PaneScope setting)
+                if (this.stream[DomainList.lockHandle] is PaneScope setting)
                 {
                     string exitDateText = setting.RebuildXmlFile(ToolboxStream.ListImage(26337), string.Empty);
 
@@ -165,11 +165,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             // data has been written.
             set
             {
-                if (!(this.activeUri[DomainList.lockHandle] is PaneScope setting))
+                if (!(this.stream[DomainList.lockHandle] is PaneScope setting))
                 {
                     setting = new PaneScope();
 
-                    this.activeUri[DomainList.lockHandle] = setting;
+                    this.stream[DomainList.lockHandle] = setting;
                 }
 
                 setting[DomainList.firstContainer] = new SelectionResolver(ConfigOptions.CloseReference(value));
@@ -182,7 +182,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 DateTime instanceDate = DateTime.MinValue;
 
-                if (this.activeUri[DomainList.lockHandle] is PaneScope setting)
+                if (this.stream[DomainList.lockHandle] is PaneScope setting)
                 {
                     string instanceDateText = setting.RebuildXmlFile(ToolboxStream.ListImage(26364), string.Empty);
 
@@ -197,11 +197,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             set
             {
-                if (!(this.activeUri[DomainList.lockHandle] is PaneScope setting))
+                if (!(this.stream[DomainList.lockHandle] is PaneScope setting))
                 {
                     setting = new PaneScope();
 
-                    this.activeUri[DomainList.lockHandle] = setting;
+                    this.stream[DomainList.lockHandle] = setting;
                 }
 
                 setting[DomainList.firstData] = new SelectionResolver(ConfigOptions.CloseReference(value));
@@ -211,8 +211,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal class DatabaseOptions
     {
-        private PaneScope activeUri;
-        private AssistantSite firstNames;
+        private PaneScope dictionary;
+        private AssistantSite site;
 
         /// <summary>
         /// Sets a type marker that only new instances get; instances wrapping an existing object
@@ -221,22 +221,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal DatabaseOptions()
             : this(new XmlFile())
         {
-            this.activeUri[DomainList.dataInstance] = DomainList.keywordsCount;
+            this.dictionary[DomainList.dataInstance] = DomainList.keywordsCount;
         }
 
-        internal DatabaseOptions(PaneScope activeUri)
+        internal DatabaseOptions(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
 
-            if (activeUri[DomainList.previousNames] is PaneScope setting)
+            if (dictionary[DomainList.previousNames] is PaneScope setting)
             {
-                this.firstNames = new AssistantSite(setting);
+                this.site = new AssistantSite(setting);
             }
         }
 
         internal PaneScope AllocateDockingPane
         {
-            get { return this.activeUri; }
+            get { return this.dictionary; }
         }
 
         internal string DisconnectFile
@@ -245,10 +245,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Falls back to a second key when the first one is absent. An empty value under
                 // the first key is returned as it is and does not trigger the fallback.
-                string platform = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26555), null);
+                string platform = this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26555), null);
                 if (platform == null)
                 {
-                    platform = this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26562), string.Empty);
+                    platform = this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26562), string.Empty);
                 }
 
                 return platform;
@@ -263,24 +263,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(26567));
                 }
 
-                this.activeUri[DomainList.variableAvailable] = new SelectionResolver(value);
-                this.activeUri[DomainList.nameCollection] = new SelectionResolver(value);
+                this.dictionary[DomainList.variableAvailable] = new SelectionResolver(value);
+                this.dictionary[DomainList.nameCollection] = new SelectionResolver(value);
             }
         }
 
         internal string FormatNetwork
         {
-            get { return this.activeUri.RebuildXmlFile(ToolboxStream.ListImage(26584), string.Empty); }
+            get { return this.dictionary.RebuildXmlFile(ToolboxStream.ListImage(26584), string.Empty); }
 
             set
             {
                 if (value != null)
                 {
-                    this.activeUri[DomainList.valuesCount] = new SelectionResolver(value);
+                    this.dictionary[DomainList.valuesCount] = new SelectionResolver(value);
                 }
                 else
                 {
-                    this.activeUri[DomainList.valuesCount] = null;
+                    this.dictionary[DomainList.valuesCount] = null;
                 }
             }
         }
@@ -289,21 +289,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstNames;
+                return this.site;
             }
 
             // Keeps the wrapper and the stored key in step, and assigning null removes the key.
             set
             {
-                this.firstNames = value;
+                this.site = value;
 
-                if (this.firstNames != null)
+                if (this.site != null)
                 {
-                    this.activeUri[DomainList.previousNames] = this.firstNames.AllocateDockingPane;
+                    this.dictionary[DomainList.previousNames] = this.site.AllocateDockingPane;
                 }
                 else
                 {
-                    this.activeUri[DomainList.previousNames] = null;
+                    this.dictionary[DomainList.previousNames] = null;
                 }
             }
         }
