@@ -31,9 +31,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Flag defaults come from LineTableEditorAttribute.AllocateDockingPane; a subclass may
         /// overwrite urlAvailable or childContainer in its own constructor after this one has run.
         /// </summary>
-        protected PageQueue(GroupList activeUri)
+        protected PageQueue(GroupList element)
         {
-            categoryAvailable = activeUri;
+            categoryAvailable = element;
             parentColor = LineTableEditorAttribute.AllocateDockingPane(80302) != 0;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80306) != 0;
             childContainer = LineTableEditorAttribute.AllocateDockingPane(80310) != 0;
@@ -197,15 +197,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Picks the notification kind from the old and new layouts when given the generic kind,
         /// then stores the new layout and passes the previous one keyed by this wrapper.
         /// </summary>
-        internal void PrintServer(ProcessLayout activeUri, ProcessLayout firstNames, Addin sessionToken)
+        internal void PrintServer(ProcessLayout oldLayout, ProcessLayout newLayout, Addin kind)
         {
             Addin addin;
 
-            if ((int)sessionToken == LineTableEditorAttribute.AllocateDockingPane(80278))
+            if ((int)kind == LineTableEditorAttribute.AllocateDockingPane(80278))
             {
                 // If AllocateSymbol differs the configured value decides the branch; otherwise the
                 // branch depends on whether ShowToolbox matches.
-                if (categoryAvailable.DeleteRegistry.AllocateSymbol != firstNames.AllocateSymbol ? LineTableEditorAttribute.AllocateDockingPane(80282) != 0 : categoryAvailable.DeleteRegistry.ShowToolbox == firstNames.ShowToolbox)
+                if (categoryAvailable.DeleteRegistry.AllocateSymbol != newLayout.AllocateSymbol ? LineTableEditorAttribute.AllocateDockingPane(80282) != 0 : categoryAvailable.DeleteRegistry.ShowToolbox == newLayout.ShowToolbox)
                 {
                     addin = (Addin)LineTableEditorAttribute.AllocateDockingPane(80286);
                 }
@@ -216,18 +216,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                addin = sessionToken;
+                addin = kind;
             }
 
             // The new layout must be stored before EditMethod so the event carries the old value
             // in its payload while the element already holds the new one.
-            categoryAvailable.DeleteRegistry = firstNames;
-            EditMethod(addin, new Dictionary<PageQueue, ProcessLayout>() { { this, activeUri } });
+            categoryAvailable.DeleteRegistry = newLayout;
+            EditMethod(addin, new Dictionary<PageQueue, ProcessLayout>() { { this, oldLayout } });
         }
 
-        internal void EditMethod(Addin activeUri, object firstNames)
+        internal void EditMethod(Addin kind, object payload)
         {
-            EditMethod(categoryAvailable, activeUri, firstNames);
+            EditMethod(categoryAvailable, kind, payload);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// a ControlToken; lastSyncObject is dereferenced afterwards, so it must be set whenever
         /// that check lets execution through.
         /// </summary>
-        internal void EditMethod(GroupList activeUri, Addin firstNames, object sessionToken)
+        internal void EditMethod(GroupList element, Addin kind, object payload)
         {
             if (!this.firstNames && this.sessionToken ? lastSyncObject == null : LineTableEditorAttribute.AllocateDockingPane(80294) != 0)
             {
@@ -244,10 +244,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The element's index inside the owner's list goes into the event, so listeners can
             // find the element without holding this wrapper.
-            int listNodePosition = lastSyncObject.PublishTreeNode.IncreaseAssistant.IndexOf(activeUri);
+            int listNodePosition = lastSyncObject.PublishTreeNode.IncreaseAssistant.IndexOf(element);
             Dictionary<PageQueue, int> routingSlip = new Dictionary<PageQueue, int>() { { this, listNodePosition } };
-            ActivatorToken instanceRoutingNetwork = new ActivatorToken(firstNames, routingSlip, lastSyncObject, lastSyncObject.AllocateSymbol.DisablePage.IndexOf(lastSyncObject))
-      { ShowToolbox = sessionToken };
+            ActivatorToken instanceRoutingNetwork = new ActivatorToken(kind, routingSlip, lastSyncObject, lastSyncObject.AllocateSymbol.DisablePage.IndexOf(lastSyncObject))
+      { ShowToolbox = payload };
             lastSyncObject.AllocateSymbol.EnableNetwork(instanceRoutingNetwork, null);
         }
 
@@ -259,62 +259,62 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Factory that picks the wrapper subclass from the element's FormatServer value offset by
         /// a configured base; kinds not listed get a plain PageQueue.
         /// </summary>
-        internal static PageQueue EditIcon(GroupList activeUri)
+        internal static PageQueue EditIcon(GroupList element)
         {
             PageQueue result = null;
 
             ProcessSerializer processSerializer;
 
-            processSerializer = activeUri.FormatServer;
+            processSerializer = element.FormatServer;
 
             switch ((int)processSerializer - LineTableEditorAttribute.AllocateDockingPane(80298))
             {
                 case 0:
                     // The 'as' casts yield null if the element's runtime type does not match its
                     // kind, and the chosen constructor then receives null.
-                    result = new DomainInvoker(activeUri as StoreTree);
+                    result = new DomainInvoker(element as StoreTree);
                     break;
                 case 3:
-                    result = new MenuDictionary(activeUri as TextFileTable);
+                    result = new MenuDictionary(element as TextFileTable);
                     break;
                 case 6:
-                    result = new ActivityType(activeUri as BuilderType);
+                    result = new ActivityType(element as BuilderType);
                     break;
                 case 4:
-                    result = new ActivatorLayout(activeUri as AddinTable);
+                    result = new ActivatorLayout(element as AddinTable);
                     break;
                 case 5:
-                    result = new ToolbarStack(activeUri as ComponentTable);
+                    result = new ToolbarStack(element as ComponentTable);
                     break;
                 case 8:
-                    result = new IconAttribute(activeUri as EmulatorStack);
+                    result = new IconAttribute(element as EmulatorStack);
                     break;
                 case 2:
-                    result = new ControlOptions(activeUri as AspectService);
+                    result = new ControlOptions(element as AspectService);
                     break;
                 case 7:
-                    result = new PartitionToken(activeUri as DeploymentProvider);
+                    result = new PartitionToken(element as DeploymentProvider);
                     break;
                 case 9:
-                    result = new SolutionContext(activeUri as GroupSettings);
+                    result = new SolutionContext(element as GroupSettings);
                     break;
                 case 15:
-                    result = new DiskResolver(activeUri as DirectorySite);
+                    result = new DiskResolver(element as DirectorySite);
                     break;
                 case 16:
-                    result = new MethodInfo(activeUri as ControlLayout);
+                    result = new MethodInfo(element as ControlLayout);
                     break;
                 case 17:
-                    result = new ToolboxCollection(activeUri as PageEventArgs);
+                    result = new ToolboxCollection(element as PageEventArgs);
                     break;
                 case 10:
-                    result = new MenuScope(activeUri as TreeNodeList);
+                    result = new MenuScope(element as TreeNodeList);
                     break;
                 case 1:
-                    result = new DialogTree(activeUri as RegistryHelper);
+                    result = new DialogTree(element as RegistryHelper);
                     break;
                 default:
-                    result = new PageQueue(activeUri);
+                    result = new PageQueue(element);
                     break;
             }
 

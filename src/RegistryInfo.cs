@@ -20,37 +20,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public RegistryInfo(string activeUri)
+        public RegistryInfo(string text)
         {
-            this.userDataSet = activeUri ?? "";
+            this.userDataSet = text ?? "";
             this.parentColor = new BookmarkEditor((FileLoader)LineTableEditorAttribute.AllocateDockingPane(1677483), LineTableEditorAttribute.BuildAssembly(1677487));
             this.urlAvailable = new ViewStream((PartitionStack)OptionsQueue.RegisterToolbar);
             this.namesAvailable = new List<RegistryInfo>();
             this.fontCollection = new List<RegistryInfo>();
         }
 
-        public RegistryInfo(string activeUri, PluginTable firstNames)
+        public RegistryInfo(string text, PluginTable table)
         {
-            this.userDataSet = activeUri ?? "";
-            this.parentColor = firstNames;
+            this.userDataSet = text ?? "";
+            this.parentColor = table;
             this.urlAvailable = new ViewStream((PartitionStack)OptionsQueue.RegisterToolbar);
             this.namesAvailable = new List<RegistryInfo>();
             this.fontCollection = new List<RegistryInfo>();
         }
 
-        internal RegistryInfo(RegistryInfo activeUri)
+        internal RegistryInfo(RegistryInfo other)
         {
-            this.userDataSet = activeUri.TestRegistry;
-            this.parentColor = activeUri.ReduceVector;
-            this.urlAvailable = activeUri.OrderEditor;
-            this.childContainer = activeUri.EnableActivity;
-            this.addressHandle = activeUri.addressHandle;
-            base.firstNames = activeUri.DeleteConfig;
-            base.SplitDrive = activeUri.SplitDrive;
+            this.userDataSet = other.TestRegistry;
+            this.parentColor = other.ReduceVector;
+            this.urlAvailable = other.OrderEditor;
+            this.childContainer = other.EnableActivity;
+            this.addressHandle = other.addressHandle;
+            base.firstNames = other.DeleteConfig;
+            base.SplitDrive = other.SplitDrive;
             this.namesAvailable = new List<RegistryInfo>();
-            this.namesAvailable.AddRange(activeUri.ReplaceOptions);
+            this.namesAvailable.AddRange(other.ReplaceOptions);
             this.fontCollection = new List<RegistryInfo>();
-            this.fontCollection.AddRange(activeUri.SearchToolbox);
+            this.fontCollection.AddRange(other.SearchToolbox);
         }
 
         internal override double DisablePage
@@ -329,18 +329,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             return infoArray;
         }
 
-        internal void SaveBuilder(params char[] activeUri)
+        internal void SaveBuilder(params char[] trimChars)
         {
-            this.userDataSet = this.userDataSet.TrimStart(activeUri);
+            this.userDataSet = this.userDataSet.TrimStart(trimChars);
             if ((this.lastSyncObject == null) ? (LineTableEditorAttribute.AllocateDockingPane(1677143) != 0) : (this.lastSyncObject.Count > LineTableEditorAttribute.AllocateDockingPane(1677139)))
             {
-                this.lastSyncObject[LineTableEditorAttribute.AllocateDockingPane(1677147)].ShowToolbox(activeUri);
+                this.lastSyncObject[LineTableEditorAttribute.AllocateDockingPane(1677147)].ShowToolbox(trimChars);
             }
         }
 
-        internal void DisableFunction(params char[] activeUri)
+        internal void DisableFunction(params char[] trimChars)
         {
-            this.userDataSet = this.userDataSet.TrimEnd(activeUri);
+            this.userDataSet = this.userDataSet.TrimEnd(trimChars);
             if ((this.lastSyncObject == null) ? (LineTableEditorAttribute.AllocateDockingPane(1677155) != 0) : (this.lastSyncObject.Count > LineTableEditorAttribute.AllocateDockingPane(1677151)))
             {
                 while (this.lastSyncObject.Count > LineTableEditorAttribute.AllocateDockingPane(1677167))
