@@ -5,27 +5,27 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public abstract class ActivityManager
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
 
         public ActivityManager()
         {
             // The public constructor always starts with a fresh, empty dictionary.
-            activeUri = new XmlFile();
+            dictionary = new XmlFile();
         }
 
-        internal ActivityManager(PaneScope activeUri)
+        internal ActivityManager(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         internal PaneScope ShowToolbox
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
 
         }

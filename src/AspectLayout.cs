@@ -5,7 +5,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class AspectLayout
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
 
         /// <summary>
         /// Initializes a new instance of the AspectLayout class.
@@ -15,22 +15,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The defaults set here are written straight into the new dictionary, so an
             // AspectLayout built with this constructor already carries all four entries before any
             // property is set.
-            activeUri = new XmlFile();
-            activeUri[DomainList.dataInstance] = DomainList.rootLine;
-            activeUri[DomainList.cancelMap] = DomainList.UpdateAddin(ToolboxStream.ListImage(648502));
-            activeUri[DomainList.lastLine] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(2652586));
-            activeUri[DomainList.previousWrapper] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(2652594));
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.rootLine;
+            dictionary[DomainList.cancelMap] = DomainList.UpdateAddin(ToolboxStream.ListImage(648502));
+            dictionary[DomainList.lastLine] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(2652586));
+            dictionary[DomainList.previousWrapper] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(2652594));
         }
 
         /// <summary>
         /// Initializes a new instance of the AspectLayout class with the specified Application for the internal XmlFile.
         /// </summary>
-        /// <param name="activeUri">The XmlFile representing this instance.</param>
-        internal AspectLayout(PaneScope activeUri)
+        /// <param name="dictionary">The XmlFile representing this instance.</param>
+        internal AspectLayout(PaneScope dictionary)
         {
             // Wraps an existing dictionary as it stands. Nothing is added or checked, so entries
             // that are absent stay absent until a setter writes them.
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         /// <summary>
@@ -42,14 +42,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Returns the live dictionary, not a copy. Changes made through it are seen by
                 // every wrapper that shares it.
-                return activeUri;
+                return dictionary;
             }
 
             set
             {
                 // Swapping the dictionary does not carry over any values from the old one. Later
                 // reads and writes go to the new one only.
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -60,7 +60,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 OptionsQueue val = null;
                 // A missing entry, an entry of another type, or an array of the wrong length all
                 // make the getter return null rather than throw.
-                ProjectCollection actObj = activeUri[DomainList.pathLength] as ProjectCollection;
+                ProjectCollection actObj = dictionary[DomainList.pathLength] as ProjectCollection;
                 if (actObj != null && actObj.LoadDirectory == LineTableEditorAttribute.AllocateDockingPane(2652258))
                 {
                     // Each stored component is scaled and offset, then cast to byte. The cast
@@ -91,12 +91,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     newAct.ConnectFunction(new ContextHelper(value.ViewServer / LineTableEditorAttribute.BuildAssembly(2652326)));
                     newAct.ConnectFunction(new ContextHelper(value.CloseXmlFile / LineTableEditorAttribute.BuildAssembly(2652334)));
                     newAct.ConnectFunction(new ContextHelper(value.OrderEditor / LineTableEditorAttribute.BuildAssembly(2652342)));
-                    activeUri[DomainList.pathLength] = newAct;
+                    dictionary[DomainList.pathLength] = newAct;
                 }
                 else
                 {
                     // Assigning null removes the entry, so the getter then returns null.
-                    activeUri[DomainList.pathLength] = null;
+                    dictionary[DomainList.pathLength] = null;
                 }
             }
         }
@@ -108,7 +108,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 OptionsQueue val = null;
                 // This getter follows the same rules as AllocateDockingPane but uses its own key.
                 // The two values are independent of each other.
-                ProjectCollection actObj = activeUri[DomainList.categoryHeader] as ProjectCollection;
+                ProjectCollection actObj = dictionary[DomainList.categoryHeader] as ProjectCollection;
                 if (actObj != null && actObj.LoadDirectory == LineTableEditorAttribute.AllocateDockingPane(2652350))
                 {
                     byte maskA = (byte)(actObj.EditStream(LineTableEditorAttribute.AllocateDockingPane(2652358)) * LineTableEditorAttribute.BuildAssembly(2652362) + LineTableEditorAttribute.BuildAssembly(2652370));
@@ -131,11 +131,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     newAct.ConnectFunction(new ContextHelper(value.ViewServer / LineTableEditorAttribute.BuildAssembly(2652418)));
                     newAct.ConnectFunction(new ContextHelper(value.CloseXmlFile / LineTableEditorAttribute.BuildAssembly(2652426)));
                     newAct.ConnectFunction(new ContextHelper(value.OrderEditor / LineTableEditorAttribute.BuildAssembly(2652434)));
-                    activeUri[DomainList.categoryHeader] = newAct;
+                    dictionary[DomainList.categoryHeader] = newAct;
                 }
                 else
                 {
-                    activeUri[DomainList.categoryHeader] = null;
+                    dictionary[DomainList.categoryHeader] = null;
                 }
             }
         }
@@ -148,7 +148,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // When the entry is missing, the fallback string here is used instead. Because of
                 // that, a missing entry maps to the first branch, not to the default that was set
                 // before it.
-                string strObj = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26538), ToolboxStream.ListImage(648502));
+                string strObj = dictionary.RebuildXmlFile(ToolboxStream.ListImage(26538), ToolboxStream.ListImage(648502));
                 // The chain compares exact strings. Any value not listed keeps the default
                 // assigned above.
                 if (strObj == ToolboxStream.ListImage(648502))
@@ -219,7 +219,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The enum member's name is appended to a prefix and stored as a name value, so
                 // renaming an enum member changes what gets written.
-                activeUri[DomainList.cancelMap] = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + value.ToString());
+                dictionary[DomainList.cancelMap] = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + value.ToString());
             }
         }
 
@@ -229,7 +229,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The fallback is used when the entry is missing. Values stored in the dictionary
                 // by other code are returned as they are, with no clamping.
-                return activeUri.ResolvePane(ToolboxStream.ListImage(38790), LineTableEditorAttribute.BuildAssembly(2652506));
+                return dictionary.ResolvePane(ToolboxStream.ListImage(38790), LineTableEditorAttribute.BuildAssembly(2652506));
             }
 
             set
@@ -248,7 +248,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // The value is stored only after it has been clamped, so everything written
                 // through this setter lies within the bounds.
-                activeUri[DomainList.lastLine] = new ContextHelper(value);
+                dictionary[DomainList.lastLine] = new ContextHelper(value);
             }
         }
 
@@ -257,7 +257,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // The fallback is used when the entry is missing. No clamping happens on read.
-                return activeUri.ResolvePane(ToolboxStream.ListImage(522567), LineTableEditorAttribute.BuildAssembly(2652546));
+                return dictionary.ResolvePane(ToolboxStream.ListImage(522567), LineTableEditorAttribute.BuildAssembly(2652546));
             }
 
             set
@@ -274,7 +274,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     value = LineTableEditorAttribute.BuildAssembly(2652578);
                 }
 
-                activeUri[DomainList.previousWrapper] = new ContextHelper(value);
+                dictionary[DomainList.previousWrapper] = new ContextHelper(value);
             }
         }
     }

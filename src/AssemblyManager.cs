@@ -8,9 +8,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private ActivatorManager ProjectPath;
 
-        internal AssemblyManager(PaneScope config, SolutionInfo firstNames)
+        internal AssemblyManager(PaneScope config, SolutionInfo encodings)
         {
-            ProjectPath = FormatNetwork(config, firstNames);
+            ProjectPath = FormatNetwork(config, encodings);
         }
 
         internal ActivatorManager ListImage { get { return ProjectPath; } }
@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         //-------------------
 
-        private ActivatorManager FormatNetwork(PaneScope config, SolutionInfo firstNames)
+        private ActivatorManager FormatNetwork(PaneScope config, SolutionInfo encodings)
         {
             ProjectPath = null;
             bool noEncoding = false;
@@ -176,13 +176,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                     }
                     BuildAssembly(tokenDef, true);
-                    if (ProjectPath != null && firstNames != null)
+                    if (ProjectPath != null && encodings != null)
                     {
-                        for (int i = 0; i < firstNames.Count; i++)
+                        for (int i = 0; i < encodings.Count; i++)
                         {
-                            if (encoding == firstNames[i].FreeSolution)
+                            if (encoding == encodings[i].FreeSolution)
                             {
-                                ProjectPath = firstNames[i];
+                                ProjectPath = encodings[i];
                                 break;
                             }
                         }

@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private StreamToken firstNames;
         private PathLayout sessionToken;
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         private DirectoryOptions outputAvailable;
         private DeviceResolver categoryAvailable;
 
@@ -19,32 +19,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public ProjectStream()
         {
-            activeUri = new PcitureLayout();
-            activeUri[DomainList.dataInstance] = DomainList.fontInstance;
-            activeUri[DomainList.cancelMap] = DomainList.activeVariable;
+            dictionary = new PcitureLayout();
+            dictionary[DomainList.dataInstance] = DomainList.fontInstance;
+            dictionary[DomainList.cancelMap] = DomainList.activeVariable;
             // The array is stored in the dictionary before the PathLayout is made around it. Items
             // added to the collection then land in the array that the dictionary already holds.
             ProjectCollection actObj = new ProjectCollection();
-            activeUri[DomainList.generatorID] = actObj;
+            dictionary[DomainList.generatorID] = actObj;
             sessionToken = new PathLayout(actObj);
         }
 
-        internal ProjectStream(PaneScope activeUri)
+        internal ProjectStream(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
-            ProjectCollection actObj = activeUri[DomainList.generatorID] as ProjectCollection;
+            this.dictionary = dictionary;
+            ProjectCollection actObj = dictionary[DomainList.generatorID] as ProjectCollection;
             // If the array is missing or of another type, a fresh empty one is put in its place.
             // This lets AttachToolbar always return a usable collection.
             if (actObj == null)
             {
                 actObj = new ProjectCollection();
-                activeUri[DomainList.generatorID] = actObj;
+                dictionary[DomainList.generatorID] = actObj;
             }
 
             sessionToken = new PathLayout(actObj);
             // The child wrapper exists only if the entry is present. Otherwise BuildSymbol stays
             // null until it is assigned.
-            PaneScope scpObj = activeUri[DomainList.currentCancel] as PaneScope;
+            PaneScope scpObj = dictionary[DomainList.currentCancel] as PaneScope;
             if (scpObj != null)
             {
                 categoryAvailable = new DeviceResolver(scpObj);
@@ -55,12 +55,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
 
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -71,7 +71,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 NetworkScope val = (NetworkScope)LineTableEditorAttribute.AllocateDockingPane(2652602);
                 // A missing entry reads as an empty string, which matches neither branch and so
                 // yields the default.
-                string strObj = activeUri.RebuildXmlFile(DomainList.cancelMap, "");
+                string strObj = dictionary.RebuildXmlFile(DomainList.cancelMap, "");
                 if (strObj == ToolboxStream.ListImage(529028))
                 {
                     val = (NetworkScope)LineTableEditorAttribute.AllocateDockingPane(2652606);
@@ -88,11 +88,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if ((int)value == LineTableEditorAttribute.AllocateDockingPane(2652614))
                 {
-                    activeUri[DomainList.cancelMap] = new StubToken(ToolboxStream.ListImage(529028));
+                    dictionary[DomainList.cancelMap] = new StubToken(ToolboxStream.ListImage(529028));
                 }
                 else if ((int)value == LineTableEditorAttribute.AllocateDockingPane(2652618))
                 {
-                    activeUri[DomainList.cancelMap] = new StubToken(ToolboxStream.ListImage(648933));
+                    dictionary[DomainList.cancelMap] = new StubToken(ToolboxStream.ListImage(648933));
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Both casts use 'as'. If the dictionary is not a PcitureLayout, or the stream is
                 // not an OptionsSet, this throws a NullReferenceException instead of returning
                 // null.
-                return ((activeUri as PcitureLayout).OpenTreeNode as OptionsSet).ReduceVector();
+                return ((dictionary as PcitureLayout).OpenTreeNode as OptionsSet).ReduceVector();
             }
 
             set
@@ -121,10 +121,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new System.ArgumentNullException(ToolboxStream.ListImage(648991), ToolboxStream.ListImage(649006));
                 }
 
-                (activeUri as PcitureLayout).ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
+                (dictionary as PcitureLayout).ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(value));
                 // This entry is written together with the new stream contents, so the two always
                 // change as a pair.
-                activeUri[DomainList.parentKeywords] = DomainList.nextWrapper;
+                dictionary[DomainList.parentKeywords] = DomainList.nextWrapper;
             }
         }
 
@@ -143,11 +143,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // Only the dictionary from the assigned object is linked. Later replacing that
                     // object's inner dictionary does not update this reference.
                     PaneScope scpObj = firstNames.AllocateDockingPane[DomainList.keywordsAvailable] as PaneScope;
-                    activeUri[DomainList.reasonSet] = scpObj;
+                    dictionary[DomainList.reasonSet] = scpObj;
                 }
                 else
                 {
-                    activeUri[DomainList.reasonSet] = null;
+                    dictionary[DomainList.reasonSet] = null;
                 }
             }
         }
@@ -174,11 +174,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // FormatTreeNode, OrderStream and this setter all write the same key.
                     // Whichever one is set last decides what is stored.
-                    activeUri[DomainList.currentValues] = outputAvailable.ShowToolbox;
+                    dictionary[DomainList.currentValues] = outputAvailable.ShowToolbox;
                 }
                 else
                 {
-                    activeUri[DomainList.currentValues] = null;
+                    dictionary[DomainList.currentValues] = null;
                 }
             }
         }
@@ -187,14 +187,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.PrintQueue(ToolboxStream.ListImage(52796), LineTableEditorAttribute.AllocateDockingPane(2652622));
+                return dictionary.PrintQueue(ToolboxStream.ListImage(52796), LineTableEditorAttribute.AllocateDockingPane(2652622));
             }
 
             set
             {
                 // The int is stored as a real number. Whether it reads back as the same int
                 // depends on PrintQueue.
-                activeUri[DomainList.currentValues] = new ContextHelper((double)value);
+                dictionary[DomainList.currentValues] = new ContextHelper((double)value);
             }
         }
 
@@ -203,18 +203,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // Returns null when the entry is missing or is not a string.
-                return activeUri.RebuildXmlFile(ToolboxStream.ListImage(52796), null);
+                return dictionary.RebuildXmlFile(ToolboxStream.ListImage(52796), null);
             }
 
             set
             {
                 if (value != null)
                 {
-                    activeUri[DomainList.currentValues] = new SelectionResolver(value);
+                    dictionary[DomainList.currentValues] = new SelectionResolver(value);
                 }
                 else
                 {
-                    activeUri[DomainList.currentValues] = null;
+                    dictionary[DomainList.currentValues] = null;
                 }
             }
         }
@@ -231,11 +231,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 categoryAvailable = value;
                 if (categoryAvailable != null)
                 {
-                    activeUri[DomainList.currentCancel] = categoryAvailable.ListImage;
+                    dictionary[DomainList.currentCancel] = categoryAvailable.ListImage;
                 }
                 else
                 {
-                    activeUri[DomainList.currentCancel] = null;
+                    dictionary[DomainList.currentCancel] = null;
                 }
             }
         }

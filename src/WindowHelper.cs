@@ -5,14 +5,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class WindowHelper : PaneTree
     {
-        private ProcessLayout activeUri;
+        private ProcessLayout layout;
 
         internal string DisposeProject;
         internal BookmarkSet ListPciture;
 
-        internal WindowHelper(ProcessLayout activeUri)
+        internal WindowHelper(ProcessLayout layout)
         {
-            this.activeUri = activeUri;
+            this.layout = layout;
         }
 
         internal override NodeSettings LoadDirectory { get { return NodeSettings.categoryAvailable; } }
@@ -20,6 +20,6 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The area the shading fills.
         /// </summary>
-        internal override ProcessLayout FreeSolution { get { return activeUri; } }
+        internal override ProcessLayout FreeSolution { get { return layout; } }
     }
 }
