@@ -34,10 +34,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
     private LineList() {
     }
 
-    private LineList(float activeUri, float firstNames, int sessionToken = 0) {
-      this.activeUri = activeUri;
-      this.firstNames = firstNames;
-      this.sessionToken = sessionToken;
+    private LineList(float x, float y, int tag = 0) {
+      this.activeUri = x;
+      this.firstNames = y;
+      this.sessionToken = tag;
     }
   }
 
@@ -47,9 +47,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
   /// </summary>
   internal class OutlineOptions : FormCollection {
 
-    internal OutlineOptions(BitmapList activeUri) {
+    internal OutlineOptions(BitmapList start) {
       // A null start entry is replaced by a new one, so the chain always has a head to append to.
-      generatorMap = activeUri ?? new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111174));
+      generatorMap = start ?? new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111174));
 
       // Head and tail start as the same entry, so the first append links straight off the head.
       activeFilter = generatorMap;
