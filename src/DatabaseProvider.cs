@@ -45,23 +45,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int ExitTextFile { get => outputAvailable.Count; }
         internal override AssemblyDictionary[] ExtractReference { get => nodeToken; }
 
-        internal void GenerateLine(Stream activeUri, bool firstNames)
+        internal void GenerateLine(Stream input, bool firstNames)
         {
-            int sessionToken, outputAvailable, categoryAvailable, lastSyncObject;
-            sessionToken = activeUri.ReadByte();
-            outputAvailable = activeUri.ReadByte();
-            categoryAvailable = activeUri.ReadByte();
-            lastSyncObject = activeUri.ReadByte();
+            int sessionToken, outputAvailable, headerSize, lastSyncObject;
+            sessionToken = input.ReadByte();
+            outputAvailable = input.ReadByte();
+            headerSize = input.ReadByte();
+            lastSyncObject = input.ReadByte();
 
-            if (categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(120046) > LineTableEditorAttribute.AllocateDockingPane(120050))
+            if (headerSize - LineTableEditorAttribute.AllocateDockingPane(120046) > LineTableEditorAttribute.AllocateDockingPane(120050))
             {
-                long urlAvailable = activeUri.Seek(categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(120054), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120058));
+                long urlAvailable = input.Seek(headerSize - LineTableEditorAttribute.AllocateDockingPane(120054), (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120058));
             }
 
-            this.firstNames = ShowServer(activeUri);
-            this.sessionToken = ShowServer(activeUri);
-            this.outputAvailable = ShowServer(activeUri);
-            this.categoryAvailable = ShowServer(activeUri);
+            this.firstNames = ShowServer(input);
+            this.sessionToken = ShowServer(input);
+            this.outputAvailable = ShowServer(input);
+            this.categoryAvailable = ShowServer(input);
 
             ReplacePlugin(addressHandle, this.sessionToken[LineTableEditorAttribute.AllocateDockingPane(120062)], LineTableEditorAttribute.AllocateDockingPane(120066) != 0);
 
@@ -69,19 +69,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ? LineTableEditorAttribute.AllocateDockingPane(120078) != 0
                 : addressHandle.categoryInstance > LineTableEditorAttribute.AllocateDockingPane(120074))
             {
-                long userDataSet = activeUri.Seek(addressHandle.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120082));
-                byte[] lastKeywords = new byte[LimitToStream(activeUri, addressHandle.categoryInstance)];
-                int captionCount = activeUri.Read(lastKeywords, LineTableEditorAttribute.AllocateDockingPane(120086), lastKeywords.Length);
+                long userDataSet = input.Seek(addressHandle.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120082));
+                byte[] lastKeywords = new byte[LimitToStream(input, addressHandle.categoryInstance)];
+                int captionCount = input.Read(lastKeywords, LineTableEditorAttribute.AllocateDockingPane(120086), lastKeywords.Length);
                 ReplacePlugin(fontCollection, lastKeywords, LineTableEditorAttribute.AllocateDockingPane(120090) != 0);
             }
 
-            long lastKeywords2 = activeUri.Seek(addressHandle.queryDisposed, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120094));
-            this.lastSyncObject = ShowServer(activeUri);
+            long lastKeywords2 = input.Seek(addressHandle.queryDisposed, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120094));
+            this.lastSyncObject = ShowServer(input);
 
             if ((addressHandle.childValues == LineTableEditorAttribute.AllocateDockingPane(120098) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120102))
             {
-                long format = activeUri.Seek(addressHandle.lastKeywords, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120106));
-                userDataSet = ShowServer(activeUri);
+                long format = input.Seek(addressHandle.lastKeywords, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120106));
+                userDataSet = ShowServer(input);
 
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(120110); i < userDataSet.Count; i += LineTableEditorAttribute.AllocateDockingPane(120146))
                 {
@@ -93,15 +93,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                         ? LineTableEditorAttribute.AllocateDockingPane(120122) != 0
                         : urlInstance.categoryInstance > LineTableEditorAttribute.AllocateDockingPane(120118))
                     {
-                        long response = activeUri.Seek(urlInstance.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120126));
-                        byte[] position = new byte[LimitToStream(activeUri, urlInstance.categoryInstance)];
-                        activeUri.Read(position, LineTableEditorAttribute.AllocateDockingPane(120130), position.Length);
+                        long response = input.Seek(urlInstance.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120126));
+                        byte[] position = new byte[LimitToStream(input, urlInstance.categoryInstance)];
+                        input.Read(position, LineTableEditorAttribute.AllocateDockingPane(120130), position.Length);
                         NodeHelper mode = new NodeHelper();
                         ReplacePlugin(mode, position, LineTableEditorAttribute.AllocateDockingPane(120134) != 0);
                         if (mode.valuesEnabled > LineTableEditorAttribute.AllocateDockingPane(120138))
                         {
-                            long encoding = activeUri.Seek(urlInstance.uriInstance + mode.valuesEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120142));
-                            List<byte[]> lastValues = ShowServer(activeUri);
+                            long encoding = input.Seek(urlInstance.uriInstance + mode.valuesEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120142));
+                            List<byte[]> lastValues = ShowServer(input);
                             parentColor.Add(lastValues);
                         }
                         else
@@ -110,23 +110,23 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                     }
                 }
-                long readOnly = activeUri.Seek(addressHandle.captionCount, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120150));
-                InsertWindow(activeUri);
+                long readOnly = input.Seek(addressHandle.captionCount, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120150));
+                InsertWindow(input);
             }
 
             if (addressHandle.uriInstance == 0
                 ? LineTableEditorAttribute.AllocateDockingPane(120158) != 0
                 : addressHandle.categoryInstance > LineTableEditorAttribute.AllocateDockingPane(120154))
             {
-                activeUri.Seek(addressHandle.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120162));
-                byte[] size = new byte[LimitToStream(activeUri, addressHandle.categoryInstance)];
-                int generatorMap2 = activeUri.Read(size, LineTableEditorAttribute.AllocateDockingPane(120166), size.Length);
+                input.Seek(addressHandle.uriInstance, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120162));
+                byte[] size = new byte[LimitToStream(input, addressHandle.categoryInstance)];
+                int generatorMap2 = input.Read(size, LineTableEditorAttribute.AllocateDockingPane(120166), size.Length);
                 NodeHelper activeFilter2 = new NodeHelper();
                 ReplacePlugin(activeFilter2, size, LineTableEditorAttribute.AllocateDockingPane(120170) != 0);
                 if (activeFilter2.valuesEnabled > LineTableEditorAttribute.AllocateDockingPane(120174))
                 {
-                    long nodeToken2 = activeUri.Seek(addressHandle.uriInstance + activeFilter2.valuesEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120178));
-                    urlAvailable = ShowServer(activeUri);
+                    long nodeToken2 = input.Seek(addressHandle.uriInstance + activeFilter2.valuesEnabled, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120178));
+                    urlAvailable = ShowServer(input);
                 }
             }
 
@@ -136,18 +136,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (addressHandle.containerCollection > LineTableEditorAttribute.AllocateDockingPane(120186))
                 {
-                    long dummyValues = activeUri.Seek(addressHandle.containerCollection, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120190));
+                    long dummyValues = input.Seek(addressHandle.containerCollection, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120190));
                 }
                 bool helper = (addressHandle.childValues == LineTableEditorAttribute.AllocateDockingPane(120194) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120198) & firstNames;
-                ReplaceCommand(activeUri, (int)addressHandle.containerCollection, helper);
+                ReplaceCommand(input, (int)addressHandle.containerCollection, helper);
 
                 if (addressHandle.childValues == LineTableEditorAttribute.AllocateDockingPane(120202))
                 {
                     if (addressHandle.rootPath > LineTableEditorAttribute.AllocateDockingPane(120206))
                     {
-                        long firstMessage = activeUri.Seek(addressHandle.rootPath, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120210));
+                        long firstMessage = input.Seek(addressHandle.rootPath, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(120210));
                     }
-                    DisposeStub(activeUri, (int)addressHandle.rootPath);
+                    DisposeStub(input, (int)addressHandle.rootPath);
                 }
             }
 
@@ -224,43 +224,43 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private List<byte[]> ShowServer(Stream activeUri)
+        private List<byte[]> ShowServer(Stream input)
         {
-            List<byte[]> firstNames = new List<byte[]>();
-            int sessionToken = Vector.AllocateSymbol(activeUri, this.activeUri);
+            List<byte[]> items = new List<byte[]>();
+            int count = Vector.AllocateSymbol(input, this.activeUri);
 
-            if (sessionToken > LineTableEditorAttribute.AllocateDockingPane(120378))
+            if (count > LineTableEditorAttribute.AllocateDockingPane(120378))
             {
-                int outputAvailable = Vector.ConnectPage(activeUri);
-                uint[] categoryAvailable = new uint[sessionToken + LineTableEditorAttribute.AllocateDockingPane(120382)];
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(120386); i < sessionToken + LineTableEditorAttribute.AllocateDockingPane(120398); i += LineTableEditorAttribute.AllocateDockingPane(120394))
+                int offsetSize = Vector.ConnectPage(input);
+                uint[] offsets = new uint[count + LineTableEditorAttribute.AllocateDockingPane(120382)];
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(120386); i < count + LineTableEditorAttribute.AllocateDockingPane(120398); i += LineTableEditorAttribute.AllocateDockingPane(120394))
                 {
-                    switch (outputAvailable - LineTableEditorAttribute.AllocateDockingPane(120390))
+                    switch (offsetSize - LineTableEditorAttribute.AllocateDockingPane(120390))
                     {
                         case 0:
-                            categoryAvailable[i] = (uint)Vector.ConnectPage(activeUri);
+                            offsets[i] = (uint)Vector.ConnectPage(input);
                             break;
                         case 1:
-                            categoryAvailable[i] = Vector.AllocateSymbol(activeUri, this.activeUri);
+                            offsets[i] = Vector.AllocateSymbol(input, this.activeUri);
                             break;
                         case 2:
-                            categoryAvailable[i] = Vector.FormatNetwork(activeUri, this.activeUri);
+                            offsets[i] = Vector.FormatNetwork(input, this.activeUri);
                             break;
                         case 3:
-                            categoryAvailable[i] = Vector.AllocateDockingPane(activeUri, this.activeUri);
+                            offsets[i] = Vector.AllocateDockingPane(input, this.activeUri);
                             break;
                     }
                 }
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(120402); i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(120414))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(120402); i < count; i += LineTableEditorAttribute.AllocateDockingPane(120414))
                 {
-                    uint tempStart = categoryAvailable[i];
-                    uint tempEnd = categoryAvailable[i + LineTableEditorAttribute.AllocateDockingPane(120406)];
-                    byte[] tempVector = new byte[LimitToStream(activeUri, tempEnd > tempStart ? tempEnd - tempStart : 0u)];
-                    int rootFox = activeUri.Read(tempVector, LineTableEditorAttribute.AllocateDockingPane(120410), tempVector.Length);
-                    firstNames.Add(tempVector);
+                    uint tempStart = offsets[i];
+                    uint tempEnd = offsets[i + LineTableEditorAttribute.AllocateDockingPane(120406)];
+                    byte[] tempVector = new byte[LimitToStream(input, tempEnd > tempStart ? tempEnd - tempStart : 0u)];
+                    int rootFox = input.Read(tempVector, LineTableEditorAttribute.AllocateDockingPane(120410), tempVector.Length);
+                    items.Add(tempVector);
                 }
             }
-            return firstNames;
+            return items;
         }
 
         private static int LimitToStream(Stream stream, uint size)
@@ -269,117 +269,117 @@ namespace IXVAVIK.Applications.PDFXplorer
             return (int)Math.Min((long)size, remaining);
         }
 
-        private void ReplacePlugin(object activeUri, byte[] firstNames, bool sessionToken)
+        private void ReplacePlugin(object target, byte[] data, bool sessionToken)
         {
-            Stack<double> outputAvailable = new Stack<double>();
-            int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(120418);
-            int lastSyncObject = LineTableEditorAttribute.AllocateDockingPane(120422);
-            int userDataSet = LineTableEditorAttribute.AllocateDockingPane(120426);
-            int lastKeywords = LineTableEditorAttribute.AllocateDockingPane(120430);
-            int captionCount = LineTableEditorAttribute.AllocateDockingPane(120434);
-            double cancelToken = LineTableEditorAttribute.BuildAssembly(120438);
+            Stack<double> operands = new Stack<double>();
+            int b0 = LineTableEditorAttribute.AllocateDockingPane(120418);
+            int b1 = LineTableEditorAttribute.AllocateDockingPane(120422);
+            int b2 = LineTableEditorAttribute.AllocateDockingPane(120426);
+            int b3 = LineTableEditorAttribute.AllocateDockingPane(120430);
+            int b4 = LineTableEditorAttribute.AllocateDockingPane(120434);
+            double number = LineTableEditorAttribute.BuildAssembly(120438);
 
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(120446); i < firstNames.Length; i += LineTableEditorAttribute.AllocateDockingPane(120722))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(120446); i < data.Length; i += LineTableEditorAttribute.AllocateDockingPane(120722))
             {
-                categoryAvailable = firstNames[i];
-                if (i + LineTableEditorAttribute.AllocateDockingPane(120450) < firstNames.Length) lastSyncObject = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(120454)];
-                if (i + LineTableEditorAttribute.AllocateDockingPane(120458) < firstNames.Length) userDataSet = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(120462)];
-                if (i + LineTableEditorAttribute.AllocateDockingPane(120466) < firstNames.Length) lastKeywords = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(120470)];
-                if (i + LineTableEditorAttribute.AllocateDockingPane(120474) < firstNames.Length) captionCount = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(120478)];
+                b0 = data[i];
+                if (i + LineTableEditorAttribute.AllocateDockingPane(120450) < data.Length) b1 = data[i + LineTableEditorAttribute.AllocateDockingPane(120454)];
+                if (i + LineTableEditorAttribute.AllocateDockingPane(120458) < data.Length) b2 = data[i + LineTableEditorAttribute.AllocateDockingPane(120462)];
+                if (i + LineTableEditorAttribute.AllocateDockingPane(120466) < data.Length) b3 = data[i + LineTableEditorAttribute.AllocateDockingPane(120470)];
+                if (i + LineTableEditorAttribute.AllocateDockingPane(120474) < data.Length) b4 = data[i + LineTableEditorAttribute.AllocateDockingPane(120478)];
 
-                if (categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(120482)
+                if (b0 < LineTableEditorAttribute.AllocateDockingPane(120482)
                     ? LineTableEditorAttribute.AllocateDockingPane(120494) != 0
-                    : (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(120486) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120490))
+                    : (b0 > LineTableEditorAttribute.AllocateDockingPane(120486) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120490))
                 {
                     if (sessionToken)
                     {
-                        QuoteConnection(activeUri as NodeHelper, outputAvailable, categoryAvailable, lastSyncObject);
+                        QuoteConnection(target as NodeHelper, operands, b0, b1);
                     }
                     else
                     {
-                        DetachOptions(activeUri as EmulatorCollection, outputAvailable, categoryAvailable, lastSyncObject);
+                        DetachOptions(target as EmulatorCollection, operands, b0, b1);
                     }
 
-                    if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(120498))
+                    if (b0 == LineTableEditorAttribute.AllocateDockingPane(120498))
                     {
                         i += LineTableEditorAttribute.AllocateDockingPane(120502);
                     }
                 }
                 else
                 {
-                    if (categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(120506)
+                    if (b0 < LineTableEditorAttribute.AllocateDockingPane(120506)
                         ? LineTableEditorAttribute.AllocateDockingPane(120518) != 0
-                        : (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(120510) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120514))
+                        : (b0 > LineTableEditorAttribute.AllocateDockingPane(120510) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120514))
                     {
-                        cancelToken = categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(120522);
-                        outputAvailable.Push(cancelToken);
+                        number = b0 - LineTableEditorAttribute.AllocateDockingPane(120522);
+                        operands.Push(number);
                     }
-                    else if (categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(120526)
+                    else if (b0 < LineTableEditorAttribute.AllocateDockingPane(120526)
                         ? LineTableEditorAttribute.AllocateDockingPane(120538) != 0
-                        : (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(120530) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120534))
+                        : (b0 > LineTableEditorAttribute.AllocateDockingPane(120530) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120534))
                     {
-                        cancelToken = (categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(120542)) * LineTableEditorAttribute.AllocateDockingPane(120546) + lastSyncObject + LineTableEditorAttribute.AllocateDockingPane(120550);
-                        outputAvailable.Push(cancelToken);
+                        number = (b0 - LineTableEditorAttribute.AllocateDockingPane(120542)) * LineTableEditorAttribute.AllocateDockingPane(120546) + b1 + LineTableEditorAttribute.AllocateDockingPane(120550);
+                        operands.Push(number);
                         i += LineTableEditorAttribute.AllocateDockingPane(120554);
                     }
-                    else if (categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(120558)
+                    else if (b0 < LineTableEditorAttribute.AllocateDockingPane(120558)
                         ? LineTableEditorAttribute.AllocateDockingPane(120570) != 0
-                        : (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(120562) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120566))
+                        : (b0 > LineTableEditorAttribute.AllocateDockingPane(120562) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120566))
                     {
-                        cancelToken = -(categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(120574)) * LineTableEditorAttribute.AllocateDockingPane(120578) - lastSyncObject - LineTableEditorAttribute.AllocateDockingPane(120582);
-                        outputAvailable.Push(cancelToken);
+                        number = -(b0 - LineTableEditorAttribute.AllocateDockingPane(120574)) * LineTableEditorAttribute.AllocateDockingPane(120578) - b1 - LineTableEditorAttribute.AllocateDockingPane(120582);
+                        operands.Push(number);
                         i += LineTableEditorAttribute.AllocateDockingPane(120586);
                     }
-                    else if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(120590))
+                    else if (b0 == LineTableEditorAttribute.AllocateDockingPane(120590))
                     {
-                        cancelToken = (lastSyncObject << LineTableEditorAttribute.AllocateDockingPane(120594)) + userDataSet;
-                        outputAvailable.Push(cancelToken);
+                        number = (b1 << LineTableEditorAttribute.AllocateDockingPane(120594)) + b2;
+                        operands.Push(number);
                         i += LineTableEditorAttribute.AllocateDockingPane(120598);
                     }
-                    else if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(120602))
+                    else if (b0 == LineTableEditorAttribute.AllocateDockingPane(120602))
                     {
-                        cancelToken = (lastSyncObject << LineTableEditorAttribute.AllocateDockingPane(120606)) + (userDataSet << LineTableEditorAttribute.AllocateDockingPane(120610)) + (lastKeywords << LineTableEditorAttribute.AllocateDockingPane(120614)) + captionCount;
-                        outputAvailable.Push(cancelToken);
+                        number = (b1 << LineTableEditorAttribute.AllocateDockingPane(120606)) + (b2 << LineTableEditorAttribute.AllocateDockingPane(120610)) + (b3 << LineTableEditorAttribute.AllocateDockingPane(120614)) + b4;
+                        operands.Push(number);
                         i += LineTableEditorAttribute.AllocateDockingPane(120618);
                     }
-                    else if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(120622))
+                    else if (b0 == LineTableEditorAttribute.AllocateDockingPane(120622))
                     {
-                        bool urlAvailable = LineTableEditorAttribute.AllocateDockingPane(120626) != 0;
-                        string urlInstance = "";
+                        bool done = LineTableEditorAttribute.AllocateDockingPane(120626) != 0;
+                        string digits = "";
                         int j = i + LineTableEditorAttribute.AllocateDockingPane(120630);
-                        while ((j < firstNames.Length ? 1 : 0) != LineTableEditorAttribute.AllocateDockingPane(120634))
+                        while ((j < data.Length ? 1 : 0) != LineTableEditorAttribute.AllocateDockingPane(120634))
                         {
                             for (int k = LineTableEditorAttribute.AllocateDockingPane(120638); k < LineTableEditorAttribute.AllocateDockingPane(120698); k += LineTableEditorAttribute.AllocateDockingPane(120694))
                             {
-                                int categoryInstance = k == 0
-                                    ? (firstNames[j] >> LineTableEditorAttribute.AllocateDockingPane(120646)) & LineTableEditorAttribute.AllocateDockingPane(120650)
-                                    : firstNames[j] & LineTableEditorAttribute.AllocateDockingPane(120642);
+                                int nibble = k == 0
+                                    ? (data[j] >> LineTableEditorAttribute.AllocateDockingPane(120646)) & LineTableEditorAttribute.AllocateDockingPane(120650)
+                                    : data[j] & LineTableEditorAttribute.AllocateDockingPane(120642);
 
-                                if (categoryInstance < LineTableEditorAttribute.AllocateDockingPane(120654)
+                                if (nibble < LineTableEditorAttribute.AllocateDockingPane(120654)
                                     ? LineTableEditorAttribute.AllocateDockingPane(120666) != 0
-                                    : (categoryInstance > LineTableEditorAttribute.AllocateDockingPane(120658) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120662))
-                                    urlInstance += categoryInstance.ToString();
-                                else if (categoryInstance == LineTableEditorAttribute.AllocateDockingPane(120670))
-                                    urlInstance += ToolboxStream.ListImage(50625);
-                                else if (categoryInstance == LineTableEditorAttribute.AllocateDockingPane(120674))
-                                    urlInstance += ToolboxStream.ListImage(381615);
-                                else if (categoryInstance == LineTableEditorAttribute.AllocateDockingPane(120678))
-                                    urlInstance += ToolboxStream.ListImage(381620);
-                                else if (categoryInstance == LineTableEditorAttribute.AllocateDockingPane(120682))
-                                    urlInstance += ToolboxStream.ListImage(381625);
-                                else if (categoryInstance == LineTableEditorAttribute.AllocateDockingPane(120686))
+                                    : (nibble > LineTableEditorAttribute.AllocateDockingPane(120658) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120662))
+                                    digits += nibble.ToString();
+                                else if (nibble == LineTableEditorAttribute.AllocateDockingPane(120670))
+                                    digits += ToolboxStream.ListImage(50625);
+                                else if (nibble == LineTableEditorAttribute.AllocateDockingPane(120674))
+                                    digits += ToolboxStream.ListImage(381615);
+                                else if (nibble == LineTableEditorAttribute.AllocateDockingPane(120678))
+                                    digits += ToolboxStream.ListImage(381620);
+                                else if (nibble == LineTableEditorAttribute.AllocateDockingPane(120682))
+                                    digits += ToolboxStream.ListImage(381625);
+                                else if (nibble == LineTableEditorAttribute.AllocateDockingPane(120686))
                                 {
-                                    urlAvailable = LineTableEditorAttribute.AllocateDockingPane(120690) != 0;
+                                    done = LineTableEditorAttribute.AllocateDockingPane(120690) != 0;
                                     break;
                                 }
                             }
-                            if (urlAvailable) break;
+                            if (done) break;
                             j += LineTableEditorAttribute.AllocateDockingPane(120702);
                         }
 
-                        cancelToken = LineTableEditorAttribute.BuildAssembly(120710);
-                        bool outputInstance = double.TryParse(urlInstance, (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(120718), System.Globalization.CultureInfo.InvariantCulture, out cancelToken);
-                        outputAvailable.Push(cancelToken);
+                        number = LineTableEditorAttribute.BuildAssembly(120710);
+                        bool outputInstance = double.TryParse(digits, (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(120718), System.Globalization.CultureInfo.InvariantCulture, out number);
+                        operands.Push(number);
 
                         i = j;
                     }
@@ -387,293 +387,293 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private void DetachOptions(EmulatorCollection activeUri, Stack<double> firstNames, int sessionToken, int outputAvailable)
+        private void DetachOptions(EmulatorCollection dict, Stack<double> operands, int op, int subOp)
         {
-            switch (sessionToken)
+            switch (op)
             {
                 case 0:
-                    activeUri.activeUri = (uint)GenerateEmulator(firstNames);
+                    dict.activeUri = (uint)GenerateEmulator(operands);
                     break;
                 case 1:
-                    activeUri.firstNames = (uint)GenerateEmulator(firstNames);
+                    dict.firstNames = (uint)GenerateEmulator(operands);
                     break;
                 case 2:
-                    activeUri.outputAvailable = (uint)GenerateEmulator(firstNames);
+                    dict.outputAvailable = (uint)GenerateEmulator(operands);
                     break;
                 case 3:
-                    activeUri.categoryAvailable = (uint)GenerateEmulator(firstNames);
+                    dict.categoryAvailable = (uint)GenerateEmulator(operands);
                     break;
                 case 4:
-                    activeUri.lastSyncObject = (uint)GenerateEmulator(firstNames);
+                    dict.lastSyncObject = (uint)GenerateEmulator(operands);
                     break;
                 case 5:
-                    activeUri.valuesEnabled = EnableAssistant(firstNames);
+                    dict.valuesEnabled = EnableAssistant(operands);
                     break;
                 case 12:
-                    switch (outputAvailable)
+                    switch (subOp)
                     {
                         case 0:
-                            activeUri.sessionToken = (uint)GenerateEmulator(firstNames);
+                            dict.sessionToken = (uint)GenerateEmulator(operands);
                             break;
                         case 1:
-                            activeUri.userDataSet = (GenerateEmulator(firstNames) == LineTableEditorAttribute.BuildAssembly(120726) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120734);
+                            dict.userDataSet = (GenerateEmulator(operands) == LineTableEditorAttribute.BuildAssembly(120726) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120734);
                             break;
                         case 2:
-                            activeUri.parentColor = GenerateEmulator(firstNames);
+                            dict.parentColor = GenerateEmulator(operands);
                             break;
                         case 3:
-                            activeUri.urlAvailable = GenerateEmulator(firstNames);
+                            dict.urlAvailable = GenerateEmulator(operands);
                             break;
                         case 4:
-                            activeUri.childContainer = GenerateEmulator(firstNames);
+                            dict.childContainer = GenerateEmulator(operands);
                             break;
                         case 5:
-                            activeUri.addressHandle = (int)GenerateEmulator(firstNames);
+                            dict.addressHandle = (int)GenerateEmulator(operands);
                             break;
                         case 6:
-                            activeUri.namesAvailable = (int)GenerateEmulator(firstNames);
+                            dict.namesAvailable = (int)GenerateEmulator(operands);
                             break;
                         case 7:
-                            double[] menuSettings = EnableAssistant(firstNames);
-                            activeUri.fontCollection = new MenuItemCollection(
+                            double[] menuSettings = EnableAssistant(operands);
+                            dict.fontCollection = new MenuItemCollection(
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120738)],
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120742)],
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120746)],
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120750)],
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120754)],
                                 menuSettings[LineTableEditorAttribute.AllocateDockingPane(120758)]);
-                            activeUri.messageID = LineTableEditorAttribute.AllocateDockingPane(120762) != 0;
+                            dict.messageID = LineTableEditorAttribute.AllocateDockingPane(120762) != 0;
                             break;
                         case 8:
-                            activeUri.namesID = GenerateEmulator(firstNames);
+                            dict.namesID = GenerateEmulator(operands);
                             break;
                         case 20:
-                            activeUri.uriDisposed = (int)GenerateEmulator(firstNames);
+                            dict.uriDisposed = (int)GenerateEmulator(operands);
                             break;
                         case 21:
-                            activeUri.activeColor = (uint)GenerateEmulator(firstNames);
+                            dict.activeColor = (uint)GenerateEmulator(operands);
                             break;
                         case 22:
-                            firstNames.Clear();
+                            operands.Clear();
                             break;
                         case 23:
-                            firstNames.Clear();
+                            operands.Clear();
                             break;
                         case 30:
-                            activeUri.firstMessage = (int)GenerateEmulator(firstNames);
-                            activeUri.childLog = (uint)GenerateEmulator(firstNames);
-                            activeUri.childValues = (uint)GenerateEmulator(firstNames);
+                            dict.firstMessage = (int)GenerateEmulator(operands);
+                            dict.childLog = (uint)GenerateEmulator(operands);
+                            dict.childValues = (uint)GenerateEmulator(operands);
                             break;
                         case 31:
-                            activeUri.previousOptions = (int)GenerateEmulator(firstNames);
+                            dict.previousOptions = (int)GenerateEmulator(operands);
                             break;
                         case 32:
-                            activeUri.lastValues = (int)GenerateEmulator(firstNames);
+                            dict.lastValues = (int)GenerateEmulator(operands);
                             break;
                         case 33:
-                            activeUri.lineSet = (int)GenerateEmulator(firstNames);
+                            dict.lineSet = (int)GenerateEmulator(operands);
                             break;
                         case 34:
-                            activeUri.sessionMap = (uint)GenerateEmulator(firstNames);
+                            dict.sessionMap = (uint)GenerateEmulator(operands);
                             break;
                         case 35:
-                            firstNames.Clear();
+                            operands.Clear();
                             break;
                         case 36:
-                            activeUri.lastKeywords = (uint)GenerateEmulator(firstNames);
+                            dict.lastKeywords = (uint)GenerateEmulator(operands);
                             break;
                         case 37:
-                            activeUri.captionCount = (uint)GenerateEmulator(firstNames);
+                            dict.captionCount = (uint)GenerateEmulator(operands);
                             break;
                         case 38:
-                            activeUri.cancelToken = (uint)GenerateEmulator(firstNames);
+                            dict.cancelToken = (uint)GenerateEmulator(operands);
                             break;
                     }
                     break;
                 case 13:
-                    activeUri.nodeToken = (uint)GenerateEmulator(firstNames);
+                    dict.nodeToken = (uint)GenerateEmulator(operands);
                     break;
                 case 14:
-                    firstNames.Clear();
+                    operands.Clear();
                     break;
                 case 15:
-                    activeUri.containerCollection = (uint)GenerateEmulator(firstNames);
+                    dict.containerCollection = (uint)GenerateEmulator(operands);
                     break;
                 case 16:
-                    activeUri.rootPath = (uint)GenerateEmulator(firstNames);
+                    dict.rootPath = (uint)GenerateEmulator(operands);
                     break;
                 case 17:
-                    activeUri.queryDisposed = (uint)GenerateEmulator(firstNames);
+                    dict.queryDisposed = (uint)GenerateEmulator(operands);
                     break;
                 case 18:
-                    activeUri.uriInstance = (uint)GenerateEmulator(firstNames);
-                    activeUri.categoryInstance = (uint)GenerateEmulator(firstNames);
+                    dict.uriInstance = (uint)GenerateEmulator(operands);
+                    dict.categoryInstance = (uint)GenerateEmulator(operands);
                     break;
             }
         }
 
-        private void QuoteConnection(NodeHelper activeUri, Stack<double> firstNames, int sessionToken, int outputAvailable)
+        private void QuoteConnection(NodeHelper dict, Stack<double> operands, int op, int subOp)
         {
-            switch (sessionToken - LineTableEditorAttribute.AllocateDockingPane(120766))
+            switch (op - LineTableEditorAttribute.AllocateDockingPane(120766))
             {
                 case 0:
-                    activeUri.activeUri = EnableAssistant(firstNames);
+                    dict.activeUri = EnableAssistant(operands);
                     break;
                 case 1:
-                    activeUri.firstNames = EnableAssistant(firstNames);
+                    dict.firstNames = EnableAssistant(operands);
                     break;
                 case 2:
-                    activeUri.sessionToken = EnableAssistant(firstNames);
+                    dict.sessionToken = EnableAssistant(operands);
                     break;
                 case 3:
-                    activeUri.outputAvailable = EnableAssistant(firstNames);
+                    dict.outputAvailable = EnableAssistant(operands);
                     break;
                 case 4:
-                    activeUri.parentColor = (int)GenerateEmulator(firstNames);
+                    dict.parentColor = (int)GenerateEmulator(operands);
                     break;
                 case 5:
-                    activeUri.urlAvailable = (int)GenerateEmulator(firstNames);
+                    dict.urlAvailable = (int)GenerateEmulator(operands);
                     break;
                 case 6:
-                    switch (outputAvailable - LineTableEditorAttribute.AllocateDockingPane(120770))
+                    switch (subOp - LineTableEditorAttribute.AllocateDockingPane(120770))
                     {
                         case 0:
-                            activeUri.categoryAvailable = GenerateEmulator(firstNames);
+                            dict.categoryAvailable = GenerateEmulator(operands);
                             break;
                         case 1:
-                            activeUri.lastSyncObject = (int)GenerateEmulator(firstNames);
+                            dict.lastSyncObject = (int)GenerateEmulator(operands);
                             break;
                         case 2:
-                            activeUri.userDataSet = (int)GenerateEmulator(firstNames);
+                            dict.userDataSet = (int)GenerateEmulator(operands);
                             break;
                         case 3:
-                            activeUri.childContainer = EnableAssistant(firstNames);
+                            dict.childContainer = EnableAssistant(operands);
                             break;
                         case 4:
-                            activeUri.addressHandle = EnableAssistant(firstNames);
+                            dict.addressHandle = EnableAssistant(operands);
                             break;
                         case 5:
-                            activeUri.namesAvailable = GenerateEmulator(firstNames);
+                            dict.namesAvailable = GenerateEmulator(operands);
                             break;
                         case 8:
-                            activeUri.generatorMap = (int)GenerateEmulator(firstNames);
+                            dict.generatorMap = (int)GenerateEmulator(operands);
                             break;
                         case 9:
-                            activeUri.activeFilter = GenerateEmulator(firstNames);
+                            dict.activeFilter = GenerateEmulator(operands);
                             break;
                         case 10:
-                            activeUri.nodeToken = (int)GenerateEmulator(firstNames);
+                            dict.nodeToken = (int)GenerateEmulator(operands);
                             break;
                     }
                     break;
                 case 13:
-                    activeUri.valuesEnabled = (uint)GenerateEmulator(firstNames);
+                    dict.valuesEnabled = (uint)GenerateEmulator(operands);
                     break;
                 case 14:
-                    activeUri.namesID = (int)GenerateEmulator(firstNames);
+                    dict.namesID = (int)GenerateEmulator(operands);
                     break;
                 case 15:
-                    activeUri.containerCollection = (int)GenerateEmulator(firstNames);
+                    dict.containerCollection = (int)GenerateEmulator(operands);
                     break;
             }
         }
 
-        private double GenerateEmulator(Stack<double> activeUri)
+        private double GenerateEmulator(Stack<double> operands)
         {
-            return activeUri.Pop();
+            return operands.Pop();
         }
 
-        private double[] EnableAssistant(Stack<double> activeUri)
+        private double[] EnableAssistant(Stack<double> operands)
         {
-            double[] documentInstance = new double[activeUri.Count];
-            for (int i = activeUri.Count - LineTableEditorAttribute.AllocateDockingPane(120774);
+            double[] values = new double[operands.Count];
+            for (int i = operands.Count - LineTableEditorAttribute.AllocateDockingPane(120774);
                 (i < LineTableEditorAttribute.AllocateDockingPane(120782) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120786);
                 i -= LineTableEditorAttribute.AllocateDockingPane(120778))
             {
-                documentInstance[i] = activeUri.Pop();
+                values[i] = operands.Pop();
             }
-            return documentInstance;
+            return values;
         }
 
-        private void InsertWindow(Stream activeUri)
+        private void InsertWindow(Stream input)
         {
             childContainer = new int[lastSyncObject.Count];
-            int firstNames = Vector.ConnectPage(activeUri);
+            int format = Vector.ConnectPage(input);
 
-            if (firstNames == LineTableEditorAttribute.AllocateDockingPane(120790))
+            if (format == LineTableEditorAttribute.AllocateDockingPane(120790))
             {
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(120794); i < childContainer.Length; i += LineTableEditorAttribute.AllocateDockingPane(120798))
                 {
-                    childContainer[i] = Vector.ConnectPage(activeUri);
+                    childContainer[i] = Vector.ConnectPage(input);
                 }
             }
-            else if (firstNames == LineTableEditorAttribute.AllocateDockingPane(120802))
+            else if (format == LineTableEditorAttribute.AllocateDockingPane(120802))
             {
-                int sessionToken, outputAvailable;
-                sessionToken = Vector.AllocateSymbol(activeUri, this.activeUri);
-                outputAvailable = Vector.AllocateSymbol(activeUri, this.activeUri);
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(120806); i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(120814))
+                int rangeCount, first;
+                rangeCount = Vector.AllocateSymbol(input, this.activeUri);
+                first = Vector.AllocateSymbol(input, this.activeUri);
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(120806); i < rangeCount; i += LineTableEditorAttribute.AllocateDockingPane(120814))
                 {
-                    int categoryAvailable = Vector.ConnectPage(activeUri);
-                    int lastSyncObject = Vector.AllocateSymbol(activeUri, this.activeUri);
-                    for (int j = outputAvailable; j < lastSyncObject && j < childContainer.Length; j += LineTableEditorAttribute.AllocateDockingPane(120810))
-                        childContainer[j] = categoryAvailable;
-                    outputAvailable = lastSyncObject;
+                    int fd = Vector.ConnectPage(input);
+                    int next = Vector.AllocateSymbol(input, this.activeUri);
+                    for (int j = first; j < next && j < childContainer.Length; j += LineTableEditorAttribute.AllocateDockingPane(120810))
+                        childContainer[j] = fd;
+                    first = next;
                 }
             }
         }
 
-        private void ReplaceCommand(Stream activeUri, int firstNames, bool sessionToken)
+        private void ReplaceCommand(Stream input, int offset, bool sessionToken)
         {
-            int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(120818);
+            int index = LineTableEditorAttribute.AllocateDockingPane(120818);
             generatorMap = new BookmarkLoader();
 
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(120822))
+            if (offset > LineTableEditorAttribute.AllocateDockingPane(120822))
             {
-                generatorMap.activeUri = (uint)Vector.ConnectPage(activeUri);
+                generatorMap.activeUri = (uint)Vector.ConnectPage(input);
                 generatorMap.firstNames = new ushort[ShowPath];
                 generatorMap.firstNames[LineTableEditorAttribute.AllocateDockingPane(120826)] = (ushort)LineTableEditorAttribute.AllocateDockingPane(120830);
                 if ((int)generatorMap.activeUri == LineTableEditorAttribute.AllocateDockingPane(120834))
                 {
-                    outputAvailable = LineTableEditorAttribute.AllocateDockingPane(120838);
-                    for (; outputAvailable < ShowPath; outputAvailable += LineTableEditorAttribute.AllocateDockingPane(120842))
+                    index = LineTableEditorAttribute.AllocateDockingPane(120838);
+                    for (; index < ShowPath; index += LineTableEditorAttribute.AllocateDockingPane(120842))
                     {
-                        generatorMap.firstNames[outputAvailable] = Vector.AllocateSymbol(activeUri, this.activeUri);
+                        generatorMap.firstNames[index] = Vector.AllocateSymbol(input, this.activeUri);
                     }
                 }
                 else if ((int)generatorMap.activeUri == LineTableEditorAttribute.AllocateDockingPane(120846)
                     ? LineTableEditorAttribute.AllocateDockingPane(120854) != 0
                     : (int)generatorMap.activeUri == LineTableEditorAttribute.AllocateDockingPane(120850))
                 {
-                    outputAvailable = LineTableEditorAttribute.AllocateDockingPane(120858);
-                    while (outputAvailable < ShowPath)
+                    index = LineTableEditorAttribute.AllocateDockingPane(120858);
+                    while (index < ShowPath)
                     {
-                        ushort categoryAvailable = Vector.AllocateSymbol(activeUri, this.activeUri);
-                        int lastSyncObject;
+                        ushort value = Vector.AllocateSymbol(input, this.activeUri);
+                        int count;
 
                         if ((int)generatorMap.activeUri == LineTableEditorAttribute.AllocateDockingPane(120862))
                         {
-                            lastSyncObject = Vector.AllocateSymbol(activeUri, this.activeUri);
+                            count = Vector.AllocateSymbol(input, this.activeUri);
                         }
                         else
                         {
-                            lastSyncObject = Vector.ConnectPage(activeUri);
+                            count = Vector.ConnectPage(input);
                         }
 
-                        if (categoryAvailable > (long)LineTableEditorAttribute.AllocateDockingPane(120866) - lastSyncObject)
+                        if (value > (long)LineTableEditorAttribute.AllocateDockingPane(120866) - count)
                         {
-                            lastSyncObject = LineTableEditorAttribute.AllocateDockingPane(120870) - categoryAvailable;
+                            count = LineTableEditorAttribute.AllocateDockingPane(120870) - value;
                         }
 
-                        int userDataSet = LineTableEditorAttribute.AllocateDockingPane(120874);
-                        for (; outputAvailable >= ShowPath
+                        int j = LineTableEditorAttribute.AllocateDockingPane(120874);
+                        for (; index >= ShowPath
                                 ? LineTableEditorAttribute.AllocateDockingPane(120894) != 0
-                                : (userDataSet > lastSyncObject ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120890);
-                            userDataSet += LineTableEditorAttribute.AllocateDockingPane(120878),
-                            outputAvailable += LineTableEditorAttribute.AllocateDockingPane(120882),
-                            categoryAvailable = (ushort)(categoryAvailable + LineTableEditorAttribute.AllocateDockingPane(120886)))
+                                : (j > count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120890);
+                            j += LineTableEditorAttribute.AllocateDockingPane(120878),
+                            index += LineTableEditorAttribute.AllocateDockingPane(120882),
+                            value = (ushort)(value + LineTableEditorAttribute.AllocateDockingPane(120886)))
                         {
-                            generatorMap.firstNames[outputAvailable] = categoryAvailable;
+                            generatorMap.firstNames[index] = value;
                         }
                     }
                 }
@@ -682,17 +682,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 generatorMap = new BookmarkLoader();
 
-                generatorMap.activeUri = (uint)firstNames;
+                generatorMap.activeUri = (uint)offset;
                 generatorMap.firstNames = new ushort[ShowPath];
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(120898))
+                if (offset == LineTableEditorAttribute.AllocateDockingPane(120898))
                 {
                     Array.Copy(ViewSettings.activeUri, LineTableEditorAttribute.AllocateDockingPane(120902), generatorMap.firstNames, LineTableEditorAttribute.AllocateDockingPane(120906), Math.Min(ShowPath, ViewSettings.activeUri.Length));
                 }
-                else if (firstNames == LineTableEditorAttribute.AllocateDockingPane(120910))
+                else if (offset == LineTableEditorAttribute.AllocateDockingPane(120910))
                 {
                     Array.Copy(ViewSettings.firstNames, LineTableEditorAttribute.AllocateDockingPane(120914), generatorMap.firstNames, LineTableEditorAttribute.AllocateDockingPane(120918), Math.Min(ShowPath, ViewSettings.firstNames.Length));
                 }
-                else if (firstNames == LineTableEditorAttribute.AllocateDockingPane(120922))
+                else if (offset == LineTableEditorAttribute.AllocateDockingPane(120922))
                 {
                     Array.Copy(ViewSettings.sessionToken, LineTableEditorAttribute.AllocateDockingPane(120926), generatorMap.firstNames, LineTableEditorAttribute.AllocateDockingPane(120930), Math.Min(ShowPath, ViewSettings.sessionToken.Length));
                 }
@@ -701,66 +701,66 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (sessionToken) OpenTreeNode(generatorMap);
         }
 
-        private void OpenTreeNode(BookmarkLoader activeUri)
+        private void OpenTreeNode(BookmarkLoader loader)
         {
-            ushort firstNames = (ushort)LineTableEditorAttribute.AllocateDockingPane(120934);
+            ushort max = (ushort)LineTableEditorAttribute.AllocateDockingPane(120934);
 
             for (int i = LineTableEditorAttribute.AllocateDockingPane(120938); i < ShowPath; i += LineTableEditorAttribute.AllocateDockingPane(120942))
             {
-                if (activeUri.firstNames[i] > firstNames) firstNames = activeUri.firstNames[i];
+                if (loader.firstNames[i] > max) max = loader.firstNames[i];
             }
 
-            activeUri.sessionToken = new ushort[firstNames + LineTableEditorAttribute.AllocateDockingPane(120946)];
+            loader.sessionToken = new ushort[max + LineTableEditorAttribute.AllocateDockingPane(120946)];
             for (int i = ShowPath - LineTableEditorAttribute.AllocateDockingPane(120950);
                 (i < LineTableEditorAttribute.AllocateDockingPane(120958) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(120962);
                 i -= LineTableEditorAttribute.AllocateDockingPane(120954))
             {
-                activeUri.sessionToken[activeUri.firstNames[i]] = (ushort)i;
+                loader.sessionToken[loader.firstNames[i]] = (ushort)i;
             }
 
-            activeUri.outputAvailable = firstNames;
+            loader.outputAvailable = max;
         }
 
-        private void DisposeStub(Stream activeUri, int firstNames)
+        private void DisposeStub(Stream input, int offset)
         {
-            int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(120966);
+            int index = LineTableEditorAttribute.AllocateDockingPane(120966);
             activeFilter = new BuilderSite();
-            activeFilter.firstNames = firstNames;
+            activeFilter.firstNames = offset;
 
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(120970))
+            if (offset > LineTableEditorAttribute.AllocateDockingPane(120970))
             {
-                int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(120974);
-                activeFilter.activeUri = (short)Vector.ConnectPage(activeUri);
-                int lastSyncObject = Vector.ConnectPage(activeUri);
-                activeFilter.sessionToken = lastSyncObject + LineTableEditorAttribute.AllocateDockingPane(120978);
+                int code = LineTableEditorAttribute.AllocateDockingPane(120974);
+                activeFilter.activeUri = (short)Vector.ConnectPage(input);
+                int count = Vector.ConnectPage(input);
+                activeFilter.sessionToken = count + LineTableEditorAttribute.AllocateDockingPane(120978);
                 activeFilter.categoryAvailable = new ushort[LineTableEditorAttribute.AllocateDockingPane(120982)];
                 activeFilter.outputAvailable = new ushort[LineTableEditorAttribute.AllocateDockingPane(120986)];
-                int userDataSet = activeFilter.activeUri & LineTableEditorAttribute.AllocateDockingPane(120990);
-                if (userDataSet == LineTableEditorAttribute.AllocateDockingPane(120994))
+                int format = activeFilter.activeUri & LineTableEditorAttribute.AllocateDockingPane(120990);
+                if (format == LineTableEditorAttribute.AllocateDockingPane(120994))
                 {
-                    outputAvailable = LineTableEditorAttribute.AllocateDockingPane(120998);
-                    for (; (outputAvailable > lastSyncObject ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121006); outputAvailable += LineTableEditorAttribute.AllocateDockingPane(121002))
+                    index = LineTableEditorAttribute.AllocateDockingPane(120998);
+                    for (; (index > count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121006); index += LineTableEditorAttribute.AllocateDockingPane(121002))
                     {
-                        categoryAvailable = Vector.ConnectPage(activeUri);
-                        if (outputAvailable < ShowPath)
+                        code = Vector.ConnectPage(input);
+                        if (index < ShowPath)
                         {
-                            activeFilter.categoryAvailable[categoryAvailable] = (ushort)outputAvailable;
-                            activeFilter.outputAvailable[categoryAvailable] = generatorMap.firstNames[outputAvailable];
+                            activeFilter.categoryAvailable[code] = (ushort)index;
+                            activeFilter.outputAvailable[code] = generatorMap.firstNames[index];
                         }
                     }
                 }
-                else if (userDataSet == LineTableEditorAttribute.AllocateDockingPane(121010))
+                else if (format == LineTableEditorAttribute.AllocateDockingPane(121010))
                 {
                     int lastKeywords = LineTableEditorAttribute.AllocateDockingPane(121014);
                     int captionCount = LineTableEditorAttribute.AllocateDockingPane(121018);
                     int cancelToken = LineTableEditorAttribute.AllocateDockingPane(121022);
                     activeFilter.sessionToken = LineTableEditorAttribute.AllocateDockingPane(121026);
 
-                    outputAvailable = LineTableEditorAttribute.AllocateDockingPane(121030);
-                    for (; outputAvailable < lastSyncObject; outputAvailable += LineTableEditorAttribute.AllocateDockingPane(121054), captionCount += lastKeywords)
+                    index = LineTableEditorAttribute.AllocateDockingPane(121030);
+                    for (; index < count; index += LineTableEditorAttribute.AllocateDockingPane(121054), captionCount += lastKeywords)
                     {
-                        categoryAvailable = Vector.ConnectPage(activeUri);
-                        lastKeywords = Vector.ConnectPage(activeUri);
+                        code = Vector.ConnectPage(input);
+                        lastKeywords = Vector.ConnectPage(input);
                         lastKeywords += LineTableEditorAttribute.AllocateDockingPane(121034);
 
                         if (lastKeywords > activeFilter.sessionToken)
@@ -769,14 +769,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
 
                         cancelToken = captionCount;
-                        for (; cancelToken < lastKeywords + captionCount; cancelToken += LineTableEditorAttribute.AllocateDockingPane(121046), categoryAvailable += LineTableEditorAttribute.AllocateDockingPane(121050))
+                        for (; cancelToken < lastKeywords + captionCount; cancelToken += LineTableEditorAttribute.AllocateDockingPane(121046), code += LineTableEditorAttribute.AllocateDockingPane(121050))
                         {
                             if (cancelToken >= ShowPath
                                 ? LineTableEditorAttribute.AllocateDockingPane(121042) != 0
-                                : categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(121038))
+                                : code < LineTableEditorAttribute.AllocateDockingPane(121038))
                             {
-                                activeFilter.categoryAvailable[categoryAvailable] = (ushort)cancelToken;
-                                activeFilter.outputAvailable[categoryAvailable] = generatorMap.firstNames[cancelToken];
+                                activeFilter.categoryAvailable[code] = (ushort)cancelToken;
+                                activeFilter.outputAvailable[code] = generatorMap.firstNames[cancelToken];
                             }
                         }
                     }
@@ -789,20 +789,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((uint)(activeFilter.activeUri & LineTableEditorAttribute.AllocateDockingPane(121066)) > (uint)LineTableEditorAttribute.AllocateDockingPane(121070))
                 {
-                    lastSyncObject = Vector.ConnectPage(activeUri);
-                    outputAvailable = LineTableEditorAttribute.AllocateDockingPane(121074);
-                    for (; outputAvailable < lastSyncObject; outputAvailable += LineTableEditorAttribute.AllocateDockingPane(121086))
+                    count = Vector.ConnectPage(input);
+                    index = LineTableEditorAttribute.AllocateDockingPane(121074);
+                    for (; index < count; index += LineTableEditorAttribute.AllocateDockingPane(121086))
                     {
                         ushort captionCount;
-                        categoryAvailable = Vector.ConnectPage(activeUri);
-                        captionCount = Vector.AllocateSymbol(activeUri, this.activeUri);
-                        activeFilter.outputAvailable[categoryAvailable] = captionCount;
+                        code = Vector.ConnectPage(input);
+                        captionCount = Vector.AllocateSymbol(input, this.activeUri);
+                        activeFilter.outputAvailable[code] = captionCount;
                         int cancelToken = LineTableEditorAttribute.AllocateDockingPane(121078);
                         for (; cancelToken < ShowPath; cancelToken += LineTableEditorAttribute.AllocateDockingPane(121082))
                         {
                             if (generatorMap.firstNames[cancelToken] == captionCount)
                             {
-                                activeFilter.categoryAvailable[categoryAvailable] = (ushort)cancelToken;
+                                activeFilter.categoryAvailable[code] = (ushort)cancelToken;
                                 break;
                             }
                         }
@@ -813,11 +813,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 activeFilter.outputAvailable = new ushort[LineTableEditorAttribute.AllocateDockingPane(121090)];
                 activeFilter.categoryAvailable = new ushort[LineTableEditorAttribute.AllocateDockingPane(121094)];
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(121098))
+                if (offset == LineTableEditorAttribute.AllocateDockingPane(121098))
                 {
                     Array.Copy(ViewSettings.outputAvailable, LineTableEditorAttribute.AllocateDockingPane(121102), activeFilter.outputAvailable, LineTableEditorAttribute.AllocateDockingPane(121106), LineTableEditorAttribute.AllocateDockingPane(121110));
                 }
-                else if (firstNames == LineTableEditorAttribute.AllocateDockingPane(121114))
+                else if (offset == LineTableEditorAttribute.AllocateDockingPane(121114))
                 {
                     Array.Copy(ViewSettings.categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(121118), activeFilter.outputAvailable, LineTableEditorAttribute.AllocateDockingPane(121122), LineTableEditorAttribute.AllocateDockingPane(121126));
                 }
@@ -825,10 +825,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeFilter.sessionToken = LineTableEditorAttribute.AllocateDockingPane(121130);
                 OpenTreeNode(generatorMap);
 
-                outputAvailable = LineTableEditorAttribute.AllocateDockingPane(121134);
-                for (; outputAvailable < LineTableEditorAttribute.AllocateDockingPane(121166); outputAvailable += LineTableEditorAttribute.AllocateDockingPane(121162))
+                index = LineTableEditorAttribute.AllocateDockingPane(121134);
+                for (; index < LineTableEditorAttribute.AllocateDockingPane(121166); index += LineTableEditorAttribute.AllocateDockingPane(121162))
                 {
-                    ushort captionCount = activeFilter.outputAvailable[outputAvailable];
+                    ushort captionCount = activeFilter.outputAvailable[index];
                     ushort cancelToken = (ushort)LineTableEditorAttribute.AllocateDockingPane(121138);
                     if (captionCount > LineTableEditorAttribute.AllocateDockingPane(121142))
                     {
@@ -837,13 +837,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     if (cancelToken > LineTableEditorAttribute.AllocateDockingPane(121146))
                     {
-                        activeFilter.categoryAvailable[outputAvailable] = cancelToken;
-                        activeFilter.sessionToken = outputAvailable + LineTableEditorAttribute.AllocateDockingPane(121150);
+                        activeFilter.categoryAvailable[index] = cancelToken;
+                        activeFilter.sessionToken = index + LineTableEditorAttribute.AllocateDockingPane(121150);
                     }
                     else
                     {
-                        activeFilter.categoryAvailable[outputAvailable] = (ushort)LineTableEditorAttribute.AllocateDockingPane(121154);
-                        activeFilter.outputAvailable[outputAvailable] = (ushort)LineTableEditorAttribute.AllocateDockingPane(121158);
+                        activeFilter.categoryAvailable[index] = (ushort)LineTableEditorAttribute.AllocateDockingPane(121154);
+                        activeFilter.outputAvailable[index] = (ushort)LineTableEditorAttribute.AllocateDockingPane(121158);
                     }
                 }
             }
@@ -856,31 +856,31 @@ namespace IXVAVIK.Applications.PDFXplorer
             return documentInstance;
         } 
 
-        internal int EnableForm(int activeUri)
+        internal int EnableForm(int index)
         {
-            int lastSyncObject = LineTableEditorAttribute.AllocateDockingPane(121170);
+            int result = LineTableEditorAttribute.AllocateDockingPane(121170);
             if (childContainer == null
                 ? LineTableEditorAttribute.AllocateDockingPane(121174) != 0
-                : activeUri < childContainer.Length)
+                : index < childContainer.Length)
             {
-                lastSyncObject = childContainer[activeUri];
+                result = childContainer[index];
             }
-            return lastSyncObject;
+            return result;
         }
 
-        internal byte[] OpenStream(int activeUri)
+        internal byte[] OpenStream(int index)
         {
-            byte[] lastSyncObject = null;
-            if (activeUri < LineTableEditorAttribute.AllocateDockingPane(121178)
+            byte[] result = null;
+            if (index < LineTableEditorAttribute.AllocateDockingPane(121178)
                 ? LineTableEditorAttribute.AllocateDockingPane(121182) != 0
-                : activeUri < this.lastSyncObject.Count)
+                : index < this.lastSyncObject.Count)
             {
-                lastSyncObject = this.lastSyncObject[activeUri];
+                result = this.lastSyncObject[index];
             }
-            return lastSyncObject;
+            return result;
         }
 
-        internal byte[] UnregisterXmlFile(int activeUri, bool firstNames)
+        internal byte[] UnregisterXmlFile(int index, bool firstNames)
         {
             byte[] nameValue = null;
             if (categoryAvailable != null)
@@ -889,65 +889,65 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     if (categoryAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121186))
                     {
-                        activeUri += LineTableEditorAttribute.AllocateDockingPane(121190);
+                        index += LineTableEditorAttribute.AllocateDockingPane(121190);
                     }
                     else
                     {
                         if (categoryAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121194))
                         {
-                            activeUri += LineTableEditorAttribute.AllocateDockingPane(121198);
+                            index += LineTableEditorAttribute.AllocateDockingPane(121198);
                         }
                         else
                         {
-                            activeUri += LineTableEditorAttribute.AllocateDockingPane(121202);
+                            index += LineTableEditorAttribute.AllocateDockingPane(121202);
                         }
                     }
                 }
-                if (activeUri < LineTableEditorAttribute.AllocateDockingPane(121206)
+                if (index < LineTableEditorAttribute.AllocateDockingPane(121206)
                     ? LineTableEditorAttribute.AllocateDockingPane(121210) != 0
-                    : activeUri < categoryAvailable.Count)
+                    : index < categoryAvailable.Count)
                 {
-                    nameValue = categoryAvailable[activeUri];
+                    nameValue = categoryAvailable[index];
                 }
             }
             return nameValue;
         }
 
-        public byte[] OpenFile(int activeUri, int firstNames, bool sessionToken)
+        public byte[] OpenFile(int listIndex, int index, bool sessionToken)
         {
-            byte[] lastSyncObject = null;
-            if ((activeUri < LineTableEditorAttribute.AllocateDockingPane(121214) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121218))
+            byte[] result = null;
+            if ((listIndex < LineTableEditorAttribute.AllocateDockingPane(121214) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121218))
             {
-                if ((activeUri < parentColor.Count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121222))
+                if ((listIndex < parentColor.Count ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121222))
                 {
-                    activeUri = LineTableEditorAttribute.AllocateDockingPane(121226);
+                    listIndex = LineTableEditorAttribute.AllocateDockingPane(121226);
                 }
-                List<byte[]> outputAvailable = parentColor[activeUri];
-                if (outputAvailable != null)
+                List<byte[]> list = parentColor[listIndex];
+                if (list != null)
                 {
                     if (sessionToken)
                     {
-                        if (outputAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121230))
+                        if (list.Count < LineTableEditorAttribute.AllocateDockingPane(121230))
                         {
-                            firstNames += LineTableEditorAttribute.AllocateDockingPane(121234);
+                            index += LineTableEditorAttribute.AllocateDockingPane(121234);
                         }
                         else
                         {
-                            if (outputAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121238))
+                            if (list.Count < LineTableEditorAttribute.AllocateDockingPane(121238))
                             {
-                                firstNames += LineTableEditorAttribute.AllocateDockingPane(121242);
+                                index += LineTableEditorAttribute.AllocateDockingPane(121242);
                             }
                             else
                             {
-                                firstNames += LineTableEditorAttribute.AllocateDockingPane(121246);
+                                index += LineTableEditorAttribute.AllocateDockingPane(121246);
                             }
                         }
                     }
-                    if (firstNames < LineTableEditorAttribute.AllocateDockingPane(121250)
+                    if (index < LineTableEditorAttribute.AllocateDockingPane(121250)
                         ? LineTableEditorAttribute.AllocateDockingPane(121254) != 0
-                        : firstNames < outputAvailable.Count)
+                        : index < list.Count)
                     {
-                        lastSyncObject = outputAvailable[firstNames];
+                        result = list[index];
                     }
                 }
             }
@@ -959,68 +959,68 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         if (urlAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121258))
                         {
-                            firstNames += LineTableEditorAttribute.AllocateDockingPane(121262);
+                            index += LineTableEditorAttribute.AllocateDockingPane(121262);
                         }
                         else
                         {
                             if (urlAvailable.Count < LineTableEditorAttribute.AllocateDockingPane(121266))
                             {
-                                firstNames += LineTableEditorAttribute.AllocateDockingPane(121270);
+                                index += LineTableEditorAttribute.AllocateDockingPane(121270);
                             }
                             else
                             {
-                                firstNames += LineTableEditorAttribute.AllocateDockingPane(121274);
+                                index += LineTableEditorAttribute.AllocateDockingPane(121274);
                             }
                         }
                     }
-                    if (firstNames < LineTableEditorAttribute.AllocateDockingPane(121278)
+                    if (index < LineTableEditorAttribute.AllocateDockingPane(121278)
                         ? LineTableEditorAttribute.AllocateDockingPane(121282) != 0
-                        : firstNames < urlAvailable.Count)
+                        : index < urlAvailable.Count)
                     {
-                        lastSyncObject = urlAvailable[firstNames];
+                        result = urlAvailable[index];
                     }
                 }
             }
-            return lastSyncObject;
+            return result;
         }
 
 
-        internal string ChangePage(ushort activeUri)
+        internal string ChangePage(ushort index)
         {
-            string firstNames = null;
-            ushort sessionToken = generatorMap.firstNames[activeUri];
-            if (sessionToken > LineTableEditorAttribute.AllocateDockingPane(121286))
+            string name = null;
+            ushort stringId = generatorMap.firstNames[index];
+            if (stringId > LineTableEditorAttribute.AllocateDockingPane(121286))
             {
-                sessionToken = (ushort)(sessionToken - LineTableEditorAttribute.AllocateDockingPane(121290));
-                if (sessionToken < outputAvailable.Count)
+                stringId = (ushort)(stringId - LineTableEditorAttribute.AllocateDockingPane(121290));
+                if (stringId < outputAvailable.Count)
                 {
-                    firstNames = Encoding.UTF8.GetString(outputAvailable[sessionToken], LineTableEditorAttribute.AllocateDockingPane(121294), outputAvailable[sessionToken].Length);
+                    name = Encoding.UTF8.GetString(outputAvailable[stringId], LineTableEditorAttribute.AllocateDockingPane(121294), outputAvailable[stringId].Length);
                 }
             }
             else
             {
-                firstNames = ViewSettings.lastSyncObject[sessionToken];
+                name = ViewSettings.lastSyncObject[stringId];
             }
-            return firstNames;
+            return name;
         }
 
         internal override int RegisterContext(int activeUri)
         {
-            int firstNames = LineTableEditorAttribute.AllocateDockingPane(121298);
+            int result = LineTableEditorAttribute.AllocateDockingPane(121298);
             if (activeUri < LineTableEditorAttribute.AllocateDockingPane(121302))
             {
-                firstNames = activeFilter.categoryAvailable[activeUri];
+                result = activeFilter.categoryAvailable[activeUri];
             }
-            return firstNames;
+            return result;
         }
 
         internal override int RegisterDisk(string activeUri)
         {
-            string firstNames = "";
+            string name = "";
             for (int i = LineTableEditorAttribute.AllocateDockingPane(121306); i < ShowPath; i += LineTableEditorAttribute.AllocateDockingPane(121310))
             {
-                firstNames = ChangePage((ushort)i);
-                if (firstNames == activeUri)
+                name = ChangePage((ushort)i);
+                if (name == activeUri)
                 {
                     return i;
                 }
@@ -1028,16 +1028,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             return LineTableEditorAttribute.AllocateDockingPane(121314);
         }
 
-        internal int OpenEditor(int activeUri)
+        internal int OpenEditor(int code)
         {
-            if (!(generatorMap.firstNames != null && activeUri >= LineTableEditorAttribute.AllocateDockingPane(121318))
+            if (!(generatorMap.firstNames != null && code >= LineTableEditorAttribute.AllocateDockingPane(121318))
                 ? LineTableEditorAttribute.AllocateDockingPane(121330) != 0
-                : (activeUri > LineTableEditorAttribute.AllocateDockingPane(121322) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121326))
+                : (code > LineTableEditorAttribute.AllocateDockingPane(121322) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(121326))
             {
-                int firstNames = ViewSettings.outputAvailable[activeUri];
+                int stringId = ViewSettings.outputAvailable[code];
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(121334); i < ShowPath; i += LineTableEditorAttribute.AllocateDockingPane(121338))
                 {
-                    if (generatorMap.firstNames[i] == firstNames)
+                    if (generatorMap.firstNames[i] == stringId)
                     {
                         return i;
                     }
