@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         }
 
-        public CommandResolver(string activeUri) : base(activeUri)
+        public CommandResolver(string text) : base(text)
         {
            
         }
@@ -107,9 +107,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         }
 
-        public QueueDesigner(string activeUri) 
+        public QueueDesigner(string text) 
         {
-            DeployStream = activeUri;
+            DeployStream = text;
         }
 
         protected override void GenerateLine()

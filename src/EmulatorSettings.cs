@@ -14,8 +14,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// activeUri goes unchanged to the ProcessQueue constructor; this class adds no handling of
         /// its own.
         /// </summary>
-        public EmulatorSettings(string activeUri)
-            : base(activeUri)
+        public EmulatorSettings(string text)
+            : base(text)
         {
         }
 

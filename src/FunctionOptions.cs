@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public FunctionOptions(string activeUri) : base(activeUri)
+		public FunctionOptions(string text) : base(text)
 		{
 		}
 

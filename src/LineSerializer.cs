@@ -5,7 +5,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class LineSerializer : CommandSettings
 	{
-		public LineSerializer(string activeUri) : base(activeUri)
+		public LineSerializer(string text) : base(text)
 		{
 		}
 	}

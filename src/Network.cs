@@ -13,7 +13,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             lastContainer = LineTableEditorAttribute.AllocateDockingPane(1345641) != 0;
         }
 
-        public Network(String activeUri) : base(activeUri)
+        public Network(String text) : base(text)
         {
             lastContainer = LineTableEditorAttribute.AllocateDockingPane(1345645) != 0;
         }

@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected double firstOutput;
 
         public NetworkInfo() { }
-        public NetworkInfo(string activeUri)
-            : base(activeUri)
+        public NetworkInfo(string text)
+            : base(text)
         { }
 
         /// <summary>

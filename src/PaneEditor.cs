@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public PaneEditor(string activeUri) : base(activeUri)
+		public PaneEditor(string text) : base(text)
 		{
 		}
 

@@ -10,8 +10,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public PaneOptions(string activeUri)
-            : base(activeUri)
+        public PaneOptions(string text)
+            : base(text)
         {
         }
         protected override void GenerateLine()

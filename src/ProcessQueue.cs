@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
     }
 
-    public ProcessQueue(System.String activeUri) : base(activeUri)
+    public ProcessQueue(System.String text) : base(text)
     {
     }
 
