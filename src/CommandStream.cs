@@ -115,10 +115,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
             /// has to happen before the call, and in the table above only the casts constrain the
             /// values.
             /// </summary>
-            internal DeviceTable(byte activeUri, byte firstNames, short sessionToken) {
-                this.activeUri = activeUri;
-                this.firstNames = firstNames;
-                this.sessionToken = sessionToken;
+            internal DeviceTable(byte firstCode, byte secondCode, short value) {
+                this.activeUri = firstCode;
+                this.firstNames = secondCode;
+                this.sessionToken = value;
             }
             
             /// <summary>

@@ -22,11 +22,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal ControlList()
         { }
 
-        internal ControlList(char activeUri, int firstNames, byte[] sessionToken)
+        internal ControlList(char character, int code, byte[] widths)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+            this.activeUri = character;
+            this.firstNames = code;
+            this.sessionToken = widths;
         }
 
         #endregion Constructor

@@ -15,10 +15,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the <see cref="DirectoryQueue"/> class.
         /// </summary>
-        /// <param name="activeUri">The encoding.</param>
-        /// <param name="firstNames">The stream.</param>
-        internal DirectoryQueue(SolutionEditor activeUri, byte[] firstNames)
-            : base(activeUri, firstNames)
+        /// <param name="encoding">The encoding.</param>
+        /// <param name="stream">The stream.</param>
+        internal DirectoryQueue(SolutionEditor encoding, byte[] stream)
+            : base(encoding, stream)
         {
         }
 

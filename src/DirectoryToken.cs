@@ -8,16 +8,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
     internal double sessionToken;
 
-    internal DirectoryToken(double activeUri, double firstNames) {
-      this.firstNames = activeUri;
-      sessionToken = firstNames;
+    internal DirectoryToken(double x, double y) {
+      this.firstNames = x;
+      sessionToken = y;
     }
 
     /// <summary>
     /// True when the other point lies at the same place, so one of the two is a repeat.
     /// </summary>
-    internal bool AllocateSymbol(DirectoryToken activeUri) {
-      return firstNames == activeUri.firstNames && sessionToken == activeUri.sessionToken;
+    internal bool AllocateSymbol(DirectoryToken other) {
+      return firstNames == other.firstNames && sessionToken == other.sessionToken;
     }
   }
 }
