@@ -9,22 +9,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ConditionInvoker : StreamTable
     {
-        private int activeUri;
+        private int sampleMask;
 
-        private int firstNames;
+        private int samplesPerByte;
 
-        private int sessionToken;
+        private int rowBytes;
 
-        private byte[] outputAvailable;
+        private byte[] block;
 
         internal ConditionInvoker(GroupOptions activeUri, ProjectAttribute firstNames, PathManager sessionToken, byte[] outputAvailable, byte categoryAvailable) : base(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable)
         {
             namesID = LineTableEditorAttribute.AllocateDockingPane(101142);
-            this.firstNames = LineTableEditorAttribute.AllocateDockingPane(101146);
-            this.activeUri = LineTableEditorAttribute.AllocateDockingPane(101150);
+            this.samplesPerByte = LineTableEditorAttribute.AllocateDockingPane(101146);
+            this.sampleMask = LineTableEditorAttribute.AllocateDockingPane(101150);
             // Bytes per source row, rounded up from the row width in pixels.
-            this.sessionToken = (userDataSet + LineTableEditorAttribute.AllocateDockingPane(101154)) / LineTableEditorAttribute.AllocateDockingPane(101158);
-            this.outputAvailable = new byte[LineTableEditorAttribute.AllocateDockingPane(101162)];
+            this.rowBytes = (userDataSet + LineTableEditorAttribute.AllocateDockingPane(101154)) / LineTableEditorAttribute.AllocateDockingPane(101158);
+            this.block = new byte[LineTableEditorAttribute.AllocateDockingPane(101162)];
         }
 
         internal override int CloseXmlFile(int activeUri, int firstNames)
@@ -59,7 +59,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     row = parentColor - 1;
                 }
 
-                rowOffset = row * this.sessionToken;
+                rowOffset = row * this.rowBytes;
                 {
                     int index = 0;
                     column = activeUri + index;
@@ -86,10 +86,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     for (; index < columnLimit; index += LineTableEditorAttribute.AllocateDockingPane(100978))
                     {
                         column = activeUri + index;
-                        wordIndex = row * this.sessionToken + column / this.firstNames;
-                        bitIndex = column % this.firstNames;
+                        wordIndex = row * this.rowBytes + column / this.samplesPerByte;
+                        bitIndex = column % this.samplesPerByte;
                         shift = LineTableEditorAttribute.AllocateDockingPane(100970) - bitIndex;
-                        sample = (byte)(lastSyncObject[wordIndex] >> shift & this.activeUri);
+                        sample = (byte)(lastSyncObject[wordIndex] >> shift & this.sampleMask);
                         categoryAvailable[line * sessionToken + index] = sample;
                     }
 
@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     int columns = (extent - columnPosition + activeColor - 1) / activeColor;
                     int rows = (extent - rowPosition + childValues - 1) / childValues;
                     // Rows are read from the bottom, flipping the vertical direction.
-                    FreeSolution(columnStart, parentColor - rowStart - rows, columns, rows, this.outputAvailable);
+                    FreeSolution(columnStart, parentColor - rowStart - rows, columns, rows, this.block);
                     int row = 0;
                     for (; ;)
                     {
@@ -146,7 +146,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             // Multiplying by 3 lets the 0/1 weights produce grey values after
                             // division; this relies on the sample values the packing yields.
-                            value = 3 * this.outputAvailable[row * columns + column];
+                            value = 3 * this.block[row * columns + column];
                             // The row and column weights are multiplied, then rounded back down by
                             // urlAvailable bits.
                             int weight = (rowWeight * weights[columnPosition]) + 128 >> urlAvailable;

@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Optional overlay source; when null the overlay pass is skipped entirely.
         /// </summary>
-        private OutlineService categoryAvailable;
+        private OutlineService overlay;
         protected byte[] lastSyncObject;
         protected int userDataSet;
         protected int parentColor;
@@ -25,12 +25,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// argument, so it must carry a MenuItemLayout in TestRegistry or the cast yields null and
         /// the lookup throws.
         /// </summary>
-        internal DatabaseDesigner(GroupOptions activeUri, ProjectAttribute firstNames, PathManager sessionToken, byte outputAvailable, OutlineService categoryAvailable) : base(activeUri, firstNames, sessionToken, outputAvailable)
+        internal DatabaseDesigner(GroupOptions activeUri, ProjectAttribute firstNames, PathManager sessionToken, byte outputAvailable, OutlineService overlay) : base(activeUri, firstNames, sessionToken, outputAvailable)
         {
             namesID = LineTableEditorAttribute.AllocateDockingPane(101566);
             userDataSet = activeUri.DeleteConfig;
             parentColor = activeUri.ExitMemory;
-            this.categoryAvailable = categoryAvailable;
+            this.overlay = overlay;
             lastSyncObject = (activeUri.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(101570)];
         }
 
@@ -53,11 +53,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The overlay buffer is sized to the pixel count so it can be merged after the main
             // pass, one entry per output pixel.
             int[] overlayValues = new int[categoryAvailable];
-            if (this.categoryAvailable != null)
+            if (this.overlay != null)
             {
                 // The overlay is rendered for the same span and coordinates before the coordinates
                 // are advanced by the main loop.
-                this.categoryAvailable.TestRegistry(overlayValues, LineTableEditorAttribute.AllocateDockingPane(101194), sessionToken, outputAvailable, categoryAvailable);
+                this.overlay.TestRegistry(overlayValues, LineTableEditorAttribute.AllocateDockingPane(101194), sessionToken, outputAvailable, categoryAvailable);
             }
             do
             {
@@ -184,7 +184,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             while (categoryAvailable > LineTableEditorAttribute.AllocateDockingPane(101530));
             // Only the top byte of each written pixel is replaced by the scaled overlay value; the
             // lower channels from the main pass are kept.
-            if (this.categoryAvailable != null)
+            if (this.overlay != null)
             {
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(101534); i < overlayValues.Length; i += LineTableEditorAttribute.AllocateDockingPane(101558))
                 {
