@@ -41,7 +41,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// using an existing array.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public DockingPaneEditor(T0[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        public DockingPaneEditor(T0[] array, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
         {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(97098) != 0;
 
@@ -57,7 +57,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // The cast goes through object because a T0[] cannot be converted straight to
                 // int[] inside a generic type. It succeeds here since T0 has just been checked to
                 // be int.
-                int[] f0 = (object)activeUri as int[];
+                int[] f0 = (object)array as int[];
                 generatorMap = new FormTable(f0, firstNames, sessionToken, outputAvailable, categoryAvailable);
                 this.activeUri = (generatorMap as FormTable).LoadDirectory;
             }

@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         protected GroupOptions userDataSet;
 
-        protected GroupManager(GroupOptions activeUri)
+        protected GroupManager(GroupOptions options)
         {
-            this.userDataSet = activeUri;
+            this.userDataSet = options;
             this.lastSyncObject = LineTableEditorAttribute.AllocateDockingPane(115948) != 0;
         }
 
@@ -52,13 +52,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             throw new NotImplementedException();
         }
 
-        internal void FormatTreeNode(int activeUri, byte[] firstNames, int sessionToken)
+        internal void FormatTreeNode(int index, byte[] firstNames, int sessionToken)
         {
             // Splits a flat sample index into column and row, with DeleteConfig as the row width.
             // For example, width 100 and index 250 give column 50, row 2. A DeleteConfig of zero
             // throws DivideByZeroException.
-            int xNumber = activeUri % userDataSet.DeleteConfig;
-            int yNumber = activeUri / userDataSet.DeleteConfig;
+            int xNumber = index % userDataSet.DeleteConfig;
+            int yNumber = index / userDataSet.DeleteConfig;
             ShowToolbox(xNumber, yNumber, firstNames, sessionToken);
         }
 
@@ -66,67 +66,67 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Picks the converter subclass from the colour kind of the options. Kinds that match no
         /// case throw NotImplementedException rather than returning a converter.
         /// </summary>
-        internal static GroupManager OrderStream(GroupOptions activeUri, bool firstNames)
+        internal static GroupManager OrderStream(GroupOptions options, bool firstNames)
         {
-            GroupManager interfaceDefaults = null;
-            IXVAVIK.Applications.PDFXplorer.DomainSet eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115916);
+            GroupManager converter = null;
+            IXVAVIK.Applications.PDFXplorer.DomainSet kind = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115916);
 
             // When ReduceMenuItem is set, its own kind replaces the default kind. One kind is
             // unwrapped through NetworkCollection to the kind of ExitNetwork, and RegisterToolbar
             // may then remap it; offsets not listed keep that kind.
-            if (activeUri.ReduceMenuItem != null)
+            if (options.ReduceMenuItem != null)
             {
-                eventResult = activeUri.ReduceMenuItem.ReduceMenuItem;
+                kind = options.ReduceMenuItem.ReduceMenuItem;
                 NetworkCollection webDiv = null;
-                if ((int)eventResult == LineTableEditorAttribute.AllocateDockingPane(115920))
+                if ((int)kind == LineTableEditorAttribute.AllocateDockingPane(115920))
                 {
-                    webDiv = activeUri.ReduceMenuItem as NetworkCollection;
-                    eventResult = webDiv.ExitNetwork.ReduceMenuItem;
-                    if ((int)eventResult == LineTableEditorAttribute.AllocateDockingPane(115924))
+                    webDiv = options.ReduceMenuItem as NetworkCollection;
+                    kind = webDiv.ExitNetwork.ReduceMenuItem;
+                    if ((int)kind == LineTableEditorAttribute.AllocateDockingPane(115924))
                     {
                         int cacheConfig = (int)webDiv.RegisterToolbar;
                         switch (cacheConfig - LineTableEditorAttribute.AllocateDockingPane(115928))
                         {
                             case 0:
-                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115932);
+                                kind = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115932);
                                 break;
                             case 2:
-                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115936);
+                                kind = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115936);
                                 break;
                             case 3:
-                                eventResult = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115940);
+                                kind = (IXVAVIK.Applications.PDFXplorer.DomainSet)LineTableEditorAttribute.AllocateDockingPane(115940);
                                 break;
                         }
                     }
                 }
             }
 
-            switch ((int)eventResult - LineTableEditorAttribute.AllocateDockingPane(115944))
+            switch ((int)kind - LineTableEditorAttribute.AllocateDockingPane(115944))
             {
                 case 0:
                 case 4:
-                    interfaceDefaults = new ActionStack(activeUri);
+                    converter = new ActionStack(options);
                     break;
                 case 1:
-                    interfaceDefaults = new ViewTree(activeUri);
+                    converter = new ViewTree(options);
                     break;
                 case 2:
                 case 3:
-                    interfaceDefaults = new OptionsAttribute(activeUri, firstNames);
+                    converter = new OptionsAttribute(options, firstNames);
                     break;
                 case 7:
-                    interfaceDefaults = new ProjectType(activeUri);
+                    converter = new ProjectType(options);
                     break;
                 case 8:
-                    interfaceDefaults = new DomainType(activeUri);
+                    converter = new DomainType(options);
                     break;
                 case 9:
-                    interfaceDefaults = new WindowService(activeUri);
+                    converter = new WindowService(options);
                     break;
                 case 6:
                     break;
                 case 5:
-                    interfaceDefaults = new ActionStack(activeUri);
+                    converter = new ActionStack(options);
                     break;
                 default:
                     throw new System.NotImplementedException(ToolboxStream.ListImage(375138));
@@ -134,8 +134,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The constructor already set lastSyncObject from a table value; this replaces it with
             // the caller's flag, so the flag passed here wins.
-            interfaceDefaults.lastSyncObject = firstNames;
-            return interfaceDefaults;
+            converter.lastSyncObject = firstNames;
+            return converter;
         }
     }
 

@@ -179,111 +179,111 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Maps a code to a stored short. The code's high part selects a group, and within each
         /// group a few ranges are tested in order; the first match wins.
         /// </summary>
-        internal static short EditComponent(int activeUri)
+        internal static short EditComponent(int code)
         {
             // Shifting right drops the low bits, so every code in one block lands in the same
             // group and only that group's ranges are checked.
-            int num = activeUri >> LineTableEditorAttribute.AllocateDockingPane(1538375);
-            if (num <= LineTableEditorAttribute.AllocateDockingPane(1538379))
+            int group = code >> LineTableEditorAttribute.AllocateDockingPane(1538375);
+            if (group <= LineTableEditorAttribute.AllocateDockingPane(1538379))
             {
-                switch (num)
+                switch (group)
                 {
                     case 0:
                         // A single code in this group is handled before the range tests and
                         // returns a fixed value without reading the table.
-                        if (activeUri == LineTableEditorAttribute.AllocateDockingPane(1538395))
+                        if (code == LineTableEditorAttribute.AllocateDockingPane(1538395))
                         {
                             return (short)LineTableEditorAttribute.AllocateDockingPane(1538399);
                         }
                         // A range test against two bounds; a hit reads the table at the code's
                         // offset from the range start.
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538403), LineTableEditorAttribute.AllocateDockingPane(1538407)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538403), LineTableEditorAttribute.AllocateDockingPane(1538407)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538411)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538411)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538415), LineTableEditorAttribute.AllocateDockingPane(1538419)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538415), LineTableEditorAttribute.AllocateDockingPane(1538419)))
                         {
                             // Later ranges add a base to the offset, so each range owns its own
                             // slice of handlerCache. If a range starts at code S with base B, code
                             // S+3 reads entry B+3.
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538423) + LineTableEditorAttribute.AllocateDockingPane(1538427)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538423) + LineTableEditorAttribute.AllocateDockingPane(1538427)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538431), LineTableEditorAttribute.AllocateDockingPane(1538435)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538431), LineTableEditorAttribute.AllocateDockingPane(1538435)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538439) + LineTableEditorAttribute.AllocateDockingPane(1538443)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538439) + LineTableEditorAttribute.AllocateDockingPane(1538443)];
                         }
                         break;
                     case 1:
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538447), LineTableEditorAttribute.AllocateDockingPane(1538451)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538447), LineTableEditorAttribute.AllocateDockingPane(1538451)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538455) + LineTableEditorAttribute.AllocateDockingPane(1538459)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538455) + LineTableEditorAttribute.AllocateDockingPane(1538459)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538463), LineTableEditorAttribute.AllocateDockingPane(1538467)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538463), LineTableEditorAttribute.AllocateDockingPane(1538467)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538471) + LineTableEditorAttribute.AllocateDockingPane(1538475)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538471) + LineTableEditorAttribute.AllocateDockingPane(1538475)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538479), LineTableEditorAttribute.AllocateDockingPane(1538483)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538479), LineTableEditorAttribute.AllocateDockingPane(1538483)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538487) + LineTableEditorAttribute.AllocateDockingPane(1538491)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538487) + LineTableEditorAttribute.AllocateDockingPane(1538491)];
                         }
                         break;
                     case 2:
                         // As in group zero, one code is answered directly before the range tests.
-                        if (activeUri == LineTableEditorAttribute.AllocateDockingPane(1538495))
+                        if (code == LineTableEditorAttribute.AllocateDockingPane(1538495))
                         {
                             return (short)LineTableEditorAttribute.AllocateDockingPane(1538499);
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538503), LineTableEditorAttribute.AllocateDockingPane(1538507)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538503), LineTableEditorAttribute.AllocateDockingPane(1538507)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538511) + LineTableEditorAttribute.AllocateDockingPane(1538515)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538511) + LineTableEditorAttribute.AllocateDockingPane(1538515)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538519), LineTableEditorAttribute.AllocateDockingPane(1538523)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538519), LineTableEditorAttribute.AllocateDockingPane(1538523)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538527) + LineTableEditorAttribute.AllocateDockingPane(1538531)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538527) + LineTableEditorAttribute.AllocateDockingPane(1538531)];
                         }
-                        if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538535), LineTableEditorAttribute.AllocateDockingPane(1538539)))
+                        if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538535), LineTableEditorAttribute.AllocateDockingPane(1538539)))
                         {
-                            return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538543) + LineTableEditorAttribute.AllocateDockingPane(1538547)];
+                            return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538543) + LineTableEditorAttribute.AllocateDockingPane(1538547)];
                         }
                         break;
                     default:
                         // Groups above the last switch case reach the default branch; only one
                         // further group value is mapped there, and any other falls through to the
                         // fallback.
-                        if (num == LineTableEditorAttribute.AllocateDockingPane(1538383))
+                        if (group == LineTableEditorAttribute.AllocateDockingPane(1538383))
                         {
-                            if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538551), LineTableEditorAttribute.AllocateDockingPane(1538555)))
+                            if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538551), LineTableEditorAttribute.AllocateDockingPane(1538555)))
                             {
-                                return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538559) + LineTableEditorAttribute.AllocateDockingPane(1538563)];
+                                return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538559) + LineTableEditorAttribute.AllocateDockingPane(1538563)];
                             }
-                            if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538567), LineTableEditorAttribute.AllocateDockingPane(1538571)))
+                            if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538567), LineTableEditorAttribute.AllocateDockingPane(1538571)))
                             {
-                                return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538575) + LineTableEditorAttribute.AllocateDockingPane(1538579)];
+                                return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538575) + LineTableEditorAttribute.AllocateDockingPane(1538579)];
                             }
-                            if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538583), LineTableEditorAttribute.AllocateDockingPane(1538587)))
+                            if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538583), LineTableEditorAttribute.AllocateDockingPane(1538587)))
                             {
-                                return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538591) + LineTableEditorAttribute.AllocateDockingPane(1538595)];
+                                return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538591) + LineTableEditorAttribute.AllocateDockingPane(1538595)];
                             }
                         }
                         break;
                 }
             }
-            else if (num == LineTableEditorAttribute.AllocateDockingPane(1538387))
+            else if (group == LineTableEditorAttribute.AllocateDockingPane(1538387))
             {
-                if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538599), LineTableEditorAttribute.AllocateDockingPane(1538603)))
+                if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538599), LineTableEditorAttribute.AllocateDockingPane(1538603)))
                 {
-                    return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538607) + LineTableEditorAttribute.AllocateDockingPane(1538611)];
+                    return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538607) + LineTableEditorAttribute.AllocateDockingPane(1538611)];
                 }
             }
-            else if (num == LineTableEditorAttribute.AllocateDockingPane(1538391))
+            else if (group == LineTableEditorAttribute.AllocateDockingPane(1538391))
             {
-                if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538615), LineTableEditorAttribute.AllocateDockingPane(1538619)))
+                if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538615), LineTableEditorAttribute.AllocateDockingPane(1538619)))
                 {
-                    return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538623) + LineTableEditorAttribute.AllocateDockingPane(1538627)];
+                    return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538623) + LineTableEditorAttribute.AllocateDockingPane(1538627)];
                 }
-                if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1538631), LineTableEditorAttribute.AllocateDockingPane(1538635)))
+                if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1538631), LineTableEditorAttribute.AllocateDockingPane(1538635)))
                 {
-                    return IconSerializer.handlerCache[activeUri - LineTableEditorAttribute.AllocateDockingPane(1538639) + LineTableEditorAttribute.AllocateDockingPane(1538643)];
+                    return IconSerializer.handlerCache[code - LineTableEditorAttribute.AllocateDockingPane(1538639) + LineTableEditorAttribute.AllocateDockingPane(1538643)];
                 }
             }
             // Every code outside all mapped ranges, including negative input, gets this same
