@@ -20,18 +20,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Methodes interne
 		/// <summary>
-		/// Opens an inline editor for the value kind in sessionToken and keeps the target object,
+		/// Opens an inline editor for the value kind in kind and keeps the target object,
 		/// the kind and the rectangle so that CopyCondition can write the value back and
 		/// EditComponent can reposition the editor. Kinds with no case here add no editor, so
 		/// containerCollection stays as it was.
 		/// </summary>
-		internal void ExitPciture(ClientStream activeUri, PageQueue firstNames, DatabaseScope sessionToken, System.Drawing.Rectangle outputAvailable)
+		internal void ExitPciture(ClientStream activeUri, PageQueue target, DatabaseScope kind, System.Drawing.Rectangle bounds)
 		{
 			categoryInstance = activeUri;
-			rootPath = firstNames;
-			queryDisposed = sessionToken;
-			uriInstance = outputAvailable;
-			switch (sessionToken)
+			rootPath = target;
+			queryDisposed = kind;
+			uriInstance = bounds;
+			switch (kind)
 			{
 				case DatabaseScope.valuesEnabled:
 					{
@@ -41,12 +41,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// RebuildXmlFile offsets are added to get the position in the view. For
 						// example, an offset of (40, 10) and a rectangle at (5, 20) put the editor
 						// at (45, 30).
-						cache.Location = new Point(activeUri.CheckRegistry + outputAvailable.Left, activeUri.RebuildXmlFile + outputAvailable.Top);
-						cache.MinimumSize = outputAvailable.Size;
-						cache.Size = outputAvailable.Size;
+						cache.Location = new Point(activeUri.CheckRegistry + bounds.Left, activeUri.RebuildXmlFile + bounds.Top);
+						cache.MinimumSize = bounds.Size;
+						cache.Size = bounds.Size;
 						uriDisposed.Controls.Add(cache);
 						// Ajout texte
-						cache.Text = (firstNames as DialogTree).TestPciture;
+						cache.Text = (target as DialogTree).TestPciture;
 						cache.Multiline = false;
 						// Focus must come after the control is added to the view, because a
 						// control outside the view cannot take focus and LostFocus could then
@@ -59,15 +59,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						TextBox cache = new TextBox();
 						cache.LostFocus += new System.EventHandler(ViewTreeNode);
-						cache.Location = new Point(activeUri.CheckRegistry + outputAvailable.Left, activeUri.RebuildXmlFile + outputAvailable.Top);
-						cache.MinimumSize = outputAvailable.Size;
-						cache.Size = outputAvailable.Size;
+						cache.Location = new Point(activeUri.CheckRegistry + bounds.Left, activeUri.RebuildXmlFile + bounds.Top);
+						cache.MinimumSize = bounds.Size;
+						cache.Size = bounds.Size;
 						uriDisposed.Controls.Add(cache);
 						// Ajout texte
-						cache.Text = ((firstNames as ActivityStream).EnableActivity.EnableAssistant.SelectServer as String);
+						cache.Text = ((target as ActivityStream).EnableActivity.EnableAssistant.SelectServer as String);
 						// The editor is multiline only when the TestPciture flag of the value is
 						// set, so single-line values keep the one-row box.
-						cache.Multiline = ((firstNames as ActivityStream).EnableActivity.EnableAssistant as NetworkToken).TestPciture;
+						cache.Multiline = ((target as ActivityStream).EnableActivity.EnableAssistant as NetworkToken).TestPciture;
 						cache.Focus();
 						this.containerCollection = cache;
 					}
@@ -76,16 +76,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						ListBox cache = new ListBox();
 						cache.LostFocus += new System.EventHandler(ViewTreeNode);
-						cache.Location = new Point(activeUri.CheckRegistry + outputAvailable.Left, activeUri.RebuildXmlFile + outputAvailable.Top);
+						cache.Location = new Point(activeUri.CheckRegistry + bounds.Left, activeUri.RebuildXmlFile + bounds.Top);
 						// With IntegralHeight off, the list keeps the exact rectangle height
 						// instead of snapping to whole rows.
 						cache.IntegralHeight = false;
-						cache.MinimumSize = outputAvailable.Size;
-						cache.Size = outputAvailable.Size;
+						cache.MinimumSize = bounds.Size;
+						cache.Size = bounds.Size;
 						cache.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 						cache.DrawItem += new DrawItemEventHandler(ResolveMethod);
 						// Ajout item
-						ProcessService dataCache = (firstNames as ActivityStream).EnableActivity.EnableAssistant as ProcessService;
+						ProcessService dataCache = (target as ActivityStream).EnableActivity.EnableAssistant as ProcessService;
 						for (int i = 0; i < dataCache.RebuildPlugin.Count; i++)
 						{
 							int index = (int)cache.Items.Add(dataCache.RebuildPlugin[i].DisconnectFile);
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// The row height follows the scale of the value and both view factors,
 						// divided by 100, plus 7 pixels of padding. For example, 10 × 2 × 150 /
 						// 100 + 7 gives 37.
-						cache.ItemHeight = (int)((firstNames as ActivityStream).EnableActivity.ChangePage.ViewTreeNode * uriDisposed.BuildControl * uriDisposed.GenerateAssistant / 100 + 7);
+						cache.ItemHeight = (int)((target as ActivityStream).EnableActivity.ChangePage.ViewTreeNode * uriDisposed.BuildControl * uriDisposed.GenerateAssistant / 100 + 7);
 						uriDisposed.Controls.Add(cache);
 						cache.Focus();
 						this.containerCollection = cache;
@@ -110,13 +110,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// DropDownList lets the user only pick an existing entry, so the index
 						// written back always matches an item or is -1.
 						cache.DropDownStyle = ComboBoxStyle.DropDownList;
-						cache.Location = new Point(activeUri.CheckRegistry + outputAvailable.Left, activeUri.RebuildXmlFile + outputAvailable.Top);
+						cache.Location = new Point(activeUri.CheckRegistry + bounds.Left, activeUri.RebuildXmlFile + bounds.Top);
 						cache.IntegralHeight = false;
-						cache.MinimumSize = outputAvailable.Size;
-						cache.Size = outputAvailable.Size;
-						cache.ItemHeight = outputAvailable.Height;
+						cache.MinimumSize = bounds.Size;
+						cache.Size = bounds.Size;
+						cache.ItemHeight = bounds.Height;
 						// Ajout item
-						DriveSerializer dataCache = (firstNames as ActivityStream).EnableActivity.EnableAssistant as DriveSerializer;
+						DriveSerializer dataCache = (target as ActivityStream).EnableActivity.EnableAssistant as DriveSerializer;
 						for (int i = 0; i < dataCache.RebuildPlugin.Count; i++)
 						{
 							int index = (int)cache.Items.Add(dataCache.RebuildPlugin[i].DisconnectFile);
@@ -137,46 +137,46 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Losing focus commits the edit, so clicking elsewhere saves the value.
 		/// </summary>
-		private void ViewTreeNode(object activeUri, System.EventArgs firstNames)
+		private void ViewTreeNode(object sender, System.EventArgs e)
 		{
 			CopyCondition();
 		}
-		private void TestPciture(object activeUri, System.Windows.Forms.DrawItemEventArgs firstNames)
+		private void TestPciture(object sender, System.Windows.Forms.DrawItemEventArgs e)
 		{
-			ComboBox namesDisabled = activeUri as ComboBox;
+			ComboBox comboBox = sender as ComboBox;
 			// The background is drawn before the index check so that the empty area of index -1 is
 			// still cleared.
-			firstNames.DrawBackground();
-			if (firstNames.Index >= 0)
+			e.DrawBackground();
+			if (e.Index >= 0)
 			{
-				StringFormat formatOnCompletion = new StringFormat();
-				formatOnCompletion.Alignment = StringAlignment.Near;
-				formatOnCompletion.LineAlignment = StringAlignment.Center;
-				Brush brush = new SolidBrush(firstNames.ForeColor);
-				if ((firstNames.State & DrawItemState.Selected) == DrawItemState.Selected)
+				StringFormat format = new StringFormat();
+				format.Alignment = StringAlignment.Near;
+				format.LineAlignment = StringAlignment.Center;
+				Brush brush = new SolidBrush(e.ForeColor);
+				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 					brush = SystemBrushes.HighlightText;
-				firstNames.Graphics.DrawString(namesDisabled.Items[firstNames.Index].ToString(), firstNames.Font, brush, new System.Drawing.RectangleF(firstNames.Bounds.X, firstNames.Bounds.Y, firstNames.Bounds.Width, firstNames.Bounds.Height), formatOnCompletion);
+				e.Graphics.DrawString(comboBox.Items[e.Index].ToString(), e.Font, brush, new System.Drawing.RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), format);
 			}
 		}
-		private void InsertIcon(object activeUri, System.Windows.Forms.MeasureItemEventArgs firstNames)
+		private void InsertIcon(object sender, System.Windows.Forms.MeasureItemEventArgs e)
 		{
 			// Rows are 12 pixels shorter than the editor rectangle, and each row is as wide as it.
-			firstNames.ItemHeight = this.uriInstance.Height - 12;
-			firstNames.ItemWidth = this.uriInstance.Width;
+			e.ItemHeight = this.uriInstance.Height - 12;
+			e.ItemWidth = this.uriInstance.Width;
 		}
-		private void ResolveMethod(object activeUri, System.Windows.Forms.DrawItemEventArgs firstNames)
+		private void ResolveMethod(object sender, System.Windows.Forms.DrawItemEventArgs e)
 		{
-			ListBox namesDisabled = activeUri as ListBox;
-			firstNames.DrawBackground();
-			if (firstNames.Index >= 0)
+			ListBox listBox = sender as ListBox;
+			e.DrawBackground();
+			if (e.Index >= 0)
 			{
-				StringFormat formatOnCompletion = new StringFormat();
-				formatOnCompletion.Alignment = StringAlignment.Near;
-				formatOnCompletion.LineAlignment = StringAlignment.Center;
-				Brush brush = new SolidBrush(firstNames.ForeColor);
-				if ((firstNames.State & DrawItemState.Selected) == DrawItemState.Selected)
+				StringFormat format = new StringFormat();
+				format.Alignment = StringAlignment.Near;
+				format.LineAlignment = StringAlignment.Center;
+				Brush brush = new SolidBrush(e.ForeColor);
+				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 					brush = SystemBrushes.HighlightText;
-				firstNames.Graphics.DrawString(namesDisabled.Items[firstNames.Index].ToString(), firstNames.Font, brush, new System.Drawing.RectangleF(firstNames.Bounds.X, firstNames.Bounds.Y, firstNames.Bounds.Width, firstNames.Bounds.Height), formatOnCompletion);
+				e.Graphics.DrawString(listBox.Items[e.Index].ToString(), e.Font, brush, new System.Drawing.RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), format);
 			}
 		}
 		/// <summary>
@@ -270,15 +270,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Tests a view point against the editor rectangle after shifting it into coordinates
 		/// relative to categoryInstance. It is always false while no editor is open.
 		/// </summary>
-		internal bool UncheckOptions(System.Drawing.Point activeUri)
+		internal bool UncheckOptions(System.Drawing.Point point)
 		{
-			bool sqlLocal = false;
+			bool hit = false;
 			if (containerCollection != null)
 			{
-				activeUri.Offset(-categoryInstance.CheckRegistry, -categoryInstance.RebuildXmlFile);
-				sqlLocal = uriInstance.Contains(activeUri);
+				point.Offset(-categoryInstance.CheckRegistry, -categoryInstance.RebuildXmlFile);
+				hit = uriInstance.Contains(point);
 			}
-			return sqlLocal;
+			return hit;
 		}
 		#endregion
 	}
