@@ -56,12 +56,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Argument order differs from field order: tag, content length, content offset, full
         /// bytes.
         /// </summary>
-        internal PartitionInfo(int activeUri, int firstNames, int sessionToken, byte[] outputAvailable)
+        internal PartitionInfo(int tag, int length, int contentOffset, byte[] bytes)
         {
-            this.sessionToken = activeUri;
-            this.activeUri = firstNames;
-            this.firstNames = sessionToken;
-            this.outputAvailable = outputAvailable;
+            this.sessionToken = tag;
+            this.activeUri = length;
+            this.firstNames = contentOffset;
+            this.outputAvailable = bytes;
             categoryAvailable = new List<PartitionInfo>();
         }
     }
@@ -71,76 +71,76 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Parses bytes into a tree of element descriptions, going no deeper than the given depth;
         /// a depth of 0 or less yields an empty list.
         /// </summary>
-        internal static List<PartitionInfo> ConnectPage(byte[] activeUri, int firstNames)
+        internal static List<PartitionInfo> ConnectPage(byte[] data, int maxDepth)
         {
             List<PartitionInfo> list = new List<PartitionInfo>();
-            ConnectPage(activeUri, list, 0, firstNames);
+            ConnectPage(data, list, 0, maxDepth);
             return list;
         }
 
-        private static void ConnectPage(byte[] activeUri, List<PartitionInfo> firstNames, int sessionToken, int outputAvailable)
+        private static void ConnectPage(byte[] data, List<PartitionInfo> items, int depth, int maxDepth)
         {
-            if (sessionToken >= outputAvailable)
+            if (depth >= maxDepth)
             {
                 return;
             }
             // Parsing stops silently at the first malformed or truncated element, so the list can
             // hold fewer entries than the input contains.
-            for (int num = 0, num2 = 0; num < activeUri.Length; num2 = num)
+            for (int pos = 0, start = 0; pos < data.Length; start = pos)
             {
-                bool flag = (activeUri[num] & 0x20) > 0;
+                bool constructed = (data[pos] & 0x20) > 0;
                 // Low five bits all set means a multi-byte tag; the following bytes with the high
                 // bit set continue it.
-                bool flag2 = (activeUri[num] & 0x1F) == 0x1F;
-                if (flag2)
+                bool longTag = (data[pos] & 0x1F) == 0x1F;
+                if (longTag)
                 {
-                    while (++num < activeUri.Length && (activeUri[num] & 0x80) > 0)
+                    while (++pos < data.Length && (data[pos] & 0x80) > 0)
                     {
                     }
                 }
-                num++;
-                if (num >= activeUri.Length)
+                pos++;
+                if (pos >= data.Length)
                 {
                     return;
                 }
                 // The tag value is all tag bytes joined big-endian, so a long tag keeps its first
                 // byte too.
-                int categoryAvailable = ListImage(activeUri, num2, num - num2);
+                int tag = ListImage(data, start, pos - start);
                 // A zero tag ends parsing, which also stops on zero padding.
-                if (categoryAvailable == 0)
+                if (tag == 0)
                 {
                     return;
                 }
-                bool flag3 = (activeUri[num] & 0x80) > 0;
-                int num4 = activeUri[num] & 0x7F;
+                bool longLength = (data[pos] & 0x80) > 0;
+                int lengthBytes = data[pos] & 0x7F;
                 // Long-form length bytes are limited to four so the value fits an int; a count
                 // that reaches the end of the buffer is rejected.
-                if (flag3 && (num4 > 4 || num4 >= activeUri.Length - num))
+                if (longLength && (lengthBytes > 4 || lengthBytes >= data.Length - pos))
                 {
                     return;
                 }
-                // Short form uses the byte itself as the length, 0 to 127; long form reads num4
+                // Short form uses the byte itself as the length, 0 to 127; long form reads lengthBytes
                 // bytes after it, so 0x82 0x01 0x2C gives 300.
-                int num3 = (flag3 ? ListImage(activeUri, num + 1, num4) : activeUri[num]);
-                num = (flag3 ? (num + num4 + 1) : (num + 1));
+                int length = (longLength ? ListImage(data, pos + 1, lengthBytes) : data[pos]);
+                pos = (longLength ? (pos + lengthBytes + 1) : (pos + 1));
                 // A length that runs past the buffer or has gone negative through overflow ends
                 // parsing.
-                if (num3 < 0 || num3 > activeUri.Length - num)
+                if (length < 0 || length > data.Length - pos)
                 {
                     return;
                 }
-                num += num3;
-                byte[] array = new byte[num - num2];
-                Array.Copy(activeUri, num2, array, 0, num - num2);
+                pos += length;
+                byte[] bytes = new byte[pos - start];
+                Array.Copy(data, start, bytes, 0, pos - start);
                 // Content offset is relative to the element's own copied bytes, so it equals the
                 // header size.
-                PartitionInfo partitionInfo = new PartitionInfo(categoryAvailable, num3, num - num3 - num2, array);
-                firstNames.Add(partitionInfo);
-                if (flag)
+                PartitionInfo partitionInfo = new PartitionInfo(tag, length, pos - length - start, bytes);
+                items.Add(partitionInfo);
+                if (constructed)
                 {
                     // Only constructed elements are descended into, each one level deeper, using
                     // their content bytes as the new buffer.
-                    ConnectPage(partitionInfo.ShowToolbox, partitionInfo.PublishTreeNode, sessionToken + 1, outputAvailable);
+                    ConnectPage(partitionInfo.ShowToolbox, partitionInfo.PublishTreeNode, depth + 1, maxDepth);
                 }
             }
         }
@@ -149,37 +149,37 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Reads count bytes as a big-endian unsigned number; more than four bytes overflow the
         /// int.
         /// </summary>
-        internal static int ListImage(byte[] activeUri, int firstNames, int sessionToken)
+        internal static int ListImage(byte[] data, int offset, int count)
         {
-            int num = 0;
-            for (int i = 0; i < sessionToken; i++)
+            int value = 0;
+            for (int i = 0; i < count; i++)
             {
-                num = num << 8 | activeUri[firstNames + i];
+                value = value << 8 | data[offset + i];
             }
-            return num;
+            return value;
         }
 
-        internal static List<SymbolTable> AllocateDockingPane(byte[] activeUri)
+        internal static List<SymbolTable> AllocateDockingPane(byte[] data)
         {
             List<SymbolTable> list = new List<SymbolTable>();
-            AllocateDockingPane(activeUri, 0, activeUri.Length, list);
+            AllocateDockingPane(data, 0, data.Length, list);
             return list;
         }
 
         /// <summary>
-        /// Parses the range from firstNames of length sessionToken into typed nodes, clamping the
+        /// Parses the range from offset of length count into typed nodes, clamping the
         /// end to the buffer; like ConnectPage it stops at the first malformed element.
         /// </summary>
-        internal static void AllocateDockingPane(byte[] activeUri, int firstNames, int sessionToken, List<SymbolTable> outputAvailable)
+        internal static void AllocateDockingPane(byte[] data, int offset, int count, List<SymbolTable> nodes)
         {
-            int end = Math.Min(firstNames + sessionToken, activeUri.Length);
-            for (int i = firstNames, start = firstNames; i < end; start = i)
+            int end = Math.Min(offset + count, data.Length);
+            for (int i = offset, start = offset; i < end; start = i)
             {
-                bool flag = (activeUri[i] & 0x20) > 0;
-                bool flag2 = (activeUri[i] & 0x1F) == 0x1F;
-                if (flag2)
+                bool constructed = (data[i] & 0x20) > 0;
+                bool longTag = (data[i] & 0x1F) == 0x1F;
+                if (longTag)
                 {
-                    while (++i < end && (activeUri[i] & 0x80) > 0)
+                    while (++i < end && (data[i] & 0x80) > 0)
                     {
                     }
                 }
@@ -188,68 +188,68 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     return;
                 }
-                DirectoryInvoker directoryInvoker = (DirectoryInvoker)ListImage(activeUri, start, i - start);
-                if (flag)
+                DirectoryInvoker directoryInvoker = (DirectoryInvoker)ListImage(data, start, i - start);
+                if (constructed)
                 {
                     // Clearing 0x20 and 0x40 maps a constructed tag back to its plain enum value
                     // so the switch below can match it.
                     directoryInvoker = (DirectoryInvoker)((int)directoryInvoker & 0x9F);
                 }
-                bool flag3 = (activeUri[i] & 0x80) > 0;
-                int num4 = activeUri[i] & 0x7F;
-                if (flag3 && (num4 > 4 || num4 >= end - i))
+                bool longLength = (data[i] & 0x80) > 0;
+                int lengthBytes = data[i] & 0x7F;
+                if (longLength && (lengthBytes > 4 || lengthBytes >= end - i))
                 {
                     return;
                 }
-                int num = (flag3 ? ListImage(activeUri, i + 1, num4) : activeUri[i]);
-                i = (flag3 ? (i + num4 + 1) : (i + 1));
-                if (num < 0 || num > end - i)
+                int contentLength = (longLength ? ListImage(data, i + 1, lengthBytes) : data[i]);
+                i = (longLength ? (i + lengthBytes + 1) : (i + 1));
+                if (contentLength < 0 || contentLength > end - i)
                 {
                     return;
                 }
-                int num2 = i;
-                i += num;
+                int contentStart = i;
+                i += contentLength;
                 switch (directoryInvoker)
                 {
                     case DirectoryInvoker.FormatKeyword:
                         {
                             CommandTree commandTree = new CommandTree();
-                            outputAvailable.Add(commandTree);
-                            if (flag)
+                            nodes.Add(commandTree);
+                            if (constructed)
                             {
-                                AllocateDockingPane(activeUri, num2, num, commandTree.CopyIcon);
+                                AllocateDockingPane(data, contentStart, contentLength, commandTree.CopyIcon);
                             }
                             break;
                         }
                     case DirectoryInvoker.FormatSequence:
                         {
                             SymbolService symbolService = new SymbolService();
-                            outputAvailable.Add(symbolService);
-                            if (flag)
+                            nodes.Add(symbolService);
+                            if (constructed)
                             {
-                                AllocateDockingPane(activeUri, num2, num, symbolService.CopyIcon);
+                                AllocateDockingPane(data, contentStart, contentLength, symbolService.CopyIcon);
                             }
                             break;
                         }
                     default:
                         // Constructed context-class tags, top two bits equal to 10, become
                         // containers whose children are parsed from the content.
-                        if (flag && ((int)directoryInvoker & 0xC0) == 0x80)
+                        if (constructed && ((int)directoryInvoker & 0xC0) == 0x80)
                         {
                             // Removes bits 0x20 and 0x40, keeping the class bit and tag number.
-                            int num3 = (int)directoryInvoker & -97;
-                            PcitureCollection pcitureCollection = new PcitureCollection(num3, true);
-                            outputAvailable.Add(pcitureCollection);
-                            AllocateDockingPane(activeUri, num2, num, pcitureCollection.CopyIcon);
+                            int tagValue = (int)directoryInvoker & -97;
+                            PcitureCollection pcitureCollection = new PcitureCollection(tagValue, true);
+                            nodes.Add(pcitureCollection);
+                            AllocateDockingPane(data, contentStart, contentLength, pcitureCollection.CopyIcon);
                         }
                         else
                         {
                             // Any other element is kept whole, header included, so it can be
                             // written back unchanged.
-                            byte[] array = new byte[i - start];
-                            Array.Copy(activeUri, start, array, 0, i - start);
-                            ProcessList item = new ProcessList(array);
-                            outputAvailable.Add(item);
+                            byte[] bytes = new byte[i - start];
+                            Array.Copy(data, start, bytes, 0, i - start);
+                            ProcessList item = new ProcessList(bytes);
+                            nodes.Add(item);
                         }
                         break;
                 }
@@ -260,34 +260,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Turns parsed descriptions into typed nodes; the type comes from the low five bits only,
         /// so class bits are ignored when matching.
         /// </summary>
-        internal static void DisconnectFile(List<PartitionInfo> activeUri, IList<SymbolTable> firstNames)
+        internal static void DisconnectFile(List<PartitionInfo> items, IList<SymbolTable> nodes)
         {
-            for (int i = 0; i < activeUri.Count; i++)
+            for (int i = 0; i < items.Count; i++)
             {
-                int buildAssembly = activeUri[i].BuildAssembly;
-                bool num = (buildAssembly & 0x20) > 0;
+                int buildAssembly = items[i].BuildAssembly;
+                bool constructed = (buildAssembly & 0x20) > 0;
                 DirectoryInvoker directoryInvoker = (DirectoryInvoker)(buildAssembly & 0x1F);
-                if (num)
+                if (constructed)
                 {
                     if (directoryInvoker == DirectoryInvoker.FormatKeyword)
                     {
                         CommandTree commandTree = new CommandTree();
-                        firstNames.Add(commandTree);
-                        DisconnectFile(activeUri[i].PublishTreeNode, commandTree);
+                        nodes.Add(commandTree);
+                        DisconnectFile(items[i].PublishTreeNode, commandTree);
                     }
                     else if (directoryInvoker == DirectoryInvoker.FormatSequence)
                     {
                         SymbolService symbolService = new SymbolService();
-                        firstNames.Add(symbolService);
-                        DisconnectFile(activeUri[i].PublishTreeNode, symbolService);
+                        nodes.Add(symbolService);
+                        DisconnectFile(items[i].PublishTreeNode, symbolService);
                     }
                     else
                     {
                         // Any other constructed tag becomes a container that keeps the full
                         // original tag byte.
                         PcitureCollection pcitureCollection = new PcitureCollection(buildAssembly, true);
-                        firstNames.Add(pcitureCollection);
-                        DisconnectFile(activeUri[i].PublishTreeNode, pcitureCollection);
+                        nodes.Add(pcitureCollection);
+                        DisconnectFile(items[i].PublishTreeNode, pcitureCollection);
                     }
                 }
                 else
@@ -296,70 +296,70 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         case DirectoryInvoker.PrintableString:
                             {
-                                TextFileDictionary item3 = new TextFileDictionary(activeUri[i].ShowToolbox);
-                                firstNames.Add(item3);
+                                TextFileDictionary item3 = new TextFileDictionary(items[i].ShowToolbox);
+                                nodes.Add(item3);
                                 break;
                             }
                         case DirectoryInvoker.FormatPartition:
                             {
-                                Node item6 = new Node(activeUri[i].ShowToolbox);
-                                firstNames.Add(item6);
+                                Node item6 = new Node(items[i].ShowToolbox);
+                                nodes.Add(item6);
                                 break;
                             }
                         case DirectoryInvoker.FormatToken:
                             {
-                                ProcessToken item7 = new ProcessToken(activeUri[i].ShowToolbox);
-                                firstNames.Add(item7);
+                                ProcessToken item7 = new ProcessToken(items[i].ShowToolbox);
+                                nodes.Add(item7);
                                 break;
                             }
                         case DirectoryInvoker.FormatNull:
                             {
                                 DockingPaneStream item4 = new DockingPaneStream();
-                                firstNames.Add(item4);
+                                nodes.Add(item4);
                                 break;
                             }
                         case DirectoryInvoker.FormatObjectIdentifier:
                             {
-                                ActivatorEditor item8 = new ActivatorEditor(activeUri[i].ShowToolbox);
-                                firstNames.Add(item8);
+                                ActivatorEditor item8 = new ActivatorEditor(items[i].ShowToolbox);
+                                nodes.Add(item8);
                                 break;
                             }
                         case DirectoryInvoker.Integer:
                             {
-                                IconTree item5 = new IconTree(activeUri[i].ShowToolbox);
-                                firstNames.Add(item5);
+                                IconTree item5 = new IconTree(items[i].ShowToolbox);
+                                nodes.Add(item5);
                                 break;
                             }
                         case DirectoryInvoker.FormatText:
                             {
-                                GroupLoader item2 = new GroupLoader(activeUri[i].ShowToolbox);
-                                firstNames.Add(item2);
+                                GroupLoader item2 = new GroupLoader(items[i].ShowToolbox);
+                                nodes.Add(item2);
                                 break;
                             }
                         case DirectoryInvoker.FormatOctetString:
                             {
-                                Activity item = new Activity(activeUri[i].ShowToolbox);
-                                firstNames.Add(item);
+                                Activity item = new Activity(items[i].ShowToolbox);
+                                nodes.Add(item);
                                 break;
                             }
                         case DirectoryInvoker.Boolean:
                             {
-                                FunctionFactory item9 = new FunctionFactory(activeUri[i].ShowToolbox);
-                                firstNames.Add(item9);
+                                FunctionFactory item9 = new FunctionFactory(items[i].ShowToolbox);
+                                nodes.Add(item9);
                                 break;
                             }
                         case DirectoryInvoker.BitString:
                             {
-                                AddinInfo item10 = new AddinInfo(activeUri[i].ShowToolbox);
-                                firstNames.Add(item10);
+                                AddinInfo item10 = new AddinInfo(items[i].ShowToolbox);
+                                nodes.Add(item10);
                                 break;
                             }
                         default:
                             {
                                 // Unknown primitive types keep the full element bytes rather than
                                 // only the content.
-                                ProcessList item11 = new ProcessList(activeUri[i].AllocateSymbol);
-                                firstNames.Add(item11);
+                                ProcessList item11 = new ProcessList(items[i].AllocateSymbol);
+                                nodes.Add(item11);
                                 break;
                             }
                     }

@@ -28,34 +28,34 @@ namespace IXVAVIK.Applications.PDFXplorer
      internal StubQueue addressHandle;
 
      // Read an image entry header into the next free slot and create its buffer
-     internal static int FormatTreeNode(DialogTable activeUri, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
+     internal static int FormatTreeNode(DialogTable table, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
      {
-       StoreFactory entry = activeUri.activeFilter[activeUri.messageID];
+       StoreFactory entry = table.activeFilter[table.messageID];
 
        if (entry.firstNames == 0 || entry.activeUri == (ResourceInfo)4 || entry.activeUri == (ResourceInfo)3)
          entry.activeUri = (ResourceInfo)2;
 
        // Find the next available slot
-       int i = activeUri.messageID;
-       while ((int)activeUri.activeFilter[i].activeUri > (int)ResourceInfo.isZType)
+       int i = table.messageID;
+       while ((int)table.activeFilter[i].activeUri > (int)ResourceInfo.isZType)
        {
          i += 1;
-         if (i >= activeUri.generatorMap)
+         if (i >= table.generatorMap)
          {
            // We must create a new array element
-           for (int j = activeUri.generatorMap; j <= i; j++)
+           for (int j = table.generatorMap; j <= i; j++)
            {
-             activeUri.activeFilter.Add(new StoreFactory());
-             activeUri.activeFilter[j].activeUri = (ResourceInfo)0;
-             activeUri.activeFilter[j].firstNames = 0;
-             activeUri.activeFilter[j].addressHandle = null;
+             table.activeFilter.Add(new StoreFactory());
+             table.activeFilter[j].activeUri = (ResourceInfo)0;
+             table.activeFilter[j].firstNames = 0;
+             table.activeFilter[j].addressHandle = null;
            }
-           activeUri.generatorMap = i + 1;
+           table.generatorMap = i + 1;
          }
        }
 
-       entry = activeUri.activeFilter[i];
-       activeUri.messageID = i;
+       entry = table.activeFilter[i];
+       table.messageID = i;
 
        entry.activeUri = (ResourceInfo)0;
        entry.firstNames = (uint)firstNames.sessionToken;
@@ -88,86 +88,86 @@ namespace IXVAVIK.Applications.PDFXplorer
 
        if (entry.sessionToken == 3)
        {
-         entry.addressHandle = StubQueue.FormatNetwork(activeUri, (int)entry.outputAvailable, entry.userDataSet);
+         entry.addressHandle = StubQueue.FormatNetwork(table, (int)entry.outputAvailable, entry.userDataSet);
        }
        else
        {
-         entry.addressHandle = StubQueue.FormatNetwork(activeUri, (int)entry.outputAvailable, (int)entry.sessionToken);
+         entry.addressHandle = StubQueue.FormatNetwork(table, (int)entry.outputAvailable, (int)entry.sessionToken);
        }
 
        StubQueue.PublishTreeNode(entry.addressHandle, entry.childContainer & 7);
        return 1;
      }
 
-     internal static int OrderStream(DialogTable activeUri, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
+     internal static int OrderStream(DialogTable table, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
      {
        return 1;
      }
 
      // Finish the pending element and mark the current entry as closed
-     internal static int BuildSymbol(DialogTable activeUri)
+     internal static int BuildSymbol(DialogTable table)
      {
-       if (activeUri.fontCollection == activeUri.namesAvailable)
+       if (table.fontCollection == table.namesAvailable)
        {
-         PackageSite site = activeUri.addressHandle[activeUri.fontCollection];
+         PackageSite site = table.addressHandle[table.fontCollection];
 
          if ((site.outputAvailable & 1) == 1)
          {
-           site.outputAvailable = activeUri.lastSyncObject - activeUri.categoryAvailable;
-           int result = PackageSite.FormatTreeNode(activeUri, site, activeUri.sessionToken, (int)activeUri.categoryAvailable);
-           activeUri.categoryAvailable += site.outputAvailable;
-           activeUri.fontCollection += 1;
+           site.outputAvailable = table.lastSyncObject - table.categoryAvailable;
+           int result = PackageSite.FormatTreeNode(table, site, table.sessionToken, (int)table.categoryAvailable);
+           table.categoryAvailable += site.outputAvailable;
+           table.fontCollection += 1;
          }
        }
-       activeUri.activeFilter[activeUri.messageID].activeUri = (ResourceInfo)3;
+       table.activeFilter[table.messageID].activeUri = (ResourceInfo)3;
        return 1;
      }
 
      // Close the current entry
-     internal static int DisablePage(DialogTable activeUri, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
+     internal static int DisablePage(DialogTable table, PackageSite firstNames, byte[] sessionToken, int outputAvailable)
      {
-       BuildSymbol(activeUri);
+       BuildSymbol(table);
        return 1;
      }
 
      // Write the decoded data into the entry's buffer, enlarging it when needed
-     internal static int Reduce(DialogTable activeUri, StoreFactory firstNames, StubQueue sessionToken, int outputAvailable, int categoryAvailable, DialogSettings lastSyncObject)
+     internal static int Reduce(DialogTable table, StoreFactory entry, StubQueue sessionToken, int outputAvailable, int categoryAvailable, DialogSettings lastSyncObject)
      {
-       if (firstNames.parentColor == true)
+       if (entry.parentColor == true)
        {
-         int MSDataSize = categoryAvailable + sessionToken.firstNames + firstNames.urlAvailable;
-         if (firstNames.addressHandle.firstNames < MSDataSize)
+         int MSDataSize = categoryAvailable + sessionToken.firstNames + entry.urlAvailable;
+         if (entry.addressHandle.firstNames < MSDataSize)
          {
-           StubQueue.BuildAssembly(activeUri, firstNames.addressHandle, firstNames.addressHandle.activeUri, MSDataSize);
+           StubQueue.BuildAssembly(table, entry.addressHandle, entry.addressHandle.activeUri, MSDataSize);
          }
        }
-       int written = StubQueue.ShowToolbox(activeUri, firstNames.addressHandle, sessionToken, outputAvailable, categoryAvailable + firstNames.urlAvailable, lastSyncObject);
+       int written = StubQueue.ShowToolbox(table, entry.addressHandle, sessionToken, outputAvailable, categoryAvailable + entry.urlAvailable, lastSyncObject);
        return 1;
      }
 
      // Take the first entry in state 1 and return its buffer
-     internal static StubQueue EnablePage(DialogTable activeUri)
+     internal static StubQueue EnablePage(DialogTable table)
      {
-       for (int i = 0; i < activeUri.generatorMap; i++)
+       for (int i = 0; i < table.generatorMap; i++)
        {
-         if ((int)activeUri.activeFilter[i].activeUri == 1)
+         if ((int)table.activeFilter[i].activeUri == 1)
          {
-           activeUri.activeFilter[i].activeUri = (ResourceInfo)2;
-           return activeUri.activeFilter[i].addressHandle;
+           table.activeFilter[i].activeUri = (ResourceInfo)2;
+           return table.activeFilter[i].addressHandle;
          }
        }
        return null;
      }
 
      // Release the entry that owns the given buffer
-     internal static int DeleteIcon(DialogTable activeUri, StubQueue firstNames)
+     internal static int DeleteIcon(DialogTable table, StubQueue buffer)
      {
-       for (int i = 0; i < activeUri.generatorMap; i++)
+       for (int i = 0; i < table.generatorMap; i++)
        {
-         if (activeUri.activeFilter[i].addressHandle == firstNames)
+         if (table.activeFilter[i].addressHandle == buffer)
          {
-           activeUri.activeFilter[i].addressHandle = null;
-           activeUri.activeFilter[i].activeUri = (ResourceInfo)0;
+           table.activeFilter[i].addressHandle = null;
+           table.activeFilter[i].activeUri = (ResourceInfo)0;
            return 1;
          }
        }
