@@ -5,69 +5,69 @@ namespace IXVAVIK.Applications.PDFXplorer;
 /// source positions in sub-pixel units, stepping linearly from the start of the run to its end.
 /// </summary>
 internal class ProjectAttribute {
-  private MenuItemCollection activeUri;
+  private MenuItemCollection transform;
 
-  private long firstNames;
+  private long startX;
 
-  private long sessionToken;
+  private long startY;
 
-  private long outputAvailable;
+  private long endX;
 
-  private long categoryAvailable;
+  private long endY;
 
-  private int lastSyncObject;
+  private int length;
 
-  private int userDataSet;
+  private int step;
 
-  internal ProjectAttribute(MenuItemCollection activeUri) {
-    this.activeUri = activeUri;
+  internal ProjectAttribute(MenuItemCollection transform) {
+    this.transform = transform;
   }
 
   /// <summary>
   /// The transform from output to source positions; its scale factors set the filter extents.
   /// </summary>
   internal MenuItemCollection BuildAssembly {
-    get => activeUri;
-    set => activeUri = value;
+    get => transform;
+    set => transform = value;
   }
 
   /// <summary>
-  /// Starts a run of categoryAvailable pixels at output position (activeUri, firstNames): both ends
+  /// Starts a run of count pixels at output position (outputX, outputY): both ends
   /// of the run are transformed, and the walk interpolates between them.
   /// </summary>
-  internal void AllocateSymbol(double activeUri, double firstNames, int categoryAvailable) {
-    double x = activeUri;
-    double y = firstNames;
-    this.activeUri.SplitDrive(ref x, ref y);
-    this.firstNames = (long)System.Math.Round(x * PathManager.categoryAvailable);
-    sessionToken = (long)System.Math.Round(y * PathManager.categoryAvailable);
-    x = activeUri + categoryAvailable;
-    y = firstNames;
-    this.activeUri.SplitDrive(ref x, ref y);
-    outputAvailable = (long)System.Math.Round(x * PathManager.categoryAvailable);
-    this.categoryAvailable = (long)System.Math.Round(y * PathManager.categoryAvailable);
-    lastSyncObject = categoryAvailable;
-    userDataSet = 0;
+  internal void AllocateSymbol(double outputX, double outputY, int count) {
+    double x = outputX;
+    double y = outputY;
+    this.transform.SplitDrive(ref x, ref y);
+    this.startX = (long)System.Math.Round(x * PathManager.categoryAvailable);
+    startY = (long)System.Math.Round(y * PathManager.categoryAvailable);
+    x = outputX + count;
+    y = outputY;
+    this.transform.SplitDrive(ref x, ref y);
+    endX = (long)System.Math.Round(x * PathManager.categoryAvailable);
+    this.endY = (long)System.Math.Round(y * PathManager.categoryAvailable);
+    length = count;
+    step = 0;
   }
 
   /// <summary>
   /// Gives the source position of the current pixel in sub-pixel units.
   /// </summary>
-  internal void AttachToolbar(ref int activeUri, ref int firstNames) {
-    if (lastSyncObject > 0) {
-      activeUri = (int)(this.firstNames + (outputAvailable - this.firstNames) * userDataSet / lastSyncObject);
-      firstNames = (int)(sessionToken + (categoryAvailable - sessionToken) * userDataSet / lastSyncObject);
+  internal void AttachToolbar(ref int x, ref int y) {
+    if (length > 0) {
+      x = (int)(this.startX + (endX - this.startX) * step / length);
+      y = (int)(startY + (endY - startY) * step / length);
     } else {
-      activeUri = (int)this.firstNames;
-      firstNames = (int)sessionToken;
+      x = (int)this.startX;
+      y = (int)startY;
     }
   }
 
   /// <summary>
   /// Moves the walker on to the next pixel of the run and hands it back.
   /// </summary>
-  internal static ProjectAttribute PublishTreeNode(ProjectAttribute activeUri) {
-    activeUri.userDataSet++;
-    return activeUri;
+  internal static ProjectAttribute PublishTreeNode(ProjectAttribute walker) {
+    walker.step++;
+    return walker;
   }
 }
