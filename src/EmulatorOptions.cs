@@ -6,33 +6,33 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Loads the full content; OrderStream and BuildSymbol accept values up to 2.
     /// </summary>
     public class EmulatorOptions : ImageLayout {
-        public EmulatorOptions(string activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
+        public EmulatorOptions(string path) : this(path, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
 
-        public EmulatorOptions(string activeUri, bool firstNames) {
-            using (FileStream fs = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.None)) {
+        public EmulatorOptions(string path, bool firstNames) {
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None)) {
                 Reduce(fs, firstNames);
             }
         }
 
-        public EmulatorOptions(Stream activeUri) : this(activeUri, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
+        public EmulatorOptions(Stream stream) : this(stream, PDFConsts.PDFXSpecifications.DefaultUseFirstNames) { }
 
-        public EmulatorOptions(Stream activeUri, bool firstNames) {
-            Reduce(activeUri, firstNames);
+        public EmulatorOptions(Stream stream, bool firstNames) {
+            Reduce(stream, firstNames);
         }
 
         /// <summary>
         /// Unlike the other loaders, InsertActivator is not created here, so it must already exist
         /// when this runs.
         /// </summary>
-        private void Reduce(Stream activeUri, bool firstNames) {
+        private void Reduce(Stream stream, bool firstNames) {
             OptionsSet termsSelected = null;
             // With firstNames the stream is read through CommandFactory and the model is marked
             // with nextWrapper; otherwise it is wrapped directly in a new OptionsSet.
             if (firstNames) {
-                termsSelected = CommandFactory.AttachToolbar(activeUri);
+                termsSelected = CommandFactory.AttachToolbar(stream);
                 InsertActivator[DomainList.parentKeywords] = DomainList.nextWrapper;
             } else {
-                termsSelected = new OptionsSet(activeUri);
+                termsSelected = new OptionsSet(stream);
             }
 
             InsertActivator.ReplaceCommand = termsSelected;

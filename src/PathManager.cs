@@ -87,9 +87,9 @@ internal class PathManager {
   /// Sizes the table from the kernel support; the support is rounded up before scaling, so a
   /// support of 1.5 sizes the same as 2.
   /// </summary>
-  internal void BuildSymbol(double activeUri) {
-    userDataSet = activeUri;
-    parentColor = (uint) Math.Ceiling(activeUri) * (uint) LineTableEditorAttribute.AllocateDockingPane(104602);
+  internal void BuildSymbol(double support) {
+    userDataSet = support;
+    parentColor = (uint) Math.Ceiling(support) * (uint) LineTableEditorAttribute.AllocateDockingPane(104602);
     urlAvailable = -((int) (parentColor / (uint) LineTableEditorAttribute.AllocateDockingPane(104606)) - LineTableEditorAttribute.AllocateDockingPane(104610));
     uint size = parentColor << LineTableEditorAttribute.AllocateDockingPane(104614);
     // The array only ever grows, so reusing a PathManager for a smaller kernel keeps the larger
@@ -101,14 +101,14 @@ internal class PathManager {
   /// Fills the table by sampling the kernel at each position and writing the weight on both sides
   /// of the centre; pass false to skip normalisation.
   /// </summary>
-  internal void DisablePage(GroupType activeUri, bool firstNames = true) {
-    double support = activeUri.AllocateDockingPane;
+  internal void DisablePage(GroupType kernel, bool normalize = true) {
+    double support = kernel.AllocateDockingPane;
     BuildSymbol(support);
     uint index;
     uint half = parentColor << LineTableEditorAttribute.AllocateDockingPane(104618);
     for (index = (uint) LineTableEditorAttribute.AllocateDockingPane(104622); index < half; index += (uint) LineTableEditorAttribute.AllocateDockingPane(104642)) {
       double position = index / LineTableEditorAttribute.BuildAssembly(104626);
-      double weight = activeUri.ListImage(position);
+      double weight = kernel.ListImage(position);
       // Weights are truncated to short, so their sum can drift from full scale until OrderStream
       // corrects it.
       childContainer[half + index] = childContainer[half - index] = (short) (weight * LineTableEditorAttribute.BuildAssembly(104634));
@@ -117,6 +117,6 @@ internal class PathManager {
     uint lastIndex = (parentColor << LineTableEditorAttribute.AllocateDockingPane(104646)) - (uint) LineTableEditorAttribute.AllocateDockingPane(104650);
     // Keeps the first slot in step with the last index, as OrderStream does.
     childContainer[LineTableEditorAttribute.AllocateDockingPane(104654)] = childContainer[lastIndex];
-    if (firstNames) OrderStream();
+    if (normalize) OrderStream();
   }
 }
