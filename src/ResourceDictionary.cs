@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ResourceDictionary
     {
-        private ControlEventArgs activeUri;
+        private ControlEventArgs profile;
 
         private bool firstNames;
 
@@ -30,47 +30,47 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// All work happens here. A document is read once and the result is kept; only the lazily
         /// computed value in CopyIcon changes later.
         /// </summary>
-        internal ResourceDictionary(DriveLayout activeUri)
+        internal ResourceDictionary(DriveLayout document)
         {
             // Sized to match BitmapTable.childValues, so the index i means the same entry in both
             // arrays.
             this.urlAvailable = new int[BitmapTable.childValues.Length];
             // Starts with a default profile so that a document with no matching key still gets
             // one.
-            this.activeUri = ControlEventArgs.userDataSet[LineTableEditorAttribute.AllocateDockingPane(1542417)];
+            this.profile = ControlEventArgs.userDataSet[LineTableEditorAttribute.AllocateDockingPane(1542417)];
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1542421); i < ControlEventArgs.userDataSet.Length; i += LineTableEditorAttribute.AllocateDockingPane(1542425))
             {
                 // The first profile whose key equals the document's value wins; later duplicates
                 // are never reached.
-                if (activeUri.FreeOutline.FormatNetwork == ControlEventArgs.userDataSet[i].ShowToolbox)
+                if (document.FreeOutline.FormatNetwork == ControlEventArgs.userDataSet[i].ShowToolbox)
                 {
-                    this.activeUri = ControlEventArgs.userDataSet[i];
+                    this.profile = ControlEventArgs.userDataSet[i];
                     break;
                 }
             }
             // Profiles that set PublishTreeNode test a bit mask on one document value; other
             // profiles use a constant.
-            this.firstNames = this.activeUri.PublishTreeNode ? ((activeUri.ExitMemory.sessionToken[LineTableEditorAttribute.AllocateDockingPane(1542429)] & LineTableEditorAttribute.AllocateDockingPane(1542433)) == LineTableEditorAttribute.AllocateDockingPane(1542437) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1542441) : LineTableEditorAttribute.AllocateDockingPane(1542445) != 0;
+            this.firstNames = this.profile.PublishTreeNode ? ((document.ExitMemory.sessionToken[LineTableEditorAttribute.AllocateDockingPane(1542429)] & LineTableEditorAttribute.AllocateDockingPane(1542433)) == LineTableEditorAttribute.AllocateDockingPane(1542437) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1542441) : LineTableEditorAttribute.AllocateDockingPane(1542445) != 0;
             this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1542449);
             // This flag is passed to all five matchers, so they are all set up the same way for a
             // given document.
-            bool flag = this.firstNames ? LineTableEditorAttribute.AllocateDockingPane(1542461) != 0 : ((int)activeUri.FreeOutline.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(1542453) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1542457);
+            bool flag = this.firstNames ? LineTableEditorAttribute.AllocateDockingPane(1542461) != 0 : ((int)document.FreeOutline.FormatNetwork == LineTableEditorAttribute.AllocateDockingPane(1542453) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1542457);
             // Each matcher is built from the document with its own four-part pattern.
             this.outputAvailable = new AspectInfo();
-            this.outputAvailable.AllocateDockingPane(activeUri.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542465), (uint)LineTableEditorAttribute.AllocateDockingPane(1542469), (uint)LineTableEditorAttribute.AllocateDockingPane(1542473), (uint)LineTableEditorAttribute.AllocateDockingPane(1542477)), flag);
+            this.outputAvailable.AllocateDockingPane(document.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542465), (uint)LineTableEditorAttribute.AllocateDockingPane(1542469), (uint)LineTableEditorAttribute.AllocateDockingPane(1542473), (uint)LineTableEditorAttribute.AllocateDockingPane(1542477)), flag);
             this.categoryAvailable = new AspectInfo();
-            this.categoryAvailable.AllocateDockingPane(activeUri.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542481), (uint)LineTableEditorAttribute.AllocateDockingPane(1542485), (uint)LineTableEditorAttribute.AllocateDockingPane(1542489), (uint)LineTableEditorAttribute.AllocateDockingPane(1542493)), flag);
+            this.categoryAvailable.AllocateDockingPane(document.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542481), (uint)LineTableEditorAttribute.AllocateDockingPane(1542485), (uint)LineTableEditorAttribute.AllocateDockingPane(1542489), (uint)LineTableEditorAttribute.AllocateDockingPane(1542493)), flag);
             this.lastSyncObject = new AspectInfo();
-            this.lastSyncObject.AllocateDockingPane(activeUri.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542497), (uint)LineTableEditorAttribute.AllocateDockingPane(1542501), (uint)LineTableEditorAttribute.AllocateDockingPane(1542505), (uint)LineTableEditorAttribute.AllocateDockingPane(1542509)), flag);
+            this.lastSyncObject.AllocateDockingPane(document.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542497), (uint)LineTableEditorAttribute.AllocateDockingPane(1542501), (uint)LineTableEditorAttribute.AllocateDockingPane(1542505), (uint)LineTableEditorAttribute.AllocateDockingPane(1542509)), flag);
             this.userDataSet = new AspectInfo();
-            this.userDataSet.AllocateDockingPane(activeUri.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542513), (uint)LineTableEditorAttribute.AllocateDockingPane(1542517), (uint)LineTableEditorAttribute.AllocateDockingPane(1542521), (uint)LineTableEditorAttribute.AllocateDockingPane(1542525)), flag);
+            this.userDataSet.AllocateDockingPane(document.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542513), (uint)LineTableEditorAttribute.AllocateDockingPane(1542517), (uint)LineTableEditorAttribute.AllocateDockingPane(1542521), (uint)LineTableEditorAttribute.AllocateDockingPane(1542525)), flag);
             this.parentColor = new AspectInfo();
-            this.parentColor.AllocateDockingPane(activeUri.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542529), (uint)LineTableEditorAttribute.AllocateDockingPane(1542533), (uint)LineTableEditorAttribute.AllocateDockingPane(1542537), (uint)LineTableEditorAttribute.AllocateDockingPane(1542541)), flag);
+            this.parentColor.AllocateDockingPane(document.ExitMemory, RegistrySet.AllocateSymbol((uint)LineTableEditorAttribute.AllocateDockingPane(1542529), (uint)LineTableEditorAttribute.AllocateDockingPane(1542533), (uint)LineTableEditorAttribute.AllocateDockingPane(1542537), (uint)LineTableEditorAttribute.AllocateDockingPane(1542541)), flag);
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1542545); i < this.urlAvailable.Length; i += LineTableEditorAttribute.AllocateDockingPane(1542557))
             {
                 // Entries that have the tested bit set get a fixed value, and the document is not
                 // queried for them.
-                this.urlAvailable[i] = (((int)(BitmapTable.childValues[i]).DisconnectFile & LineTableEditorAttribute.AllocateDockingPane(1542549)) != 0 ? LineTableEditorAttribute.AllocateDockingPane(1542553) : activeUri.ExitMemory.BuildSymbol((TreeNodeAttribute)(int)(BitmapTable.childValues[i]).AllocateDockingPane));
+                this.urlAvailable[i] = (((int)(BitmapTable.childValues[i]).DisconnectFile & LineTableEditorAttribute.AllocateDockingPane(1542549)) != 0 ? LineTableEditorAttribute.AllocateDockingPane(1542553) : document.ExitMemory.BuildSymbol((TreeNodeAttribute)(int)(BitmapTable.childValues[i]).AllocateDockingPane));
             }
         }
 
@@ -78,7 +78,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri;
+                return this.profile;
             }
         }
 
@@ -158,25 +158,25 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Computed lazily. The stored value starts as a marker meaning "not yet computed", and the
         /// first call replaces it so later calls return the cached result.
         /// </summary>
-        internal int CopyIcon(DomainProvider activeUri)
+        internal int CopyIcon(DomainProvider provider)
         {
-            int num = this.sessionToken;
-            if (num == LineTableEditorAttribute.AllocateDockingPane(1542401))
+            int value = this.sessionToken;
+            if (value == LineTableEditorAttribute.AllocateDockingPane(1542401))
             {
                 // A profile value of zero skips the lookup entirely. Otherwise the lookup result
                 // is kept unless it equals the failure value.
-                bool flag = this.activeUri.AttachToolbar == 0
+                bool useFallback = this.profile.AttachToolbar == 0
                     ? LineTableEditorAttribute.AllocateDockingPane(1542409) != 0
-                    : (num = activeUri.EditStream(this.activeUri.AttachToolbar, null)) == LineTableEditorAttribute.AllocateDockingPane(1542405);
+                    : (value = provider.EditStream(this.profile.AttachToolbar, null)) == LineTableEditorAttribute.AllocateDockingPane(1542405);
                 // Replaces a skipped or failed lookup with a fixed value, so the marker is never
                 // stored again.
-                if (flag)
+                if (useFallback)
                 {
-                    num = LineTableEditorAttribute.AllocateDockingPane(1542413);
+                    value = LineTableEditorAttribute.AllocateDockingPane(1542413);
                 }
-                this.sessionToken = num;
+                this.sessionToken = value;
             }
-            return num;
+            return value;
         }
     }
 }
