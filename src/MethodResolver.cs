@@ -169,14 +169,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34264);
+				double value = LineTableEditorAttribute.BuildAssembly(34264);
 				if (OpenConnection[DomainList.lastValues] is ContextHelper contextHelper)
 				{
 					// Only a numeric entry is read. Any other stored type leaves the default in
 					// place.
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -189,12 +189,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34272);
+				double value = LineTableEditorAttribute.BuildAssembly(34272);
 				if (OpenConnection[DomainList.sessionMap] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -224,12 +224,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34348);
+				double value = LineTableEditorAttribute.BuildAssembly(34348);
 				if (OpenConnection[DomainList.propStoreHandle] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -241,12 +241,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34356);
+				double value = LineTableEditorAttribute.BuildAssembly(34356);
 				if (OpenConnection[DomainList.lastKeywords] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -258,12 +258,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34364);
+				double value = LineTableEditorAttribute.BuildAssembly(34364);
 				if (OpenConnection[DomainList.captionCount] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -275,12 +275,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34372);
+				double value = LineTableEditorAttribute.BuildAssembly(34372);
 				if (OpenConnection[DomainList.cancelToken] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -292,12 +292,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34380);
+				double value = LineTableEditorAttribute.BuildAssembly(34380);
 				if (OpenConnection[DomainList.urlHandle] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -343,12 +343,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34400);
+				double value = LineTableEditorAttribute.BuildAssembly(34400);
 				if (OpenConnection[DomainList.nameHandle] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -370,12 +370,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34416);
+				double value = LineTableEditorAttribute.BuildAssembly(34416);
 				if (OpenConnection[DomainList.addressID] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -432,12 +432,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34444);
+				double value = LineTableEditorAttribute.BuildAssembly(34444);
 				if (OpenConnection[DomainList.colorCount] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -449,12 +449,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34452);
+				double value = LineTableEditorAttribute.BuildAssembly(34452);
 				if (OpenConnection[DomainList.lockInstance] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -466,12 +466,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34460);
+				double value = LineTableEditorAttribute.BuildAssembly(34460);
 				if (OpenConnection[DomainList.messageCollection] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -559,12 +559,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34576);
+				double value = LineTableEditorAttribute.BuildAssembly(34576);
 				if (OpenConnection[DomainList.generatorEnabled] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -618,14 +618,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				int num = LineTableEditorAttribute.AllocateDockingPane(34612);
+				int value = LineTableEditorAttribute.AllocateDockingPane(34612);
 				if (OpenConnection[DomainList.idDisposed] is ContextHelper contextHelper)
 				{
 					// The stored number is truncated toward zero. For example, 2.9 reads back as
 					// 2.
-					num = (int)contextHelper.ExitPciture;
+					value = (int)contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -646,12 +646,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				int num = LineTableEditorAttribute.AllocateDockingPane(34620);
+				int value = LineTableEditorAttribute.AllocateDockingPane(34620);
 				if (OpenConnection[DomainList.uriToken] is ContextHelper contextHelper)
 				{
-					num = (int)contextHelper.ExitPciture;
+					value = (int)contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
@@ -665,12 +665,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				double num = LineTableEditorAttribute.BuildAssembly(34628);
+				double value = LineTableEditorAttribute.BuildAssembly(34628);
 				if (OpenConnection[DomainList.sessionInstance] is ContextHelper contextHelper)
 				{
-					num = contextHelper.ExitPciture;
+					value = contextHelper.ExitPciture;
 				}
-				return num;
+				return value;
 			}
 			set
 			{
