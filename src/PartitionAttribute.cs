@@ -8,13 +8,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
         /// <summary>
-        /// Adds a value that depends only on the position firstNames and folds sums above the limit
+        /// Adds a value that depends only on position and folds sums above the limit
         /// back by a fixed amount. Reversing it needs the same positions.
         /// </summary>
-        private byte ListImage(int activeUri, int firstNames)
+        private byte ListImage(int value, int position)
         {
-            int num = LineTableEditorAttribute.AllocateDockingPane(1293478) * (firstNames + LineTableEditorAttribute.AllocateDockingPane(1293482)) % LineTableEditorAttribute.AllocateDockingPane(1293486) + LineTableEditorAttribute.AllocateDockingPane(1293490);
-            int sum = activeUri + num;
+            int offset = LineTableEditorAttribute.AllocateDockingPane(1293478) * (position + LineTableEditorAttribute.AllocateDockingPane(1293482)) % LineTableEditorAttribute.AllocateDockingPane(1293486) + LineTableEditorAttribute.AllocateDockingPane(1293490);
+            int sum = value + offset;
             if (sum <= LineTableEditorAttribute.AllocateDockingPane(1293494))
             {
                 return (byte)sum;
