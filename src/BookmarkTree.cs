@@ -8,14 +8,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
     public class BookmarkTree : PartitionStack {
         private double[] childContainer;
 
-        public BookmarkTree(CommandInfo activeUri) : base(activeUri) {
-            if (activeUri == null) {
+        public BookmarkTree(CommandInfo colorSpace) : base(colorSpace) {
+            if (colorSpace == null) {
                 throw new ArgumentNullException(StringResources.CommandInfoNull, StringResources.CommandInfoNull);
             }
 
             // Starts with one component per colorant. Assigning through ResolveSelection requires the length
             // to match the colorant count.
-            childContainer = new double[activeUri.DisableFunction.Count];
+            childContainer = new double[colorSpace.DisableFunction.Count];
 
         }
 

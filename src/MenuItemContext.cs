@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		public MenuItemContext(double activeUri, double firstNames, double sessionToken, double outputAvailable) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675734)) {urlAvailable = activeUri; childContainer = firstNames; fontCollection = sessionToken; messageID = outputAvailable;} 
+		public MenuItemContext(double first, double second, double third, double fourth) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675734)) {urlAvailable = first; childContainer = second; fontCollection = third; messageID = fourth;} 
 		
 		#endregion
 
