@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	public class FileEventArgs {
 
         /// <summary>
-        /// Reads the input bytes at offsets 0, 5, 6 and 7 from firstNames and writes three bytes at
-        /// outputAvailable through outputAvailable + 2.
+        /// Reads the input bytes at offsets 0, 5, 6 and 7 from inputOffset and writes three bytes at
+        /// outputOffset through outputOffset + 2.
         /// </summary>
-        public static void ConnectPage(byte[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable) {
+        public static void ConnectPage(byte[] input, int inputOffset, byte[] output, int outputOffset) {
             double Obj0 = 0.0218900;
             double Obj1 = 0.1161309;
             double Obj2 = 0.1831923;
@@ -56,10 +56,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
             double U29 = 1.4283961;
             // Each working term is a fixed constant minus one input byte, so a larger input byte
             // gives a smaller term.
-            double S10 = (Obj0 - activeUri[firstNames]);
-            double S11 = (Obj1 - activeUri[firstNames + 5]);
-            double S12 = (Obj2 - activeUri[firstNames + 6]);
-            double S13 = (Dqw3 - activeUri[firstNames + 7]);
+            double S10 = (Obj0 - input[inputOffset]);
+            double S11 = (Obj1 - input[inputOffset + 5]);
+            double S12 = (Obj2 - input[inputOffset + 6]);
+            double S13 = (Dqw3 - input[inputOffset + 7]);
             // Each channel is a quadratic polynomial in S10..S12, with linear terms plus pairwise
             // products.
             double T10 = (Agr0 + Ang0 * S10 - Ang1 * S11 - Ang2 * S12 + Ang3 * S10 * S11 + Ang4 * S12 * S10);
@@ -89,9 +89,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 T12 = U20;
             }
             // The cast to byte drops the fractional part rather than rounding.
-            sessionToken[outputAvailable] = ((byte)T10);
-            sessionToken[outputAvailable + 1] = ((byte)T11);
-            sessionToken[outputAvailable + 2] = ((byte)T12);
+            output[outputOffset] = ((byte)T10);
+            output[outputOffset + 1] = ((byte)T11);
+            output[outputOffset + 2] = ((byte)T12);
         }
 
 
@@ -99,61 +99,61 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Sums weighted four-factor products. In each product, every position uses either its S
         /// term or the raw input. Only the terms shown feed each of the three outputs.
         /// </summary>
-        public static void ConnectPage(double[] activeUri, int firstNames, ref double sessionToken, ref double outputAvailable, ref double categoryAvailable) {
+        public static void ConnectPage(double[] input, int offset, ref double first, ref double second, ref double third) {
             double Res0 = 1.4892306;
             double Res1 = 7.9012032;
             double Res2 = 3.5601982;
             double Res3 = 8.6468178;
-            double S10 = (Res0 - activeUri[firstNames]);
-            double S11 = (Res1 - activeUri[firstNames + 1]);
-            double S12 = (Res2 - activeUri[firstNames + 2]);
-            double S13 = (Res3 - activeUri[firstNames + 3]);
+            double S10 = (Res0 - input[offset]);
+            double S11 = (Res1 - input[offset + 1]);
+            double S12 = (Res2 - input[offset + 2]);
+            double S13 = (Res3 - input[offset + 3]);
             // All three outputs start from the same all-S product. Later products add to them in
             // place, so the order of these steps does not change the sum.
             double X0 = S10 * S11 * S12 * S13;
-            outputAvailable = categoryAvailable = sessionToken = (X0);
-            X0 = S10 * S11 * S12 * activeUri[firstNames + 4];
-            sessionToken = (sessionToken + X0 * 0.7904819);
-            outputAvailable = (outputAvailable + X0 * 0.7043102);
-            categoryAvailable = (categoryAvailable + X0 * 0.1308392);
-            X0 = S10 * S11 * activeUri[firstNames + 5] * S13;
-            sessionToken = (sessionToken + X0);
-            outputAvailable = (outputAvailable + X0 * 0.6542180);
-            X0 = S10 * S11 * activeUri[firstNames + 5] * activeUri[firstNames + 6];
-            sessionToken = (sessionToken + X0 * 0.6212083);
-            outputAvailable = (outputAvailable + X0 * 0.4910023);
-            X0 = S10 * activeUri[firstNames + 6] * S12 * S13;
-            sessionToken = (sessionToken + X0 * 0.3628382);
-            categoryAvailable = (categoryAvailable + X0 * 0.3020283);
-            X0 = S10 * activeUri[firstNames + 6] * S12 * activeUri[firstNames + 7];
-            sessionToken = (sessionToken + X0 * 0.3920183);
-            X0 = S10 * activeUri[firstNames + 6] * activeUri[firstNames + 5] * S13;
-            sessionToken = (sessionToken + X0 * 0.2810385);
-            outputAvailable = (outputAvailable + X0 * 0.9831092);
-            categoryAvailable = (categoryAvailable + X0 * 0.1829293);
-            X0 = S10 * activeUri[firstNames + 6] * activeUri[firstNames + 5] * activeUri[firstNames + 7];
-            sessionToken = (sessionToken + X0 * 0.3192038);
-            X0 = activeUri[firstNames] * S11 * S12 * S13;
-            outputAvailable = (outputAvailable + X0 * 0.4029385);
-            categoryAvailable = (categoryAvailable + X0 * 0.8610298);
-            X0 = activeUri[firstNames] * S11 * S12 * activeUri[firstNames + 4];
-            outputAvailable = (outputAvailable + X0 * 0.7198281);
-            categoryAvailable = (categoryAvailable + X0 * 0.9736219);
-            X0 = activeUri[firstNames] * S11 * activeUri[firstNames + 5] * S13;
-            outputAvailable = (outputAvailable + X0 * 0.1029382);
-            categoryAvailable = (categoryAvailable + X0 * 0.1028319);
-            X0 = activeUri[firstNames] * S11 * activeUri[firstNames + 5] * activeUri[firstNames + 6];
-            outputAvailable = (outputAvailable + X0 * 0.3192839);
-            X0 = activeUri[firstNames] * activeUri[firstNames + 6] * S12 * S13;
-            sessionToken = (sessionToken + X0 * 0.3194728);
-            outputAvailable = (outputAvailable + X0 * 0.8128909);
-            categoryAvailable = (categoryAvailable + X0 * 0.3182938);
-            X0 = activeUri[firstNames] * activeUri[firstNames + 5] * S12 * activeUri[firstNames + 7];
-            categoryAvailable = (categoryAvailable + X0 * 0.3917828);
-            X0 = activeUri[firstNames] * activeUri[firstNames + 6] * activeUri[firstNames + 5] * S13;
-            sessionToken = (sessionToken + X0 * 0.2197273);
-            outputAvailable = (outputAvailable + X0 * 0.5718293);
-            categoryAvailable = (categoryAvailable + X0 * 0.5282719);
+            second = third = first = (X0);
+            X0 = S10 * S11 * S12 * input[offset + 4];
+            first = (first + X0 * 0.7904819);
+            second = (second + X0 * 0.7043102);
+            third = (third + X0 * 0.1308392);
+            X0 = S10 * S11 * input[offset + 5] * S13;
+            first = (first + X0);
+            second = (second + X0 * 0.6542180);
+            X0 = S10 * S11 * input[offset + 5] * input[offset + 6];
+            first = (first + X0 * 0.6212083);
+            second = (second + X0 * 0.4910023);
+            X0 = S10 * input[offset + 6] * S12 * S13;
+            first = (first + X0 * 0.3628382);
+            third = (third + X0 * 0.3020283);
+            X0 = S10 * input[offset + 6] * S12 * input[offset + 7];
+            first = (first + X0 * 0.3920183);
+            X0 = S10 * input[offset + 6] * input[offset + 5] * S13;
+            first = (first + X0 * 0.2810385);
+            second = (second + X0 * 0.9831092);
+            third = (third + X0 * 0.1829293);
+            X0 = S10 * input[offset + 6] * input[offset + 5] * input[offset + 7];
+            first = (first + X0 * 0.3192038);
+            X0 = input[offset] * S11 * S12 * S13;
+            second = (second + X0 * 0.4029385);
+            third = (third + X0 * 0.8610298);
+            X0 = input[offset] * S11 * S12 * input[offset + 4];
+            second = (second + X0 * 0.7198281);
+            third = (third + X0 * 0.9736219);
+            X0 = input[offset] * S11 * input[offset + 5] * S13;
+            second = (second + X0 * 0.1029382);
+            third = (third + X0 * 0.1028319);
+            X0 = input[offset] * S11 * input[offset + 5] * input[offset + 6];
+            second = (second + X0 * 0.3192839);
+            X0 = input[offset] * input[offset + 6] * S12 * S13;
+            first = (first + X0 * 0.3194728);
+            second = (second + X0 * 0.8128909);
+            third = (third + X0 * 0.3182938);
+            X0 = input[offset] * input[offset + 5] * S12 * input[offset + 7];
+            third = (third + X0 * 0.3917828);
+            X0 = input[offset] * input[offset + 6] * input[offset + 5] * S13;
+            first = (first + X0 * 0.2197273);
+            second = (second + X0 * 0.5718293);
+            third = (third + X0 * 0.5282719);
         }
 
         /// <summary>

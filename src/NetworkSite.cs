@@ -12,37 +12,37 @@ namespace IXVAVIK.Applications.PDFXplorer
             
         }
 
-        internal static PackageScope GenerateNetwork(Stream activeUri, TextFileList firstNames, out UInt16 sessionToken)
+        internal static PackageScope GenerateNetwork(Stream input, TextFileList firstNames, out UInt16 format)
         {
-            long firstArguments = activeUri.Position;
+            long firstArguments = input.Position;
 
             bool timerInitialized = true;
-            UInt16 localCapacityRaw = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
+            UInt16 localCapacityRaw = ToolboxScope.DisableDevice(input, ref timerInitialized);
            
             //order is important since we need to read the specific subtable format to return below
-            sessionToken = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
-            uint localAddressRaw = ToolboxScope.CloseDeployment(activeUri, ref timerInitialized);
-            long localContextRaw = activeUri.Seek(firstArguments + localAddressRaw, SeekOrigin.Begin);
+            format = ToolboxScope.DisableDevice(input, ref timerInitialized);
+            uint localAddressRaw = ToolboxScope.CloseDeployment(input, ref timerInitialized);
+            long localContextRaw = input.Seek(firstArguments + localAddressRaw, SeekOrigin.Begin);
 
 
-            switch (sessionToken)
+            switch (format)
             {
                 case 1:
-                    return StreamManager.GenerateNetwork(activeUri);
+                    return StreamManager.GenerateNetwork(input);
                 case 2:
-                    return ToolbarSite.GenerateNetwork(activeUri);
+                    return ToolbarSite.GenerateNetwork(input);
                 case 3:
-                    return ActivatorType.GenerateNetwork(activeUri);
+                    return ActivatorType.GenerateNetwork(input);
                 case 4:
-                    return AssistantType.GenerateNetwork(activeUri);
+                    return AssistantType.GenerateNetwork(input);
                 case 5:
-                    return PcitureProvider.GenerateNetwork(activeUri);
+                    return PcitureProvider.GenerateNetwork(input);
                 case 6:
-                    return Activator.GenerateNetwork(activeUri);
+                    return Activator.GenerateNetwork(input);
                 case 7:
-                    return IconHelper.GenerateNetwork(activeUri,null);
+                    return IconHelper.GenerateNetwork(input,null);
                 case 8:
-                    return QueueHelper.GenerateNetwork(activeUri,null);
+                    return QueueHelper.GenerateNetwork(input,null);
                 default:
                     
                     break;
