@@ -16,12 +16,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		protected bool childLog = false;
 		#endregion
 		#region Constructeur
-		internal AddinConverter(TreeNodeContext activeUri)
+		internal AddinConverter(TreeNodeContext view)
 		{
-			uriDisposed = activeUri;
+			uriDisposed = view;
 			// Starts with the current scale factor of the view, and EditStream replaces it when
 			// that factor changes.
-			childValues = activeUri.GenerateAssistant;
+			childValues = view.GenerateAssistant;
 		}
 		#endregion
 		#region Propriete
@@ -70,35 +70,35 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Clamps a point into the bounds of activeColor, from its offset to offset plus size on
 		/// each axis, so drags cannot leave the element. It needs activeColor to be set.
 		/// </summary>
-		protected PointF ReplaceAssembly(PointF activeUri)
+		protected PointF ReplaceAssembly(PointF point)
 		{
-			if (activeUri.X < activeColor.CheckRegistry)
+			if (point.X < activeColor.CheckRegistry)
 			{
-				activeUri.X = activeColor.CheckRegistry;
+				point.X = activeColor.CheckRegistry;
 			}
-			if (activeUri.Y < activeColor.RebuildXmlFile)
+			if (point.Y < activeColor.RebuildXmlFile)
 			{
-				activeUri.Y = activeColor.RebuildXmlFile;
+				point.Y = activeColor.RebuildXmlFile;
 			}
-			if (activeUri.X > activeColor.CheckRegistry + activeColor.DeleteRegistry)
+			if (point.X > activeColor.CheckRegistry + activeColor.DeleteRegistry)
 			{
-				activeUri.X = activeColor.CheckRegistry + activeColor.DeleteRegistry;
+				point.X = activeColor.CheckRegistry + activeColor.DeleteRegistry;
 			}
-			if (activeUri.Y > activeColor.RebuildXmlFile + activeColor.RebuildDeployment)
+			if (point.Y > activeColor.RebuildXmlFile + activeColor.RebuildDeployment)
 			{
-				activeUri.Y = activeColor.RebuildXmlFile + activeColor.RebuildDeployment;
+				point.Y = activeColor.RebuildXmlFile + activeColor.RebuildDeployment;
 			}
-			return activeUri;
+			return point;
 		}
 
-		protected Point ReplaceAssembly(Point activeUri)
+		protected Point ReplaceAssembly(Point point)
 		{
 			// Clamping is done in floating point and then truncated back to whole pixels.
-			PointF dataCache = (PointF)activeUri;
+			PointF dataCache = (PointF)point;
 			dataCache = ReplaceAssembly(dataCache);
-			activeUri.X = (int)dataCache.X;
-			activeUri.Y = (int)dataCache.Y;
-			return activeUri;
+			point.X = (int)dataCache.X;
+			point.Y = (int)dataCache.Y;
+			return point;
 		}
 
 		protected void HideQueue(GroupList activeUri)
@@ -127,58 +127,58 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Maps a mode value to a new pointer mode object. Unknown values fall back to the plain
 		/// base mode, so the caller never gets null.
 		/// </summary>
-		internal static AddinConverter ResolveDeployment(ActionDesigner activeUri, TreeNodeContext firstNames)
+		internal static AddinConverter ResolveDeployment(ActionDesigner mode, TreeNodeContext view)
 		{
 			AddinConverter sqlLocal = null;
-			switch (activeUri)
+			switch (mode)
 			{
 				case ActionDesigner.firstNames:
-					sqlLocal = new WindowLayout(firstNames);
+					sqlLocal = new WindowLayout(view);
 					break;
 				case ActionDesigner.sessionToken:
-					sqlLocal = new GroupSet(firstNames, true);
+					sqlLocal = new GroupSet(view, true);
 					break;
 				case ActionDesigner.outputAvailable:
-					sqlLocal = new ImageConverter(firstNames);
+					sqlLocal = new ImageConverter(view);
 					break;
 				case ActionDesigner.categoryAvailable:
-					sqlLocal = new ViewInvoker(firstNames);
+					sqlLocal = new ViewInvoker(view);
 					break;
 				case ActionDesigner.lastSyncObject:
-					sqlLocal = new AssemblyScope(firstNames);
+					sqlLocal = new AssemblyScope(view);
 					break;
 				case ActionDesigner.userDataSet:
-					sqlLocal = new FormStream(firstNames, true);
+					sqlLocal = new FormStream(view, true);
 					break;
 				case ActionDesigner.parentColor:
-					sqlLocal = new FormStream(firstNames, false);
+					sqlLocal = new FormStream(view, false);
 					break;
 				case ActionDesigner.urlAvailable:
-					sqlLocal = new ConnectionConverter(firstNames);
+					sqlLocal = new ConnectionConverter(view);
 					break;
 				case ActionDesigner.childContainer:
-					sqlLocal = new QueueTable(firstNames);
+					sqlLocal = new QueueTable(view);
 					break;
 				case ActionDesigner.addressHandle:
-					sqlLocal = new DiskDesigner(firstNames, null);
+					sqlLocal = new DiskDesigner(view, null);
 					break;
 				case ActionDesigner.namesAvailable:
-					sqlLocal = new PageFactory(firstNames);
+					sqlLocal = new PageFactory(view);
 					break;
 				case ActionDesigner.fontCollection:
-					sqlLocal = new SelectionInvoker(firstNames, ProcessSerializer.queryDisabled);
+					sqlLocal = new SelectionInvoker(view, ProcessSerializer.queryDisabled);
 					break;
 				case ActionDesigner.messageID:
-					sqlLocal = new SelectionInvoker(firstNames, ProcessSerializer.libraryDesigner);
+					sqlLocal = new SelectionInvoker(view, ProcessSerializer.libraryDesigner);
 					break;
 				case ActionDesigner.generatorMap:
-					sqlLocal = new SelectionInvoker(firstNames, ProcessSerializer.textToken);
+					sqlLocal = new SelectionInvoker(view, ProcessSerializer.textToken);
 					break;
 				case ActionDesigner.activeFilter:
-					sqlLocal = new EditorSerializer(firstNames);
+					sqlLocal = new EditorSerializer(view);
 					break;
 				case ActionDesigner.nodeToken:
-					sqlLocal = new GroupSet(firstNames, false);
+					sqlLocal = new GroupSet(view, false);
 					break;
 				case ActionDesigner.valuesEnabled:
 				case ActionDesigner.namesID:
@@ -187,33 +187,33 @@ namespace IXVAVIK.Applications.PDFXplorer
 				case ActionDesigner.queryDisposed:
 				case ActionDesigner.uriInstance:
 				case ActionDesigner.categoryInstance:
-					sqlLocal = new DeploymentScope(firstNames);
+					sqlLocal = new DeploymentScope(view);
 					break;
 				case ActionDesigner.uriDisposed:
-					sqlLocal = new FunctionResolver(firstNames, firstNames.HideStream, RegistryContext.scopeValue);
+					sqlLocal = new FunctionResolver(view, view.HideStream, RegistryContext.scopeValue);
 					break;
 				case ActionDesigner.activeColor:
-					sqlLocal = new ConfigConverter(firstNames, firstNames.ProcessStub, RegistryContext.scopeValue);
+					sqlLocal = new ConfigConverter(view, view.ProcessStub, RegistryContext.scopeValue);
 					break;
 				case ActionDesigner.childValues:
-					sqlLocal = new ConfigConverter(firstNames, firstNames.RebuildToolbox, RegistryContext.scopeValue);
+					sqlLocal = new ConfigConverter(view, view.RebuildToolbox, RegistryContext.scopeValue);
 					break;
 				case ActionDesigner.childLog:
-					sqlLocal = new ConfigConverter(firstNames, firstNames.ShowPath, RegistryContext.scopeValue);
+					sqlLocal = new ConfigConverter(view, view.ShowPath, RegistryContext.scopeValue);
 					break;
 				case ActionDesigner.firstMessage:
-					sqlLocal = new ConfigConverter(firstNames, firstNames.AllocateAspect, RegistryContext.scopeValue);
+					sqlLocal = new ConfigConverter(view, view.AllocateAspect, RegistryContext.scopeValue);
 					break;
 				case ActionDesigner.activeUri:
 				default:
-					sqlLocal = new AddinConverter(firstNames);
+					sqlLocal = new AddinConverter(view);
 					break;
 			}
 			return sqlLocal;
 		}
 		#endregion
 		#region Implementation interface IDispose
-		private void ListResource(bool activeUri)
+		private void ListResource(bool disposing)
 		{
 			// The childLog guard makes Dispose run UnregisterPane at most once.
 			if (childLog == false)
@@ -239,12 +239,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	internal class WindowLayout : AddinConverter
 	{
-		private bool activeUri = false;
+		private bool dragging = false;
 		private Point firstMessage = new Point();
-		internal WindowLayout(TreeNodeContext activeUri) : base(activeUri)
+		internal WindowLayout(TreeNodeContext view) : base(view)
 		{
 			// Starts out not dragging, so moves do not scroll until a press has set a start point.
-			this.activeUri = false;
+			this.dragging = false;
 		}
 		/// <summary>
 		/// Returning true claims every press, whatever the point or button.
@@ -257,13 +257,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			if (sessionToken == MouseButtons.Left)
 			{
-				this.activeUri = true;
+				this.dragging = true;
 				firstMessage = firstNames;
 			}
 		}
 		internal override void ConnectFunction(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
 		{
-			if (this.activeUri)
+			if (this.dragging)
 			{
 				// Deplacement
 				int cache = firstNames.X - firstMessage.X;
@@ -276,7 +276,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		internal override void ToggleReference(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
 		{
-			this.activeUri = false;
+			this.dragging = false;
 		}
 	}
 	#endregion
