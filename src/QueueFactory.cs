@@ -21,30 +21,30 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeUri = value;
             }
         }
-        internal void AllocateDockingPane(double activeUri, double firstNames, double sessionToken, double outputAvailable, PartitionStack categoryAvailable)
+        internal void AllocateDockingPane(double x, double y, double width, double height, PartitionStack color)
         {
-            ProcessTree a = new ProcessTree(categoryAvailable, LineTableEditorAttribute.BuildAssembly(1293266));
-            this.activeUri.Reduce(a, activeUri, firstNames, sessionToken, outputAvailable);
+            ProcessTree a = new ProcessTree(color, LineTableEditorAttribute.BuildAssembly(1293266));
+            this.activeUri.Reduce(a, x, y, width, height);
         }
-        internal void DisconnectFile(double activeUri, double firstNames, double sessionToken, double outputAvailable, PartitionStack categoryAvailable)
+        internal void DisconnectFile(double x, double y, double width, double height, PartitionStack color)
         {
-            // A call whose sessionToken equals this fixed value draws nothing and returns at once.
-            if (sessionToken == LineTableEditorAttribute.BuildAssembly(1293274))
+            // A call whose width equals this fixed value draws nothing and returns at once.
+            if (width == LineTableEditorAttribute.BuildAssembly(1293274))
             {
                 return;
             }
-            ViewStream activateNext = new ViewStream(categoryAvailable);
-            this.activeUri.EnablePage(null, activateNext, activeUri, firstNames, sessionToken, outputAvailable, LineTableEditorAttribute.BuildAssembly(1293282));
+            ViewStream activateNext = new ViewStream(color);
+            this.activeUri.EnablePage(null, activateNext, x, y, width, height, LineTableEditorAttribute.BuildAssembly(1293282));
         }
-        internal void FormatNetwork(string activeUri, PluginTable firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, IconDictionary parentColor, PartitionStack urlAvailable, PartitionStack childContainer)
+        internal void FormatNetwork(string text, PluginTable font, double x, double y, double width, double height, double userDataSet, IconDictionary vAlign, PartitionStack color, PartitionStack childContainer)
         {
             // This overload supplies a fixed TemplateStream and shifts each remaining argument one
             // place to the right.
-            FormatNetwork(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, (TemplateStream)LineTableEditorAttribute.AllocateDockingPane(1293290), parentColor, urlAvailable, childContainer);
+            FormatNetwork(text, font, x, y, width, height, userDataSet, (TemplateStream)LineTableEditorAttribute.AllocateDockingPane(1293290), vAlign, color, childContainer);
         }
-        internal void FormatNetwork(string activeUri, PluginTable firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, TemplateStream parentColor, IconDictionary urlAvailable, PartitionStack childContainer, PartitionStack addressHandle)
+        internal void FormatNetwork(string text, PluginTable font, double x, double y, double width, double height, double userDataSet, TemplateStream hAlign, IconDictionary vAlign, PartitionStack color, PartitionStack addressHandle)
         {
-            ViewStream processLocationColumn = new ViewStream(childContainer);
+            ViewStream processLocationColumn = new ViewStream(color);
             ViewStream pendingTargetTable = null;
             // Without a second partition, pendingTargetTable stays null and is passed to
             // EnablePage as null.
@@ -52,42 +52,42 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 pendingTargetTable = new ViewStream(addressHandle);
             }
-            double viewTreeNode = firstNames.ViewTreeNode;
-            StubDesigner stubDesigner = new StubDesigner(firstNames, null, processLocationColumn);
+            double viewTreeNode = font.ViewTreeNode;
+            StubDesigner stubDesigner = new StubDesigner(font, null, processLocationColumn);
             CommandType variableType = new CommandType();
-            variableType.FormatTreeNode = parentColor;
-            variableType.OrderStream = urlAvailable;
-            // BuildSymbol starts at sessionToken. TemplateStream.firstNames adds a fraction of
-            // categoryAvailable, TemplateStream.sessionToken adds all of it, and
+            variableType.FormatTreeNode = hAlign;
+            variableType.OrderStream = vAlign;
+            // BuildSymbol starts at x. TemplateStream.firstNames adds a fraction of
+            // width, TemplateStream.sessionToken adds all of it, and
             // TemplateStream.activeUri or any other value adds nothing.
-            switch (parentColor)
+            switch (hAlign)
             {
                 case TemplateStream.firstNames:
-                    variableType.BuildSymbol = sessionToken + categoryAvailable / LineTableEditorAttribute.BuildAssembly(1293294);
+                    variableType.BuildSymbol = x + width / LineTableEditorAttribute.BuildAssembly(1293294);
                     break;
                 case TemplateStream.sessionToken:
-                    variableType.BuildSymbol = sessionToken + categoryAvailable;
+                    variableType.BuildSymbol = x + width;
                     break;
                 case TemplateStream.activeUri:
                 default:
-                    variableType.BuildSymbol = sessionToken;
+                    variableType.BuildSymbol = x;
                     break;
             }
-            // Reduce is set only in these two branches. For any other urlAvailable it keeps the
+            // Reduce is set only in these two branches. For any other vAlign it keeps the
             // value the CommandType constructor left.
-            if ((int)urlAvailable == LineTableEditorAttribute.AllocateDockingPane(1293302))
+            if ((int)vAlign == LineTableEditorAttribute.AllocateDockingPane(1293302))
             {
-                this.activeUri.EnablePage(null, pendingTargetTable, sessionToken + categoryAvailable / LineTableEditorAttribute.BuildAssembly(1293306) - userDataSet / LineTableEditorAttribute.BuildAssembly(1293314), outputAvailable, userDataSet, viewTreeNode, LineTableEditorAttribute.BuildAssembly(1293322));
-                variableType.Reduce = outputAvailable;
+                this.activeUri.EnablePage(null, pendingTargetTable, x + width / LineTableEditorAttribute.BuildAssembly(1293306) - userDataSet / LineTableEditorAttribute.BuildAssembly(1293314), y, userDataSet, viewTreeNode, LineTableEditorAttribute.BuildAssembly(1293322));
+                variableType.Reduce = y;
             }
-            if ((int)urlAvailable == LineTableEditorAttribute.AllocateDockingPane(1293330))
+            if ((int)vAlign == LineTableEditorAttribute.AllocateDockingPane(1293330))
             {
-                this.activeUri.EnablePage(null, pendingTargetTable, sessionToken + categoryAvailable / LineTableEditorAttribute.BuildAssembly(1293334) - userDataSet / LineTableEditorAttribute.BuildAssembly(1293342), outputAvailable + lastSyncObject - viewTreeNode, userDataSet, viewTreeNode, LineTableEditorAttribute.BuildAssembly(1293350));
-                variableType.Reduce = outputAvailable + lastSyncObject - viewTreeNode * LineTableEditorAttribute.BuildAssembly(1293358);
+                this.activeUri.EnablePage(null, pendingTargetTable, x + width / LineTableEditorAttribute.BuildAssembly(1293334) - userDataSet / LineTableEditorAttribute.BuildAssembly(1293342), y + height - viewTreeNode, userDataSet, viewTreeNode, LineTableEditorAttribute.BuildAssembly(1293350));
+                variableType.Reduce = y + height - viewTreeNode * LineTableEditorAttribute.BuildAssembly(1293358);
             }
             // ExtractActivator runs last, so it sees variableType fully filled and runs after any
             // EnablePage call.
-            this.activeUri.ExtractActivator(activeUri, stubDesigner, variableType);
+            this.activeUri.ExtractActivator(text, stubDesigner, variableType);
         }
     }
 }
