@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class NetworkAttribute
     {
         #region Local Fields
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         #endregion
 
         #region Constructors
@@ -20,22 +20,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // A new instance starts with its type entry already set, so it is recognisable when
             // written out.
-            activeUri = new PaneScope();
-            activeUri[DomainList.dataInstance] = DomainList.addressSet;
+            dictionary = new PaneScope();
+            dictionary[DomainList.dataInstance] = DomainList.addressSet;
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal NetworkAttribute(PaneScope activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal NetworkAttribute(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal PaneScope ListImage { get { return activeUri; } }
+        internal PaneScope ListImage { get { return dictionary; } }
 
         /// <summary>
         /// One flag per stored entry; yields null when no entry is present at all.
@@ -46,11 +46,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 bool[] rval = null;
                 ProjectCollection list =
-                    activeUri[DomainList.optionsMap] as ProjectCollection;
+                    dictionary[DomainList.optionsMap] as ProjectCollection;
                 // A single bare flag, not wrapped in a list, is read as a one-element list.
                 if (list == null)
                 {
-                    if (activeUri[DomainList.optionsMap] is FormOptions value)
+                    if (dictionary[DomainList.optionsMap] is FormOptions value)
                     {
                         list = new ProjectCollection();
                         list.ConnectFunction(value);
@@ -81,7 +81,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // An empty or null array removes the entry instead of storing an empty list.
                 if (value == null || value.Length == 0)
                 {
-                    activeUri[DomainList.optionsMap] = null;
+                    dictionary[DomainList.optionsMap] = null;
                 }
                 else
                 {
@@ -90,7 +90,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         list.ConnectFunction(new FormOptions(value[i]));
                     }
-                    activeUri[DomainList.optionsMap] = list;
+                    dictionary[DomainList.optionsMap] = list;
                 }
             }
         }
@@ -104,11 +104,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 string[] rval = null;
                 ProjectCollection list =
-                    activeUri[DomainList.activeUrl] as ProjectCollection;
+                    dictionary[DomainList.activeUrl] as ProjectCollection;
                 if (list == null)
                 {
                     // A single bare path, not wrapped in a list, is read as a one-element list.
-                    if (activeUri[DomainList.activeUrl] is StubToken value)
+                    if (dictionary[DomainList.activeUrl] is StubToken value)
                     {
                         list = new ProjectCollection();
                         list.ConnectFunction(value);
@@ -146,7 +146,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     string plugin = @"\" + PaneLoader.BuildAssembly(value[i]);
                     list.ConnectFunction(new StubToken(plugin));
                 }
-                activeUri[DomainList.activeUrl] = list;
+                dictionary[DomainList.activeUrl] = list;
             }
         }
         #endregion
