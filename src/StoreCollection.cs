@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class StoreCollection
     {
-        private PaneScope activeUri;
-        private StoreCollection firstNames;
-        private ComponentType sessionToken;
+        private PaneScope dictionary;
+        private StoreCollection parent;
+        private ComponentType children;
         private PageSite outputAvailable;
         private ImageLayout categoryAvailable;
 
@@ -21,33 +21,33 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
             // The chained constructor has already stored the new dictionary and built the empty
             // child collection, so the type key can be written here.
-            activeUri[DomainList.dataInstance] = DomainList.rootName;
+            dictionary[DomainList.dataInstance] = DomainList.rootName;
             AttachToolbar = DateTime.Now;
             CloseReference = DateTime.Now;
 		}
 
-		public StoreCollection(string activeUri)
+		public StoreCollection(string title)
 			: this()
 		{
 			// Runs after the parameterless constructor, so both timestamps are set before the
 			// title; a null or empty title throws from the setter.
-			ShowToolbox = activeUri;
+			ShowToolbox = title;
 		}
 
         /// <summary>
         /// Wraps an existing dictionary without writing any keys, and rebuilds the child collection
         /// from the chain already stored in it.
         /// </summary>
-        internal StoreCollection(PaneScope activeUri)
+        internal StoreCollection(PaneScope dictionary)
 		{
-			this.activeUri = activeUri;
-			sessionToken = new ComponentType(this);
+			this.dictionary = dictionary;
+			children = new ComponentType(this);
 		}
 
         internal PaneScope BuildAssembly
 		{
-			get { return activeUri; }
-			set { activeUri = value; }
+			get { return dictionary; }
+			set { dictionary = value; }
 		}
 
 		/// <summary>
@@ -56,13 +56,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal int AllocateSymbol
 		{
-            get { return activeUri.PrintQueue(ToolboxStream.ListImage(48996), Convert.ToInt32(DomainList.xZoom)); }
-            set { activeUri[DomainList.containerMap] = new ContextHelper(value); }
+            get { return dictionary.PrintQueue(ToolboxStream.ListImage(48996), Convert.ToInt32(DomainList.xZoom)); }
+            set { dictionary[DomainList.containerMap] = new ContextHelper(value); }
         }
 
 		public string ShowToolbox
 		{
-			get { return activeUri.RebuildXmlFile(DomainList.optionsInitialized, ""); }
+			get { return dictionary.RebuildXmlFile(DomainList.optionsInitialized, ""); }
 			set
 			{
 				if (string.IsNullOrEmpty(value))
@@ -70,22 +70,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 					throw new ArgumentNullException(DomainList.optText);
                 }
 
-                activeUri[DomainList.optionsInitialized] = new SelectionResolver(value);
+                dictionary[DomainList.optionsInitialized] = new SelectionResolver(value);
 			}
 		}
 
 		public string PublishTreeNode
 		{
-			get { return activeUri.RebuildXmlFile(DomainList.valuesCount, ""); }
+			get { return dictionary.RebuildXmlFile(DomainList.valuesCount, ""); }
 			set
 			{
 				if (value != null)
 				{
-                    activeUri[DomainList.valuesCount] = new SelectionResolver(value);
+                    dictionary[DomainList.valuesCount] = new SelectionResolver(value);
                 }
 				else
 				{
-					activeUri[DomainList.valuesCount] = null;
+					dictionary[DomainList.valuesCount] = null;
 				}
 			}
 		}
@@ -97,7 +97,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// An absent or empty stored value reads back as DateTime.MinValue, not as the
 				// current time.
 				DateTime converted = DateTime.MinValue;
-                string text = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26337), "");
+                string text = dictionary.RebuildXmlFile(ToolboxStream.ListImage(26337), "");
                 if (text != "")
                 {
                     converted = ConfigOptions.FormatTreeNode(text);
@@ -106,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
             set
             {
-                activeUri[DomainList.firstContainer] = new SelectionResolver(ConfigOptions.CloseReference(value));
+                dictionary[DomainList.firstContainer] = new SelectionResolver(ConfigOptions.CloseReference(value));
             }
 		}
 
@@ -115,7 +115,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get
 			{
 				DateTime converted = DateTime.MinValue;
-                string text = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26364), "");
+                string text = dictionary.RebuildXmlFile(ToolboxStream.ListImage(26364), "");
                 if (text != "")
                 {
                     converted = ConfigOptions.FormatTreeNode(text);
@@ -124,31 +124,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
             set
             {
-                activeUri[DomainList.firstData] = new SelectionResolver(ConfigOptions.CloseReference(value));
+                dictionary[DomainList.firstData] = new SelectionResolver(ConfigOptions.CloseReference(value));
             }
 		}
 
 		public StoreCollection FormatTreeNode
 		{
-			get { return firstNames; }
+			get { return parent; }
 			internal set
 			{
 				// The parent is compared by reference, so setting the same parent again leaves the
 				// dictionary unchanged; null clears the stored back link.
-				if (value != firstNames)
+				if (value != parent)
 				{
-					firstNames = value;
-					if (firstNames != null)
-                        activeUri[DomainList.idID] = firstNames.BuildAssembly;
+					parent = value;
+					if (parent != null)
+                        dictionary[DomainList.idID] = parent.BuildAssembly;
 					else
-						activeUri[DomainList.idID] = null;
+						dictionary[DomainList.idID] = null;
 				}
 			}
 		}
 
 		public ComponentType OrderStream
 		{
-			get { return sessionToken; }
+			get { return children; }
         }
 
         public PageSite BuildSymbol
@@ -160,9 +160,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     outputAvailable = value;
                     if (outputAvailable != null)
-                        activeUri[DomainList.messageLength] = outputAvailable.ListImage;
+                        dictionary[DomainList.messageLength] = outputAvailable.ListImage;
                     else
-                        activeUri[DomainList.messageLength] = null;
+                        dictionary[DomainList.messageLength] = null;
                 }
             }
         }
@@ -176,9 +176,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     categoryAvailable = value;
                     if (categoryAvailable != null)
-                        activeUri[DomainList.outputInitialized] = categoryAvailable.InsertActivator;
+                        dictionary[DomainList.outputInitialized] = categoryAvailable.InsertActivator;
                     else
-                        activeUri[DomainList.outputInitialized] = null;
+                        dictionary[DomainList.outputInitialized] = null;
                 }
             }
         }
@@ -196,9 +196,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				maxId = AllocateSymbol;
 			}
 
-			for (int i = 0; i < sessionToken.Count; ++i)
+			for (int i = 0; i < children.Count; ++i)
 			{
-				int childMaxId = sessionToken[i].Reduce();
+				int childMaxId = children[i].Reduce();
 				if (maxId < childMaxId)
 				{
 					maxId = childMaxId;
@@ -213,15 +213,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// the last id used. For example, starting at 5 with two leaf children gives 5, 6 and 7,
         /// and the counter ends at 8.
         /// </summary>
-        internal void EnablePage(ref int activeUri)
+        internal void EnablePage(ref int nextId)
         {
-            AllocateSymbol = activeUri;
+            AllocateSymbol = nextId;
 
-            ++activeUri;
+            ++nextId;
 
-            for (int i = 0; i < sessionToken.Count; ++i)
+            for (int i = 0; i < children.Count; ++i)
             {
-                sessionToken[i].EnablePage(ref activeUri);
+                children[i].EnablePage(ref nextId);
             }
         }
 
@@ -229,19 +229,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Depth-first search by id that returns the first match, or null when no entry in the
 		/// subtree has that id.
 		/// </summary>
-		internal StoreCollection DeleteIcon(int activeUri)
+		internal StoreCollection DeleteIcon(int id)
 		{
             StoreCollection toc = null;
 
-            if (AllocateSymbol == activeUri)
+            if (AllocateSymbol == id)
             {
                 toc = this;
             }
             else
             {
-                for (int i = 0; i < sessionToken.Count; ++i)
+                for (int i = 0; i < children.Count; ++i)
                 {
-                    toc = sessionToken[i].DeleteIcon(activeUri);
+                    toc = children[i].DeleteIcon(id);
                     if (toc != null)
                     {
                         break;
@@ -259,15 +259,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ComponentType : System.Collections.ObjectModel.Collection<StoreCollection>
     {
-        private StoreCollection activeUri;
+        private StoreCollection owner;
         private ComponentOptions firstNames;
 
-        internal ComponentType(StoreCollection activeUri)
+        internal ComponentType(StoreCollection owner)
         {
-            this.activeUri = activeUri;
+            this.owner = owner;
 
             int i = 0;
-            PaneScope tocEntry = activeUri.BuildAssembly[DomainList.wrapperID] as PaneScope;
+            PaneScope tocEntry = owner.BuildAssembly[DomainList.wrapperID] as PaneScope;
             while (tocEntry != null)
             {
                 StoreCollection toc = new StoreCollection(tocEntry);
@@ -282,7 +282,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public StoreCollection AllocateDockingPane
         {
-            get { return activeUri; }
+            get { return owner; }
         }
 
         internal ComponentOptions DisconnectFile
@@ -301,7 +301,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.InsertItem(index, newItem);
             // The item is already in Items here, so FormatNetwork can see the updated Count and
             // the neighbours on each side.
-            newItem.FormatTreeNode = activeUri;
+            newItem.FormatTreeNode = owner;
 
             FormatNetwork(index, newItem);
         }
@@ -330,7 +330,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             oldItem.FormatTreeNode = null;
 
             base.SetItem(index, newItem);
-            newItem.FormatTreeNode = activeUri;
+            newItem.FormatTreeNode = owner;
 
             FormatNetwork(index, newItem);
         }
@@ -359,13 +359,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             oldItem.BuildAssembly[DomainList.currentHandler] = null;
 
-            // update activeUri
+            // update owner
             if (index == 0)
             {
-                activeUri.BuildAssembly[DomainList.wrapperID] = null;
+                owner.BuildAssembly[DomainList.wrapperID] = null;
                 if (Count > 0)
                 {
-                    activeUri.BuildAssembly[DomainList.wrapperID] = Items[0].BuildAssembly;
+                    owner.BuildAssembly[DomainList.wrapperID] = Items[0].BuildAssembly;
                 }
             }
 
@@ -376,7 +376,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Only the head pointer and each child's own subtree are cleared; the sibling links
             // between the cleared items stay in their dictionaries.
-            activeUri.BuildAssembly[DomainList.wrapperID] = null;
+            owner.BuildAssembly[DomainList.wrapperID] = null;
 
             foreach (StoreCollection toc in Items)
             {
@@ -390,33 +390,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Relinks the item at this index to its neighbours. It must be called after Items already
         /// holds the item at that index.
         /// </summary>
-        private void FormatNetwork(int activeUri, StoreCollection firstNames)
+        private void FormatNetwork(int index, StoreCollection item)
         {
             // if first
-            if (activeUri == 0)
+            if (index == 0)
             {
                 if (Count > 1)
                 {
                     // get the base tocEntry on the insert tocEntry
-                    firstNames.BuildAssembly[DomainList.currentHandler] = Items[1].BuildAssembly;
+                    item.BuildAssembly[DomainList.currentHandler] = Items[1].BuildAssembly;
                 }
-                this.activeUri.BuildAssembly[DomainList.wrapperID] = firstNames.BuildAssembly;
+                this.owner.BuildAssembly[DomainList.wrapperID] = item.BuildAssembly;
             }
             // else if last
-            else if (activeUri == (Count - 1))
+            else if (index == (Count - 1))
             {
-                firstNames.BuildAssembly[DomainList.currentHandler] = null;
+                item.BuildAssembly[DomainList.currentHandler] = null;
                 if (Count > 1)
                 {
                     // Count is at least 2 whenever this branch runs with a nonzero index, so the
                     // previous item always exists here.
-                    Items[activeUri - 1].BuildAssembly[DomainList.currentHandler] = firstNames.BuildAssembly;
+                    Items[index - 1].BuildAssembly[DomainList.currentHandler] = item.BuildAssembly;
                 }
             }
             else
             {
-                Items[activeUri - 1].BuildAssembly[DomainList.currentHandler] = firstNames.BuildAssembly;
-                firstNames.BuildAssembly[DomainList.currentHandler] = Items[activeUri + 1].BuildAssembly;
+                Items[index - 1].BuildAssembly[DomainList.currentHandler] = item.BuildAssembly;
+                item.BuildAssembly[DomainList.currentHandler] = Items[index + 1].BuildAssembly;
             }
         }
 
@@ -425,12 +425,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// also returned when the node is not in the chain at all, so the two cases cannot be told
         /// apart.
         /// </summary>
-        private PaneScope BuildAssembly(PaneScope activeUri)
+        private PaneScope BuildAssembly(PaneScope node)
         {
             PaneScope prevtocEntry = null;
-            PaneScope tocEntry = this.activeUri.BuildAssembly[DomainList.wrapperID] as PaneScope;
+            PaneScope tocEntry = this.owner.BuildAssembly[DomainList.wrapperID] as PaneScope;
 
-            while ((tocEntry != null) && (tocEntry != activeUri))
+            while ((tocEntry != null) && (tocEntry != node))
             {
                 prevtocEntry = tocEntry;
                 tocEntry = tocEntry[DomainList.currentHandler] as PaneScope;
