@@ -6,8 +6,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Declarations
 
-        private PaneScope activeUri;
-        private ImageLayout firstNames;
+        private PaneScope pane;
+        private ImageLayout image;
 
         #endregion
 
@@ -15,19 +15,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The pane is created before DisconnectFile is assigned, because that setter writes into
         /// it.
         /// </summary>
-        public NodeDesigner(ImageLayout activeUri)
+        public NodeDesigner(ImageLayout image)
         {
-            this.activeUri = new PaneScope();
-            DisconnectFile = activeUri;
+            this.pane = new PaneScope();
+            DisconnectFile = image;
         }
 
         #region Properties
 
-        internal PaneScope AllocateDockingPane => activeUri;
+        internal PaneScope AllocateDockingPane => pane;
 
         public ImageLayout DisconnectFile
         {
-            get => firstNames;
+            get => image;
             // A null image is refused, so the pane's rootSyncObject entry always points at a
             // picture object.
             set
@@ -37,16 +37,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(nameof(value));
                 }
                 
-                firstNames = value;
-                activeUri[DomainList.rootSyncObject] = firstNames.InsertActivator;
+                image = value;
+                pane[DomainList.rootSyncObject] = image.InsertActivator;
             }
         }
 
         public bool FormatNetwork
         {
             // When no entry has been stored, this reads as true.
-            get => activeUri.DeleteRegistry(DomainList.activeGenerator, true);
-            set => activeUri[DomainList.activeGenerator] = new FormOptions(value);
+            get => pane.DeleteRegistry(DomainList.activeGenerator, true);
+            set => pane[DomainList.activeGenerator] = new FormOptions(value);
         }
 
         #endregion
