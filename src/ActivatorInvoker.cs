@@ -7,33 +7,33 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
 
         bool activeUri;
-        DatabaseSite firstNames;
-        WindowScope sessionToken;
-        int outputAvailable;
-        PluginEventArgs categoryAvailable;
-        Dictionary<DialogResolver, AssemblyQueue> lastSyncObject;
-        uint[] userDataSet;
-        uint[] parentColor;
-        List<byte[]> urlAvailable;
+        DatabaseSite compression;
+        WindowScope photometric;
+        int predictorMode;
+        PluginEventArgs reader;
+        Dictionary<DialogResolver, AssemblyQueue> entries;
+        uint[] stripOffsets;
+        uint[] stripByteCounts;
+        List<byte[]> stripBuffers;
         List<byte[]> childContainer;
-        byte[] addressHandle;
-        uint[] namesAvailable;
+        byte[] palette;
+        uint[] bitsPerSample;
         uint[] fontCollection;
-        internal ActivatorInvoker(PluginEventArgs activeUri, bool firstNames) {
-            this.categoryAvailable = activeUri;
+        internal ActivatorInvoker(PluginEventArgs reader, bool firstNames) {
+            this.reader = reader;
             this.activeUri = firstNames;
-            this.lastSyncObject = new Dictionary<DialogResolver, AssemblyQueue>();
-            this.urlAvailable = new List<byte[]>();
+            this.entries = new Dictionary<DialogResolver, AssemblyQueue>();
+            this.stripBuffers = new List<byte[]>();
             this.childContainer = new List<byte[]>();
         }
         internal Dictionary<DialogResolver, AssemblyQueue> BuildSymbol {
             get {
-                return this.lastSyncObject;
+                return this.entries;
             }
         }
         internal List<byte[]> DisablePage {
             get {
-                return this.urlAvailable;
+                return this.stripBuffers;
             }
         }
         internal List<byte[]> Reduce {
@@ -43,18 +43,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         internal byte[] EnablePage {
             get {
-                return this.addressHandle;
+                return this.palette;
             }
             set {
-                this.addressHandle = value;
+                this.palette = value;
             }
         }
         internal uint[] DeleteIcon {
             get {
-                return this.namesAvailable;
+                return this.bitsPerSample;
             }
             set {
-                this.namesAvailable = value;
+                this.bitsPerSample = value;
             }
         }
         internal uint[] OpenDockingPane {
@@ -68,8 +68,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int CopyIcon {
             get {
                 int result = LineTableEditorAttribute.AllocateDockingPane(1290454);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290458))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290462)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290458))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290462)];
                     result = (int)entry.ShowToolbox;
                 }
                 return result;
@@ -78,8 +78,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int InsertActivator {
             get {
                 int result = LineTableEditorAttribute.AllocateDockingPane(1290466);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290470))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290474)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290470))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290474)];
                     result = (int)entry.ShowToolbox;
                 }
                 return result;
@@ -88,8 +88,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal double ShowContext {
             get {
                 double result = LineTableEditorAttribute.BuildAssembly(1290478);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290486))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290490)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290486))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290490)];
                     result = (int)entry.PublishTreeNode;
                 }
                 return result;
@@ -98,8 +98,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal double EnableVector {
             get {
                 double result = LineTableEditorAttribute.BuildAssembly(1290494);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290502))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290506)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290502))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290506)];
                     result = (int)entry.PublishTreeNode;
                 }
                 return result;
@@ -108,8 +108,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int EnableNetwork {
             get {
                 int result = LineTableEditorAttribute.AllocateDockingPane(1290510);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290514))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290518)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290514))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290518)];
                     result = (int)entry.ShowToolbox;
                 }
                 return result;
@@ -118,8 +118,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal int SplitDrive {
             get {
                 int result = LineTableEditorAttribute.AllocateDockingPane(1290522);
-                if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290526))) {
-                    AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290530)];
+                if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290526))) {
+                    AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290530)];
                     result = (int)entry.ShowToolbox;
                 }
                 return result;
@@ -131,23 +131,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void DeleteConfig() {
             this.FreeOutline();
 
-            if (this.userDataSet != null) {
-                for (int strip = LineTableEditorAttribute.AllocateDockingPane(1290722); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1290786)) {
+            if (this.stripOffsets != null) {
+                for (int strip = LineTableEditorAttribute.AllocateDockingPane(1290722); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1290786)) {
 
-                    if (this.parentColor == null || strip >= this.parentColor.Length || !FitsStream(this.categoryAvailable.ShowToolbox, (long)this.userDataSet[strip], (long)this.parentColor[strip])) {
+                    if (this.stripByteCounts == null || strip >= this.stripByteCounts.Length || !FitsStream(this.reader.ShowToolbox, (long)this.stripOffsets[strip], (long)this.stripByteCounts[strip])) {
                         return;
                     }
-                    byte[] stripData = new byte[this.parentColor[strip]];
-                    long position = this.categoryAvailable.ShowToolbox.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290726));
+                    byte[] stripData = new byte[this.stripByteCounts[strip]];
+                    long position = this.reader.ShowToolbox.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290726));
 
-                    int bytesRead = this.categoryAvailable.ShowToolbox.Read(stripData, LineTableEditorAttribute.AllocateDockingPane(1290730), stripData.Length);
+                    int bytesRead = this.reader.ShowToolbox.Read(stripData, LineTableEditorAttribute.AllocateDockingPane(1290730), stripData.Length);
 
                     if ((bytesRead == stripData.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1290734)) {
                         return;
                     }
-                    int swapBytes = !(this.namesAvailable != null && (int)this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1290738)] == LineTableEditorAttribute.AllocateDockingPane(1290742))
+                    int swapBytes = !(this.bitsPerSample != null && (int)this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1290738)] == LineTableEditorAttribute.AllocateDockingPane(1290742))
                         ? LineTableEditorAttribute.AllocateDockingPane(1290746)
-                        : (this.categoryAvailable is ToolboxTree ? 1 : 0);
+                        : (this.reader is ToolboxTree ? 1 : 0);
                     if (swapBytes != 0) {
 
                         int groupCount = stripData.Length / LineTableEditorAttribute.AllocateDockingPane(1290750);
@@ -159,129 +159,129 @@ namespace IXVAVIK.Applications.PDFXplorer
                             stripData[group * LineTableEditorAttribute.AllocateDockingPane(1290774) + LineTableEditorAttribute.AllocateDockingPane(1290778)] = swap;
                         }
                     }
-                    this.urlAvailable.Add(stripData);
+                    this.stripBuffers.Add(stripData);
                 }
             }
         }
 
         internal void ResolveSelection() {
 
-            if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290790))) {
-                AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290794)];
-                if (!FitsStream(this.categoryAvailable.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
+            if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290790))) {
+                AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290794)];
+                if (!FitsStream(this.reader.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
                     return;
                 }
-                this.addressHandle = new byte[entry.AttachToolbar];
+                this.palette = new byte[entry.AttachToolbar];
 
                 int count = entry.AttachToolbar / LineTableEditorAttribute.AllocateDockingPane(1290798);
-                long position = this.categoryAvailable.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290802));
+                long position = this.reader.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290802));
                 byte[] valueBytes = new byte[LineTableEditorAttribute.AllocateDockingPane(1290806)];
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1290810); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1290858)) {
-                    int bytesRead = this.categoryAvailable.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290814), valueBytes.Length);
+                    int bytesRead = this.reader.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290814), valueBytes.Length);
 
                     int value = LineTableEditorAttribute.AllocateDockingPane(1290818) * valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290822)] + valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290826)];
-                    this.addressHandle[LineTableEditorAttribute.AllocateDockingPane(1290830) * index] = value > LineTableEditorAttribute.AllocateDockingPane(1290834) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290838) * value / LineTableEditorAttribute.BuildAssembly(1290842) + LineTableEditorAttribute.BuildAssembly(1290850)) : (byte)value;
+                    this.palette[LineTableEditorAttribute.AllocateDockingPane(1290830) * index] = value > LineTableEditorAttribute.AllocateDockingPane(1290834) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290838) * value / LineTableEditorAttribute.BuildAssembly(1290842) + LineTableEditorAttribute.BuildAssembly(1290850)) : (byte)value;
                 }
 
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1290862); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1290914)) {
-                    int bytesRead = this.categoryAvailable.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290866), valueBytes.Length);
+                    int bytesRead = this.reader.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290866), valueBytes.Length);
 
                     int value = LineTableEditorAttribute.AllocateDockingPane(1290870) * valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290874)] + valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290878)];
-                    this.addressHandle[LineTableEditorAttribute.AllocateDockingPane(1290882) * index + LineTableEditorAttribute.AllocateDockingPane(1290886)] = value > LineTableEditorAttribute.AllocateDockingPane(1290890) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290894) * value / LineTableEditorAttribute.BuildAssembly(1290898) + LineTableEditorAttribute.BuildAssembly(1290906)) : (byte)value;
+                    this.palette[LineTableEditorAttribute.AllocateDockingPane(1290882) * index + LineTableEditorAttribute.AllocateDockingPane(1290886)] = value > LineTableEditorAttribute.AllocateDockingPane(1290890) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290894) * value / LineTableEditorAttribute.BuildAssembly(1290898) + LineTableEditorAttribute.BuildAssembly(1290906)) : (byte)value;
                 }
                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1290918); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1290970)) {
-                    this.categoryAvailable.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290922), valueBytes.Length);
+                    this.reader.ShowToolbox.Read(valueBytes, LineTableEditorAttribute.AllocateDockingPane(1290922), valueBytes.Length);
 
                     int value = LineTableEditorAttribute.AllocateDockingPane(1290926) * valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290930)] + valueBytes[LineTableEditorAttribute.AllocateDockingPane(1290934)];
-                    this.addressHandle[LineTableEditorAttribute.AllocateDockingPane(1290938) * index + LineTableEditorAttribute.AllocateDockingPane(1290942)] = value > LineTableEditorAttribute.AllocateDockingPane(1290946) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290950) * value / LineTableEditorAttribute.BuildAssembly(1290954) + LineTableEditorAttribute.BuildAssembly(1290962)) : (byte)value;
+                    this.palette[LineTableEditorAttribute.AllocateDockingPane(1290938) * index + LineTableEditorAttribute.AllocateDockingPane(1290942)] = value > LineTableEditorAttribute.AllocateDockingPane(1290946) ? (byte)(LineTableEditorAttribute.AllocateDockingPane(1290950) * value / LineTableEditorAttribute.BuildAssembly(1290954) + LineTableEditorAttribute.BuildAssembly(1290962)) : (byte)value;
                 }
             }
         }
         internal void ExtractActivator() {
-            if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290974))) {
-                AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290978)];
+            if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290974))) {
+                AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1290978)];
                 if (entry.AttachToolbar == LineTableEditorAttribute.AllocateDockingPane(1290982)) {
-                    this.namesAvailable = new uint[LineTableEditorAttribute.AllocateDockingPane(1290986)];
-                    this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1290990)] = entry.ShowToolbox;
+                    this.bitsPerSample = new uint[LineTableEditorAttribute.AllocateDockingPane(1290986)];
+                    this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1290990)] = entry.ShowToolbox;
                 } else {
-                    if (!FitsStream(this.categoryAvailable.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
+                    if (!FitsStream(this.reader.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
                         return;
                     }
-                    long position = this.categoryAvailable.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290994));
-                    this.namesAvailable = new uint[entry.AttachToolbar];
+                    long position = this.reader.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1290994));
+                    this.bitsPerSample = new uint[entry.AttachToolbar];
                     for (int index = LineTableEditorAttribute.AllocateDockingPane(1290998); index < entry.AttachToolbar; index += LineTableEditorAttribute.AllocateDockingPane(1291006)) {
                         if ((int)entry.AllocateSymbol == LineTableEditorAttribute.AllocateDockingPane(1291002)) {
-                            this.namesAvailable[index] = this.categoryAvailable.DisconnectFile();
+                            this.bitsPerSample[index] = this.reader.DisconnectFile();
                         } else {
-                            this.namesAvailable[index] = this.categoryAvailable.BuildAssembly();
+                            this.bitsPerSample[index] = this.reader.BuildAssembly();
                         }
                     }
                 }
             }
         }
         internal void CloseXmlFile() {
-            if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291010))) {
-                AssemblyQueue entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291014)];
+            if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291010))) {
+                AssemblyQueue entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291014)];
                 if (entry.AttachToolbar == LineTableEditorAttribute.AllocateDockingPane(1291018)) {
                     this.fontCollection = new uint[LineTableEditorAttribute.AllocateDockingPane(1291022)];
                     this.fontCollection[LineTableEditorAttribute.AllocateDockingPane(1291026)] = entry.ShowToolbox;
                 } else {
-                    if (!FitsStream(this.categoryAvailable.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
+                    if (!FitsStream(this.reader.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
                         return;
                     }
-                    long position = this.categoryAvailable.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291030));
+                    long position = this.reader.ShowToolbox.Seek((long)entry.ShowToolbox, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291030));
                     this.fontCollection = new uint[entry.AttachToolbar];
                     for (int index = LineTableEditorAttribute.AllocateDockingPane(1291034); index < entry.AttachToolbar; index += LineTableEditorAttribute.AllocateDockingPane(1291042)) {
                         if ((int)entry.AllocateSymbol == LineTableEditorAttribute.AllocateDockingPane(1291038)) {
-                            this.fontCollection[index] = this.categoryAvailable.DisconnectFile();
+                            this.fontCollection[index] = this.reader.DisconnectFile();
                         } else {
-                            this.fontCollection[index] = this.categoryAvailable.BuildAssembly();
+                            this.fontCollection[index] = this.reader.BuildAssembly();
                         }
                     }
                 }
             }
         }
         /// <summary>
-        /// Reads the strip offsets (tag 273) into userDataSet and the strip byte counts (tag 279)
-        /// into parentColor, each as the two readers above read their arrays.
+        /// Reads the strip offsets (tag 273) into stripOffsets and the strip byte counts (tag 279)
+        /// into stripByteCounts, each as the two readers above read their arrays.
         /// </summary>
         void FreeOutline() {
             DialogResolver[] tags = new DialogResolver[] { DialogResolver.activeFilter, DialogResolver.containerCollection };
             uint[][] values = new uint[tags.Length][];
             for (int t = 0; t < tags.Length; t++) {
                 AssemblyQueue entry;
-                if (!this.lastSyncObject.TryGetValue(tags[t], out entry)) {
+                if (!this.entries.TryGetValue(tags[t], out entry)) {
                     continue;
                 }
                 if (entry.AttachToolbar == 1) {
                     values[t] = new uint[] { entry.ShowToolbox };
                     continue;
                 }
-                if (!FitsStream(this.categoryAvailable.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
+                if (!FitsStream(this.reader.ShowToolbox, (long)entry.ShowToolbox, (long)entry.AttachToolbar)) {
                     continue;
                 }
-                this.categoryAvailable.ShowToolbox.Seek((long)entry.ShowToolbox, SeekOrigin.Begin);
+                this.reader.ShowToolbox.Seek((long)entry.ShowToolbox, SeekOrigin.Begin);
                 values[t] = new uint[entry.AttachToolbar];
                 for (int index = 0; index < entry.AttachToolbar; index++) {
-                    values[t][index] = entry.AllocateSymbol == VectorHelper.firstNames ? this.categoryAvailable.DisconnectFile() : this.categoryAvailable.BuildAssembly();
+                    values[t][index] = entry.AllocateSymbol == VectorHelper.firstNames ? this.reader.DisconnectFile() : this.reader.BuildAssembly();
                 }
             }
-            this.userDataSet = values[0];
-            this.parentColor = values[1];
+            this.stripOffsets = values[0];
+            this.stripByteCounts = values[1];
         }
         /// <summary>
         /// Builds the image dictionary for this section: subtype, width, height and bits per
         /// component, with the data filter that OrderEditor writes. Fax-coded sections are one bit
         /// deep; the colour space is set by the caller.
         /// </summary>
-        PcitureLayout TestRegistry(DatabaseSite activeUri, int firstNames, WindowScope sessionToken, bool outputAvailable) {
+        PcitureLayout TestRegistry(DatabaseSite compression, int predictor, WindowScope photometric, bool outputAvailable) {
             PcitureLayout layout = new PcitureLayout();
             layout[DomainList.cancelMap] = DomainList.rootSyncObject;
             layout[DomainList.nameHandle] = new ContextHelper((double)this.CopyIcon);
             layout[DomainList.addressID] = new ContextHelper((double)this.InsertActivator);
             int bits = 1;
-            if (activeUri != DatabaseSite.firstNames && activeUri != DatabaseSite.sessionToken && activeUri != DatabaseSite.outputAvailable && this.namesAvailable != null && this.namesAvailable.Length > 0) {
-                bits = (int)this.namesAvailable[0];
+            if (compression != DatabaseSite.firstNames && compression != DatabaseSite.sessionToken && compression != DatabaseSite.outputAvailable && this.bitsPerSample != null && this.bitsPerSample.Length > 0) {
+                bits = (int)this.bitsPerSample[0];
             }
             layout[DomainList.nodeEnabled] = new ContextHelper((double)bits);
             layout[DomainList.parentKeywords] = DomainList.nextWrapper;
@@ -290,26 +290,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal PcitureLayout FreeSolution(bool activeUri) {
             AssemblyQueue entry = null;
 
-            this.sessionToken = (WindowScope)LineTableEditorAttribute.AllocateDockingPane(1291046);
+            this.photometric = (WindowScope)LineTableEditorAttribute.AllocateDockingPane(1291046);
 
-            if ((this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291050)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1291054)) {
+            if ((this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291050)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1291054)) {
                 throw new LineSerializer(ToolboxStream.ListImage(390324));
             }
-            entry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291058)];
-            this.sessionToken = (WindowScope)entry.ShowToolbox;
-            this.firstNames = (DatabaseSite)LineTableEditorAttribute.AllocateDockingPane(1291062);
-            if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291066))) {
-                AssemblyQueue compressionEntry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291070)];
-                this.firstNames = (DatabaseSite)compressionEntry.ShowToolbox;
+            entry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291058)];
+            this.photometric = (WindowScope)entry.ShowToolbox;
+            this.compression = (DatabaseSite)LineTableEditorAttribute.AllocateDockingPane(1291062);
+            if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291066))) {
+                AssemblyQueue compressionEntry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291070)];
+                this.compression = (DatabaseSite)compressionEntry.ShowToolbox;
             }
-            this.outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1291074);
-            if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291078))) {
-                AssemblyQueue predictorEntry = this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291082)];
-                this.outputAvailable = (int)predictorEntry.ShowToolbox;
+            this.predictorMode = LineTableEditorAttribute.AllocateDockingPane(1291074);
+            if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291078))) {
+                AssemblyQueue predictorEntry = this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1291082)];
+                this.predictorMode = (int)predictorEntry.ShowToolbox;
             }
-            PcitureLayout layout = TestRegistry(this.firstNames, this.outputAvailable, this.sessionToken, activeUri);
+            PcitureLayout layout = TestRegistry(this.compression, this.predictorMode, this.photometric, activeUri);
 
-            switch (this.sessionToken) {
+            switch (this.photometric) {
                 case WindowScope.activeUri:
                 case WindowScope.firstNames:
                     layout[DomainList.variableList] = DomainList.lastReason;
@@ -318,15 +318,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     layout[DomainList.variableList] = DomainList.rootUrl;
                     break;
                 case WindowScope.outputAvailable:
-                    if (this.addressHandle != null) {
+                    if (this.palette != null) {
                         PcitureLayout paletteLayout = new PcitureLayout();
                         paletteLayout[DomainList.parentKeywords] = DomainList.nextWrapper;
-                        paletteLayout.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(this.addressHandle));
+                        paletteLayout.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(this.palette));
 
                         ProjectCollection indexed = new ProjectCollection();
                         indexed.ConnectFunction(DomainList.syncObjectInstance);
                         indexed.ConnectFunction(DomainList.rootUrl);
-                        indexed.ConnectFunction(new ContextHelper((double)(this.addressHandle.Length / LineTableEditorAttribute.AllocateDockingPane(1291086) - LineTableEditorAttribute.AllocateDockingPane(1291090))));
+                        indexed.ConnectFunction(new ContextHelper((double)(this.palette.Length / LineTableEditorAttribute.AllocateDockingPane(1291086) - LineTableEditorAttribute.AllocateDockingPane(1291090))));
                         indexed.ConnectFunction(paletteLayout);
                         layout[DomainList.variableList] = indexed;
                     } else {
@@ -339,7 +339,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             return layout;
         }
-        OptionsSet ReduceVector(System.IO.Stream activeUri, WindowScope firstNames, Stream sessionToken, out bool outputAvailable) {
+        OptionsSet ReduceVector(System.IO.Stream input, WindowScope photometric, Stream alphaOutput, out bool outputAvailable) {
 
             OptionsSet result = new OptionsSet();
             int sourceSize = LineTableEditorAttribute.AllocateDockingPane(1291414);
@@ -351,11 +351,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             int rows = this.CopyIcon;
             outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1291434) != 0;
 
-            if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(1291438)) {
-                if (this.namesAvailable.Length == LineTableEditorAttribute.AllocateDockingPane(1291442)) {
-                    sourceStride = (int)(this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291446)] + this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291450)] + this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291454)] + this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291458)]) / LineTableEditorAttribute.AllocateDockingPane(1291462);
-                    colorStride = (int)(this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291466)] + this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291470)] + this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291474)]) / LineTableEditorAttribute.AllocateDockingPane(1291478);
-                    alphaStride = (int)this.namesAvailable[LineTableEditorAttribute.AllocateDockingPane(1291482)] / LineTableEditorAttribute.AllocateDockingPane(1291486);
+            if ((int)photometric == LineTableEditorAttribute.AllocateDockingPane(1291438)) {
+                if (this.bitsPerSample.Length == LineTableEditorAttribute.AllocateDockingPane(1291442)) {
+                    sourceStride = (int)(this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291446)] + this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291450)] + this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291454)] + this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291458)]) / LineTableEditorAttribute.AllocateDockingPane(1291462);
+                    colorStride = (int)(this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291466)] + this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291470)] + this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291474)]) / LineTableEditorAttribute.AllocateDockingPane(1291478);
+                    alphaStride = (int)this.bitsPerSample[LineTableEditorAttribute.AllocateDockingPane(1291482)] / LineTableEditorAttribute.AllocateDockingPane(1291486);
                 } else {
                     sourceStride = LineTableEditorAttribute.AllocateDockingPane(1291490);
                     colorStride = LineTableEditorAttribute.AllocateDockingPane(1291494);
@@ -367,14 +367,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte[] source = new byte[sourceSize];
             byte[] target = new byte[targetSize];
 
-            while (activeUri.Read(source, LineTableEditorAttribute.AllocateDockingPane(1291542), source.Length) > LineTableEditorAttribute.AllocateDockingPane(1291546)) {
+            while (input.Read(source, LineTableEditorAttribute.AllocateDockingPane(1291542), source.Length) > LineTableEditorAttribute.AllocateDockingPane(1291546)) {
 
                 for (int row = LineTableEditorAttribute.AllocateDockingPane(1291502); row < rows; row += LineTableEditorAttribute.AllocateDockingPane(1291506)) {
                     System.Array.Copy(source, sourceStride * row, target, colorStride * row, colorStride);
                 }
-                if (sessionToken != null) {
+                if (alphaOutput != null) {
                     for (int row = LineTableEditorAttribute.AllocateDockingPane(1291510); row < rows; row += LineTableEditorAttribute.AllocateDockingPane(1291534)) {
-                        sessionToken.Write(source, sourceStride * row + colorStride, alphaStride);
+                        alphaOutput.Write(source, sourceStride * row + colorStride, alphaStride);
 
                         for (int alpha = LineTableEditorAttribute.AllocateDockingPane(1291514); alpha < alphaStride; alpha += LineTableEditorAttribute.AllocateDockingPane(1291530)) {
                             if ((source[sourceStride * row + colorStride + alpha] == LineTableEditorAttribute.AllocateDockingPane(1291518) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1291522)) {
@@ -388,11 +388,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
 
         }
-        void OrderEditor(System.IO.Stream activeUri, BuilderFactory firstNames, long sessionToken) {
+        void OrderEditor(System.IO.Stream input, BuilderFactory saveContext, long objectNumber) {
 
             this.FreeOutline();
 
-            if (this.userDataSet == null) {
+            if (this.stripOffsets == null) {
                 return;
             }
             byte[] readBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1291550)];
@@ -405,15 +405,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             int pixelCount = LineTableEditorAttribute.AllocateDockingPane(1291570);
             int bytesRead = LineTableEditorAttribute.AllocateDockingPane(1291574);
 
-            switch ((int)this.firstNames - LineTableEditorAttribute.AllocateDockingPane(1291578)) {
+            switch ((int)this.compression - LineTableEditorAttribute.AllocateDockingPane(1291578)) {
                 case 0: {
-                    firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1291586));
+                    saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1291586));
 
-                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291590); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1291666)) {
+                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291590); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1291666)) {
 
-                        activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291594));
+                        input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291594));
 
-                        AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                        AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                         bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291598), readBuffer.Length);
 
                         while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1291662)) {
@@ -434,11 +434,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291634);
                                 encoder.OrderStream(pixelBuffer, LineTableEditorAttribute.AllocateDockingPane(1291638), pixelCount);
 
-                                firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291642), (int)outputStream.Position, firstNames.AttachToolbar);
+                                saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291642), (int)outputStream.Position, saveContext.AttachToolbar);
                             } else {
                                 outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291646);
                                 encoder.OrderStream(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291650), bytesRead);
-                                firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291654), (int)outputStream.Position, firstNames.AttachToolbar);
+                                saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291654), (int)outputStream.Position, saveContext.AttachToolbar);
                             }
                             bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291658), readBuffer.Length);
                         }
@@ -446,8 +446,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291670);
                     encoder.BuildSymbol();
                     encoder.DisablePage();
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291674), (int)outputStream.Position, firstNames.AttachToolbar);
-                    firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291674), (int)outputStream.Position, saveContext.AttachToolbar);
+                    saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
 
                     return;
                 }
@@ -460,9 +460,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     int slot = LineTableEditorAttribute.AllocateDockingPane(1291890);
                     int period = LineTableEditorAttribute.AllocateDockingPane(1291894);
 
-                    if ((int)this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1291898)) {
+                    if ((int)this.photometric == LineTableEditorAttribute.AllocateDockingPane(1291898)) {
                         period = LineTableEditorAttribute.AllocateDockingPane(1291906);
-                    } else if ((int)this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1291902)) {
+                    } else if ((int)this.photometric == LineTableEditorAttribute.AllocateDockingPane(1291902)) {
                         period = LineTableEditorAttribute.AllocateDockingPane(1291910);
                     }
 
@@ -471,17 +471,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     int rows = this.CopyIcon;
 
-                    firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1291918));
-                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291922); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292098)) {
+                    saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1291918));
+                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291922); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292098)) {
                         predictor[LineTableEditorAttribute.AllocateDockingPane(1291926)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1291930)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1291934)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1291938)] = LineTableEditorAttribute.AllocateDockingPane(1291942);
                         counter = LineTableEditorAttribute.AllocateDockingPane(1291946);
                         slot = LineTableEditorAttribute.AllocateDockingPane(1291950);
 
                         decoder.AttachToolbar(null, LineTableEditorAttribute.AllocateDockingPane(1291954) != 0);
                         decoder.FormatTreeNode();
-                        activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291958));
+                        input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291958));
 
-                        AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                        AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                         bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291962), readBuffer.Length);
                         while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1292094)) {
                             inputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291966);
@@ -491,7 +491,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                             byte[] decodedBytes = decoded.ReplaceOptions;
                             long decodedLength = decoded.Position;
-                            if (this.outputAvailable == LineTableEditorAttribute.AllocateDockingPane(1291974)) {
+                            if (this.predictorMode == LineTableEditorAttribute.AllocateDockingPane(1291974)) {
                                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1291978); index < decodedLength; index += LineTableEditorAttribute.AllocateDockingPane(1292022)) {
 
                                     slot = index % period;
@@ -527,12 +527,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 }
                                 outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292066);
                                 encoder.OrderStream(pixelBuffer, LineTableEditorAttribute.AllocateDockingPane(1292070), pixelCount);
-                                firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292074), (int)outputStream.Position, firstNames.AttachToolbar);
+                                saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292074), (int)outputStream.Position, saveContext.AttachToolbar);
                             } else {
                                 outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292078);
 
                                 encoder.OrderStream(decodedBytes, LineTableEditorAttribute.AllocateDockingPane(1292082), (int)decodedLength);
-                                firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292086), (int)outputStream.Position, firstNames.AttachToolbar);
+                                saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292086), (int)outputStream.Position, saveContext.AttachToolbar);
                             }
                             bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292090), readBuffer.Length);
                         }
@@ -541,8 +541,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     encoder.BuildSymbol();
                     encoder.DisablePage();
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292106), (int)outputStream.Position, firstNames.AttachToolbar);
-                    firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292106), (int)outputStream.Position, saveContext.AttachToolbar);
+                    saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
 
                     return;
                 }
@@ -551,11 +551,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 3: {
                     PaneScope parameters = new PaneScope();
                     parameters[DomainList.propStore] = new ContextHelper((double)(this.CopyIcon));
-                    int resolution = (int)this.firstNames == LineTableEditorAttribute.AllocateDockingPane(1292110)
+                    int resolution = (int)this.compression == LineTableEditorAttribute.AllocateDockingPane(1292110)
                         ? LineTableEditorAttribute.AllocateDockingPane(1292126)
-                        : ((int)this.firstNames == LineTableEditorAttribute.AllocateDockingPane(1292114) ? LineTableEditorAttribute.AllocateDockingPane(1292122) : LineTableEditorAttribute.AllocateDockingPane(1292118));
+                        : ((int)this.compression == LineTableEditorAttribute.AllocateDockingPane(1292114) ? LineTableEditorAttribute.AllocateDockingPane(1292122) : LineTableEditorAttribute.AllocateDockingPane(1292118));
                     parameters[DomainList.lastWindow] = new ContextHelper((double)resolution);
-                    if ((int)this.sessionToken == LineTableEditorAttribute.AllocateDockingPane(1292130)) {
+                    if ((int)this.photometric == LineTableEditorAttribute.AllocateDockingPane(1292130)) {
                         parameters[DomainList.messageCache] = new FormOptions(LineTableEditorAttribute.AllocateDockingPane(1292134) != 0);
                     } else {
                         parameters[DomainList.messageCache] = new FormOptions(LineTableEditorAttribute.AllocateDockingPane(1292138) != 0);
@@ -563,32 +563,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     int rowsPerStrip = LineTableEditorAttribute.AllocateDockingPane(1292142);
                     int fillOrder = LineTableEditorAttribute.AllocateDockingPane(1292146);
-                    if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292150))) {
-                        rowsPerStrip = (int)this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292154)].ShowToolbox;
+                    if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292150))) {
+                        rowsPerStrip = (int)this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292154)].ShowToolbox;
                     }
-                    if (this.lastSyncObject.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292158))) {
-                        fillOrder = (int)this.lastSyncObject[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292162)].ShowToolbox;
+                    if (this.entries.ContainsKey((DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292158))) {
+                        fillOrder = (int)this.entries[(DialogResolver)LineTableEditorAttribute.AllocateDockingPane(1292162)].ShowToolbox;
                     }
 
                     OptionsSet output = new OptionsSet();
-                    int useStripEncoder = (int)this.firstNames == LineTableEditorAttribute.AllocateDockingPane(1292166)
+                    int useStripEncoder = (int)this.compression == LineTableEditorAttribute.AllocateDockingPane(1292166)
                         ? LineTableEditorAttribute.AllocateDockingPane(1292174)
-                        : ((int)this.firstNames == LineTableEditorAttribute.AllocateDockingPane(1292170) ? 1 : 0);
+                        : ((int)this.compression == LineTableEditorAttribute.AllocateDockingPane(1292170) ? 1 : 0);
                     if (useStripEncoder != 0) {
                         List<byte[]> strips = new List<byte[]>();
 
                         int remainingRows = this.InsertActivator;
                         int stripRows = this.InsertActivator;
 
-                        for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292178); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292194)) {
+                        for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292178); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292194)) {
 
-                            activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292182));
+                            input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292182));
 
-                            if (this.parentColor == null || strip >= this.parentColor.Length || !FitsStream(activeUri, (long)this.userDataSet[strip], (long)this.parentColor[strip])) {
+                            if (this.stripByteCounts == null || strip >= this.stripByteCounts.Length || !FitsStream(input, (long)this.stripOffsets[strip], (long)this.stripByteCounts[strip])) {
                                 return;
                             }
-                            byte[] stripData = new byte[(int)this.parentColor[strip]];
-                            activeUri.Read(stripData, LineTableEditorAttribute.AllocateDockingPane(1292186), stripData.Length);
+                            byte[] stripData = new byte[(int)this.stripByteCounts[strip]];
+                            input.Read(stripData, LineTableEditorAttribute.AllocateDockingPane(1292186), stripData.Length);
 
                             strips.Clear();
                             strips.Add(stripData);
@@ -597,7 +597,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 stripRows = Math.Min(remainingRows, rowsPerStrip);
                             }
 
-                            AspectContext stripEncoder = new AspectContext(this.firstNames, this.CopyIcon, stripRows, rowsPerStrip, strips, fillOrder);
+                            AspectContext stripEncoder = new AspectContext(this.compression, this.CopyIcon, stripRows, rowsPerStrip, strips, fillOrder);
 
                             OptionsSet encoded = stripEncoder.ListPciture();
                             encoded.WriteTo(output);
@@ -611,11 +611,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                         FunctionLayout filter = new FunctionLayout(parameters);
 
-                        for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292202); strip < this.urlAvailable.Count; strip += LineTableEditorAttribute.AllocateDockingPane(1292210)) {
+                        for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292202); strip < this.stripBuffers.Count; strip += LineTableEditorAttribute.AllocateDockingPane(1292210)) {
 
-                            activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292206));
+                            input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292206));
 
-                            AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                            AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
 
                             OptionsSet encoded = new OptionsSet();
 
@@ -633,8 +633,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     output = (OptionsSet)converter.FreeOutline();
 
-                    output = (OptionsSet)firstNames.CloseReference.CloseXmlFile(output, (int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1292222));
-                    output.WriteTo(firstNames.AttachToolbar);
+                    output = (OptionsSet)saveContext.CloseReference.CloseXmlFile(output, (int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1292222));
+                    output.WriteTo(saveContext.AttachToolbar);
 
                     return;
                 }
@@ -644,7 +644,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 7:
                     break;
                 default:
-                    if ((int)this.firstNames != LineTableEditorAttribute.AllocateDockingPane(1291582)) {
+                    if ((int)this.compression != LineTableEditorAttribute.AllocateDockingPane(1291582)) {
                         return;
                     }
                     break;
@@ -655,12 +655,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             ResourceResolver inflated = new ResourceResolver(LineTableEditorAttribute.AllocateDockingPane(1291682));
             ComponentConverter inflater = new ComponentConverter(inflated, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1291686), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1291690));
 
-            firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1291694));
-            for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291698); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1291862)) {
+            saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1291694));
+            for (int strip = LineTableEditorAttribute.AllocateDockingPane(1291698); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1291862)) {
 
-                activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291702));
+                input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1291702));
 
-                AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                 bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291706), readBuffer.Length);
 
                 while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1291786)) {
@@ -686,11 +686,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                         outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291758);
                         encoder.OrderStream(pixelBuffer, LineTableEditorAttribute.AllocateDockingPane(1291762), pixelCount);
-                        firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291766), (int)outputStream.Position, firstNames.AttachToolbar);
+                        saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291766), (int)outputStream.Position, saveContext.AttachToolbar);
                     } else {
                         outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291770);
                         encoder.OrderStream(inflatedBytes, LineTableEditorAttribute.AllocateDockingPane(1291774), (int)inflatedLength);
-                        firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291778), (int)outputStream.Position, firstNames.AttachToolbar);
+                        saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291778), (int)outputStream.Position, saveContext.AttachToolbar);
                     }
                     bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1291782), readBuffer.Length);
                 }
@@ -716,28 +716,28 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                         outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291838);
                         encoder.OrderStream(pixelBuffer, LineTableEditorAttribute.AllocateDockingPane(1291842), pixelCount);
-                        firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291846), (int)outputStream.Position, firstNames.AttachToolbar);
+                        saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291846), (int)outputStream.Position, saveContext.AttachToolbar);
                     } else {
                         outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291850);
                         encoder.OrderStream(inflatedBytes, LineTableEditorAttribute.AllocateDockingPane(1291854), (int)inflatedLength);
-                        firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291858), (int)outputStream.Position, firstNames.AttachToolbar);
+                        saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291858), (int)outputStream.Position, saveContext.AttachToolbar);
                     }
                 }
             }
             outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1291866);
             encoder.BuildSymbol();
             encoder.DisablePage();
-            firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291870), (int)outputStream.Position, firstNames.AttachToolbar);
-            firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+            saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1291870), (int)outputStream.Position, saveContext.AttachToolbar);
+            saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
         }
-        void EnableActivity(System.IO.Stream activeUri, BuilderFactory firstNames, long sessionToken) {
+        void EnableActivity(System.IO.Stream input, BuilderFactory saveContext, long objectNumber) {
 
-            if (this.userDataSet == null)
+            if (this.stripOffsets == null)
             {
                 this.FreeOutline();
             }
 
-            if (this.userDataSet == null) {
+            if (this.stripOffsets == null) {
                 return;
             }
             byte[] readBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1292226)];
@@ -753,14 +753,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             int bytesRead = LineTableEditorAttribute.AllocateDockingPane(1292250);
 
-            switch ((int)this.firstNames - LineTableEditorAttribute.AllocateDockingPane(1292254)) {
+            switch ((int)this.compression - LineTableEditorAttribute.AllocateDockingPane(1292254)) {
                 case 0: {
-                    firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1292262));
-                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292266); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292318)) {
+                    saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1292262));
+                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292266); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292318)) {
 
-                        activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292270));
+                        input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292270));
 
-                        AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                        AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                         bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292274), readBuffer.Length);
 
                         while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1292314)) {
@@ -773,7 +773,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292298);
 
                             encoder.OrderStream(channelBuffer, LineTableEditorAttribute.AllocateDockingPane(1292302), channelCount);
-                            firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292306), (int)outputStream.Position, firstNames.AttachToolbar);
+                            saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292306), (int)outputStream.Position, saveContext.AttachToolbar);
                             bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292310), readBuffer.Length);
                         }
                     }
@@ -781,8 +781,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     encoder.BuildSymbol();
                     encoder.DisablePage();
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292326), (int)outputStream.Position, firstNames.AttachToolbar);
-                    firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292326), (int)outputStream.Position, saveContext.AttachToolbar);
+                    saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
 
                     return;
                 }
@@ -801,8 +801,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     int rows = this.CopyIcon;
 
-                    firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1292498));
-                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292502); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292650)) {
+                    saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1292498));
+                    for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292502); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292650)) {
 
                         predictor[LineTableEditorAttribute.AllocateDockingPane(1292506)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1292510)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1292514)] = predictor[LineTableEditorAttribute.AllocateDockingPane(1292518)] = LineTableEditorAttribute.AllocateDockingPane(1292522);
 
@@ -811,9 +811,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                         decoder.AttachToolbar(null, LineTableEditorAttribute.AllocateDockingPane(1292534) != 0);
                         decoder.FormatTreeNode();
-                        activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292538));
+                        input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292538));
 
-                        AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                        AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                         bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292542), readBuffer.Length);
                         while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1292646)) {
                             inputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292546);
@@ -822,7 +822,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                             byte[] decodedBytes = decoded.ReplaceOptions;
                             long decodedLength = decoded.Position;
-                            if (this.outputAvailable == LineTableEditorAttribute.AllocateDockingPane(1292554)) {
+                            if (this.predictorMode == LineTableEditorAttribute.AllocateDockingPane(1292554)) {
                                 for (int index = LineTableEditorAttribute.AllocateDockingPane(1292558); index < decodedLength; index += LineTableEditorAttribute.AllocateDockingPane(1292602)) {
 
                                     slot = index % period;
@@ -852,7 +852,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292630);
 
                             encoder.OrderStream(channelBuffer, LineTableEditorAttribute.AllocateDockingPane(1292634), channelCount);
-                            firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292638), (int)outputStream.Position, firstNames.AttachToolbar);
+                            saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292638), (int)outputStream.Position, saveContext.AttachToolbar);
                             bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292642), readBuffer.Length);
                         }
                     }
@@ -860,8 +860,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                     encoder.BuildSymbol();
                     encoder.DisablePage();
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292658), (int)outputStream.Position, firstNames.AttachToolbar);
-                    firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292658), (int)outputStream.Position, saveContext.AttachToolbar);
+                    saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
 
                     return;
                 }
@@ -874,7 +874,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 7:
                     break;
                 default:
-                    if ((int)this.firstNames != LineTableEditorAttribute.AllocateDockingPane(1292258)) {
+                    if ((int)this.compression != LineTableEditorAttribute.AllocateDockingPane(1292258)) {
                         return;
                     }
                     break;
@@ -885,12 +885,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             ResourceResolver inflated = new ResourceResolver(LineTableEditorAttribute.AllocateDockingPane(1292334));
             ComponentConverter inflater = new ComponentConverter(inflated, (ActivatorStream)LineTableEditorAttribute.AllocateDockingPane(1292338), (OptionsLoader)LineTableEditorAttribute.AllocateDockingPane(1292342));
 
-            firstNames.CloseReference.TestRegistry((int)sessionToken, LineTableEditorAttribute.AllocateDockingPane(1292346));
-            for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292350); strip < this.userDataSet.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292458)) {
+            saveContext.CloseReference.TestRegistry((int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1292346));
+            for (int strip = LineTableEditorAttribute.AllocateDockingPane(1292350); strip < this.stripOffsets.Length; strip += LineTableEditorAttribute.AllocateDockingPane(1292458)) {
 
-                activeUri.Seek((long)this.userDataSet[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292354));
+                input.Seek((long)this.stripOffsets[strip], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1292354));
 
-                AddinSettings stripStream = new AddinSettings(activeUri, this.parentColor[strip]);
+                AddinSettings stripStream = new AddinSettings(input, this.stripByteCounts[strip]);
                 bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292358), readBuffer.Length);
 
                 while (bytesRead > LineTableEditorAttribute.AllocateDockingPane(1292410)) {
@@ -911,7 +911,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292394);
 
                     encoder.OrderStream(channelBuffer, LineTableEditorAttribute.AllocateDockingPane(1292398), channelCount);
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292402), (int)outputStream.Position, firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292402), (int)outputStream.Position, saveContext.AttachToolbar);
                     bytesRead = stripStream.Read(readBuffer, LineTableEditorAttribute.AllocateDockingPane(1292406), readBuffer.Length);
                 }
                 inflated.Position = LineTableEditorAttribute.AllocateDockingPane(1292414);
@@ -931,15 +931,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292446);
 
                     encoder.OrderStream(channelBuffer, LineTableEditorAttribute.AllocateDockingPane(1292450), channelCount);
-                    firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292454), (int)outputStream.Position, firstNames.AttachToolbar);
+                    saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292454), (int)outputStream.Position, saveContext.AttachToolbar);
                 }
             }
             outputStream.Position = LineTableEditorAttribute.AllocateDockingPane(1292462);
 
             encoder.BuildSymbol();
             encoder.DisablePage();
-            firstNames.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292466), (int)outputStream.Position, firstNames.AttachToolbar);
-            firstNames.CloseReference.OrderEditor(firstNames.AttachToolbar);
+            saveContext.CloseReference.ReduceVector(outputBuffer, LineTableEditorAttribute.AllocateDockingPane(1292466), (int)outputStream.Position, saveContext.AttachToolbar);
+            saveContext.CloseReference.OrderEditor(saveContext.AttachToolbar);
         }
     }
 }
