@@ -7,9 +7,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class ActivatorLayout : TemplateConverter
     {
         private AddinTable queryDisposed;
-        public ActivatorLayout(AddinTable activeUri) : base(activeUri)
+        public ActivatorLayout(AddinTable target) : base(target)
         {
-            this.queryDisposed = activeUri;
+            this.queryDisposed = target;
             // The flag comes from a lookup table value compared with zero, so it is set at run
             // time rather than fixed here.
             this.urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80682) != 0;

@@ -7,10 +7,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private AspectService rootPath;
 
-        public ControlOptions(AspectService activeUri)
-          : base(activeUri)
+        public ControlOptions(AspectService target)
+          : base(target)
         {
-            rootPath = activeUri;
+            rootPath = target;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80666) != 0;
             childContainer = LineTableEditorAttribute.AllocateDockingPane(80670) != 0;
         }

@@ -9,9 +9,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class DomainInvoker : TemplateConverter
     {
         private StoreTree uriInstance;
-        public DomainInvoker(StoreTree activeUri) : base(activeUri)
+        public DomainInvoker(StoreTree target) : base(target)
         {
-            this.uriInstance = activeUri;
+            this.uriInstance = target;
             this.urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80714) != 0;
         }
 

@@ -7,9 +7,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class MenuScope : PageQueue
     {
         private TreeNodeList categoryInstance;
-        public MenuScope(TreeNodeList activeUri) : base(activeUri)
+        public MenuScope(TreeNodeList target) : base(target)
         {
-            this.categoryInstance = activeUri;
+            this.categoryInstance = target;
             this.urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80722) != 0;
         }
 

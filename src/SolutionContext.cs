@@ -11,10 +11,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         private GroupSettings generatorMap;
         private ProcessLayout activeFilter;
 
-        public SolutionContext(GroupSettings activeUri)
-          : base(activeUri)
+        public SolutionContext(GroupSettings target)
+          : base(target)
         {
-            generatorMap = activeUri;
+            generatorMap = target;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80494) != 0;
             activeFilter = null;
         }
