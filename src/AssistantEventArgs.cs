@@ -5,27 +5,27 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class AssistantEventArgs
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
         public AssistantEventArgs()
         {
-            activeUri = new PaneScope();
+            dictionary = new PaneScope();
             // Assigns the default through the setter so that the entry is actually stored.
             AllocateDockingPane = PaneSet.CurrentUserID;
         }
 
-        internal AssistantEventArgs(PaneScope activeUri)
+        internal AssistantEventArgs(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         internal PaneScope ListImage
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PaneSet value = PaneSet.ProfileImage;
                 // A missing entry reads as "8577B", so it maps to the first branch rather than to
                 // the fallback.
-                string code = activeUri.RebuildXmlFile("2C7761", "8577B");
+                string code = dictionary.RebuildXmlFile("2C7761", "8577B");
 
                 if (code == "8577B")
                 {
@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The stored name is the prefix followed by the enum member's name, so renaming a
                 // PaneSet member changes what is written.
-                activeUri[DomainList.cancelMap] =
+                dictionary[DomainList.cancelMap] =
                     new StubToken("1411" + value.ToString());
             }
         }

@@ -5,13 +5,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ProjectDictionary : System.Collections.ObjectModel.Collection<ToolbarFactory>
         {
-            PaneScope activeUri;
+            PaneScope dictionary;
 
-            internal ProjectDictionary(PaneScope activeUri)
+            internal ProjectDictionary(PaneScope dictionary)
             {
-                this.activeUri = activeUri;
+                this.dictionary = dictionary;
                 ProjectCollection list =
-                  activeUri.ResolveDeployment("06B826", null);
+                  dictionary.ResolveDeployment("06B826", null);
 
                 if (list != null)
                 {
@@ -36,13 +36,13 @@ namespace IXVAVIK.Applications.PDFXplorer
               int index, ToolbarFactory newItem)
             {
                 ProjectCollection list =
-                  activeUri.ResolveDeployment("06B826", null);
+                  dictionary.ResolveDeployment("06B826", null);
 
                 if (list == null)
                 {
                     list = new ProjectCollection();
                     // The stored list is created on the first insert and saved under this key.
-                    activeUri[DomainList.childNode] = list;
+                    dictionary[DomainList.childNode] = list;
                 }
 
                 // Duplicates are ignored, so no entry appears twice in either list.
@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             protected override void SetItem(int index, ToolbarFactory newItem)
             {
-                ProjectCollection list = activeUri.
+                ProjectCollection list = dictionary.
                   ResolveDeployment("06B826", null);
 
                 if (list == null)
@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     list = new ProjectCollection();
                     // This saves under the same key as the insert path, while the list is
                     // always looked up under the key read in the constructor.
-                    activeUri[DomainList.childNode] = list;
+                    dictionary[DomainList.childNode] = list;
                 }
 
                 int arrayIndex = list.PrintServer(base[index].ListImage);
@@ -78,14 +78,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 base.RemoveItem(index);
                 // Removal and clearing work on the key written by SetItem and InsertItem.
                 ProjectCollection list =
-                  activeUri[DomainList.childNode] as ProjectCollection;
+                  dictionary[DomainList.childNode] as ProjectCollection;
 
                 if (list != null)
                 {
                     list.UnregisterPane(removed.ListImage);
                     if (list.LoadDirectory == 0)
                     {
-                        activeUri[DomainList.childNode] = null;
+                        dictionary[DomainList.childNode] = null;
                     }
                 }
             }
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Clearing removes the stored entry under this key.
                 base.ClearItems();
-                activeUri[DomainList.childNode] = null;
+                dictionary[DomainList.childNode] = null;
             }
         }
 }
