@@ -9,13 +9,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     internal class ConfigConverter : AddinConverter
     {
-        private bool activeUri;
+        private bool selecting;
 
-        private Point firstNames;
+        private Point startPoint;
 
-        private Point sessionToken;
+        private Point endPoint;
 
-        private Rectangle outputAvailable;
+        private Rectangle dirtyArea;
 
         private ToolboxHelper colorCount;
 
@@ -37,21 +37,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private double lastGenerator = LineTableEditorAttribute.BuildAssembly(76909);
 
-        internal ConfigConverter(TreeNodeContext activeUri, ToolboxHelper firstNames, RegistryContext sessionToken) : base(activeUri)
+        internal ConfigConverter(TreeNodeContext view, ToolboxHelper style, RegistryContext sessionToken) : base(view)
         {
-            outputAvailable = default(Rectangle);
+            dirtyArea = default(Rectangle);
             activeKeywords = new List<GraphicsPath>();
-            colorCount = firstNames;
+            colorCount = style;
             instanceHandle = sessionToken;
             nodeLength = "";
         }
 
-        private bool ReplaceMenu(Point activeUri)
+        private bool ReplaceMenu(Point point)
         {
             bool subscribe = false;
             // Hit-testing uses page coordinates because the stored paths are kept untranslated;
             // they are only offset when drawn.
-            Point select = new Point(activeUri.X - activeColor.CheckRegistry, activeUri.Y - activeColor.RebuildXmlFile);
+            Point select = new Point(point.X - activeColor.CheckRegistry, point.Y - activeColor.RebuildXmlFile);
             for (int i = 0; i < activeKeywords.Count; i++)
             {
                 RectangleF cursor = activeKeywords[i].GetBounds();
@@ -88,7 +88,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The tool keeps the mouse only while the press and current points are identical,
                 // meaning no drag has happened yet.
-                authorization = this.firstNames.X == sessionToken.X && this.firstNames.Y == sessionToken.Y;
+                authorization = this.startPoint.X == endPoint.X && this.startPoint.Y == endPoint.Y;
             }
 
             return authorization;
@@ -109,9 +109,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (sessionToken == MouseButtons.Left && activeUri != null)
             {
-                this.activeUri = true;
-                this.firstNames = firstNames;
-                this.sessionToken = firstNames;
+                this.selecting = true;
+                this.startPoint = firstNames;
+                this.endPoint = firstNames;
                 activeColor = activeUri;
                 // Resets all four indices to -1, meaning there is no selection until ToggleStore
                 // finds both ends.
@@ -128,11 +128,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (this.activeUri && generatorEnabled != null)
+            if (this.selecting && generatorEnabled != null)
             {
                 firstNames = ReplaceAssembly(firstNames);
-                this.sessionToken = firstNames;
-                ToggleStore(this.firstNames, this.sessionToken);
+                this.endPoint = firstNames;
+                ToggleStore(this.startPoint, this.endPoint);
                 Rectangle cache = ProcessPackage();
                 Resolve(activeUri, cache, false);
             }
@@ -140,16 +140,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (!this.activeUri)
+            if (!this.selecting)
             {
                 return;
             }
 
-            this.activeUri = false;
+            this.selecting = false;
 
             // A click with no movement clears the selection but leaves the last copied text in
             // place for Ctrl+C.
-            if (this.firstNames.Equals(this.sessionToken))
+            if (this.startPoint.Equals(this.endPoint))
             {
                 firstCancel = uriToken = -1;
                 idDisposed = sessionInstance = -1;
@@ -158,8 +158,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 firstNames = ReplaceAssembly(firstNames);
-                this.sessionToken = firstNames;
-                ToggleStore(this.firstNames, this.sessionToken);
+                this.endPoint = firstNames;
+                ToggleStore(this.startPoint, this.endPoint);
                 FunctionService scheduleData = ProcessStub();
                 nodeLength = RebuildToolbox(scheduleData);
                 // Only Accessibility builds a markup annotation; every other mode raises the
@@ -199,24 +199,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             Resolve(activeUri, port, instanceHandle == RegistryContext.All);
         }
 
-        private void Resolve(ClientStream activeUri, Rectangle firstNames, bool sessionToken)
+        private void Resolve(ClientStream activeUri, Rectangle bounds, bool drawSelection)
         {
             // Grows the dirty area to include the new bounds, so regions left by the previous,
             // larger selection are repainted and no stale drawing remains.
-            if (!outputAvailable.IsEmpty)
+            if (!dirtyArea.IsEmpty)
             {
-                if (!outputAvailable.Contains(firstNames))
+                if (!dirtyArea.Contains(bounds))
                 {
-                    outputAvailable = Rectangle.Union(outputAvailable, firstNames);
+                    dirtyArea = Rectangle.Union(dirtyArea, bounds);
                 }
             }
             else
             {
-                outputAvailable = firstNames;
+                dirtyArea = bounds;
             }
             // A zero-area rectangle would make the Bitmap constructor throw, so nothing is drawn
             // in that case.
-            if (outputAvailable.Width != 0 && outputAvailable.Height != 0)
+            if (dirtyArea.Width != 0 && dirtyArea.Height != 0)
             {
                 int strokeWidth = 0;
                 if (colorCount.BuildAssembly != null)
@@ -225,27 +225,27 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // The offscreen bitmap is padded by strokeWidth on each side so the pen outline is
                 // not clipped at the edges.
-                using (Bitmap strokeBitmap = new Bitmap(outputAvailable.Width + 2 * strokeWidth, outputAvailable.Height + 2 * strokeWidth, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+                using (Bitmap strokeBitmap = new Bitmap(dirtyArea.Width + 2 * strokeWidth, dirtyArea.Height + 2 * strokeWidth, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                 {
                     using (Graphics strokeGraphics = Graphics.FromImage(strokeBitmap))
                     {
                         // Shifts the drawing so that control coordinates land inside the padded
                         // bitmap.
-                        strokeGraphics.TranslateTransform(-outputAvailable.X + strokeWidth, -outputAvailable.Y + strokeWidth);
-                        activeColor.DisableEmulator(strokeGraphics, new Rectangle(outputAvailable.X - strokeWidth, outputAvailable.Y - strokeWidth, outputAvailable.Width + 2 * strokeWidth, outputAvailable.Height + 2 * strokeWidth), false, null);
-                        if (sessionToken)
+                        strokeGraphics.TranslateTransform(-dirtyArea.X + strokeWidth, -dirtyArea.Y + strokeWidth);
+                        activeColor.DisableEmulator(strokeGraphics, new Rectangle(dirtyArea.X - strokeWidth, dirtyArea.Y - strokeWidth, dirtyArea.Width + 2 * strokeWidth, dirtyArea.Height + 2 * strokeWidth), false, null);
+                        if (drawSelection)
                         {
                             RebuildPlugin(strokeGraphics);
                         }
                     }
                     using (Graphics sessionGraphics = uriDisposed.CreateGraphics())
                     {
-                        sessionGraphics.DrawImageUnscaled(strokeBitmap, outputAvailable.X - strokeWidth, outputAvailable.Y - strokeWidth);
+                        sessionGraphics.DrawImageUnscaled(strokeBitmap, dirtyArea.X - strokeWidth, dirtyArea.Y - strokeWidth);
                     }
                 }
                 // Only the latest bounds are kept, so the next update repaints both the old and
                 // the new area.
-                outputAvailable = firstNames;
+                dirtyArea = bounds;
             }
         }
 
@@ -286,12 +286,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             ProcessPackage();
         }
 
-        private void ToggleStore(Point activeUri, Point firstNames)
+        private void ToggleStore(Point start, Point end)
         {
             int toolboxState;
-            int headerContext = AllocateAspect(activeColor, generatorEnabled, activeUri, out toolboxState);
+            int headerContext = AllocateAspect(activeColor, generatorEnabled, start, out toolboxState);
             int handlerName;
-            int visualizationData = AllocateAspect(activeColor, generatorEnabled, firstNames, out handlerName);
+            int visualizationData = AllocateAspect(activeColor, generatorEnabled, end, out handlerName);
             // If either point misses every entry, the previous range is kept, so dragging over
             // blank space does not clear what is already selected.
             if (headerContext >= 0 && visualizationData >= 0)
@@ -393,28 +393,28 @@ namespace IXVAVIK.Applications.PDFXplorer
             return new FunctionService(connector);
         }
 
-        private string RebuildToolbox(FunctionService activeUri)
+        private string RebuildToolbox(FunctionService items)
         {
-            StringBuilder firstNames = new StringBuilder();
-            for (int sessionToken = 0; sessionToken < activeUri.Count; ++sessionToken)
+            StringBuilder builder = new StringBuilder();
+            for (int index = 0; index < items.Count; ++index)
             {
-                if (sessionToken > 0)
+                if (index > 0)
                 {
                     // When both vertical gaps between the end of the previous entry and the start
                     // of this one exceed InsertActivator scaled by lastGenerator, the entries are
                     // treated as being on different lines and one separator is inserted.
-                    if (Math.Abs(activeUri[sessionToken - 1].EnableVector[3].DisconnectFile - activeUri[sessionToken].EnableVector[0].DisconnectFile) > activeUri[sessionToken].InsertActivator * lastGenerator && Math.Abs(activeUri[sessionToken - 1].EnableVector[0].DisconnectFile - activeUri[sessionToken].EnableVector[3].DisconnectFile) > activeUri[sessionToken].InsertActivator * lastGenerator)
+                    if (Math.Abs(items[index - 1].EnableVector[3].DisconnectFile - items[index].EnableVector[0].DisconnectFile) > items[index].InsertActivator * lastGenerator && Math.Abs(items[index - 1].EnableVector[0].DisconnectFile - items[index].EnableVector[3].DisconnectFile) > items[index].InsertActivator * lastGenerator)
                     {
-                        _ = firstNames.Append(ToolboxStream.ListImage(23997));
+                        _ = builder.Append(ToolboxStream.ListImage(23997));
                     }
-                    else if (Math.Abs(activeUri[sessionToken].EnableVector[0].AllocateDockingPane - activeUri[sessionToken - 1].EnableVector[3].AllocateDockingPane) > activeUri[sessionToken].ReduceVector() && (activeUri[sessionToken].EnablePage.Length == 0 || activeUri[sessionToken].EnablePage[0] != LineTableEditorAttribute.AllocateDockingPane(76653)))
+                    else if (Math.Abs(items[index].EnableVector[0].AllocateDockingPane - items[index - 1].EnableVector[3].AllocateDockingPane) > items[index].ReduceVector() && (items[index].EnablePage.Length == 0 || items[index].EnablePage[0] != LineTableEditorAttribute.AllocateDockingPane(76653)))
                     {
-                        _ = firstNames.Append(ToolboxStream.ListImage(1317));
+                        _ = builder.Append(ToolboxStream.ListImage(1317));
                     }
                 }
-                _ = firstNames.Append(activeUri[sessionToken].EnablePage);
+                _ = builder.Append(items[index].EnablePage);
             }
-            return firstNames.ToString();
+            return builder.ToString();
         }
 
         /// <summary>
@@ -457,24 +457,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Returns the index of the first entry whose polygon contains the point, or -1 if none
-        /// does. outputAvailable gets the index of the item within that entry, or stays -1 if the
+        /// does. itemIndex gets the index of the item within that entry, or stays -1 if the
         /// point is in the entry but not in any of its items.
         /// </summary>
-        internal static int AllocateAspect(ClientStream activeUri, FunctionService firstNames, Point sessionToken, out int outputAvailable)
+        internal static int AllocateAspect(ClientStream page, FunctionService items, Point point, out int itemIndex)
         {
-            outputAvailable = -1;
+            itemIndex = -1;
             int lexicon = -1;
-            XmlFileLoader configPath = activeUri.RemoveBookmark(sessionToken.X, sessionToken.Y);
-            for (int dispatch = 0; dispatch < firstNames.Count; dispatch += 1)
+            XmlFileLoader configPath = page.RemoveBookmark(point.X, point.Y);
+            for (int dispatch = 0; dispatch < items.Count; dispatch += 1)
             {
-                if (QuoteMenu(firstNames[dispatch].EnableVector, configPath))
+                if (QuoteMenu(items[dispatch].EnableVector, configPath))
                 {
                     lexicon = dispatch;
-                    for (int access0 = 0; access0 < firstNames[dispatch].ExitMemory.Count; access0 += 1)
+                    for (int access0 = 0; access0 < items[dispatch].ExitMemory.Count; access0 += 1)
                     {
-                        if (QuoteMenu(firstNames[dispatch].ExitMemory[access0].CloseReference, configPath))
+                        if (QuoteMenu(items[dispatch].ExitMemory[access0].CloseReference, configPath))
                         {
-                            outputAvailable = access0;
+                            itemIndex = access0;
                             break;
                         }
                     }
@@ -484,16 +484,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             return lexicon;
         }
 
-        private static bool QuoteMenu(XmlFileLoader[] activeUri, XmlFileLoader firstNames)
+        private static bool QuoteMenu(XmlFileLoader[] polygon, XmlFileLoader point)
         {
             // Assumes a non-empty vertex array; index 0 seeds the min/max values before the loop.
-            double reduceReference = activeUri[0].AllocateDockingPane;
-            double printRegistry = activeUri[0].AllocateDockingPane;
-            double dispatchMode = activeUri[0].DisconnectFile;
-            double determineCategory = activeUri[0].DisconnectFile;
-            for (int viewAddress = 0; viewAddress < activeUri.Length; viewAddress += 1)
+            double reduceReference = polygon[0].AllocateDockingPane;
+            double printRegistry = polygon[0].AllocateDockingPane;
+            double dispatchMode = polygon[0].DisconnectFile;
+            double determineCategory = polygon[0].DisconnectFile;
+            for (int viewAddress = 0; viewAddress < polygon.Length; viewAddress += 1)
             {
-                XmlFileLoader assess = activeUri[viewAddress];
+                XmlFileLoader assess = polygon[viewAddress];
                 reduceReference = Math.Min(assess.AllocateDockingPane, reduceReference);
                 printRegistry = Math.Max(assess.AllocateDockingPane, printRegistry);
                 dispatchMode = Math.Min(assess.DisconnectFile, dispatchMode);
@@ -501,24 +501,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // A cheap bounding-box rejection before the edge loop; points exactly on the box
             // border still go on to the full test.
-            if (firstNames.AllocateDockingPane < reduceReference || firstNames.AllocateDockingPane > printRegistry || firstNames.DisconnectFile < dispatchMode || firstNames.DisconnectFile > determineCategory)
+            if (point.AllocateDockingPane < reduceReference || point.AllocateDockingPane > printRegistry || point.DisconnectFile < dispatchMode || point.DisconnectFile > determineCategory)
             {
                 return false;
             }
             bool saveReports = false;
             // Standard even-odd ray-cast test: j trails i around the polygon, so every edge (j, i)
             // is visited once, including the closing edge from the last vertex back to the first.
-            for (int alternativeText = 0, consultationId = activeUri.Length - 1; alternativeText < activeUri.Length; consultationId = alternativeText++)
+            for (int alternativeText = 0, consultationId = polygon.Length - 1; alternativeText < polygon.Length; consultationId = alternativeText++)
             {
                 // Skips edges that do not straddle the point's vertical coordinate; this also
                 // guarantees the division below never has a zero denominator.
-                if (activeUri[alternativeText].DisconnectFile > firstNames.DisconnectFile == activeUri[consultationId].DisconnectFile > firstNames.DisconnectFile)
+                if (polygon[alternativeText].DisconnectFile > point.DisconnectFile == polygon[consultationId].DisconnectFile > point.DisconnectFile)
                 {
                     continue;
                 }
                 // Computes where the edge crosses the point's horizontal line; each crossing to
                 // the right of the point flips the inside flag, so an odd count means inside.
-                if (firstNames.AllocateDockingPane < (activeUri[consultationId].AllocateDockingPane - activeUri[alternativeText].AllocateDockingPane) * (firstNames.DisconnectFile - activeUri[alternativeText].DisconnectFile) / (activeUri[consultationId].DisconnectFile - activeUri[alternativeText].DisconnectFile) + activeUri[alternativeText].AllocateDockingPane)
+                if (point.AllocateDockingPane < (polygon[consultationId].AllocateDockingPane - polygon[alternativeText].AllocateDockingPane) * (point.DisconnectFile - polygon[alternativeText].DisconnectFile) / (polygon[consultationId].DisconnectFile - polygon[alternativeText].DisconnectFile) + polygon[alternativeText].AllocateDockingPane)
                 {
                     saveReports = !saveReports;
                 }
