@@ -6,17 +6,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public class ActivatorEditor : SymbolTable
     {
-        private string lastSyncObject;
+        private string identifier;
 
-        internal ActivatorEditor(string activeUri)
+        internal ActivatorEditor(string identifier)
         {
             this.outputAvailable = (DirectoryInvoker)LineTableEditorAttribute.AllocateDockingPane(46013);
-            this.lastSyncObject = activeUri;
+            this.identifier = identifier;
             char[] separators = new char[LineTableEditorAttribute.AllocateDockingPane(46017)];
             separators[LineTableEditorAttribute.AllocateDockingPane(46021)] = (char)LineTableEditorAttribute.AllocateDockingPane(46025);
             // Any component that is not a valid integer makes int.Parse throw, so malformed dotted
             // text is never accepted silently.
-            string[] parts = activeUri.Split(separators);
+            string[] parts = identifier.Split(separators);
             List<byte> list = new List<byte>();
             // The first two dotted components share a single leading byte. Fewer than two
             // components makes this indexing throw.
@@ -55,25 +55,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(46081) != 0;
         }
 
-        internal ActivatorEditor(byte[] activeUri)
+        internal ActivatorEditor(byte[] content)
         {
             this.outputAvailable = (DirectoryInvoker)LineTableEditorAttribute.AllocateDockingPane(46085);
             StringBuilder builder = new StringBuilder();
             // The content is decoded only when the array is non-null and its length passes the
             // check. Otherwise the text stays empty, but a null array still throws below at
-            // activeUri.Length.
-            if ((activeUri == null ? LineTableEditorAttribute.AllocateDockingPane(46093) : ((uint)activeUri.Length > (uint)LineTableEditorAttribute.AllocateDockingPane(46089) ? 1 : 0)) != 0)
+            // content.Length.
+            if ((content == null ? LineTableEditorAttribute.AllocateDockingPane(46093) : ((uint)content.Length > (uint)LineTableEditorAttribute.AllocateDockingPane(46089) ? 1 : 0)) != 0)
             {
                 // The first byte is split back into the first two components with a divide and a
                 // remainder.
-                builder.AppendFormat(ToolboxStream.ListImage(57250), activeUri[LineTableEditorAttribute.AllocateDockingPane(46097)] / LineTableEditorAttribute.AllocateDockingPane(46101), activeUri[LineTableEditorAttribute.AllocateDockingPane(46105)] % LineTableEditorAttribute.AllocateDockingPane(46109));
+                builder.AppendFormat(ToolboxStream.ListImage(57250), content[LineTableEditorAttribute.AllocateDockingPane(46097)] / LineTableEditorAttribute.AllocateDockingPane(46101), content[LineTableEditorAttribute.AllocateDockingPane(46105)] % LineTableEditorAttribute.AllocateDockingPane(46109));
                 ulong subIdentifier = (ulong)LineTableEditorAttribute.AllocateDockingPane(46113);
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(46117); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(46145))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(46117); i < content.Length; i += LineTableEditorAttribute.AllocateDockingPane(46145))
                 {
-                    subIdentifier += (ulong)(activeUri[i] & LineTableEditorAttribute.AllocateDockingPane(46121));
+                    subIdentifier += (ulong)(content[i] & LineTableEditorAttribute.AllocateDockingPane(46121));
                     // A sub-identifier is emitted only on a byte whose flag bit test matches.
                     // Otherwise its bits are shifted and the following byte is added.
-                    if ((((activeUri[i] & LineTableEditorAttribute.AllocateDockingPane(46125)) == LineTableEditorAttribute.AllocateDockingPane(46129)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(46133))
+                    if ((((content[i] & LineTableEditorAttribute.AllocateDockingPane(46125)) == LineTableEditorAttribute.AllocateDockingPane(46129)) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(46133))
                     {
                         builder.AppendFormat(ToolboxStream.ListImage(57265), subIdentifier);
                         subIdentifier = (ulong)LineTableEditorAttribute.AllocateDockingPane(46137);
@@ -81,14 +81,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     subIdentifier = subIdentifier << LineTableEditorAttribute.AllocateDockingPane(46141);
                 }
             }
-            this.lastSyncObject = builder.ToString();
-            byte[] buffer = DeleteIcon(activeUri.Length);
+            this.identifier = builder.ToString();
+            byte[] buffer = DeleteIcon(content.Length);
             // The stored form is the tag byte, then the length bytes, then the content bytes
             // copied unchanged.
-            this.categoryAvailable = new byte[(LineTableEditorAttribute.AllocateDockingPane(46149) + buffer.Length) + activeUri.Length];
+            this.categoryAvailable = new byte[(LineTableEditorAttribute.AllocateDockingPane(46149) + buffer.Length) + content.Length];
             this.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(46153)] = (byte) this.outputAvailable;
             System.Buffer.BlockCopy(buffer, LineTableEditorAttribute.AllocateDockingPane(46157), this.categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(46161), buffer.Length);
-            System.Buffer.BlockCopy(activeUri, LineTableEditorAttribute.AllocateDockingPane(46165), this.categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(46169) + buffer.Length, activeUri.Length);
+            System.Buffer.BlockCopy(content, LineTableEditorAttribute.AllocateDockingPane(46165), this.categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(46169) + buffer.Length, content.Length);
             this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(46173) != 0;
         }
 
@@ -96,7 +96,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.lastSyncObject;
+                return this.identifier;
             }
         }
 
@@ -116,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         public override string ToString()
         {
-            return this.lastSyncObject;
+            return this.identifier;
         }
     }
 }

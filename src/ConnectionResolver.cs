@@ -9,45 +9,45 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class ConnectionResolver
     {
         #region Local Fields
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         #endregion
 
         #region Constructors
         /// <summary> Constructs a new instance of this class. </summary>
         public ConnectionResolver()
         {
-            activeUri = new PaneScope();
+            dictionary = new PaneScope();
         }
 
         /// <summary> Constructs a new instance of this class with the specified underlying instance. </summary>
         ///
-        /// <param name="activeUri"> The underlying instance. </param>
-        internal ConnectionResolver(PaneScope activeUri)
+        /// <param name="dictionary"> The underlying instance. </param>
+        internal ConnectionResolver(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets the underlying instance. </summary>
-        internal PaneScope ListImage { get { return activeUri; } }
+        internal PaneScope ListImage { get { return dictionary; } }
 
         public bool AllocateDockingPane
         {
-            get { return activeUri.DeleteRegistry(DomainList.userDataCache, false); }
-            set { activeUri[DomainList.userDataCache] = new FormOptions(value); }
+            get { return dictionary.DeleteRegistry(DomainList.userDataCache, false); }
+            set { dictionary[DomainList.userDataCache] = new FormOptions(value); }
         }
 
         public bool DisconnectFile
         {
-            get { return activeUri.DeleteRegistry(DomainList.activeId, false); }
-            set { activeUri[DomainList.activeId] = new FormOptions(value); }
+            get { return dictionary.DeleteRegistry(DomainList.activeId, false); }
+            set { dictionary[DomainList.activeId] = new FormOptions(value); }
         }
 
         public bool FormatNetwork
         {
-            get { return activeUri.DeleteRegistry(DomainList.childData, false); }
-            set { activeUri[DomainList.childData] = new FormOptions(value); }
+            get { return dictionary.DeleteRegistry(DomainList.childData, false); }
+            set { dictionary[DomainList.childData] = new FormOptions(value); }
         }
         #endregion
     }
