@@ -83,45 +83,45 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The reader starts at the given offset with its first two words loaded. The current word
         /// is read from, and the next word supplies the bits shifted in behind it.
         /// </summary>
-        internal static IconStream FreeSolution(byte[] activeUri, int firstNames)
+        internal static IconStream FreeSolution(byte[] data, int offset)
         {
-            var sessionToken = new IconStream
+            var reader = new IconStream
             {
-                outputAvailable = firstNames,
+                outputAvailable = offset,
                 sessionToken = LineTableEditorAttribute.AllocateDockingPane(1880833),
-                activeUri = (uint)ProcessCollection.ListImage(activeUri, firstNames),
-                firstNames = (uint)ProcessCollection.ListImage(activeUri, firstNames + LineTableEditorAttribute.AllocateDockingPane(1880837)),
-                categoryAvailable = activeUri
+                activeUri = (uint)ProcessCollection.ListImage(data, offset),
+                firstNames = (uint)ProcessCollection.ListImage(data, offset + LineTableEditorAttribute.AllocateDockingPane(1880837)),
+                categoryAvailable = data
             };
 
-            return sessionToken;
+            return reader;
         }
 
-        internal static void TestRegistry(IconStream activeUri)
+        internal static void TestRegistry(IconStream reader)
         {
             // Only the counter's low part decides how far to advance. When it is nonzero, the
             // counter moves up to the next boundary and the window is re-merged from both words.
-            int sessionToken = activeUri.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880841);
-            if ((uint)sessionToken > (uint)LineTableEditorAttribute.AllocateDockingPane(1880845))
+            int shift = reader.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880841);
+            if ((uint)shift > (uint)LineTableEditorAttribute.AllocateDockingPane(1880845))
             {
-                sessionToken = LineTableEditorAttribute.AllocateDockingPane(1880849) - sessionToken;
-                activeUri.sessionToken += sessionToken;
-                activeUri.activeUri = (activeUri.activeUri << (sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880853))) | (activeUri.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880857) - activeUri.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880861)));
+                shift = LineTableEditorAttribute.AllocateDockingPane(1880849) - shift;
+                reader.sessionToken += shift;
+                reader.activeUri = (reader.activeUri << (shift & LineTableEditorAttribute.AllocateDockingPane(1880853))) | (reader.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880857) - reader.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880861)));
             }
 
             // Crossing the window slides it one word. The offset must move before the new next
             // word is loaded, because the load reads relative to it.
-            if ((activeUri.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880865) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880869))
+            if ((reader.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880865) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880869))
             {
-                activeUri.activeUri = activeUri.firstNames;
+                reader.activeUri = reader.firstNames;
 
-                activeUri.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880873);
-                activeUri.firstNames = (uint)ProcessCollection.ListImage(activeUri.categoryAvailable, activeUri.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880877));
-                activeUri.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880881);
+                reader.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880873);
+                reader.firstNames = (uint)ProcessCollection.ListImage(reader.categoryAvailable, reader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880877));
+                reader.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880881);
 
-                if ((uint)activeUri.sessionToken > (uint)LineTableEditorAttribute.AllocateDockingPane(1880885))
+                if ((uint)reader.sessionToken > (uint)LineTableEditorAttribute.AllocateDockingPane(1880885))
                 {
-                    activeUri.activeUri = (activeUri.activeUri << (activeUri.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880889))) | (activeUri.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880893) - activeUri.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880897)));
+                    reader.activeUri = (reader.activeUri << (reader.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880889))) | (reader.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880893) - reader.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880897)));
                 }
             }
         }
@@ -130,77 +130,77 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The skip is split between the word offset and the bit counter. Both words are then
         /// reloaded from the new offset, so the previous window plays no part.
         /// </summary>
-        internal static void ReduceVector(IconStream activeUri, int firstNames)
+        internal static void ReduceVector(IconStream reader, int skip)
         {
-            byte[] sessionToken = activeUri.categoryAvailable;
-            activeUri.outputAvailable += firstNames & LineTableEditorAttribute.AllocateDockingPane(1880901);
+            byte[] data = reader.categoryAvailable;
+            reader.outputAvailable += skip & LineTableEditorAttribute.AllocateDockingPane(1880901);
 
-            activeUri.sessionToken += (firstNames & LineTableEditorAttribute.AllocateDockingPane(1880905)) << LineTableEditorAttribute.AllocateDockingPane(1880909);
+            reader.sessionToken += (skip & LineTableEditorAttribute.AllocateDockingPane(1880905)) << LineTableEditorAttribute.AllocateDockingPane(1880909);
 
-            if ((activeUri.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880913) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880917))
+            if ((reader.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880913) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880917))
             {
-                activeUri.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880921);
-                activeUri.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880925);
+                reader.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880921);
+                reader.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880925);
             }
-            activeUri.activeUri = (uint)ProcessCollection.ListImage(sessionToken, activeUri.outputAvailable);
-            activeUri.firstNames = (uint)ProcessCollection.ListImage(sessionToken, activeUri.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880929));
+            reader.activeUri = (uint)ProcessCollection.ListImage(data, reader.outputAvailable);
+            reader.firstNames = (uint)ProcessCollection.ListImage(data, reader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880929));
 
-            if (activeUri.sessionToken > LineTableEditorAttribute.AllocateDockingPane(1880933))
-                activeUri.activeUri = (activeUri.activeUri << (activeUri.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880937))) | (activeUri.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880941) - activeUri.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880945)));
+            if (reader.sessionToken > LineTableEditorAttribute.AllocateDockingPane(1880933))
+                reader.activeUri = (reader.activeUri << (reader.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880937))) | (reader.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880941) - reader.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880945)));
         }
 
         /// <summary>
         /// The position combines the word offset with the bit counter shifted down, so it is valid
         /// only when the counter is in its normal range.
         /// </summary>
-        internal static int OrderEditor(IconStream activeUri)
+        internal static int OrderEditor(IconStream reader)
         {
-            return activeUri.outputAvailable + (activeUri.sessionToken >> LineTableEditorAttribute.AllocateDockingPane(1880949));
+            return reader.outputAvailable + (reader.sessionToken >> LineTableEditorAttribute.AllocateDockingPane(1880949));
         }
 
         /// <summary>
         /// The returned field is taken from the top of the window before anything advances. The
         /// shift afterwards consumes the field and pulls the following bits in from the next word.
         /// </summary>
-        internal static int EnableActivity(IconStream activeUri, int firstNames)
+        internal static int EnableActivity(IconStream reader, int width)
         {
-            uint initialToken = activeUri.activeUri;
-            int sessionToken = (int)(initialToken >> ((LineTableEditorAttribute.AllocateDockingPane(1880953) - firstNames) & LineTableEditorAttribute.AllocateDockingPane(1880957)));
+            uint initialToken = reader.activeUri;
+            int result = (int)(initialToken >> ((LineTableEditorAttribute.AllocateDockingPane(1880953) - width) & LineTableEditorAttribute.AllocateDockingPane(1880957)));
 
-            activeUri.sessionToken += firstNames;
+            reader.sessionToken += width;
 
-            if ((activeUri.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880961) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880965))
+            if ((reader.sessionToken < LineTableEditorAttribute.AllocateDockingPane(1880961) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1880965))
             {
-                activeUri.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880969);
-                activeUri.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880973);
-                activeUri.activeUri = activeUri.firstNames;
-                activeUri.firstNames = (uint)ProcessCollection.ListImage(activeUri.categoryAvailable, activeUri.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880977));
+                reader.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1880969);
+                reader.sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1880973);
+                reader.activeUri = reader.firstNames;
+                reader.firstNames = (uint)ProcessCollection.ListImage(reader.categoryAvailable, reader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880977));
 
-                if ((uint)activeUri.sessionToken > (uint)LineTableEditorAttribute.AllocateDockingPane(1880981))
+                if ((uint)reader.sessionToken > (uint)LineTableEditorAttribute.AllocateDockingPane(1880981))
                 {
-                    activeUri.activeUri = (activeUri.activeUri << (activeUri.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880985))) | (activeUri.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880989) - activeUri.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880993)));
+                    reader.activeUri = (reader.activeUri << (reader.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880985))) | (reader.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1880989) - reader.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1880993)));
                 }
                 else
                 {
                     // When no bits are left over after the slide, the fresh current word is only
                     // shifted, because there is nothing to take from the next word.
-                    activeUri.activeUri <<= (activeUri.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880997));
+                    reader.activeUri <<= (reader.sessionToken & LineTableEditorAttribute.AllocateDockingPane(1880997));
                 }
             }
             else
             {
                 // In the usual case the field fits the current word: the old word is shifted by
                 // the field width and refilled from the next word's top bits.
-                activeUri.activeUri = (initialToken << (firstNames & LineTableEditorAttribute.AllocateDockingPane(1881001))) | (activeUri.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1881005) - activeUri.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1881009)));
+                reader.activeUri = (initialToken << (width & LineTableEditorAttribute.AllocateDockingPane(1881001))) | (reader.firstNames >> ((LineTableEditorAttribute.AllocateDockingPane(1881005) - reader.sessionToken) & LineTableEditorAttribute.AllocateDockingPane(1881009)));
             }
 
-            return sessionToken;
+            return result;
         }
 
-        internal static int ReduceMenuItem(IconStream activeUri, TemplateType firstNames, ref int sessionToken)
+        internal static int ReduceMenuItem(IconStream reader, TemplateType table, ref int flags)
         {
-            int initialToken = activeUri.sessionToken;
-            uint value = activeUri.activeUri;
+            int initialToken = reader.sessionToken;
+            uint value = reader.activeUri;
             uint nextValKey;
             int sessionLength, nextBits;
             byte valIdentif;
@@ -209,14 +209,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             SymbolResolver unit;
             do
             {
-                int firstLen = firstNames.activeUri;
+                int firstLen = table.activeUri;
                 // The lookup index is the top firstLen bits of the window, so one read resolves
                 // any code no longer than the table's index width. Longer codes continue in the
                 // subtable named by the entry.
-                unit = firstNames.firstNames[(int)(value >> ((LineTableEditorAttribute.AllocateDockingPane(1881013) - firstLen) & LineTableEditorAttribute.AllocateDockingPane(1881017)))];
+                unit = table.firstNames[(int)(value >> ((LineTableEditorAttribute.AllocateDockingPane(1881013) - firstLen) & LineTableEditorAttribute.AllocateDockingPane(1881017)))];
                 valIdentif = unit.categoryAvailable;
                 int sessionLen = unit.sessionToken;
-                nextValKey = activeUri.firstNames;
+                nextValKey = reader.firstNames;
                 // The entry's consumed length is added to a local copy of the counter. The
                 // reader's own window and counter are written back only after the whole value is
                 // decoded, but the freshly loaded next word is stored at once.
@@ -227,14 +227,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // amount. That way the re-merge below shifts by the bits actually left.
                 if ((initialToken < LineTableEditorAttribute.AllocateDockingPane(1881021) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881025))
                 {
-                    byte[] sessionBytes = activeUri.categoryAvailable;
+                    byte[] sessionBytes = reader.categoryAvailable;
                     value = nextValKey;
 
-                    activeUri.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1881029);
-                    nextValKey = (uint)ProcessCollection.ListImage(sessionBytes, activeUri.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1881033));
+                    reader.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1881029);
+                    nextValKey = (uint)ProcessCollection.ListImage(sessionBytes, reader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1881033));
 
                     initialToken -= LineTableEditorAttribute.AllocateDockingPane(1881037);
-                    activeUri.firstNames = nextValKey;
+                    reader.firstNames = nextValKey;
                     sessionLen = initialToken;
                 }
 
@@ -244,7 +244,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // A set flag bit means this entry points to a nested table rather than holding a
                 // value. The loop keeps indexing with the same window until it reaches a leaf.
                 followTable = (uint)(valIdentif & LineTableEditorAttribute.AllocateDockingPane(1881057)) > (uint)LineTableEditorAttribute.AllocateDockingPane(1881061);
-                if (followTable) firstNames = unit.firstNames;
+                if (followTable) table = unit.firstNames;
             } while (followTable);
 
             nextBits = unit.activeUri;
@@ -262,14 +262,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((initialToken < LineTableEditorAttribute.AllocateDockingPane(1881085) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881089))
                 {
-                    byte[] sessionBytes = activeUri.categoryAvailable;
+                    byte[] sessionBytes = reader.categoryAvailable;
                     value = nextValKey;
 
-                    activeUri.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1881093);
-                    nextValKey = (uint)ProcessCollection.ListImage(sessionBytes, activeUri.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1881097));
+                    reader.outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1881093);
+                    nextValKey = (uint)ProcessCollection.ListImage(sessionBytes, reader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1881097));
 
                     initialToken -= LineTableEditorAttribute.AllocateDockingPane(1881101);
-                    activeUri.firstNames = nextValKey;
+                    reader.firstNames = nextValKey;
                     sessionLength = initialToken;
                 }
 
@@ -278,13 +278,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             }
 
-            activeUri.activeUri = value;
-            activeUri.sessionToken = initialToken;
+            reader.activeUri = value;
+            reader.sessionToken = initialToken;
 
             // The caller's ref argument is overwritten with the leaf's flag bits only when it
             // holds the sentinel value on entry. Otherwise it is left as passed.
-            if ((sessionToken == LineTableEditorAttribute.AllocateDockingPane(1881121) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881125))
-                sessionToken = valIdentif & LineTableEditorAttribute.AllocateDockingPane(1881129);
+            if ((flags == LineTableEditorAttribute.AllocateDockingPane(1881121) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881125))
+                flags = valIdentif & LineTableEditorAttribute.AllocateDockingPane(1881129);
             return nextBits;
         }
 
@@ -419,23 +419,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             return namesAvailable;
         }
 
-        internal static uint SearchToolbox(byte[] activeUri, ref int firstNames, int sessionToken)
+        internal static uint SearchToolbox(byte[] data, ref int bitOffset, int width)
         {
             uint value = (uint)LineTableEditorAttribute.AllocateDockingPane(1881317);
             // The starting byte comes from the bit offset. The loop then ORs in each covered byte,
             // shifted into place left or right according to where that byte falls relative to the
             // field's end.
-            uint shiftBits = (uint)firstNames / (uint)LineTableEditorAttribute.AllocateDockingPane(1881321);
-            int sessionLen = (firstNames & LineTableEditorAttribute.AllocateDockingPane(1881325)) + sessionToken;
+            uint shiftBits = (uint)bitOffset / (uint)LineTableEditorAttribute.AllocateDockingPane(1881321);
+            int sessionLen = (bitOffset & LineTableEditorAttribute.AllocateDockingPane(1881325)) + width;
             int result = (sessionLen + LineTableEditorAttribute.AllocateDockingPane(1881329)) / LineTableEditorAttribute.AllocateDockingPane(1881333);
-            int outputAvailable = result * LineTableEditorAttribute.AllocateDockingPane(1881337) - sessionLen;
+            int trailingBits = result * LineTableEditorAttribute.AllocateDockingPane(1881337) - sessionLen;
 
             for (int n = result - LineTableEditorAttribute.AllocateDockingPane(1881341); (n < LineTableEditorAttribute.AllocateDockingPane(1881373) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881377); n -= LineTableEditorAttribute.AllocateDockingPane(1881369))
             {
                 uint byteIndex = shiftBits;
                 shiftBits += (uint)LineTableEditorAttribute.AllocateDockingPane(1881345);
-                uint sessionByte = activeUri[(int)byteIndex];
-                int scaleFactor = n * LineTableEditorAttribute.AllocateDockingPane(1881349) - outputAvailable;
+                uint sessionByte = data[(int)byteIndex];
+                int scaleFactor = n * LineTableEditorAttribute.AllocateDockingPane(1881349) - trailingBits;
 
                 if (scaleFactor > LineTableEditorAttribute.AllocateDockingPane(1881353)) sessionByte <<= (scaleFactor & LineTableEditorAttribute.AllocateDockingPane(1881357));
                 else if (scaleFactor < LineTableEditorAttribute.AllocateDockingPane(1881361)) sessionByte >>= (-scaleFactor & LineTableEditorAttribute.AllocateDockingPane(1881365));
@@ -444,11 +444,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             // Bits above the requested width, left over from the first byte, are masked off here.
-            value = (uint)((long)(ulong)value & ~(LineTableEditorAttribute.AllocateDockingPane(1881381) << (sessionToken & LineTableEditorAttribute.AllocateDockingPane(1881385))));
+            value = (uint)((long)(ulong)value & ~(LineTableEditorAttribute.AllocateDockingPane(1881381) << (width & LineTableEditorAttribute.AllocateDockingPane(1881385))));
 
             // The caller's bit offset always advances by the requested width, including on the
             // last field read.
-            firstNames += sessionToken;
+            bitOffset += width;
 
             return value;
         }
@@ -581,15 +581,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// matches are counted. The match with the requested ordinal supplies the table, and the
         /// cast throws if that segment's table slot holds another type.
         /// </summary>
-        internal static NodeLayout DisableFunction(DialogTable activeUri, PackageSite firstNames, int sessionToken)
+        internal static NodeLayout DisableFunction(DialogTable activeUri, PackageSite segment, int ordinal)
         {
             int result = LineTableEditorAttribute.AllocateDockingPane(1881577);
-            for (int n = LineTableEditorAttribute.AllocateDockingPane(1881581); n < firstNames.categoryAvailable; n += LineTableEditorAttribute.AllocateDockingPane(1881601))
+            for (int n = LineTableEditorAttribute.AllocateDockingPane(1881581); n < segment.categoryAvailable; n += LineTableEditorAttribute.AllocateDockingPane(1881601))
             {
-                PackageSite validInfo = PackageSite.PublishTreeNode(activeUri, firstNames.lastSyncObject[n]);
+                PackageSite validInfo = PackageSite.PublishTreeNode(activeUri, segment.lastSyncObject[n]);
                 if ((validInfo == null ? LineTableEditorAttribute.AllocateDockingPane(1881593) : ((validInfo.firstNames & LineTableEditorAttribute.AllocateDockingPane(1881585)) == LineTableEditorAttribute.AllocateDockingPane(1881589) ? 1 : 0)) != 0)
                 {
-                    if (result == sessionToken) return (NodeLayout)validInfo.userDataSet;
+                    if (result == ordinal) return (NodeLayout)validInfo.userDataSet;
                     result += LineTableEditorAttribute.AllocateDockingPane(1881597);
                 }
             }
