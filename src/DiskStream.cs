@@ -11,10 +11,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 	public partial class DiskStream : DockingPaneType
 	{
 		#region Private fields
-        private Dictionary<PaneScope, bool> activeUri;
-        private Drive firstNames;
-        private string sessionToken;
-        private List<BitmapSerializer> outputAvailable;
+        private Dictionary<PaneScope, bool> visited;
+        private Drive level;
+        private string standardName;
+        private List<BitmapSerializer> findings;
         private bool categoryAvailable;
         private bool lastSyncObject;
 		#endregion
@@ -26,43 +26,43 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private DiskStream()
 		{
-		    this.outputAvailable = new List<BitmapSerializer>();
+		    this.findings = new List<BitmapSerializer>();
 		}
 
         /// <summary>
         /// Creates a new instance of DiskStream
         /// </summary>
-        /// <param name="activeUri">Type of the configuration</param>
-        public DiskStream(Drive activeUri)
+        /// <param name="level">Type of the configuration</param>
+        public DiskStream(Drive level)
             : this()
 		{
-            this.firstNames = activeUri;
+            this.level = level;
 
-            this.sessionToken = ToolboxStream.ListImage(47951);
-            switch (activeUri)
+            this.standardName = ToolboxStream.ListImage(47951);
+            switch (level)
             {
-                case Drive.activeUri: this.sessionToken = ToolboxStream.ListImage(47962); break;
+                case Drive.activeUri: this.standardName = ToolboxStream.ListImage(47962); break;
                 case Drive.firstNames:
                 case Drive.sessionToken:
-                case Drive.outputAvailable: this.sessionToken = ToolboxStream.ListImage(47977); break;
+                case Drive.outputAvailable: this.standardName = ToolboxStream.ListImage(47977); break;
                 case Drive.categoryAvailable:
                 case Drive.lastSyncObject:
-                case Drive.userDataSet: this.sessionToken = ToolboxStream.ListImage(47992); break;
+                case Drive.userDataSet: this.standardName = ToolboxStream.ListImage(47992); break;
             }
 
-            this.activeUri = new Dictionary<PaneScope, bool>();
+            this.visited = new Dictionary<PaneScope, bool>();
         }
 
 	    #endregion
 
-		public static void AttachToolbar(MethodFactory activeUri, string firstNames, Drive sessionToken)
+		public static void AttachToolbar(MethodFactory configuration, string path, Drive level)
 		{
             // FileMode.OpenOrCreate leaves an existing file untouched until validation has passed;
             // the file is trimmed to the written length afterwards.
-            FileStream fileStream = new FileStream(firstNames, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write);
+            FileStream fileStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write);
 		    try
 		    {
-		        AttachToolbar(activeUri, fileStream, sessionToken);
+		        AttachToolbar(configuration, fileStream, level);
                 fileStream.SetLength(fileStream.Position);
 
                 fileStream.Flush();
@@ -79,32 +79,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Validates the consistency of a configuration
 		/// </summary>
-        /// <param name="activeUri">Configuration to analyse</param>
-		/// <param name="firstNames">Stream the configuration is written to</param>
-		/// <param name="sessionToken">Type of configuration</param>
-		public static void AttachToolbar(MethodFactory activeUri, Stream firstNames, Drive sessionToken)
+        /// <param name="configuration">Configuration to analyse</param>
+		/// <param name="output">Stream the configuration is written to</param>
+		/// <param name="level">Type of configuration</param>
+		public static void AttachToolbar(MethodFactory configuration, Stream output, Drive level)
 		{
-            Random random = activeUri.ExitNetwork.SelectServer();
+            Random random = configuration.ExitNetwork.SelectServer();
 		    int identifier = random.Next();
 
             // A fresh validator per call, so the findings list and the visited set never carry
             // over from an earlier save.
-            DiskStream validator = new DiskStream(sessionToken);
+            DiskStream validator = new DiskStream(level);
 
             // The random identifier is handed to InsertIcon before validation and written to
             // DisableFunction only once validation has passed.
-            activeUri.InsertIcon(identifier);
-            validator.CloseReference(activeUri.EditIcon, true);
+            configuration.InsertIcon(identifier);
+            validator.CloseReference(configuration.EditIcon, true);
 
             // Nothing is written when any finding remains: the whole list travels in the exception
             // and the stream is left untouched.
-            if (validator.outputAvailable.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), validator.outputAvailable);
+            if (validator.findings.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), validator.findings);
 
             // The document is marked with the level only after validation has succeeded, so a
             // refused save leaves the marking unchanged.
-            validator.PublishTreeNode(activeUri);
-            activeUri.DisableFunction = identifier;
-            activeUri.SaveBuilder(firstNames);
+            validator.PublishTreeNode(configuration);
+            configuration.DisableFunction = identifier;
+            configuration.SaveBuilder(output);
 		}
 
 		/// <summary>
@@ -114,18 +114,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		    // Cleared here because this instance may be validated repeatedly, and findings from an
 		    // earlier pass would otherwise block this one.
-		    outputAvailable.Clear();
+		    findings.Clear();
 
             CloseReference(configuration.EditIcon, fullCheck);
 
-            if (outputAvailable.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), outputAvailable);
+            if (findings.Count > 0) throw new ActionSite(OutlineStream.activeUri, ToolboxStream.ListImage(39981), findings);
 		}
 
 		internal override void PublishTreeNode(MethodFactory configuration)
 		{
             configuration.SplitDomain.FormatTreeNode = true;
 
-			switch (this.firstNames)
+			switch (this.level)
 			{
 				case Drive.activeUri:      configuration.SplitDomain.OrderStream = ToolboxStream.ListImage(38033);
                                 configuration.SplitDomain.BuildSymbol = ToolboxStream.ListImage(38036);
@@ -155,23 +155,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The set of visited resources is reset on every pass; otherwise entries seen in an
             // earlier run would be skipped for good.
-            this.activeUri.Clear();
+            this.visited.Clear();
             this.categoryAvailable = false;
             this.lastSyncObject = false;
 
             // These two checks apply only to a single level each; the three checks that follow run
             // for every level.
-            if (this.firstNames == Drive.firstNames)  FormatTreeNode(root, sessionToken);
-            if (this.firstNames == Drive.lastSyncObject) OrderStream(root, sessionToken);
-            BuildSymbol(root, sessionToken);
-            DisablePage(root, sessionToken);
-            Reduce(root, sessionToken);
+            if (this.level == Drive.firstNames)  FormatTreeNode(root, standardName);
+            if (this.level == Drive.lastSyncObject) OrderStream(root, standardName);
+            BuildSymbol(root, standardName);
+            DisablePage(root, standardName);
+            Reduce(root, standardName);
 
             // Must run before DeleteIcon: it sets categoryAvailable and lastSyncObject, which
             // FreeSolution and OrderEditor read while the pages are walked. Both flags are reset
             // at the start of every pass.
             EnablePage(root);
-            DeleteIcon(root, fullCheck, this.firstNames, sessionToken);
+            DeleteIcon(root, fullCheck, this.level, standardName);
         }
 
         private void FormatTreeNode(PaneScope root, string standardName)
@@ -182,7 +182,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PaneScope child = entry[DomainList.dataPosition] as PaneScope;
                 if (child != null)
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.checksumBytes, ToolboxStream.ListImage(40055) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.checksumBytes, ToolboxStream.ListImage(40055) + standardName + ToolboxStream.ListImage(40152)));
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             PaneScope entry = root[DomainList.firstSession] as PaneScope;
             if (entry != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.outputPath, ToolboxStream.ListImage(40173) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.outputPath, ToolboxStream.ListImage(40173) + standardName + ToolboxStream.ListImage(40152)));
             }
         }
 
@@ -201,7 +201,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             PaneScope entry = root[DomainList.keywordsMap] as PaneScope;
             if (entry != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.content, ToolboxStream.ListImage(40268) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.content, ToolboxStream.ListImage(40268) + standardName + ToolboxStream.ListImage(40152)));
             }
 
             PaneScope info = root[DomainList.urlInitialized] as PaneScope;
@@ -210,7 +210,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string value = info.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
                 if (EnableActivity(value))
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.disconnectNetwork, ToolboxStream.ListImage(40387) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.disconnectNetwork, ToolboxStream.ListImage(40387) + standardName + ToolboxStream.ListImage(40152)));
                 }
             }
         }
@@ -220,7 +220,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             PcitureLayout entry = root[DomainList.previousPropStore] as PcitureLayout;
             if (entry == null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.obsoletePathDeleted, ToolboxStream.ListImage(40527) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.obsoletePathDeleted, ToolboxStream.ListImage(40527) + standardName + ToolboxStream.ListImage(40152)));
             }
         }
 
@@ -232,7 +232,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool flagged = entry.DeleteRegistry(ToolboxStream.ListImage(40620), true);
                 if (flagged)
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.newPath, ToolboxStream.ListImage(40653) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.newPath, ToolboxStream.ListImage(40653) + standardName + ToolboxStream.ListImage(40152)));
                 }
             }
         }
@@ -332,14 +332,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             PaneScope options = annotation[DomainList.optionsMap] as PaneScope;
             if (options != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.rmsError, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42880) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.rmsError, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42880) + standardName + ToolboxStream.ListImage(40152)));
             }
             PaneScope data = annotation[DomainList.dataHandle] as PaneScope;
             // A missing entry maps to -1, so only an entry whose EditComponent is exactly 1 is
             // reported.
             if ((data?.EditComponent ?? -1) == 1)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.fastLogs, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42953) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.fastLogs, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(42953) + standardName + ToolboxStream.ListImage(40152)));
             }
             PaneScope current = annotation[DomainList.idID] as PaneScope;
             HashSet<PaneScope> visited = new HashSet<PaneScope> { annotation };
@@ -350,7 +350,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PaneScope keywords = current[DomainList.keywordsMap] as PaneScope;
                 if (keywords != null)
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.lengthMessages, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(43044) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.lengthMessages, ToolboxStream.ListImage(40830) + number + ToolboxStream.ListImage(42841) + index + ToolboxStream.ListImage(43044) + standardName + ToolboxStream.ListImage(40152)));
                 }
                 current = current[DomainList.idID] as PaneScope;
             }
@@ -403,7 +403,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // An entry is validated only once per pass, even when several resource
                 // dictionaries refer to it. Because of this check, a cycle of nested resources
                 // cannot recurse forever.
-                if (this.activeUri.ContainsKey(entry))
+                if (this.visited.ContainsKey(entry))
                 {
                     continue;
                 }
@@ -423,11 +423,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 if (type == ToolboxStream.ListImage(43143))
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.heapSize, path + ToolboxStream.ListImage(1317) + key + ToolboxStream.ListImage(43150) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.heapSize, path + ToolboxStream.ListImage(1317) + key + ToolboxStream.ListImage(43150) + standardName + ToolboxStream.ListImage(40152)));
                 }
                 // Marked as visited before the nested resources are walked, so a self-reference
                 // ends at the check above.
-                this.activeUri[entry] = true;
+                this.visited[entry] = true;
                 PaneScope nested = entry[DomainList.parentSyncObject] as PaneScope;
                 if (nested != null)
                 {
@@ -443,7 +443,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             string value = entry.RebuildXmlFile(ToolboxStream.ListImage(43277), ToolboxStream.ListImage(27606));
             if (value != ToolboxStream.ListImage(27606))
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionStarted, path + ToolboxStream.ListImage(43290) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.sessionStarted, path + ToolboxStream.ListImage(43290) + standardName + ToolboxStream.ListImage(40152)));
             }
             
             PaneScope info = entry[DomainList.fontMap] as PaneScope;
@@ -452,7 +452,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string kind = info.RebuildXmlFile(ToolboxStream.ListImage(26681), "");
                 if (kind == ToolboxStream.ListImage(43403))
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.configInitialized, path + ToolboxStream.ListImage(43430) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.configInitialized, path + ToolboxStream.ListImage(43430) + standardName + ToolboxStream.ListImage(40152)));
                 }
             }
         }
@@ -461,19 +461,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (entry[DomainList.variableCache] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.validatedParsing, path + ToolboxStream.ListImage(44334) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.validatedParsing, path + ToolboxStream.ListImage(44334) + standardName + ToolboxStream.ListImage(40152)));
             }
             if (entry[DomainList.url] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.propertyCreated, path + ToolboxStream.ListImage(44464) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.propertyCreated, path + ToolboxStream.ListImage(44464) + standardName + ToolboxStream.ListImage(40152)));
             }
             if (entry[DomainList.optionsAvailable] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionReferenceInvalid, path + ToolboxStream.ListImage(44604) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.sessionReferenceInvalid, path + ToolboxStream.ListImage(44604) + standardName + ToolboxStream.ListImage(40152)));
             }
             if (entry[DomainList.childReason] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.phiInvalid, path + ToolboxStream.ListImage(44731) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.phiInvalid, path + ToolboxStream.ListImage(44731) + standardName + ToolboxStream.ListImage(40152)));
             }
         }
 
@@ -506,7 +506,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (container == null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.packetsInTransit, path + ToolboxStream.ListImage(44861) + standardName + ToolboxStream.ListImage(40152)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.packetsInTransit, path + ToolboxStream.ListImage(44861) + standardName + ToolboxStream.ListImage(40152)));
             }
             else
             {
@@ -517,17 +517,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                 string type = entry.RebuildXmlFile(ToolboxStream.ListImage(26538), "");
                 if (type == ToolboxStream.ListImage(44991) && !hasVariableHandle && hasLastSession == false)
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userMetadataNotFound, path + ToolboxStream.ListImage(45004) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.userMetadataNotFound, path + ToolboxStream.ListImage(45004) + standardName + ToolboxStream.ListImage(40152)));
                 }
                 // This check is enforced only when fullCheck is set; the other two checks always
                 // apply.
                 if (((type == ToolboxStream.ListImage(45103) || type == ToolboxStream.ListImage(45122)) && hasUrlToken == false) && fullCheck)
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userlogsMismatch, path + ToolboxStream.ListImage(45149) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.userlogsMismatch, path + ToolboxStream.ListImage(45149) + standardName + ToolboxStream.ListImage(40152)));
                 }
                 if ((type == ToolboxStream.ListImage(45254) && hasVariableHandle == false))
                 {
-                    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.userResourceMissing, path + ToolboxStream.ListImage(45281) + standardName + ToolboxStream.ListImage(40152)));
+                    this.findings.Add(new BitmapSerializer(OutlineStream.userResourceMissing, path + ToolboxStream.ListImage(45281) + standardName + ToolboxStream.ListImage(40152)));
                 }
             }
         }
@@ -599,17 +599,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             // for that dictionary.
             if (firstFound && secondFound)
             {
-                outputAvailable.Add(new BitmapSerializer(OutlineStream.sessionPaddingError, path + ToolboxStream.ListImage(46807) + standardName + ToolboxStream.ListImage(40152)));
+                findings.Add(new BitmapSerializer(OutlineStream.sessionPaddingError, path + ToolboxStream.ListImage(46807) + standardName + ToolboxStream.ListImage(40152)));
             }
             // A value is reported when it is used but the corresponding flag from EnablePage was
             // never raised.
             if ((anyFound || firstFound) && categoryAvailable == false)
             {
-                outputAvailable.Add(new BitmapSerializer(OutlineStream.skipValidation, path + ToolboxStream.ListImage(46967)));
+                findings.Add(new BitmapSerializer(OutlineStream.skipValidation, path + ToolboxStream.ListImage(46967)));
             }
             if ((anyFound || secondFound) && lastSyncObject == false)
             {
-                outputAvailable.Add(new BitmapSerializer(OutlineStream.path, path + ToolboxStream.ListImage(47167)));
+                findings.Add(new BitmapSerializer(OutlineStream.path, path + ToolboxStream.ListImage(47167)));
             }
         }
 
@@ -670,11 +670,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             // findings.
             if ((value == ToolboxStream.ListImage(39884) || value == ToolboxStream.ListImage(39907)) && categoryAvailable == false)
 		    {
-			    this.outputAvailable.Add(new BitmapSerializer(OutlineStream.consistencyError, path + ToolboxStream.ListImage(47431)));
+			    this.findings.Add(new BitmapSerializer(OutlineStream.consistencyError, path + ToolboxStream.ListImage(47431)));
 		    }
             if ((value == ToolboxStream.ListImage(39884) || value == ToolboxStream.ListImage(39928)) && lastSyncObject == false)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.corsLocked, path + ToolboxStream.ListImage(47635)));
+                this.findings.Add(new BitmapSerializer(OutlineStream.corsLocked, path + ToolboxStream.ListImage(47635)));
             }
         }
 
@@ -709,7 +709,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (page[DomainList.keywordsMap] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.childValues, pageText + number + pageActionsMessage + standardName + messageEnd));
+                this.findings.Add(new BitmapSerializer(OutlineStream.childValues, pageText + number + pageActionsMessage + standardName + messageEnd));
             }
         }
 
@@ -724,11 +724,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             int flags = annotation.PrintQueue(DomainList.variableAvailable, 0);
             if (subtype != "Popup" && ((flags & 4) == 0 || (flags & (1 | 2 | 32)) != 0))
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.childLog, pageText + number + annotationText + index + annotationFlagsMessage + standardName + messageEnd));
+                this.findings.Add(new BitmapSerializer(OutlineStream.childLog, pageText + number + annotationText + index + annotationFlagsMessage + standardName + messageEnd));
             }
             if (fullCheck && subtype != "Popup" && subtype != "Link" && annotation[DomainList.dataHandle] == null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.firstMessage, pageText + number + annotationText + index + annotationAppearanceMessage + standardName + messageEnd));
+                this.findings.Add(new BitmapSerializer(OutlineStream.firstMessage, pageText + number + annotationText + index + annotationAppearanceMessage + standardName + messageEnd));
             }
         }
 
@@ -739,11 +739,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if (alternatesKey != null && entry[alternatesKey] != null)
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.previousOptions, path + imageAlternatesMessage + standardName + messageEnd));
+                this.findings.Add(new BitmapSerializer(OutlineStream.previousOptions, path + imageAlternatesMessage + standardName + messageEnd));
             }
             if (interpolateKey != null && entry.DeleteRegistry(interpolateKey, false))
             {
-                this.outputAvailable.Add(new BitmapSerializer(OutlineStream.lastValues, path + imageInterpolateMessage + standardName + messageEnd));
+                this.findings.Add(new BitmapSerializer(OutlineStream.lastValues, path + imageInterpolateMessage + standardName + messageEnd));
             }
         }
 
