@@ -130,139 +130,139 @@ namespace IXVAVIK.Applications.PDFXplorer
      };
 
      // Initialise the decoder state for a block of coded data
-     internal static void FormatNetwork(DirectoryEditor activeUri, int firstNames, int sessionToken, byte[] outputAvailable, int categoryAvailable, int lastSyncObject)
+     internal static void FormatNetwork(DirectoryEditor state, int width, int height, byte[] data, int offset, int end)
      {
        uint accumulator = 0;
        int i;
 
-       activeUri.activeUri = firstNames;
-       activeUri.firstNames = sessionToken;
-       activeUri.sessionToken = outputAvailable;
-       activeUri.outputAvailable = lastSyncObject;
-       activeUri.categoryAvailable = categoryAvailable;
+       state.activeUri = width;
+       state.firstNames = height;
+       state.sessionToken = data;
+       state.outputAvailable = end;
+       state.categoryAvailable = offset;
 
-       activeUri.lastSyncObject = 0;
+       state.lastSyncObject = 0;
 
        // Fill the accumulator with the first bytes of the data
-       for (i = categoryAvailable; i < lastSyncObject && i < categoryAvailable + 4; i++)
+       for (i = offset; i < end && i < offset + 4; i++)
        {
-        accumulator |= (uint)(outputAvailable[i] << ((categoryAvailable + 4 - 1 - i) * 8));
+        accumulator |= (uint)(data[i] << ((offset + 4 - 1 - i) * 8));
        }
-        activeUri.userDataSet = accumulator;
+        state.userDataSet = accumulator;
      }
 
      // Drop bits from the accumulator and refill it from the data
-     internal static void BuildAssembly(DirectoryEditor activeUri, int firstNames)
+     internal static void BuildAssembly(DirectoryEditor state, int bits)
      {
-       activeUri.userDataSet <<= firstNames;
-        activeUri.lastSyncObject += firstNames;
-       while (activeUri.lastSyncObject >= 8)
+       state.userDataSet <<= bits;
+        state.lastSyncObject += bits;
+       while (state.lastSyncObject >= 8)
        {
-          activeUri.lastSyncObject -= 8;
-         if (activeUri.categoryAvailable + 4 < activeUri.outputAvailable)
-            activeUri.userDataSet |= (uint)(activeUri.sessionToken[activeUri.categoryAvailable + 4] << (int)activeUri.lastSyncObject);
-        activeUri.categoryAvailable++;
+          state.lastSyncObject -= 8;
+         if (state.categoryAvailable + 4 < state.outputAvailable)
+            state.userDataSet |= (uint)(state.sessionToken[state.categoryAvailable + 4] << (int)state.lastSyncObject);
+        state.categoryAvailable++;
        }
      }
 
      // Scan a row from the given bit position and return the position where the scan stops
-     internal static int AllocateSymbol(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+     internal static int AllocateSymbol(byte[] row, int offset, int position, int end)
      {
        int i;
 
        // No row to scan: return the end of the row
-       if (activeUri is null)
-         return outputAvailable;
+       if (row is null)
+         return end;
 
-       if (sessionToken == 0)
+       if (position == 0)
        {
-         i = activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07)) & 1;
-         sessionToken = 1;
+         i = row[offset + (position >> 3)] >> (7 - (position & 0x07)) & 1;
+         position = 1;
        }
        else
        {
-         i = activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07)) & 1;
-         sessionToken++;
+         i = row[offset + (position >> 3)] >> (7 - (position & 0x07)) & 1;
+         position++;
        }
 
-       while (sessionToken < outputAvailable)
+       while (position < end)
        {
-         int j = activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07)) & 1; // Get next bit from input
+         int j = row[offset + (position >> 3)] >> (7 - (position & 0x07)) & 1; // Get next bit from input
 
          if (i != j)
            break;
 
-         sessionToken = sessionToken + 1;      // Increment the bit marker
+         position = position + 1;      // Increment the bit marker
        }
-       return sessionToken;
+       return position;
      }
 
      // Find the next position on the reference row that has the given colour
-     internal static int ShowToolbox(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+     internal static int ShowToolbox(byte[] row, int offset, int position, int end, int color)
      {
-       if (activeUri is null)
-         return outputAvailable;
+       if (row is null)
+         return end;
 
-       sessionToken = AllocateSymbol(activeUri, firstNames, sessionToken, outputAvailable);
+       position = AllocateSymbol(row, offset, position, end);
 
-       if (sessionToken < outputAvailable && ((activeUri[firstNames + (sessionToken >> 3)] >> (7 - (sessionToken & 0x07))) & 1) != categoryAvailable)
+       if (position < end && ((row[offset + (position >> 3)] >> (7 - (position & 0x07))) & 1) != color)
        {
-         sessionToken = AllocateSymbol(activeUri, firstNames, sessionToken, outputAvailable);
+         position = AllocateSymbol(row, offset, position, end);
        }
-       return sessionToken;
+       return position;
      }
 
      // Set all bits from one bit position up to, but not including, another
-     internal static void PublishTreeNode(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+     internal static void PublishTreeNode(byte[] row, int offset, int start, int end)
      {
-       int firstByte = sessionToken >> 3;
-       int lastByte = outputAvailable >> 3;
-       int firstBit = sessionToken & 7;
-       int lastBit = outputAvailable & 7;
+       int firstByte = start >> 3;
+       int lastByte = end >> 3;
+       int firstBit = start & 7;
+       int lastBit = end & 7;
 
        if (firstByte == lastByte)
        {
-         activeUri[firstNames + firstByte] = (byte)(activeUri[firstNames + firstByte] | GroupStream.sessionToken[firstBit] & GroupStream.outputAvailable[lastBit]);
+         row[offset + firstByte] = (byte)(row[offset + firstByte] | GroupStream.sessionToken[firstBit] & GroupStream.outputAvailable[lastBit]);
        }
        else
        {
-         activeUri[firstNames + firstByte] |= GroupStream.sessionToken[firstBit];
+         row[offset + firstByte] |= GroupStream.sessionToken[firstBit];
          for (int i = firstByte + 1; i < lastByte; i += 1)
-           activeUri[firstNames + i] = 0xff;
+           row[offset + i] = 0xff;
          if (lastBit != 0)
-           activeUri[firstNames + lastByte] |= GroupStream.outputAvailable[lastBit];
+           row[offset + lastByte] |= GroupStream.outputAvailable[lastBit];
        }
      }
 
      // Look up the next code in a decode table and return its run length
-     internal static int AttachToolbar(DirectoryEditor activeUri, short[] firstNames, int sessionToken)
+     internal static int AttachToolbar(DirectoryEditor state, short[] table, int lookupBits)
      {
-       uint accumulator = activeUri.userDataSet;
-       int lx = (int)(accumulator >> (32 - sessionToken));
-       int nbits = firstNames[2 * lx];
-       int offset = firstNames[2 * lx + 1];
+       uint accumulator = state.userDataSet;
+       int lx = (int)(accumulator >> (32 - lookupBits));
+       int nbits = table[2 * lx];
+       int offset = table[2 * lx + 1];
 
        // Code is longer than the first lookup: continue in the second table level
-       if (offset > sessionToken)
+       if (offset > lookupBits)
        {
-         lx = nbits + (int)((((long)accumulator) & ((1 << (32 - sessionToken)) - 1)) >> (32 - offset));
-         nbits = firstNames[2 * lx];
-         offset = sessionToken + firstNames[2 * lx + 1];
+         lx = nbits + (int)((((long)accumulator) & ((1 << (32 - lookupBits)) - 1)) >> (32 - offset));
+         nbits = table[2 * lx];
+         offset = lookupBits + table[2 * lx + 1];
        }
 
-       BuildAssembly(activeUri, offset);
+       BuildAssembly(state, offset);
        return nbits;
      }
 
      // Add up run lengths until a terminating code is read
-     internal static int CloseReference(DirectoryEditor activeUri, short[] firstNames, int sessionToken)
+     internal static int CloseReference(DirectoryEditor state, short[] table, int lookupBits)
      {
        int count = 0;
        int n;
 
        do
        {
-         n = AttachToolbar(activeUri, firstNames, sessionToken);
+         n = AttachToolbar(state, table, lookupBits);
          count += n;
        } while (n >= 64);
 
@@ -270,7 +270,7 @@ namespace IXVAVIK.Applications.PDFXplorer
      }
 
      // Decode one row into the output, using the previous row as reference
-     internal static void FormatTreeNode(DirectoryEditor activeUri, byte[] firstNames, int sessionToken, byte[] outputAvailable, int categoryAvailable)
+     internal static void FormatTreeNode(DirectoryEditor state, byte[] reference, int referenceOffset, byte[] output, int outputOffset)
      {
        int x, rl, dp, cp, code;
        bool saveRl = false;
@@ -279,37 +279,37 @@ namespace IXVAVIK.Applications.PDFXplorer
 
        while (true)
        {
-         uint accumulator = activeUri.userDataSet;
-         if (x >= activeUri.activeUri)
+         uint accumulator = state.userDataSet;
+         if (x >= state.activeUri)
           return;
 
          // Check for run length
          if (accumulator >> (32 - 19) == 0xfffe0)
          {
-           BuildAssembly(activeUri, 19);
+           BuildAssembly(state, 19);
            if (x < 0) { x = 0; } // Keep the run start inside the row
 
            if (!saveRl)
            {
-             cp = CloseReference(activeUri, GroupStream.activeUri, 22);
-             dp = CloseReference(activeUri, GroupStream.firstNames, 16);
+             cp = CloseReference(state, GroupStream.activeUri, 22);
+             dp = CloseReference(state, GroupStream.firstNames, 16);
              rl = x + cp;
              code = rl + dp;
-             if (rl > activeUri.activeUri) rl = activeUri.activeUri;
-             if (code > activeUri.activeUri) code = activeUri.activeUri;
-              PublishTreeNode(outputAvailable, categoryAvailable, rl, code);
+             if (rl > state.activeUri) rl = state.activeUri;
+             if (code > state.activeUri) code = state.activeUri;
+              PublishTreeNode(output, outputOffset, rl, code);
              x = code;
              continue;
            }
            else
            {
-             dp = CloseReference(activeUri, GroupStream.firstNames, 16);
-             cp = CloseReference(activeUri, GroupStream.activeUri, 22);
+             dp = CloseReference(state, GroupStream.firstNames, 16);
+             cp = CloseReference(state, GroupStream.activeUri, 22);
              rl = x + dp;
              code = rl + cp;
-             if (rl > activeUri.activeUri) rl = activeUri.activeUri;
-             if (code > activeUri.activeUri) code = activeUri.activeUri;
-             PublishTreeNode(outputAvailable, categoryAvailable, x, rl);
+             if (rl > state.activeUri) rl = state.activeUri;
+             if (code > state.activeUri) code = state.activeUri;
+             PublishTreeNode(output, outputOffset, x, rl);
              x = code;
              continue;
            }
@@ -318,10 +318,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for two leading zero bits
          if ((accumulator >> (32 - 2)) == 0)
          {
-           BuildAssembly(activeUri, 2);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 0 : 1);
-           code = AllocateSymbol(firstNames, sessionToken, cp, activeUri.activeUri);
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, code);
+           BuildAssembly(state, 2);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
+           code = AllocateSymbol(reference, referenceOffset, cp, state.activeUri);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, code);
            x = code;
            continue;
          }
@@ -329,9 +329,9 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for one bit set
          if ((accumulator >> (32 - 3)) == 4)
          {
-           BuildAssembly(activeUri, 3);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 1 : 0);
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp);
+           BuildAssembly(state, 3);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 1 : 0);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp);
            x = cp;
            saveRl = (saveRl == false);
            continue;
@@ -340,10 +340,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for two bits set
          if ((accumulator >> (32 - 4)) == 6)
          {
-           BuildAssembly(activeUri, 4);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 3 : 2);
-           if ((cp + 1) > activeUri.activeUri) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp + 1);
+           BuildAssembly(state, 4);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 3 : 2);
+           if ((cp + 1) > state.activeUri) { return; }
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 1);
            x = cp + 2;
            saveRl = (saveRl == false);
            continue;
@@ -351,10 +351,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for three bits set
          if ((accumulator >> (32 - 5)) == 14)
          {
-           BuildAssembly(activeUri, 5);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 5 : 4);
-           if ((cp + 2) > activeUri.activeUri) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp + 2);
+           BuildAssembly(state, 5);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 5 : 4);
+           if ((cp + 2) > state.activeUri) { return; }
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 2);
            x = cp + 3;
            saveRl = (saveRl == false);
            continue;
@@ -362,10 +362,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for four bits set
          if ((accumulator >> (32 - 6)) == 30)
          {
-           BuildAssembly(activeUri, 6);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 7 : 6);
-           if ((cp + 3) > activeUri.activeUri) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp + 3);
+           BuildAssembly(state, 6);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 7 : 6);
+           if ((cp + 3) > state.activeUri) { return; }
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 3);
            x = cp + 4;
            saveRl = (saveRl == false);
            continue;
@@ -373,10 +373,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for five bits set
          if ((accumulator >> (32 - 7)) == 62)
          {
-           BuildAssembly(activeUri, 7);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 9 : 8);
+           BuildAssembly(state, 7);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 9 : 8);
            if ((cp - 1) < 0) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp - 1);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 1);
            x = cp - 1;
            saveRl = (saveRl == false);
            continue;
@@ -384,10 +384,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for six bits set
          if ((accumulator >> (32 - 8)) == 126)
          {
-           BuildAssembly(activeUri, 8);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 11 : 10);
+           BuildAssembly(state, 8);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 11 : 10);
            if ((cp - 2) < 0) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp - 2);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 2);
            x = cp - 2;
            saveRl = (saveRl == false);
            continue;
@@ -395,10 +395,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for seven bits set
          if ((accumulator >> (32 - 9)) == 254)
          {
-           BuildAssembly(activeUri, 9);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 13 : 12);
+           BuildAssembly(state, 9);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 13 : 12);
            if ((cp - 3) < 0) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp - 3);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 3);
            x = cp - 3;
            saveRl = (saveRl == false);
            continue;
@@ -406,10 +406,10 @@ namespace IXVAVIK.Applications.PDFXplorer
          // Check for eight bits set
          if ((accumulator >> (32 - 10)) == 1022)
          {
-           BuildAssembly(activeUri, 10);
-           cp = ShowToolbox(firstNames, sessionToken, x, activeUri.activeUri, saveRl ? 15 : 14);
+           BuildAssembly(state, 10);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 15 : 14);
            if ((cp - 3) < 0) { return; }
-           if (saveRl) PublishTreeNode(outputAvailable, categoryAvailable, x, cp - 3);
+           if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 3);
            x = cp - 3;
            saveRl = (saveRl == false);
            continue;
@@ -420,17 +420,17 @@ namespace IXVAVIK.Applications.PDFXplorer
      }
 
      // Decode all rows of the image into the output buffer
-     internal static int OrderStream(DialogTable activeUri, PackageSite firstNames, LineTree sessionToken, byte[] outputAvailable, int categoryAvailable, int lastSyncObject, StubQueue userDataSet)
+     internal static int OrderStream(DialogTable activeUri, PackageSite firstNames, LineTree sessionToken, byte[] data, int offset, int end, StubQueue bitmap)
      {
        DirectoryEditor decoder = new DirectoryEditor();
-       int rowBytes = userDataSet.sessionToken;
-       byte[] buffer = userDataSet.outputAvailable;
+       int rowBytes = bitmap.sessionToken;
+       byte[] buffer = bitmap.outputAvailable;
        int rowOffset = 0;
        byte[] referenceRow = null;
        int referenceOffset = -rowBytes;
 
-       FormatNetwork(decoder, userDataSet.activeUri, userDataSet.firstNames, outputAvailable, categoryAvailable, lastSyncObject);
-       for (int row = 0; row < userDataSet.firstNames; row++)
+       FormatNetwork(decoder, bitmap.activeUri, bitmap.firstNames, data, offset, end);
+       for (int row = 0; row < bitmap.firstNames; row++)
        {
          Array.Clear(buffer, rowOffset, rowBytes);
          FormatTreeNode(decoder, referenceRow, referenceOffset, buffer, rowOffset);
