@@ -295,16 +295,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 	/// <summary>
 	/// Builds the check character from the full text formed by the prefix from DisposeStub followed
-	/// by activeUri, walking from the right end towards the start.
+	/// by text, walking from the right end towards the start.
 	/// </summary>
-	protected char[] QuoteConnection(string activeUri)
+	protected char[] QuoteConnection(string text)
         {
             // The result array has a fixed length, and only the single slot assigned below is
             // written. Any other slot keeps its default char value.
             char[] cache = new char[LineTableEditorAttribute.AllocateDockingPane(1347117)];
             int attackText = LineTableEditorAttribute.AllocateDockingPane(1347121);
             bool drawText = LineTableEditorAttribute.AllocateDockingPane(1347125) != 0;
-		string security = string.Concat(DisposeStub(), activeUri);
+		string security = string.Concat(DisposeStub(), text);
             // The walk runs right to left, so the weighting is anchored at the last character and
             // does not depend on the text length.
             for (int keysPath = security.Length - LineTableEditorAttribute.AllocateDockingPane(1347129); keysPath >= LineTableEditorAttribute.AllocateDockingPane(1347153); keysPath -= LineTableEditorAttribute.AllocateDockingPane(1347149))
@@ -708,7 +708,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Draws the add-on to the right of the main symbol and, depending on idHandle, its
         /// readable digits. Nothing is drawn when namesCount is null or empty.
         /// </summary>
-        private void AttachDialog(double activeUri, double firstNames)
+        private void AttachDialog(double activeUri, double digitHeight)
         {
             if (namesCount != null && namesCount.Length > LineTableEditorAttribute.AllocateDockingPane(1347785))
             {
@@ -717,7 +717,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 double categoryAvailable = outputAvailable;
                 // For the idHandle values above the threshold, the add-on bars are shortened by
                 // the digit height so the digits fit beside them.
-                if ((uint)idHandle > (uint)LineTableEditorAttribute.AllocateDockingPane(1347793)) categoryAvailable += firstNames;
+                if ((uint)idHandle > (uint)LineTableEditorAttribute.AllocateDockingPane(1347793)) categoryAvailable += digitHeight;
                 // attackText excludes the cancelCount gap, so queryAgent starts the add-on exactly
                 // one gap after the end of the main symbol.
                 double attackText = AttachMethod() - cancelCount * sessionToken;
@@ -727,7 +727,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 double queryModel = drawText;
                 // Only for these two idHandle values is the add-on moved by the digit height, so
                 // its digits can be placed on the opposite side of the bars.
-                if ((int)idHandle == LineTableEditorAttribute.AllocateDockingPane(1347813) || (int)idHandle == LineTableEditorAttribute.AllocateDockingPane(1347817)) queryModel += firstNames;
+                if ((int)idHandle == LineTableEditorAttribute.AllocateDockingPane(1347813) || (int)idHandle == LineTableEditorAttribute.AllocateDockingPane(1347817)) queryModel += digitHeight;
                 string parsingFile = ReduceLine();
                 for (int objectAvailable = LineTableEditorAttribute.AllocateDockingPane(1347825); objectAvailable < parsingFile.Length; objectAvailable += LineTableEditorAttribute.AllocateDockingPane(1347829))
                 {
