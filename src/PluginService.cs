@@ -10,18 +10,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 峽谷交集單位。
         /// </summary>
-        Activator activeUri;
+        Activator unit;
         
         /* -- 操作 -- */ 
         
         /// <summary>
         /// 根據峽谷交集單位建構峽谷交集虛擬命令。
         /// </summary>
-        /// <param name="activeUri">峽谷交集單位。</param>
-        internal PluginService(Activator activeUri) : 
+        /// <param name="unit">峽谷交集單位。</param>
+        internal PluginService(Activator unit) : 
             base("峽谷交集虛擬命令。")
         {
-            this.activeUri = activeUri;
+            this.unit = unit;
         }
         
         /* -- 結構 -- */ 
@@ -33,59 +33,59 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override bool FormatNetwork(StreamType activeUri)
         {
             // 取得 UXML 文件對象與選取項目。
-            ActivityList firstNames = activeUri.InsertActivator;                
+            ActivityList document = activeUri.InsertActivator;                
             
             // 取得原始峽谷旗標索引。
-            int outputAvailable = this.activeUri.InsertServer.OpenOutline(
-               firstNames.UncheckTextFile().DisablePage);
+            int flagIndex = this.unit.InsertServer.OpenOutline(
+               document.UncheckTextFile().DisablePage);
 
             // 若為新增旗標則結束。
-            if (outputAvailable == -1)
+            if (flagIndex == -1)
                 return false;
 
-            SelectionList sessionToken = activeUri.EnableNetwork;
+            SelectionList selection = activeUri.EnableNetwork;
    
             // 增減項數。
-            sessionToken.OrderStream(firstNames.FreeSolution);
+            selection.OrderStream(document.FreeSolution);
             // Clears bit 0 of RebuildBuilder before using it as the selection mode; the other bits
             // are kept.
-            sessionToken.PublishTreeNode(activeUri.RebuildBuilder & 0xfe);
+            selection.PublishTreeNode(activeUri.RebuildBuilder & 0xfe);
 
             // 若無法取得選取項目則設定選取項目優先順序。
             int[] orderStream = new int[1];
 
-            if (!sessionToken.DeleteIcon(orderStream))
+            if (!selection.DeleteIcon(orderStream))
             {
-                firstNames.ResolveMethod(orderStream[0], 
-                    firstNames.FreeSolution + 2);
+                document.ResolveMethod(orderStream[0], 
+                    document.FreeSolution + 2);
 
                 return false;
             }
 
             // 若選取峽谷旗標為新增旗標則設定選取項目優先順序。
-            if (firstNames.FreeOutline[sessionToken.
+            if (document.FreeOutline[selection.
                 ShowToolbox].ReplaceOptions())
             {
-                firstNames.ResolveMethod(sessionToken.ShowToolbox, 
-                    firstNames.FreeSolution + 2);
+                document.ResolveMethod(selection.ShowToolbox, 
+                    document.FreeSolution + 2);
                 
                 return false;
             }
 
             // 取得選取峽谷實際關係。
             int outputAvailableCenter = 
-                sessionToken.ShowToolbox, 
-                    outputAvailableSelected = firstNames.UncheckTextFile().
+                selection.ShowToolbox, 
+                    outputAvailableSelected = document.UncheckTextFile().
                         RebuildPlugin(), 
                     outputAvailableEditor = 
-                        firstNames.FreeOutline[
+                        document.FreeOutline[
                             outputAvailableCenter].
                                 RebuildPlugin(), 
                     outputToSelected = 
-                        firstNames.UncheckTextFile().
+                        document.UncheckTextFile().
                             SplitDomain(), 
                     outputParamEditor = 
-                        firstNames.FreeOutline[
+                        document.FreeOutline[
                             outputAvailableCenter].
                                 SplitDomain();
 
@@ -116,39 +116,39 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (strictChanging)
             {
                 // 增減項數。
-                firstNames.ResolveMethod(sessionToken.ShowToolbox, 
-                    firstNames.FreeSolution + 2);
+                document.ResolveMethod(selection.ShowToolbox, 
+                    document.FreeSolution + 2);
 
                 return false;
             }
             
             // 取得峽谷原始關係。
             int outputAvailableUncheckRelationship =
-                this.activeUri.CleanDisk.OpenOutline(
-                    firstNames.FreeOutline[outputAvailableCenter].
+                this.unit.CleanDisk.OpenOutline(
+                    document.FreeOutline[outputAvailableCenter].
                         DisablePage);
                 
             if (outputAvailableUncheckRelationship == -1)
             {
-                firstNames.ResolveMethod(sessionToken.ShowToolbox, 
-                    firstNames.FreeSolution + 2);
+                document.ResolveMethod(selection.ShowToolbox, 
+                    document.FreeSolution + 2);
 
                 return false;
             }
 
-            DeviceTree orderToStocks = this.activeUri.ShowPciture[
-                outputAvailable];
+            DeviceTree orderToStocks = this.unit.ShowPciture[
+                flagIndex];
                     
             int disableNetwork = orderToStocks.DisableNetwork;
                                      
             ConfigLayout listLine =
-                this.activeUri.AddBuilder(
+                this.unit.AddBuilder(
                     outputAvailableUncheckRelationship, disableNetwork);
 
             // The width of the first UncheckWindow row is passed as the speed flag.
             return TextFileInfo.OrderStream(activeUri, 
                     orderToStocks, listLine, 
-                        this.activeUri.UncheckWindow[0].Length, 
+                        this.unit.UncheckWindow[0].Length, 
                             outputAvailableCenter);
         }
     }
