@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public QueueEditor(T0[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
+		public QueueEditor(T0[] pixels, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
 			addressHandle = LineTableEditorAttribute.AllocateDockingPane(94358) != 0;
 			// Only byte and int storage are accepted; any other T0 throws during construction.
 			if (typeof(T0) == typeof(byte)) {
@@ -38,8 +38,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// its own.
 				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
 			} else if (typeof(T0) == typeof(int)) {
-				int[] activeUri2 = (object)activeUri as int[];
-				generatorMap = new ControlAttribute(activeUri2, firstNames, sessionToken, outputAvailable, categoryAvailable);
+				int[] intPixels = (object)pixels as int[];
+				generatorMap = new ControlAttribute(intPixels, firstNames, sessionToken, outputAvailable, categoryAvailable);
 				this.activeUri = ((ControlAttribute)generatorMap).LoadDirectory;
 			} else {
 				throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(374894));
