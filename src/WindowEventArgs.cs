@@ -114,60 +114,60 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// temporary so nothing is overwritten before it is read.
 			if (typeof(T0) == typeof(byte))
 			{
-				byte[][] @as = LoadDirectory as byte[][];
-				for (int i = LineTableEditorAttribute.AllocateDockingPane(93702); i < @as.Length; i += LineTableEditorAttribute.AllocateDockingPane(93738))
+				byte[][] rows = LoadDirectory as byte[][];
+				for (int i = LineTableEditorAttribute.AllocateDockingPane(93702); i < rows.Length; i += LineTableEditorAttribute.AllocateDockingPane(93738))
 				{
-					byte[] array = @as[i];
-					for (int j = LineTableEditorAttribute.AllocateDockingPane(93706); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(93734))
+					byte[] row = rows[i];
+					for (int j = LineTableEditorAttribute.AllocateDockingPane(93706); j < row.Length; j += LineTableEditorAttribute.AllocateDockingPane(93734))
 					{
-						byte b = array[j + LineTableEditorAttribute.AllocateDockingPane(93710)];
-						array[j + LineTableEditorAttribute.AllocateDockingPane(93714)] = array[j + LineTableEditorAttribute.AllocateDockingPane(93718)];
-						array[j + LineTableEditorAttribute.AllocateDockingPane(93722)] = array[j + LineTableEditorAttribute.AllocateDockingPane(93726)];
-						array[j + LineTableEditorAttribute.AllocateDockingPane(93730)] = array[j];
-						array[j] = b;
+						byte temp = row[j + LineTableEditorAttribute.AllocateDockingPane(93710)];
+						row[j + LineTableEditorAttribute.AllocateDockingPane(93714)] = row[j + LineTableEditorAttribute.AllocateDockingPane(93718)];
+						row[j + LineTableEditorAttribute.AllocateDockingPane(93722)] = row[j + LineTableEditorAttribute.AllocateDockingPane(93726)];
+						row[j + LineTableEditorAttribute.AllocateDockingPane(93730)] = row[j];
+						row[j] = temp;
 					}
 				}
 				// The second pass runs only when SortFile is set, and after the reorder, so it
 				// reads the transparency byte from its new position at the pixel start.
 				if (SortFile)
 				{
-					for (int k = LineTableEditorAttribute.AllocateDockingPane(93742); k < @as.Length; k += LineTableEditorAttribute.AllocateDockingPane(93826))
+					for (int k = LineTableEditorAttribute.AllocateDockingPane(93742); k < rows.Length; k += LineTableEditorAttribute.AllocateDockingPane(93826))
 					{
-						byte[] array2 = @as[k];
-						for (int l = LineTableEditorAttribute.AllocateDockingPane(93746); l < array2.Length; l += LineTableEditorAttribute.AllocateDockingPane(93822))
+						byte[] row = rows[k];
+						for (int l = LineTableEditorAttribute.AllocateDockingPane(93746); l < row.Length; l += LineTableEditorAttribute.AllocateDockingPane(93822))
 						{
-							byte b2 = array2[l];
+							byte alpha = row[l];
 							// Pixels at or above the threshold are left untouched; only more
 							// transparent pixels are rewritten.
-							if (b2 < LineTableEditorAttribute.AllocateDockingPane(93750))
+							if (alpha < LineTableEditorAttribute.AllocateDockingPane(93750))
 							{
 								// A pixel matching this exact transparency value gets one constant
 								// in all four bytes, skipping the blend arithmetic.
-								if (b2 == LineTableEditorAttribute.AllocateDockingPane(93754))
+								if (alpha == LineTableEditorAttribute.AllocateDockingPane(93754))
 								{
-									byte b3 = (array2[l] = (byte)LineTableEditorAttribute.AllocateDockingPane(93770));
-									byte b4 = (array2[l + LineTableEditorAttribute.AllocateDockingPane(93758)] = b3);
-									byte b5 = (array2[l + LineTableEditorAttribute.AllocateDockingPane(93762)] = b4);
-									array2[l + LineTableEditorAttribute.AllocateDockingPane(93766)] = b5;
+									byte b3 = (row[l] = (byte)LineTableEditorAttribute.AllocateDockingPane(93770));
+									byte b4 = (row[l + LineTableEditorAttribute.AllocateDockingPane(93758)] = b3);
+									byte b5 = (row[l + LineTableEditorAttribute.AllocateDockingPane(93762)] = b4);
+									row[l + LineTableEditorAttribute.AllocateDockingPane(93766)] = b5;
 									continue;
 								}
-								byte b6 = array2[l + LineTableEditorAttribute.AllocateDockingPane(93774)];
-								byte b7 = array2[l + LineTableEditorAttribute.AllocateDockingPane(93778)];
-								byte b8 = array2[l + LineTableEditorAttribute.AllocateDockingPane(93782)];
+								byte b6 = row[l + LineTableEditorAttribute.AllocateDockingPane(93774)];
+								byte b7 = row[l + LineTableEditorAttribute.AllocateDockingPane(93778)];
+								byte b8 = row[l + LineTableEditorAttribute.AllocateDockingPane(93782)];
 								// Blend weight for the background: the complement of the
 								// transparency times a constant. Each channel becomes (alpha *
 								// channel + weight) shifted right, so lower transparency pulls the
 								// colour further toward the background.
-								int num = (LineTableEditorAttribute.AllocateDockingPane(93786) - b2) * LineTableEditorAttribute.AllocateDockingPane(93790);
-								b6 = (byte)(b2 * b6 + num >> LineTableEditorAttribute.AllocateDockingPane(93794));
-								b7 = (byte)(b2 * b7 + num >> LineTableEditorAttribute.AllocateDockingPane(93798));
-								b8 = (byte)(b2 * b8 + num >> LineTableEditorAttribute.AllocateDockingPane(93802));
+								int weight = (LineTableEditorAttribute.AllocateDockingPane(93786) - alpha) * LineTableEditorAttribute.AllocateDockingPane(93790);
+								b6 = (byte)(alpha * b6 + weight >> LineTableEditorAttribute.AllocateDockingPane(93794));
+								b7 = (byte)(alpha * b7 + weight >> LineTableEditorAttribute.AllocateDockingPane(93798));
+								b8 = (byte)(alpha * b8 + weight >> LineTableEditorAttribute.AllocateDockingPane(93802));
 								// After blending, the transparency byte is set to a fixed value so
 								// the pixel is treated as opaque from then on.
-								array2[l] = (byte)LineTableEditorAttribute.AllocateDockingPane(93806);
-								array2[l + LineTableEditorAttribute.AllocateDockingPane(93810)] = b6;
-								array2[l + LineTableEditorAttribute.AllocateDockingPane(93814)] = b7;
-								array2[l + LineTableEditorAttribute.AllocateDockingPane(93818)] = b8;
+								row[l] = (byte)LineTableEditorAttribute.AllocateDockingPane(93806);
+								row[l + LineTableEditorAttribute.AllocateDockingPane(93810)] = b6;
+								row[l + LineTableEditorAttribute.AllocateDockingPane(93814)] = b7;
+								row[l + LineTableEditorAttribute.AllocateDockingPane(93818)] = b8;
 							}
 						}
 					}
@@ -178,39 +178,39 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// SortFile is set.
 			if (SortFile)
 			{
-				int[][] array3 = LoadDirectory as int[][];
-				for (int i2 = LineTableEditorAttribute.AllocateDockingPane(93830); i2 < array3.Length; i2 += LineTableEditorAttribute.AllocateDockingPane(93902))
+				int[][] rows = LoadDirectory as int[][];
+				for (int i2 = LineTableEditorAttribute.AllocateDockingPane(93830); i2 < rows.Length; i2 += LineTableEditorAttribute.AllocateDockingPane(93902))
 				{
-					int[] array4 = array3[i2];
-					for (int j2 = LineTableEditorAttribute.AllocateDockingPane(93834); j2 < array4.Length; j2 += LineTableEditorAttribute.AllocateDockingPane(93898))
+					int[] row = rows[i2];
+					for (int j2 = LineTableEditorAttribute.AllocateDockingPane(93834); j2 < row.Length; j2 += LineTableEditorAttribute.AllocateDockingPane(93898))
 					{
 						// The transparency is taken from the high bits of the packed value; the
 						// byte cast keeps only its low eight bits.
-						byte b9 = (byte)(array4[j2] >> LineTableEditorAttribute.AllocateDockingPane(93838));
-						if (b9 >= LineTableEditorAttribute.AllocateDockingPane(93842))
+						byte alpha = (byte)(row[j2] >> LineTableEditorAttribute.AllocateDockingPane(93838));
+						if (alpha >= LineTableEditorAttribute.AllocateDockingPane(93842))
 						{
 							continue;
 						}
-						if (b9 == LineTableEditorAttribute.AllocateDockingPane(93846))
+						if (alpha == LineTableEditorAttribute.AllocateDockingPane(93846))
 						{
 							// Keeps the colour bits selected by the mask and replaces the
 							// transparency part with a constant.
-							array4[j2] = LineTableEditorAttribute.AllocateDockingPane(93850) + (array4[j2] & LineTableEditorAttribute.AllocateDockingPane(93854));
+							row[j2] = LineTableEditorAttribute.AllocateDockingPane(93850) + (row[j2] & LineTableEditorAttribute.AllocateDockingPane(93854));
 							continue;
 						}
-						byte b10 = (byte)(array4[j2] >> LineTableEditorAttribute.AllocateDockingPane(93858));
-						byte b11 = (byte)(array4[j2] >> LineTableEditorAttribute.AllocateDockingPane(93862));
-						byte b12 = (byte)array4[j2];
+						byte b10 = (byte)(row[j2] >> LineTableEditorAttribute.AllocateDockingPane(93858));
+						byte b11 = (byte)(row[j2] >> LineTableEditorAttribute.AllocateDockingPane(93862));
+						byte b12 = (byte)row[j2];
 						// Same blend as the byte path, applied to the three colour channels pulled
 						// out of the packed value.
-						int num2 = (LineTableEditorAttribute.AllocateDockingPane(93866) - b9) * LineTableEditorAttribute.AllocateDockingPane(93870);
-						b10 = (byte)(b9 * b10 + num2 >> LineTableEditorAttribute.AllocateDockingPane(93874));
-						b11 = (byte)(b9 * b11 + num2 >> LineTableEditorAttribute.AllocateDockingPane(93878));
-						b12 = (byte)(b9 * b12 + num2 >> LineTableEditorAttribute.AllocateDockingPane(93882));
+						int weight = (LineTableEditorAttribute.AllocateDockingPane(93866) - alpha) * LineTableEditorAttribute.AllocateDockingPane(93870);
+						b10 = (byte)(alpha * b10 + weight >> LineTableEditorAttribute.AllocateDockingPane(93874));
+						b11 = (byte)(alpha * b11 + weight >> LineTableEditorAttribute.AllocateDockingPane(93878));
+						b12 = (byte)(alpha * b12 + weight >> LineTableEditorAttribute.AllocateDockingPane(93882));
 						// Rebuilds the pixel from a constant plus the shifted blended channels;
 						// addition here serves as bitwise OR because each part occupies separate
 						// bits.
-						array4[j2] = LineTableEditorAttribute.AllocateDockingPane(93886) + (b10 << LineTableEditorAttribute.AllocateDockingPane(93890)) + (b11 << LineTableEditorAttribute.AllocateDockingPane(93894)) + b12;
+						row[j2] = LineTableEditorAttribute.AllocateDockingPane(93886) + (b10 << LineTableEditorAttribute.AllocateDockingPane(93890)) + (b11 << LineTableEditorAttribute.AllocateDockingPane(93894)) + b12;
 					}
 				}
 			}
