@@ -95,35 +95,35 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// or lengths are recorded in the arrays passed in.
 		/// </summary>
 		internal override void OpenConnection(Stream activeUri, int[] firstNames, int[] sessionToken) {
-			int formatNetwork = urlAvailable.FormatNetwork;
-			int buildAssembly = urlAvailable.BuildAssembly;
-			int num = formatNetwork * LineTableEditorAttribute.AllocateDockingPane(94206);
-			byte[] array = new byte[num];
+			int width = urlAvailable.FormatNetwork;
+			int height = urlAvailable.BuildAssembly;
+			int rowBytes = width * LineTableEditorAttribute.AllocateDockingPane(94206);
+			byte[] rowBuffer = new byte[rowBytes];
 			if (typeof(T0) == typeof(byte)) {
-				byte[] array2 = (byte[])(object)LoadDirectory;
-				for (int i = LineTableEditorAttribute.AllocateDockingPane(94210); i < buildAssembly; i += LineTableEditorAttribute.AllocateDockingPane(94238)) {
+				byte[] pixels = (byte[])(object)LoadDirectory;
+				for (int i = LineTableEditorAttribute.AllocateDockingPane(94210); i < height; i += LineTableEditorAttribute.AllocateDockingPane(94238)) {
 					// Row i starts at i times the row byte length in the flat array.
 					// Buffer.BlockCopy counts in bytes, so the same offset works for int storage.
-					Buffer.BlockCopy(array2, i * num, array, LineTableEditorAttribute.AllocateDockingPane(94214), num);
-					for (int j = LineTableEditorAttribute.AllocateDockingPane(94218); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(94230)) {
-						byte b = array[j + LineTableEditorAttribute.AllocateDockingPane(94222)];
-						array[j + LineTableEditorAttribute.AllocateDockingPane(94226)] = array[j];
-						array[j] = b;
+					Buffer.BlockCopy(pixels, i * rowBytes, rowBuffer, LineTableEditorAttribute.AllocateDockingPane(94214), rowBytes);
+					for (int j = LineTableEditorAttribute.AllocateDockingPane(94218); j < rowBuffer.Length; j += LineTableEditorAttribute.AllocateDockingPane(94230)) {
+						byte temp = rowBuffer[j + LineTableEditorAttribute.AllocateDockingPane(94222)];
+						rowBuffer[j + LineTableEditorAttribute.AllocateDockingPane(94226)] = rowBuffer[j];
+						rowBuffer[j] = temp;
 					}
-					activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(94234), num);
+					activeUri.Write(rowBuffer, LineTableEditorAttribute.AllocateDockingPane(94234), rowBytes);
 				}
 			} else {
-				int[] array3 = (int[])(object)LoadDirectory;
-				for (int k = LineTableEditorAttribute.AllocateDockingPane(94242); k < buildAssembly; k += LineTableEditorAttribute.AllocateDockingPane(94286)) {
-					Buffer.BlockCopy(array3, k * num, array, LineTableEditorAttribute.AllocateDockingPane(94246), num);
-					for (int l = LineTableEditorAttribute.AllocateDockingPane(94250); l < array.Length; l += LineTableEditorAttribute.AllocateDockingPane(94278)) {
-						byte b2 = array[l];
-						array[l] = array[l + LineTableEditorAttribute.AllocateDockingPane(94254)];
-						array[l + LineTableEditorAttribute.AllocateDockingPane(94258)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94262)];
-						array[l + LineTableEditorAttribute.AllocateDockingPane(94266)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94270)];
-						array[l + LineTableEditorAttribute.AllocateDockingPane(94274)] = b2;
+				int[] pixels = (int[])(object)LoadDirectory;
+				for (int k = LineTableEditorAttribute.AllocateDockingPane(94242); k < height; k += LineTableEditorAttribute.AllocateDockingPane(94286)) {
+					Buffer.BlockCopy(pixels, k * rowBytes, rowBuffer, LineTableEditorAttribute.AllocateDockingPane(94246), rowBytes);
+					for (int l = LineTableEditorAttribute.AllocateDockingPane(94250); l < rowBuffer.Length; l += LineTableEditorAttribute.AllocateDockingPane(94278)) {
+						byte temp = rowBuffer[l];
+						rowBuffer[l] = rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94254)];
+						rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94258)] = rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94262)];
+						rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94266)] = rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94270)];
+						rowBuffer[l + LineTableEditorAttribute.AllocateDockingPane(94274)] = temp;
 					}
-					activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(94282), num);
+					activeUri.Write(rowBuffer, LineTableEditorAttribute.AllocateDockingPane(94282), rowBytes);
 				}
 			}
 		}
@@ -134,24 +134,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public override void SaveBuilder(int activeUri, byte[] firstNames, int sessionToken, int outputAvailable) {
-			int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(94290);
+			int rowBytes = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(94290);
 			if (typeof(T0) == typeof(byte)) {
-				byte[] loadDirectory = (byte[])(object)LoadDirectory;
-				Buffer.BlockCopy(loadDirectory, activeUri * num, firstNames, sessionToken, num);
-				for (int i = sessionToken; i < num + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(94302)) {
-					byte b = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94294)];
+				byte[] pixels = (byte[])(object)LoadDirectory;
+				Buffer.BlockCopy(pixels, activeUri * rowBytes, firstNames, sessionToken, rowBytes);
+				for (int i = sessionToken; i < rowBytes + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(94302)) {
+					byte temp = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94294)];
 					firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94298)] = firstNames[i];
-					firstNames[i] = b;
+					firstNames[i] = temp;
 				}
 			} else {
-				int[] loadDirectory2 = (int[])(object)LoadDirectory;
-				Buffer.BlockCopy(loadDirectory2, activeUri * num, firstNames, sessionToken, num);
-				for (int j = sessionToken; j < num + sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(94330)) {
-					byte b2 = firstNames[j];
+				int[] pixels = (int[])(object)LoadDirectory;
+				Buffer.BlockCopy(pixels, activeUri * rowBytes, firstNames, sessionToken, rowBytes);
+				for (int j = sessionToken; j < rowBytes + sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(94330)) {
+					byte temp = firstNames[j];
 					firstNames[j] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94306)];
 					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94310)] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94314)];
 					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94318)] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94322)];
-					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94326)] = b2;
+					firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94326)] = temp;
 				}
 			}
 		}
