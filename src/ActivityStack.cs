@@ -288,36 +288,36 @@ namespace IXVAVIK.Applications.PDFXplorer
             return nextBits;
         }
 
-        internal static TemplateType ReplaceOptions(NodeLayout activeUri)
+        internal static TemplateType ReplaceOptions(NodeLayout layout)
         {
-            int sessionToken = LineTableEditorAttribute.AllocateDockingPane(1881133);
-            int[] outputAvailable = new int[LineTableEditorAttribute.AllocateDockingPane(1881137)];
+            int maxLength = LineTableEditorAttribute.AllocateDockingPane(1881133);
+            int[] lengthCounts = new int[LineTableEditorAttribute.AllocateDockingPane(1881137)];
             // Each source entry carries a prefix length, a range-bit count and a base value. The
             // table's own flag and entry count come from the NodeLayout.
-            List<ToolboxService> categoryAvailable = activeUri.sessionToken;
-            int userDataSet = activeUri.firstNames;
+            List<ToolboxService> entries = layout.sessionToken;
+            int entryCount = layout.firstNames;
             int finalBits = LineTableEditorAttribute.AllocateDockingPane(1881141);
-            int messageID = LineTableEditorAttribute.AllocateDockingPane(1881145);
+            int code = LineTableEditorAttribute.AllocateDockingPane(1881145);
 
             // count symbols per bit depth
-            for (int k = LineTableEditorAttribute.AllocateDockingPane(1881149); k < activeUri.firstNames; k += LineTableEditorAttribute.AllocateDockingPane(1881185))
+            for (int k = LineTableEditorAttribute.AllocateDockingPane(1881149); k < layout.firstNames; k += LineTableEditorAttribute.AllocateDockingPane(1881185))
             {
-                int length = categoryAvailable[k].activeUri;
+                int length = entries[k].activeUri;
                 // The per-length counters are cleared lazily. Each time a longer prefix appears,
                 // the slots from the old maximum up to the new length are reset before counting.
-                if (length > sessionToken)
+                if (length > maxLength)
                 {
-                    for (int lastSyncObject = sessionToken + LineTableEditorAttribute.AllocateDockingPane(1881153); lastSyncObject < length + LineTableEditorAttribute.AllocateDockingPane(1881165); lastSyncObject += LineTableEditorAttribute.AllocateDockingPane(1881161))
-                        outputAvailable[lastSyncObject] = LineTableEditorAttribute.AllocateDockingPane(1881157);
+                    for (int len = maxLength + LineTableEditorAttribute.AllocateDockingPane(1881153); len < length + LineTableEditorAttribute.AllocateDockingPane(1881165); len += LineTableEditorAttribute.AllocateDockingPane(1881161))
+                        lengthCounts[len] = LineTableEditorAttribute.AllocateDockingPane(1881157);
 
-                    sessionToken = length;
+                    maxLength = length;
                 }
 
-                outputAvailable[length] += LineTableEditorAttribute.AllocateDockingPane(1881169);
+                lengthCounts[length] += LineTableEditorAttribute.AllocateDockingPane(1881169);
                 // The index width is the largest prefix-plus-range length. An entry whose sum
                 // exceeds the limit counts with its prefix length alone, and its range bits are
                 // read at decode time instead of being spread over table slots.
-                int finalLen = length + categoryAvailable[k].firstNames;
+                int finalLen = length + entries[k].firstNames;
                 if (finalLen > LineTableEditorAttribute.AllocateDockingPane(1881173)) finalLen = length;
 
                 if ((finalLen > LineTableEditorAttribute.AllocateDockingPane(1881177) ? LineTableEditorAttribute.AllocateDockingPane(1881181) : (finalBits < finalLen ? 1 : 0)) != 0)
@@ -326,34 +326,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The table has one slot for every possible value of the index width, so its size
             // doubles with each extra bit.
-            int parentColor = LineTableEditorAttribute.AllocateDockingPane(1881189) << (finalBits & LineTableEditorAttribute.AllocateDockingPane(1881193));
+            int tableSize = LineTableEditorAttribute.AllocateDockingPane(1881189) << (finalBits & LineTableEditorAttribute.AllocateDockingPane(1881193));
 
-            TemplateType namesAvailable = new TemplateType();
-            namesAvailable.activeUri = finalBits;
-            SymbolResolver[] fontCollection = new SymbolResolver[parentColor];
-            namesAvailable.firstNames = fontCollection;
+            TemplateType table = new TemplateType();
+            table.activeUri = finalBits;
+            SymbolResolver[] slots = new SymbolResolver[tableSize];
+            table.firstNames = slots;
 
-            outputAvailable[LineTableEditorAttribute.AllocateDockingPane(1881197)] = LineTableEditorAttribute.AllocateDockingPane(1881201);
+            lengthCounts[LineTableEditorAttribute.AllocateDockingPane(1881197)] = LineTableEditorAttribute.AllocateDockingPane(1881201);
 
             // assign codes to each symbol
-            for (int firstMessage = LineTableEditorAttribute.AllocateDockingPane(1881205); (firstMessage > sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881313); firstMessage += LineTableEditorAttribute.AllocateDockingPane(1881309))
+            for (int currentLength = LineTableEditorAttribute.AllocateDockingPane(1881205); (currentLength > maxLength ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1881313); currentLength += LineTableEditorAttribute.AllocateDockingPane(1881309))
             {
-                int shift = finalBits - firstMessage;
+                int shift = finalBits - currentLength;
 
                 // This is the canonical prefix-code step: the first code of each length is built
                 // from the first code and the symbol count of the length before it. Codes are
                 // therefore fixed by the list order and the lengths alone, and reordering the
                 // entries changes which value each code yields.
-                messageID = (messageID + outputAvailable[firstMessage - LineTableEditorAttribute.AllocateDockingPane(1881209)]) << LineTableEditorAttribute.AllocateDockingPane(1881213);
-                int generatorMap = messageID;
+                code = (code + lengthCounts[currentLength - LineTableEditorAttribute.AllocateDockingPane(1881209)]) << LineTableEditorAttribute.AllocateDockingPane(1881213);
+                int generatorMap = code;
 
-                for (int n = LineTableEditorAttribute.AllocateDockingPane(1881217); n < userDataSet; n += LineTableEditorAttribute.AllocateDockingPane(1881305))
+                for (int n = LineTableEditorAttribute.AllocateDockingPane(1881217); n < entryCount; n += LineTableEditorAttribute.AllocateDockingPane(1881305))
                 {
-                    int length = categoryAvailable[n].activeUri;
+                    int length = entries[n].activeUri;
 
-                    if (length == firstMessage)
+                    if (length == currentLength)
                     {
-                        int jumpLen = categoryAvailable[n].firstNames;
+                        int jumpLen = entries[n].firstNames;
                         // A code c with shift s fills every slot whose top bits equal c, from c <<
                         // s up to (c + 1) << s. For example, c = 2 with a shift of 3 fills slots
                         // 16 to 23.
@@ -365,17 +365,17 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // A code range that runs past the table end means the lengths describe
                         // more codes than the index width can hold. That input is rejected rather
                         // than written out of bounds.
-                        if (nextNum > parentColor)
+                        if (nextNum > tableSize)
                         {
-                            throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551049), nextNum, parentColor));
+                            throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551049), nextNum, tableSize));
                         }
 
                         // Extra flag bits go on entries chosen by their position from the end of
                         // the list, and which positions depends on the table's flag.
-                        if ((!activeUri.activeUri ? LineTableEditorAttribute.AllocateDockingPane(1881241) : (n == userDataSet - LineTableEditorAttribute.AllocateDockingPane(1881237) ? 1 : 0)) != 0)
+                        if ((!layout.activeUri ? LineTableEditorAttribute.AllocateDockingPane(1881241) : (n == entryCount - LineTableEditorAttribute.AllocateDockingPane(1881237) ? 1 : 0)) != 0)
                             finalType |= (byte)LineTableEditorAttribute.AllocateDockingPane(1881245);
 
-                        if (n == userDataSet - (activeUri.activeUri ? LineTableEditorAttribute.AllocateDockingPane(1881253) : LineTableEditorAttribute.AllocateDockingPane(1881249)))
+                        if (n == entryCount - (layout.activeUri ? LineTableEditorAttribute.AllocateDockingPane(1881253) : LineTableEditorAttribute.AllocateDockingPane(1881249)))
                             finalType |= (byte)LineTableEditorAttribute.AllocateDockingPane(1881257);
 
                         // Long entries store the base value and the range width, so the decoder
@@ -384,10 +384,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             for (int sessionID = startNum; sessionID < nextNum; sessionID += LineTableEditorAttribute.AllocateDockingPane(1881265))
                             {
-                                fontCollection[sessionID].activeUri = categoryAvailable[n].sessionToken;
-                                fontCollection[sessionID].sessionToken = (byte)length;
-                                fontCollection[sessionID].outputAvailable = (byte)jumpLen;
-                                fontCollection[sessionID].categoryAvailable = finalType;
+                                slots[sessionID].activeUri = entries[n].sessionToken;
+                                slots[sessionID].sessionToken = (byte)length;
+                                slots[sessionID].outputAvailable = (byte)jumpLen;
+                                slots[sessionID].categoryAvailable = finalType;
                             }
                         }
                         else
@@ -401,13 +401,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 int scaleFactor = (sessionID >> ((shift - jumpLen) & LineTableEditorAttribute.AllocateDockingPane(1881269))) & ((LineTableEditorAttribute.AllocateDockingPane(1881273) << (jumpLen & LineTableEditorAttribute.AllocateDockingPane(1881277))) - LineTableEditorAttribute.AllocateDockingPane(1881281));
 
                                 if ((uint)(finalType & LineTableEditorAttribute.AllocateDockingPane(1881285)) > (uint)LineTableEditorAttribute.AllocateDockingPane(1881289))
-                                    fontCollection[sessionID].activeUri = categoryAvailable[n].sessionToken - scaleFactor;
+                                    slots[sessionID].activeUri = entries[n].sessionToken - scaleFactor;
                                 else
-                                    fontCollection[sessionID].activeUri = categoryAvailable[n].sessionToken + scaleFactor;
+                                    slots[sessionID].activeUri = entries[n].sessionToken + scaleFactor;
 
-                                fontCollection[sessionID].sessionToken = (byte)(length + jumpLen);
-                                fontCollection[sessionID].outputAvailable = (byte)LineTableEditorAttribute.AllocateDockingPane(1881293);
-                                fontCollection[sessionID].categoryAvailable = finalType;
+                                slots[sessionID].sessionToken = (byte)(length + jumpLen);
+                                slots[sessionID].outputAvailable = (byte)LineTableEditorAttribute.AllocateDockingPane(1881293);
+                                slots[sessionID].categoryAvailable = finalType;
                             }
                         }
 
@@ -416,7 +416,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            return namesAvailable;
+            return table;
         }
 
         internal static uint SearchToolbox(byte[] data, ref int bitOffset, int width)
