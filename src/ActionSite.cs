@@ -8,18 +8,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class ActionSite : BitmapSerializer
     {
         #region Fields
-        private MenuType activeUri;
+        private MenuType children;
         #endregion
 
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="ActionSite"/> class.
         /// </summary>
-        internal ActionSite(OutlineStream activeUri, string firstNames, List<BitmapSerializer> sessionToken)
-            : base(activeUri, firstNames)
+        internal ActionSite(OutlineStream document, string info, List<BitmapSerializer> children)
+            : base(document, info)
         {
             // The list is wrapped, not copied, so later changes to it show through the wrapper.
-            this.activeUri = new MenuType(sessionToken);
+            this.children = new MenuType(children);
         }
         #endregion
 
@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri;
+                return this.children;
             }
         }
         #endregion
