@@ -10,7 +10,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private DockingPaneInfo addressHandle;
 		#endregion
 		#region constructors
-		internal NetworkCollection(ProjectCollection activeUri) : base(activeUri) {
+		internal NetworkCollection(ProjectCollection source) : base(source) {
             // Prefers the alternate space named in the dictionary; only if none resolves is one
             // chosen from the component count.
             PcitureLayout cb = this.ListPciture[LineTableEditorAttribute.AllocateDockingPane(1357549)] as PcitureLayout;
