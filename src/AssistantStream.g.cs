@@ -7,44 +7,44 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	public class AssistantStream : DomainFactory
 	{
-		private Point firstNames;
-		private XmlFileLoader sessionToken;
-		private XmlFileLoader outputAvailable;
-		private MouseButtons categoryAvailable;
+		private Point location;
+		private XmlFileLoader point;
+		private XmlFileLoader contentPoint;
+		private MouseButtons button;
 		public Point EnablePage
 		{
 			get
 			{
-				return firstNames;
+				return location;
 			}
 		}
 		public XmlFileLoader DeleteIcon
 		{
 			get
 			{
-				return sessionToken;
+				return point;
 			}
 		}
 		public XmlFileLoader OpenDockingPane
 		{
 			get
 			{
-				return outputAvailable;
+				return contentPoint;
 			}
 		}
 		public MouseButtons CopyIcon
 		{
 			get
 			{
-				return categoryAvailable;
+				return button;
 			}
 		}
-		internal AssistantStream(PageQueue activeUri, Point firstNames, XmlFileLoader sessionToken, XmlFileLoader outputAvailable, MouseButtons categoryAvailable) : base(activeUri)
+		internal AssistantStream(PageQueue activeUri, Point location, XmlFileLoader point, XmlFileLoader contentPoint, MouseButtons button) : base(activeUri)
 		{
-			this.firstNames = firstNames;
-			this.sessionToken = sessionToken;
-			this.outputAvailable = outputAvailable;
-			this.categoryAvailable = categoryAvailable;
+			this.location = location;
+			this.point = point;
+			this.contentPoint = contentPoint;
+			this.button = button;
 		}
 	}
 }
