@@ -15,21 +15,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class ActivityScope
 	{
-		private PackageResolver activeUri;
-		private MenuItemCollection firstNames;
+		private PackageResolver page;
+		private MenuItemCollection matrix;
 		private OutlineSite sessionToken;
 		/// <summary>
 		/// Volatile because EnablePage may set it from another thread while a render is running;
 		/// DisablePage and Reduce read it after creating the new OutlineSite and return null once
 		/// it is set.
 		/// </summary>
-		private volatile bool outputAvailable;
+		private volatile bool cancelled;
 		private NetworkLayout categoryAvailable;
 		private PageTable[] lastSyncObject;
 
-		public ActivityScope(PackageResolver activeUri)
+		public ActivityScope(PackageResolver page)
 		{
-			this.activeUri = activeUri;
+			this.page = page;
 		}
 
 		internal NetworkLayout AllocateSymbol
@@ -43,29 +43,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 			get { return lastSyncObject; }
 		}
 
-		public TContext PublishTreeNode<TContext>(double a, double firstNames) where TContext : ContextDesigner, new()
+		public TContext PublishTreeNode<TContext>(double xResolution, double yResolution) where TContext : ContextDesigner, new()
 		{
-			ToolbarLayout b = OrderStream(a, firstNames, null);
+			ToolbarLayout b = OrderStream(xResolution, yResolution, null);
 			TContext e = new TContext();
 			e.ReduceVector(b.FormatNetwork, b.BuildAssembly);
 			return e;
 		}
 
-		public AssistantTable AttachToolbar(double activeUri)
+		public AssistantTable AttachToolbar(double resolution)
 		{
-			return AttachToolbar(activeUri, activeUri);
+			return AttachToolbar(resolution, resolution);
 		}
 
-		public AssistantTable AttachToolbar(double activeUri, double firstNames)
+		public AssistantTable AttachToolbar(double xResolution, double yResolution)
 		{
-			int[] a = CloseReference(activeUri, firstNames);
+			int[] a = CloseReference(xResolution, yResolution);
 			// Width and height are right minus left and bottom minus top of the transformed box.
 			return new AssistantTable(a[2] - a[0], a[3] - a[1]);
 		}
 
-		public int[] CloseReference(double activeUri, double firstNames)
+		public int[] CloseReference(double xResolution, double yResolution)
 		{
-			ToolbarLayout a = OrderStream(activeUri, firstNames, null);
+			ToolbarLayout a = OrderStream(xResolution, yResolution, null);
 			int[] b = new int[4];
 			b[0] = a.activeUri;
 			b[1] = a.firstNames;
@@ -74,118 +74,118 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return b;
 		}
 
-		public static int[] FormatTreeNode(FileEditor activeUri, int firstNames, double sessionToken, double outputAvailable)
+		public static int[] FormatTreeNode(FileEditor box, int rotation, double xResolution, double yResolution)
 		{
 			MenuItemCollection a = new MenuItemCollection();
 			// Unlike OrderStream, the resolution here is halved without the DeleteRegistry factor,
 			// and the rotation is the caller's, not the page's.
-			double b = sessionToken / 2;
-			double e = outputAvailable / 2;
-			a.CopyIcon(-activeUri.AllocateDockingPane, -activeUri.AllocateSymbol);
+			double b = xResolution / 2;
+			double e = yResolution / 2;
+			a.CopyIcon(-box.AllocateDockingPane, -box.AllocateSymbol);
 			a.OpenDockingPane(MenuItemCollection.FreeSolution(b, -e), true);
-			a.OpenDockingPane(MenuItemCollection.CloseXmlFile(firstNames), true);
-			double[] m = a.TestRegistry(activeUri.AllocateDockingPane, activeUri.DisconnectFile,
-				activeUri.BuildAssembly, activeUri.AllocateSymbol);
+			a.OpenDockingPane(MenuItemCollection.CloseXmlFile(rotation), true);
+			double[] m = a.TestRegistry(box.AllocateDockingPane, box.DisconnectFile,
+				box.BuildAssembly, box.AllocateSymbol);
 			int[] x = new int[4];
 			ToolbarLayout.AllocateSymbol(m[0], m[1], m[2], m[3], out x[0], out x[1], out x[2], out x[3]);
 			return x;
 		}
 
-		internal ToolbarLayout OrderStream(double activeUri, double firstNames, FileEditor sessionToken)
+		internal ToolbarLayout OrderStream(double xResolution, double yResolution, FileEditor box)
 		{
-			double a = this.activeUri.DeleteRegistry;
-			FileEditor b = sessionToken;
+			double a = this.page.DeleteRegistry;
+			FileEditor b = box;
 			if (b == null)
 			{
-				b = this.activeUri.ListResource;
+				b = this.page.ListResource;
 			}
 
-			this.firstNames = new MenuItemCollection();
+			this.matrix = new MenuItemCollection();
 			// The resolution is halved together with the DeleteRegistry factor, so the scale
 			// pushed into the matrix is DeleteRegistry * resolution / 2; for example 1.0 * 144 / 2
 			// gives 72.
-			double e = a * activeUri / 2;
-			double m = a * firstNames / 2;
+			double e = a * xResolution / 2;
+			double m = a * yResolution / 2;
 			// Order matters: translate by the negated page origin first, then scale with the Y
 			// axis flipped, then apply the rotation from EditIcon, so the transformed box starts
 			// at zero.
-			this.firstNames.CopyIcon(-b.AllocateDockingPane, -b.AllocateSymbol);
-			this.firstNames.OpenDockingPane(MenuItemCollection.FreeSolution(e, -m), true);
-			this.firstNames.OpenDockingPane(MenuItemCollection.CloseXmlFile(this.activeUri.EditIcon), true);
+			this.matrix.CopyIcon(-b.AllocateDockingPane, -b.AllocateSymbol);
+			this.matrix.OpenDockingPane(MenuItemCollection.FreeSolution(e, -m), true);
+			this.matrix.OpenDockingPane(MenuItemCollection.CloseXmlFile(this.page.EditIcon), true);
 			// Transforms the page box and returns its bounds as four values that ToolbarLayout
 			// stores as left, top, right and bottom.
-			double[] x = this.firstNames.TestRegistry(b.AllocateDockingPane, b.DisconnectFile,
+			double[] x = this.matrix.TestRegistry(b.AllocateDockingPane, b.DisconnectFile,
 				b.BuildAssembly, b.AllocateSymbol);
 			ToolbarLayout y = new ToolbarLayout(x[0], x[1], x[2], x[3]);
 			return y;
 		}
 
-		public AssistantTable BuildSymbol(MemoryHelper activeUri)
+		public AssistantTable BuildSymbol(MemoryHelper parameters)
 		{
-			if (activeUri == null)
+			if (parameters == null)
 			{
 				throw new ArgumentNullException("parameters");
 			}
 
-			return BuildSymbol(null, OptionsToken.Full, activeUri);
+			return BuildSymbol(null, OptionsToken.Full, parameters);
 		}
 
-		public AssistantTable BuildSymbol(double activeUri, Stream firstNames, OptionsToken sessionToken)
+		public AssistantTable BuildSymbol(double resolution, Stream output, OptionsToken sessionToken)
 		{
 			MemoryHelper a = new MemoryHelper();
-			a.ExtractActivator = a.CloseXmlFile = activeUri;
-			return BuildSymbol(firstNames, sessionToken, a);
+			a.ExtractActivator = a.CloseXmlFile = resolution;
+			return BuildSymbol(output, sessionToken, a);
 		}
 
-		public AssistantTable BuildSymbol(Stream activeUri, OptionsToken firstNames, MemoryHelper sessionToken)
+		public AssistantTable BuildSymbol(Stream output, OptionsToken firstNames, MemoryHelper parameters)
 		{
 			// Runs before the null check below, so a null MemoryHelper with CopyCondition and
 			// DisableEmulator both set throws NullReferenceException here.
-			if (this.activeUri.CopyCondition != null && this.activeUri.CopyCondition.DisableEmulator != null)
+			if (this.page.CopyCondition != null && this.page.CopyCondition.DisableEmulator != null)
 			{
-				sessionToken.FreeOutline = this.activeUri.CopyCondition.DisableEmulator.AllocateSymbol;
+				parameters.FreeOutline = this.page.CopyCondition.DisableEmulator.AllocateSymbol;
 			}
 
-			if (sessionToken == null)
+			if (parameters == null)
 			{
-				sessionToken = new MemoryHelper();
+				parameters = new MemoryHelper();
 			}
 
 			// The caller's resolutions are saved here and written back at the end, because the
 			// RegisterToolbar branch overwrites them on the same MemoryHelper.
-			double a = sessionToken.ExtractActivator;
-			double b = sessionToken.CloseXmlFile;
-			double e = this.activeUri.DeleteRegistry;
-			FileEditor m = this.activeUri.SortTextFile(sessionToken.SortFile);
+			double a = parameters.ExtractActivator;
+			double b = parameters.CloseXmlFile;
+			double e = this.page.DeleteRegistry;
+			FileEditor m = this.page.SortTextFile(parameters.SortFile);
 			if (m == null)
 			{
-				m = this.activeUri.ListResource;
+				m = this.page.ListResource;
 			}
 
-			if (sessionToken.RegisterToolbar != null)
+			if (parameters.RegisterToolbar != null)
 			{
 				// A requested pixel size becomes a resolution: two is added to each side, then it
 				// is doubled and divided by the page extent. For example a 998 pixel width on a
 				// page extent of 500 gives (998 + 2) * 2 / 500 = 4. This is integer division, so
 				// the result is truncated.
-				int cb = (int)sessionToken.RegisterToolbar.AllocateDockingPane + 2;
-				int cc = (int)sessionToken.RegisterToolbar.DisconnectFile + 2;
+				int cb = (int)parameters.RegisterToolbar.AllocateDockingPane + 2;
+				int cc = (int)parameters.RegisterToolbar.DisconnectFile + 2;
 				// When a side is over 2048, only that side's resolution is kept and is used for
 				// both axes, so the aspect ratio holds. When both sides are over, the width wins.
 				if (cb <= 2048 && cc <= 2048)
 				{
-					sessionToken.ExtractActivator = cb * 2 / m.PublishTreeNode;
-					sessionToken.CloseXmlFile = cc * 2 / m.AttachToolbar;
+					parameters.ExtractActivator = cb * 2 / m.PublishTreeNode;
+					parameters.CloseXmlFile = cc * 2 / m.AttachToolbar;
 				}
 				else if (cb > 2048)
 				{
-					sessionToken.ExtractActivator = cb * 2 / m.PublishTreeNode;
-					sessionToken.CloseXmlFile = sessionToken.ExtractActivator;
+					parameters.ExtractActivator = cb * 2 / m.PublishTreeNode;
+					parameters.CloseXmlFile = parameters.ExtractActivator;
 				}
 				else if (cc > 2048)
 				{
-					sessionToken.CloseXmlFile = cc * 2 / m.AttachToolbar;
-					sessionToken.ExtractActivator = sessionToken.CloseXmlFile;
+					parameters.CloseXmlFile = cc * 2 / m.AttachToolbar;
+					parameters.ExtractActivator = parameters.CloseXmlFile;
 				}
 				else
 				{
@@ -195,8 +195,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 
-			ToolbarLayout x = OrderStream(sessionToken.ExtractActivator, sessionToken.CloseXmlFile, m);
-			ContextDesigner y = sessionToken.ReduceVector;
+			ToolbarLayout x = OrderStream(parameters.ExtractActivator, parameters.CloseXmlFile, m);
+			ContextDesigner y = parameters.ReduceVector;
 			if (y != null)
 			{
 				y = y.SplitIcon;
@@ -231,34 +231,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				y = new MethodHelper(x.activeUri, x.firstNames, x.sessionToken - x.activeUri,
 					x.outputAvailable - x.firstNames);
-				sessionToken.ReduceVector = y;
+				parameters.ReduceVector = y;
 			}
 
 			y.urlAvailable = new ToolbarLayout(x);
-			if (sessionToken.ReduceVector != null && sessionToken.ReduceVector != y)
+			if (parameters.ReduceVector != null && parameters.ReduceVector != y)
 			{
-				sessionToken.ReduceVector.urlAvailable = new ToolbarLayout(x);
+				parameters.ReduceVector.urlAvailable = new ToolbarLayout(x);
 			}
 
 			ManualResetEventSlim[] @as = null;
 			// A DisposeProject of zero is treated as one for the designer setup, but the switch
 			// below still reads the raw value, so zero alone takes the single-pass MethodSite
 			// path.
-			int bs = sessionToken.DisposeProject;
+			int bs = parameters.DisposeProject;
 			if (bs == 0)
 			{
 				bs = 1;
 			}
 
 			y.CloseXmlFile(bs);
-			int bu = this.activeUri.CopyCondition != null ? this.activeUri.CopyCondition.SaveDevice.IndexOf(this.activeUri) : 0;
+			int bu = this.page.CopyCondition != null ? this.page.CopyCondition.SaveDevice.IndexOf(this.page) : 0;
 			MethodSite bt;
 			// Cases 1 and 4 build the same DatabaseTable as the default, so every nonzero value
 			// runs through worker jobs with a single completion event.
-			switch (sessionToken.DisposeProject)
+			switch (parameters.DisposeProject)
 			{
 				case 0:
-					bt = new MethodSite(0, 0, sessionToken.EnableActivity) {EnablePage = categoryAvailable};
+					bt = new MethodSite(0, 0, parameters.EnableActivity) {EnablePage = categoryAvailable};
 					break;
 				case 1:
 					@as = new ManualResetEventSlim[1];
@@ -274,9 +274,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					break;
 			}
 
-			bt.BuildSymbol(y, x, null, m, sessionToken, this.activeUri.EditIcon, e);
+			bt.BuildSymbol(y, x, null, m, parameters, this.page.EditIcon, e);
 			List<PageTable> bv = new List<PageTable>();
-			this.sessionToken = new OutlineSite(this.activeUri, bu, sessionToken, bv);
+			this.sessionToken = new OutlineSite(this.page, bu, parameters, bv);
 			Dictionary<string, string> bw = categoryAvailable != null
 				? categoryAvailable.DeleteIcon
 				: new Dictionary<string, string>();
@@ -288,13 +288,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 				bw["OutlineBuilder.TargetAppPath"] = AppDomain.CurrentDomain.BaseDirectory;
 			}
 
-			if (sessionToken.DisposeProject < 1)
+			if (parameters.DisposeProject < 1)
 			{
-				Bookmark cq = new Bookmark(bt, sessionToken);
+				Bookmark cq = new Bookmark(bt, parameters);
 				// The single-pass canvas size is DeleteRegistry * resolution / 2, using the
 				// possibly adjusted resolution.
-				this.sessionToken.CopyIcon(bt, cq, e * sessionToken.ExtractActivator / 2, e * sessionToken.CloseXmlFile / 2,
-					sessionToken, bw);
+				this.sessionToken.CopyIcon(bt, cq, e * parameters.ExtractActivator / 2, e * parameters.CloseXmlFile / 2,
+					parameters, bw);
 				bt.DisablePage();
 				if (categoryAvailable != null)
 				{
@@ -302,14 +302,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else
 				{
-					sessionToken.ReduceVector.SplitIcon.ExtractActivator();
+					parameters.ReduceVector.SplitIcon.ExtractActivator();
 				}
 			}
 			else
 			{
-				ComponentInfo cs = new ComponentInfo(bt, sessionToken);
+				ComponentInfo cs = new ComponentInfo(bt, parameters);
 				@as[0] = new ManualResetEventSlim(false);
-				SymbolSet ct = new SymbolSet(this.sessionToken, cs, e, sessionToken, bw, @as[0]);
+				SymbolSet ct = new SymbolSet(this.sessionToken, cs, e, parameters, bw, @as[0]);
 				// Starts the worker run. The event in @as[0] is waited on before any results or
 				// phases are read.
 				ct.CloseReference();
@@ -341,7 +341,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else
 				{
-					sessionToken.ReduceVector.SplitIcon.ExtractActivator();
+					parameters.ReduceVector.SplitIcon.ExtractActivator();
 				}
 
 				PageTable cw = ct.PublishTreeNode;
@@ -354,7 +354,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						throw new MemoryFactory(cw.BuildAssembly);
 					}
 
-					if (sessionToken.EditIcon == OutlineOperation.DisableSystem || sessionToken.EditIcon == OutlineOperation.DisableDialogs)
+					if (parameters.EditIcon == OutlineOperation.DisableSystem || parameters.EditIcon == OutlineOperation.DisableDialogs)
 					{
 						throw new MemoryFactory(cw.BuildAssembly);
 					}
@@ -372,9 +372,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 
-			if (activeUri != null)
+			if (output != null)
 			{
-				y.TestRegistry(activeUri, sessionToken, firstNames);
+				y.TestRegistry(output, parameters, firstNames);
 			}
 
 			// Cleared first, so ShowToolbox never returns pages left over from an earlier render.
@@ -386,8 +386,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			// The caller's resolutions are restored so the MemoryHelper can be reused; the
 			// returned size still reflects the adjusted values.
-			sessionToken.ExtractActivator = a;
-			sessionToken.CloseXmlFile = b;
+			parameters.ExtractActivator = a;
+			parameters.CloseXmlFile = b;
 			return new AssistantTable(x.sessionToken - x.activeUri, x.outputAvailable - x.firstNames);
 		}
 
@@ -396,24 +396,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return DisablePage(null);
 		}
 
-		public FormLayout DisablePage(MemoryHelper activeUri)
+		public FormLayout DisablePage(MemoryHelper parameters)
 		{
-			if (activeUri == null)
+			if (parameters == null)
 			{
-				activeUri = new MemoryHelper();
+				parameters = new MemoryHelper();
 			}
 
 			List<PageTable> a = new List<PageTable>();
 			int b = 0;
-			if (this.activeUri.CopyCondition != null)
+			if (this.page.CopyCondition != null)
 			{
-				b = this.activeUri.CopyCondition.SaveDevice.IndexOf(this.activeUri);
+				b = this.page.CopyCondition.SaveDevice.IndexOf(this.page);
 			}
 
-			sessionToken = new OutlineSite(this.activeUri, b, activeUri, a);
+			sessionToken = new OutlineSite(this.page, b, parameters, a);
 			// A cancel requested through EnablePage before this point returns null instead of a
 			// display list.
-			if (outputAvailable)
+			if (cancelled)
 			{
 				return null;
 			}
@@ -431,7 +431,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 
 				BitmapList m = null;
-				FormLayout x = activeUri.OpenConnection.ShowToolbox as FormLayout;
+				FormLayout x = parameters.OpenConnection.ShowToolbox as FormLayout;
 				if (x != null)
 				{
 					m = x.AllocateDockingPane;
@@ -439,9 +439,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 				OutlineOptions y = new OutlineOptions(m);
 				// The display list is built on a fixed 1920x1080 canvas, whatever the page size.
-				sessionToken.CopyIcon(null, y, 1920, 1080, activeUri, e);
+				sessionToken.CopyIcon(null, y, 1920, 1080, parameters, e);
 				FormLayout @as = new FormLayout(y.DisposeProject);
-				@as.DisconnectFile = this.activeUri.EditIcon;
+				@as.DisconnectFile = this.page.EditIcon;
 				lastSyncObject = null;
 				if (a.Count > 0)
 				{
@@ -453,22 +453,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public FormLayout Reduce(GroupList activeUri, MemoryHelper firstNames, int sessionToken)
+		public FormLayout Reduce(GroupList activeUri, MemoryHelper parameters, int sessionToken)
 		{
-			if (firstNames == null)
+			if (parameters == null)
 			{
-				firstNames = new MemoryHelper();
+				parameters = new MemoryHelper();
 			}
 
 			List<PageTable> a = new List<PageTable>();
 			int b = 0;
-			if (this.activeUri.CopyCondition != null)
+			if (this.page.CopyCondition != null)
 			{
-				b = this.activeUri.CopyCondition.SaveDevice.IndexOf(this.activeUri);
+				b = this.page.CopyCondition.SaveDevice.IndexOf(this.page);
 			}
 
-			this.sessionToken = new OutlineSite(this.activeUri, b, firstNames, a);
-			if (outputAvailable)
+			this.sessionToken = new OutlineSite(this.page, b, parameters, a);
+			if (cancelled)
 			{
 				return null;
 			}
@@ -486,16 +486,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 
 				BitmapList m = null;
-				FormLayout x = firstNames.OpenConnection.ShowToolbox as FormLayout;
+				FormLayout x = parameters.OpenConnection.ShowToolbox as FormLayout;
 				if (x != null)
 				{
 					m = x.AllocateDockingPane;
 				}
 
 				OutlineOptions y = new OutlineOptions(m);
-				this.sessionToken.EnableNetwork(activeUri, y, 1920, 1080, firstNames, e, sessionToken);
+				this.sessionToken.EnableNetwork(activeUri, y, 1920, 1080, parameters, e, sessionToken);
 				FormLayout @as = new FormLayout(y.DisposeProject);
-				@as.DisconnectFile = this.activeUri.EditIcon;
+				@as.DisconnectFile = this.page.EditIcon;
 				lastSyncObject = null;
 				if (a.Count > 0)
 				{
@@ -510,46 +510,46 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// The flag is set before ShowContext is called, so a DisablePage or Reduce that starts
 			// afterwards returns null even when no session exists yet.
-			outputAvailable = true;
+			cancelled = true;
 			if (sessionToken != null)
 			{
 				sessionToken.ShowContext();
 			}
 		}
 
-		public AssistantTable DeleteIcon(FormLayout activeUri, Stream firstNames, OptionsToken sessionToken, MemoryHelper outputAvailable)
+		public AssistantTable DeleteIcon(FormLayout displayList, Stream output, OptionsToken sessionToken, MemoryHelper parameters)
 		{
-			if (outputAvailable == null)
+			if (parameters == null)
 			{
-				outputAvailable = new MemoryHelper();
+				parameters = new MemoryHelper();
 			}
 
-			double a = outputAvailable.ExtractActivator;
-			double b = outputAvailable.CloseXmlFile;
-			FileEditor e = this.activeUri.SortTextFile(outputAvailable.SortFile);
+			double a = parameters.ExtractActivator;
+			double b = parameters.CloseXmlFile;
+			FileEditor e = this.page.SortTextFile(parameters.SortFile);
 			if (e == null)
 			{
-				e = this.activeUri.ListResource;
+				e = this.page.ListResource;
 			}
 
-			if (outputAvailable.RegisterToolbar != null)
+			if (parameters.RegisterToolbar != null)
 			{
-				int bu = (int)outputAvailable.RegisterToolbar.AllocateDockingPane + 2;
-				int bv = (int)outputAvailable.RegisterToolbar.DisconnectFile + 2;
+				int bu = (int)parameters.RegisterToolbar.AllocateDockingPane + 2;
+				int bv = (int)parameters.RegisterToolbar.DisconnectFile + 2;
 				if (bu <= 2048 && bv <= 2048)
 				{
-					outputAvailable.ExtractActivator = bu * 2 / e.PublishTreeNode;
-					outputAvailable.CloseXmlFile = bv * 2 / e.AttachToolbar;
+					parameters.ExtractActivator = bu * 2 / e.PublishTreeNode;
+					parameters.CloseXmlFile = bv * 2 / e.AttachToolbar;
 				}
 				else if (bu > 2048)
 				{
-					outputAvailable.ExtractActivator = bu * 2 / e.PublishTreeNode;
-					outputAvailable.CloseXmlFile = outputAvailable.ExtractActivator;
+					parameters.ExtractActivator = bu * 2 / e.PublishTreeNode;
+					parameters.CloseXmlFile = parameters.ExtractActivator;
 				}
 				else if (bv > 2048)
 				{
-					outputAvailable.CloseXmlFile = bv * 2 / e.AttachToolbar;
-					outputAvailable.ExtractActivator = outputAvailable.CloseXmlFile;
+					parameters.CloseXmlFile = bv * 2 / e.AttachToolbar;
+					parameters.ExtractActivator = parameters.CloseXmlFile;
 				}
 				else
 				{
@@ -557,9 +557,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 
-			ToolbarLayout m = OrderStream(outputAvailable.ExtractActivator, outputAvailable.CloseXmlFile,
-				this.activeUri.SortTextFile(outputAvailable.SortFile));
-			ContextDesigner x = outputAvailable.ReduceVector;
+			ToolbarLayout m = OrderStream(parameters.ExtractActivator, parameters.CloseXmlFile,
+				this.page.SortTextFile(parameters.SortFile));
+			ContextDesigner x = parameters.ReduceVector;
 			if (x != null)
 			{
 				x = x.SplitIcon;
@@ -586,7 +586,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			x.urlAvailable = new ToolbarLayout(m);
 			MethodSite y = new MethodSite(0, 0);
 			y.EnablePage = categoryAvailable;
-			y.CopyIcon(x, m, null, e, outputAvailable, activeUri, this.activeUri.EditIcon, this.activeUri.DeleteRegistry);
+			y.CopyIcon(x, m, null, e, parameters, displayList, this.page.EditIcon, this.page.DeleteRegistry);
 			y.DisablePage();
 			if (categoryAvailable != null)
 			{
@@ -597,128 +597,128 @@ namespace IXVAVIK.Applications.PDFXplorer
 				x.SplitIcon.ExtractActivator();
 			}
 
-			if (firstNames != null)
+			if (output != null)
 			{
-				x.TestRegistry(firstNames, outputAvailable, sessionToken);
+				x.TestRegistry(output, parameters, sessionToken);
 			}
 
-			outputAvailable.ExtractActivator = a;
-			outputAvailable.CloseXmlFile = b;
+			parameters.ExtractActivator = a;
+			parameters.CloseXmlFile = b;
 			return new AssistantTable(m.sessionToken - m.activeUri, m.outputAvailable - m.firstNames);
 		}
 
-		private void OpenDockingPane(ContextDesigner activeUri, MemoryHelper firstNames, Stream sessionToken)
+		private void OpenDockingPane(ContextDesigner target, MemoryHelper parameters, Stream output)
 		{
 			int a = 0;
-			if (firstNames.ReduceVector != null && firstNames.ReduceVector.PrintServer == ContextDesignerType.ControlDesignerType.TabPage)
+			if (parameters.ReduceVector != null && parameters.ReduceVector.PrintServer == ContextDesignerType.ControlDesignerType.TabPage)
 			{
 				a = 1;
-				CommandInvoker m = firstNames.ReduceVector as CommandInvoker;
+				CommandInvoker m = parameters.ReduceVector as CommandInvoker;
 				if (m != null)
 				{
-					m.UnregisterPane.AllocateSymbol(activeUri as AddinType, m);
-					activeUri = m;
+					m.UnregisterPane.AllocateSymbol(target as AddinType, m);
+					target = m;
 				}
 				else
 				{
-					QueueSettings y = firstNames.ReduceVector as QueueSettings;
+					QueueSettings y = parameters.ReduceVector as QueueSettings;
 					if (y != null)
 					{
-						y.UnregisterPane.AllocateSymbol(activeUri as ServerLayout, y);
-						activeUri = y;
+						y.UnregisterPane.AllocateSymbol(target as ServerLayout, y);
+						target = y;
 					}
 				}
 			}
 
-			CommandQueue b = new CommandQueue(activeUri.DisposeProject, activeUri.ListPciture, (IconSite) activeUri, activeUri.TogglePackage);
+			CommandQueue b = new CommandQueue(target.DisposeProject, target.ListPciture, (IconSite) target, target.TogglePackage);
 			b.InsertActivator = a;
-			b.BuildSymbol(sessionToken);
+			b.BuildSymbol(output);
 		}
 
-		private void CopyIcon(ContextDesigner activeUri, MemoryHelper firstNames, Stream sessionToken, int outputAvailable)
+		private void CopyIcon(ContextDesigner target, MemoryHelper parameters, Stream output, int mode)
 		{
 			// OpeningSession is the default phase, and a UserControl target switches it to
 			// Extracting.
 			short a = (short) OutlineBuilder.Phase.OpeningSession;
 			int b = 0;
 			ActivityResolver e = null;
-			if (activeUri.PrintServer == ContextDesignerType.ControlDesignerType.UserControl)
+			if (target.PrintServer == ContextDesignerType.ControlDesignerType.UserControl)
 			{
 				a = (short) OutlineBuilder.Phase.Extracting;
 			}
 
-			if (firstNames.ReduceVector != null && firstNames.ReduceVector.PrintServer == ContextDesignerType.ControlDesignerType.TabPage)
+			if (parameters.ReduceVector != null && parameters.ReduceVector.PrintServer == ContextDesignerType.ControlDesignerType.TabPage)
 			{
 				b = 1;
 				Stream @as;
 				OptionsSettings bs;
-				if (firstNames.ReduceVector is QueueSettings)
+				if (parameters.ReduceVector is QueueSettings)
 				{
-					QueueSettings bu = firstNames.ReduceVector as QueueSettings;
-					if (!bu.ReplaceOptions(activeUri.DisposeProject, activeUri.ListPciture))
+					QueueSettings bu = parameters.ReduceVector as QueueSettings;
+					if (!bu.ReplaceOptions(target.DisposeProject, target.ListPciture))
 					{
-						bu = new QueueSettings(activeUri.DisposeProject, activeUri.ListPciture);
-						firstNames.ReduceVector = bu;
+						bu = new QueueSettings(target.DisposeProject, target.ListPciture);
+						parameters.ReduceVector = bu;
 					}
 
-					bu.UnregisterPane.AllocateSymbol(activeUri as ServerLayout, bu);
+					bu.UnregisterPane.AllocateSymbol(target as ServerLayout, bu);
 					@as = bu.RegisterToolbar();
-					(@as as RegistrySettings).EnableActivity = (activeUri.DisposeProject + 3) / 4;
-					activeUri = bu;
+					(@as as RegistrySettings).EnableActivity = (target.DisposeProject + 3) / 4;
+					target = bu;
 				}
 				else
 				{
-					CommandInvoker bw = firstNames.ReduceVector as CommandInvoker;
-					if (!bw.ReplaceOptions(activeUri.DisposeProject, activeUri.ListPciture))
+					CommandInvoker bw = parameters.ReduceVector as CommandInvoker;
+					if (!bw.ReplaceOptions(target.DisposeProject, target.ListPciture))
 					{
-						bw = new CommandInvoker(activeUri.DisposeProject, activeUri.ListPciture);
-						firstNames.ReduceVector = bw;
+						bw = new CommandInvoker(target.DisposeProject, target.ListPciture);
+						parameters.ReduceVector = bw;
 					}
 
-					bw.urlAvailable = new ToolbarLayout(0, 0, activeUri.DisposeProject, activeUri.ListPciture);
-					bw.UnregisterPane.AllocateSymbol(activeUri as AddinType, bw);
+					bw.urlAvailable = new ToolbarLayout(0, 0, target.DisposeProject, target.ListPciture);
+					bw.UnregisterPane.AllocateSymbol(target as AddinType, bw);
 					@as = bw.RegisterToolbar();
-					activeUri = bw;
+					target = bw;
 				}
 
-				bs = new OptionsSettings(activeUri.DisposeProject, activeUri.ListPciture, @as,
+				bs = new OptionsSettings(target.DisposeProject, target.ListPciture, @as,
 					false);
 				e = bs.FreeOutline();
 				// Output through the TabPage path always uses mode 0, whatever the caller asked
 				// for.
-				outputAvailable = 0;
+				mode = 0;
 			}
 
 			BitmapEditor m = null;
 			if (e != null)
 			{
-				m = new BitmapEditor(activeUri.DisposeProject, activeUri.ListPciture, e);
+				m = new BitmapEditor(target.DisposeProject, target.ListPciture, e);
 			}
 			else
 			{
-				m = new BitmapEditor(activeUri.DisposeProject, activeUri.ListPciture, (IconSite) activeUri, activeUri.TogglePackage);
+				m = new BitmapEditor(target.DisposeProject, target.ListPciture, (IconSite) target, target.TogglePackage);
 			}
 
-			m.ResolveSelection = (int) firstNames.FreeSolution;
-			m.ExtractActivator = (int) firstNames.TestRegistry;
+			m.ResolveSelection = (int) parameters.FreeSolution;
+			m.ExtractActivator = (int) parameters.TestRegistry;
 			m.FreeSolution = a;
-			m.CloseXmlFile = activeUri.EnableTemplate;
+			m.CloseXmlFile = target.EnableTemplate;
 			m.InsertActivator = b;
-			m.TestRegistry(sessionToken, 0, outputAvailable, 0);
+			m.TestRegistry(output, 0, mode, 0);
 		}
 
-		public Bitmap BuildSymbol(double activeUri)
+		public Bitmap BuildSymbol(double resolution)
 		{
-			return BuildSymbol(activeUri, activeUri);
+			return BuildSymbol(resolution, resolution);
 		}
 
 		[SecuritySafeCritical]
-		public Bitmap BuildSymbol(double activeUri, double firstNames)
+		public Bitmap BuildSymbol(double xResolution, double yResolution)
 		{
 			// The context's size comes from the same transform that the render uses, so the pixel
 			// buffer matches the bitmap allocated below.
-			SolutionService<int> a = PublishTreeNode<SolutionService<int>>(activeUri, firstNames);
-			MemoryHelper b = new MemoryHelper(activeUri, firstNames, a);
+			SolutionService<int> a = PublishTreeNode<SolutionService<int>>(xResolution, yResolution);
+			MemoryHelper b = new MemoryHelper(xResolution, yResolution, a);
 			AssistantTable x = BuildSymbol(b);
 			Bitmap e = new Bitmap(a.DisposeProject, a.ListPciture, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			System.Drawing.Imaging.BitmapData m = e.LockBits(new Rectangle(0, 0, a.DisposeProject, a.ListPciture),
