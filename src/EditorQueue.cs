@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class EditorQueue 
     {
-        private PaneScope activeUri;
+        private PaneScope store;
 
 
 		//---------------------------------------------------------------
@@ -21,19 +21,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             // stored the fresh XmlFile, so the store exists before these writes; moving them
             // before the chain call is not possible and reordering them has no effect since the
             // keys differ.
-            this.activeUri[ (StubToken)DomainList.dataInstance ] = (IconType)DomainList.urlEnabled;
-            this.activeUri[ (StubToken)DomainList.rootHandler ] = (IconType)DomainList.childUserData;
+            this.store[ (StubToken)DomainList.dataInstance ] = (IconType)DomainList.urlEnabled;
+            this.store[ (StubToken)DomainList.rootHandler ] = (IconType)DomainList.childUserData;
         }
 
 
 		//---------------------------------------------------------------
         // EditorQueue Class Constructor
 		//---------------------------------------------------------------
-        internal EditorQueue(PaneScope activeUri)
+        internal EditorQueue(PaneScope store)
         {
             // Internal constructor lets an existing store be shared rather than copied, so changes
             // made through this object show in every holder of the same PaneScope.
-            this.activeUri = activeUri;
+            this.store = store;
         }
 
 
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         internal PaneScope ListImage
         {
-            get { return activeUri; }
+            get { return store; }
         }
 
 
@@ -55,25 +55,25 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Starts from a default value so the getter always returns something even when the
                 // stored text matches none of the known names.
-                StreamEditor activeUri = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43273 ) ;
+                StreamEditor result = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43273 ) ;
                 // The second argument is passed as the fallback text, so a missing entry reads as
                 // the same name tested on the next line and lands on that branch.
-                string firstNames = this.activeUri.RebuildXmlFile( ToolboxStream.ListImage( 56240 ) , ToolboxStream.ListImage( 56255 ) ) ;
-                if( firstNames == ToolboxStream.ListImage( 56255) )
-                    activeUri = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43277 ) ;
-                else if( firstNames == ToolboxStream.ListImage( 56264 ) )
-                    activeUri = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43281 ) ;
-                else if( firstNames == ToolboxStream.ListImage( 56281 ) )
-                    activeUri = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43285 ) ;
+                string name = this.store.RebuildXmlFile( ToolboxStream.ListImage( 56240 ) , ToolboxStream.ListImage( 56255 ) ) ;
+                if( name == ToolboxStream.ListImage( 56255) )
+                    result = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43277 ) ;
+                else if( name == ToolboxStream.ListImage( 56264 ) )
+                    result = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43281 ) ;
+                else if( name == ToolboxStream.ListImage( 56281 ) )
+                    result = (StreamEditor)LineTableEditorAttribute.AllocateDockingPane( 43285 ) ;
                 // Text that matches no branch keeps the default chosen above rather than failing.
-                return activeUri ;
+                return result ;
             }
             set
             {
                 // The setter stores the value as a prefixed name built from ToString, so the
                 // getter can only round-trip values whose text equals one of the names it compares
                 // against.
-                this.activeUri[ (StubToken)DomainList.rootHandler ] = (IconType)new StubToken ( ToolboxStream.ListImage( 5137 ) + value.ToString() ) ;
+                this.store[ (StubToken)DomainList.rootHandler ] = (IconType)new StubToken ( ToolboxStream.ListImage( 5137 ) + value.ToString() ) ;
             }
         }
 
@@ -85,29 +85,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                List<string> activeUri = new List<string> () ;
+                List<string> names = new List<string> () ;
                 // The entry is read with "as", so a missing entry or one of another type yields an
                 // empty array rather than an exception.
-                ProjectCollection firstNames = this.activeUri[ (StubToken)DomainList.versionHeader ] as ProjectCollection ;
-                if( firstNames != null )
-                    for( int m = LineTableEditorAttribute.AllocateDockingPane( 43289 ) ; m < firstNames.LoadDirectory; m += LineTableEditorAttribute.AllocateDockingPane( 43293 ) )
-                        activeUri.Add( firstNames.EnableTemplate(m) ) ;
-                return activeUri.ToArray() ;
+                ProjectCollection collection = this.store[ (StubToken)DomainList.versionHeader ] as ProjectCollection ;
+                if( collection != null )
+                    for( int m = LineTableEditorAttribute.AllocateDockingPane( 43289 ) ; m < collection.LoadDirectory; m += LineTableEditorAttribute.AllocateDockingPane( 43293 ) )
+                        names.Add( collection.EnableTemplate(m) ) ;
+                return names.ToArray() ;
             }
             set 
             {
                 // Assigning null clears the entry, which the getter then reports as an empty
                 // array, so null and empty do not round-trip to the same stored state.
                 if (value == null)
-                    this.activeUri[ (StubToken)DomainList.versionHeader ] = (IconType)null;
+                    this.store[ (StubToken)DomainList.versionHeader ] = (IconType)null;
                 else
                 {
                     // A new collection is built each time, so later changes to the caller's array
                     // are not seen by the store.
-                    ProjectCollection firstNames = new ProjectCollection();
+                    ProjectCollection collection = new ProjectCollection();
                     for( int e = LineTableEditorAttribute.AllocateDockingPane( 43297 ) ; e < value.Length; e += LineTableEditorAttribute.AllocateDockingPane( 43301 ) )
-                        firstNames.ConnectFunction( new SelectionResolver ( value[e] ) ) ;
-                    this.activeUri[ (StubToken)DomainList.versionHeader ] = (IconType)firstNames ;
+                        collection.ConnectFunction( new SelectionResolver ( value[e] ) ) ;
+                    this.store[ (StubToken)DomainList.versionHeader ] = (IconType)collection ;
                 }
             }
         }
