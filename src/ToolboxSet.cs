@@ -13,8 +13,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
         #region Local storage
 
-		private PaneScope activeUri;
-		private Dictionary<string, NetworkTree> firstNames;
+		private PaneScope dictionary;
+		private Dictionary<string, NetworkTree> cache;
 
 		#endregion
 
@@ -22,24 +22,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public ToolboxSet()
 		{
-            this.activeUri = new PaneScope();
-			this.activeUri[DomainList.dataInstance] = DomainList.rootVariable;
-			this.firstNames = new Dictionary<string, NetworkTree>();
+            this.dictionary = new PaneScope();
+			this.dictionary[DomainList.dataInstance] = DomainList.rootVariable;
+			this.cache = new Dictionary<string, NetworkTree>();
 		}
 
-		internal ToolboxSet(PaneScope activeUri)
+		internal ToolboxSet(PaneScope dictionary)
 		{
-			this.activeUri = activeUri;
-			this.firstNames = new Dictionary<string, NetworkTree>();
+			this.dictionary = dictionary;
+			this.cache = new Dictionary<string, NetworkTree>();
 			// Only entries that are dictionaries become NetworkTree; other values are skipped.
-			string[] a = activeUri.CopyCondition;
-			foreach(string m in a)
+			string[] keys = dictionary.CopyCondition;
+			foreach(string key in keys)
 			{
-				PaneScope x = activeUri[m] as PaneScope;
+				PaneScope x = dictionary[key] as PaneScope;
 				if (x != null)
 				{
 					NetworkTree @as = new NetworkTree(x);
-					this.firstNames[m] = @as;
+					this.cache[key] = @as;
 				}
 			}
 		}
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return this.activeUri;
+				return this.dictionary;
 			}
 		}
 
@@ -61,42 +61,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#region Indexer
 
 		[System.Runtime.CompilerServices.IndexerName("DisconnectFile")]
-		public NetworkTree this[string activeUri]
+		public NetworkTree this[string name]
 		{
 			get
 			{
-				if (activeUri == null || activeUri.Length == 0)
+				if (name == null || name.Length == 0)
 					throw new ArgumentNullException(ToolboxStream.ListImage(48881), ToolboxStream.ListImage(48888));
 
 				// Lookups use the prefixed, converted key, matching the form the setter stores.
-				activeUri = ToolboxStream.ListImage(5137) + PaneLoader.BuildAssembly(activeUri);
-				if (this.firstNames.ContainsKey(activeUri))
-					return this.firstNames[activeUri];
+				name = ToolboxStream.ListImage(5137) + PaneLoader.BuildAssembly(name);
+				if (this.cache.ContainsKey(name))
+					return this.cache[name];
 				else
 					return null;
 			}
 			set
 			{
-				if (activeUri == null || activeUri.Length == 0)
+				if (name == null || name.Length == 0)
 					throw new ArgumentNullException(ToolboxStream.ListImage(48881), ToolboxStream.ListImage(48888));
 
 				// This one name is reserved and cannot be assigned.
-				if (activeUri == ToolboxStream.ListImage(13180))
+				if (name == ToolboxStream.ListImage(13180))
 					throw new ArgumentException(ToolboxStream.ListImage(48881), ToolboxStream.ListImage(48945));
 
-				activeUri = string.Concat(ToolboxStream.ListImage(5137), PaneLoader.BuildAssembly(activeUri));
+				name = string.Concat(ToolboxStream.ListImage(5137), PaneLoader.BuildAssembly(name));
 				// Null removes the entry from both the cache and the dictionary.
 				if (value != null)
 				{
-					this.activeUri[activeUri] = value.AllocateDockingPane;
-					this.firstNames[activeUri] = value;
+					this.dictionary[name] = value.AllocateDockingPane;
+					this.cache[name] = value;
 				}
 				else
 				{
-					if (this.firstNames.ContainsKey(activeUri))
-						this.firstNames.Remove(activeUri);
+					if (this.cache.ContainsKey(name))
+						this.cache.Remove(name);
 
-					this.activeUri.UnregisterPane(activeUri);
+					this.dictionary.UnregisterPane(name);
 				}
 			}
 		}
@@ -107,15 +107,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				string[] a = new string[this.firstNames.Count];
-				this.firstNames.Keys.CopyTo(a, 0);
-				for (int b = 0; b < a.Length; b++)
+				string[] names = new string[this.cache.Count];
+				this.cache.Keys.CopyTo(names, 0);
+				for (int i = 0; i < names.Length; i++)
 				{
 					// Drops the first 5 characters, taken as the key prefix, and converts back;
 					// keys shorter than 5 throw.
-					a[b] = PaneLoader.AllocateSymbol(a[b].Substring(5));
+					names[i] = PaneLoader.AllocateSymbol(names[i].Substring(5));
 				}
-				return a;
+				return names;
 			}
 		}
 
