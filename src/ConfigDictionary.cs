@@ -10,13 +10,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ConfigDictionary : Collection<PageQueue>
     {
-        private ControlToken activeUri;
+        private ControlToken owner;
 
         private bool firstNames;
 
-        internal ConfigDictionary(ControlToken activeUri)
+        internal ConfigDictionary(ControlToken owner)
         {
-            this.activeUri = activeUri;
+            this.owner = owner;
         }
 
         internal bool AllocateDockingPane
@@ -45,25 +45,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             base.InsertItem(index, item);
 
-            item.RebuildCondition = activeUri;
+            item.RebuildCondition = owner;
 
             // When the owner has no AllocateSymbol a configured fallback value is used instead of
             // asking it.
-            item.ConnectFunction = activeUri.AllocateSymbol != null ? activeUri.AllocateSymbol.OpenDockingPane() : LineTableEditorAttribute.AllocateDockingPane(80322);
+            item.ConnectFunction = owner.AllocateSymbol != null ? owner.AllocateSymbol.OpenDockingPane() : LineTableEditorAttribute.AllocateDockingPane(80322);
 
             // The element is added to the owner's list only when its TogglePage is null; an
             // element that already has one is not inserted again.
             if (item.LoadDirectory.TogglePage == null)
             {
-                activeUri.PublishTreeNode.IncreaseAssistant.Insert(index, item.LoadDirectory);
+                owner.PublishTreeNode.IncreaseAssistant.Insert(index, item.LoadDirectory);
             }
 
             // The insert notification goes out only when the owner has an AllocateSymbol, unless
             // the AllocateDockingPane flag replaces that check with a configured value.
-            if (firstNames ? LineTableEditorAttribute.AllocateDockingPane(80326) != 0 : activeUri.AllocateSymbol != null)
+            if (firstNames ? LineTableEditorAttribute.AllocateDockingPane(80326) != 0 : owner.AllocateSymbol != null)
             {
                 Dictionary<PageQueue, int> insert = new Dictionary<PageQueue, int>() { { item, index } };
-                activeUri.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80330), insert, activeUri, activeUri.AllocateSymbol.DisablePage.IndexOf(activeUri)), null);
+                owner.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80330), insert, owner, owner.AllocateSymbol.DisablePage.IndexOf(owner)), null);
             }
         }
 
@@ -75,12 +75,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             base.RemoveItem(index);
 
-            activeUri.PublishTreeNode.IncreaseAssistant.RemoveAt(index);
+            owner.PublishTreeNode.IncreaseAssistant.RemoveAt(index);
 
-            if (activeUri.AllocateSymbol != null)
+            if (owner.AllocateSymbol != null)
             {
                 Dictionary<PageQueue, int> newValue = new Dictionary<PageQueue, int>() { { result, index } };
-                activeUri.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80334), newValue, activeUri, activeUri.AllocateSymbol.DisablePage.IndexOf(activeUri)), null);
+                owner.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80334), newValue, owner, owner.AllocateSymbol.DisablePage.IndexOf(owner)), null);
             }
         }
 
@@ -91,20 +91,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.SetItem(index, item);
 
-            item.RebuildCondition = activeUri;
+            item.RebuildCondition = owner;
 
-            activeUri.PublishTreeNode.IncreaseAssistant[index] = item.LoadDirectory;
+            owner.PublishTreeNode.IncreaseAssistant[index] = item.LoadDirectory;
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
 
-            activeUri.PublishTreeNode.IncreaseAssistant.Clear();
+            owner.PublishTreeNode.IncreaseAssistant.Clear();
 
-            if (activeUri.AllocateSymbol != null)
+            if (owner.AllocateSymbol != null)
             {
-                activeUri.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80338), null, activeUri, activeUri.AllocateSymbol.DisablePage.IndexOf(activeUri)), null);
+                owner.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80338), null, owner, owner.AllocateSymbol.DisablePage.IndexOf(owner)), null);
             }
         }
 
@@ -120,11 +120,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Bulk removal raising one notification; an item that appears twice makes Dictionary.Add
         /// throw before anything is removed.
         /// </summary>
-        public void FormatNetwork(IEnumerable<PageQueue> activeUri)
+        public void FormatNetwork(IEnumerable<PageQueue> items)
         {
             Dictionary<PageQueue, int> indexes = new Dictionary<PageQueue, int>();
 
-            foreach (PageQueue item in activeUri)
+            foreach (PageQueue item in items)
             {
                 indexes.Add(item, IndexOf(item));
             }
@@ -140,12 +140,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 base.RemoveItem(indexList[index]);
 
-                this.activeUri.PublishTreeNode.IncreaseAssistant.RemoveAt(indexList[index]);
+                this.owner.PublishTreeNode.IncreaseAssistant.RemoveAt(indexList[index]);
             }
 
-            if (this.activeUri.AllocateSymbol != null)
+            if (this.owner.AllocateSymbol != null)
             {
-                this.activeUri.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80362), indexes, this.activeUri, this.activeUri.AllocateSymbol.DisablePage.IndexOf(this.activeUri)), null);
+                this.owner.AllocateSymbol.EnableNetwork(new ActivatorToken((Addin)LineTableEditorAttribute.AllocateDockingPane(80362), indexes, this.owner, this.owner.AllocateSymbol.DisablePage.IndexOf(this.owner)), null);
             }
         }
 
@@ -153,15 +153,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Replaces the wrapper whose element matches and attaches the new one to the owner, but
         /// does not touch the owner's list or notify; only the first match is replaced.
         /// </summary>
-        internal bool BuildAssembly(ActivityStream activeUri)
+        internal bool BuildAssembly(ActivityStream item)
         {
             bool result = LineTableEditorAttribute.AllocateDockingPane(80366) != 0;
             for (int index = LineTableEditorAttribute.AllocateDockingPane(80370); index < Count; index += LineTableEditorAttribute.AllocateDockingPane(80378))
             {
-                if (this[index].LoadDirectory == activeUri.LoadDirectory)
+                if (this[index].LoadDirectory == item.LoadDirectory)
                 {
-                    base.SetItem(index, activeUri);
-                    activeUri.RebuildCondition = this.activeUri;
+                    base.SetItem(index, item);
+                    item.RebuildCondition = this.owner;
                     result = LineTableEditorAttribute.AllocateDockingPane(80374) != 0;
                     break;
                 }
