@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ToolboxTree : PluginEventArgs
     {
-        internal ToolboxTree(Stream activeUri) : base(activeUri)
+        internal ToolboxTree(Stream input) : base(input)
         {
         }
 
