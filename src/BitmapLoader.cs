@@ -7,19 +7,19 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class BitmapLoader : ConnectionStack
     {
-        private CommandInvoker firstNames;
+        private CommandInvoker source;
 
-        internal BitmapLoader(CommandInvoker firstNames)
+        internal BitmapLoader(CommandInvoker source)
         {
-            this.firstNames = firstNames;
+            this.source = source;
         }
 
-        public override long Length => firstNames.TogglePackage;
+        public override long Length => source.TogglePackage;
 
         public override int Read(byte[] buffer, int offset, int count)
         {
             int n = (int)Math.Max(0, Math.Min(count, Length - activeUri));
-            Buffer.BlockCopy(firstNames.LoadDirectory, (int)activeUri, buffer, offset, n);
+            Buffer.BlockCopy(source.LoadDirectory, (int)activeUri, buffer, offset, n);
             activeUri += n;
             return n;
         }
