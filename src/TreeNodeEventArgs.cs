@@ -20,11 +20,11 @@ internal class TreeNodeEventArgs {
   /// </summary>
   internal int namesAvailable;
 
-  private int activeUri;
+  private int minX;
 
-  private int firstNames;
+  private int spanCount;
 
-  private int sessionToken;
+  private int row;
 
   /// <summary>
   /// Column of the last cover written; the next cover right of it extends the current span.
@@ -35,26 +35,26 @@ internal class TreeNodeEventArgs {
   /// Gets or sets the row the spans lie on.
   /// </summary>
   internal int DeleteIcon {
-    get => sessionToken;
-    set => sessionToken = value;
+    get => row;
+    set => row = value;
   }
 
   /// <summary>
-  /// Makes the line ready for columns activeUri to firstNames: room for every span and cover of
+  /// Makes the line ready for columns minX to maxX: room for every span and cover of
   /// that range, and no spans yet. A cover array that is given and large enough is used as it is.
   /// </summary>
-  internal void OrderStream(int activeUri, int firstNames, byte[] sessionToken) {
-    this.activeUri = activeUri;
-    int width = firstNames - activeUri + 2;
+  internal void OrderStream(int minX, int maxX, byte[] covers) {
+    this.minX = minX;
+    int width = maxX - minX + 2;
     if (addressHandle == null || addressHandle.Length < width) {
       addressHandle = new ActionSettings[width];
     }
-    if (sessionToken != null && sessionToken.Length >= width) {
-      childContainer = sessionToken;
+    if (covers != null && covers.Length >= width) {
+      childContainer = covers;
     } else if (childContainer == null || childContainer.Length < width) {
       childContainer = new byte[width];
     }
-    this.firstNames = 0;
+    this.spanCount = 0;
     lastX = int.MinValue;
   }
 
@@ -62,7 +62,7 @@ internal class TreeNodeEventArgs {
   /// Drops the spans of the previous row; the cover array and the column range stay.
   /// </summary>
   internal void ResetSpans() {
-    firstNames = 0;
+    spanCount = 0;
     lastX = int.MinValue;
   }
 
@@ -78,17 +78,17 @@ internal class TreeNodeEventArgs {
   /// Adds length pixels from column x, all with the same cover.
   /// </summary>
   internal void AddSpan(int x, int length, int cover) {
-    int index = x - activeUri;
+    int index = x - minX;
     for (int i = 0; i < length; i++) {
       childContainer[index + i] = (byte)cover;
     }
-    if (firstNames > 0 && x == lastX + 1) {
-      addressHandle[firstNames - 1].firstNames += length;
+    if (spanCount > 0 && x == lastX + 1) {
+      addressHandle[spanCount - 1].firstNames += length;
     } else {
-      addressHandle[firstNames].activeUri = x;
-      addressHandle[firstNames].firstNames = length;
-      addressHandle[firstNames].sessionToken = index;
-      firstNames++;
+      addressHandle[spanCount].activeUri = x;
+      addressHandle[spanCount].firstNames = length;
+      addressHandle[spanCount].sessionToken = index;
+      spanCount++;
     }
     lastX = x + length - 1;
   }
@@ -97,6 +97,6 @@ internal class TreeNodeEventArgs {
   /// Returns the number of spans on the line.
   /// </summary>
   internal int OpenDockingPane() {
-    return firstNames;
+    return spanCount;
   }
 }
