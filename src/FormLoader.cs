@@ -305,16 +305,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the first result matches a particular value, then looking up one fixed code when the
 		/// resulting flag is set. Whatever the last lookup returns is final.
 		/// </summary>
-		internal int FormatServer(int activeUri)
+		internal int FormatServer(int code)
 		{
-			int result = this.RegisterContext(activeUri);
+			int result = this.RegisterContext(code);
 			if (result == LineTableEditorAttribute.AllocateDockingPane(128899))
 			{
-				result = this.RegisterContext(LineTableEditorAttribute.AllocateDockingPane(128903) + activeUri);
+				result = this.RegisterContext(LineTableEditorAttribute.AllocateDockingPane(128903) + code);
 			}
 			// When the lookup has found something, the flag depends only on a fixed value; when it
 			// found nothing, it depends on whether the original code equals one particular value.
-			bool flag = (result != 0) ? (LineTableEditorAttribute.AllocateDockingPane(128911) != 0) : (activeUri == LineTableEditorAttribute.AllocateDockingPane(128907));
+			bool flag = (result != 0) ? (LineTableEditorAttribute.AllocateDockingPane(128911) != 0) : (code == LineTableEditorAttribute.AllocateDockingPane(128907));
 			if (flag)
 			{
 				result = this.RegisterContext(LineTableEditorAttribute.AllocateDockingPane(128915));
@@ -374,23 +374,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// request. The device context is stored on every call, hit or miss, so DetachDomain always
 		/// reflects the latest caller.
 		/// </summary>
-		internal Client ReplacePage(int activeUri, DeviceContext firstNames, double sessionToken, StreamService outputAvailable)
+		internal Client ReplacePage(int code, DeviceContext context, double sessionToken, StreamService outputAvailable)
 		{
-			this.valuesEnabled = firstNames;
-			bool flag = this.messageEnabled.ContainsKey(activeUri);
+			this.valuesEnabled = context;
+			bool flag = this.messageEnabled.ContainsKey(code);
 			// Keyed by the caller's code, not by glyph index, so two codes that map to the same
 			// glyph get separate cached entries.
 			Client result;
 			if (flag)
 			{
-				result = this.messageEnabled[activeUri];
+				result = this.messageEnabled[code];
 			}
 			else
 			{
-				Client client = this.RebuildStore(activeUri, sessionToken, outputAvailable);
+				Client client = this.RebuildStore(code, sessionToken, outputAvailable);
 				// Only successful builds reach this line; if RebuildStore throws, nothing is
 				// cached and the next call for that code retries.
-				this.messageEnabled[activeUri] = client;
+				this.messageEnabled[code] = client;
 				result = client;
 			}
 			return result;
@@ -473,49 +473,49 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// and else the compact reader. Without a stream the font is built from its name: a font
 		/// without a name is one of its own glyph procedures, any other name a built-in font.
 		/// </summary>
-		internal static FormLoader FreeDevice(System.IO.Stream activeUri, string firstNames, string sessionToken, int outputAvailable, bool categoryAvailable, bool lastSyncObject)
+		internal static FormLoader FreeDevice(System.IO.Stream stream, string firstNames, string name, int prefixSize, bool categoryAvailable, bool lastSyncObject)
 		{
-			if (activeUri == null)
+			if (stream == null)
 			{
-				if (string.IsNullOrEmpty(sessionToken))
+				if (string.IsNullOrEmpty(name))
 				{
 					return new ConfigInvoker();
 				}
 				SelectionProvider builtIn = new SelectionProvider();
-				builtIn.GenerateLine(sessionToken);
+				builtIn.GenerateLine(name);
 				return builtIn;
 			}
-			long start = activeUri.Position;
+			long start = stream.Position;
 			bool wrapped = false;
-			if (SolutionEventArgs.BuildControl(activeUri))
+			if (SolutionEventArgs.BuildControl(stream))
 			{
-				activeUri.Position = start;
+				stream.Position = start;
 				SolutionEventArgs outlines = new SolutionEventArgs();
-				byte[] compactData = outlines.GenerateLine(activeUri, outputAvailable);
+				byte[] compactData = outlines.GenerateLine(stream, prefixSize);
 				if (compactData == null)
 				{
 					return outlines;
 				}
 				// As PageManager.JoinMenuItem does, compact data taken out of the outline-table
 				// font is read with the flag set.
-				activeUri = new System.IO.MemoryStream(compactData);
+				stream = new System.IO.MemoryStream(compactData);
 				start = 0;
 				wrapped = true;
 			}
 			else
 			{
-				activeUri.Position = start;
-				if (SelectionEventArgs.EditContext(activeUri))
+				stream.Position = start;
+				if (SelectionEventArgs.EditContext(stream))
 				{
-					activeUri.Position = start;
+					stream.Position = start;
 					SelectionEventArgs textFont = new SelectionEventArgs();
-					textFont.GenerateLine(activeUri);
+					textFont.GenerateLine(stream);
 					return textFont;
 				}
 			}
-			activeUri.Position = start;
+			stream.Position = start;
 			DatabaseProvider compact = new DatabaseProvider();
-			compact.GenerateLine(activeUri, wrapped);
+			compact.GenerateLine(stream, wrapped);
 			return compact;
 		}
 	}

@@ -101,33 +101,33 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Reads the compact font prefix
         /// </summary>
-        /// <param name="activeUri">The input stream</param>
+        /// <param name="input">The input stream</param>
         /// <returns>
         /// Returns the compact flag value
         /// </returns>
-        internal static bool BuildControl(Stream activeUri)
+        internal static bool BuildControl(Stream input)
         {
             // The first four bytes are read as one number and compared against three accepted
             // header signatures.
-            long firstNames = Vector.AllocateDockingPane(activeUri, new byte[0x04]);
-            return (firstNames == 0x00000100) || (firstNames == 0x46415401) || (firstNames == 0x00000200);
+            long signature = Vector.AllocateDockingPane(input, new byte[0x04]);
+            return (signature == 0x00000100) || (signature == 0x46415401) || (signature == 0x00000200);
         }
         /// <summary>
         /// Reads and verifies the font data
         /// </summary>
-        /// <param name="activeUri">The input stream</param>
-        /// <param name="firstNames">The prefix size</param>
+        /// <param name="input">The input stream</param>
+        /// <param name="prefixSize">The prefix size</param>
         /// <returns>
         /// Returns the raw font data
         /// </returns>
-        internal byte[] GenerateLine(Stream activeUri, int firstNames)
+        internal byte[] GenerateLine(Stream input, int prefixSize)
         {
             // carry is filled by AllocateSymbol and passed to RegistrySite as its settings.
             int[] carry = new int[0x02];
             LineTableEditorAttribute.AllocateSymbol(carry, 1109078);
             int[] pitch = carry;
 
-            RegistrySite image = new RegistrySite(activeUri, firstNames, pitch);
+            RegistrySite image = new RegistrySite(input, prefixSize, pitch);
             this.nameInitialized = image.BuildSymbol();
 
             // If the font contains this table, its raw bytes are returned and the metric setup is
