@@ -11,40 +11,40 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     class FormStream : ConfigSet
     {
-        bool activeFilter, activeUri;
+        bool activeFilter, dragging;
 
-        Point firstNames, sessionToken;
+        Point start, end;
 
-        Rectangle outputAvailable;
+        Rectangle region;
 
         ToolboxHelper nodeToken;
 
-        internal FormStream(TreeNodeContext activeUri, bool firstNames) : base(activeUri)
+        internal FormStream(TreeNodeContext view, bool firstNames) : base(view)
         {
-            outputAvailable = Rectangle.Empty;
-            nodeToken = !firstNames ? activeUri.OpenFile : activeUri.ChangePage;
+            region = Rectangle.Empty;
+            nodeToken = !firstNames ? view.OpenFile : view.ChangePage;
             activeFilter = firstNames;
         }
 
         internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
         {
-            return firstNames == MouseButtons.Left && this.firstNames == sessionToken;
+            return firstNames == MouseButtons.Left && this.start == end;
         }
 
         internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
             if (sessionToken == MouseButtons.Left && activeUri != null)
             {
-                this.activeUri = true;
-                this.firstNames = firstNames;
-                this.sessionToken = firstNames;
+                this.dragging = true;
+                this.start = firstNames;
+                this.end = firstNames;
                 activeColor = activeUri;
             }
         }
 
         internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (this.activeUri)
+            if (this.dragging)
             {
                 if (uriDisposed.DisconnectForm)
                 {
@@ -56,11 +56,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (!this.activeUri)
+            if (!this.dragging)
             {
                 return;
             }
-            this.activeUri = false;
+            this.dragging = false;
             if (uriDisposed.DisconnectForm)
             {
                 firstNames = ReplaceAssembly(firstNames);
@@ -70,7 +70,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // true creates a ComponentTable and false an AddinTable. Both share the same property
             // setup below.
             AddinTable annotation = activeFilter ? new ComponentTable() : new AddinTable();
-            annotation.DeleteRegistry = activeColor.EditMenuItem(outputAvailable);
+            annotation.DeleteRegistry = activeColor.EditMenuItem(region);
             SolidBrush solidBrush = nodeToken.AllocateSymbol;
             if (solidBrush != null)
             {
@@ -104,58 +104,58 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same normalise, union and repaint logic as the highlight tool, padded by pen width plus
         /// 2.
         /// </summary>
-        void Resolve(ClientStream activeUri, Point firstNames, bool sessionToken)
+        void Resolve(ClientStream page, Point point, bool preview)
         {
-            this.sessionToken = firstNames;
-            int startX = this.firstNames.X, sizeX = this.sessionToken.X - this.firstNames.X;
+            this.end = point;
+            int startX = this.start.X, sizeX = this.end.X - this.start.X;
             if (sizeX < 0)
             {
-                startX = this.sessionToken.X;
+                startX = this.end.X;
                 sizeX = -sizeX;
             }
-            int startY = this.firstNames.Y, sizeY = this.sessionToken.Y - this.firstNames.Y;
+            int startY = this.start.Y, sizeY = this.end.Y - this.start.Y;
             if (sizeY < 0)
             {
-                startY = this.sessionToken.Y;
+                startY = this.end.Y;
                 sizeY = -sizeY;
             }
             Rectangle clientBounds = new Rectangle(startX, startY, sizeX, sizeY);
-            if (!outputAvailable.IsEmpty)
+            if (!region.IsEmpty)
             {
-                if (!outputAvailable.Contains(clientBounds))
+                if (!region.Contains(clientBounds))
                 {
-                    outputAvailable = Rectangle.Union(outputAvailable, clientBounds);
+                    region = Rectangle.Union(region, clientBounds);
                 }
             }
             else
             {
-                outputAvailable = clientBounds;
+                region = clientBounds;
             }
             int bounds = 0;
             if (nodeToken.BuildAssembly != null)
             {
                 bounds = (int)(nodeToken.BuildAssembly.Width + 2);
             }
-            using (Bitmap displayBounds = new Bitmap(outputAvailable.Width + 2 * bounds + 1, outputAvailable.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
+            using (Bitmap displayBounds = new Bitmap(region.Width + 2 * bounds + 1, region.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
             {
                 using (Graphics parent = Graphics.FromImage(displayBounds))
                 {
-                    parent.TranslateTransform(-outputAvailable.X + bounds, -outputAvailable.Y + bounds);
-                    uriDisposed.DetachOutline(parent, new Rectangle(outputAvailable.X - bounds, outputAvailable.Y - bounds, outputAvailable.Width + 2 * bounds, outputAvailable.Height + 2 * bounds), true, null);
-                    if (sessionToken)
+                    parent.TranslateTransform(-region.X + bounds, -region.Y + bounds);
+                    uriDisposed.DetachOutline(parent, new Rectangle(region.X - bounds, region.Y - bounds, region.Width + 2 * bounds, region.Height + 2 * bounds), true, null);
+                    if (preview)
                     {
                         RebuildPlugin(parent);
                     }
                 }
                 using (Graphics screen = uriDisposed.CreateGraphics())
                 {
-                    screen.DrawImageUnscaled(displayBounds, outputAvailable.X - bounds, outputAvailable.Y - bounds);
+                    screen.DrawImageUnscaled(displayBounds, region.X - bounds, region.Y - bounds);
                 }
             }
-            this.outputAvailable.X = startX;
-            this.outputAvailable.Y = startY;
-            this.outputAvailable.Width = sizeX;
-            this.outputAvailable.Height = sizeY;
+            this.region.X = startX;
+            this.region.Y = startY;
+            this.region.Width = sizeX;
+            this.region.Height = sizeY;
         }
 
         /// <summary>
@@ -164,18 +164,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void RebuildPlugin(Graphics activeUri)
         {
-            if (this.activeUri)
+            if (this.dragging)
             {
-                int left = firstNames.X, width = sessionToken.X - firstNames.X;
+                int left = start.X, width = end.X - start.X;
                 if (width < 0)
                 {
-                    left = sessionToken.X;
+                    left = end.X;
                     width = -width;
                 }
-                int top = firstNames.Y, height = sessionToken.Y - firstNames.Y;
+                int top = start.Y, height = end.Y - start.Y;
                 if (height < 0)
                 {
-                    top = sessionToken.Y;
+                    top = end.Y;
                     height = -height;
                 }
                 uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), nodeToken);
