@@ -5,8 +5,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     internal partial class DirectoryProvider:IDisposable
     {
-        private bool outputAvailable;
-        private int categoryAvailable;
+        private bool disposed;
+        private int limit;
 
         /// <summary>
         /// Cache entry; the long holds the time of last reuse.
@@ -26,16 +26,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        Dictionary<long, ActionLoader> sessionToken;
+        Dictionary<long, ActionLoader> cache;
 
         internal DirectoryProvider()
         {
-            categoryAvailable = 0;
-            sessionToken = new Dictionary<long, ActionLoader>();
-            outputAvailable = false;
+            limit = 0;
+            cache = new Dictionary<long, ActionLoader>();
+            disposed = false;
         }
-        internal int FormatNetwork { get => categoryAvailable; set => categoryAvailable = value; }
-        internal int BuildAssembly { get => sessionToken.Count; }//is used for its DEBUG prints
+        internal int FormatNetwork { get => limit; set => limit = value; }
+        internal int BuildAssembly { get => cache.Count; }//is used for its DEBUG prints
 
         //add Act's to the list
         internal void AllocateSymbol(List<MenuItemAttribute> tes)
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void ShowToolbox(MenuItemAttribute te)
         {
-            sessionToken[te.SplitDrive] = new ActionLoader(te);
+            cache[te.SplitDrive] = new ActionLoader(te);
         }
 
         /// <summary>
@@ -64,18 +64,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             MenuItemAttribute te = null;
             bool same = false;
 
-            if (sessionToken.ContainsKey(temp.SplitDrive))
+            if (cache.ContainsKey(temp.SplitDrive))
             {
-                var tmp = sessionToken[temp.SplitDrive];
+                var tmp = cache[temp.SplitDrive];
                 tmp.firstNames = DateTime.Now.Ticks;//wanted it for debug/reuse testing
-                te = sessionToken[temp.SplitDrive].activeUri;
+                te = cache[temp.SplitDrive].activeUri;
                 same = te.EnableNetwork == temp.EnableNetwork;
             }
 
             if (same)
             {//remove from queue and return same Act
                 // A reused tile leaves the cache while it is in use and comes back when released.
-                bool removed = sessionToken.Remove(temp.SplitDrive);
+                bool removed = cache.Remove(temp.SplitDrive);
             }
             else
             { //search
@@ -83,13 +83,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Below the limit the requested tile is used as is; a limit of 0 or less means
                 // every call takes the recycling path.
-                if (sessionToken.Count < categoryAvailable)
+                if (cache.Count < limit)
                 {//New/unique ObjAct - return Te
                     te = temp;
                 }
                 else
                 {//if cache is full
-                    foreach (KeyValuePair<long, ActionLoader> kvp in sessionToken)
+                    foreach (KeyValuePair<long, ActionLoader> kvp in cache)
                     {
                         // Recycling needs equal width and height so the existing buffer fits.
                         if (kvp.Value.activeUri.TestRegistry == temp.TestRegistry &&
@@ -106,7 +106,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     else//if found
                     {
-                        bool removed = sessionToken.Remove(te.SplitDrive);
+                        bool removed = cache.Remove(te.SplitDrive);
                         te.SearchToolbox(temp);
                         te.ListPciture(temp.EnableVector.HideQueue);
                     }
@@ -119,7 +119,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal void AttachToolbar(int inf)
         {
-            foreach (KeyValuePair<long, ActionLoader> kvp in sessionToken)
+            foreach (KeyValuePair<long, ActionLoader> kvp in cache)
             { 
                 // Marks every cached tile with this value in the top activity bits as needing no
                 // render.
@@ -132,21 +132,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal void CloseReference()
         {//this also disposes Dx12 Act and both Act and Temp
-            foreach (KeyValuePair<long, ActionLoader> kvp in sessionToken)
+            foreach (KeyValuePair<long, ActionLoader> kvp in cache)
                 kvp.Value.activeUri.Dispose();
 
             // Cleared after disposing so no disposed tile stays reachable.
-            sessionToken.Clear();
+            cache.Clear();
         }
 
 
         //Actual disposal is done here
         protected virtual void DisconnectFile(bool calledFromDispose)
         {
-            if (outputAvailable == false)
+            if (disposed == false)
             { //The item is disposed here:
                 CloseReference();
-                outputAvailable = true;
+                disposed = true;
             }
         }
 
