@@ -8,10 +8,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private BuilderType addressHandle;
 
-        public ActivityType(BuilderType activeUri)
-          : base(activeUri)
+        public ActivityType(BuilderType element)
+          : base(element)
         {
-            addressHandle = activeUri;
+            addressHandle = element;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80390) != 0;
         }
 

@@ -11,10 +11,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         private DirectorySite containerCollection;
         private ProcessLayout activeFilter;
 
-        public DiskResolver(DirectorySite activeUri)
-          : base(activeUri)
+        public DiskResolver(DirectorySite element)
+          : base(element)
         {
-            containerCollection = activeUri;
+            containerCollection = element;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80654) != 0;
             activeFilter = null;
         }

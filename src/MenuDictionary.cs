@@ -10,10 +10,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private TextFileTable fontCollection;
 
-        public MenuDictionary(TextFileTable activeUri)
-          : base(activeUri)
+        public MenuDictionary(TextFileTable element)
+          : base(element)
         {
-            fontCollection = activeUri;
+            fontCollection = element;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80434) != 0;
         }
 

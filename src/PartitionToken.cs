@@ -10,10 +10,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private DeploymentProvider nodeToken;
 
-        public PartitionToken(DeploymentProvider activeUri)
-          : base(activeUri)
+        public PartitionToken(DeploymentProvider element)
+          : base(element)
         {
-            nodeToken = activeUri;
+            nodeToken = element;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80590) != 0;
         }
 

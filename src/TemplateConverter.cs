@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private FunctionManager namesID;
 
-        protected TemplateConverter(FunctionManager activeUri)
-          : base(activeUri)
+        protected TemplateConverter(FunctionManager element)
+          : base(element)
         {
-            namesID = activeUri;
+            namesID = element;
         }
 
         public double RebuildDeployment
