@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#region ";    package (internal) static methods    ;"
 		
 		// packeage method
-		internal static XmlNode AllocateDockingPane(XmlNode activeUri, XmlName firstNames) {
+		internal static XmlNode AllocateDockingPane(XmlNode node, XmlName name) {
 			
 			// Resolves a reference attribute by walking up the ancestors, looking for a
 			// definitions container with a child whose identifier matches. The search stops at the
@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			XmlNode lastNames = null;
 
             var pageNumberName = new XmlName(ToolboxStream.ListImage(374344));
-            if (activeUri.Attributes.TryGetValue(firstNames, out string s1)) {
+            if (node.Attributes.TryGetValue(name, out string s1)) {
 
 				if (s1.StartsWith(ToolboxStream.ListImage(443796))) {
 					s1 = s1.Substring(LineTableEditorAttribute.AllocateDockingPane(1669846), s1.Length - LineTableEditorAttribute.AllocateDockingPane(1669850));
@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					s1 = s1.Substring(LineTableEditorAttribute.AllocateDockingPane(1669854));
 				}
 
-				for (var child1 = activeUri.ParentNode; child1 != null; child1 = child1.ParentNode) {
+				for (var child1 = node.ParentNode; child1 != null; child1 = child1.ParentNode) {
 					for (var i1 = LineTableEditorAttribute.AllocateDockingPane(1669858); i1 < child1.ChildNodes.Count; i1 += LineTableEditorAttribute.AllocateDockingPane(1669870)) {
 
                         if (child1.ChildNodes[i1].Name.Value == ToolboxStream.ListImage(443118)) {
@@ -54,16 +54,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             // that this writes into the shared target node, so the change persists for later
             // lookups too.
             var ordenDocumento = new XmlName(ToolboxStream.ListImage(443805));
-			if (lastNames != null && activeUri.Attributes.ContainsKey(ordenDocumento))
+			if (lastNames != null && node.Attributes.ContainsKey(ordenDocumento))
 			{
-				lastNames.Attributes[ordenDocumento] = activeUri.Attributes[ordenDocumento];
+				lastNames.Attributes[ordenDocumento] = node.Attributes[ordenDocumento];
 			}
 
 			
 			var connectorName = new XmlName(ToolboxStream.ListImage(374264));
-			if (lastNames != null && activeUri.Attributes.ContainsKey(connectorName))
+			if (lastNames != null && node.Attributes.ContainsKey(connectorName))
 			{
-				lastNames.Attributes[connectorName] = activeUri.Attributes[connectorName];
+				lastNames.Attributes[connectorName] = node.Attributes[connectorName];
 			}
 
 			return lastNames;
@@ -73,11 +73,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Returns the attribute's text from the node or, where the node lacks it, from the nearest
 		/// ancestor that carries it; an empty string when none does.
 		/// </summary>
-		internal static string ShowContext(XmlNode activeUri, XmlName firstNames)
+		internal static string ShowContext(XmlNode node, XmlName name)
 		{
-			for (var node = activeUri; node != null; node = node.ParentNode)
+			for (var current = node; current != null; current = current.ParentNode)
 			{
-				if (node.Attributes.TryGetValue(firstNames, out string s1))
+				if (current.Attributes.TryGetValue(name, out string s1))
 				{
 					return s1;
 				}
@@ -90,10 +90,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the scale set on the lines below. If the text does not parse, a fixed default is used
 		/// instead.
 		/// </summary>
-		internal static double DisconnectFile(XmlNode activeUri, XmlName firstNames)
+		internal static double DisconnectFile(XmlNode node, XmlName name)
 		{
-			var outputAvailable = LineTableEditorAttribute.BuildAssembly(1669942);
-			var s1 = ShowContext(activeUri, firstNames);
+			var value = LineTableEditorAttribute.BuildAssembly(1669942);
+			var s1 = ShowContext(node, name);
 			if ((string.IsNullOrEmpty(s1) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1669950))
 			{
 				var num = LineTableEditorAttribute.BuildAssembly(1669954);
@@ -102,16 +102,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 					num = LineTableEditorAttribute.BuildAssembly(1669962);
 					s1 = s1.Substring(LineTableEditorAttribute.AllocateDockingPane(1669970), s1.Length - LineTableEditorAttribute.AllocateDockingPane(1669974));
 				}
-				if((double.TryParse(s1, (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1669978), System.Globalization.CultureInfo.InvariantCulture, out outputAvailable) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1669982))
+				if((double.TryParse(s1, (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1669978), System.Globalization.CultureInfo.InvariantCulture, out value) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1669982))
 				{
-					outputAvailable = LineTableEditorAttribute.BuildAssembly(1669986);
+					value = LineTableEditorAttribute.BuildAssembly(1669986);
 				}
 				else
 				{
-					outputAvailable /= num;
+					value /= num;
 				}
 			}
-			return outputAvailable;
+			return value;
 		}
 
 		/// <summary>
@@ -119,15 +119,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// any value already on the target. Names absent from the source leave the target
 		/// unchanged, so the target keeps its own value.
 		/// </summary>
-		private static void AllocateSymbol(XmlNode activeUri, XmlNode firstNames,
-										 string[] sessionToken)
+		private static void AllocateSymbol(XmlNode source, XmlNode target,
+										 string[] names)
 		{
-			for (var i = LineTableEditorAttribute.AllocateDockingPane(1670158); i < sessionToken.Length; i += LineTableEditorAttribute.AllocateDockingPane(1670162))
+			for (var i = LineTableEditorAttribute.AllocateDockingPane(1670158); i < names.Length; i += LineTableEditorAttribute.AllocateDockingPane(1670162))
 			{
-				var att = new XmlName(sessionToken[i]);
-				if (activeUri.Attributes.ContainsKey(att))
+				var att = new XmlName(names[i]);
+				if (source.Attributes.ContainsKey(att))
 				{
-					firstNames.Attributes[att] = activeUri.Attributes[att];
+					target.Attributes[att] = source.Attributes[att];
 				}
 			}
 		}
@@ -137,36 +137,36 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// element's name, giving one of two gradient kinds. If the reference is not found or names
 		/// another element, the fallback paint passed in is returned.
 		/// </summary>
-		internal static PartitionStack ShowToolbox(XmlNode activeUri, XmlName firstNames, ProcessLayout sessionToken,
-											 PartitionStack outputAvailable)
+		internal static PartitionStack ShowToolbox(XmlNode node, XmlName name, ProcessLayout bounds,
+											 PartitionStack fallback)
 		{
-			var returnNames2 = outputAvailable;
+			var returnNames2 = fallback;
 
-			var info = AllocateDockingPane(activeUri, firstNames);
+			var info = AllocateDockingPane(node, name);
 			if (info != null)
 			{
 				if (info.Name.Value == ToolboxStream.ListImage(443915))
 				{
-					returnNames2 = PublishTreeNode(info, sessionToken);
+					returnNames2 = PublishTreeNode(info, bounds);
 				}
 				if (info.Name.Value == ToolboxStream.ListImage(443944))
 				{
-					returnNames2 = AttachToolbar(info, sessionToken);
+					returnNames2 = AttachToolbar(info, bounds);
 				}
 			}
 			
 			return returnNames2;
 		}
 		
-		private static PartitionStack PublishTreeNode(XmlNode activeUri, ProcessLayout firstNames)
+		private static PartitionStack PublishTreeNode(XmlNode node, ProcessLayout bounds)
 		{
-            var xMin = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443465)), LineTableEditorAttribute.BuildAssembly(1670166));
-			var yMin = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443470)), LineTableEditorAttribute.BuildAssembly(1670174));
-			var xMax = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443475)), LineTableEditorAttribute.BuildAssembly(1670182));
-			var yMax = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443480)), LineTableEditorAttribute.BuildAssembly(1670190));
+            var xMin = Reduce(node, new XmlName(ToolboxStream.ListImage(443465)), LineTableEditorAttribute.BuildAssembly(1670166));
+			var yMin = Reduce(node, new XmlName(ToolboxStream.ListImage(443470)), LineTableEditorAttribute.BuildAssembly(1670174));
+			var xMax = Reduce(node, new XmlName(ToolboxStream.ListImage(443475)), LineTableEditorAttribute.BuildAssembly(1670182));
+			var yMax = Reduce(node, new XmlName(ToolboxStream.ListImage(443480)), LineTableEditorAttribute.BuildAssembly(1670190));
 			var children = ToolboxStream.ListImage(444010);
             var t1 = new XmlName(ToolboxStream.ListImage(443973));
-			if ((activeUri.Attributes.TryGetValue(t1, out children) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1670198))
+			if ((node.Attributes.TryGetValue(t1, out children) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1670198))
 			{
 				children = ToolboxStream.ListImage(444010);
 			}
@@ -175,12 +175,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// given.
 			if (children == ToolboxStream.ListImage(444010))
 			{
-				xMin = firstNames.FormatNetwork + firstNames.FormatNetwork * xMin;
-				yMin = firstNames.BuildAssembly + firstNames.BuildAssembly * yMin;
-				xMax = firstNames.FormatNetwork + firstNames.AllocateSymbol * xMax;
-				yMax = firstNames.BuildAssembly + firstNames.ShowToolbox * yMax;
+				xMin = bounds.FormatNetwork + bounds.FormatNetwork * xMin;
+				yMin = bounds.BuildAssembly + bounds.BuildAssembly * yMin;
+				xMax = bounds.FormatNetwork + bounds.AllocateSymbol * xMax;
+				yMax = bounds.BuildAssembly + bounds.ShowToolbox * yMax;
 			}
-			var vector = CloseReference(activeUri);
+			var vector = CloseReference(node);
 			if (vector == null)
 			{
 				return null;
@@ -200,27 +200,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return container;
 		}
 		
-		private static PartitionStack AttachToolbar(XmlNode activeUri, ProcessLayout firstNames)
+		private static PartitionStack AttachToolbar(XmlNode node, ProcessLayout bounds)
 		{
-            var xMin = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443455)), LineTableEditorAttribute.BuildAssembly(1670210));
-			var yMin = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(443460)), LineTableEditorAttribute.BuildAssembly(1670218));
-			var lastBookmark = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(375846)), LineTableEditorAttribute.BuildAssembly(1670226));
-			var xMax = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(444000)), LineTableEditorAttribute.BuildAssembly(1670234));
-			var yMax = Reduce(activeUri, new XmlName(ToolboxStream.ListImage(444005)), LineTableEditorAttribute.BuildAssembly(1670242));
+            var xMin = Reduce(node, new XmlName(ToolboxStream.ListImage(443455)), LineTableEditorAttribute.BuildAssembly(1670210));
+			var yMin = Reduce(node, new XmlName(ToolboxStream.ListImage(443460)), LineTableEditorAttribute.BuildAssembly(1670218));
+			var lastBookmark = Reduce(node, new XmlName(ToolboxStream.ListImage(375846)), LineTableEditorAttribute.BuildAssembly(1670226));
+			var xMax = Reduce(node, new XmlName(ToolboxStream.ListImage(444000)), LineTableEditorAttribute.BuildAssembly(1670234));
+			var yMax = Reduce(node, new XmlName(ToolboxStream.ListImage(444005)), LineTableEditorAttribute.BuildAssembly(1670242));
 			var children = ToolboxStream.ListImage(444010);
             var t1 = new XmlName(ToolboxStream.ListImage(443973));
-			if ((activeUri.Attributes.TryGetValue(t1, out children) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1670250))
+			if ((node.Attributes.TryGetValue(t1, out children) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1670250))
 			{
 				children = ToolboxStream.ListImage(444010);
 			}
 			if (children == ToolboxStream.ListImage(444010))
 			{
-				xMin = firstNames.FormatNetwork + firstNames.FormatNetwork * xMin;
-				yMin = firstNames.BuildAssembly + firstNames.BuildAssembly * yMin;
-				lastBookmark = firstNames.FormatNetwork + firstNames.AllocateSymbol * lastBookmark;
-				xMax = firstNames.BuildAssembly + firstNames.ShowToolbox * xMax;
+				xMin = bounds.FormatNetwork + bounds.FormatNetwork * xMin;
+				yMin = bounds.BuildAssembly + bounds.BuildAssembly * yMin;
+				lastBookmark = bounds.FormatNetwork + bounds.AllocateSymbol * lastBookmark;
+				xMax = bounds.BuildAssembly + bounds.ShowToolbox * xMax;
 			}
-			var vector = CloseReference(activeUri);
+			var vector = CloseReference(node);
 			if (vector == null)
 			{
 				return null;
@@ -250,7 +250,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// sub-function per adjacent pair, with the inner offsets as bounds. The outer two offsets
 		/// are removed, because they are the domain ends rather than bounds.
 		/// </summary>
-		private static TreeNodeSerializer CloseReference(XmlNode activeUri)
+		private static TreeNodeSerializer CloseReference(XmlNode node)
 		{
 			TreeNodeSerializer query = null;
 			var listOne = new List<double>();
@@ -259,9 +259,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			#region buildFormClip
 			
-			for (var i1 = LineTableEditorAttribute.AllocateDockingPane(1670274); i1 < activeUri.ChildNodes.Count; i1 += LineTableEditorAttribute.AllocateDockingPane(1670294))
+			for (var i1 = LineTableEditorAttribute.AllocateDockingPane(1670274); i1 < node.ChildNodes.Count; i1 += LineTableEditorAttribute.AllocateDockingPane(1670294))
 			{
-				var xmlNode = activeUri.ChildNodes[i1];
+				var xmlNode = node.ChildNodes[i1];
 				var x2 = Reduce(xmlNode, new XmlName(ToolboxStream.ListImage(444045)), LineTableEditorAttribute.BuildAssembly(1670278), out flag);
 				if (flag)
 				{
@@ -345,45 +345,45 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// begins with the reference prefix is resolved as a gradient. Anything else is parsed as a
 		/// color.
 		/// </summary>
-		internal static void FormatTreeNode(XmlNode activeUri, XmlName firstNames, XmlName sessionToken,
-											  ProcessLayout outputAvailable, out ProcessTree categoryAvailable,
+		internal static void FormatTreeNode(XmlNode node, XmlName firstNames, XmlName sessionToken,
+											  ProcessLayout bounds, out ProcessTree categoryAvailable,
 											  out ViewStream lastSyncObject)
 		{
             PartitionStack foreground = null;
-            var t1 = ShowContext(activeUri, firstNames);
+            var t1 = ShowContext(node, firstNames);
             if (t1.StartsWith(ToolboxStream.ListImage(444079))) {
-                foreground = ShowToolbox(activeUri, firstNames, outputAvailable, null);
+                foreground = ShowToolbox(node, firstNames, bounds, null);
 			}
 			else
 			{
 				foreground = OpenDockingPane(t1, null);
 			}
-			var t2 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374084)));
+			var t2 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374084)));
 			var fileWidth = LineTableEditorAttribute.BuildAssembly(1670470);
 			if (t2.Length > LineTableEditorAttribute.AllocateDockingPane(1670478))
 			{
 				fileWidth = DisablePage(t2, fileWidth);
 			}
 			
-			var f1 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374109)));
+			var f1 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374109)));
 			var background = (MemoryEditor)LineTableEditorAttribute.AllocateDockingPane(1670482);
 			if (f1.Length > LineTableEditorAttribute.AllocateDockingPane(1670486))
 			{
 				background = OrderStream(f1, background);
 			}
-			var t3 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374138)));
+			var t3 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374138)));
 			var mode = (PaneStack)LineTableEditorAttribute.AllocateDockingPane(1670490);
 			if (t3.Length > LineTableEditorAttribute.AllocateDockingPane(1670494))
 			{
 				mode = BuildSymbol(t3, mode);
 			}
-			var t4 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374229)));
+			var t4 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374229)));
 			var newTag = LineTableEditorAttribute.BuildAssembly(1670498);
 			if (t4.Length > LineTableEditorAttribute.AllocateDockingPane(1670506))
 			{
 				var b = double.TryParse(t4, (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670510), System.Globalization.CultureInfo.InvariantCulture, out newTag);
 			}
-			var p1 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374196)));
+			var p1 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374196)));
 			var sizes = default(double[]);
 			if (p1.Length > LineTableEditorAttribute.AllocateDockingPane(1670514))
 			{
@@ -407,17 +407,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			PartitionStack fgColor = OptionsQueue.RegisterToolbar;
 			var returnNames3 = sizes;
-			var p2 = ShowContext(activeUri, sessionToken);
+			var p2 = ShowContext(node, sessionToken);
 			if (p2.StartsWith(ToolboxStream.ListImage(444079)))
 			{
-				fgColor = ShowToolbox(activeUri, sessionToken, outputAvailable, null);
+				fgColor = ShowToolbox(node, sessionToken, bounds, null);
 			}
 			else
 			{
 				fgColor = OpenDockingPane(p2, OptionsQueue.RegisterToolbar);
 			}
 			
-			var p3 = ShowContext(activeUri, new XmlName(ToolboxStream.ListImage(374283)));
+			var p3 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374283)));
 			var weight = LineTableEditorAttribute.BuildAssembly(1670562);
 			if (p3.Length > LineTableEditorAttribute.AllocateDockingPane(1670570))
 			{
@@ -461,16 +461,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Maps a keyword to an enum value. An unknown keyword, or the value that matches the first
 		/// literal, keeps the default passed in.
 		/// </summary>
-		internal static MemoryEditor OrderStream(string activeUri, MemoryEditor firstNames)
+		internal static MemoryEditor OrderStream(string text, MemoryEditor defaultValue)
 		{
-			var query = firstNames;
-			if (activeUri != ToolboxStream.ListImage(374842))
+			var query = defaultValue;
+			if (text != ToolboxStream.ListImage(374842))
 			{
-				if (activeUri == ToolboxStream.ListImage(50497))
+				if (text == ToolboxStream.ListImage(50497))
 				{
 					query = (MemoryEditor)LineTableEditorAttribute.AllocateDockingPane(1670614);
 				}
-				else if (activeUri == ToolboxStream.ListImage(374851))
+				else if (text == ToolboxStream.ListImage(374851))
 				{
 					query = (MemoryEditor)LineTableEditorAttribute.AllocateDockingPane(1670618);
 				}
@@ -478,16 +478,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return query;
 		}
 		
-		internal static PaneStack BuildSymbol(string activeUri, PaneStack firstNames)
+		internal static PaneStack BuildSymbol(string text, PaneStack defaultValue)
 		{
-			var query = firstNames;
-			if (activeUri != ToolboxStream.ListImage(374820))
+			var query = defaultValue;
+			if (text != ToolboxStream.ListImage(374820))
 			{
-				if (activeUri == ToolboxStream.ListImage(50497))
+				if (text == ToolboxStream.ListImage(50497))
 				{
 					query = (PaneStack)LineTableEditorAttribute.AllocateDockingPane(1670622);
 				}
-				else if (activeUri == ToolboxStream.ListImage(374831))
+				else if (text == ToolboxStream.ListImage(374831))
 				{
 					query = (PaneStack)LineTableEditorAttribute.AllocateDockingPane(1670626);
 				}
@@ -495,37 +495,37 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return query;
 		}
 		
-		internal static double DisablePage(string activeUri, double firstNames)
+		internal static double DisablePage(string text, double defaultValue)
 		{
 			bool parsed;
-			return DisablePage(activeUri, firstNames, out parsed);
+			return DisablePage(text, defaultValue, out parsed);
 		}
 		
 		/// <summary>
 		/// Reads a number; where the text does not parse, the default passed in is returned and the
 		/// flag is false.
 		/// </summary>
-		internal static double DisablePage(string activeUri, double firstNames, out bool sessionToken)
+		internal static double DisablePage(string text, double defaultValue, out bool parsed)
 		{
 			double query;
-			sessionToken = double.TryParse(activeUri, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out query);
-			return sessionToken ? query : firstNames;
+			parsed = double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out query);
+			return parsed ? query : defaultValue;
 		}
 		
-		internal static double Reduce(XmlNode activeUri, XmlName firstNames, double sessionToken)
+		internal static double Reduce(XmlNode node, XmlName name, double defaultValue)
 		{
 			var flag = LineTableEditorAttribute.AllocateDockingPane(1670758) != 0;
-			return Reduce(activeUri, firstNames, sessionToken, out flag);
+			return Reduce(node, name, defaultValue, out flag);
 		}
 		
-		internal static double Reduce(XmlNode activeUri, XmlName firstNames, double sessionToken, out bool outputAvailable)
+		internal static double Reduce(XmlNode node, XmlName name, double defaultValue, out bool parsed)
 		{
-			outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1670762) != 0;
-			var query = sessionToken;
+			parsed = LineTableEditorAttribute.AllocateDockingPane(1670762) != 0;
+			var query = defaultValue;
 			var s1 = (string)null;
-			if (activeUri.Attributes.TryGetValue(firstNames, out s1))
+			if (node.Attributes.TryGetValue(name, out s1))
 			{
-				query = DisablePage(s1, sessionToken, out outputAvailable);
+				query = DisablePage(s1, defaultValue, out parsed);
 			}
 			return query;
 		}
@@ -535,11 +535,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// default, so positions line up with the parts. If the attribute is absent, the array
 		/// passed in is returned unchanged.
 		/// </summary>
-		internal static double[] EnablePage(XmlNode activeUri, XmlName firstNames, double[] sessionToken)
+		internal static double[] EnablePage(XmlNode node, XmlName name, double[] defaultValues)
 		{
-			var query = sessionToken;
+			var query = defaultValues;
 			var s1 = (string)null;
-			if (activeUri.Attributes.TryGetValue(firstNames, out s1))
+			if (node.Attributes.TryGetValue(name, out s1))
 			{
 				var separators = new char[LineTableEditorAttribute.AllocateDockingPane(1670766)];
 				separators[LineTableEditorAttribute.AllocateDockingPane(1670770)] = (char)LineTableEditorAttribute.AllocateDockingPane(1670774);
@@ -554,11 +554,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return query;
 		}
 		
-		internal static PartitionStack DeleteIcon(XmlNode activeUri, XmlName firstNames, PartitionStack sessionToken)
+		internal static PartitionStack DeleteIcon(XmlNode node, XmlName name, PartitionStack fallback)
 		{
-			var query = sessionToken;
+			var query = fallback;
 			var s1 = (string)null;
-			if (activeUri.Attributes.TryGetValue(firstNames, out s1))
+			if (node.Attributes.TryGetValue(name, out s1))
 			{
 				query = OpenDockingPane(s1, query);
 			}
@@ -604,27 +604,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// is 10 times 16 plus 10. The functional rgb form needs exactly three parts. Out-of-range
 		/// values are wrapped by the byte cast. Unknown names return the fallback.
 		/// </summary>
-		internal static PartitionStack OpenDockingPane(string activeUri, PartitionStack firstNames)
+		internal static PartitionStack OpenDockingPane(string text, PartitionStack fallback)
 		{
-			var query = firstNames;
-			activeUri = activeUri.Trim();
-			if (activeUri == ToolboxStream.ListImage(373988))
+			var query = fallback;
+			text = text.Trim();
+			if (text == ToolboxStream.ListImage(373988))
 			{
 				query = null;
 			}
-			else if (activeUri != "")
+			else if (text != "")
 			{
-				if (activeUri.StartsWith(ToolboxStream.ListImage(429662)))
+				if (text.StartsWith(ToolboxStream.ListImage(429662)))
 				{
 					var red = LineTableEditorAttribute.AllocateDockingPane(1670802);
 					var green = LineTableEditorAttribute.AllocateDockingPane(1670806);
 					var blue = LineTableEditorAttribute.AllocateDockingPane(1670810);
 					// The digits per channel depend on the total length, which separates the short
 					// and long hex forms.
-					var digits = activeUri.Length == LineTableEditorAttribute.AllocateDockingPane(1670814) ? LineTableEditorAttribute.AllocateDockingPane(1670822) : LineTableEditorAttribute.AllocateDockingPane(1670818);
-					int.TryParse(activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1670826), digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670830), System.Globalization.CultureInfo.InvariantCulture, out red);
-					int.TryParse(activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1670834) + digits, digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670838), System.Globalization.CultureInfo.InvariantCulture, out green);
-					int.TryParse(activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1670842) + LineTableEditorAttribute.AllocateDockingPane(1670846) * digits, digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670850), System.Globalization.CultureInfo.InvariantCulture, out blue);
+					var digits = text.Length == LineTableEditorAttribute.AllocateDockingPane(1670814) ? LineTableEditorAttribute.AllocateDockingPane(1670822) : LineTableEditorAttribute.AllocateDockingPane(1670818);
+					int.TryParse(text.Substring(LineTableEditorAttribute.AllocateDockingPane(1670826), digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670830), System.Globalization.CultureInfo.InvariantCulture, out red);
+					int.TryParse(text.Substring(LineTableEditorAttribute.AllocateDockingPane(1670834) + digits, digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670838), System.Globalization.CultureInfo.InvariantCulture, out green);
+					int.TryParse(text.Substring(LineTableEditorAttribute.AllocateDockingPane(1670842) + LineTableEditorAttribute.AllocateDockingPane(1670846) * digits, digits), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1670850), System.Globalization.CultureInfo.InvariantCulture, out blue);
 					if (digits == LineTableEditorAttribute.AllocateDockingPane(1670854))
 					{
 						red = red * LineTableEditorAttribute.AllocateDockingPane(1670858) + red;
@@ -633,14 +633,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 					query = new OptionsQueue((byte)red, (byte)green, (byte)blue);
 				}
-				else if (activeUri.StartsWith(ToolboxStream.ListImage(444116)))
+				else if (text.StartsWith(ToolboxStream.ListImage(444116)))
 				{
-					activeUri = activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1670870));
-					activeUri = activeUri.Replace(ToolboxStream.ListImage(22181), "");
-					activeUri = activeUri.Replace(ToolboxStream.ListImage(5000), "");
+					text = text.Substring(LineTableEditorAttribute.AllocateDockingPane(1670870));
+					text = text.Replace(ToolboxStream.ListImage(22181), "");
+					text = text.Replace(ToolboxStream.ListImage(5000), "");
 					var separators = new char[LineTableEditorAttribute.AllocateDockingPane(1670874)];
 					separators[LineTableEditorAttribute.AllocateDockingPane(1670878)] = (char)LineTableEditorAttribute.AllocateDockingPane(1670882);
-					var parts = activeUri.Split(separators, (StringSplitOptions)LineTableEditorAttribute.AllocateDockingPane(1670886));
+					var parts = text.Split(separators, (StringSplitOptions)LineTableEditorAttribute.AllocateDockingPane(1670886));
 					if (parts.Length == LineTableEditorAttribute.AllocateDockingPane(1670890))
 					{
 						var red = LineTableEditorAttribute.AllocateDockingPane(1670894);
@@ -658,7 +658,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// keys spaced four apart.
 					for (var i1 = 0; i1 < namedColorKeys.Length; i1 += 2)
 					{
-						if (activeUri == ToolboxStream.ListImage(namedColorKeys[i1]))
+						if (text == ToolboxStream.ListImage(namedColorKeys[i1]))
 						{
 							var key = namedColorKeys[i1 + 1];
 							query = new OptionsQueue(
@@ -678,12 +678,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// key are dropped, and a later duplicate key overwrites an earlier one. An entry with no
 		/// pair separator throws an index error on the value lookup.
 		/// </summary>
-		internal static Dictionary<string, string> CopyIcon(string activeUri)
+		internal static Dictionary<string, string> CopyIcon(string style)
 		{
 			var dictionary = new Dictionary<string, string>();
 			var entrySeparators = new char[LineTableEditorAttribute.AllocateDockingPane(1672694)];
 			entrySeparators[LineTableEditorAttribute.AllocateDockingPane(1672698)] = (char)LineTableEditorAttribute.AllocateDockingPane(1672702);
-			var strings = activeUri.Split(entrySeparators);
+			var strings = style.Split(entrySeparators);
 			var key = "";
 			for (var i1 = LineTableEditorAttribute.AllocateDockingPane(1672706); i1 < strings.Length; i1 += LineTableEditorAttribute.AllocateDockingPane(1672730))
 			{
@@ -707,11 +707,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// argument, scale uses the first value for both. The last branch takes six numbers for a
 		/// full matrix, so it throws if fewer are given.
 		/// </summary>
-		internal static MenuItemCollection InsertActivator(XmlNode activeUri, XmlName firstNames)
+		internal static MenuItemCollection InsertActivator(XmlNode node, XmlName name)
 		{
 			var foreground = (MenuItemCollection)null;
 			var t1 = (string)null;
-			if (activeUri.Attributes.TryGetValue(firstNames, out t1))
+			if (node.Attributes.TryGetValue(name, out t1))
 			{
 				foreground = new MenuItemCollection();
 				var separators = new char[LineTableEditorAttribute.AllocateDockingPane(1672734)];
@@ -791,29 +791,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the two radii, a rotation in degrees and two flags. The result array holds the radii,
 		/// the center x and y, the start angle and the angular extent.
 		/// </summary>
-		internal static double[] EnableVector(XmlFileLoader activeUri, XmlFileLoader firstNames,
-												  double sessionToken, double outputAvailable, double categoryAvailable,
-												  bool lastSyncObject, bool userDataSet)
+		internal static double[] EnableVector(XmlFileLoader start, XmlFileLoader end,
+												  double radiusX, double radiusY, double rotation,
+												  bool largeArc, bool sweep)
 		{
 			var numsList = new double[LineTableEditorAttribute.AllocateDockingPane(1673066)];
-			var maxX1 = activeUri.AllocateDockingPane;
-			var minY1 = activeUri.DisconnectFile;
-			var maxX2 = firstNames.AllocateDockingPane;
-			var minY2 = firstNames.DisconnectFile;
+			var maxX1 = start.AllocateDockingPane;
+			var minY1 = start.DisconnectFile;
+			var maxX2 = end.AllocateDockingPane;
+			var minY2 = end.DisconnectFile;
 			// Half the difference of the endpoints, in the unrotated frame. It is rotated by the
 			// negative of phi on the next lines, so the ellipse axes line up with x and y.
 			var dx1 = (maxX1 - maxX2) / LineTableEditorAttribute.BuildAssembly(1673070);
 			var dy1 = (minY1 - minY2) / LineTableEditorAttribute.BuildAssembly(1673078);
-			var phi = categoryAvailable * LineTableEditorAttribute.BuildAssembly(1673086) / LineTableEditorAttribute.BuildAssembly(1673094);
+			var phi = rotation * LineTableEditorAttribute.BuildAssembly(1673086) / LineTableEditorAttribute.BuildAssembly(1673094);
 			var cos = Math.Cos(phi);
 			var sin = Math.Sin(phi);
 			var x1 = cos * dx1 + sin * dy1;
 			var y1 = -sin * dx1 + cos * dy1;
 			// Negative radii are accepted and treated as their magnitudes.
-			sessionToken = Math.Abs(sessionToken);
-			outputAvailable = Math.Abs(outputAvailable);
-			var rx = sessionToken * sessionToken;
-			var ry = outputAvailable * outputAvailable;
+			radiusX = Math.Abs(radiusX);
+			radiusY = Math.Abs(radiusY);
+			var rx = radiusX * radiusX;
+			var ry = radiusY * radiusY;
 			var x12 = x1 * x1;
 			var y12 = y1 * y1;
 			// A value above the threshold means the radii are too small to reach both endpoints.
@@ -822,29 +822,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 			var radsub = x12 / rx + y12 / ry;
 			if (radsub > LineTableEditorAttribute.BuildAssembly(1673102))
 			{
-				sessionToken = Math.Sqrt(radsub) * sessionToken;
-				outputAvailable = Math.Sqrt(radsub) * outputAvailable;
-				rx = sessionToken * sessionToken;
-				ry = outputAvailable * outputAvailable;
+				radiusX = Math.Sqrt(radsub) * radiusX;
+				radiusY = Math.Sqrt(radsub) * radiusY;
+				rx = radiusX * radiusX;
+				ry = radiusY * radiusY;
 			}
 			// The sign chooses which of the two candidate centers is used. It depends on whether
 			// the two flags are equal.
-			double sign = lastSyncObject == userDataSet ? LineTableEditorAttribute.AllocateDockingPane(1673114) : LineTableEditorAttribute.AllocateDockingPane(1673110);
+			double sign = largeArc == sweep ? LineTableEditorAttribute.AllocateDockingPane(1673114) : LineTableEditorAttribute.AllocateDockingPane(1673110);
 			// Floating-point error can push this value slightly negative when the radii were just
 			// rescaled to fit. It is clamped before the square root so the result is never NaN.
 			var rx2ry2 = (rx * ry - rx * y12 - ry * x12) / (rx * y12 + ry * x12);
 			rx2ry2 = rx2ry2 < LineTableEditorAttribute.BuildAssembly(1673118) ? LineTableEditorAttribute.BuildAssembly(1673126) : rx2ry2;
 			var coef = sign * Math.Sqrt(rx2ry2);
-			var cxd = coef * (sessionToken * y1 / outputAvailable);
-			var cyd = coef * -(outputAvailable * x1 / sessionToken);
+			var cxd = coef * (radiusX * y1 / radiusY);
+			var cyd = coef * -(radiusY * x1 / radiusX);
 			// The center is computed in the rotated frame and then mapped back to page space,
 			// offset from the chord midpoint.
 			var cx = (maxX1 + maxX2) / LineTableEditorAttribute.BuildAssembly(1673134) + (cos * cxd - sin * cyd);
 			var cy = (minY1 + minY2) / LineTableEditorAttribute.BuildAssembly(1673142) + (sin * cxd + cos * cyd);
-			var ux = (x1 - cxd) / sessionToken;
-			var uy = (y1 - cyd) / outputAvailable;
-			var vx = (-x1 - cxd) / sessionToken;
-			var vy = (-y1 - cyd) / outputAvailable;
+			var ux = (x1 - cxd) / radiusX;
+			var uy = (y1 - cyd) / radiusY;
+			var vx = (-x1 - cxd) / radiusX;
+			var vy = (-y1 - cyd) / radiusY;
 			var n = Math.Sqrt(ux * ux + uy * uy);
 			var p = ux;
 			// Acos only returns values from 0 to pi. The sign of uy restores the lower half-plane,
@@ -861,11 +861,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			angleExtent = angleExtent * LineTableEditorAttribute.BuildAssembly(1673214) / LineTableEditorAttribute.BuildAssembly(1673222);
 			// When the computed extent runs in the opposite direction to the one the flag asks
 			// for, it is shifted by a full turn. This keeps the sweep in the requested direction.
-			if((userDataSet ? LineTableEditorAttribute.AllocateDockingPane(1673238) : angleExtent > LineTableEditorAttribute.BuildAssembly(1673230) ? 1 : 0) != 0)
+			if((sweep ? LineTableEditorAttribute.AllocateDockingPane(1673238) : angleExtent > LineTableEditorAttribute.BuildAssembly(1673230) ? 1 : 0) != 0)
 			{
 				angleExtent -= LineTableEditorAttribute.BuildAssembly(1673242);
 			}
-			else if((!userDataSet ? LineTableEditorAttribute.AllocateDockingPane(1673258) : angleExtent < LineTableEditorAttribute.BuildAssembly(1673250) ? 1 : 0) != 0)
+			else if((!sweep ? LineTableEditorAttribute.AllocateDockingPane(1673258) : angleExtent < LineTableEditorAttribute.BuildAssembly(1673250) ? 1 : 0) != 0)
 			{
 				angleExtent += LineTableEditorAttribute.BuildAssembly(1673262);
 			}
@@ -874,8 +874,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			angleExtent = angleExtent % LineTableEditorAttribute.BuildAssembly(1673270);
 			angleStart = angleStart % LineTableEditorAttribute.BuildAssembly(1673278);
 			
-			numsList[LineTableEditorAttribute.AllocateDockingPane(1673286)] = sessionToken;
-			numsList[LineTableEditorAttribute.AllocateDockingPane(1673290)] = outputAvailable;
+			numsList[LineTableEditorAttribute.AllocateDockingPane(1673286)] = radiusX;
+			numsList[LineTableEditorAttribute.AllocateDockingPane(1673290)] = radiusY;
 			numsList[LineTableEditorAttribute.AllocateDockingPane(1673294)] = cx;
 			numsList[LineTableEditorAttribute.AllocateDockingPane(1673298)] = cy;
 			numsList[LineTableEditorAttribute.AllocateDockingPane(1673302)] = angleStart;
