@@ -112,13 +112,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected override double ClearRegistry()
         {
-            double fullPath = LineTableEditorAttribute.BuildAssembly(1316467);
-            byte[] currentInstance = BatchBuildPackage();
-            if (currentInstance != null)
+            double width = LineTableEditorAttribute.BuildAssembly(1316467);
+            byte[] codewords = BatchBuildPackage();
+            if (codewords != null)
             {
-                fullPath = (LineTableEditorAttribute.AllocateDockingPane(1316475) * childLog + LineTableEditorAttribute.AllocateDockingPane(1316479) + LineTableEditorAttribute.AllocateDockingPane(1316483) + OpenDialog + TestStream) * nameAvailable;
+                width = (LineTableEditorAttribute.AllocateDockingPane(1316475) * childLog + LineTableEditorAttribute.AllocateDockingPane(1316479) + LineTableEditorAttribute.AllocateDockingPane(1316483) + OpenDialog + TestStream) * nameAvailable;
             }
-            return fullPath;
+            return width;
         }
 
         /// <summary>
@@ -127,54 +127,54 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         protected override double SortTextFile()
         {
-            double cache = LineTableEditorAttribute.BuildAssembly(1316487);
-            byte[] template = BatchBuildPackage();
-            if (template != null)
+            double height = LineTableEditorAttribute.BuildAssembly(1316487);
+            byte[] codewords = BatchBuildPackage();
+            if (codewords != null)
             {
-                double preview = parentReason;
+                double rowHeight = parentReason;
                 // When parentReason equals the lookup value, a row height derived from
                 // nameAvailable is used instead.
-                if (preview == LineTableEditorAttribute.BuildAssembly(1316495))
+                if (rowHeight == LineTableEditorAttribute.BuildAssembly(1316495))
                 {
-                    preview = LineTableEditorAttribute.BuildAssembly(1316503) * nameAvailable;
+                    rowHeight = LineTableEditorAttribute.BuildAssembly(1316503) * nameAvailable;
                 }
-                cache = firstCancel * preview + (firstCancel + LineTableEditorAttribute.AllocateDockingPane(1316511)) * nameAvailable + (ExitToolbar + DisconnectDomain) * nameAvailable;
+                height = firstCancel * rowHeight + (firstCancel + LineTableEditorAttribute.AllocateDockingPane(1316511)) * nameAvailable + (ExitToolbar + DisconnectDomain) * nameAvailable;
             }
-            return cache;
+            return height;
         }
 
-        private bool AllocateAddin(byte activeUri)
+        private bool AllocateAddin(byte value)
         {
-            return activeUri >= LineTableEditorAttribute.AllocateDockingPane(1316515) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1316519);
+            return value >= LineTableEditorAttribute.AllocateDockingPane(1316515) && value <= LineTableEditorAttribute.AllocateDockingPane(1316519);
         }
 
-        private bool EnableEmulator(byte activeUri)
+        private bool EnableEmulator(byte value)
         {
-            return activeUri >= LineTableEditorAttribute.AllocateDockingPane(1316531) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1316535);
+            return value >= LineTableEditorAttribute.AllocateDockingPane(1316531) && value <= LineTableEditorAttribute.AllocateDockingPane(1316535);
         }
 
-        private bool PublishMethod(byte activeUri)
+        private bool PublishMethod(byte value)
         {
-            return activeUri >= LineTableEditorAttribute.AllocateDockingPane(1316547) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1316551);
+            return value >= LineTableEditorAttribute.AllocateDockingPane(1316547) && value <= LineTableEditorAttribute.AllocateDockingPane(1316551);
         }
 
-        private bool TogglePage(byte activeUri)
+        private bool TogglePage(byte value)
         {
-            return activeUri >= LineTableEditorAttribute.AllocateDockingPane(1316563) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1316567);
+            return value >= LineTableEditorAttribute.AllocateDockingPane(1316563) && value <= LineTableEditorAttribute.AllocateDockingPane(1316567);
         }
 
         /// <summary>
         /// This returns true for any byte outside the PublishMethod range, and also for bytes
         /// inside the AllocateAddin range.
         /// </summary>
-        private bool FormatXmlFile(byte activeUri)
+        private bool FormatXmlFile(byte value)
         {
-            return !PublishMethod(activeUri) || AllocateAddin(activeUri);
+            return !PublishMethod(value) || AllocateAddin(value);
         }
 
         private byte[] BatchBuildPackage()
         {
-            byte[] enabled;
+            byte[] codewords;
             firstCancel = childValues;
             if (firstCancel == LineTableEditorAttribute.AllocateDockingPane(1316587))
             {
@@ -183,131 +183,131 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The codeword grid is row-major, with firstCancel rows of childLog entries each, so
             // entry (n, n2) sits at n * childLog + n2. firstCancel starts as the requested row
             // count, or a substitute when that request is the special value checked above.
-            enabled = new byte[firstCancel * childLog];
-            int purge = LineTableEditorAttribute.AllocateDockingPane(1316595);
-            int watchStatement = enabled.Length;
-            byte[] lastIndex = OpenStream();
-            int registryValue = LineTableEditorAttribute.AllocateDockingPane(1316599);
-            // The first step picks the starting encoding state. Each step fills enabled from
-            // lastIndex, advances purge (write position) and registryValue (read position), lowers
-            // watchStatement (free slots), and returns the next state.
-            TextFile platformHandle = InsertDevice(enabled, ref purge, ref watchStatement, lastIndex, ref registryValue);
+            codewords = new byte[firstCancel * childLog];
+            int position = LineTableEditorAttribute.AllocateDockingPane(1316595);
+            int free = codewords.Length;
+            byte[] data = OpenStream();
+            int index = LineTableEditorAttribute.AllocateDockingPane(1316599);
+            // The first step picks the starting encoding state. Each step fills codewords from
+            // data, advances position (write position) and index (read position), lowers
+            // free (free slots), and returns the next state.
+            TextFile state = InsertDevice(codewords, ref position, ref free, data, ref index);
             // The loop ends in one of three ways. A changeInstance state or any unread input with
             // the grid full gives null. Having read the input exactly to its end means success.
             while (true)
             {
-                switch (platformHandle)
+                switch (state)
                 {
                     case TextFile.firstNames:
-                        platformHandle = SortTreeNode(enabled, ref purge, ref watchStatement, lastIndex, ref registryValue);
+                        state = SortTreeNode(codewords, ref position, ref free, data, ref index);
                         break;
                     case TextFile.sessionToken:
-                        platformHandle = BuildTextFile(enabled, ref purge, ref watchStatement, lastIndex, ref registryValue);
+                        state = BuildTextFile(codewords, ref position, ref free, data, ref index);
                         break;
                     case TextFile.outputAvailable:
-                        platformHandle = SplitPciture(enabled, ref purge, ref watchStatement, lastIndex, ref registryValue);
+                        state = SplitPciture(codewords, ref position, ref free, data, ref index);
                         break;
                 }
-                if (platformHandle == TextFile.changeInstance)
+                if (state == TextFile.changeInstance)
                 {
-                    enabled = null;
+                    codewords = null;
                     break;
                 }
-                // If watchStatement is zero while input is left over, the input did not fit the
+                // If free is zero while input is left over, the input did not fit the
                 // grid. The result is then null rather than a truncated symbol.
-                if (watchStatement == 0 && registryValue < lastIndex.Length)
+                if (free == 0 && index < data.Length)
                 {
-                    enabled = null;
+                    codewords = null;
                     break;
                 }
-                if (registryValue == lastIndex.Length)
+                if (index == data.Length)
                 {
                     break;
                 }
             }
-            if (enabled != null)
+            if (codewords != null)
             {
                 // This branch runs only when the remaining free space passes the check against the
                 // lookup value. Otherwise no symbol is built and the method returns null.
-                if ((watchStatement < LineTableEditorAttribute.AllocateDockingPane(1316615) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1316619))
+                if ((free < LineTableEditorAttribute.AllocateDockingPane(1316615) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1316619))
                 {
                     // For this row-count setting, the rows that stayed completely empty are
-                    // dropped. After the fixed reservation is subtracted, watchStatement /
+                    // dropped. After the fixed reservation is subtracted, free /
                     // childLog gives the number of whole unused rows.
                     if (childValues == LineTableEditorAttribute.AllocateDockingPane(1316623))
                     {
-                        watchStatement -= LineTableEditorAttribute.AllocateDockingPane(1316627);
-                        int projectIdentifier = watchStatement / childLog;
-                        firstCancel -= projectIdentifier;
+                        free -= LineTableEditorAttribute.AllocateDockingPane(1316627);
+                        int unusedRows = free / childLog;
+                        firstCancel -= unusedRows;
                     }
                     // The row count is folded into the first codeword, so it must be written after
                     // firstCancel has been trimmed.
-                    enabled[LineTableEditorAttribute.AllocateDockingPane(1316631)] = (byte) (enabled[LineTableEditorAttribute.AllocateDockingPane(1316635)] + LineTableEditorAttribute.AllocateDockingPane(1316639) * (firstCancel - LineTableEditorAttribute.AllocateDockingPane(1316643)));
+                    codewords[LineTableEditorAttribute.AllocateDockingPane(1316631)] = (byte) (codewords[LineTableEditorAttribute.AllocateDockingPane(1316635)] + LineTableEditorAttribute.AllocateDockingPane(1316639) * (firstCancel - LineTableEditorAttribute.AllocateDockingPane(1316643)));
                     // The remaining free slots are filled with the uriToken padding value,
                     // starting at the current write position.
-                    while (watchStatement > LineTableEditorAttribute.AllocateDockingPane(1316655))
+                    while (free > LineTableEditorAttribute.AllocateDockingPane(1316655))
                     {
-                        enabled[purge] = uriToken;
-                        purge += LineTableEditorAttribute.AllocateDockingPane(1316647);
-                        watchStatement -= LineTableEditorAttribute.AllocateDockingPane(1316651);
+                        codewords[position] = uriToken;
+                        position += LineTableEditorAttribute.AllocateDockingPane(1316647);
+                        free -= LineTableEditorAttribute.AllocateDockingPane(1316651);
                     }
                     // The grid is shrunk to the trimmed row count by copying from the front. Any
                     // padding written beyond the new length is discarded.
                     if (childValues == LineTableEditorAttribute.AllocateDockingPane(1316659))
                     {
-                        byte[] indexOutput = new byte[firstCancel * childLog];
-                        Array.Copy(enabled, LineTableEditorAttribute.AllocateDockingPane(1316663), indexOutput, LineTableEditorAttribute.AllocateDockingPane(1316667), indexOutput.Length);
-                        enabled = null;
-                        enabled = indexOutput;
+                        byte[] trimmed = new byte[firstCancel * childLog];
+                        Array.Copy(codewords, LineTableEditorAttribute.AllocateDockingPane(1316663), trimmed, LineTableEditorAttribute.AllocateDockingPane(1316667), trimmed.Length);
+                        codewords = null;
+                        codewords = trimmed;
                     }
-                    int purgeHash = LineTableEditorAttribute.AllocateDockingPane(1316671);
-                    int watchHash = LineTableEditorAttribute.AllocateDockingPane(1316675);
+                    int firstCheck = LineTableEditorAttribute.AllocateDockingPane(1316671);
+                    int secondCheck = LineTableEditorAttribute.AllocateDockingPane(1316675);
                     // The first check value is a position-weighted sum of the codewords, reduced
                     // by the modulus below. It is stored near the end of the array, so it must be
                     // computed after padding and trimming.
-                    for (int n = LineTableEditorAttribute.AllocateDockingPane(1316679); n < enabled.Length - LineTableEditorAttribute.AllocateDockingPane(1316691); n += LineTableEditorAttribute.AllocateDockingPane(1316687))
+                    for (int n = LineTableEditorAttribute.AllocateDockingPane(1316679); n < codewords.Length - LineTableEditorAttribute.AllocateDockingPane(1316691); n += LineTableEditorAttribute.AllocateDockingPane(1316687))
                     {
-                        purgeHash += (n + LineTableEditorAttribute.AllocateDockingPane(1316683)) * enabled[n];
+                        firstCheck += (n + LineTableEditorAttribute.AllocateDockingPane(1316683)) * codewords[n];
                     }
-                    purgeHash %= LineTableEditorAttribute.AllocateDockingPane(1316695);
-                    enabled[enabled.Length - LineTableEditorAttribute.AllocateDockingPane(1316699)] = (byte) purgeHash;
-                    purge += LineTableEditorAttribute.AllocateDockingPane(1316703);
+                    firstCheck %= LineTableEditorAttribute.AllocateDockingPane(1316695);
+                    codewords[codewords.Length - LineTableEditorAttribute.AllocateDockingPane(1316699)] = (byte) firstCheck;
+                    position += LineTableEditorAttribute.AllocateDockingPane(1316703);
                     // The second check value is computed after the first has been stored. If the
                     // loop bounds reach that slot, the first check value becomes part of the
                     // second sum.
-                    for (int n = LineTableEditorAttribute.AllocateDockingPane(1316707); n < enabled.Length - LineTableEditorAttribute.AllocateDockingPane(1316719); n += LineTableEditorAttribute.AllocateDockingPane(1316715))
+                    for (int n = LineTableEditorAttribute.AllocateDockingPane(1316707); n < codewords.Length - LineTableEditorAttribute.AllocateDockingPane(1316719); n += LineTableEditorAttribute.AllocateDockingPane(1316715))
                     {
-                        watchHash += (n + LineTableEditorAttribute.AllocateDockingPane(1316711)) * enabled[n];
+                        secondCheck += (n + LineTableEditorAttribute.AllocateDockingPane(1316711)) * codewords[n];
                     }
-                    watchHash %= LineTableEditorAttribute.AllocateDockingPane(1316723);
-                    enabled[enabled.Length - LineTableEditorAttribute.AllocateDockingPane(1316727)] = (byte) watchHash;
+                    secondCheck %= LineTableEditorAttribute.AllocateDockingPane(1316723);
+                    codewords[codewords.Length - LineTableEditorAttribute.AllocateDockingPane(1316727)] = (byte) secondCheck;
                 }
                 else
                 {
-                    enabled = null;
+                    codewords = null;
                 }
             }
-            return enabled;
+            return codewords;
         }
 
         // Writes one codeword when a slot is free beyond the two kept for the check values.
-        private static bool WriteCodeword(byte[] activeUri, ref int firstNames, ref int sessionToken, int outputAvailable)
+        private static bool WriteCodeword(byte[] codewords, ref int position, ref int free, int value)
         {
-            if (sessionToken <= 2)
+            if (free <= 2)
             {
                 return false;
             }
-            activeUri[firstNames] = (byte) outputAvailable;
-            firstNames++;
-            sessionToken--;
+            codewords[position] = (byte) value;
+            position++;
+            free--;
             return true;
         }
 
         // Number of digits in a row starting at the given position.
-        private static int CountDigits(byte[] activeUri, int firstNames)
+        private static int CountDigits(byte[] data, int start)
         {
             int count = 0;
-            while (firstNames + count < activeUri.Length && activeUri[firstNames + count] >= (byte) '0' && activeUri[firstNames + count] <= (byte) '9')
+            while (start + count < data.Length && data[start + count] >= (byte) '0' && data[start + count] <= (byte) '9')
             {
                 count++;
             }
@@ -318,17 +318,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes the start mode into the first codeword (A, B or C; the row count is added later)
         /// and returns the code set to encode in.
         /// </summary>
-        private TextFile InsertDevice(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        private TextFile InsertDevice(byte[] codewords, ref int position, ref int free, byte[] data, ref int index)
         {
-            int digits = CountDigits(outputAvailable, categoryAvailable);
+            int digits = CountDigits(data, index);
             int mode;
             TextFile state;
-            if (digits >= 4 || (digits >= 2 && digits == outputAvailable.Length - categoryAvailable && digits % 2 == 0))
+            if (digits >= 4 || (digits >= 2 && digits == data.Length - index && digits % 2 == 0))
             {
                 mode = 2;
                 state = TextFile.outputAvailable;
             }
-            else if (categoryAvailable < outputAvailable.Length && outputAvailable[categoryAvailable] < 32)
+            else if (index < data.Length && data[index] < 32)
             {
                 mode = 0;
                 state = TextFile.firstNames;
@@ -338,7 +338,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 mode = 1;
                 state = TextFile.sessionToken;
             }
-            if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, mode))
+            if (!WriteCodeword(codewords, ref position, ref free, mode))
             {
                 return TextFile.changeInstance;
             }
@@ -349,36 +349,36 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Encodes in code set A (controls, digits, capitals) until a run of digits or a lower-case
         /// run calls for another set; a single lower-case character is shifted.
         /// </summary>
-        private TextFile SortTreeNode(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        private TextFile SortTreeNode(byte[] codewords, ref int position, ref int free, byte[] data, ref int index)
         {
-            while (categoryAvailable < outputAvailable.Length)
+            while (index < data.Length)
             {
-                byte current = outputAvailable[categoryAvailable];
+                byte current = data[index];
                 if (current > 127)
                 {
                     return TextFile.changeInstance;
                 }
-                if (CountDigits(outputAvailable, categoryAvailable) >= 4)
+                if (CountDigits(data, index) >= 4)
                 {
-                    return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
+                    return WriteCodeword(codewords, ref position, ref free, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
                 }
                 if (current >= 96)
                 {
-                    bool single = categoryAvailable + 1 >= outputAvailable.Length || outputAvailable[categoryAvailable + 1] < 96;
+                    bool single = index + 1 >= data.Length || data[index + 1] < 96;
                     if (!single)
                     {
-                        return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 100) ? TextFile.sessionToken : TextFile.changeInstance;
+                        return WriteCodeword(codewords, ref position, ref free, 100) ? TextFile.sessionToken : TextFile.changeInstance;
                     }
-                    if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, 98) || !WriteCodeword(activeUri, ref firstNames, ref sessionToken, current - 32))
+                    if (!WriteCodeword(codewords, ref position, ref free, 98) || !WriteCodeword(codewords, ref position, ref free, current - 32))
                     {
                         return TextFile.changeInstance;
                     }
                 }
-                else if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, current < 32 ? current + 64 : current - 32))
+                else if (!WriteCodeword(codewords, ref position, ref free, current < 32 ? current + 64 : current - 32))
                 {
                     return TextFile.changeInstance;
                 }
-                categoryAvailable++;
+                index++;
             }
             return TextFile.firstNames;
         }
@@ -387,36 +387,36 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Encodes in code set B (printable characters) until a run of digits or of control
         /// characters calls for another set; a single control character is shifted.
         /// </summary>
-        private TextFile BuildTextFile(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        private TextFile BuildTextFile(byte[] codewords, ref int position, ref int free, byte[] data, ref int index)
         {
-            while (categoryAvailable < outputAvailable.Length)
+            while (index < data.Length)
             {
-                byte current = outputAvailable[categoryAvailable];
+                byte current = data[index];
                 if (current > 127)
                 {
                     return TextFile.changeInstance;
                 }
-                if (CountDigits(outputAvailable, categoryAvailable) >= 4)
+                if (CountDigits(data, index) >= 4)
                 {
-                    return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
+                    return WriteCodeword(codewords, ref position, ref free, 99) ? TextFile.outputAvailable : TextFile.changeInstance;
                 }
                 if (current < 32)
                 {
-                    bool single = categoryAvailable + 1 >= outputAvailable.Length || outputAvailable[categoryAvailable + 1] >= 32;
+                    bool single = index + 1 >= data.Length || data[index + 1] >= 32;
                     if (!single)
                     {
-                        return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 101) ? TextFile.firstNames : TextFile.changeInstance;
+                        return WriteCodeword(codewords, ref position, ref free, 101) ? TextFile.firstNames : TextFile.changeInstance;
                     }
-                    if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, 98) || !WriteCodeword(activeUri, ref firstNames, ref sessionToken, current + 64))
+                    if (!WriteCodeword(codewords, ref position, ref free, 98) || !WriteCodeword(codewords, ref position, ref free, current + 64))
                     {
                         return TextFile.changeInstance;
                     }
                 }
-                else if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, current - 32))
+                else if (!WriteCodeword(codewords, ref position, ref free, current - 32))
                 {
                     return TextFile.changeInstance;
                 }
-                categoryAvailable++;
+                index++;
             }
             return TextFile.sessionToken;
         }
@@ -424,26 +424,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Encodes pairs of digits in code set C and switches to A or B when no pair is left.
         /// </summary>
-        private TextFile SplitPciture(byte[] activeUri, ref int firstNames, ref int sessionToken, byte[] outputAvailable, ref int categoryAvailable)
+        private TextFile SplitPciture(byte[] codewords, ref int position, ref int free, byte[] data, ref int index)
         {
-            while (CountDigits(outputAvailable, categoryAvailable) >= 2)
+            while (CountDigits(data, index) >= 2)
             {
-                int value = (outputAvailable[categoryAvailable] - '0') * 10 + (outputAvailable[categoryAvailable + 1] - '0');
-                if (!WriteCodeword(activeUri, ref firstNames, ref sessionToken, value))
+                int value = (data[index] - '0') * 10 + (data[index + 1] - '0');
+                if (!WriteCodeword(codewords, ref position, ref free, value))
                 {
                     return TextFile.changeInstance;
                 }
-                categoryAvailable += 2;
+                index += 2;
             }
-            if (categoryAvailable >= outputAvailable.Length)
+            if (index >= data.Length)
             {
                 return TextFile.outputAvailable;
             }
-            if (outputAvailable[categoryAvailable] < 32)
+            if (data[index] < 32)
             {
-                return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 101) ? TextFile.firstNames : TextFile.changeInstance;
+                return WriteCodeword(codewords, ref position, ref free, 101) ? TextFile.firstNames : TextFile.changeInstance;
             }
-            return WriteCodeword(activeUri, ref firstNames, ref sessionToken, 100) ? TextFile.sessionToken : TextFile.changeInstance;
+            return WriteCodeword(codewords, ref position, ref free, 100) ? TextFile.sessionToken : TextFile.changeInstance;
         }
 
         /// <summary>
