@@ -11,39 +11,39 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// The <see cref="PaneScope" /> for the <see cref="DirectoryResolver" />.
     /// </summary>
-    private PaneScope activeUri;
+    private PaneScope dictionary;
 
     /// <summary>
     /// Internal <see cref="NetworkCollection" /> for returning a a <see cref="NetworkCollection" />
     /// </summary>
-    private NetworkCollection firstNames;
+    private NetworkCollection colorSpace;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="DirectoryResolver" /> class.
     /// </summary>
     public DirectoryResolver() : this(new XmlFile())
     {
-      activeUri[DomainList.dataInstance] = DomainList.messageHandle;
+      dictionary[DomainList.dataInstance] = DomainList.messageHandle;
       this.BuildAssembly = DomainList.formatDatabase;
     }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="DirectoryResolver" /> class.
     /// </summary>
-    /// <param name="activeUri">The <see cref="PaneScope" /> for the <see cref="DirectoryResolver" />.</param>
-    internal DirectoryResolver(PaneScope activeUri)
+    /// <param name="dictionary">The <see cref="PaneScope" /> for the <see cref="DirectoryResolver" />.</param>
+    internal DirectoryResolver(PaneScope dictionary)
     {
-      this.activeUri = activeUri;
+      this.dictionary = dictionary;
 
       // The stored reference is wrapped as a two-element array whose first element is a fixed
       // name, which NetworkCollection expects.
-      if (activeUri[DomainList.currentId] is PaneScope xmlNode)
+      if (dictionary[DomainList.currentId] is PaneScope xmlNode)
       {
         ProjectCollection xmlNodes = new ProjectCollection();
         xmlNodes.ConnectFunction(DomainList.addressList);
         xmlNodes.ConnectFunction(xmlNode);
 
-        this.firstNames = new NetworkCollection(xmlNodes);
+        this.colorSpace = new NetworkCollection(xmlNodes);
       }
 
     }
@@ -53,8 +53,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal PaneScope AllocateDockingPane
     {
-      get { return activeUri; }
-      set { activeUri = value; }
+      get { return dictionary; }
+      set { dictionary = value; }
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       {
         // Unrecognised or missing values give 0.
         PartitionTable retImage = 0;
-        string test = activeUri.RebuildXmlFile(DomainList.activeUrl, "");
+        string test = dictionary.RebuildXmlFile(DomainList.activeUrl, "");
 
         switch (test)
         {
@@ -93,10 +93,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         switch (value)
         {
           case PartitionTable.ezfioz:
-            this.activeUri[DomainList.activeUrl] = DomainList.containerHeader;
+            this.dictionary[DomainList.activeUrl] = DomainList.containerHeader;
             break;
           case PartitionTable.opengl:
-            this.activeUri[DomainList.activeUrl] = DomainList.parentOptions;
+            this.dictionary[DomainList.activeUrl] = DomainList.parentOptions;
             break;
         }
       }
@@ -109,18 +109,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.userDataCount);
+        return dictionary.RebuildXmlFile(DomainList.userDataCount);
       }
 
       set
       {
         if (value == null)
         {
-          activeUri[DomainList.userDataCount] = null;
+          dictionary[DomainList.userDataCount] = null;
         }
         else
         {
-          activeUri[DomainList.userDataCount] = new SelectionResolver(value);
+          dictionary[DomainList.userDataCount] = new SelectionResolver(value);
         }
       }
     }
@@ -132,7 +132,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.parentId);
+        return dictionary.RebuildXmlFile(DomainList.parentId);
       }
 
       set
@@ -142,7 +142,7 @@ namespace IXVAVIK.Applications.PDFXplorer
           throw new ArgumentNullException(DomainList.addressSend);
         }
 
-        this.activeUri[DomainList.parentId] = new SelectionResolver(value);
+        this.dictionary[DomainList.parentId] = new SelectionResolver(value);
       }
     }
 
@@ -153,18 +153,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.managerAvailable);
+        return dictionary.RebuildXmlFile(DomainList.managerAvailable);
       }
 
       set
       {
         if (value == null)
         {
-          activeUri[DomainList.managerInstance] = null;
+          dictionary[DomainList.managerInstance] = null;
         }
         else
         {
-          activeUri[DomainList.managerInstance] = new SelectionResolver(value);
+          dictionary[DomainList.managerInstance] = new SelectionResolver(value);
         }
       }
     }
@@ -176,18 +176,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri.RebuildXmlFile(DomainList.lineAvailable);
+        return this.dictionary.RebuildXmlFile(DomainList.lineAvailable);
       }
 
       set
       {
         if (value == null)
         {
-          activeUri[DomainList.lineAvailable] = null;
+          dictionary[DomainList.lineAvailable] = null;
         }
         else
         {
-          activeUri[DomainList.lineAvailable] = new SelectionResolver(value);
+          dictionary[DomainList.lineAvailable] = new SelectionResolver(value);
         }
       }
     }
@@ -199,22 +199,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return firstNames;
+        return colorSpace;
       }
 
       set
       {
-        firstNames = value;
+        colorSpace = value;
 
-        if (this.firstNames == null)
+        if (this.colorSpace == null)
         {
-          activeUri[DomainList.currentId] = null;
+          dictionary[DomainList.currentId] = null;
         }
         else
         {
           // Element 1 of the collection's array is stored, matching the two-element layout built
           // in the constructor.
-          activeUri[DomainList.currentId] = firstNames.ListPciture[1];
+          dictionary[DomainList.currentId] = colorSpace.ListPciture[1];
         }
       }
     }
@@ -228,28 +228,28 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// The <see cref="ProjectCollection" /> for the <see cref="ActionResolver" />.
     /// </summary>
-    private ProjectCollection activeUri;
+    private ProjectCollection list;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ActionResolver" /> class.
     /// </summary>
     public ActionResolver()
     {
-      this.activeUri = new ProjectCollection();
+      this.list = new ProjectCollection();
     }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ActionResolver" /> class.
     /// </summary>
-    /// <param name="activeUri">The <see cref="ProjectCollection" /> for the <see cref="ActionResolver" />.</param>
-    internal ActionResolver(ProjectCollection activeUri)
+    /// <param name="list">The <see cref="ProjectCollection" /> for the <see cref="ActionResolver" />.</param>
+    internal ActionResolver(ProjectCollection list)
     {
-      this.activeUri = activeUri;
+      this.list = list;
       // Each position of the stored array holds one entry. The
       // base insert is used so the array is not written back while it is being read.
-      for (int i = 0; i < activeUri.LoadDirectory; i++)
+      for (int i = 0; i < list.LoadDirectory; i++)
       {
-        if (activeUri[i] is PaneScope xmlNode)
+        if (list[i] is PaneScope xmlNode)
         {
           DirectoryResolver bindingNode = new DirectoryResolver(xmlNode);
           base.InsertItem(this.Count, bindingNode);
@@ -262,8 +262,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal ProjectCollection ListImage
     {
-      get { return activeUri; }
-      set { activeUri = value; }
+      get { return list; }
+      set { list = value; }
     }
     
     /// <summary>
@@ -277,7 +277,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       if (this.IndexOf(newItem) == -1)
       {
         base.InsertItem(index, newItem);
-        activeUri.RebuildPlugin(index, newItem.AllocateDockingPane);
+        list.RebuildPlugin(index, newItem.AllocateDockingPane);
       }
     }
 
@@ -289,7 +289,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     protected override void SetItem(int index, DirectoryResolver newItem)
     {
       base.SetItem(index, newItem);
-      activeUri[index] = newItem.AllocateDockingPane;
+      list[index] = newItem.AllocateDockingPane;
     }
 
     /// <summary>
@@ -299,7 +299,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     protected override void RemoveItem(int index)
     {
       base.RemoveItem(index);
-      activeUri.SplitDomain(index);
+      list.SplitDomain(index);
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     protected override void ClearItems()
     {
       base.ClearItems();
-      activeUri.DisableEmulator();
+      list.DisableEmulator();
     }
   }
 
@@ -320,7 +320,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// The <see cref="PaneScope" /> for the <see cref="ServerResolver" />.
     /// </summary>
-    private PaneScope activeUri;
+    private PaneScope dictionary;
 
     /// <summary>
     /// Internal storage for the value of the <see cref="ServerResolver" />
@@ -334,7 +334,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       // The stored fields are set through the property setters so a new entry writes its defaults
       // into its own node.
-      this.activeUri = new PaneScope();
+      this.dictionary = new PaneScope();
       this.DisconnectFile = 0;
       this.FormatNetwork = 0;
       this.BuildAssembly = "";
@@ -345,9 +345,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Initializes a new instance of the <see cref="ServerResolver" /> class.
     /// </summary>
-    internal ServerResolver(PaneScope activeUri)
+    internal ServerResolver(PaneScope dictionary)
     {
-      this.activeUri = activeUri;
+      this.dictionary = dictionary;
     }
 
     /// <summary>
@@ -355,8 +355,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal PaneScope AllocateDockingPane
     {
-      get { return this.activeUri; }
-      set { this.activeUri = value; }
+      get { return this.dictionary; }
+      set { this.dictionary = value; }
     }
 
     /// <summary>
@@ -375,12 +375,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.PrintQueue(DomainList.handlerAvailable);
+        return dictionary.PrintQueue(DomainList.handlerAvailable);
       }
 
       set
       {
-        activeUri[DomainList.handlerAvailable] = new ContextHelper(value);
+        dictionary[DomainList.handlerAvailable] = new ContextHelper(value);
       }
     }
 
@@ -391,12 +391,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return activeUri.RebuildXmlFile(DomainList.managerDisposed, "");
+        return dictionary.RebuildXmlFile(DomainList.managerDisposed, "");
       }
 
       set
       {
-        activeUri[DomainList.managerDisposed] = new SelectionResolver(value);
+        dictionary[DomainList.managerDisposed] = new SelectionResolver(value);
       }
     }
 
@@ -408,7 +408,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       get
       {
         // A missing or non-name value reads as the default sessionToken mapping.
-        if (activeUri[DomainList.activeUrl] is StubToken baseXml)
+        if (dictionary[DomainList.activeUrl] is StubToken baseXml)
         {
           return baseXml.ListImage();
         }
@@ -418,7 +418,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       set
       {
-        activeUri[DomainList.activeUrl] = value.ConnectPage();
+        dictionary[DomainList.activeUrl] = value.ConnectPage();
       }
     }
   }
@@ -431,16 +431,16 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// The <see cref="PaneScope" /> for the <see cref="OptionsResolver" />.
     /// </summary>
-    private PaneScope activeUri;
+    private PaneScope dictionary;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="OptionsResolver" /> class.
     /// </summary>
-    /// <param name="activeUri">The <see cref="PaneScope" /> for the <see cref="OptionsResolver" />.</param>
-    internal OptionsResolver(PaneScope activeUri)
+    /// <param name="dictionary">The <see cref="PaneScope" /> for the <see cref="OptionsResolver" />.</param>
+    internal OptionsResolver(PaneScope dictionary)
     {
-      this.activeUri = activeUri;
-      if (activeUri[DomainList.lastHandler] is PaneScope xmlKtruNode)
+      this.dictionary = dictionary;
+      if (dictionary[DomainList.lastHandler] is PaneScope xmlKtruNode)
       {
         this.ListImage(xmlKtruNode);
       }
@@ -449,10 +449,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Parses the XML node and its child nodes to populate this <see cref="OptionsResolver" />.
     /// </summary>
-    /// <param name="activeUri">Node to parse.</param>
-    private void ListImage(PaneScope activeUri)
+    /// <param name="node">Node to parse.</param>
+    private void ListImage(PaneScope node)
     {
-      ProjectCollection xmlnodes = activeUri[DomainList.pathInstance] as ProjectCollection;
+      ProjectCollection xmlnodes = node[DomainList.pathInstance] as ProjectCollection;
 
       if (xmlnodes != null)
       {
@@ -465,7 +465,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
       }
 
-      ProjectCollection xmlnodes1 = activeUri[DomainList.rootUserData] as ProjectCollection;
+      ProjectCollection xmlnodes1 = node[DomainList.rootUserData] as ProjectCollection;
 
       if (xmlnodes1 != null)
       {
@@ -489,25 +489,25 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Gets the <see cref="ProjectCollection" /> holding the entries of the <see cref="OptionsResolver" />.
     /// </summary>
-    /// <param name="activeUri">If true, creates requested Xml Nodes if they do not exist.  If false, will return null if requested nodes do not exist.</param>
+    /// <param name="create">If true, creates requested Xml Nodes if they do not exist.  If false, will return null if requested nodes do not exist.</param>
     /// <returns>A <see cref="ProjectCollection" />.</returns>
-    private ProjectCollection AllocateDockingPane(bool activeUri)
+    private ProjectCollection AllocateDockingPane(bool create)
     {
       ProjectCollection retval = null;
-      PaneScope xmlBase = this.activeUri[DomainList.lastHandler] as PaneScope;
+      PaneScope xmlBase = this.dictionary[DomainList.lastHandler] as PaneScope;
 
       // When the flag is true, missing parent and array nodes are created and attached. When it is
       // false, the method returns null instead, so removal or clearing never creates empty nodes.
-      if (xmlBase == null && activeUri)
+      if (xmlBase == null && create)
       {
         xmlBase = new XmlFile();
-        this.activeUri[DomainList.lastHandler] = xmlBase;
+        this.dictionary[DomainList.lastHandler] = xmlBase;
       }
 
       if (xmlBase != null)
       {
         retval = xmlBase[DomainList.rootUserData] as ProjectCollection;
-        if (retval == null && activeUri)
+        if (retval == null && create)
         {
           retval = new ProjectCollection();
           xmlBase[DomainList.rootUserData] = retval;
@@ -597,12 +597,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Returns the <see cref="StubToken" /> equivalent to a passed <see cref="ResourceLoader" />
     /// </summary>
-    /// <param name="activeUri">The <see cref="ResourceLoader" /> to get the <see cref="StubToken" /> for.</param>
+    /// <param name="value">The <see cref="ResourceLoader" /> to get the <see cref="StubToken" /> for.</param>
     /// <returns>The <see cref="StubToken" /> equivalent.</returns>
-    internal static StubToken ConnectPage(this ResourceLoader activeUri)
+    internal static StubToken ConnectPage(this ResourceLoader value)
     {
       StubToken valKtru = null;
-      switch (activeUri)
+      switch (value)
       {
         // The mapping is the inverse of ListImage, so the two switches must stay in step.
         case ResourceLoader.categoryAvailable:
@@ -628,29 +628,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// <summary>
     /// Returns the <see cref="ResourceLoader" /> equivalent to a passed <see cref="StubToken" />
     /// </summary>
-    /// <param name="activeUri">The <see cref="StubToken" /> to get the <see cref="ResourceLoader" /> for.</param>
+    /// <param name="name">The <see cref="StubToken" /> to get the <see cref="ResourceLoader" /> for.</param>
     /// <returns>The <see cref="ResourceLoader" /> equivalent.</returns>
-    internal static ResourceLoader ListImage(this StubToken activeUri)
+    internal static ResourceLoader ListImage(this StubToken name)
     {
       // A name that matches no known constant maps to sessionToken.
       ResourceLoader retVal = ResourceLoader.sessionToken;
-      if (DomainList.outputMap.Equals(activeUri))
+      if (DomainList.outputMap.Equals(name))
       {
         retVal = ResourceLoader.categoryAvailable;
       }
-      else if (DomainList.childHandler.Equals(activeUri))
+      else if (DomainList.childHandler.Equals(name))
       {
         retVal = ResourceLoader.activeUri;
       }
-      else if (DomainList.firstVersion.Equals(activeUri))
+      else if (DomainList.firstVersion.Equals(name))
       {
         retVal = ResourceLoader.firstNames;
       }
-      else if (DomainList.optionsMap.Equals(activeUri))
+      else if (DomainList.optionsMap.Equals(name))
       {
         retVal = ResourceLoader.sessionToken;
       }
-      else if (DomainList.userDataEnabled.Equals(activeUri))
+      else if (DomainList.userDataEnabled.Equals(name))
       {
         retVal = ResourceLoader.outputAvailable;
       }
