@@ -6,24 +6,24 @@ namespace IXVAVIK.Applications.PDFXplorer
   /// </summary>
   public class ContextToken : System.Collections.ObjectModel.Collection<string>
   {
-    private ProjectCollection activeUri;
+    private ProjectCollection list;
 
     public ContextToken()
     {
-      this.activeUri = new ProjectCollection();
+      this.list = new ProjectCollection();
     }
 
     /// <summary>
     /// Wraps an existing ProjectCollection; entries that are not a SelectionResolver appear here as
     /// null.
     /// </summary>
-    internal ContextToken(ProjectCollection activeUri)
+    internal ContextToken(ProjectCollection list)
     {
-      this.activeUri = activeUri;
+      this.list = list;
 
-      for (int i = 0; i < activeUri.LoadDirectory; i++)
+      for (int i = 0; i < list.LoadDirectory; i++)
       {
-        SelectionResolver pos = activeUri[i] as SelectionResolver;
+        SelectionResolver pos = list[i] as SelectionResolver;
         if (pos != null)
         {
           // Calls base directly so the wrapped collection, which already holds the object, is not
@@ -39,7 +39,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal IconType ListImage
     {
-      get { return activeUri; }
+      get { return list; }
     }
 
     protected override void InsertItem(int index, string newItem)
@@ -50,7 +50,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       // SelectionResolver.
       IconType obj = (newItem == null) ? DialogLayout.SortTextFile : new SelectionResolver(newItem);
 
-      activeUri.RebuildPlugin(index, obj);
+      list.RebuildPlugin(index, obj);
     }
 
     protected override void SetItem(int index, string newItem)
@@ -59,20 +59,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       IconType obj = (newItem == null) ? DialogLayout.SortTextFile : new SelectionResolver(newItem);
 
-      activeUri[index] = obj;
+      list[index] = obj;
     }
 
     protected override void RemoveItem(int index)
     {
       base.RemoveItem(index);
 
-      activeUri.SplitDomain(index);
+      list.SplitDomain(index);
     }
 
     protected override void ClearItems()
     {
       base.ClearItems();
-      activeUri.DisableEmulator();
+      list.DisableEmulator();
     }
   }
 }

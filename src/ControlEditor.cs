@@ -34,9 +34,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Wraps an existing dictionary without stamping it, so loaded content is kept as found.
 		/// </summary>
-		internal ControlEditor(PaneScope activeUri)
+		internal ControlEditor(PaneScope dictionary)
 		{
-			this.sessionToken = activeUri;
+			this.sessionToken = dictionary;
 		}
 		#endregion
 
