@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public DatabaseSet(string activeUri) : base(activeUri)
+		public DatabaseSet(string text) : base(text)
 		{
 		}
 

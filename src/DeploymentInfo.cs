@@ -70,11 +70,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the class with the given text.
         /// </summary>
-        /// <param name="activeUri">The text.</param>
-        public DeploymentInfo(string activeUri) : this()
+        /// <param name="text">The text.</param>
+        public DeploymentInfo(string text) : this()
         {
             // Goes through the checking setter, so bad text throws here in the constructor.
-            DeployStream = activeUri;
+            DeployStream = text;
         }
 
         #endregion Constructor
@@ -421,11 +421,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Finds the character whose code value matches. This is a linear search, and a fallback
         /// character is returned when none matches.
         /// </summary>
-        protected char EnableMenuItem(int activeUri)
+        protected char EnableMenuItem(int code)
         {
             foreach (KeyValuePair<char, ControlList> current in lastCaption)
             {
-                if (current.Value.BuildAssembly == activeUri)
+                if (current.Value.BuildAssembly == code)
                 {
                     return (current.Value.FormatNetwork);
                 }

@@ -13,7 +13,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             lastContainer = LineTableEditorAttribute.AllocateDockingPane(1327870) != 0;
         }
-        public DialogSerializer(string activeUri) : base(activeUri) 
+        public DialogSerializer(string text) : base(text) 
         {
             lastContainer = LineTableEditorAttribute.AllocateDockingPane(1327874) != 0;
         }

@@ -10,8 +10,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public DirectoryConverter(string activeUri)
-            : base(activeUri)
+        public DirectoryConverter(string text)
+            : base(text)
         {
         }
         protected override void GenerateLine()

@@ -15,7 +15,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public PageOptions(string activeUri) : base(activeUri)
+		public PageOptions(string text) : base(text)
 		{
 		}
 

@@ -7,8 +7,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class PcitureDesigner : DeploymentInfo
     {
         public PcitureDesigner() { }
-        public PcitureDesigner(string activeUri)
-            : base(activeUri)
+        public PcitureDesigner(string text)
+            : base(text)
         { }
 
         /// <summary>

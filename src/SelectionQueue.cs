@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public SelectionQueue(string activeUri) : base(activeUri)
+		public SelectionQueue(string text) : base(text)
 		{
 		}
 

@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public StreamResolver(string activeUri)
+        public StreamResolver(string text)
         {
-            DeployStream = activeUri;
+            DeployStream = text;
         }
 
         public double FreeConfig { get => firstOutput; set => firstOutput = value; }
