@@ -31,13 +31,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Starts decoding the data at the given offset (INITDEC).
 		/// </summary>
-		internal static SelectionOptions AllocateDockingPane(Byte[] activeUri, Int32 firstNames)
+		internal static SelectionOptions AllocateDockingPane(Byte[] data, Int32 offset)
 		{
 			SelectionOptions state = new SelectionOptions();
-			state.lastSyncObject = activeUri;
-			state.userDataSet = activeUri.Length;
-			state.categoryAvailable = firstNames;
-			state.activeUri = firstNames < activeUri.Length ? (uint)activeUri[firstNames] : 0xFFu;
+			state.lastSyncObject = data;
+			state.userDataSet = data.Length;
+			state.categoryAvailable = offset;
+			state.activeUri = offset < data.Length ? (uint)data[offset] : 0xFFu;
 			state.outputAvailable = 0;
 			ReadByte(state);
 			state.activeUri = ((state.activeUri << 7) & 0xFFFF) | ((state.outputAvailable >> 9) & 0x7F);
@@ -48,38 +48,38 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		// BYTEIN: loads the next byte into the low half of C.
-		private static void ReadByte(SelectionOptions activeUri)
+		private static void ReadByte(SelectionOptions state)
 		{
-			byte[] data = activeUri.lastSyncObject;
-			int position = activeUri.categoryAvailable;
-			int current = position < activeUri.userDataSet ? data[position] : 0xFF;
+			byte[] data = state.lastSyncObject;
+			int position = state.categoryAvailable;
+			int current = position < state.userDataSet ? data[position] : 0xFF;
 			if (current == 0xFF)
 			{
-				int next = position + 1 < activeUri.userDataSet ? data[position + 1] : 0xFF;
+				int next = position + 1 < state.userDataSet ? data[position + 1] : 0xFF;
 				if (next > 0x8F)
 				{
-					activeUri.outputAvailable += 0xFF00;
-					activeUri.firstNames = 8;
+					state.outputAvailable += 0xFF00;
+					state.firstNames = 8;
 				}
 				else
 				{
 					position++;
-					activeUri.outputAvailable += (uint)data[position] << 9;
-					activeUri.firstNames = 7;
-					activeUri.categoryAvailable = position;
+					state.outputAvailable += (uint)data[position] << 9;
+					state.firstNames = 7;
+					state.categoryAvailable = position;
 				}
 			}
 			else
 			{
 				position++;
-				activeUri.outputAvailable += position < activeUri.userDataSet ? (uint)data[position] << 8 : 0xFF00u;
-				activeUri.firstNames = 8;
-				activeUri.categoryAvailable = position;
+				state.outputAvailable += position < state.userDataSet ? (uint)data[position] << 8 : 0xFF00u;
+				state.firstNames = 8;
+				state.categoryAvailable = position;
 			}
-			if (activeUri.outputAvailable > 0xFFFF)
+			if (state.outputAvailable > 0xFFFF)
 			{
-				activeUri.activeUri += activeUri.outputAvailable >> 16;
-				activeUri.outputAvailable &= 0xFFFF;
+				state.activeUri += state.outputAvailable >> 16;
+				state.outputAvailable &= 0xFFFF;
 			}
 		}
 
@@ -87,14 +87,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Decodes one bit with the context whose state is stored at the given index: the state
 		/// byte holds the table index shifted left by one and the MPS sense in the low bit.
 		/// </summary>
-		internal static Int32 ShowToolbox(SelectionOptions activeUri, Byte[] firstNames, Int32 sessionToken)
+		internal static Int32 ShowToolbox(SelectionOptions state, Byte[] contexts, Int32 contextIndex)
 		{
-			int index = firstNames[sessionToken] >> 1;
-			int mps = firstNames[sessionToken] & 1;
+			int index = contexts[contextIndex] >> 1;
+			int mps = contexts[contextIndex] & 1;
 			uint qe = (uint)qeTable[index, 0];
 			int bit;
-			uint a = (uint)activeUri.sessionToken - qe;
-			if (activeUri.activeUri < qe)
+			uint a = (uint)state.sessionToken - qe;
+			if (state.activeUri < qe)
 			{
 				if (a < qe)
 				{
@@ -115,10 +115,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else
 			{
-				activeUri.activeUri -= qe;
+				state.activeUri -= qe;
 				if ((a & 0x8000) != 0)
 				{
-					activeUri.sessionToken = (int)a;
+					state.sessionToken = (int)a;
 					return mps;
 				}
 				if (a < qe)
@@ -138,18 +138,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			do
 			{
-				if (activeUri.firstNames == 0)
+				if (state.firstNames == 0)
 				{
-					ReadByte(activeUri);
+					ReadByte(state);
 				}
 				a <<= 1;
-				activeUri.activeUri = ((activeUri.activeUri << 1) & 0xFFFF) | ((activeUri.outputAvailable >> 15) & 1);
-				activeUri.outputAvailable = (activeUri.outputAvailable << 1) & 0xFFFF;
-				activeUri.firstNames--;
+				state.activeUri = ((state.activeUri << 1) & 0xFFFF) | ((state.outputAvailable >> 15) & 1);
+				state.outputAvailable = (state.outputAvailable << 1) & 0xFFFF;
+				state.firstNames--;
 			}
 			while ((a & 0x8000) == 0);
-			activeUri.sessionToken = (int)a;
-			firstNames[sessionToken] = (byte)((index << 1) | mps);
+			state.sessionToken = (int)a;
+			contexts[contextIndex] = (byte)((index << 1) | mps);
 			return bit;
 		}
 	}
