@@ -53,49 +53,49 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return false;
 		}
 
-		internal static bool IsMark(DeploymentInvoker activeUri)
+		internal static bool IsMark(DeploymentInvoker record)
 		{
-			return BitmapTable.ListResource(activeUri, markCategories);
+			return BitmapTable.ListResource(record, markCategories);
 		}
 
 		/// <summary>
-		/// Returns the end of the syllable that starts at firstNames and its kind: a consonant or
+		/// Returns the end of the syllable that starts at start and its kind: a consonant or
 		/// vowel syllable ((Repha) C (N* (H J? | J H) C)* N* H? J?, then marks), a symbol with its
 		/// marks, marks without a base (broken), or one record of any other kind.
 		/// </summary>
-		private static int Scan(DeploymentInvoker[] activeUri, int firstNames, int sessionToken, out int outputAvailable)
+		private static int Scan(DeploymentInvoker[] items, int start, int length, out int kind)
 		{
-			int i = firstNames;
-			if (activeUri[i].ShowContext == rephaCategory && i + 1 < sessionToken && BitmapTable.DisableBookmark(activeUri[i + 1]))
+			int i = start;
+			if (items[i].ShowContext == rephaCategory && i + 1 < length && BitmapTable.DisableBookmark(items[i + 1]))
 			{
 				i++;
 			}
-			if (BitmapTable.DisableBookmark(activeUri[i]))
+			if (BitmapTable.DisableBookmark(items[i]))
 			{
-				outputAvailable = consonantKind;
+				kind = consonantKind;
 				while (true)
 				{
 					i++;
-					while (i < sessionToken && activeUri[i].ShowContext == nuktaCategory)
+					while (i < length && items[i].ShowContext == nuktaCategory)
 					{
 						i++;
 					}
 					// A halant and a joiner, in either order, followed by a consonant, join the
 					// consonant to the syllable.
 					int j = i;
-					if (j < sessionToken && BitmapTable.PrintQueue(activeUri[j]))
+					if (j < length && BitmapTable.PrintQueue(items[j]))
 					{
 						j++;
-						if (j < sessionToken && BitmapTable.ResolvePane(activeUri[j]))
+						if (j < length && BitmapTable.ResolvePane(items[j]))
 						{
 							j++;
 						}
 					}
-					else if (j + 1 < sessionToken && BitmapTable.ResolvePane(activeUri[j]) && BitmapTable.PrintQueue(activeUri[j + 1]))
+					else if (j + 1 < length && BitmapTable.ResolvePane(items[j]) && BitmapTable.PrintQueue(items[j + 1]))
 					{
 						j += 2;
 					}
-					if (j > i && j < sessionToken && BitmapTable.DisableBookmark(activeUri[j]))
+					if (j > i && j < length && BitmapTable.DisableBookmark(items[j]))
 					{
 						i = j;
 						continue;
@@ -104,22 +104,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 					break;
 				}
 			}
-			else if (activeUri[i].ShowContext == symbolCategory)
+			else if (items[i].ShowContext == symbolCategory)
 			{
-				outputAvailable = symbolKind;
+				kind = symbolKind;
 				i++;
 			}
-			else if (IsMark(activeUri[i]) || BitmapTable.PrintQueue(activeUri[i]) || BitmapTable.ResolvePane(activeUri[i]))
+			else if (IsMark(items[i]) || BitmapTable.PrintQueue(items[i]) || BitmapTable.ResolvePane(items[i]))
 			{
-				outputAvailable = brokenKind;
+				kind = brokenKind;
 				i++;
 			}
 			else
 			{
-				outputAvailable = nonIndicKind;
+				kind = nonIndicKind;
 				return i + 1;
 			}
-			while (i < sessionToken && (IsMark(activeUri[i]) || BitmapTable.PrintQueue(activeUri[i]) || BitmapTable.ResolvePane(activeUri[i])))
+			while (i < length && (IsMark(items[i]) || BitmapTable.PrintQueue(items[i]) || BitmapTable.ResolvePane(items[i])))
 			{
 				i++;
 			}
