@@ -8,18 +8,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 峽谷連結坐標單位。
         /// </summary>
-        ToolbarSite activeUri;
+        ToolbarSite unit;
         
         /* -- 操作 -- */ 
         
         /// <summary>
         /// 根據峽谷連結坐標單位建構峽谷連結坐標虛擬命令。
         /// </summary>
-        /// <param name="activeUri">峽谷連結坐標單位。</param>
-        internal PluginLayout(ToolbarSite activeUri) : 
+        /// <param name="unit">峽谷連結坐標單位。</param>
+        internal PluginLayout(ToolbarSite unit) : 
             base("峽谷連結坐標虛擬命令。")
         {
-            this.activeUri = activeUri;
+            this.unit = unit;
         }
         
         /* -- 結構 -- */ 
@@ -31,26 +31,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override bool FormatNetwork(StreamType activeUri)
         {
             // 取得 UXML 文件對象。
-            ActivityList firstNames = activeUri.InsertActivator;                
+            ActivityList buffer = activeUri.InsertActivator;                
             
             // 取得原始峽谷旗標索引。
-            int sessionToken = this.activeUri.JoinComponent(
-                firstNames.UncheckTextFile().DisablePage);
+            int coverageIndex = this.unit.JoinComponent(
+                buffer.UncheckTextFile().DisablePage);
                
             // 若為新增旗標則結束。
-            if (sessionToken == -1)
+            if (coverageIndex == -1)
                 return false;
                 
             // 批次指派座標差值。    
-            if (this.activeUri.BuildToolbox == 0)
+            if (this.unit.BuildToolbox == 0)
             {   
                 return BuildSymbol(activeUri, 
-                                    sessionToken);   
+                                    coverageIndex);   
             }
-            else if (this.activeUri.BuildToolbox == 1)
+            else if (this.unit.BuildToolbox == 1)
             {
                 return DisablePage(activeUri, 
-                                    sessionToken);
+                                    coverageIndex);
             }
 
             return true;
@@ -65,58 +65,58 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// current record and the second to the next one, then moves the cursor to the next record,
         /// or past it when the pair adjusts it.
         /// </remarks>
-        /// <param name="activeUri">UXML 文件對象。</param>
-        /// <param name="firstNames">當前峽谷的旗標索引。</param>
+        /// <param name="document">UXML 文件對象。</param>
+        /// <param name="coverageIndex">當前峽谷的旗標索引。</param>
         /// <returns>成功為「真」，否則為「假」。</returns>
-        bool BuildSymbol(StreamType activeUri, int firstNames)
+        bool BuildSymbol(StreamType document, int coverageIndex)
         {
             // 取得 UXML 文件對象。
-            ActivityList sessionToken = activeUri.InsertActivator;
+            ActivityList buffer = document.InsertActivator;
 
-            GroupSite outputAvailable = (GroupSite)this.activeUri;
+            GroupSite subtable = (GroupSite)this.unit;
 
-            if (firstNames >= outputAvailable.ClearPackage.Length)
+            if (coverageIndex >= subtable.ClearPackage.Length)
                 return false;
 
-            SelectionList categoryAvailable = activeUri.EnableNetwork;
-            categoryAvailable.FormatTreeNode(sessionToken.FreeSolution);
+            SelectionList iterator = document.EnableNetwork;
+            iterator.FormatTreeNode(buffer.FreeSolution);
 
             int[] orderStream = new int[1];
 
-            if (!categoryAvailable.EnablePage(orderStream))
+            if (!iterator.EnablePage(orderStream))
             {
-                sessionToken.InsertIcon(sessionToken.FreeSolution, orderStream[0]);
+                buffer.InsertIcon(buffer.FreeSolution, orderStream[0]);
 
                 return false;
             }
 
-            int lastSyncObject = categoryAvailable.ShowToolbox;
-            int userDataSet = sessionToken.FreeOutline[lastSyncObject].DisablePage;
+            int next = iterator.ShowToolbox;
+            int glyph = buffer.FreeOutline[next].DisablePage;
 
-            foreach (DomainService parentColor in outputAvailable.ClearPackage[firstNames])
+            foreach (DomainService pair in subtable.ClearPackage[coverageIndex])
             {
-                if (parentColor.RegisterTemplate != userDataSet)
+                if (pair.RegisterTemplate != glyph)
                     continue;
 
-                sessionToken.ExitPciture(sessionToken.FreeSolution, lastSyncObject + 1);
+                buffer.ExitPciture(buffer.FreeSolution, next + 1);
 
-                if (parentColor.ConnectVector != null)
-                    ConfigAttribute.ConnectPage(activeUri, parentColor.ConnectVector,
-                        sessionToken.CloseXmlFile[sessionToken.FreeSolution]);
+                if (pair.ConnectVector != null)
+                    ConfigAttribute.ConnectPage(document, pair.ConnectVector,
+                        buffer.CloseXmlFile[buffer.FreeSolution]);
 
-                if (parentColor.EnableDirectory != null)
+                if (pair.EnableDirectory != null)
                 {
-                    ConfigAttribute.ConnectPage(activeUri, parentColor.EnableDirectory,
-                        sessionToken.CloseXmlFile[lastSyncObject]);
-                    lastSyncObject++;
+                    ConfigAttribute.ConnectPage(document, pair.EnableDirectory,
+                        buffer.CloseXmlFile[next]);
+                    next++;
                 }
 
-                sessionToken.FreeSolution = lastSyncObject;
+                buffer.FreeSolution = next;
 
                 return true;
             }
 
-            sessionToken.InsertIcon(sessionToken.FreeSolution, lastSyncObject + 1);
+            buffer.InsertIcon(buffer.FreeSolution, next + 1);
 
             return false;
         }
@@ -124,10 +124,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 指派圈線內峽谷連結坐標內部方法。
         /// </summary>
-        /// <param name="activeUri">UXML 文件對象。</param>
-        /// <param name="firstNames">當前峽谷的旗標索引。</param>
+        /// <param name="document">UXML 文件對象。</param>
+        /// <param name="coverageIndex">當前峽谷的旗標索引。</param>
         /// <returns>成功為「真」，否則為「假」。</returns>
-        bool DisablePage(StreamType activeUri, int firstNames)
+        bool DisablePage(StreamType document, int coverageIndex)
         {
             // Always returns false, so mode 1 never succeeds for this command.
             return false;
