@@ -14,20 +14,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region constructors
 
-        public MethodHelper(Int32 activeUri, Int32 firstNames)
-            : this(0, 0, activeUri, firstNames) { }
+        public MethodHelper(Int32 width, Int32 height)
+            : this(0, 0, width, height) { }
 
         public MethodHelper() { ReduceVector(0, 0, 0, 0); }
 
-        internal MethodHelper(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable)
+        internal MethodHelper(Int32 x, Int32 y, Int32 width, Int32 height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public MethodHelper(Int32[] activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable, Int32 categoryAvailable)
+        public MethodHelper(Int32[] pixels, Int32 x, Int32 y, Int32 width, Int32 height)
         {
-            DisableEmulator(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable);
+            DisableEmulator(pixels, x, y, width, height);
         }
         #endregion
 
@@ -43,17 +43,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>Creates an empty image.
         /// </summary>
 
-        internal void DisableEmulator(Int32[] activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable, Int32 categoryAvailable)
+        internal void DisableEmulator(Int32[] pixels, Int32 x, Int32 y, Int32 width, Int32 height)
         {
             addressHandle = true;
-            this.activeUri = activeUri;
+            this.activeUri = pixels;
             // A null array is replaced by an empty one of width * height pixels.
-            if (activeUri == null)
-                this.activeUri = new Int32[outputAvailable * categoryAvailable];
+            if (pixels == null)
+                this.activeUri = new Int32[width * height];
             parentColor = 0;
             userDataSet = PcitureSerializer.LittleEndian;
             // The layout records the origin and the far edge as origin plus size.
-            urlAvailable = new ToolbarLayout(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         #region ARGB

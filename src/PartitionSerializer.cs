@@ -8,16 +8,16 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class PartitionSerializer : AddinType
     {
-        public PartitionSerializer(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(92466), LineTableEditorAttribute.AllocateDockingPane(92470), activeUri, firstNames)
+        public PartitionSerializer(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(92466), LineTableEditorAttribute.AllocateDockingPane(92470), width, height)
         {
         }
         public PartitionSerializer()
         {
             ReduceVector(LineTableEditorAttribute.AllocateDockingPane(92474), LineTableEditorAttribute.AllocateDockingPane(92478), LineTableEditorAttribute.AllocateDockingPane(92482), LineTableEditorAttribute.AllocateDockingPane(92486));
         }
-        internal PartitionSerializer(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal PartitionSerializer(int x, int y, int width, int height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
         internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
         {
