@@ -17,7 +17,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		private PackageResolver page;
 		private MenuItemCollection matrix;
-		private OutlineSite sessionToken;
+		private OutlineSite session;
 		/// <summary>
 		/// Volatile because EnablePage may set it from another thread while a render is running;
 		/// DisablePage and Reduce read it after creating the new OutlineSite and return null once
@@ -276,7 +276,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			bt.BuildSymbol(y, x, null, m, parameters, this.page.EditIcon, e);
 			List<PageTable> bv = new List<PageTable>();
-			this.sessionToken = new OutlineSite(this.page, bu, parameters, bv);
+			this.session = new OutlineSite(this.page, bu, parameters, bv);
 			Dictionary<string, string> bw = categoryAvailable != null
 				? categoryAvailable.DeleteIcon
 				: new Dictionary<string, string>();
@@ -293,7 +293,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				Bookmark cq = new Bookmark(bt, parameters);
 				// The single-pass canvas size is DeleteRegistry * resolution / 2, using the
 				// possibly adjusted resolution.
-				this.sessionToken.CopyIcon(bt, cq, e * parameters.ExtractActivator / 2, e * parameters.CloseXmlFile / 2,
+				this.session.CopyIcon(bt, cq, e * parameters.ExtractActivator / 2, e * parameters.CloseXmlFile / 2,
 					parameters, bw);
 				bt.DisablePage();
 				if (categoryAvailable != null)
@@ -309,7 +309,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				ComponentInfo cs = new ComponentInfo(bt, parameters);
 				@as[0] = new ManualResetEventSlim(false);
-				SymbolSet ct = new SymbolSet(this.sessionToken, cs, e, parameters, bw, @as[0]);
+				SymbolSet ct = new SymbolSet(this.session, cs, e, parameters, bw, @as[0]);
 				// Starts the worker run. The event in @as[0] is waited on before any results or
 				// phases are read.
 				ct.CloseReference();
@@ -410,7 +410,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				b = this.page.CopyCondition.SaveDevice.IndexOf(this.page);
 			}
 
-			sessionToken = new OutlineSite(this.page, b, parameters, a);
+			session = new OutlineSite(this.page, b, parameters, a);
 			// A cancel requested through EnablePage before this point returns null instead of a
 			// display list.
 			if (cancelled)
@@ -439,7 +439,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 				OutlineOptions y = new OutlineOptions(m);
 				// The display list is built on a fixed 1920x1080 canvas, whatever the page size.
-				sessionToken.CopyIcon(null, y, 1920, 1080, parameters, e);
+				session.CopyIcon(null, y, 1920, 1080, parameters, e);
 				FormLayout @as = new FormLayout(y.DisposeProject);
 				@as.DisconnectFile = this.page.EditIcon;
 				lastSyncObject = null;
@@ -467,7 +467,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				b = this.page.CopyCondition.SaveDevice.IndexOf(this.page);
 			}
 
-			this.sessionToken = new OutlineSite(this.page, b, parameters, a);
+			this.session = new OutlineSite(this.page, b, parameters, a);
 			if (cancelled)
 			{
 				return null;
@@ -493,7 +493,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 
 				OutlineOptions y = new OutlineOptions(m);
-				this.sessionToken.EnableNetwork(activeUri, y, 1920, 1080, parameters, e, sessionToken);
+				this.session.EnableNetwork(activeUri, y, 1920, 1080, parameters, e, sessionToken);
 				FormLayout @as = new FormLayout(y.DisposeProject);
 				@as.DisconnectFile = this.page.EditIcon;
 				lastSyncObject = null;
@@ -511,9 +511,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// The flag is set before ShowContext is called, so a DisablePage or Reduce that starts
 			// afterwards returns null even when no session exists yet.
 			cancelled = true;
-			if (sessionToken != null)
+			if (session != null)
 			{
-				sessionToken.ShowContext();
+				session.ShowContext();
 			}
 		}
 
