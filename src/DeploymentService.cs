@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// The shared instance is built when the type is first used.
 		/// </summary>
-		private static DeploymentService firstNames = new DeploymentService();
+		private static DeploymentService instance = new DeploymentService();
 
 		internal DeploymentService()
 		{
@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return instance;
 			}
 		}
 	}
