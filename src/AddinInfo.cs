@@ -140,7 +140,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The value of the object.
         /// </summary>
-        private bool flag;
+        private bool value;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="FunctionFactory"/> class.
@@ -149,7 +149,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal FunctionFactory(bool value)
         {
             outputAvailable = DirectoryInvoker.Boolean;
-            this.flag = value;
+            this.value = value;
             categoryAvailable = new byte[3];
             categoryAvailable[0] = (byte)outputAvailable;
             categoryAvailable[1] = 1;
@@ -167,11 +167,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             outputAvailable = DirectoryInvoker.Boolean;
             // Only 0xFF reads as true; any other byte, including 0x01, reads as false. Re-encoding
             // below therefore always writes 0x00 or 0xFF.
-            this.flag = values[0] == 0xFF;
+            this.value = values[0] == 0xFF;
             categoryAvailable = new byte[3];
             categoryAvailable[0] = (byte)outputAvailable;
             categoryAvailable[1] = 1;
-            categoryAvailable[2] = (byte)(this.flag ? 0xFF : 0x00);
+            categoryAvailable[2] = (byte)(this.value ? 0xFF : 0x00);
             sessionToken = false;
         }
 
@@ -182,7 +182,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return flag;
+                return value;
             }
         }
 
@@ -202,7 +202,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>A <see cref="System.String"/> that represents this instance.</returns>
         public override string ToString()
         {
-            return flag.ToString();
+            return value.ToString();
         }
     }
 }
