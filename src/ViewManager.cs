@@ -5,8 +5,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     internal class ViewManager : ActionList
     {
-        internal ViewManager(string activeUri, PluginTable firstNames) :
-                base(activeUri, firstNames)
+        internal ViewManager(string text, PluginTable firstNames) :
+                base(text, firstNames)
         {
         }
     }
