@@ -29,12 +29,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Page extents after rotation. When the page is turned a quarter turn, the constructor
         /// swaps width and height.
         /// </summary>
-        private double outputAvailable;
-        private double categoryAvailable;
-        private byte[] lastSyncObject;
+        private double width;
+        private double height;
+        private byte[] color;
         private ProcessLayout userDataSet;
-        private System.Xml.XmlTextWriter parentColor;
-        private MemoryHelper urlAvailable;
+        private System.Xml.XmlTextWriter xmlWriter;
+        private MemoryHelper options;
         /// <summary>
         /// One counter frame for each saved graphics state. The frame counts the elements opened at
         /// that level, so a restore can close exactly those.
@@ -50,8 +50,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal Server(System.Xml.XmlTextWriter writer, MemoryHelper options, FileEditor page, int rotation)
             : base(null)
         {
-            this.urlAvailable = options;
-            parentColor = writer;
+            this.options = options;
+            xmlWriter = writer;
             
             // The first branch (taken for rotation 0 or the other listed value) keeps the page's
             // own width and height. Any other rotation takes the test on the right-hand side.
@@ -59,14 +59,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ? LineTableEditorAttribute.AllocateDockingPane( 91062) != 0
                 : rotation == LineTableEditorAttribute.AllocateDockingPane( 91058))
             {
-                this.outputAvailable = page.PublishTreeNode;
-                this.categoryAvailable = page.AttachToolbar;
+                this.width = page.PublishTreeNode;
+                this.height = page.AttachToolbar;
             }
             else
             {
                 
-                this.outputAvailable = page.AttachToolbar;
-                this.categoryAvailable = page.PublishTreeNode;
+                this.width = page.AttachToolbar;
+                this.height = page.PublishTreeNode;
             }
             // The base transform maps page space into output space for this rotation. Every
             // element's transform is composed with it.
@@ -77,14 +77,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // without aliasing.
             this.fontCollection = new MenuItemCollection(this.namesAvailable);
             
-            lastSyncObject = new byte[LineTableEditorAttribute.AllocateDockingPane( 91066)];
+            color = new byte[LineTableEditorAttribute.AllocateDockingPane( 91066)];
             this.childContainer = new Stack<int[]>();
             // This bottom frame is never popped, because a restore only pops while the stack holds
             // more than the guarded count.
             childContainer.Push(new int[LineTableEditorAttribute.AllocateDockingPane( 91070)]);
             this.addressHandle = LineTableEditorAttribute.AllocateDockingPane( 91074);
             userDataSet = new ProcessLayout(LineTableEditorAttribute.BuildAssembly( 91078), LineTableEditorAttribute.BuildAssembly( 91086)
-                        , this.outputAvailable, categoryAvailable);
+                        , this.width, height);
             
             
         }
@@ -148,12 +148,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // inside them.
                 for (; lastg[LineTableEditorAttribute.AllocateDockingPane( 89874)] > LineTableEditorAttribute.AllocateDockingPane( 89878); lastg[LineTableEditorAttribute.AllocateDockingPane( 89866)] -= LineTableEditorAttribute.AllocateDockingPane(89870))
                 {
-                    this.parentColor.WriteEndElement();
+                    this.xmlWriter.WriteEndElement();
                 }
             }
             // Rebuilt after a restore so the colour conversion starts again from the page extents.
             userDataSet = new ProcessLayout(LineTableEditorAttribute.BuildAssembly( 89882), LineTableEditorAttribute.BuildAssembly( 89890)
-                , this.outputAvailable, this.categoryAvailable);
+                , this.width, this.height);
             this.activeFilter = generatorMap;
         }
         
@@ -170,35 +170,35 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal override void InsertActivator(StreamService source, DialogService state, bool  flag)
         {
-            if ((this.urlAvailable.SaveBuilder ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 89898))
+            if ((this.options.SaveBuilder ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 89898))
                 return;
 
             base.InsertActivator(source, state, flag);
             
             
-            // This fills lastSyncObject with the converted colour. The three components used below
+            // This fills color with the converted colour. The three components used below
             // are read from it, so this call must come before the format.
-            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 89902), lastSyncObject, LineTableEditorAttribute.AllocateDockingPane( 89906));
+            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 89902), color, LineTableEditorAttribute.AllocateDockingPane( 89906));
             // Copies the page transform and composes the current state's transform onto it.
             // namesAvailable itself is left unchanged.
             MenuItemCollection m = new MenuItemCollection(this.namesAvailable);
             m.OpenDockingPane(this.activeFilter.categoryAvailable);
-            parentColor.WriteStartElement(ToolboxStream.ListImage( 373970));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 13869), EditIcon( source));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 373979), ToolboxStream.ListImage( 373988));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 373997), String.Format(
+            xmlWriter.WriteStartElement(ToolboxStream.ListImage( 373970));
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 13869), EditIcon( source));
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 373979), ToolboxStream.ListImage( 373988));
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 373997), String.Format(
                 ToolboxStream.ListImage( 374010)
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89910)]
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89914)]
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89918)]));
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89910)]
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89914)]
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89918)]));
             // The invariant culture keeps the decimal point as '.' whatever the user's locale, so
             // the numbers stay valid in the markup.
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374055), String.Format(System.Globalization.CultureInfo.InvariantCulture
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374055), String.Format(System.Globalization.CultureInfo.InvariantCulture
                 , ToolboxStream.ListImage( 13592), state.InsertIcon));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374084), String.Format(System.Globalization.CultureInfo.InvariantCulture
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374084), String.Format(System.Globalization.CultureInfo.InvariantCulture
                 , ToolboxStream.ListImage( 13592), state.EditMenuItem));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374109), firstNames[(int)state.ExitPciture]);
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374138), activeUri[(int)state.ViewTreeNode]);
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374109), firstNames[(int)state.ExitPciture]);
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374138), activeUri[(int)state.ViewTreeNode]);
             // A null or too-short dash array writes neither dash attribute, so the dash offset is
             // only written when there is a dash pattern.
             if (state.CopyCondition != null && LineTableEditorAttribute.AllocateDockingPane( 89922) < state.CopyCondition.Length)
@@ -212,12 +212,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     z += String.Format(System.Globalization.CultureInfo.InvariantCulture
                         , ToolboxStream.ListImage( 374169), state.CopyCondition[j]);
                 }
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 374196), z);
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 374229), String.Format(System.Globalization.CultureInfo.InvariantCulture
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374196), z);
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374229), String.Format(System.Globalization.CultureInfo.InvariantCulture
                     , ToolboxStream.ListImage( 13592), state.EditComponent));
             }
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
-            parentColor.WriteEndElement();
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
+            xmlWriter.WriteEndElement();
             this.activeFilter = generatorMap;
         }
         /// <summary>
@@ -227,34 +227,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal override void ShowContext(StreamService source, DialogService state, AssemblyLayout info, bool clip)
         {
-            if (this.urlAvailable.SaveBuilder
+            if (this.options.SaveBuilder
                 ? LineTableEditorAttribute.AllocateDockingPane(89946) != 0
                 : (clip ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(89942))
                 return;
-            if ((this.urlAvailable.ReplaceOptions ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(89950) && clip)
+            if ((this.options.ReplaceOptions ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(89950) && clip)
                 return;
 
             base.ShowContext(source, state, info, clip);
 
-            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 89954), lastSyncObject, LineTableEditorAttribute.AllocateDockingPane( 89958));
+            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 89954), color, LineTableEditorAttribute.AllocateDockingPane( 89958));
 
             MenuItemCollection m = new MenuItemCollection(this.namesAvailable);
             m.OpenDockingPane(this.activeFilter.categoryAvailable);
-            parentColor.WriteStartElement(ToolboxStream.ListImage( 373970));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 13869), EditIcon( source));
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 373979), String.Format(
+            xmlWriter.WriteStartElement(ToolboxStream.ListImage( 373970));
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 13869), EditIcon( source));
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 373979), String.Format(
                 ToolboxStream.ListImage( 374010)
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89962)]
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89966)]
-                , lastSyncObject[LineTableEditorAttribute.AllocateDockingPane( 89970)]));
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89962)]
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89966)]
+                , color[LineTableEditorAttribute.AllocateDockingPane( 89970)]));
             
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374283), String. Format(System.Globalization.CultureInfo.InvariantCulture
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374283), String. Format(System.Globalization.CultureInfo.InvariantCulture
                 , ToolboxStream.ListImage( 13592), state.ResolveMethod));
             // The index comes from bits of the cast value after masking and shifting. It must land
             // inside the two-entry table.
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374308), sessionToken[(int)((uint)((int)activeFilter.fontCollection & LineTableEditorAttribute.AllocateDockingPane( 89974)) >> LineTableEditorAttribute.AllocateDockingPane( 89978)) & LineTableEditorAttribute.AllocateDockingPane( 89982)]);
-            parentColor.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
-            parentColor.WriteEndElement();
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374308), sessionToken[(int)((uint)((int)activeFilter.fontCollection & LineTableEditorAttribute.AllocateDockingPane( 89974)) >> LineTableEditorAttribute.AllocateDockingPane( 89978)) & LineTableEditorAttribute.AllocateDockingPane( 89982)]);
+            xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
+            xmlWriter.WriteEndElement();
             this.activeFilter = generatorMap;
         }
         /// <summary>
@@ -279,21 +279,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // page writer.
                 this.addressHandle += LineTableEditorAttribute.AllocateDockingPane( 89994);
                 string name = ToolboxStream.ListImage( 374327) + index.ToString();
-                this.parentColor.WriteStartElement(ToolboxStream.ListImage( 374327));
-                this.parentColor.WriteAttributeString(ToolboxStream.ListImage( 374344), name);
+                this.xmlWriter.WriteStartElement(ToolboxStream.ListImage( 374327));
+                this.xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374344), name);
                 
-                parentColor.WriteStartElement(ToolboxStream.ListImage( 373970));
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 13869), flushCache);
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 374308)
+                xmlWriter.WriteStartElement(ToolboxStream.ListImage( 373970));
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 13869), flushCache);
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374308)
                     , sessionToken[(int)((uint)((int)activeFilter.fontCollection & LineTableEditorAttribute.AllocateDockingPane( 89998)) >> LineTableEditorAttribute.AllocateDockingPane( 90002)) & LineTableEditorAttribute.AllocateDockingPane( 90006)]);
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
-                parentColor.WriteEndElement();
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374264), Server.SelectServer( m));
+                xmlWriter.WriteEndElement();
                 
                 // This closes the clip definition itself. The reference group that follows is
                 // opened and left open on purpose.
-                parentColor.WriteEndElement();
-                parentColor.WriteStartElement(ToolboxStream.ListImage( 53459));
-                parentColor.WriteAttributeString(ToolboxStream.ListImage( 374349), ToolboxStream.ListImage( 374368) + name + ToolboxStream.ListImage( 5000));
+                xmlWriter.WriteEndElement();
+                xmlWriter.WriteStartElement(ToolboxStream.ListImage( 53459));
+                xmlWriter.WriteAttributeString(ToolboxStream.ListImage( 374349), ToolboxStream.ListImage( 374368) + name + ToolboxStream.ListImage( 5000));
             }
             this.activeFilter = generatorMap;
         }
@@ -314,7 +314,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal override void SplitDrive(MethodLayout source, DialogService state, bool  flag, bool clip)
         {
-            if ((this.urlAvailable.SaveBuilder ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90018))
+            if ((this.options.SaveBuilder ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90018))
 
                 return ;
             base.SplitDrive(source, state, flag, clip);
@@ -422,7 +422,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal override void DeleteConfig(ImageQueue source, DialogService state)
         {
-            if ((this.urlAvailable.SearchToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90254))
+            if ((this.options.SearchToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90254))
                 return ;
             base.DeleteConfig(source, state);
             MenuItemCollection m = new MenuItemCollection(this.namesAvailable);
@@ -435,12 +435,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal override void ExitMemory(ImageQueue source, DialogService state)
         {
-            if ((this.urlAvailable.SearchToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90258))
+            if ((this.options.SearchToolbox ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 90258))
                 return ;
             base.ExitMemory(source, state);
             MenuItemCollection m = new MenuItemCollection(this.namesAvailable);
             m.OpenDockingPane(this.activeFilter.categoryAvailable);
-            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 90262), lastSyncObject, LineTableEditorAttribute.AllocateDockingPane( 90266));
+            activeFilter.lastSyncObject.EnableVector(activeFilter.userDataSet, LineTableEditorAttribute.AllocateDockingPane( 90262), color, LineTableEditorAttribute.AllocateDockingPane( 90266));
             PluginSet p = source.FormatNetwork as PluginSet;
             MenuItemLayout c = p.ConnectFunction.TestRegistry as MenuItemLayout;
             this.activeFilter = generatorMap;
