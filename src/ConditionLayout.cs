@@ -2,18 +2,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
   internal class ConditionLayout
   {
-    private DomainProvider activeUri;
-    private int[] firstNames;
-    private int sessionToken;
-    private int outputAvailable;
+    private DomainProvider font;
+    private int[] symbols;
+    private int index;
+    private int count;
     private bool categoryAvailable;
 
-    internal ConditionLayout(DomainProvider activeUri, int[] firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+    internal ConditionLayout(DomainProvider font, int[] symbols, int index, int count, bool categoryAvailable)
     {
-      this.activeUri = activeUri;
-      this.firstNames = firstNames;
-      this.sessionToken = sessionToken;
-      this.outputAvailable = outputAvailable;
+      this.font = font;
+      this.symbols = symbols;
+      this.index = index;
+      this.count = count;
       this.categoryAvailable = categoryAvailable;
     }
 
@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.activeUri;
+        return this.font;
       }
     }
 
@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.firstNames;
+        return this.symbols;
       }
     }
 
@@ -40,7 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.sessionToken;
+        return this.index;
       }
     }
 
@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
       get
       {
-        return this.outputAvailable;
+        return this.count;
       }
     }
 
