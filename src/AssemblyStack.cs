@@ -10,12 +10,12 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private ushort activeUri;
         private ushort firstNames;
-        private ushort outputEnabled;
-        private ushort captionDisposed;
-        private ushort colorPosition;
-        private AspectManager firstTimer;
-        private ToolboxFactory syncObjectMap;
-        private BitmapLayout dataInitialized;
+        private ushort scriptListOffset;
+        private ushort featureListOffset;
+        private ushort lookupListOffset;
+        private AspectManager scriptList;
+        private ToolboxFactory featureList;
+        private BitmapLayout lookupList;
         private List<int> lastTimer;
         private List<int> previousTimer;
         private List<int> versionAvailable;
@@ -66,11 +66,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.outputEnabled;
+                return this.scriptListOffset;
             }
             set
             {
-                this.outputEnabled = value;
+                this.scriptListOffset = value;
             }
         }
 
@@ -78,11 +78,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.captionDisposed;
+                return this.featureListOffset;
             }
             set
             {
-                this.captionDisposed = value;
+                this.featureListOffset = value;
             }
         }
 
@@ -90,11 +90,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.colorPosition;
+                return this.lookupListOffset;
             }
             set
             {
-                this.colorPosition = value;
+                this.lookupListOffset = value;
             }
         }
 
@@ -102,11 +102,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstTimer;
+                return this.scriptList;
             }
             set
             {
-                this.firstTimer = value;
+                this.scriptList = value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.syncObjectMap;
+                return this.featureList;
             }
             set
             {
-                this.syncObjectMap = value;
+                this.featureList = value;
             }
         }
 
@@ -126,11 +126,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.dataInitialized;
+                return this.lookupList;
             }
             set
             {
-                this.dataInitialized = value;
+                this.lookupList = value;
             }
         }
 
@@ -155,17 +155,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             // table start, so they must be read before any seek moves the stream.
             table.activeUri = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
             table.firstNames = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
-            table.outputEnabled = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
-            table.captionDisposed = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
-            table.colorPosition = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
+            table.scriptListOffset = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
+            table.featureListOffset = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
+            table.lookupListOffset = ToolboxScope.DisableDevice(stream, ref table.timerInitialized);
 
             // The script list is read first, then the feature list. ExtractEmulator below needs
             // the feature list to be loaded before any lookup indices can be gathered.
-            stream.Seek(start + table.outputEnabled, SeekOrigin.Begin);
-            table.firstTimer = AspectManager.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682543));
+            stream.Seek(start + table.scriptListOffset, SeekOrigin.Begin);
+            table.scriptList = AspectManager.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682543));
 
-            stream.Seek(start + table.captionDisposed, SeekOrigin.Begin);
-            table.syncObjectMap = ToolboxFactory.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682551), options);
+            stream.Seek(start + table.featureListOffset, SeekOrigin.Begin);
+            table.featureList = ToolboxFactory.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682551), options);
 
             // Each option flag fills one lookup index list from the features whose tag matches. A
             // list stays empty when its flag is off, and applying an empty list returns the input
@@ -193,8 +193,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The lookup list is read last. This table is passed in so the lookups can refer back
             // to it while they are being parsed.
-            stream.Seek(start + table.colorPosition, SeekOrigin.Begin);
-            table.dataInitialized = BitmapLayout.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682579), table, null);
+            stream.Seek(start + table.lookupListOffset, SeekOrigin.Begin);
+            table.lookupList = BitmapLayout.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1682579), table, null);
             return table;
         }
 
@@ -204,7 +204,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal void ClearIcon(List<DiskTree> features, TreeNodeAttribute tag)
         {
-            foreach (DiskTree feature in this.syncObjectMap.Rebuild)
+            foreach (DiskTree feature in this.featureList.Rebuild)
             {
                 if (feature.PrintResource == tag)
                 {
@@ -222,7 +222,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal void ExtractEmulator(List<int> lookupIndices, TreeNodeAttribute tag)
         {
             HashSet<int> indices = new HashSet<int>();
-            foreach (DiskTree feature in this.syncObjectMap.Rebuild)
+            foreach (DiskTree feature in this.featureList.Rebuild)
             {
                 if (feature.PrintResource == tag)
                 {
@@ -286,9 +286,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             int result = value;
             foreach (int lookupIndex in lookupIndices)
             {
-                if (lookupIndex >= 0 && lookupIndex < this.dataInitialized.ShowDrive.Length)
+                if (lookupIndex >= 0 && lookupIndex < this.lookupList.ShowDrive.Length)
                 {
-                    EditorManager lookup = this.dataInitialized.ShowDrive[lookupIndex] as EditorManager;
+                    EditorManager lookup = this.lookupList.ShowDrive[lookupIndex] as EditorManager;
                     result = lookup.ViewProcess(result);
                 }
             }
@@ -304,9 +304,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             ushort[] result = values;
             foreach (int lookupIndex in lookupIndices)
             {
-                if (lookupIndex >= 0 && lookupIndex < this.dataInitialized.ShowDrive.Length)
+                if (lookupIndex >= 0 && lookupIndex < this.lookupList.ShowDrive.Length)
                 {
-                    EditorManager lookup = this.dataInitialized.ShowDrive[lookupIndex] as EditorManager;
+                    EditorManager lookup = this.lookupList.ShowDrive[lookupIndex] as EditorManager;
                     result = lookup.LoadFunction(result);
                 }
             }
