@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 	/// </summary>
 	public class ActivatorEventArgs : PartitionStack {
         #region constructors
-        public ActivatorEventArgs(AddinInvoker activeUri) : base(activeUri){
+        public ActivatorEventArgs(AddinInvoker colorSpace) : base(colorSpace){
 		}
 		#endregion
 		#region private fields

@@ -307,9 +307,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		
 		protected PartitionStack activeUri	= null;
 
-		public ViewStream(PartitionStack activeUri)
+		public ViewStream(PartitionStack color)
 		{
-			AllocateDockingPane = activeUri;
+			AllocateDockingPane = color;
 		}
 
         /// <summary>
