@@ -14,44 +14,44 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal ClientFactory sessionToken;
 
-		private ushort[] outputAvailable;
+		private ushort[] widthRanges;
 
 		protected bool categoryAvailable;
 
-		private bool lastSyncObject;
+		private bool subset;
 
-		private string userDataSet;
+		private string fontName;
 
-		internal FunctionSet(PaneScope activeUri, bool firstNames)
+		internal FunctionSet(PaneScope dictionary, bool firstNames)
 		{
 			sessionToken = new ClientFactory();
-			messageID = activeUri;
+			messageID = dictionary;
 
 			if (BatchBuildToolbox[DomainList.containerInitialized] is PaneScope p)
 			{
 				if (p[DomainList.urlToken] is PcitureLayout b && firstNames)
 				{
 					this.firstNames = new RegistrySite(b.OpenTreeNode, LineTableEditorAttribute.AllocateDockingPane(1405139), null).BuildSymbol();
-					userDataSet = this.firstNames.EnableActivity;
+					fontName = this.firstNames.EnableActivity;
 				}
 				else
 				{
-					userDataSet = activeUri.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(11);
+					fontName = dictionary.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(11);
 					// A subset font name carries a prefix ending in '+'. It is removed so that
 					// only the base name is kept.
-					var subsetTagIndex = userDataSet.IndexOf(@"+");
+					var subsetTagIndex = fontName.IndexOf(@"+");
 
 					// Names without a '+' are kept as they are.
 					if (subsetTagIndex != -1)
 					{
-						userDataSet = userDataSet.Substring(subsetTagIndex + 1);
+						fontName = fontName.Substring(subsetTagIndex + 1);
 					}
 				}
 			}
 
-			var o = activeUri[DomainList.syncObjectToken] as StubToken;
+			var o = dictionary[DomainList.syncObjectToken] as StubToken;
 			if (null == o)
-				if (activeUri[DomainList.syncObjectToken] is PaneScope x)
+				if (dictionary[DomainList.syncObjectToken] is PaneScope x)
 					o = x[DomainList.windowCollection] as StubToken;
 
 			var width = o == null ? "" : o.ExitPciture;
@@ -64,40 +64,40 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initializes with the file containing the font characteristics according to the Adobe Font Metrics file format.
 		/// </summary>
-		/// <param name="activeUri">the name of the Font Metrics file</param>
-		/// <param name="sessionToken">the font size</param>
-		internal FunctionSet(string activeUri, int firstNames, double sessionToken, bool outputAvailable,
+		/// <param name="path">the name of the Font Metrics file</param>
+		/// <param name="size">the font size</param>
+		internal FunctionSet(string path, int firstNames, double size, bool outputAvailable,
 			bool categoryAvailable, ClientFactory lastSyncObject)
 		{
-			using FileStream operateSet = new(activeUri, FileMode.Open, FileAccess.Read, FileShare.Read);
-			ListPciture(operateSet, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
+			using FileStream stream = new(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+			ListPciture(stream, firstNames, size, outputAvailable, categoryAvailable, lastSyncObject);
 		}
 
 		/// <summary>
 		/// Initializes with the stream containing the font characteristics according to the Adobe Font Metrics file format
 		/// </summary>
-		/// <param name="activeUri">the stream of the font data</param>
-		/// <param name="sessionToken">the font size</param>
-		internal FunctionSet(Stream activeUri, int firstNames, double sessionToken, bool outputAvailable,
+		/// <param name="stream">the stream of the font data</param>
+		/// <param name="size">the font size</param>
+		internal FunctionSet(Stream stream, int firstNames, double size, bool outputAvailable,
 			bool categoryAvailable, ClientFactory lastSyncObject)
 		{
-			ListPciture(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
+			ListPciture(stream, firstNames, size, outputAvailable, categoryAvailable, lastSyncObject);
 		}
 
 		/// <summary>Initializes a copy of the specified Font instance.</summary>
-		/// <param name="activeUri">
+		/// <param name="source">
 		/// Is the font to initialize with (specify the font metrics and the set of notations for the
 		/// encoding).
 		/// </param>
-		internal FunctionSet(FunctionSet activeUri)
+		internal FunctionSet(FunctionSet source)
 		{
-			ViewTreeNode = activeUri.ViewTreeNode;
-			firstNames = activeUri.ExitNetwork;
-			messageID = activeUri.BatchBuildToolbox;
-			fontCollection = activeUri.fontCollection;
-			namesAvailable = activeUri.Resolve;
-			categoryAvailable = activeUri.categoryAvailable;
-			lastSyncObject = activeUri.lastSyncObject;
+			ViewTreeNode = source.ViewTreeNode;
+			firstNames = source.ExitNetwork;
+			messageID = source.BatchBuildToolbox;
+			fontCollection = source.fontCollection;
+			namesAvailable = source.Resolve;
+			categoryAvailable = source.categoryAvailable;
+			subset = source.subset;
 
 			sessionToken = new ClientFactory();
 		}
@@ -106,23 +106,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Initializes in the Adobe standard encoding of the font. In some cases this encoding does not allow to have the
 		/// whole symbols defined inside the font.
 		/// </summary>
-		/// <param name="activeUri">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
+		/// <param name="font">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
 		/// <param name="firstNames">true in case of union encoding (2 bytes characters codes), false otherwise.</param>
-		internal FunctionSet(Font activeUri, bool firstNames)
-			: this(activeUri, firstNames, true, null)
+		internal FunctionSet(Font font, bool firstNames)
+			: this(font, firstNames, true, null)
 		{
 		}
 
 		/// <summary>
 		/// Initializes with conversion table between character symbols and character codes to specify the encoding of the font.
 		/// </summary>
-		/// <param name="activeUri">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
+		/// <param name="font">Is the font to initialize with (specify the font metrics and the set of notations for the encoding).</param>
 		/// <param name="firstNames">true in case of union encoding (2 bytes characters codes), false otherwise.</param>
 		/// <param name="sessionToken">true left-to-right writing direction (in cases of occidental fonts), false in the other cases.</param>
 		/// <param name="outputAvailable">the conversions between CIDs set and character names set.</param>
-		internal FunctionSet(Font activeUri, bool firstNames, bool sessionToken, ClientFactory outputAvailable)
+		internal FunctionSet(Font font, bool firstNames, bool sessionToken, ClientFactory outputAvailable)
 		{
-			ViewTreeNode = activeUri.SizeInPoints;
+			ViewTreeNode = font.SizeInPoints;
 
 			// parses conversion map array
 			var cmapInfo = StubInvoker.outputAvailable;
@@ -143,7 +143,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			// The metrics are built only after the conversion table is complete, and SortFile runs
 			// afterwards because it reads the metrics just built.
-			this.firstNames = new DirectoryService(activeUri, cmapInfo).BuildSymbol(outputAvailable, sessionToken);
+			this.firstNames = new DirectoryService(font, cmapInfo).BuildSymbol(outputAvailable, sessionToken);
 
 			SortFile(firstNames, sessionToken);
 		}
@@ -178,15 +178,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public bool EditIcon
 		{
-			get => lastSyncObject;
+			get => subset;
 
 			set
 			{
 				// The flag is stored first, then passed to the metrics and written into the
 				// dictionary, in that order.
-				lastSyncObject = value;
-				firstNames.ReduceMenuItem = lastSyncObject;
-				EnableConnection(lastSyncObject);
+				subset = value;
+				firstNames.ReduceMenuItem = subset;
+				EnableConnection(subset);
 			}
 		}
 
@@ -254,12 +254,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal int SelectServer => firstNames.RebuildBuilder.ReplaceStream;
 
 		/// <summary>Gets the dispose project.</summary>
-		public string DisposeProject => userDataSet;
+		public string DisposeProject => fontName;
 
-		private void ListPciture(Stream activeUri, int firstNames, double sessionToken, bool outputAvailable, bool categoryAvailable, ClientFactory lastSyncObject)
+		private void ListPciture(Stream stream, int firstNames, double size, bool outputAvailable, bool categoryAvailable, ClientFactory lastSyncObject)
 		{
 			//	set fontsize
-			ViewTreeNode = sessionToken;
+			ViewTreeNode = size;
 			lastSyncObject ??= new ClientFactory();
 			this.sessionToken = lastSyncObject;
 
@@ -279,7 +279,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 
 			//	create map response
-			this.firstNames = new RegistrySite(activeUri, firstNames, cmapInfo).BuildSymbol(this.sessionToken, categoryAvailable);
+			this.firstNames = new RegistrySite(stream, firstNames, cmapInfo).BuildSymbol(this.sessionToken, categoryAvailable);
 
 			SortFile(outputAvailable, categoryAvailable);
 		}
@@ -290,11 +290,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void SortFile(bool activeUri, bool firstNames)
 		{
 			// SortFile resets these flags on every load, whatever the constructor arguments were.
-			lastSyncObject = true;
+			subset = true;
 			categoryAvailable = false;
 
 			namesAvailable = ResourceService.EnableVector;
-			userDataSet = this.firstNames.EnableActivity;
+			fontName = this.firstNames.EnableActivity;
 			messageID = this.firstNames.ResolveMethod(activeUri, firstNames);
 
 			// Needs messageID, which is set just above, because the widths and descriptor values
@@ -352,7 +352,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private void OpenConnection()
 		{
-			var xCoordinates = new List<ushort>();
+			var ranges = new List<ushort>();
 			ProjectCollection flatArray = null;
 			ContextHelper charMetrics = null;
 
@@ -366,9 +366,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					var x = (ushort)s.EditStream(i);
 
-					xCoordinates.Add((ushort)cc);
-					xCoordinates.Add((ushort)cc);
-					xCoordinates.Add(x);
+					ranges.Add((ushort)cc);
+					ranges.Add((ushort)cc);
+					ranges.Add(x);
 
 					cc++;
 				}
@@ -404,9 +404,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 						{
 							var x = (ushort)cc.EditStream(j);
 
-							xCoordinates.Add((ushort)(cidFirst + j));
-							xCoordinates.Add((ushort)(cidFirst + j));
-							xCoordinates.Add(x);
+							ranges.Add((ushort)(cidFirst + j));
+							ranges.Add((ushort)(cidFirst + j));
+							ranges.Add(x);
 						}
 						i += 2;
 					}
@@ -415,9 +415,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 						var cidLast = (ushort)cids.EditStream(i + 1);
 						var x = (ushort)cids.EditStream(i + 2);
 
-						xCoordinates.Add(cidFirst);
-						xCoordinates.Add(cidLast);
-						xCoordinates.Add(x);
+						ranges.Add(cidFirst);
+						ranges.Add(cidLast);
+						ranges.Add(x);
 
 						i += 3;
 					}
@@ -426,12 +426,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if (charMetrics != null)
 			{
 				// With no width array, one default width covers codes 0 to 255.
-				xCoordinates.Add(0);
-				xCoordinates.Add(255);
-				xCoordinates.Add((ushort)charMetrics.ExitPciture);
+				ranges.Add(0);
+				ranges.Add(255);
+				ranges.Add((ushort)charMetrics.ExitPciture);
 			}
 
-			outputAvailable = xCoordinates.ToArray();
+			widthRanges = ranges.ToArray();
 		}
 
 		/// <summary>Create a new instance from a source one (clone).</summary>
@@ -682,32 +682,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return res;
 		}
 
-		internal void UncheckTextFile(int activeUri)
+		internal void UncheckTextFile(int code)
 		{
 			// The code is recorded in the metrics first; the width entry is added only for the
 			// font that FreeOutline selects.
-			firstNames.BatchBuildToolbox(activeUri);
+			firstNames.BatchBuildToolbox(code);
 			if (FreeOutline)
 			{
 				var x = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
 				var sub = x[0] as PaneScope;
 				var flatArray = sub[DomainList.childCaption] as ProjectCollection;
-				UnregisterActivity(activeUri, flatArray);
+				UnregisterActivity(code, flatArray);
 			}
 		}
 
-		internal void TogglePackage(int[] activeUri)
+		internal void TogglePackage(int[] codes)
 		{
-			firstNames.BatchBuildToolbox(activeUri);
+			firstNames.BatchBuildToolbox(codes);
 			if (FreeOutline)
 			{
 				var x = BatchBuildToolbox[DomainList.previousColor] as ProjectCollection;
 				var sub = x[0] as PaneScope;
 				var flatArray = sub[DomainList.childCaption] as ProjectCollection;
 
-				for (var i = 0; i < activeUri.Length; i++)
+				for (var i = 0; i < codes.Length; i++)
 				{
-					UnregisterActivity(activeUri[i], flatArray);
+					UnregisterActivity(codes[i], flatArray);
 				}
 			}
 		}
@@ -715,23 +715,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// get ranges// order and unlink by width
 		/// </summary>
-		/// <param name="activeUri">The enc.</param>
-		/// <param name="firstNames">The ranges.</param>
-		protected void UnregisterActivity(int activeUri, ProjectCollection firstNames)
+		/// <param name="code">The enc.</param>
+		/// <param name="ranges">The ranges.</param>
+		protected void UnregisterActivity(int code, ProjectCollection ranges)
 		{
 			var res = false;
 			// Negative codes are never recorded.
-			if (activeUri >= 0)
+			if (code >= 0)
 			{
-				for (var i = 0; i < firstNames.LoadDirectory; i += 3)
+				for (var i = 0; i < ranges.LoadDirectory; i += 3)
 				{
-					var x = firstNames.EditStream(i);
-					var e = firstNames.EditMethod(i + 1) as ContextHelper;
+					var x = ranges.EditStream(i);
+					var e = ranges.EditMethod(i + 1) as ContextHelper;
 					if (e != null)
 					{
 						var s = e.ExitPciture;
 
-						if (x <= activeUri && activeUri <= s)
+						if (x <= code && code <= s)
 						{
 							res = true;
 							break;
@@ -739,11 +739,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// The triple form moves by the loop's step of three; the pair form below
 						// steps back by one so it moves by two.
 					}
-					else if (firstNames[i + 1] is ProjectCollection mm)
+					else if (ranges[i + 1] is ProjectCollection mm)
 					{
 						var s = x + mm.LoadDirectory;
 
-						if (x <= activeUri && activeUri < s)
+						if (x <= code && code < s)
 						{
 							res = true;
 							break;
@@ -755,11 +755,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// recorded only once.
 				if (!res)
 				{
-					var width = this.firstNames.ToggleReference(activeUri);
-					firstNames.ConnectFunction(new ContextHelper(activeUri));
+					var width = this.firstNames.ToggleReference(code);
+					ranges.ConnectFunction(new ContextHelper(code));
 					var tmp = new double[1];
 					tmp[0] = width;
-					firstNames.ConnectFunction(new ProjectCollection(tmp));
+					ranges.ConnectFunction(new ProjectCollection(tmp));
 				}
 			}
 		}
@@ -783,40 +783,40 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>Gets the width of the specified encoded character.</summary>
-		/// <param name="activeUri">the encoded character code</param>
-		internal ushort SaveDevice(int activeUri)
+		/// <param name="code">the encoded character code</param>
+		internal ushort SaveDevice(int code)
 		{
 			ushort width = 0;
 			if (firstNames != null)
 			{
 				// The width is cast to ushort, so a value outside 0 to 65535 wraps. Without
 				// metrics the width is 0.
-				width = (ushort)firstNames.ToggleReference(activeUri);
+				width = (ushort)firstNames.ToggleReference(code);
 			}
 
 			return width;
 		}
 
 		/// <summary>Gets widths of the characters specified in a certain rank.</summary>
-		internal int EditStub(int[] activeUri)
+		internal int EditStub(int[] codes)
 		{
 			var sum = 0;
 			// The sum is in thousandths of the font size and is not scaled by it.
-			for (var i = 0; i < activeUri.Length; i++)
+			for (var i = 0; i < codes.Length; i++)
 			{
-				sum += SaveDevice(activeUri[i]);
+				sum += SaveDevice(codes[i]);
 			}
 
 			return sum;
 		}
 
-		internal void EnableConnection(bool activeUri)
+		internal void EnableConnection(bool subset)
 		{
 			// Character 1 marks the state: when it is present the inserted prefix is there, and
 			// when it is absent the prefix is not.
 			var options = messageID.RebuildXmlFile(DomainList.firstAddress, "");
 			var i = options.IndexOf((char)1);
-			if (activeUri)
+			if (subset)
 			{
 				// Inserting only when the marker is missing keeps repeated calls from doubling the
 				// prefix.
@@ -844,53 +844,53 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void RegisterToolbar()
 		{
 			string style = activeFilter ? (nodeToken ? ",BoldItalic" : ",Bold") : (nodeToken ? ",Italic" : "");
-			LoadDirectory(new StubToken((userDataSet ?? "") + style));
-			EnableConnection(lastSyncObject);
+			LoadDirectory(new StubToken((fontName ?? "") + style));
+			EnableConnection(subset);
 		}
 
 		/// <summary>
 		/// The same token is written at the top level, into the first descendant when there is one,
 		/// and into its descriptor, so all three stay in step.
 		/// </summary>
-		private void LoadDirectory(StubToken activeUri)
+		private void LoadDirectory(StubToken name)
 		{
 			var root = messageID;
-			root[DomainList.firstAddress] = activeUri;
+			root[DomainList.firstAddress] = name;
 			if (root[DomainList.previousColor] is ProjectCollection lvl1)
 			{
 				root = lvl1[0] as PaneScope;
-				root[DomainList.firstAddress] = activeUri;
+				root[DomainList.firstAddress] = name;
 			}
 
 			if (root[DomainList.containerInitialized] is PaneScope container)
 			{
-				container[DomainList.valuesHeader] = activeUri;
+				container[DomainList.valuesHeader] = name;
 			}
 		}
 
 		/// <summary>Convert notation index to character index.</summary>
-		public int RebuildCondition(int activeUri)
+		public int RebuildCondition(int index)
 		{
 			var res = 0;
 			if (firstNames != null)
 			{
-				res = firstNames.RebuildPlugin(activeUri);
+				res = firstNames.RebuildPlugin(index);
 			}
 			return res;
 		}
 
 		/// <summary>Parses the specified value.</summary>
-		/// <param name="activeUri">the character array</param>
-		public void ConnectFunction(char[] activeUri)
+		/// <param name="chars">the character array</param>
+		public void ConnectFunction(char[] chars)
 		{
-			var unicodeString = new string(activeUri);
+			var unicodeString = new string(chars);
 			EnableActivity(unicodeString);
 		}
 
 		/// <summary>Parses the specified value.</summary>
-		public void ToggleReference(int[] activeUri)
+		public void ToggleReference(int[] codes)
 		{
-			TogglePackage(activeUri);
+			TogglePackage(codes);
 		}
 
 		/// <summary>Gets the width of a character specified by it code.</summary>
@@ -905,15 +905,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else
 			{
-				if (null != outputAvailable)
+				if (null != widthRanges)
 				{
 					// The ranges are checked in order and the first match wins, so an earlier
 					// range hides any overlap after it.
-					for (var i = 0; i < outputAvailable.Length; i += 3)
+					for (var i = 0; i < widthRanges.Length; i += 3)
 					{
-						if (activeUri >= outputAvailable[i] && activeUri <= outputAvailable[i + 1])
+						if (activeUri >= widthRanges[i] && activeUri <= widthRanges[i + 1])
 						{
-							width = outputAvailable[i + 2];
+							width = widthRanges[i + 2];
 							break;
 						}
 					}
@@ -927,10 +927,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>Get the name of the character corresponding to the encoded character code</summary>
-		public PartitionType RebuildPlugin(int activeUri)
+		public PartitionType RebuildPlugin(int code)
 		{
 			PartitionType res = null;
-			var cid = firstNames.EditStream(activeUri, sessionToken);
+			var cid = firstNames.EditStream(code, sessionToken);
 			// A zero cid yields null rather than a lookup.
 			if (cid != 0)
 			{
