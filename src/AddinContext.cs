@@ -23,8 +23,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">value</param>
-		public AddinContext(double activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675430)) {parentReason = activeUri;} 
+		/// <param name="value">value</param>
+		public AddinContext(double value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675430)) {parentReason = value;} 
 		
 		#endregion
 		#region Properties

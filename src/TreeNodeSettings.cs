@@ -23,8 +23,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		/// <param name="activeUri">value</param>
-		public TreeNodeSettings(double activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675446)) {parentSession = activeUri;} 
+		/// <param name="value">value</param>
+		public TreeNodeSettings(double value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675446)) {parentSession = value;} 
 		
 		#endregion
 		#region Properties
