@@ -8,21 +8,21 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class BuilderContext : DriveList
     {
-        private StubToken userDataSet;
+        private StubToken name;
         public BuilderContext()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673782))
         {
         }
-        public BuilderContext(StubToken activeUri)
+        public BuilderContext(StubToken name)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673786))
         {
-            userDataSet = activeUri;
+            this.name = name;
         }
         public StubToken HideQueue
         {
             get
             {
-                return userDataSet;
+                return name;
             }
             set
             {
@@ -30,7 +30,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(370241));
                 }
-                userDataSet = value;
+                name = value;
             }
         }
         /// <summary>
@@ -38,9 +38,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void TestPciture(Stream activeUri)
         {
-            if (userDataSet != null)
+            if (name != null)
             {
-                IconFactory.ListImage(activeUri, userDataSet.ExitPciture);
+                IconFactory.ListImage(activeUri, name.ExitPciture);
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673778));
             }
             // The base call writes the operator token, so it must come after the operand.

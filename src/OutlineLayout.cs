@@ -11,9 +11,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		#region Members
 
-		private StubToken previousGenerator;
+		private StubToken name;
 		private bool idEnabled;
-		private DockingPaneInfo colorCount;
+		private DockingPaneInfo colorSpace;
 
 		#endregion
 		#region Ctor
@@ -26,33 +26,33 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		public OutlineLayout(StubToken activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675386)){previousGenerator = activeUri;}
+		public OutlineLayout(StubToken name) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675386)){this.name = name;}
 
 		/// <summary>
 		/// constructor
 		/// </summary>
-		internal OutlineLayout(StubToken activeUri, DockingPaneInfo firstNames) : this(activeUri) {colorCount = firstNames;}
+		internal OutlineLayout(StubToken name, DockingPaneInfo colorSpace) : this(name) {this.colorSpace = colorSpace;}
 		
 		#endregion
 		#region Properties
 		
 		public StubToken DisposeStub 
 		{
-			get{return(previousGenerator);}
+			get{return(name);}
 			set
             {
 				if (value == null)
 					throw new ArgumentNullException(ToolboxStream.ListImage(447829));
-				previousGenerator = value;
+				name = value;
 			}
 		}
 		
 		public DockingPaneInfo EnableForm 
 		{
-			get{return(colorCount);}
+			get{return(colorSpace);}
 			// The flag compares the new value with the one it replaces, so it has to be computed
 			// before the field is overwritten.
-			set{idEnabled = (value == colorCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1675370); colorCount = value;}
+			set{idEnabled = (value == colorSpace ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1675370); colorSpace = value;}
 		}
 		
 		#endregion
@@ -61,9 +61,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(Stream activeUri)
 		{
 			// With no name, nothing is written at all, not even the operator.
-			if (previousGenerator != null)
+			if (name != null)
 			{
-				IconFactory.ListImage(activeUri, previousGenerator.ExitPciture);
+				IconFactory.ListImage(activeUri, name.ExitPciture);
 				activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675374));
 				
 				// The operator is written before the name is recorded, so the bytes in the stream
@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 	            // The ternary condition decides whether the name is recorded for the document
 	            // being saved.
-	            if (idEnabled && (colorCount != null) ? (ExtractReference != null) : ((byte)LineTableEditorAttribute.AllocateDockingPane(1675378) != 0)) 
+	            if (idEnabled && (colorSpace != null) ? (ExtractReference != null) : ((byte)LineTableEditorAttribute.AllocateDockingPane(1675378) != 0)) 
 	            {
 	                // The outer table is created the first time it is needed and stored back, so
 	                // later operators share it.
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	                }
 	                // A repeated name overwrites its earlier entry, so the last value written
 	                // wins.
-	                batchBuilds[previousGenerator] = colorCount.OrderEditor;
+	                batchBuilds[name] = colorSpace.OrderEditor;
 	            }
 			}
 		}

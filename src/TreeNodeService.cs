@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		#region Members
 
-		private double[] messageEnabled;
-		private StubToken lastUrl;
+		private double[] values;
+		private StubToken name;
 
 		#endregion
 
@@ -26,21 +26,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// constructor
         /// </summary>
-		public TreeNodeService(double[] activeUri, StubToken firstNames) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675358)){messageEnabled = activeUri; lastUrl = firstNames;}
+		public TreeNodeService(double[] values, StubToken name) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675358)){this.values = values; this.name = name;}
 
 		#endregion
 		#region Properties
 
 		public double[] ReplaceCommand 
 		{
-			get{return(messageEnabled);}
-			set{messageEnabled = value;}
+			get{return(values);}
+			set{values = value;}
 		}
 
 		public StubToken OpenTreeNode 
 		{
-			get{return(lastUrl);}
-			set{lastUrl = value;}
+			get{return(name);}
+			set{name = value;}
 		}
 
 		#endregion
@@ -50,12 +50,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// A null array writes no numbers at all, which is different from writing an empty
 			// array.
-			if (messageEnabled != null) {IconFactory.AllocateDockingPane(activeUri, messageEnabled);}
-			if (lastUrl != null)
+			if (values != null) {IconFactory.AllocateDockingPane(activeUri, values);}
+			if (name != null)
 			{
 				// The name is written before the extra byte that follows it, so this order must
 				// stay as it is.
-				IconFactory.ListImage(activeUri, lastUrl.ExitPciture);
+				IconFactory.ListImage(activeUri, name.ExitPciture);
 				activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675350));
 			}
 
