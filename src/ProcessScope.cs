@@ -43,26 +43,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes an instance of the ProcessScope class providing the URI of the document that must be opened.
         /// </summary>
-        /// <param name="activeUri">The URI of the document that must be opened.</param>
-        public ProcessScope(StubToken activeUri)
-            : this(activeUri, null, null)
+        /// <param name="uri">The URI of the document that must be opened.</param>
+        public ProcessScope(StubToken uri)
+            : this(uri, null, null)
         {
         }
 
         /// <summary>
         /// Initializes an instance of the ProcessScope class providing the URI of the document that must be opened.
         /// </summary>
-        /// <param name="activeUri">The URI of the document that must be opened.</param>
-        /// <param name="firstNames">The password of the document to open.</param>
-        /// <param name="sessionToken">The settings used when opening the document.</param>
-        internal ProcessScope(StubToken activeUri, PcitureLayout firstNames, EmulatorScope sessionToken)
+        /// <param name="uri">The URI of the document that must be opened.</param>
+        /// <param name="password">The password of the document to open.</param>
+        /// <param name="options">The settings used when opening the document.</param>
+        internal ProcessScope(StubToken uri, PcitureLayout password, EmulatorScope options)
             : base((global::GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1674354))
         {
             // Password and settings may be null here; the single-argument constructor always
             // passes null for both.
-            _uri = activeUri;
-            _password = firstNames;
-            _openOptions = sessionToken;
+            _uri = uri;
+            _password = password;
+            _openOptions = options;
         }
     
         #endregion
