@@ -8,10 +8,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class QueueConverter : ToolboxScope
     {
-        private ushort lastName;
+        private ushort offset;
         private TemplateScope nextUrl;
-        private ushort currentName;
-        private AssemblyInfo[] syncObjectList;
+        private ushort count;
+        private AssemblyInfo[] records;
         internal QueueConverter()
         {
         }
@@ -19,11 +19,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return lastName;
+                return offset;
             }
             set
             {
-                lastName = value;
+                offset = value;
             }
         }
         internal TemplateScope CloseNetwork
@@ -41,54 +41,54 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return currentName;
+                return count;
             }
             set
             {
-                currentName = value;
+                count = value;
             }
         }
         internal AssemblyInfo[] ListDevice
         {
             get
             {
-                return syncObjectList;
+                return records;
             }
             set
             {
-                syncObjectList = value;
+                records = value;
             }
         }
         /// <summary>
-        /// Offsets below resolve against expandAttribute, the position this table started at.
+        /// Offsets below resolve against start, the position this table started at.
         /// </summary>
-        internal static QueueConverter GenerateNetwork(System.IO.Stream activeUri, int firstNames)
+        internal static QueueConverter GenerateNetwork(System.IO.Stream stream, int length)
         {
-            long expandAttribute = activeUri.Position;
-            QueueConverter displayBuffer = new QueueConverter();
-            if (firstNames > LineTableEditorAttribute.AllocateDockingPane(1685500))
+            long start = stream.Position;
+            QueueConverter table = new QueueConverter();
+            if (length > LineTableEditorAttribute.AllocateDockingPane(1685500))
             {
-                displayBuffer.EditMemory = (expandAttribute + firstNames > activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685504);
+                table.EditMemory = (start + length > stream.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1685504);
             }
-            displayBuffer.DisconnectStream = DisableDevice(activeUri, ref displayBuffer.timerInitialized);
+            table.DisconnectStream = DisableDevice(stream, ref table.timerInitialized);
             // A zero offset means the field is absent, so CloseNetwork stays null in that case.
-            if (displayBuffer.DisconnectStream > 0)
+            if (table.DisconnectStream > 0)
             {
                 // Jumps out to read the referenced table, then returns so the count that follows
                 // is read in order.
-                long solutionHeader = activeUri.Position;
-                long endAspect = activeUri.Seek(expandAttribute + displayBuffer.DisconnectStream, SeekOrigin.Begin);
-                displayBuffer.CloseNetwork = TemplateScope.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1685516));
-                activeUri.Position = solutionHeader;
+                long position = stream.Position;
+                long endAspect = stream.Seek(start + table.DisconnectStream, SeekOrigin.Begin);
+                table.CloseNetwork = TemplateScope.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1685516));
+                stream.Position = position;
             }
-            displayBuffer.DetachVector = DisableDevice(activeUri, ref displayBuffer.timerInitialized);
-            displayBuffer.ListDevice = new AssemblyInfo[displayBuffer.DetachVector];
-            for (int passwordGuidDefinitions = 0; passwordGuidDefinitions < displayBuffer.DetachVector; passwordGuidDefinitions += 1)
+            table.DetachVector = DisableDevice(stream, ref table.timerInitialized);
+            table.ListDevice = new AssemblyInfo[table.DetachVector];
+            for (int i = 0; i < table.DetachVector; i += 1)
             {
                 // Each record gets this table's start as its base for offsets.
-                displayBuffer.ListDevice[passwordGuidDefinitions] = AssemblyInfo.GenerateNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(1685524), expandAttribute);
+                table.ListDevice[i] = AssemblyInfo.GenerateNetwork(stream, LineTableEditorAttribute.AllocateDockingPane(1685524), start);
             }
-            return displayBuffer;
+            return table;
         }
     }
 }
