@@ -9,17 +9,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class BookmarkList : FileSite
     {
 
-        private Dictionary<int, double> fontCollection;
+        private Dictionary<int, double> widths;
 
-        private Dictionary<int, double[]> messageID;
+        private Dictionary<int, double[]> arrays;
 
-        private bool generatorMap;
+        private bool scaleWidths;
 
-        private ActivatorManager activeFilter;
+        private ActivatorManager manager;
 
-        private double nodeToken;
+        private double defaultWidth;
 
-        private double[] valuesEnabled;
+        private double[] fallbackValues;
 
         /// <summary>
         /// The per-code array map starts null, so OpenDockingPane reports false until OrderEditor
@@ -27,20 +27,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal BookmarkList(string activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable, double childContainer, double[] addressHandle) : base(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable, childContainer, addressHandle)
         {
-            this.fontCollection = new Dictionary<int, double>();
-            this.generatorMap = LineTableEditorAttribute.AllocateDockingPane(1406790) != 0;
+            this.widths = new Dictionary<int, double>();
+            this.scaleWidths = LineTableEditorAttribute.AllocateDockingPane(1406790) != 0;
             // The fallback array is sized and filled from table values here; InsertActivator
             // returns this same instance for every missing code.
             double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1406794)];
             LineTableEditorAttribute.AllocateSymbol(values, 1406798);
-            this.valuesEnabled = values;
+            this.fallbackValues = values;
         }
 
         internal override bool OpenDockingPane
         {
             get
             {
-                return this.messageID != null;
+                return this.arrays != null;
             }
         }
 
@@ -48,11 +48,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.fontCollection;
+                return this.widths;
             }
             set
             {
-                this.fontCollection = value;
+                this.widths = value;
             }
         }
 
@@ -60,11 +60,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.messageID;
+                return this.arrays;
             }
             set
             {
-                this.messageID = value;
+                this.arrays = value;
             }
         }
 
@@ -72,14 +72,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeFilter;
+                return this.manager;
             }
             // Assigning the manager also recomputes the scaling flag, so the flag set in the
             // constructor only holds until the first assignment.
             set
             {
-                this.activeFilter = value;
-                this.generatorMap = this.activeFilter is TemplateLoader;
+                this.manager = value;
+                this.scaleWidths = this.manager is TemplateLoader;
             }
         }
 
@@ -87,11 +87,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.nodeToken;
+                return this.defaultWidth;
             }
             set
             {
-                this.nodeToken = value;
+                this.defaultWidth = value;
             }
         }
 
@@ -99,16 +99,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.valuesEnabled;
+                return this.fallbackValues;
             }
             set
             {
-                this.valuesEnabled = value;
+                this.fallbackValues = value;
             }
         }
 
         /// <summary>
-        /// Looks up the width for a code; on a miss it falls back to nodeToken, which may then be
+        /// Looks up the width for a code; on a miss it falls back to defaultWidth, which may then be
         /// divided when the scaling flag is set.
         /// </summary>
         internal override int CopyIcon(int activeUri)
@@ -116,10 +116,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             double num = LineTableEditorAttribute.BuildAssembly(1406742);
             // TryGetValue leaves num at 0 on a miss, so the earlier initial value never survives;
             // the fallback below is what supplies it.
-            if ((this.fontCollection.TryGetValue(activeUri, out num) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406750))
+            if ((this.widths.TryGetValue(activeUri, out num) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406750))
             {
-                num = this.nodeToken;
-                if (this.generatorMap)
+                num = this.defaultWidth;
+                if (this.scaleWidths)
                 {
                     bool scale;
                     // The code range splits into three bands; each band chooses whether the
@@ -148,15 +148,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Throws if OrderEditor was never set, because messageID is dereferenced without a null
+        /// Throws if OrderEditor was never set, because arrays is dereferenced without a null
         /// check; check OpenDockingPane first.
         /// </summary>
         internal override double[] InsertActivator(int activeUri)
         {
             double[] result = null;
-            if ((this.messageID.TryGetValue(activeUri, out result) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406786))
+            if ((this.arrays.TryGetValue(activeUri, out result) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406786))
             {
-                result = this.valuesEnabled;
+                result = this.fallbackValues;
             }
             return result;
         }

@@ -10,8 +10,8 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class ComponentManager
     {
         #region Local Fields
-        private XmlFile activeUri;
-        private DatabaseOptions firstNames;
+        private XmlFile dictionary;
+        private DatabaseOptions options;
         #endregion
 
         #region Constructors
@@ -20,18 +20,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The defaults below give a fresh instance a type entry and a nested dictionary with
             // version "1.7".
-            activeUri = new XmlFile();
-            activeUri[DomainList.activeUrl] = DomainList.lineHandle;
+            dictionary = new XmlFile();
+            dictionary[DomainList.activeUrl] = DomainList.lineHandle;
 
             PaneScope managerDisposed = new PaneScope();
             managerDisposed[DomainList.versionList] = new SelectionResolver(@"1.7");
-            activeUri[DomainList.managerDisposed] = managerDisposed;
+            dictionary[DomainList.managerDisposed] = managerDisposed;
         }
         #endregion
 
         #region Properties
         /// <summary> Gets or sets the underlying instance. </summary>
-        internal XmlFile AllocateDockingPane { get { return activeUri; } set { activeUri = value; } }
+        internal XmlFile AllocateDockingPane { get { return dictionary; } set { dictionary = value; } }
 
         /// <summary> Gets or sets the file version. </summary>
         internal string DisconnectFile
@@ -40,12 +40,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Reads by key name, while the setter writes through a domain key; both must refer
                 // to the same entry for a round trip.
-                return activeUri.RebuildXmlFile(@"Version", "");
+                return dictionary.RebuildXmlFile(@"Version", "");
             }
 
             set
             {
-                activeUri[DomainList.wrapperInstance] = new SelectionResolver(value);
+                dictionary[DomainList.wrapperInstance] = new SelectionResolver(value);
             }
         }
 
@@ -54,12 +54,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.RebuildXmlFile(@"Extension", "");
+                return dictionary.RebuildXmlFile(@"Extension", "");
             }
 
             set
             {
-                activeUri[DomainList.firstName] = new SelectionResolver(value);
+                dictionary[DomainList.firstName] = new SelectionResolver(value);
             }
         }
 
@@ -68,17 +68,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal DatabaseOptions BuildAssembly
         {
-            get { return firstNames; }
+            get { return options; }
             set
             {
-                firstNames = value;
-                if (firstNames != null)
+                options = value;
+                if (options != null)
                 {
-                    activeUri[DomainList.outputMap] = firstNames.AllocateDockingPane;
+                    dictionary[DomainList.outputMap] = options.AllocateDockingPane;
                 }
                 else
                 {
-                    activeUri[DomainList.outputMap] = null;
+                    dictionary[DomainList.outputMap] = null;
                 }
             }
         }
