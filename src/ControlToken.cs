@@ -7,53 +7,53 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     public class ControlToken
     {
-        PackageResolver sessionToken;
-        ConfigDictionary outputAvailable; // Panes designated for this window - a smart collection that automates some actions
-        DeviceScope categoryAvailable;
-        int activeUri;
-        FunctionContext firstNames;
+        PackageResolver group;
+        ConfigDictionary panes; // Panes designated for this window - a smart collection that automates some actions
+        DeviceScope scope;
+        int id;
+        FunctionContext owner;
 
-        internal int BuildAssembly { get => activeUri; set => activeUri = value; }
-        internal FunctionContext AllocateSymbol { get => firstNames; set => firstNames = value; }
+        internal int BuildAssembly { get => id; set => id = value; }
+        internal FunctionContext AllocateSymbol { get => owner; set => owner = value; }
         internal void ShowToolbox()
         {
             // Rebuilt from the group's pane list each time; the flag is raised only while filling
             // so the collection can tell an initial fill from a later user insert.
-            outputAvailable = new ConfigDictionary(this);
+            panes = new ConfigDictionary(this);
 
-            outputAvailable.AllocateDockingPane = true;
-            for (int i = 0; i < sessionToken.IncreaseAssistant.Count; i++)
+            panes.AllocateDockingPane = true;
+            for (int i = 0; i < group.IncreaseAssistant.Count; i++)
             {
-                outputAvailable.Add(PageQueue.EditIcon(sessionToken.IncreaseAssistant[i]));
+                panes.Add(PageQueue.EditIcon(group.IncreaseAssistant[i]));
             }
             // Cleared after the fill so later adds to this collection are treated as ordinary
             // changes.
-            outputAvailable.AllocateDockingPane = false;
+            panes.AllocateDockingPane = false;
         }
 
-        public PackageResolver PublishTreeNode => sessionToken;
-        public ConfigDictionary AttachToolbar => outputAvailable;
-        public DeviceScope CloseReference => categoryAvailable;
+        public PackageResolver PublishTreeNode => group;
+        public ConfigDictionary AttachToolbar => panes;
+        public DeviceScope CloseReference => scope;
 
         public ControlToken(PackageResolver grp)
         {
             // The group must exist before the pane collection is built from it, so a null is
             // rejected before any field is set.
             if (grp == null) { throw new ArgumentNullException("'WindowsDockingGroup grp' can't be null"); }
-            sessionToken = grp;
+            group = grp;
             ShowToolbox();
             // Built after the pane collection because it takes that collection as an argument.
-            categoryAvailable = new DeviceScope(this, grp.ReplaceAssembly, outputAvailable);
+            scope = new DeviceScope(this, grp.ReplaceAssembly, panes);
         }
 
         public int FormatTreeNode
         {
-            get => sessionToken.EditIcon;
+            get => group.EditIcon;
             set {
                 // Equal values are ignored so setting the same value raises no notification.
-                if (value != sessionToken.EditIcon)
+                if (value != group.EditIcon)
                 {
-                    sessionToken.EditIcon = value;
+                    group.EditIcon = value;
                     // The owner must already be set; the index sent is this token's current
                     // position in the owner's list, or -1 if it is no longer there.
                     AllocateSymbol.EnableNetwork(new TemplateQueue(this, AllocateSymbol.DisablePage.IndexOf(this)), null);
@@ -62,11 +62,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
         public FileEditor OrderStream
         {
-            get => sessionToken.ResolvePane;
+            get => group.ResolvePane;
             set {
-                if (value != sessionToken.ResolvePane)
+                if (value != group.ResolvePane)
                 {
-                    sessionToken.ResolvePane = value;
+                    group.ResolvePane = value;
                     AllocateSymbol.EnableNetwork(new ProcessFactory(
                         Addin.HandlePaneLocationChanged, this, AllocateSymbol.DisablePage.IndexOf(this)), null);
                 }
@@ -74,11 +74,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
         public FileEditor BuildSymbol
         {
-            get => sessionToken.DisableBookmark;
+            get => group.DisableBookmark;
             set {
-                if (value != sessionToken.DisableBookmark)
+                if (value != group.DisableBookmark)
                 {
-                    sessionToken.DisableBookmark = value;
+                    group.DisableBookmark = value;
                     AllocateSymbol.EnableNetwork(new ProcessFactory(Addin.HandlePaneLocationChanged, this, AllocateSymbol.DisablePage.IndexOf(this)), null);
                 }
             }
@@ -96,8 +96,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     public class SolutionTable : Collection<ControlToken>
     {
-        FunctionContext sessionToken;
-        internal SolutionTable(FunctionContext grps) { sessionToken = grps; }
+        FunctionContext owner;
+        internal SolutionTable(FunctionContext grps) { owner = grps; }
         bool outputAvailable;
         internal bool AllocateDockingPane { get => outputAvailable; set => outputAvailable = value; }
 
@@ -108,19 +108,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
             // Stored first so the token is already in the list when ids and the owner are
             // assigned.
             base.InsertItem(index, grp);
-            grp.BuildAssembly = sessionToken.OpenDockingPane();
-            grp.AllocateSymbol = sessionToken;
+            grp.BuildAssembly = owner.OpenDockingPane();
+            grp.AllocateSymbol = owner;
 
             for (int i = 0; i < grp.AttachToolbar.Count; i++)
             {
                 // A pane id of 0 means not yet assigned; non-zero ids are kept as they are.
-                if (grp.AttachToolbar[i].ConnectFunction == 0) { grp.AttachToolbar[i].ConnectFunction = sessionToken.OpenDockingPane(); }
+                if (grp.AttachToolbar[i].ConnectFunction == 0) { grp.AttachToolbar[i].ConnectFunction = owner.OpenDockingPane(); }
             }
 
             // The insert notification is sent only while the flag is clear.
             if (!this.AllocateDockingPane)
             {
-                sessionToken.EnableNetwork(new ProcessFactory(Addin.HandleSessionGrpInserted, grp, index), null);
+                owner.EnableNetwork(new ProcessFactory(Addin.HandleSessionGrpInserted, grp, index), null);
             }
         }
 
@@ -133,7 +133,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             // The owner is cleared before the removal notification is sent.
             grp.AllocateSymbol = null;
-            sessionToken.EnableNetwork(new ProcessFactory(Addin.HandleSessionGrpRemoved, grp, index), null);
+            owner.EnableNetwork(new ProcessFactory(Addin.HandleSessionGrpRemoved, grp, index), null);
         }
         /// <summary>
         /// Clear is blocked so removals go through RemoveItem with its notification; the internal
