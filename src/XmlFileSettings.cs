@@ -10,29 +10,29 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class XmlFileSettings : IDisposable
     {
-        uint activeUri;
-        TreeNodeContext firstNames;
-        ConfigEditor sessionToken;
-        int[] outputAvailable;
-        DirectoryProvider categoryAvailable;
+        uint batchNumber;
+        TreeNodeContext flyout;
+        ConfigEditor worker;
+        int[] buffer;
+        DirectoryProvider cache;
         internal XmlFileSettings(TreeNodeContext flyout)
         {
-            firstNames = flyout;
-            categoryAvailable = new DirectoryProvider();
-            sessionToken = new ConfigEditor(this);
-            sessionToken.generatorMap += FormatTreeNode;
-            sessionToken.nodeToken += CloseReference;
-            sessionToken.activeFilter += OrderStream;
+            this.flyout = flyout;
+            cache = new DirectoryProvider();
+            worker = new ConfigEditor(this);
+            worker.generatorMap += FormatTreeNode;
+            worker.nodeToken += CloseReference;
+            worker.activeFilter += OrderStream;
 
             // The batch counter starts at this value and each batch takes the next number.
-            activeUri = (uint)ServerAttribute.outputAvailable;
+            batchNumber = (uint)ServerAttribute.outputAvailable;
         }
 
-        internal TreeNodeContext BuildAssembly { get => firstNames; }
-        internal DirectoryProvider AllocateSymbol { get => categoryAvailable; }
-        internal BuilderTable ShowToolbox { get => sessionToken.OpenDockingPane; set => sessionToken.OpenDockingPane = value; }
+        internal TreeNodeContext BuildAssembly { get => flyout; }
+        internal DirectoryProvider AllocateSymbol { get => cache; }
+        internal BuilderTable ShowToolbox { get => worker.OpenDockingPane; set => worker.OpenDockingPane = value; }
 
-        internal bool PublishTreeNode => sessionToken.CopyIcon;
+        internal bool PublishTreeNode => worker.CopyIcon;
 
         internal Dictionary<long, MenuItemAttribute> AttachToolbar(Dictionary<long, MenuItemAttribute> fTemp, 
         ServerStack itmBeg, int pxScale, double modelOffX, double modelOffY)
@@ -43,7 +43,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             foreach (KeyValuePair<long, MenuItemAttribute> kpvPair in fTemp)
             {
                 // Each requested tile is first looked up in or recycled from the cache.
-                MenuItemAttribute teIn = categoryAvailable.PublishTreeNode(kpvPair.Value);
+                MenuItemAttribute teIn = cache.PublishTreeNode(kpvPair.Value);
 
                 // A tile marked as needing no render keeps its requested key and skips the batch.
                 if (teIn.OrderEditor == true) 
@@ -79,7 +79,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if (tmpAct != null) //dx11 processing
                 {
-                    dx12Act = firstNames.LoadAction.CopyIcon(firstNames, tmpAct.LoadDirectory.PublishTreeNode);
+                    dx12Act = flyout.LoadAction.CopyIcon(flyout, tmpAct.LoadDirectory.PublishTreeNode);
                     mdlCon = dx12Act.FormatNetwork;
                 }
                 else
@@ -93,12 +93,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // later batches reuse the group's result.
                     if (dx12T.RebuildStore.ToggleReference)
                     {
-                        dx12Act = firstNames.LoadAction.InsertActivator(firstNames, actPane);
+                        dx12Act = flyout.LoadAction.InsertActivator(flyout, actPane);
                         dx12T.RebuildStore.ToggleReference = false;
                     }
                     else
                     {
-                        dx12Act = firstNames.LoadAction.CopyIcon(firstNames, actGrp);
+                        dx12Act = flyout.LoadAction.CopyIcon(flyout, actGrp);
                     }
                     
                     // Picks the entry for this pane and scale: pane index times the per-pane
@@ -106,16 +106,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                     mdlCon = dx12Act.BuildAssembly[2 * actInd + pxScale];
                 }
                 //new Dx11 (downloaded), must create a new Dx12 counterpart
-                outputAvailable = EnablePage(actPropT);
+                buffer = EnablePage(actPropT);
 
-                NetworkSettings addTe = new NetworkSettings(firstNames.ExitToolbar, missingTe,actPropT, modelOffX, modelOffY, dx12Act, mdlCon,outputAvailable)
+                NetworkSettings addTe = new NetworkSettings(flyout.ExitToolbar, missingTe,actPropT, modelOffX, modelOffY, dx12Act, mdlCon,buffer)
                 {
                     OpenDockingPane = pxScale,
-                    BuildSymbol = activeUri++
+                    BuildSymbol = batchNumber++
                 };
 
-                sessionToken.InsertActivator(addTe, new TreeNodeContext.GroupTree(firstNames.EditContext, firstNames.GenerateAssistant,
-                    firstNames.JoinMenuItem,firstNames.FreeConfig));
+                worker.InsertActivator(addTe, new TreeNodeContext.GroupTree(flyout.EditContext, flyout.GenerateAssistant,
+                    flyout.JoinMenuItem,flyout.FreeConfig));
             }
             return fNew;
         }
@@ -126,7 +126,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // later.
             NetworkSettings dx12Calls = (NetworkSettings)toDelete;
             dx12Calls.OrderStream[0].EnableVector.ReduceComponent(dx12Calls.OrderStream, dx12Calls.OpenDockingPane);
-            categoryAvailable.AllocateSymbol(dx12Calls.OrderStream);
+            cache.AllocateSymbol(dx12Calls.OrderStream);
         }
 
         void FormatTreeNode(object toDo)
@@ -145,18 +145,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         void OrderStream(object toExit)
         {
-            firstNames.PublishActivator();
+            flyout.PublishActivator();
         }
 
         //remove from Teh.Teset
         internal void BuildSymbol(int inf)
         {
-            categoryAvailable.AttachToolbar(inf);
+            cache.AttachToolbar(inf);
         }
 
         internal void DisablePage()
         {
-            categoryAvailable.CloseReference();
+            cache.CloseReference();
         }
 
         /// <summary>
@@ -195,13 +195,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int wp = fPropT[2] - fPropT[0];
             int hp = fPropT[3] - fPropT[1];
-            if (outputAvailable == null || outputAvailable.Length < (wp + 1) * (hp + 1))
+            if (buffer == null || buffer.Length < (wp + 1) * (hp + 1))
             {
                 // Sized one larger on each side than the box, and only grown, never shrunk, so the
                 // buffer is reused across batches.
-                outputAvailable = new int[(wp + 1) * (hp + 1)];
+                buffer = new int[(wp + 1) * (hp + 1)];
             }
-            return outputAvailable;
+            return buffer;
         }
 
         public void Dispose()
@@ -209,14 +209,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Blocks until the worker confirms it has stopped before handlers are detached and the
             // cache is disposed.
             ManualResetEventSlim mres = new ManualResetEventSlim(false);
-            sessionToken.ShowContext(mres);
+            worker.ShowContext(mres);
             mres.Wait();
             mres.Dispose();
 
-            sessionToken.generatorMap -= FormatTreeNode;
-            sessionToken.nodeToken -= CloseReference;
-            sessionToken = null; //do not delete Teset objects, they are just references!
-            categoryAvailable.Dispose();
+            worker.generatorMap -= FormatTreeNode;
+            worker.nodeToken -= CloseReference;
+            worker = null; //do not delete Teset objects, they are just references!
+            cache.Dispose();
         }
     }
 }
