@@ -16,21 +16,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initialises a new <see cref="ClientQueue"/> instance.
         /// </summary>
-        public ClientQueue(string activeUri, string firstNames)
+        public ClientQueue(string text, string value)
         {
             // The option value is required while the display text is not; a null display text is
             // stored as an empty string, so DisconnectFile never returns null.
-            if (firstNames == null)
+            if (value == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(50064));
             }
-            this.displayText = activeUri == null ? "" : activeUri;
-            this.optionValue = firstNames;
+            this.displayText = text == null ? "" : text;
+            this.optionValue = value;
         }
 
-		internal static ClientQueue AllocateDockingPane(string activeUri, string firstNames)
+		internal static ClientQueue AllocateDockingPane(string text, string value)
 		{
-			return new ClientQueue(activeUri, firstNames);
+			return new ClientQueue(text, value);
 		}
 
 		#region Common
@@ -80,9 +80,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initialises a new <see cref="XmlFileProvider"/> instance.
 		/// </summary>
-		internal XmlFileProvider(ProjectLayout activeUri)
+		internal XmlFileProvider(ProjectLayout owner)
 		{
-			this.owner = activeUri;
+			this.owner = owner;
 		}
 
 		#endregion
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.ClearItems();
         }
 
-        internal int DisconnectFile(string activeUri)
+        internal int DisconnectFile(string value)
         {
             for (int i = LineTableEditorAttribute.AllocateDockingPane(41953);
                         i < this.Count;
@@ -168,7 +168,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The first option whose value matches is returned, so duplicate values can never
                 // select a later option.
-                if (this[i].FormatNetwork == activeUri)
+                if (this[i].FormatNetwork == value)
                 {
                     return i;
                 }

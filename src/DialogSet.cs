@@ -13,10 +13,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         protected internal PluginTable userDataSet;
         protected internal ConditionCollection outputAvailable;
 
-        internal DialogSet(string activeUri, PluginTable firstNames)
+        internal DialogSet(string text, PluginTable font)
         {
-            this.lastSyncObject = activeUri ?? "";
-            this.userDataSet = firstNames;
+            this.lastSyncObject = text ?? "";
+            this.userDataSet = font;
         }
 
         /// <summary>
@@ -66,11 +66,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Letters of the scripts written right to left: Hebrew, Arabic, Syriac, Thaana, N'Ko and
         /// the Hebrew and Arabic presentation forms.
         /// </summary>
-        private static bool IsRightToLeft(char activeUri)
+        private static bool IsRightToLeft(char c)
         {
-            return (activeUri >= '\u0590' && activeUri <= '\u08FF') ||
-                (activeUri >= '\uFB1D' && activeUri <= '\uFDFF') ||
-                (activeUri >= '\uFE70' && activeUri <= '\uFEFF');
+            return (c >= '\u0590' && c <= '\u08FF') ||
+                (c >= '\uFB1D' && c <= '\uFDFF') ||
+                (c >= '\uFE70' && c <= '\uFEFF');
         }
 
         /// <summary>
@@ -78,15 +78,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// letters, so callers can put its pieces in right-to-left order, and an ActionList
         /// otherwise.
         /// </summary>
-        internal static DialogSet CopyIcon(string activeUri, PluginTable firstNames, DatabaseSettings sessionToken)
+        internal static DialogSet CopyIcon(string activeUri, PluginTable font, DatabaseSettings sessionToken)
         {
             string text = activeUri ?? "";
             for (int i = 0; i < text.Length; i++)
             {
                 if (IsRightToLeft(text[i]))
-                    return new ViewManager(text, firstNames);
+                    return new ViewManager(text, font);
             }
-            return new ActionList(text, firstNames);
+            return new ActionList(text, font);
         }
 
         internal abstract void ShowToolbox(char[] activeUri);

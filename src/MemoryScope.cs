@@ -42,10 +42,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Reads the context entry and, when both the activator and a FormTree context exist,
         /// rebuilds the two partition stacks from it; otherwise they stay null.
         /// </summary>
-        internal MemoryScope(PaneScope activeUri)
-        : base(activeUri)
+        internal MemoryScope(PaneScope dictionary)
+        : base(dictionary)
         {
-            PaneScope activeContext = activeUri[DomainList.firstPropStore] as PaneScope;
+            PaneScope activeContext = dictionary[DomainList.firstPropStore] as PaneScope;
             if ((activeContext != null))
             {
                 this.activeUri = TreeNodeSerializer.Reduce(activeContext);
