@@ -11,55 +11,55 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ActionType : System.Collections.ObjectModel.Collection<ComponentService>
     {
-        private ProjectCollection activeUri;
+        private ProjectCollection pairs;
 
-        internal ActionType(PaneScope activeUri)
+        internal ActionType(PaneScope dictionary)
         {
-            PaneScope serverCollection = activeUri[DomainList.nextCancel] as PaneScope;
+            PaneScope serverCollection = dictionary[DomainList.nextCancel] as PaneScope;
             if (serverCollection != null)
             {
                 PaneScope serverParams = serverCollection[DomainList.dataPosition] as PaneScope;
                 if (serverParams != null)
                 {
-                    this.activeUri = ProcessPaneScopeMindMapNode(serverParams);
+                    this.pairs = ProcessPaneScopeMindMapNode(serverParams);
                 }
             }
 
-            if (this.activeUri == null)
+            if (this.pairs == null)
             {
-                this.activeUri = new ProjectCollection();
+                this.pairs = new ProjectCollection();
             }
 
             // Assumes the pair list has an even length; an odd length would read past the end at i
             // + 1.
-            for (int i = 0;   i < this.activeUri.LoadDirectory;      i += 2)
+            for (int i = 0;   i < this.pairs.LoadDirectory;      i += 2)
             {
-                PaneScope serverInfo = this.activeUri[i + 1] as PaneScope;
+                PaneScope serverInfo = this.pairs[i + 1] as PaneScope;
                 ComponentService sobj = new ComponentService(serverInfo);
-                sobj.BuildAssembly = this.activeUri[i] as SelectionResolver;
+                sobj.BuildAssembly = this.pairs[i] as SelectionResolver;
                 base.InsertItem(i / 2, sobj);
             }
         }
 
         internal ProjectCollection ListImage
         {
-            get { return activeUri; }
+            get { return pairs; }
         }
 
 
-        private ProjectCollection ProcessPaneScopeMindMapNode(PaneScope activeUri)
+        private ProjectCollection ProcessPaneScopeMindMapNode(PaneScope node)
         {
             ProjectCollection list = new ProjectCollection();
-            ConvertFirstMindMapNodeToXmlFile(list, activeUri);
+            ConvertFirstMindMapNodeToXmlFile(list, node);
             return list;
         }
 
         private void ConvertFirstMindMapNodeToXmlFile(
-            ProjectCollection activeUri, PaneScope firstNames)
+            ProjectCollection list, PaneScope node)
         {
             // Gathers name pairs from every node in the tree, depth first, into one flat pair
             // list.
-            ProjectCollection nameAndValue = firstNames[DomainList.nextCancel]
+            ProjectCollection nameAndValue = node[DomainList.nextCancel]
                 as ProjectCollection;
             if (nameAndValue != null)
             {
@@ -69,20 +69,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                     PaneScope attribs = nameAndValue[i + 1]   as PaneScope;
                     if (attribs != null)
                     {
-                        activeUri.ConnectFunction(name);
-                        activeUri.ConnectFunction(attribs);
+                        list.ConnectFunction(name);
+                        list.ConnectFunction(attribs);
                     }
                 }
             }
 
-            ProjectCollection childrens = firstNames[DomainList.pathInstance] as ProjectCollection;
+            ProjectCollection childrens = node[DomainList.pathInstance] as ProjectCollection;
             if (childrens != null)
             {
                 for (int i = 0; i < childrens.LoadDirectory;      i += 1)
                 {
                     PaneScope childInternal
                         = childrens[i] as PaneScope;
-                    ConvertFirstMindMapNodeToXmlFile(activeUri, childInternal);
+                    ConvertFirstMindMapNodeToXmlFile(list, childInternal);
                 }
             }
         }
@@ -100,8 +100,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // apart even when two items are added within the same tick.
                     newItem.BuildAssembly.ExitPciture = DateTime.Now.Ticks.ToString() + Count.ToString();
                 }
-                activeUri.RebuildPlugin(index * 2, newItem.BuildAssembly);
-                activeUri.RebuildPlugin((index * 2) + 1,
+                pairs.RebuildPlugin(index * 2, newItem.BuildAssembly);
+                pairs.RebuildPlugin((index * 2) + 1,
           newItem.FormatNetwork.AllocateDockingPane);
             }
         }
@@ -110,8 +110,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected override void SetItem(int index, ComponentService newItem)
         {
             base.SetItem(index, newItem);
-            activeUri[index * 2] = newItem.BuildAssembly;
-            activeUri[(index * 2) + 1] =
+            pairs[index * 2] = newItem.BuildAssembly;
+            pairs[(index * 2) + 1] =
                 newItem.FormatNetwork.AllocateDockingPane;
         }
 
@@ -121,14 +121,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             base.RemoveItem(index);
             // The higher entry is removed first, so the lower index still points at the name when
             // it is removed.
-            activeUri.SplitDomain((index * 2) + 1);
-            activeUri.SplitDomain(index * 2);
+            pairs.SplitDomain((index * 2) + 1);
+            pairs.SplitDomain(index * 2);
         }
 
 
         protected override void ClearItems()
         {
-            activeUri.DisableEmulator();
+            pairs.DisableEmulator();
             base.ClearItems();
         }
 
@@ -161,7 +161,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [System.Runtime.CompilerServices.IndexerName("BuildAssembly")]
-        public ComponentService this[string activeUri]
+        public ComponentService this[string name]
         {
             get
             {
@@ -171,7 +171,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Case-sensitive match on the name, returning the first hit, or null when no
                     // item has that name.
-                    if (this[i].BuildAssembly.ExitPciture == activeUri)
+                    if (this[i].BuildAssembly.ExitPciture == name)
                     {
                         sobj = this[i];
                         break;
