@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class DirectoryOptions
     {
-        private PaneScope activeUri;
+        private PaneScope dictionary;
         private ProjectDictionary lastSyncObject;
         private OutlineDesigner firstNames;
         private DirectorySet sessionToken;
@@ -19,44 +19,44 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public DirectoryOptions()
         {
-            activeUri = new XmlFile();
-            activeUri[DomainList.dataInstance] = DomainList.dataCount;
+            dictionary = new XmlFile();
+            dictionary[DomainList.dataInstance] = DomainList.dataCount;
             // Both helpers share this dictionary, so their edits and this object's edits touch the
             // same entries.
-            lastSyncObject = new ProjectDictionary(activeUri);
-            userDataSet = new ClientToken(activeUri);
+            lastSyncObject = new ProjectDictionary(dictionary);
+            userDataSet = new ClientToken(dictionary);
         }
 
         /// <summary>
         /// Initializes a new instance of the DirectoryOptions class with the specified Application for the internal XmlFile.
         /// </summary>
-        /// <param name="activeUri">The XmlFile representing this instance.</param>
-        internal DirectoryOptions(PaneScope activeUri)
+        /// <param name="dictionary">The XmlFile representing this instance.</param>
+        internal DirectoryOptions(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
-            lastSyncObject = new ProjectDictionary(activeUri);
-            userDataSet = new ClientToken(activeUri);
+            this.dictionary = dictionary;
+            lastSyncObject = new ProjectDictionary(dictionary);
+            userDataSet = new ClientToken(dictionary);
             // Each optional child is wrapped only when its entry is present as a dictionary. If
             // not, the matching property starts out null.
-            PaneScope scpObj = activeUri[DomainList.managerDisposed] as PaneScope;
+            PaneScope scpObj = dictionary[DomainList.managerDisposed] as PaneScope;
             if (scpObj != null)
             {
                 firstNames = new OutlineDesigner(scpObj);
             }
 
-            PaneScope scpObj2 = activeUri[DomainList.rootCaption] as PaneScope;
+            PaneScope scpObj2 = dictionary[DomainList.rootCaption] as PaneScope;
             if (scpObj2 != null)
             {
                 sessionToken = new DirectorySet(scpObj2);
             }
 
-            PaneScope scpObj3 = activeUri[DomainList.colorHeader] as PaneScope;
+            PaneScope scpObj3 = dictionary[DomainList.colorHeader] as PaneScope;
             if (scpObj3 != null)
             {
                 outputAvailable = new AspectLayout(scpObj3);
             }
 
-            PaneScope scpObj4 = activeUri[DomainList.captionEnabled] as PaneScope;
+            PaneScope scpObj4 = dictionary[DomainList.captionEnabled] as PaneScope;
             if (scpObj4 != null)
             {
                 categoryAvailable = new AssistantEventArgs(scpObj4);
@@ -67,7 +67,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
         }
 
@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.RebuildXmlFile(ToolboxStream.ListImage(529511), null);
+                return dictionary.RebuildXmlFile(ToolboxStream.ListImage(529511), null);
             }
 
             set
@@ -87,7 +87,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new System.ArgumentNullException(ToolboxStream.ListImage(649051), ToolboxStream.ListImage(649076));
                 }
 
-                activeUri[DomainList.generatorInstance] = new SelectionResolver(value);
+                dictionary[DomainList.generatorInstance] = new SelectionResolver(value);
             }
         }
 
@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.RebuildXmlFile(ToolboxStream.ListImage(525925), null);
+                return dictionary.RebuildXmlFile(ToolboxStream.ListImage(525925), null);
             }
 
             set
@@ -105,7 +105,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new System.ArgumentNullException(ToolboxStream.ListImage(649151), ToolboxStream.ListImage(649176));
                 }
 
-                activeUri[DomainList.versionInitialized] = new SelectionResolver(value);
+                dictionary[DomainList.versionInitialized] = new SelectionResolver(value);
             }
         }
 
@@ -114,7 +114,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 double[] val = null;
-                ProjectCollection actObj = activeUri[DomainList.nextUrl] as ProjectCollection;
+                ProjectCollection actObj = dictionary[DomainList.nextUrl] as ProjectCollection;
                 if (actObj != null)
                 {
                     val = actObj.SplitIcon();
@@ -137,13 +137,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     ProjectCollection newAct = new ProjectCollection(value);
                     // The array entry and its companion entry are always set together and cleared
                     // together.
-                    activeUri[DomainList.nextUrl] = newAct;
-                    activeUri[DomainList.reasonCollection] = DomainList.lastFont;
+                    dictionary[DomainList.nextUrl] = newAct;
+                    dictionary[DomainList.reasonCollection] = DomainList.lastFont;
                 }
                 else
                 {
-                    activeUri[DomainList.nextUrl] = null;
-                    activeUri[DomainList.reasonCollection] = null;
+                    dictionary[DomainList.nextUrl] = null;
+                    dictionary[DomainList.reasonCollection] = null;
                 }
             }
         }
@@ -152,7 +152,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return activeUri.RebuildXmlFile(ToolboxStream.ListImage(529037), null);
+                return dictionary.RebuildXmlFile(ToolboxStream.ListImage(529037), null);
             }
 
             set
@@ -161,15 +161,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // companion entry that the array setter uses.
                 if (string.IsNullOrEmpty(value))
                 {
-                    activeUri[DomainList.parentContainer] = null;
-                    activeUri[DomainList.reasonCollection] = null;
+                    dictionary[DomainList.parentContainer] = null;
+                    dictionary[DomainList.reasonCollection] = null;
                 }
                 else
                 {
-                    activeUri[DomainList.parentContainer] = new SelectionResolver(value);
+                    dictionary[DomainList.parentContainer] = new SelectionResolver(value);
                     // This companion key is shared with CloseReference. Setting either property
                     // overwrites the marker the other one left.
-                    activeUri[DomainList.reasonCollection] = DomainList.activeVariable;
+                    dictionary[DomainList.reasonCollection] = DomainList.activeVariable;
                 }
             }
         }
@@ -179,12 +179,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // The fallback is returned when the entry is missing.
-                return activeUri.ResolvePane(ToolboxStream.ListImage(523891), LineTableEditorAttribute.BuildAssembly(2652634));
+                return dictionary.ResolvePane(ToolboxStream.ListImage(523891), LineTableEditorAttribute.BuildAssembly(2652634));
             }
 
             set
             {
-                activeUri[DomainList.currentQuery] = new ContextHelper(value);
+                dictionary[DomainList.currentQuery] = new ContextHelper(value);
             }
         }
 
@@ -202,11 +202,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // The child's own dictionary is linked into this one. Reassigning the property
                     // replaces that link and does not merge the two.
-                    activeUri[DomainList.managerDisposed] = firstNames.ListImage;
+                    dictionary[DomainList.managerDisposed] = firstNames.ListImage;
                 }
                 else
                 {
-                    activeUri[DomainList.managerDisposed] = null;
+                    dictionary[DomainList.managerDisposed] = null;
                 }
             }
         }
@@ -223,11 +223,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 sessionToken = value;
                 if (sessionToken != null)
                 {
-                    activeUri[DomainList.rootCaption] = sessionToken.ListImage;
+                    dictionary[DomainList.rootCaption] = sessionToken.ListImage;
                 }
                 else
                 {
-                    activeUri[DomainList.rootCaption] = null;
+                    dictionary[DomainList.rootCaption] = null;
                 }
             }
         }
@@ -244,11 +244,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 outputAvailable = value;
                 if (outputAvailable != null)
                 {
-                    activeUri[DomainList.colorHeader] = outputAvailable.ListImage;
+                    dictionary[DomainList.colorHeader] = outputAvailable.ListImage;
                 }
                 else
                 {
-                    activeUri[DomainList.colorHeader] = null;
+                    dictionary[DomainList.colorHeader] = null;
                 }
             }
         }
@@ -265,11 +265,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 categoryAvailable = value;
                 if (categoryAvailable != null)
                 {
-                    activeUri[DomainList.captionEnabled] = categoryAvailable.ListImage;
+                    dictionary[DomainList.captionEnabled] = categoryAvailable.ListImage;
                 }
                 else
                 {
-                    activeUri[DomainList.captionEnabled] = null;
+                    dictionary[DomainList.captionEnabled] = null;
                 }
             }
         }
@@ -295,12 +295,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // The fallback is turned into a bool by comparing it with zero.
-                return activeUri.DeleteRegistry(ToolboxStream.ListImage(522588), LineTableEditorAttribute.AllocateDockingPane(2652642) != 0);
+                return dictionary.DeleteRegistry(ToolboxStream.ListImage(522588), LineTableEditorAttribute.AllocateDockingPane(2652642) != 0);
             }
 
             set
             {
-                activeUri[DomainList.uriHandle] = new FormOptions(value);
+                dictionary[DomainList.uriHandle] = new FormOptions(value);
             }
         }
     }
