@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class ActivatorStack : GroupInvoker
     {
         #region Fields
-        private ConditionAttribute lastSyncObject;
+        private ConditionAttribute nodes;
         #endregion
 
         #region Constructors
@@ -17,7 +17,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ActivatorStack()
         {
-            this.lastSyncObject = new ConditionAttribute();
+            this.nodes = new ConditionAttribute();
         }
         #endregion
 
@@ -27,7 +27,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal ConditionAttribute ResolveSelection
         {
-            get { return this.lastSyncObject; }
+            get { return this.nodes; }
         }
         #endregion
 
@@ -50,21 +50,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (activeWorkflow != null)
             {
                 // Warmup validator
-                Project outputAvailable = new Project(null, this, this.parentColor);
-                outputAvailable.OpenTreeNode = this.userDataSet;
+                Project project = new Project(null, this, this.parentColor);
+                project.OpenTreeNode = this.userDataSet;
                 for (int documentIndex = LineTableEditorAttribute.AllocateDockingPane(30764); documentIndex < activeWorkflow.LoadDirectory; documentIndex += LineTableEditorAttribute.AllocateDockingPane(30776))
                 {
                     PcitureLayout documentPage = activeWorkflow[documentIndex] as PcitureLayout;
                     if (documentPage != null)
                     {
-                        outputAvailable.DisposeStub(
+                        project.DisposeStub(
                             documentPage.OpenTreeNode,
                             LineTableEditorAttribute.AllocateDockingPane(30768) != 0,
                             LineTableEditorAttribute.AllocateDockingPane(30772) != 0);
                     }
                 }
 
-                outputAvailable.ResolveDeployment();
+                project.ResolveDeployment();
             }
 
             this.DisablePage();
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         protected override void BuildSymbol(DriveList activeUri, List<DriveList> firstNames)
         {
             // Every node is recorded, whether or not it is also added to the list below.
-            this.lastSyncObject.Add(activeUri);
+            this.nodes.Add(activeUri);
 
             MenuItemManager satelliteProperties = activeUri as MenuItemManager;
             if (satelliteProperties != null)

@@ -6,13 +6,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	public class EmulatorList : EventArgs
 	{
-		private ControlToken lastSyncObject;
+		private ControlToken group;
 		private int userDataSet;
 		public ControlToken OrderStream
 		{
 			get
 			{
-				return lastSyncObject;
+				return group;
 			}
 		}
 		public int BuildSymbol
@@ -22,9 +22,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 				return userDataSet;
 			}
 		}
-		internal EmulatorList(ControlToken activeUri, int firstNames)
+		internal EmulatorList(ControlToken group, int firstNames)
 		{
-			lastSyncObject = activeUri;
+			this.group = group;
 			userDataSet = firstNames;
 		}
 	}

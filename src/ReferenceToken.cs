@@ -8,18 +8,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ReferenceToken
     {
-        private FunctionService activeUri;
-        private string firstNames;
+        private FunctionService runs;
+        private string content;
 
         public FunctionService BuildAssembly
         {
-            get { return activeUri; }
-            set { activeUri = value; }
+            get { return runs; }
+            set { runs = value; }
         }
 
         public string EnablePage
         {
-            get { return firstNames; }
+            get { return content; }
         }
 
         /// <summary>
@@ -28,14 +28,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         public void PublishTreeNode()
         {
             StringBuilder text = new StringBuilder();
-            if (activeUri != null)
+            if (runs != null)
             {
-                for (int i = 0; i < activeUri.Count; i++)
+                for (int i = 0; i < runs.Count; i++)
                 {
-                    text.Append(activeUri[i].EnablePage);
+                    text.Append(runs[i].EnablePage);
                 }
             }
-            firstNames = text.ToString();
+            content = text.ToString();
         }
     }
 }
