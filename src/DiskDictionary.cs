@@ -38,7 +38,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int[][] containerCollection;
         private int nodeToken, valuesEnabled, rootPath, queryDisposed;
         private int uriInstance, categoryInstance, uriDisposed, activeColor;
-        private Stream previousOptions;
+        private Stream input;
         private bool lastValues;
 
         static DiskDictionary()
@@ -73,7 +73,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get { return addressHandle; }
         }
 
-        internal DiskDictionary(Stream activeUri)
+        internal DiskDictionary(Stream input)
         {
             userDataSet = new ServerOptions[LineTableEditorAttribute.AllocateDockingPane(1856116)];
             parentColor = new PageTree();
@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             containerCollection = new int[LineTableEditorAttribute.AllocateDockingPane(1856140)][];
             messageCollection = new int[LineTableEditorAttribute.AllocateDockingPane(1856144)];
             uriSet = LineTableEditorAttribute.AllocateDockingPane(1856148);
-            previousOptions = activeUri;
+            this.input = input;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(1856152);
             int bx = LineTableEditorAttribute.AllocateDockingPane(1856156);
             bool e = bx != 0;
@@ -2269,9 +2269,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         private void ReplaceAssembly()
         {
             byte[] a = new byte[LineTableEditorAttribute.AllocateDockingPane(1855976)];
-            int b = Vector.AllocateSymbol(previousOptions, a);
+            int b = Vector.AllocateSymbol(input, a);
             byte[] e = new byte[b - LineTableEditorAttribute.AllocateDockingPane(1855980)];
-            int bv = previousOptions.Read(e, LineTableEditorAttribute.AllocateDockingPane(1855984), e.Length);
+            int bv = input.Read(e, LineTableEditorAttribute.AllocateDockingPane(1855984), e.Length);
             var m = new System.IO.MemoryStream(e);
             int bw = m.Read(a, LineTableEditorAttribute.AllocateDockingPane(1855988), LineTableEditorAttribute.AllocateDockingPane(1855992));
             if ((byte)(!(a[LineTableEditorAttribute.AllocateDockingPane(1855996)] == LineTableEditorAttribute.AllocateDockingPane(1856000) &&
@@ -2356,7 +2356,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private int ResolvePane()
         {
-            return previousOptions.ReadByte();
+            return input.ReadByte();
         }
     }
 }
