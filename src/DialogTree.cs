@@ -7,10 +7,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         private RegistryHelper messageID;
 
-        public DialogTree(RegistryHelper activeUri)
-          : base(activeUri)
+        public DialogTree(RegistryHelper element)
+          : base(element)
         {
-            messageID = activeUri;
+            messageID = element;
             urlAvailable = LineTableEditorAttribute.AllocateDockingPane(80470) != 0;
         }
 

@@ -19,10 +19,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private RectangleF outputAvailable;
 		private ToolboxHelper addressHandle;
 		private Graphics namesAvailable;
-		internal PageFactory(TreeNodeContext activeUri) : base(activeUri)
+		internal PageFactory(TreeNodeContext view) : base(view)
 		{
 			this.outputAvailable = default(Rectangle);
-			this.addressHandle = activeUri.ToggleStore;
+			this.addressHandle = view.ToggleStore;
 			this.childContainer = new System.Collections.Generic.List<Point>();
 		}
 		/// <summary>
@@ -134,14 +134,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private RectangleF outputAvailable;
 		private ToolboxHelper addressHandle;
 		private bool fontCollection;
-		internal DiskDesigner(TreeNodeContext activeUri, TextFileOptions firstNames) : base(activeUri)
+		internal DiskDesigner(TreeNodeContext view, TextFileOptions line) : base(view)
 		{
 			this.outputAvailable = default(Rectangle);
-			this.addressHandle = activeUri.ReplaceMenu;
-			this.namesID = firstNames;
-			if (firstNames != null)
+			this.addressHandle = view.ReplaceMenu;
+			this.namesID = line;
+			if (line != null)
 			{
-				firstNames.ListResource = true;
+				line.ListResource = true;
 			}
 		}
 		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
@@ -399,10 +399,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private Point sessionToken;
 		private Rectangle outputAvailable;
 		private ToolboxHelper messageID;
-		internal ConnectionConverter(TreeNodeContext activeUri) : base(activeUri)
+		internal ConnectionConverter(TreeNodeContext view) : base(view)
 		{
 			this.outputAvailable = default(Rectangle);
-			this.messageID = activeUri.OpenEditor;
+			this.messageID = view.OpenEditor;
 		}
 		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
 		{

@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
 #pragma warning disable CS0219
 
-        public WindowSerializer(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(95134), LineTableEditorAttribute.AllocateDockingPane(95138), activeUri, firstNames)
+        public WindowSerializer(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(95134), LineTableEditorAttribute.AllocateDockingPane(95138), width, height)
         {
             // Set after the chained constructor has already allocated storage.
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(95142) != 0;
@@ -23,9 +23,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             ReduceVector(LineTableEditorAttribute.AllocateDockingPane(95146), LineTableEditorAttribute.AllocateDockingPane(95150), LineTableEditorAttribute.AllocateDockingPane(95154), LineTableEditorAttribute.AllocateDockingPane(95158));
         }
 
-        internal WindowSerializer(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal WindowSerializer(int x, int y, int width, int height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
 
         internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
