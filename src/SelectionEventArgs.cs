@@ -70,10 +70,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static bool EditContext(System.IO.Stream activeUri)
+        internal static bool EditContext(System.IO.Stream input)
         {
             byte[] buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1110160)];
-            int count = activeUri.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1110164), buffer.Length);
+            int count = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1110164), buffer.Length);
             string text = Encoding.UTF8.GetString(buffer, LineTableEditorAttribute.AllocateDockingPane(1110168), buffer.Length);
 
             return (text.IndexOf(ToolboxStream.ListImage(389212)) != LineTableEditorAttribute.AllocateDockingPane(1110172)
@@ -426,67 +426,67 @@ namespace IXVAVIK.Applications.PDFXplorer
             return firstNames;
         }
 
-        internal byte[] OpenStream(int activeUri)
+        internal byte[] OpenStream(int index)
         {
-            byte[] firstNames = null;
-            if (activeUri < LineTableEditorAttribute.AllocateDockingPane(1111416))
+            byte[] data = null;
+            if (index < LineTableEditorAttribute.AllocateDockingPane(1111416))
             {
-                string sessionToken = this.firstMessage[activeUri];
-                if (sessionToken != null)
+                string name = this.firstMessage[index];
+                if (name != null)
                 {
-                    bool outputAvailable = this.lastQuery.TryGetValue(sessionToken, out firstNames);
+                    bool found = this.lastQuery.TryGetValue(name, out data);
                 }
             }
 
-            return firstNames;
+            return data;
         }
 
-        internal byte[] TestStream(int activeUri)
+        internal byte[] TestStream(int index)
         {
-            byte[] firstNames = null;
-            if (activeUri < LineTableEditorAttribute.AllocateDockingPane(1111420))
+            byte[] data = null;
+            if (index < LineTableEditorAttribute.AllocateDockingPane(1111420))
             {
-                string sessionToken = this.namesToken[activeUri];
-                if (sessionToken != null)
+                string name = this.namesToken[index];
+                if (name != null)
                 {
-                    bool outputAvailable = this.lastQuery.TryGetValue(sessionToken, out firstNames);
+                    bool found = this.lastQuery.TryGetValue(name, out data);
                 }
             }
 
-            return firstNames;
+            return data;
         }
 
-        internal byte[] ExitToolbar(int activeUri)
+        internal byte[] ExitToolbar(int key)
         {
-            byte[] firstNames = null;
-            this.handlerCount.TryGetValue(activeUri, out firstNames);
-            return firstNames;
+            byte[] data = null;
+            this.handlerCount.TryGetValue(key, out data);
+            return data;
         }
 
-        internal void GenerateLine(System.IO.Stream activeUri)
+        internal void GenerateLine(System.IO.Stream input)
         {
-            byte[] firstNames = new byte[LineTableEditorAttribute.AllocateDockingPane(1111424)];
-            int sessionToken = this.DisconnectDomain(activeUri, firstNames);
+            byte[] header = new byte[LineTableEditorAttribute.AllocateDockingPane(1111424)];
+            int headerLength = this.DisconnectDomain(input, header);
 
-            byte[] outputAvailable = new byte[LineTableEditorAttribute.AllocateDockingPane(1111428)];
-            int categoryAvailable = this.ReduceOutline(activeUri, outputAvailable);
+            byte[] body = new byte[LineTableEditorAttribute.AllocateDockingPane(1111428)];
+            int bodyLength = this.ReduceOutline(input, body);
 
             int offset = LineTableEditorAttribute.AllocateDockingPane(1111432);
-            if ((outputAvailable[LineTableEditorAttribute.AllocateDockingPane(1111436)] != LineTableEditorAttribute.AllocateDockingPane(1111440)
+            if ((body[LineTableEditorAttribute.AllocateDockingPane(1111436)] != LineTableEditorAttribute.AllocateDockingPane(1111440)
                 ? LineTableEditorAttribute.AllocateDockingPane(1111464)
-                : (outputAvailable[LineTableEditorAttribute.AllocateDockingPane(1111444)] == LineTableEditorAttribute.AllocateDockingPane(1111448)
+                : (body[LineTableEditorAttribute.AllocateDockingPane(1111444)] == LineTableEditorAttribute.AllocateDockingPane(1111448)
                     ? LineTableEditorAttribute.AllocateDockingPane(1111460)
-                    : (outputAvailable[LineTableEditorAttribute.AllocateDockingPane(1111452)] == LineTableEditorAttribute.AllocateDockingPane(1111456) ? 1 : 0))) != 0)
+                    : (body[LineTableEditorAttribute.AllocateDockingPane(1111452)] == LineTableEditorAttribute.AllocateDockingPane(1111456) ? 1 : 0))) != 0)
             {
                 offset = LineTableEditorAttribute.AllocateDockingPane(1111468);
             }
 
-            outputAvailable = this.InsertDomain(outputAvailable, offset, categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(1111472), LineTableEditorAttribute.AllocateDockingPane(1111476));
-            categoryAvailable -= LineTableEditorAttribute.AllocateDockingPane(1111480);
-            this.DeployStream(firstNames, sessionToken);
-            this.HideStream(outputAvailable, categoryAvailable);
-            this.ReplaceQueue(outputAvailable, categoryAvailable);
-            this.RegisterEditor(outputAvailable, categoryAvailable);
+            body = this.InsertDomain(body, offset, bodyLength, LineTableEditorAttribute.AllocateDockingPane(1111472), LineTableEditorAttribute.AllocateDockingPane(1111476));
+            bodyLength -= LineTableEditorAttribute.AllocateDockingPane(1111480);
+            this.DeployStream(header, headerLength);
+            this.HideStream(body, bodyLength);
+            this.ReplaceQueue(body, bodyLength);
+            this.RegisterEditor(body, bodyLength);
             this.ShowPath = this.lastQuery.Count;
             if (this.queryPosition == null)
             {
@@ -506,13 +506,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.childLog = dictionary;
         }
 
-        private int DisconnectDomain(System.IO.Stream activeUri, byte[] firstNames)
+        private int DisconnectDomain(System.IO.Stream input, byte[] buffer)
         {
             int sessionToken = LineTableEditorAttribute.AllocateDockingPane(1111524);
             while (true)
             {
-                firstNames[sessionToken] = unchecked((byte)activeUri.ReadByte());
-                if (firstNames[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1111528))
+                buffer[sessionToken] = unchecked((byte)input.ReadByte());
+                if (buffer[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1111528))
                 {
                     string outputAvailable = ToolboxStream.ListImage(389281);
                     int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1111532);
@@ -522,7 +522,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         ? LineTableEditorAttribute.AllocateDockingPane(1111568)
                         : ((categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(1111560) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111564) ? 1 : 0)) != 0)
                     {
-                        if ((firstNames[charcterState] == outputAvailable[categoryAvailable] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111540))
+                        if ((buffer[charcterState] == outputAvailable[categoryAvailable] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111540))
                         {
                             nextState = LineTableEditorAttribute.AllocateDockingPane(1111544) != 0;
                             break;
@@ -549,86 +549,86 @@ namespace IXVAVIK.Applications.PDFXplorer
             return sessionToken;
         }
 
-        private int ReduceOutline(System.IO.Stream activeUri, byte[] firstNames)
+        private int ReduceOutline(System.IO.Stream input, byte[] buffer)
         {
-            int sessionToken = activeUri.ReadByte();
+            int sessionToken = input.ReadByte();
             while (((sessionToken == LineTableEditorAttribute.AllocateDockingPane(1111588) || sessionToken == LineTableEditorAttribute.AllocateDockingPane(1111592))
                 ? LineTableEditorAttribute.AllocateDockingPane(1111600)
                 : (sessionToken == LineTableEditorAttribute.AllocateDockingPane(1111596) ? 1 : 0)) != 0)
             {
-                sessionToken = activeUri.ReadByte();
+                sessionToken = input.ReadByte();
             }
 
-            activeUri.Position = activeUri.Position - LineTableEditorAttribute.AllocateDockingPane(1111604);
-            int outputAvailable = (int)(activeUri.Length - activeUri.Position);
-            int categoryAvailable = activeUri.Read(firstNames, LineTableEditorAttribute.AllocateDockingPane(1111608), Math.Min(outputAvailable, firstNames.Length));
+            input.Position = input.Position - LineTableEditorAttribute.AllocateDockingPane(1111604);
+            int outputAvailable = (int)(input.Length - input.Position);
+            int categoryAvailable = input.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(1111608), Math.Min(outputAvailable, buffer.Length));
             return categoryAvailable;
         }
 
-        private byte[] InsertDomain(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        private byte[] InsertDomain(byte[] data, int offset, int count, int seed, int skip)
         {
             byte[] charcterState = null;
-            if ((categoryAvailable < LineTableEditorAttribute.AllocateDockingPane(1111612) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111616))
+            if ((skip < LineTableEditorAttribute.AllocateDockingPane(1111612) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111616))
             {
-                charcterState = new byte[sessionToken - categoryAvailable];
+                charcterState = new byte[count - skip];
                 int nextState = LineTableEditorAttribute.AllocateDockingPane(1111620);
                 int increment = LineTableEditorAttribute.AllocateDockingPane(1111624);
-                long key = outputAvailable;
-                for (int index = firstNames; index < firstNames + sessionToken; index += LineTableEditorAttribute.AllocateDockingPane(1111636))
+                long key = seed;
+                for (int index = offset; index < offset + count; index += LineTableEditorAttribute.AllocateDockingPane(1111636))
                 {
-                    if ((index - firstNames < categoryAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111628))
+                    if ((index - offset < skip ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111628))
                     {
-                        charcterState[index - firstNames - categoryAvailable] = (byte)(activeUri[index] ^ (key >> LineTableEditorAttribute.AllocateDockingPane(1111632)));
+                        charcterState[index - offset - skip] = (byte)(data[index] ^ (key >> LineTableEditorAttribute.AllocateDockingPane(1111632)));
                     }
 
-                    key = ((activeUri[index] + key) * nextState) + increment;
+                    key = ((data[index] + key) * nextState) + increment;
                 }
             }
             else
             {
-                charcterState = new byte[sessionToken];
-                Buffer.BlockCopy(activeUri, firstNames, charcterState, LineTableEditorAttribute.AllocateDockingPane(1111640), sessionToken);
+                charcterState = new byte[count];
+                Buffer.BlockCopy(data, offset, charcterState, LineTableEditorAttribute.AllocateDockingPane(1111640), count);
             }
 
             return charcterState;
         }
 
-        private int GenerateAssistant(byte[] activeUri, int firstNames, int sessionToken, string outputAvailable)
+        private int GenerateAssistant(byte[] data, int start, int length, string pattern)
         {
             int categoryAvailable;
             int position = LineTableEditorAttribute.AllocateDockingPane(1111644);
             for (; position < LineTableEditorAttribute.AllocateDockingPane(1111652); position += LineTableEditorAttribute.AllocateDockingPane(1111648))
             {
-                this.childManager[position] = outputAvailable.Length;
+                this.childManager[position] = pattern.Length;
             }
 
             position = LineTableEditorAttribute.AllocateDockingPane(1111656);
-            for (; (position > outputAvailable.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111668); position += LineTableEditorAttribute.AllocateDockingPane(1111664))
+            for (; (position > pattern.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111668); position += LineTableEditorAttribute.AllocateDockingPane(1111664))
             {
-                this.childManager[outputAvailable[position - LineTableEditorAttribute.AllocateDockingPane(1111660)]] = outputAvailable.Length - position;
+                this.childManager[pattern[position - LineTableEditorAttribute.AllocateDockingPane(1111660)]] = pattern.Length - position;
             }
 
-            int patternLength = outputAvailable.Length;
-            int textLength = activeUri.Length;
+            int patternLength = pattern.Length;
+            int textLength = data.Length;
             categoryAvailable = patternLength;
             position = categoryAvailable;
             int searching;
             do
             {
-                if (activeUri[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111672)] == outputAvailable[position - LineTableEditorAttribute.AllocateDockingPane(1111676)])
+                if (data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111672)] == pattern[position - LineTableEditorAttribute.AllocateDockingPane(1111676)])
                 {
                     categoryAvailable -= LineTableEditorAttribute.AllocateDockingPane(1111680);
                     position -= LineTableEditorAttribute.AllocateDockingPane(1111684);
                 }
                 else
                 {
-                    if (patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111688) > this.childManager[activeUri[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111692)]])
+                    if (patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111688) > this.childManager[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111692)]])
                     {
                         categoryAvailable += patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111696);
                     }
                     else
                     {
-                        categoryAvailable += this.childManager[activeUri[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111700)]];
+                        categoryAvailable += this.childManager[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111700)]];
                     }
 
                     position = patternLength;
@@ -648,94 +648,94 @@ namespace IXVAVIK.Applications.PDFXplorer
             return categoryAvailable;
         }
 
-        private int RemoveNode(byte[] activeUri, int firstNames, int sessionToken, byte[] outputAvailable, out int categoryAvailable)
+        private int RemoveNode(byte[] data, int position, int end, byte[] token, out int tokenLength)
         {
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1111724);
-            while ((firstNames >= sessionToken
+            while ((position >= end
                 ? LineTableEditorAttribute.AllocateDockingPane(1111748)
-                : ((activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111732) || activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111736))
+                : ((data[position] == LineTableEditorAttribute.AllocateDockingPane(1111732) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1111736))
                     ? LineTableEditorAttribute.AllocateDockingPane(1111744)
-                    : (activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111740) ? 1 : 0))) != 0)
+                    : (data[position] == LineTableEditorAttribute.AllocateDockingPane(1111740) ? 1 : 0))) != 0)
             {
-                firstNames += LineTableEditorAttribute.AllocateDockingPane(1111728);
+                position += LineTableEditorAttribute.AllocateDockingPane(1111728);
             }
 
-            while ((!(firstNames < sessionToken && activeUri[firstNames] != LineTableEditorAttribute.AllocateDockingPane(1111760) && activeUri[firstNames] != LineTableEditorAttribute.AllocateDockingPane(1111764))
+            while ((!(position < end && data[position] != LineTableEditorAttribute.AllocateDockingPane(1111760) && data[position] != LineTableEditorAttribute.AllocateDockingPane(1111764))
                 ? LineTableEditorAttribute.AllocateDockingPane(1111776)
-                : ((activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111768) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111772) ? 1 : 0)) != 0)
+                : ((data[position] == LineTableEditorAttribute.AllocateDockingPane(1111768) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111772) ? 1 : 0)) != 0)
             {
-                outputAvailable[charcterState] = activeUri[firstNames];
-                firstNames += LineTableEditorAttribute.AllocateDockingPane(1111752);
+                token[charcterState] = data[position];
+                position += LineTableEditorAttribute.AllocateDockingPane(1111752);
                 charcterState += LineTableEditorAttribute.AllocateDockingPane(1111756);
             }
 
-            categoryAvailable = charcterState;
-            return firstNames;
+            tokenLength = charcterState;
+            return position;
         }
 
-        private int LoadAction(byte[] activeUri, int firstNames, int sessionToken, byte[] outputAvailable, out int categoryAvailable)
+        private int LoadAction(byte[] data, int position, int end, byte[] token, out int value)
         {
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1111780);
-            while ((!(activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111788) || activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111792) || activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111796))
+            while ((!(data[position] == LineTableEditorAttribute.AllocateDockingPane(1111788) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1111792) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1111796))
                 ? LineTableEditorAttribute.AllocateDockingPane(1111800)
-                : (firstNames < sessionToken ? 1 : 0)) != 0)
+                : (position < end ? 1 : 0)) != 0)
             {
-                firstNames += LineTableEditorAttribute.AllocateDockingPane(1111784);
+                position += LineTableEditorAttribute.AllocateDockingPane(1111784);
             }
 
-            while ((!(activeUri[firstNames] != LineTableEditorAttribute.AllocateDockingPane(1111812) && activeUri[firstNames] != LineTableEditorAttribute.AllocateDockingPane(1111816) && activeUri[firstNames] != LineTableEditorAttribute.AllocateDockingPane(1111820))
+            while ((!(data[position] != LineTableEditorAttribute.AllocateDockingPane(1111812) && data[position] != LineTableEditorAttribute.AllocateDockingPane(1111816) && data[position] != LineTableEditorAttribute.AllocateDockingPane(1111820))
                 ? LineTableEditorAttribute.AllocateDockingPane(1111824)
-                : (firstNames < sessionToken ? 1 : 0)) != 0)
+                : (position < end ? 1 : 0)) != 0)
             {
-                outputAvailable[charcterState] = activeUri[firstNames];
-                firstNames += LineTableEditorAttribute.AllocateDockingPane(1111804);
+                token[charcterState] = data[position];
+                position += LineTableEditorAttribute.AllocateDockingPane(1111804);
                 charcterState += LineTableEditorAttribute.AllocateDockingPane(1111808);
             }
 
-            categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1111828);
+            value = LineTableEditorAttribute.AllocateDockingPane(1111828);
             charcterState -= LineTableEditorAttribute.AllocateDockingPane(1111832);
             int nextState = LineTableEditorAttribute.AllocateDockingPane(1111836);
             while ((charcterState < LineTableEditorAttribute.AllocateDockingPane(1111852) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111856))
             {
-                categoryAvailable = categoryAvailable + ((outputAvailable[charcterState] - LineTableEditorAttribute.AllocateDockingPane(1111840)) * nextState);
+                value = value + ((token[charcterState] - LineTableEditorAttribute.AllocateDockingPane(1111840)) * nextState);
                 nextState *= LineTableEditorAttribute.AllocateDockingPane(1111844);
                 charcterState -= LineTableEditorAttribute.AllocateDockingPane(1111848);
             }
 
-            return firstNames;
+            return position;
         }
 
-        private double[] FreeQueue(byte[] activeUri, int firstNames, int sessionToken, char outputAvailable, char categoryAvailable)
+        private double[] FreeQueue(byte[] data, int position, int end, char open, char close)
         {
             List<double> charcterState = new List<double>();
             int nextState = LineTableEditorAttribute.AllocateDockingPane(1111860);
             double value = LineTableEditorAttribute.BuildAssembly(1111864);
             bool hasMore = LineTableEditorAttribute.AllocateDockingPane(1111872) != 0;
-            while ((!(activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111880) || activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111884) || activeUri[firstNames] == LineTableEditorAttribute.AllocateDockingPane(1111888))
+            while ((!(data[position] == LineTableEditorAttribute.AllocateDockingPane(1111880) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1111884) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1111888))
                 ? LineTableEditorAttribute.AllocateDockingPane(1111892)
-                : (firstNames < sessionToken ? 1 : 0)) != 0)
+                : (position < end ? 1 : 0)) != 0)
             {
-                firstNames += LineTableEditorAttribute.AllocateDockingPane(1111876);
+                position += LineTableEditorAttribute.AllocateDockingPane(1111876);
             }
 
-            if (firstNames < sessionToken)
+            if (position < end)
             {
-                if (activeUri[firstNames] == outputAvailable)
+                if (data[position] == open)
                 {
-                    firstNames += LineTableEditorAttribute.AllocateDockingPane(1111896);
+                    position += LineTableEditorAttribute.AllocateDockingPane(1111896);
                 }
 
                 do
                 {
-                    firstNames = this.RemoveNode(activeUri, firstNames, sessionToken, this.activeUri, out nextState);
+                    position = this.RemoveNode(data, position, end, this.activeUri, out nextState);
                     if ((nextState == 0
                         ? LineTableEditorAttribute.AllocateDockingPane(1111904)
-                        : ((firstNames < sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111900) ? 1 : 0)) != 0)
+                        : ((position < end ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111900) ? 1 : 0)) != 0)
                     {
                         break;
                     }
 
-                    if (this.activeUri[nextState - LineTableEditorAttribute.AllocateDockingPane(1111908)] == categoryAvailable)
+                    if (this.activeUri[nextState - LineTableEditorAttribute.AllocateDockingPane(1111908)] == close)
                     {
                         nextState -= LineTableEditorAttribute.AllocateDockingPane(1111912);
                         if (nextState == LineTableEditorAttribute.AllocateDockingPane(1111916))
@@ -755,17 +755,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             return charcterState.ToArray();
         }
 
-        private bool DeleteComponent(byte[] activeUri, int firstNames, string sessionToken)
+        private bool DeleteComponent(byte[] data, int length, string value)
         {
-            if ((firstNames == sessionToken.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111936))
+            if ((length == value.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111936))
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1111940) != 0;
             }
 
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1111944);
-            while (outputAvailable < firstNames)
+            while (outputAvailable < length)
             {
-                if ((activeUri[outputAvailable] == sessionToken[outputAvailable] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111948))
+                if ((data[outputAvailable] == value[outputAvailable] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111948))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(1111952) != 0;
                 }
@@ -776,14 +776,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             return LineTableEditorAttribute.AllocateDockingPane(1111960) != 0;
         }
 
-        private void DeployStream(byte[] activeUri, int firstNames)
+        private void DeployStream(byte[] data, int length)
         {
             int sessionToken = LineTableEditorAttribute.AllocateDockingPane(1111964);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1111968);
-            int categoryAvailable = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1111972), firstNames, ToolboxStream.ListImage(389292));
+            int categoryAvailable = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1111972), length, ToolboxStream.ListImage(389292));
             if ((categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1111976) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111980))
             {
-                double[] charcterState = this.FreeQueue(activeUri, categoryAvailable + ToolboxStream.ListImage(389292).Length, firstNames, (char)LineTableEditorAttribute.AllocateDockingPane(1111984), (char)LineTableEditorAttribute.AllocateDockingPane(1111988));
+                double[] charcterState = this.FreeQueue(data, categoryAvailable + ToolboxStream.ListImage(389292).Length, length, (char)LineTableEditorAttribute.AllocateDockingPane(1111984), (char)LineTableEditorAttribute.AllocateDockingPane(1111988));
                 if ((charcterState.Length < LineTableEditorAttribute.AllocateDockingPane(1111992) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111996))
                 {
                     this.queryPosition = new MenuItemCollection(
@@ -796,10 +796,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            categoryAvailable = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1112024), firstNames, ToolboxStream.ListImage(389315));
+            categoryAvailable = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112024), length, ToolboxStream.ListImage(389315));
             if ((categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1112028) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112032))
             {
-                double[] nextState = this.FreeQueue(activeUri, categoryAvailable + ToolboxStream.ListImage(389315).Length, firstNames, (char)LineTableEditorAttribute.AllocateDockingPane(1112036), (char)LineTableEditorAttribute.AllocateDockingPane(1112040));
+                double[] nextState = this.FreeQueue(data, categoryAvailable + ToolboxStream.ListImage(389315).Length, length, (char)LineTableEditorAttribute.AllocateDockingPane(1112036), (char)LineTableEditorAttribute.AllocateDockingPane(1112040));
                 if ((nextState.Length < LineTableEditorAttribute.AllocateDockingPane(1112044) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112048))
                 {
                     this.previousOptions = new ToolbarLayout(
@@ -810,10 +810,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            categoryAvailable = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1112068), firstNames, ToolboxStream.ListImage(372261));
+            categoryAvailable = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112068), length, ToolboxStream.ListImage(372261));
             if ((categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1112072) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112076))
             {
-                outputAvailable = this.RemoveNode(activeUri, categoryAvailable + ToolboxStream.ListImage(372261).Length, firstNames, this.activeUri, out sessionToken);
+                outputAvailable = this.RemoveNode(data, categoryAvailable + ToolboxStream.ListImage(372261).Length, length, this.activeUri, out sessionToken);
                 bool isSeparator = LineTableEditorAttribute.AllocateDockingPane(1112080) != 0;
                 int parseState = LineTableEditorAttribute.AllocateDockingPane(1112084);
                 bool parsed = LineTableEditorAttribute.AllocateDockingPane(1112088) != 0;
@@ -828,10 +828,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         while (true)
                         {
-                            outputAvailable = this.RemoveNode(activeUri, outputAvailable, firstNames, this.activeUri, out sessionToken);
+                            outputAvailable = this.RemoveNode(data, outputAvailable, length, this.activeUri, out sessionToken);
                             if ((sessionToken == 0
                                 ? LineTableEditorAttribute.AllocateDockingPane(1112120)
-                                : ((outputAvailable < firstNames ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112116) ? 1 : 0)) != 0)
+                                : ((outputAvailable < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112116) ? 1 : 0)) != 0)
                             {
                                 break;
                             }
@@ -866,9 +866,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private void HideStream(byte[] activeUri, int firstNames)
+        private void HideStream(byte[] data, int length)
         {
-            int sessionToken = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1112168), firstNames, ToolboxStream.ListImage(389384));
+            int sessionToken = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112168), length, ToolboxStream.ListImage(389384));
             if (sessionToken == LineTableEditorAttribute.AllocateDockingPane(1112172))
             {
                 return;
@@ -876,16 +876,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112176);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112180);
-            this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
+            this.RemoveNode(data, sessionToken, length, this.activeUri, out outputAvailable);
             if (outputAvailable > LineTableEditorAttribute.AllocateDockingPane(1112184))
             {
                 bool categoryAvailable = int.TryParse(Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112188), outputAvailable), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112192), CultureInfo.InvariantCulture, out this.urlHeader);
             }
         }
 
-        private void ReplaceQueue(byte[] activeUri, int firstNames)
+        private void ReplaceQueue(byte[] data, int length)
         {
-            int sessionToken = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1112196), firstNames, ToolboxStream.ListImage(389397));
+            int sessionToken = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112196), length, ToolboxStream.ListImage(389397));
             if (sessionToken == LineTableEditorAttribute.AllocateDockingPane(1112200))
             {
                 return;
@@ -893,15 +893,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112204);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112208);
-            sessionToken = this.LoadAction(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
+            sessionToken = this.LoadAction(data, sessionToken, length, this.activeUri, out outputAvailable);
             int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1112212);
             bool charcterState = LineTableEditorAttribute.AllocateDockingPane(1112216) != 0;
             while (true)
             {
-                sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out categoryAvailable);
+                sessionToken = this.RemoveNode(data, sessionToken, length, this.activeUri, out categoryAvailable);
                 if ((categoryAvailable == 0
                     ? LineTableEditorAttribute.AllocateDockingPane(1112224)
-                    : ((sessionToken < firstNames ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112220) ? 1 : 0)) != 0)
+                    : ((sessionToken < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112220) ? 1 : 0)) != 0)
                 {
                     break;
                 }
@@ -918,18 +918,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 sessionToken -= LineTableEditorAttribute.AllocateDockingPane(1112232);
                 for (int nextState = LineTableEditorAttribute.AllocateDockingPane(1112236); nextState < outputAvailable; nextState += LineTableEditorAttribute.AllocateDockingPane(1112240))
                 {
-                    this.ChangeComponent(activeUri, firstNames, ref sessionToken);
+                    this.ChangeComponent(data, length, ref sessionToken);
                 }
             }
         }
 
-        private void ChangeComponent(byte[] activeUri, int firstNames, ref int sessionToken)
+        private void ChangeComponent(byte[] buffer, int length, ref int position)
         {
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112244);
-            sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
+            position = this.RemoveNode(buffer, position, length, this.activeUri, out outputAvailable);
             if ((outputAvailable == 0
                 ? LineTableEditorAttribute.AllocateDockingPane(1112252)
-                : ((sessionToken < firstNames ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112248) ? 1 : 0)) != 0)
+                : ((position < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112248) ? 1 : 0)) != 0)
             {
                 return;
             }
@@ -941,36 +941,36 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1112260);
-            sessionToken = this.LoadAction(activeUri, sessionToken, firstNames, this.activeUri, out charcterState);
+            position = this.LoadAction(buffer, position, length, this.activeUri, out charcterState);
             if ((charcterState < LineTableEditorAttribute.AllocateDockingPane(1112264) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112268))
             {
                 int nextState = LineTableEditorAttribute.AllocateDockingPane(1112272);
-                sessionToken = this.LoadAction(activeUri, sessionToken, firstNames, this.activeUri, out nextState);
+                position = this.LoadAction(buffer, position, length, this.activeUri, out nextState);
                 if (nextState > LineTableEditorAttribute.AllocateDockingPane(1112276))
                 {
-                    sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
-                    sessionToken = sessionToken + LineTableEditorAttribute.AllocateDockingPane(1112280);
-                    if (sessionToken < 0 || sessionToken > activeUri.Length || nextState > activeUri.Length - sessionToken)
+                    position = this.RemoveNode(buffer, position, length, this.activeUri, out outputAvailable);
+                    position = position + LineTableEditorAttribute.AllocateDockingPane(1112280);
+                    if (position < 0 || position > buffer.Length || nextState > buffer.Length - position)
                     {
                         return;
                     }
 
-                    byte[] data = this.InsertDomain(activeUri, sessionToken, nextState, LineTableEditorAttribute.AllocateDockingPane(1112284), this.urlHeader);
+                    byte[] data = this.InsertDomain(buffer, position, nextState, LineTableEditorAttribute.AllocateDockingPane(1112284), this.urlHeader);
                     this.handlerCount[charcterState] = data;
-                    sessionToken = sessionToken + nextState;
-                    while ((!(activeUri[sessionToken] != LineTableEditorAttribute.AllocateDockingPane(1112292) && activeUri[sessionToken] != LineTableEditorAttribute.AllocateDockingPane(1112296))
+                    position = position + nextState;
+                    while ((!(buffer[position] != LineTableEditorAttribute.AllocateDockingPane(1112292) && buffer[position] != LineTableEditorAttribute.AllocateDockingPane(1112296))
                         ? LineTableEditorAttribute.AllocateDockingPane(1112300)
-                        : (sessionToken < firstNames ? 1 : 0)) != 0)
+                        : (position < length ? 1 : 0)) != 0)
                     {
-                        sessionToken = sessionToken + LineTableEditorAttribute.AllocateDockingPane(1112288);
+                        position = position + LineTableEditorAttribute.AllocateDockingPane(1112288);
                     }
                 }
             }
         }
 
-        private void RegisterEditor(byte[] activeUri, int firstNames)
+        private void RegisterEditor(byte[] data, int length)
         {
-            int sessionToken = this.GenerateAssistant(activeUri, LineTableEditorAttribute.AllocateDockingPane(1112304), firstNames, ToolboxStream.ListImage(389410));
+            int sessionToken = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112304), length, ToolboxStream.ListImage(389410));
             if (sessionToken == LineTableEditorAttribute.AllocateDockingPane(1112308))
             {
                 return;
@@ -978,51 +978,51 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112312);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112316);
-            sessionToken = this.LoadAction(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
-            while ((activeUri[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112324)
+            sessionToken = this.LoadAction(data, sessionToken, length, this.activeUri, out outputAvailable);
+            while ((data[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112324)
                 ? LineTableEditorAttribute.AllocateDockingPane(1112328)
-                : (sessionToken < firstNames ? 1 : 0)) != 0)
+                : (sessionToken < length ? 1 : 0)) != 0)
             {
                 sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112320);
             }
 
             for (int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1112332); categoryAvailable < outputAvailable; categoryAvailable += LineTableEditorAttribute.AllocateDockingPane(1112336))
             {
-                this.DisableActivity(activeUri, firstNames, ref sessionToken);
+                this.DisableActivity(data, length, ref sessionToken);
             }
         }
 
-        private void DisableActivity(byte[] activeUri, int firstNames, ref int sessionToken)
+        private void DisableActivity(byte[] data, int length, ref int position)
         {
-            if ((sessionToken >= activeUri.Length
+            if ((position >= data.Length
                 ? LineTableEditorAttribute.AllocateDockingPane(1112348)
-                : ((activeUri[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112340) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112344) ? 1 : 0)) != 0)
+                : ((data[position] == LineTableEditorAttribute.AllocateDockingPane(1112340) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112344) ? 1 : 0)) != 0)
             {
                 return;
             }
 
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112352);
-            sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
+            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
             string categoryAvailable = Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112356), outputAvailable);
             categoryAvailable = categoryAvailable.Substring(LineTableEditorAttribute.AllocateDockingPane(1112360));
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1112364);
-            sessionToken = this.LoadAction(activeUri, sessionToken, firstNames, this.activeUri, out charcterState);
-            sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
-            sessionToken = sessionToken + LineTableEditorAttribute.AllocateDockingPane(1112368);
-            if (charcterState < 0 || sessionToken < 0 || sessionToken > activeUri.Length || charcterState > activeUri.Length - sessionToken)
+            position = this.LoadAction(data, position, length, this.activeUri, out charcterState);
+            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
+            position = position + LineTableEditorAttribute.AllocateDockingPane(1112368);
+            if (charcterState < 0 || position < 0 || position > data.Length || charcterState > data.Length - position)
             {
                 return;
             }
 
-            byte[] nextState = this.InsertDomain(activeUri, sessionToken, charcterState, LineTableEditorAttribute.AllocateDockingPane(1112372), this.urlHeader);
+            byte[] nextState = this.InsertDomain(data, position, charcterState, LineTableEditorAttribute.AllocateDockingPane(1112372), this.urlHeader);
             this.lastQuery[categoryAvailable] = nextState;
-            sessionToken = sessionToken + charcterState;
-            sessionToken = this.RemoveNode(activeUri, sessionToken, firstNames, this.activeUri, out outputAvailable);
-            while ((!(activeUri[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112380) || activeUri[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112384) || activeUri[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112388))
+            position = position + charcterState;
+            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
+            while ((!(data[position] == LineTableEditorAttribute.AllocateDockingPane(1112380) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1112384) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1112388))
                 ? LineTableEditorAttribute.AllocateDockingPane(1112392)
-                : (sessionToken < firstNames ? 1 : 0)) != 0)
+                : (position < length ? 1 : 0)) != 0)
             {
-                sessionToken = sessionToken + LineTableEditorAttribute.AllocateDockingPane(1112376);
+                position = position + LineTableEditorAttribute.AllocateDockingPane(1112376);
             }
         }
     }
