@@ -4,11 +4,11 @@ namespace IXVAVIK.Applications.PDFXplorer;
 /// Nearest-neighbour sampler: reads the single closest source pixel and packs its palette entry.
 /// </summary>
 internal class AssistantInfo : OutlineService {
-  private byte[] queryDisposed;
+  private byte[] palette;
 
-  internal AssistantInfo(GroupOptions activeUri, ProjectAttribute firstNames, byte[] sessionToken, byte outputAvailable) : base(activeUri, firstNames, outputAvailable) {
+  internal AssistantInfo(GroupOptions activeUri, ProjectAttribute firstNames, byte[] palette, byte outputAvailable) : base(activeUri, firstNames, outputAvailable) {
     namesID = LineTableEditorAttribute.AllocateDockingPane(105466);
-    queryDisposed = sessionToken;
+    this.palette = palette;
   }
 
   /// <summary>
@@ -49,7 +49,7 @@ internal class AssistantInfo : OutlineService {
       index = CloseXmlFile(sampleX, messageID.ExitMemory - sampleY - LineTableEditorAttribute.AllocateDockingPane(105410));
       // Palette bytes are packed in a different order from where they are stored, so the shifts
       // differ per byte.
-      activeUri[firstNames] = (queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105414) * index + LineTableEditorAttribute.AllocateDockingPane(105418)] << LineTableEditorAttribute.AllocateDockingPane(105422)) + (queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105426) * index] << LineTableEditorAttribute.AllocateDockingPane(105430)) + (queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105434) * index + LineTableEditorAttribute.AllocateDockingPane(105438)] << LineTableEditorAttribute.AllocateDockingPane(105442)) + queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105446) * index + LineTableEditorAttribute.AllocateDockingPane(105450)];
+      activeUri[firstNames] = (palette[LineTableEditorAttribute.AllocateDockingPane(105414) * index + LineTableEditorAttribute.AllocateDockingPane(105418)] << LineTableEditorAttribute.AllocateDockingPane(105422)) + (palette[LineTableEditorAttribute.AllocateDockingPane(105426) * index] << LineTableEditorAttribute.AllocateDockingPane(105430)) + (palette[LineTableEditorAttribute.AllocateDockingPane(105434) * index + LineTableEditorAttribute.AllocateDockingPane(105438)] << LineTableEditorAttribute.AllocateDockingPane(105442)) + palette[LineTableEditorAttribute.AllocateDockingPane(105446) * index + LineTableEditorAttribute.AllocateDockingPane(105450)];
       firstNames += LineTableEditorAttribute.AllocateDockingPane(105454);
       fontCollection = ProjectAttribute.PublishTreeNode(fontCollection);
       categoryAvailable -= LineTableEditorAttribute.AllocateDockingPane(105458);

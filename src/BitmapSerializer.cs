@@ -6,18 +6,18 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class BitmapSerializer : DeviceInfo
     {
         #region Fields
-        private OutlineStream firstNames;
+        private OutlineStream document;
         #endregion
 
         /// <summary>
         /// Initializes a new instance of the <see cref="BitmapSerializer"/> class.
         /// </summary>
-        /// <param name="activeUri">The document.</param>
-        /// <param name="firstNames">The info.</param>
-        public BitmapSerializer(OutlineStream activeUri, string firstNames)
-            : base(firstNames)
+        /// <param name="document">The document.</param>
+        /// <param name="info">The info.</param>
+        public BitmapSerializer(OutlineStream document, string info)
+            : base(info)
         {
-            this.firstNames = activeUri;
+            this.document = document;
         }
 
         #region S_Properties
@@ -30,7 +30,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get 
             { 
-                return this.firstNames; 
+                return this.document; 
             }
         }
         #endregion
