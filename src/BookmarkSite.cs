@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public BookmarkSite(string activeUri) : base()
+        public BookmarkSite(string text) : base()
         {
-            DeployStream = activeUri;
+            DeployStream = text;
         }
 
         protected override void GenerateLine()

@@ -10,8 +10,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public CommandTable(string activeUri)
-            : base(activeUri)
+        public CommandTable(string text)
+            : base(text)
         {
         }
         /// <summary>

@@ -17,9 +17,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             lastContainer = LineTableEditorAttribute.AllocateDockingPane(1325446) != 0;
         }
 
-        public ComponentList(string activeUri) : this()
+        public ComponentList(string text) : this()
         {
-            DeployStream = activeUri;
+            DeployStream = text;
         }
 
         protected override void GenerateLine()
@@ -63,13 +63,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             return null;
         }
 
-        private char BuildPane(char activeUri)
+        private char BuildPane(char c)
         {
             // Steps past every character already in lastCaption, so the result is never one of its
             // keys.
-            while (lastCaption.ContainsKey(activeUri))
-                activeUri = (char)(activeUri + LineTableEditorAttribute.AllocateDockingPane(1325434));
-            return activeUri;
+            while (lastCaption.ContainsKey(c))
+                c = (char)(c + LineTableEditorAttribute.AllocateDockingPane(1325434));
+            return c;
         }
     }
 }

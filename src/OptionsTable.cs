@@ -6,9 +6,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public OptionsTable(string activeUri) : this()
+        public OptionsTable(string text) : this()
         {
-            DeployStream = activeUri;
+            DeployStream = text;
         }
         /// <summary>
         /// Scalar settings are read first. The AddCaption calls then fill the character table, and
