@@ -28,26 +28,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		/// <summary>
-		/// True when the masked bits of activeUri equal a fixed pattern, so this tests a bit field
+		/// True when the masked bits of code equal a fixed pattern, so this tests a bit field
 		/// rather than a single value.
 		/// </summary>
-		private bool ReduceComponent(int activeUri) {
-			return (activeUri & LineTableEditorAttribute.AllocateDockingPane(1551757)) == LineTableEditorAttribute.AllocateDockingPane(1551761);
+		private bool ReduceComponent(int code) {
+			return (code & LineTableEditorAttribute.AllocateDockingPane(1551757)) == LineTableEditorAttribute.AllocateDockingPane(1551761);
 		}
 
 		/// <summary>
-		/// Shifts activeUri by the difference of two stored offsets. The result is only meaningful
+		/// Shifts code by the difference of two stored offsets. The result is only meaningful
 		/// for inputs in the range the offsets were chosen for.
 		/// </summary>
-		private int ExtractReference(int activeUri) {
-			return activeUri - LineTableEditorAttribute.AllocateDockingPane(1551765) + LineTableEditorAttribute.AllocateDockingPane(1551769);
+		private int ExtractReference(int code) {
+			return code - LineTableEditorAttribute.AllocateDockingPane(1551765) + LineTableEditorAttribute.AllocateDockingPane(1551769);
 		}
 
 		/// <summary>
 		/// Checks the masked code against a list of allowed values through DisconnectFile.
 		/// </summary>
-		private bool RebuildStore(int activeUri) {
-			return ReferenceOptions.DisconnectFile(activeUri & LineTableEditorAttribute.AllocateDockingPane(1551773), LineTableEditorAttribute.AllocateDockingPane(1551777), LineTableEditorAttribute.AllocateDockingPane(1551781), LineTableEditorAttribute.AllocateDockingPane(1551785), LineTableEditorAttribute.AllocateDockingPane(1551789), LineTableEditorAttribute.AllocateDockingPane(1551793), LineTableEditorAttribute.AllocateDockingPane(1551797), LineTableEditorAttribute.AllocateDockingPane(1551801), LineTableEditorAttribute.AllocateDockingPane(1551805));
+		private bool RebuildStore(int code) {
+			return ReferenceOptions.DisconnectFile(code & LineTableEditorAttribute.AllocateDockingPane(1551773), LineTableEditorAttribute.AllocateDockingPane(1551777), LineTableEditorAttribute.AllocateDockingPane(1551781), LineTableEditorAttribute.AllocateDockingPane(1551785), LineTableEditorAttribute.AllocateDockingPane(1551789), LineTableEditorAttribute.AllocateDockingPane(1551793), LineTableEditorAttribute.AllocateDockingPane(1551797), LineTableEditorAttribute.AllocateDockingPane(1551801), LineTableEditorAttribute.AllocateDockingPane(1551805));
 		}
 
 		/// <summary>
@@ -56,14 +56,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// the outcome; otherwise a plain equality check does. Codes matched by none of the
 		/// branches, nor by the DisconnectFile range, fall through to the last context.
 		/// </summary>
-		private static ContextContext RegisterContext(int activeUri) {
-			if ((activeUri == LineTableEditorAttribute.AllocateDockingPane(1551809) || activeUri == LineTableEditorAttribute.AllocateDockingPane(1551813)) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551821) != 0 : activeUri == LineTableEditorAttribute.AllocateDockingPane(1551817)) {
+		private static ContextContext RegisterContext(int code) {
+			if ((code == LineTableEditorAttribute.AllocateDockingPane(1551809) || code == LineTableEditorAttribute.AllocateDockingPane(1551813)) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551821) != 0 : code == LineTableEditorAttribute.AllocateDockingPane(1551817)) {
 				return (ContextContext)LineTableEditorAttribute.AllocateDockingPane(1551825);
-			} else if (activeUri == LineTableEditorAttribute.AllocateDockingPane(1551829) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551837) != 0 : activeUri == LineTableEditorAttribute.AllocateDockingPane(1551833)) {
+			} else if (code == LineTableEditorAttribute.AllocateDockingPane(1551829) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551837) != 0 : code == LineTableEditorAttribute.AllocateDockingPane(1551833)) {
 				return (ContextContext)LineTableEditorAttribute.AllocateDockingPane(1551841);
-			} else if (activeUri == LineTableEditorAttribute.AllocateDockingPane(1551845) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551853) != 0 : activeUri == LineTableEditorAttribute.AllocateDockingPane(1551849)) {
+			} else if (code == LineTableEditorAttribute.AllocateDockingPane(1551845) ? (byte)LineTableEditorAttribute.AllocateDockingPane(1551853) != 0 : code == LineTableEditorAttribute.AllocateDockingPane(1551849)) {
 				return (ContextContext)LineTableEditorAttribute.AllocateDockingPane(1551857);
-			} else if (ReferenceOptions.DisconnectFile(activeUri, LineTableEditorAttribute.AllocateDockingPane(1551861), LineTableEditorAttribute.AllocateDockingPane(1551865))) {
+			} else if (ReferenceOptions.DisconnectFile(code, LineTableEditorAttribute.AllocateDockingPane(1551861), LineTableEditorAttribute.AllocateDockingPane(1551865))) {
 				return (ContextContext)LineTableEditorAttribute.AllocateDockingPane(1551869);
 			} else {
 				return (ContextContext)LineTableEditorAttribute.AllocateDockingPane(1551873);

@@ -6,14 +6,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// vowels (SARA U, SARA UU, PHINTHU) and tone marks (MAI EK to THANTHAKHAT); anything else is
 		/// no mark and starts a new run.
 		/// </summary>
-		private static ClientEditor RegisterDisk(int activeUri) {
-			if (activeUri == 0x0E31 || (activeUri >= 0x0E34 && activeUri <= 0x0E37) || activeUri == 0x0E47 || (activeUri >= 0x0E4D && activeUri <= 0x0E4E)) {
+		private static ClientEditor RegisterDisk(int codePoint) {
+			if (codePoint == 0x0E31 || (codePoint >= 0x0E34 && codePoint <= 0x0E37) || codePoint == 0x0E47 || (codePoint >= 0x0E4D && codePoint <= 0x0E4E)) {
 				return ClientEditor.activeUri;
 			}
-			if (activeUri >= 0x0E38 && activeUri <= 0x0E3A) {
+			if (codePoint >= 0x0E38 && codePoint <= 0x0E3A) {
 				return ClientEditor.firstNames;
 			}
-			if (activeUri >= 0x0E48 && activeUri <= 0x0E4C) {
+			if (codePoint >= 0x0E48 && codePoint <= 0x0E4C) {
 				return ClientEditor.sessionToken;
 			}
 			return ClientEditor.outputAvailable;

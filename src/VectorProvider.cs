@@ -16,7 +16,7 @@ internal class VectorProvider : GroupType {
   /// Clamps non-positive arguments before cubing, so each term only adds weight on one side of its
   /// offset.
   /// </summary>
-  private double DisconnectFile(double activeUri) {
-    return activeUri <= LineTableEditorAttribute.BuildAssembly(104734) ? LineTableEditorAttribute.BuildAssembly(104742) : activeUri * activeUri * activeUri;
+  private double DisconnectFile(double x) {
+    return x <= LineTableEditorAttribute.BuildAssembly(104734) ? LineTableEditorAttribute.BuildAssembly(104742) : x * x * x;
   }
 }
