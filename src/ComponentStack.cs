@@ -23,18 +23,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// a zero operand must return early rather than index the log table. The exponent wraps
         /// modulo the field size minus one.
         /// </summary>
-        private static int ConnectPage(int activeUri, int firstNames, int[] sessionToken, int[] outputAvailable, int categoryAvailable)
+        private static int ConnectPage(int a, int b, int[] log, int[] antilog, int fieldSize)
         {
-            if ((activeUri == 0)
+            if ((a == 0)
                 ? (LineTableEditorAttribute.AllocateDockingPane(1320738) != 0)
-                : (firstNames == LineTableEditorAttribute.AllocateDockingPane(1320734)))
+                : (b == LineTableEditorAttribute.AllocateDockingPane(1320734)))
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1320742);
             }
             else
             {
-                return outputAvailable[(sessionToken[activeUri] + sessionToken[firstNames])
-                                         % (categoryAvailable
+                return antilog[(log[a] + log[b])
+                                         % (fieldSize
                                             - LineTableEditorAttribute.AllocateDockingPane(1320746))];
             }
         }
@@ -42,31 +42,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Encodes the whole data array, so the data count is taken from its length.
         /// </summary>
-        public static byte[] ListImage(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable)
+        public static byte[] ListImage(byte[] data, int checkCount, int fieldSize, int polynomial)
         {
-            return ListImage(activeUri, activeUri.Length, firstNames, sessionToken, outputAvailable);
+            return ListImage(data, data.Length, checkCount, fieldSize, polynomial);
         }
 
         /// <summary>
-        /// Returns sessionToken check codewords for the first firstNames data values.
-        /// outputAvailable is the field size, which must be a power of two. categoryAvailable is
+        /// Returns checkCount check codewords for the first count data values.
+        /// fieldSize is the field size, which must be a power of two. polynomial is
         /// the reduction polynomial, applied whenever doubling runs past the field size.
         /// </summary>
-        public static byte[] ListImage(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        public static byte[] ListImage(byte[] data, int count, int checkCount, int fieldSize, int polynomial)
         {
             int activeDomain,
                 rulerLine,
                 lastMessage;
             // readDestination is the log table and lineIDs is the antilog table. Both hold
-            // outputAvailable entries.
-            int[] readDestination = new int[outputAvailable];
-            int[] lineIDs = new int[outputAvailable];
+            // fieldSize entries.
+            int[] readDestination = new int[fieldSize];
+            int[] lineIDs = new int[fieldSize];
             readDestination[LineTableEditorAttribute.AllocateDockingPane(1320750)]
-                = LineTableEditorAttribute.AllocateDockingPane(1320754) - outputAvailable;
+                = LineTableEditorAttribute.AllocateDockingPane(1320754) - fieldSize;
             lineIDs[LineTableEditorAttribute.AllocateDockingPane(1320758)]
                 = LineTableEditorAttribute.AllocateDockingPane(1320762);
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320766);
-            for (; activeDomain < outputAvailable;
+            for (; activeDomain < fieldSize;
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320782))
             {
                 // Each antilog entry is the one before it doubled. The reduction polynomial is
@@ -74,28 +74,28 @@ namespace IXVAVIK.Applications.PDFXplorer
                 lineIDs[activeDomain] = lineIDs[activeDomain
                                                   - LineTableEditorAttribute.AllocateDockingPane(1320770)]
                               * LineTableEditorAttribute.AllocateDockingPane(1320774);
-                if ((lineIDs[activeDomain] < outputAvailable ? 1 : 0)
+                if ((lineIDs[activeDomain] < fieldSize ? 1 : 0)
                     == LineTableEditorAttribute.AllocateDockingPane(1320778))
                 {
                     lineIDs[activeDomain] = lineIDs[activeDomain]
-                                              ^ categoryAvailable;
+                                              ^ polynomial;
                 }
                 readDestination[lineIDs[activeDomain]] = activeDomain;
             }
             // Builds the generator polynomial one root at a time. Each pass multiplies the current
             // polynomial by a further linear factor.
-            int[] propValue = new int[sessionToken
+            int[] propValue = new int[checkCount
                                    + LineTableEditorAttribute.AllocateDockingPane(1320786)];
             propValue[LineTableEditorAttribute.AllocateDockingPane(1320790)]
                 = LineTableEditorAttribute.AllocateDockingPane(1320794);
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320798);
-            for (; (activeDomain > sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320810);
+            for (; (activeDomain > checkCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320810);
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320806))
             {
                 propValue[activeDomain] = LineTableEditorAttribute.AllocateDockingPane(1320802);
             }
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320814);
-            for (; (activeDomain > sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320854);
+            for (; (activeDomain > checkCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320854);
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320850))
             {
                 propValue[activeDomain] = propValue[activeDomain
@@ -111,36 +111,36 @@ namespace IXVAVIK.Applications.PDFXplorer
                         = propValue[rulerLine - LineTableEditorAttribute.AllocateDockingPane(1320826)]
                           ^ ConnectPage(propValue[rulerLine],
                                           lineIDs[activeDomain],
-                                          readDestination, lineIDs, outputAvailable);
+                                          readDestination, lineIDs, fieldSize);
                 }
                 propValue[LineTableEditorAttribute.AllocateDockingPane(1320842)]
                     = ConnectPage(propValue[LineTableEditorAttribute.AllocateDockingPane(1320846)],
                                     lineIDs[activeDomain],
-                                    readDestination, lineIDs, outputAvailable);
+                                    readDestination, lineIDs, fieldSize);
             }
             // Long division of the data by the generator. The remainder left in renderValues is
             // the check codeword block. It has one more slot than the number of check words, so
             // the shift at index rulerLine+1 stays inside the array.
-            byte[] renderValues = new byte[sessionToken
+            byte[] renderValues = new byte[checkCount
                                       + LineTableEditorAttribute.AllocateDockingPane(1320858)];
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320862);
-            for (; activeDomain < firstNames;
+            for (; activeDomain < count;
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320886))
             {
                 // The feedback term comes from the leading remainder and the next data value.
                 lastMessage = renderValues[LineTableEditorAttribute.AllocateDockingPane(1320866)]
-                              ^ activeUri[activeDomain];
+                              ^ data[activeDomain];
                 rulerLine = LineTableEditorAttribute.AllocateDockingPane(1320870);
-                for (; rulerLine < sessionToken;
+                for (; rulerLine < checkCount;
                      rulerLine += LineTableEditorAttribute.AllocateDockingPane(1320882))
                 {
                     renderValues[rulerLine]
                         = (byte)((renderValues[rulerLine
                                                 + LineTableEditorAttribute.AllocateDockingPane(1320874)])
                                  ^ ConnectPage(lastMessage,
-                                                 propValue[sessionToken - rulerLine
+                                                 propValue[checkCount - rulerLine
                                                          - LineTableEditorAttribute.AllocateDockingPane(1320878)],
-                                                 readDestination, lineIDs, outputAvailable));
+                                                 readDestination, lineIDs, fieldSize));
                 }
             }
             return renderValues;
@@ -150,44 +150,44 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same algorithm for 16-bit symbols, used where the field is larger than 256 elements. The
         /// short cast keeps only the low 16 bits.
         /// </summary>
-        public static short[] ListImage(short[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        public static short[] ListImage(short[] data, int count, int checkCount, int fieldSize, int polynomial)
         {
             int activeDomain,
                 rulerLine,
                 lastMessage;
-            int[] readDestination = new int[outputAvailable];
+            int[] readDestination = new int[fieldSize];
             int[] lineIDs
-                             = new int[outputAvailable];
+                             = new int[fieldSize];
             readDestination[LineTableEditorAttribute.AllocateDockingPane(1320890)]
-                = LineTableEditorAttribute.AllocateDockingPane(1320894) - outputAvailable;
+                = LineTableEditorAttribute.AllocateDockingPane(1320894) - fieldSize;
             lineIDs[LineTableEditorAttribute.AllocateDockingPane(1320898)]
                 = LineTableEditorAttribute.AllocateDockingPane(1320902);
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320906);
-            for (; activeDomain < outputAvailable;
+            for (; activeDomain < fieldSize;
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320922))
             {
                 lineIDs[activeDomain] = lineIDs[activeDomain
                                                   - LineTableEditorAttribute.AllocateDockingPane(1320910)]
                               * LineTableEditorAttribute.AllocateDockingPane(1320914);
-                if ((lineIDs[activeDomain] < outputAvailable ? 1 : 0)
+                if ((lineIDs[activeDomain] < fieldSize ? 1 : 0)
                     == LineTableEditorAttribute.AllocateDockingPane(1320918))
                 {
                     lineIDs[activeDomain] = lineIDs[activeDomain]
-                                              ^ categoryAvailable;
+                                              ^ polynomial;
                 }
                 readDestination[lineIDs[activeDomain]] = activeDomain;
             }
-            int[] propValue = new int[sessionToken + LineTableEditorAttribute.AllocateDockingPane(1320926)];
+            int[] propValue = new int[checkCount + LineTableEditorAttribute.AllocateDockingPane(1320926)];
             propValue[LineTableEditorAttribute.AllocateDockingPane(1320930)]
                 = LineTableEditorAttribute.AllocateDockingPane(1320934);
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320938);
-            for (; (activeDomain > sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320950);
+            for (; (activeDomain > checkCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320950);
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320946))
             {
                 propValue[activeDomain] = LineTableEditorAttribute.AllocateDockingPane(1320942);
             }
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1320954);
-            for (; (activeDomain > sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320994);
+            for (; (activeDomain > checkCount ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320994);
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1320990))
             {
                 propValue[activeDomain]
@@ -203,32 +203,32 @@ namespace IXVAVIK.Applications.PDFXplorer
                         = propValue[rulerLine - LineTableEditorAttribute.AllocateDockingPane(1320966)]
                           ^ ConnectPage(propValue[rulerLine],
                                           lineIDs[activeDomain],
-                                          readDestination, lineIDs, outputAvailable);
+                                          readDestination, lineIDs, fieldSize);
                 }
                 propValue[LineTableEditorAttribute.AllocateDockingPane(1320982)]
                     = ConnectPage(propValue[LineTableEditorAttribute.AllocateDockingPane(1320986)],
                                     lineIDs[activeDomain],
-                                    readDestination, lineIDs, outputAvailable);
+                                    readDestination, lineIDs, fieldSize);
             }
-            short[] renderValues = new short[sessionToken
+            short[] renderValues = new short[checkCount
                                       + LineTableEditorAttribute.AllocateDockingPane(1320998)];
             activeDomain = LineTableEditorAttribute.AllocateDockingPane(1321002);
-            for (; activeDomain < firstNames;
+            for (; activeDomain < count;
                  activeDomain += LineTableEditorAttribute.AllocateDockingPane(1321026))
             {
                 lastMessage
-                    = renderValues[LineTableEditorAttribute.AllocateDockingPane(1321006)] ^ activeUri[activeDomain];
+                    = renderValues[LineTableEditorAttribute.AllocateDockingPane(1321006)] ^ data[activeDomain];
                 rulerLine = LineTableEditorAttribute.AllocateDockingPane(1321010);
-                for (; rulerLine < sessionToken;
+                for (; rulerLine < checkCount;
                      rulerLine += LineTableEditorAttribute.AllocateDockingPane(1321022))
                 {
                     renderValues[rulerLine]
                         = (short)((renderValues[rulerLine
                                                 + LineTableEditorAttribute.AllocateDockingPane(1321014)])
                                   ^ ConnectPage(lastMessage,
-                                                propValue[sessionToken - rulerLine
+                                                propValue[checkCount - rulerLine
                                                           - LineTableEditorAttribute.AllocateDockingPane(1321018)],
-                                                readDestination, lineIDs, outputAvailable));
+                                                readDestination, lineIDs, fieldSize));
                 }
             }
             return renderValues;

@@ -6,24 +6,24 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class ControlAttribute : PartitionScope
     {
-        internal ControlAttribute(int activeUri, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(92802), LineTableEditorAttribute.AllocateDockingPane(92806), activeUri, firstNames)
+        internal ControlAttribute(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(92802), LineTableEditorAttribute.AllocateDockingPane(92806), width, height)
     {
     }
         internal ControlAttribute()
         {
             ReduceVector(LineTableEditorAttribute.AllocateDockingPane(92810), LineTableEditorAttribute.AllocateDockingPane(92814), LineTableEditorAttribute.AllocateDockingPane(92818), LineTableEditorAttribute.AllocateDockingPane(92822));
         }
-        internal ControlAttribute(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal ControlAttribute(int x, int y, int width, int height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
         /// <summary>
         /// Takes an existing pixel array instead of making a new one. DisableEmulator stores that
         /// reference, so the caller and this object share the same pixels.
         /// </summary>
-        internal ControlAttribute(int[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        internal ControlAttribute(int[] pixels, int x, int y, int width, int height)
         {
-            DisableEmulator(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable);
+            DisableEmulator(pixels, x, y, width, height);
         }
         /// <summary>
         /// Leads into DisableEmulator with no array, so a new width × height array is allocated.
@@ -36,17 +36,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The parameters are: pixel array, x, y, width and height. The rectangle runs from (x, y)
         /// to (x + width, y + height), so its far edges are exclusive.
         /// </summary>
-        internal void DisableEmulator(int[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        internal void DisableEmulator(int[] pixels, int x, int y, int width, int height)
         {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(92490) != 0;
-            this.activeUri = activeUri;
+            this.activeUri = pixels;
             // A null array means a new zeroed buffer of width × height ints. A width or height of
             // zero gives an empty buffer.
-            if (activeUri == null)
-                this.activeUri = new int[outputAvailable * categoryAvailable];
+            if (pixels == null)
+                this.activeUri = new int[width * height];
             parentColor = LineTableEditorAttribute.AllocateDockingPane(92494);
             userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(92498);
-            urlAvailable = new ToolbarLayout(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         /// <summary>
