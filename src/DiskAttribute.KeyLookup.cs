@@ -8,13 +8,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Looks a key up by position in one array and returns the entry at the same position in
         /// the other; a missing key or a shorter second array gives an empty string.
         /// </summary>
-        internal static string AllocateDockingPane(string activeUri)
+        internal static string AllocateDockingPane(string key)
         {
             string result = "";
-            int num = Array.IndexOf(DiskAttribute.activeUri, activeUri);
-            if (num >= 0 && num < firstNames.Length)
+            int index = Array.IndexOf(DiskAttribute.activeUri, key);
+            if (index >= 0 && index < firstNames.Length)
             {
-                result = firstNames[num];
+                result = firstNames[index];
             }
             return result;
         }

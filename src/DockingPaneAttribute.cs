@@ -47,15 +47,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 	}
 	internal class DockingPaneAttribute
 	{
-		internal static RegistryManager ConnectPage(DialogTable activeUri, IconTable firstNames, StubQueue sessionToken)
+		internal static RegistryManager ConnectPage(DialogTable activeUri, IconTable header, StubQueue bitmap)
 		{
 			// Under unchecked, the UInt32 to Int32 casts below wrap silently instead of throwing,
 			// so the size checks made by the callers are what keep these values in range.
 			unchecked
 			{
-				UInt32 availablePages = firstNames.outputAvailable + (UInt32)LineTableEditorAttribute.AllocateDockingPane(1880581);
-				UInt32 fileByteSize = firstNames.firstNames;
-				UInt32 pageOffset = firstNames.sessionToken;
+				UInt32 availablePages = header.outputAvailable + (UInt32)LineTableEditorAttribute.AllocateDockingPane(1880581);
+				UInt32 fileByteSize = header.firstNames;
+				UInt32 pageOffset = header.sessionToken;
 				Int32 filePageIndex;
 				// The plane array length comes from a UInt32 cast to int. A value above
 				// Int32.MaxValue becomes negative here, and creating the array then throws.
@@ -67,12 +67,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 					fileDecoded.firstNames[filePageIndex] = StubQueue.FormatNetwork(activeUri, (Int32)fileByteSize, (Int32)pageOffset);
 					// The offset passed is negative and grows with the index. With fileByteSize
 					// 100, entry 2 gets -200.
-					Int32 startIndex = StubQueue.ShowToolbox(activeUri, fileDecoded.firstNames[filePageIndex], sessionToken, -filePageIndex * (Int32)fileByteSize, LineTableEditorAttribute.AllocateDockingPane(1880589), (DialogSettings)LineTableEditorAttribute.AllocateDockingPane(1880593));
+					Int32 startIndex = StubQueue.ShowToolbox(activeUri, fileDecoded.firstNames[filePageIndex], bitmap, -filePageIndex * (Int32)fileByteSize, LineTableEditorAttribute.AllocateDockingPane(1880589), (DialogSettings)LineTableEditorAttribute.AllocateDockingPane(1880593));
 				}
 				return fileDecoded;
 			}
 		}
-		internal static RegistryManager ListImage(DialogTable activeUri, PackageSite firstNames, IconTable sessionToken, Byte[] outputAvailable, Int32 categoryAvailable, Int32 lastSyncObject, Byte[] userDataSet)
+		internal static RegistryManager ListImage(DialogTable activeUri, PackageSite segment, IconTable header, Byte[] data, Int32 offset, Int32 length, Byte[] blockBuffer)
 		{
 			unchecked
 			{
@@ -81,12 +81,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				LineTree bwData = new LineTree();
 				// This product is Int32 arithmetic under unchecked, so it relies on the bound
 				// checked in AllocateDockingPane before this call.
-				fileHeader = StubQueue.FormatNetwork(activeUri, (Int32)sessionToken.firstNames * ((Int32)sessionToken.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880601)), (Int32)sessionToken.sessionToken);
-				bwData.activeUri = sessionToken.activeUri;
-				bwData.firstNames = sessionToken.categoryAvailable;
+				fileHeader = StubQueue.FormatNetwork(activeUri, (Int32)header.firstNames * ((Int32)header.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880601)), (Int32)header.sessionToken);
+				bwData.activeUri = header.activeUri;
+				bwData.firstNames = header.categoryAvailable;
 				bwData.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1880605) != 0;
 				bwData.outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1880609) != 0;
-				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880613)] = (byte)sessionToken.firstNames;
+				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880613)] = (byte)header.firstNames;
 				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880617)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1880621);
 				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880625)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1880629);
 				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880633)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1880637);
@@ -95,25 +95,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880657)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1880661);
 				bwData.categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1880665)] = (byte)LineTableEditorAttribute.AllocateDockingPane(1880669);
 				// The header flag chooses between the two decoders. Only the second path uses
-				// userDataSet, which may be null.
-				if (sessionToken.activeUri)
+				// blockBuffer, which may be null.
+				if (header.activeUri)
 				{
-					GroupStream.OrderStream(activeUri, firstNames, bwData, outputAvailable, categoryAvailable, lastSyncObject, fileHeader);
+					GroupStream.OrderStream(activeUri, segment, bwData, data, offset, length, fileHeader);
 				}
 				else
 				{
 					// The options are built from the same data range that the other branch
 					// receives directly.
-					SelectionOptions bwOptions = StubList.AllocateDockingPane(outputAvailable, categoryAvailable);
-					DeploymentConverter.DisablePage(activeUri, firstNames, bwData, bwOptions, fileHeader, userDataSet);
+					SelectionOptions bwOptions = StubList.AllocateDockingPane(data, offset);
+					DeploymentConverter.DisablePage(activeUri, segment, bwData, bwOptions, fileHeader, blockBuffer);
 				}
 				// This must run after the decoder branch, because it reads the decoded data out of
 				// fileHeader.
-				returnValue = DockingPaneAttribute.ConnectPage(activeUri, sessionToken, fileHeader);
+				returnValue = DockingPaneAttribute.ConnectPage(activeUri, header, fileHeader);
 				return returnValue;
 			}
 		}
-		internal static Int32 AllocateDockingPane(DialogTable activeUri, PackageSite firstNames, Byte[] sessionToken)
+		internal static Int32 AllocateDockingPane(DialogTable activeUri, PackageSite segment, Byte[] data)
 		{
 			unchecked
 			{
@@ -121,27 +121,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 				Byte[] blockBuffer = null;
 				Byte optionsPtr;
 				Int32 endIndex = LineTableEditorAttribute.AllocateDockingPane(1880673);
-				// This is checked before indexing sessionToken, so a short block throws
+				// This is checked before indexing data, so a short block throws
 				// ConfigDesigner instead of IndexOutOfRangeException.
-				if (firstNames.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880677))
+				if (segment.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880677))
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
-				optionsPtr = sessionToken[LineTableEditorAttribute.AllocateDockingPane(1880681)];
+				optionsPtr = data[LineTableEditorAttribute.AllocateDockingPane(1880681)];
 				// Two values are unpacked from the single options byte, a flag and a shifted
 				// field. categoryAvailable later sizes blockBuffer.
 				fileHeader.activeUri = (UInt32)(optionsPtr & LineTableEditorAttribute.AllocateDockingPane(1880685)) > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1880689);
 				fileHeader.categoryAvailable = (Int32)(optionsPtr & LineTableEditorAttribute.AllocateDockingPane(1880693)) >> LineTableEditorAttribute.AllocateDockingPane(1880697);
-				fileHeader.firstNames = sessionToken[LineTableEditorAttribute.AllocateDockingPane(1880701)];
-				fileHeader.sessionToken = sessionToken[LineTableEditorAttribute.AllocateDockingPane(1880705)];
-				fileHeader.outputAvailable = (UInt32)ProcessCollection.ListImage(sessionToken, LineTableEditorAttribute.AllocateDockingPane(1880709));
+				fileHeader.firstNames = data[LineTableEditorAttribute.AllocateDockingPane(1880701)];
+				fileHeader.sessionToken = data[LineTableEditorAttribute.AllocateDockingPane(1880705)];
+				fileHeader.outputAvailable = (UInt32)ProcessCollection.ListImage(data, LineTableEditorAttribute.AllocateDockingPane(1880709));
 				Int64 patternCount = (Int64)fileHeader.outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1880601);
 				// The sum is taken as Int64 so that a header size near UInt32.MaxValue cannot
 				// wrap. Both the count and its product with firstNames must fit in Int32, because
 				// ListImage multiplies and casts them as Int32 inside an unchecked block.
 				if (patternCount < 0 || patternCount > Int32.MaxValue || (Int64)fileHeader.firstNames * patternCount > Int32.MaxValue)
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
 				endIndex += LineTableEditorAttribute.AllocateDockingPane(1880713);
 				// The block buffer is allocated only when the flag matches. Otherwise null is
@@ -153,42 +153,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				// The remaining length is computed in Int64 and then cast. endIndex is the offset
 				// past the header fields just read, so only the bytes after them are handed on.
-				firstNames.userDataSet = DockingPaneAttribute.ListImage(activeUri, firstNames, fileHeader, sessionToken, endIndex, (Int32)((Int64)firstNames.outputAvailable - endIndex), blockBuffer);
+				segment.userDataSet = DockingPaneAttribute.ListImage(activeUri, segment, fileHeader, data, endIndex, (Int32)((Int64)segment.outputAvailable - endIndex), blockBuffer);
 				// Success is decided only by whether ListImage produced a result object, not by
 				// any count it returns.
-				return firstNames.userDataSet != null ? LineTableEditorAttribute.AllocateDockingPane(1880725) : LineTableEditorAttribute.AllocateDockingPane(1880721);
+				return segment.userDataSet != null ? LineTableEditorAttribute.AllocateDockingPane(1880725) : LineTableEditorAttribute.AllocateDockingPane(1880721);
 			}
 		}
-		internal static Int32 DisconnectFile(DialogTable activeUri, PackageSite firstNames, ActivityFactory sessionToken, Byte[] outputAvailable, Int32 categoryAvailable, Int32 lastSyncObject, StubQueue userDataSet, Byte[] parentColor)
+		internal static Int32 DisconnectFile(DialogTable activeUri, PackageSite segment, ActivityFactory header, Byte[] data, Int32 offset, Int32 length, StubQueue bitmap, Byte[] wordBuffer)
 		{
 			Int32 returnValue = LineTableEditorAttribute.AllocateDockingPane(1880729);
 			return returnValue;
 		}
-		internal static Int32 FormatNetwork(DialogTable activeUri, PackageSite firstNames, Byte[] sessionToken, Int32 outputAvailable)
+		internal static Int32 FormatNetwork(DialogTable activeUri, PackageSite segment, Byte[] data, Int32 offset)
 		{
 			unchecked
 			{
-				Int32 currentIndex = outputAvailable;
+				Int32 currentIndex = offset;
 				ViewList opData = new ViewList();
 				ActivityFactory bwHeader = new ActivityFactory();
 				StubQueue fileHeader = default(StubQueue);
 				Byte[] wordBuffer = null;
 				// There are two length checks, one before the leading structure is read and one
 				// before the flag byte that follows it.
-				if (firstNames.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880733))
+				if (segment.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880733))
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
 				// This fills opData from the start of the block. Its two fields later size
 				// fileHeader.
-				PackageSite.AttachToolbar(opData, sessionToken, outputAvailable);
+				PackageSite.AttachToolbar(opData, data, offset);
 				currentIndex += LineTableEditorAttribute.AllocateDockingPane(1880737);
-				if (firstNames.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880741))
+				if (segment.outputAvailable < (uint)LineTableEditorAttribute.AllocateDockingPane(1880741))
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
 				// One byte holds five packed fields, each taken with its own mask and shift.
-				bwHeader.activeUri = sessionToken[currentIndex];
+				bwHeader.activeUri = data[currentIndex];
 				bwHeader.parentColor = (UInt32)(bwHeader.activeUri & LineTableEditorAttribute.AllocateDockingPane(1880745)) > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1880749);
 				bwHeader.urlAvailable = (Int32)(bwHeader.activeUri & LineTableEditorAttribute.AllocateDockingPane(1880753)) >> LineTableEditorAttribute.AllocateDockingPane(1880757);
 				bwHeader.childContainer = (UInt32)((Int32)(bwHeader.activeUri & LineTableEditorAttribute.AllocateDockingPane(1880761)) >> LineTableEditorAttribute.AllocateDockingPane(1880765)) > (UInt32)LineTableEditorAttribute.AllocateDockingPane(1880769);
@@ -198,23 +198,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// The subtraction is done in Int64 so that a currentIndex beyond the data length
 				// gives a negative value and throws, instead of wrapping to a large unsigned
 				// value.
-				if ((Int64)firstNames.outputAvailable - currentIndex < LineTableEditorAttribute.AllocateDockingPane(1880797))
+				if ((Int64)segment.outputAvailable - currentIndex < LineTableEditorAttribute.AllocateDockingPane(1880797))
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
-				bwHeader.firstNames = (UInt32)ProcessCollection.ListImage(sessionToken, currentIndex);
-				bwHeader.sessionToken = (UInt32)ProcessCollection.ListImage(sessionToken, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880801));
-				bwHeader.outputAvailable = ProcessCollection.ListImage(sessionToken, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880805));
-				bwHeader.categoryAvailable = ProcessCollection.ListImage(sessionToken, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880809));
+				bwHeader.firstNames = (UInt32)ProcessCollection.ListImage(data, currentIndex);
+				bwHeader.sessionToken = (UInt32)ProcessCollection.ListImage(data, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880801));
+				bwHeader.outputAvailable = ProcessCollection.ListImage(data, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880805));
+				bwHeader.categoryAvailable = ProcessCollection.ListImage(data, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880809));
 				currentIndex += LineTableEditorAttribute.AllocateDockingPane(1880813);
 				// This is the same Int64 guard as above, repeated after the four field reads have
 				// advanced currentIndex.
-				if ((Int64)firstNames.outputAvailable - currentIndex < LineTableEditorAttribute.AllocateDockingPane(1880817))
+				if ((Int64)segment.outputAvailable - currentIndex < LineTableEditorAttribute.AllocateDockingPane(1880817))
 				{
-					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), firstNames.activeUri));
+					throw new ConfigDesigner(string.Format(ToolboxStream.ListImage(551006), segment.activeUri));
 				}
-				bwHeader.lastSyncObject = (UInt32)ProcessCollection.AllocateDockingPane(sessionToken, currentIndex);
-				bwHeader.userDataSet = (UInt32)ProcessCollection.AllocateDockingPane(sessionToken, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880821));
+				bwHeader.lastSyncObject = (UInt32)ProcessCollection.AllocateDockingPane(data, currentIndex);
+				bwHeader.userDataSet = (UInt32)ProcessCollection.AllocateDockingPane(data, currentIndex + LineTableEditorAttribute.AllocateDockingPane(1880821));
 				currentIndex += LineTableEditorAttribute.AllocateDockingPane(1880825);
 				// As in AllocateDockingPane, the word buffer exists only when parentColor matches.
 				// Otherwise it stays null.
@@ -226,7 +226,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				fileHeader = StubQueue.FormatNetwork(activeUri, opData.activeUri, opData.firstNames);
 				// The length passed on is whatever is left after all header fields, measured from
 				// the advanced currentIndex.
-				Int32 blockMask = DisconnectFile(activeUri, firstNames, bwHeader, sessionToken, currentIndex, (Int32)((Int64)firstNames.outputAvailable - currentIndex), fileHeader, wordBuffer);
+				Int32 blockMask = DisconnectFile(activeUri, segment, bwHeader, data, currentIndex, (Int32)((Int64)segment.outputAvailable - currentIndex), fileHeader, wordBuffer);
 				return blockMask;
 			}
 		}

@@ -33,49 +33,49 @@ namespace IXVAVIK.Applications.PDFXplorer
             return s;
         }
 
-        internal static int ListImage(byte[] activeUri)
+        internal static int ListImage(byte[] data)
         {
-            return ListImage(activeUri, LineTableEditorAttribute.AllocateDockingPane(1877429));
+            return ListImage(data, LineTableEditorAttribute.AllocateDockingPane(1877429));
         }
 
-        internal static int ListImage(byte[] activeUri, int firstNames)
+        internal static int ListImage(byte[] data, int offset)
         {
-            if (firstNames + LineTableEditorAttribute.AllocateDockingPane(1877433) < activeUri.Length)
+            if (offset + LineTableEditorAttribute.AllocateDockingPane(1877433) < data.Length)
             {
-                return activeUri[firstNames] << LineTableEditorAttribute.AllocateDockingPane(1877437) | activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1877441)] << LineTableEditorAttribute.AllocateDockingPane(1877445) |
-                activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1877449)] << LineTableEditorAttribute.AllocateDockingPane(1877453) | activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1877457)];
+                return data[offset] << LineTableEditorAttribute.AllocateDockingPane(1877437) | data[offset + LineTableEditorAttribute.AllocateDockingPane(1877441)] << LineTableEditorAttribute.AllocateDockingPane(1877445) |
+                data[offset + LineTableEditorAttribute.AllocateDockingPane(1877449)] << LineTableEditorAttribute.AllocateDockingPane(1877453) | data[offset + LineTableEditorAttribute.AllocateDockingPane(1877457)];
             }
             else
             {
-                if ((firstNames < activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1877461))
+                if ((offset < data.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1877461))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(1877465);
                 }
                 else
                 {
                     int r = LineTableEditorAttribute.AllocateDockingPane(1877469);
-                    for (int i = LineTableEditorAttribute.AllocateDockingPane(1877473); i < activeUri.Length - firstNames; i += LineTableEditorAttribute.AllocateDockingPane(1877489))
+                    for (int i = LineTableEditorAttribute.AllocateDockingPane(1877473); i < data.Length - offset; i += LineTableEditorAttribute.AllocateDockingPane(1877489))
                     {
-                        r |= activeUri[firstNames + i] << (LineTableEditorAttribute.AllocateDockingPane(1877477) - i << LineTableEditorAttribute.AllocateDockingPane(1877481) & LineTableEditorAttribute.AllocateDockingPane(1877485));
+                        r |= data[offset + i] << (LineTableEditorAttribute.AllocateDockingPane(1877477) - i << LineTableEditorAttribute.AllocateDockingPane(1877481) & LineTableEditorAttribute.AllocateDockingPane(1877485));
                     }
                     return r;
                 }
             }
         }
 
-        internal static int AllocateDockingPane(byte[] activeUri)
+        internal static int AllocateDockingPane(byte[] data)
         {
-            return AllocateDockingPane(activeUri, LineTableEditorAttribute.AllocateDockingPane(1877493));
+            return AllocateDockingPane(data, LineTableEditorAttribute.AllocateDockingPane(1877493));
         }
 
-        internal static int AllocateDockingPane(byte[] activeUri, int firstNames)
+        internal static int AllocateDockingPane(byte[] data, int offset)
         {
-            return activeUri[firstNames] << LineTableEditorAttribute.AllocateDockingPane(1877497) | activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1877501)];
+            return data[offset] << LineTableEditorAttribute.AllocateDockingPane(1877497) | data[offset + LineTableEditorAttribute.AllocateDockingPane(1877501)];
         }
 
-        internal static int DisconnectFile(DialogTable activeUri, byte[] firstNames)
+        internal static int DisconnectFile(DialogTable activeUri, byte[] input)
         {
-            int firstNamesLength = firstNames.Length;
+            int inputLength = input.Length;
             int createNewBlockMinSize = LineTableEditorAttribute.AllocateDockingPane(1877505);
 
             if(activeUri.sessionToken == null)
@@ -84,18 +84,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 do
                 {
                     size <<= LineTableEditorAttribute.AllocateDockingPane(1877509);
-                } while (size < firstNamesLength);
+                } while (size < inputLength);
 
                 activeUri.sessionToken = new byte[size];
                 activeUri.outputAvailable = size;
                 activeUri.categoryAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(1877513);
                 activeUri.lastSyncObject = (uint)LineTableEditorAttribute.AllocateDockingPane(1877517);
             }
-            else if(activeUri.lastSyncObject + firstNamesLength > activeUri.outputAvailable)
+            else if(activeUri.lastSyncObject + inputLength > activeUri.outputAvailable)
             {
                 if ((activeUri.categoryAvailable > activeUri.outputAvailable >> LineTableEditorAttribute.AllocateDockingPane(1877521) ? LineTableEditorAttribute.AllocateDockingPane(1877529) : 
                     ((activeUri.lastSyncObject - activeUri.categoryAvailable) + 
-                    firstNamesLength > activeUri.outputAvailable ? 1 : 0)) == LineTableEditorAttribute.AllocateDockingPane(1877525))
+                    inputLength > activeUri.outputAvailable ? 1 : 0)) == LineTableEditorAttribute.AllocateDockingPane(1877525))
                 {
                     System.Buffer.BlockCopy(activeUri.sessionToken, (int)activeUri.categoryAvailable, activeUri.sessionToken, LineTableEditorAttribute.AllocateDockingPane(1877533), 
                         (int)(activeUri.lastSyncObject - activeUri.categoryAvailable));
@@ -107,7 +107,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     do
                     {
                         length <<= LineTableEditorAttribute.AllocateDockingPane(1877537);
-                    } while (length < (activeUri.lastSyncObject - activeUri.categoryAvailable) + firstNamesLength);
+                    } while (length < (activeUri.lastSyncObject - activeUri.categoryAvailable) + inputLength);
 
                     newBlock = new byte[length];
                     System.Buffer.BlockCopy(activeUri.sessionToken, (int)activeUri.categoryAvailable, newBlock, LineTableEditorAttribute.AllocateDockingPane(1877541), 
@@ -121,8 +121,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 activeUri.categoryAvailable = (uint)LineTableEditorAttribute.AllocateDockingPane(1877545);
             }
 
-            System.Buffer.BlockCopy(firstNames, LineTableEditorAttribute.AllocateDockingPane(1877549), activeUri.sessionToken, (int)activeUri.lastSyncObject, firstNamesLength);
-            activeUri.lastSyncObject += (uint)firstNamesLength;
+            System.Buffer.BlockCopy(input, LineTableEditorAttribute.AllocateDockingPane(1877549), activeUri.sessionToken, (int)activeUri.lastSyncObject, inputLength);
+            activeUri.lastSyncObject += (uint)inputLength;
 
             for(;;)
             {
