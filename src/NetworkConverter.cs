@@ -13,18 +13,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal static void ConnectPage(CommandSite activeUri)
+        internal static void ConnectPage(CommandSite document)
         {
             System.Collections.Generic.Dictionary<string, IconType> registrations = new System.Collections.Generic.Dictionary<string, IconType>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
             // The page list is cleared and then rebuilt from the root before the loop, so the
             // count that is walked reflects the current tree.
-            PaneScope queueBridge = activeUri.OpenConnection[DomainList.uriCount] as PaneScope;
-            activeUri.SaveDevice.Clear();
-            activeUri.ExitMemory(queueBridge);
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(80970); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(80974))
+            PaneScope queueBridge = document.OpenConnection[DomainList.uriCount] as PaneScope;
+            document.SaveDevice.Clear();
+            document.ExitMemory(queueBridge);
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(80970); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(80974))
             {
-                PaneScope treeGroup = activeUri.SaveDevice[i];
+                PaneScope treeGroup = document.SaveDevice[i];
                 PaneScope syncScope = treeGroup[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
@@ -37,13 +37,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same merge for a MethodFactory, walking its existing page list without rebuilding it
         /// first.
         /// </summary>
-        internal static void ConnectPage(MethodFactory activeUri)
+        internal static void ConnectPage(MethodFactory document)
         {
             System.Collections.Generic.Dictionary<string, IconType> registrations = new System.Collections.Generic.Dictionary<string, IconType>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(80978); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(80982))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(80978); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(80982))
             {
-                PaneScope syncScope = activeUri.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
+                PaneScope syncScope = document.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
                     ListImage(syncScope, registrations, mappings);
@@ -55,9 +55,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Replaces each entry in one scope with an equal entry already seen, then recurses into
         /// nested scopes of the matching type.
         /// </summary>
-        private static void ListImage(PaneScope activeUri, System.Collections.Generic.Dictionary<string, IconType> firstNames, HashSet<XmlFile> sessionToken)
+        private static void ListImage(PaneScope scope, System.Collections.Generic.Dictionary<string, IconType> registrations, HashSet<XmlFile> visited)
         {
-            PaneScope variableList = activeUri[DomainList.variableList] as PaneScope;
+            PaneScope variableList = scope[DomainList.variableList] as PaneScope;
             PaneScope settingsScope;
             if (variableList != null)
             {
@@ -70,7 +70,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     bool Found = LineTableEditorAttribute.AllocateDockingPane(80990) != 0;
                     // The search is a linear scan with UnregisterActivity equality, so the cost
                     // grows with the number of distinct values already recorded.
-                    using (System.Collections.Generic.Dictionary<string, IconType>.Enumerator enumerator = firstNames.GetEnumerator())
+                    using (System.Collections.Generic.Dictionary<string, IconType>.Enumerator enumerator = registrations.GetEnumerator())
                     {
                         while (enumerator.MoveNext())
                         {
@@ -87,11 +87,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // The key is a prefix plus the current count, which keeps keys unique
                         // while entries are only ever added.
-                        firstNames[ToolboxStream.ListImage(371253) + firstNames.Count.ToString()] = vector;
+                        registrations[ToolboxStream.ListImage(371253) + registrations.Count.ToString()] = vector;
                     }
                 }
             }
-            settingsScope = activeUri[DomainList.syncObject] as PaneScope;
+            settingsScope = scope[DomainList.syncObject] as PaneScope;
             if (settingsScope != null)
             {
                 string[] keys = settingsScope.CopyCondition;
@@ -108,14 +108,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                             PaneScope subScope = xmlfile[DomainList.parentSyncObject] as PaneScope;
                             // The visited set stops a nested object from being walked twice, which
                             // prevents endless recursion on cyclic or shared references.
-                            if (sessionToken.Contains(xmlfile))
+                            if (visited.Contains(xmlfile))
                             {
                                 continue;
                             }
-                            bool isNew = sessionToken.Add(xmlfile);
+                            bool isNew = visited.Add(xmlfile);
                             if (subScope != null)
                             {
-                                ListImage(subScope, firstNames, sessionToken);
+                                ListImage(subScope, registrations, visited);
                             }
                         }
                     }
@@ -123,9 +123,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private static bool AllocateDockingPane(IconType activeUri, IconType firstNames)
+        private static bool AllocateDockingPane(IconType left, IconType right)
         {
-            return activeUri.UnregisterActivity(firstNames);
+            return left.UnregisterActivity(right);
         }
     }
 }

@@ -13,16 +13,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal static void ConnectPage(CommandSite activeUri)
+        internal static void ConnectPage(CommandSite document)
         {
             System.Collections.Generic.Dictionary<string, PcitureLayout> registrations = new System.Collections.Generic.Dictionary<string, PcitureLayout>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
-            PaneScope queueBridge = activeUri.OpenConnection[DomainList.uriCount] as PaneScope;
-            activeUri.SaveDevice.Clear();
-            activeUri.ExitMemory(queueBridge);
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(81386); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81390))
+            PaneScope queueBridge = document.OpenConnection[DomainList.uriCount] as PaneScope;
+            document.SaveDevice.Clear();
+            document.ExitMemory(queueBridge);
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(81386); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81390))
             {
-                PaneScope treeGroup = activeUri.SaveDevice[i];
+                PaneScope treeGroup = document.SaveDevice[i];
                 PaneScope syncScope = treeGroup[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
@@ -31,13 +31,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static void ConnectPage(MethodFactory activeUri)
+        internal static void ConnectPage(MethodFactory document)
         {
             System.Collections.Generic.Dictionary<string, PcitureLayout> registrations = new System.Collections.Generic.Dictionary<string, PcitureLayout>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(81394); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81398))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(81394); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81398))
             {
-                PaneScope syncScope = activeUri.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
+                PaneScope syncScope = document.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
                     ListImage(syncScope, registrations, mappings);
@@ -49,9 +49,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A single object can both be merged and recursed into when its type string matches both
         /// tests below.
         /// </summary>
-        private static void ListImage(PaneScope activeUri, System.Collections.Generic.Dictionary<string, PcitureLayout> firstNames, HashSet<XmlFile> sessionToken)
+        private static void ListImage(PaneScope scope, System.Collections.Generic.Dictionary<string, PcitureLayout> registrations, HashSet<XmlFile> visited)
         {
-            PaneScope settingsScope = activeUri[DomainList.syncObject] as PaneScope;
+            PaneScope settingsScope = scope[DomainList.syncObject] as PaneScope;
             if (settingsScope != null)
             {
                 string[] keys = settingsScope.CopyCondition;
@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (configType == ToolboxStream.ListImage(17536))
                         {
                             bool Found = LineTableEditorAttribute.AllocateDockingPane(81406) != 0;
-                            using (System.Collections.Generic.Dictionary<string, PcitureLayout>.Enumerator enumerator = firstNames.GetEnumerator())
+                            using (System.Collections.Generic.Dictionary<string, PcitureLayout>.Enumerator enumerator = registrations.GetEnumerator())
                             {
                                 while (enumerator.MoveNext())
                                 {
@@ -85,7 +85,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             {
                                 // Only values without an equal match become new entries, so the
                                 // first occurrence is the one kept.
-                                firstNames[ToolboxStream.ListImage(371263) + firstNames.Count.ToString()] = xmlfile;
+                                registrations[ToolboxStream.ListImage(371263) + registrations.Count.ToString()] = xmlfile;
                             }
                         }
                         if (configType == ToolboxStream.ListImage(17525))
@@ -93,15 +93,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                             PaneScope subScope = xmlfile[DomainList.parentSyncObject] as PaneScope;
                             // The visited set stops the walk from repeating or looping on objects
                             // that are shared or that refer back to themselves.
-                            if (sessionToken.Contains(xmlfile))
+                            if (visited.Contains(xmlfile))
                             {
                                 continue;
                             }
 
-                            bool isNew = sessionToken.Add(xmlfile);
+                            bool isNew = visited.Add(xmlfile);
                             if (subScope != null)
                             {
-                                ListImage(subScope, firstNames, sessionToken);
+                                ListImage(subScope, registrations, visited);
                             }
                         }
                     }
@@ -112,9 +112,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Two entries count as equal when the model's own comparison of the objects says so.
         /// </summary>
-        private static bool AllocateDockingPane(PcitureLayout activeUri, PcitureLayout firstNames)
+        private static bool AllocateDockingPane(PcitureLayout left, PcitureLayout right)
         {
-            return activeUri.UnregisterActivity(firstNames);
+            return left.UnregisterActivity(right);
         }
     }
 }
