@@ -1,13 +1,13 @@
 namespace IXVAVIK.Applications.PDFXplorer {
   /// <summary>
-  /// Keeps a reusable chain of IconSet entries; firstNames is the cursor into it and activeUri is
+  /// Keeps a reusable chain of IconSet entries; cursor is the cursor into it and head is
   /// the head, so a reset reuses entries instead of allocating new ones.
   /// </summary>
   internal class ToolboxConverter {
 
-    private IconSet firstNames;
+    private IconSet cursor;
 
-    private IconSet activeUri;
+    private IconSet head;
 
     internal ToolboxConverter() {
       FormatNetwork();
@@ -18,18 +18,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// the cursor onto it.
     /// </summary>
     internal IconSet AllocateDockingPane(double activeUri, double firstNames, int sessionToken) {
-      var tokenDataAsync = this.firstNames.lastSyncObject;
-      if (tokenDataAsync == null) {
-        tokenDataAsync = new IconSet(activeUri, firstNames, sessionToken);
-        this.firstNames.lastSyncObject = tokenDataAsync;
+      var entry = this.cursor.lastSyncObject;
+      if (entry == null) {
+        entry = new IconSet(activeUri, firstNames, sessionToken);
+        this.cursor.lastSyncObject = entry;
       } else {
-        tokenDataAsync.firstNames = activeUri;
-        tokenDataAsync.sessionToken = firstNames;
-        tokenDataAsync.categoryAvailable = sessionToken;
+        entry.firstNames = activeUri;
+        entry.sessionToken = firstNames;
+        entry.categoryAvailable = sessionToken;
       }
 
-      this.firstNames = this.firstNames.lastSyncObject;
-      return tokenDataAsync;
+      this.cursor = this.cursor.lastSyncObject;
+      return entry;
     }
 
     /// <summary>
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// order.
     /// </summary>
     internal void DisconnectFile() {
-      firstNames = activeUri;
+      cursor = head;
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// are no longer reached.
     /// </summary>
     internal void FormatNetwork() {
-      activeUri = firstNames = new IconSet(LineTableEditorAttribute.BuildAssembly(110810),
+      head = cursor = new IconSet(LineTableEditorAttribute.BuildAssembly(110810),
         LineTableEditorAttribute.BuildAssembly(110818),
         LineTableEditorAttribute.AllocateDockingPane(110826));
     }
