@@ -15,7 +15,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region containers
 
         private bool firstNames;
-        private GroupOptions sessionToken;
+        private GroupOptions image;
         private bool outputAvailable;
 
         #endregion
@@ -23,12 +23,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region mixins
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public PluginSet(GroupOptions activeUri, bool firstNames)
+        public PluginSet(GroupOptions image, bool firstNames)
         {
             this.firstNames = firstNames;
 
-            sessionToken = activeUri;
-            DockingPaneInfo palette = activeUri.ReduceMenuItem;
+            this.image = image;
+            DockingPaneInfo palette = image.ReduceMenuItem;
 
             // When the palette is a NetworkCollection, its ExitNetwork value is used in place of
             // the palette itself.
@@ -43,9 +43,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // The layout starts at the origin and is sized from DeleteConfig and ExitMemory of the
             // wrapped options.
-            urlAvailable = new ToolbarLayout(0, 0, activeUri.DeleteConfig, activeUri.ExitMemory);
+            urlAvailable = new ToolbarLayout(0, 0, image.DeleteConfig, image.ExitMemory);
 
-            outputAvailable = activeUri.EnableNetwork;
+            outputAvailable = image.EnableNetwork;
         }
 
         #endregion 
@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         public bool RebuildCondition { get { return firstNames; } }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public GroupOptions ConnectFunction { get { return sessionToken; } }
+        public GroupOptions ConnectFunction { get { return image; } }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public bool ToggleReference { get { return outputAvailable; } }
@@ -71,7 +71,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Writing is left entirely to the wrapped options, so this class adds no conversion of
             // its own.
-            sessionToken.TestRegistry.WriteTo(activeUri);
+            image.TestRegistry.WriteTo(activeUri);
             
 
         }
@@ -81,7 +81,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The copy wraps a new GroupOptions built from the current one and keeps the same
             // firstNames flag.
-            GroupOptions newImg = new GroupOptions(sessionToken);
+            GroupOptions newImg = new GroupOptions(image);
             PluginSet copy = new PluginSet(newImg, firstNames);
             return copy;
         }

@@ -5,11 +5,11 @@ namespace IXVAVIK.Applications.PDFXplorer;
 /// the result into one integer per output pixel.
 /// </summary>
 internal class ToolboxStack : OutlineService {
-  private byte[] queryDisposed;
+  private byte[] palette;
 
-  internal ToolboxStack(GroupOptions activeUri, ProjectAttribute firstNames, byte[] sessionToken, byte outputAvailable) : base(activeUri, firstNames, outputAvailable) {
+  internal ToolboxStack(GroupOptions activeUri, ProjectAttribute firstNames, byte[] palette, byte outputAvailable) : base(activeUri, firstNames, outputAvailable) {
     namesID = LineTableEditorAttribute.AllocateDockingPane(105354);
-    queryDisposed = sessionToken;
+    this.palette = palette;
   }
 
   /// <summary>
@@ -64,10 +64,10 @@ internal class ToolboxStack : OutlineService {
       // x 256 at 8 bits.
       int weight = (LineTableEditorAttribute.AllocateDockingPane(105002) - fracX) * (LineTableEditorAttribute.AllocateDockingPane(105006) - fracY);
       // The palette holds several bytes per entry, and each channel is accumulated separately.
-      sums[LineTableEditorAttribute.AllocateDockingPane(105010)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105014) * index];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105018)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105022) * index + LineTableEditorAttribute.AllocateDockingPane(105026)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105030)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105034) * index + LineTableEditorAttribute.AllocateDockingPane(105038)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105042)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105046) * index + LineTableEditorAttribute.AllocateDockingPane(105050)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105010)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105014) * index];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105018)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105022) * index + LineTableEditorAttribute.AllocateDockingPane(105026)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105030)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105034) * index + LineTableEditorAttribute.AllocateDockingPane(105038)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105042)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105046) * index + LineTableEditorAttribute.AllocateDockingPane(105050)];
       sampleX = cellX + LineTableEditorAttribute.AllocateDockingPane(105054);
       if (sampleX < LineTableEditorAttribute.AllocateDockingPane(105058)) sampleX = LineTableEditorAttribute.AllocateDockingPane(105062);
 
@@ -76,10 +76,10 @@ internal class ToolboxStack : OutlineService {
       index = CloseXmlFile(sampleX, messageID.ExitMemory - sampleY - LineTableEditorAttribute.AllocateDockingPane(105074));
       // Top-right weight uses the horizontal fraction.
       weight = fracX * (LineTableEditorAttribute.AllocateDockingPane(105078) - fracY);
-      sums[LineTableEditorAttribute.AllocateDockingPane(105082)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105086) * index];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105090)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105094) * index + LineTableEditorAttribute.AllocateDockingPane(105098)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105102)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105106) * index + LineTableEditorAttribute.AllocateDockingPane(105110)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105114)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105118) * index + LineTableEditorAttribute.AllocateDockingPane(105122)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105082)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105086) * index];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105090)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105094) * index + LineTableEditorAttribute.AllocateDockingPane(105098)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105102)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105106) * index + LineTableEditorAttribute.AllocateDockingPane(105110)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105114)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105118) * index + LineTableEditorAttribute.AllocateDockingPane(105122)];
       sampleX = cellX;
       if (sampleX < LineTableEditorAttribute.AllocateDockingPane(105126)) sampleX = LineTableEditorAttribute.AllocateDockingPane(105130);
 
@@ -96,10 +96,10 @@ internal class ToolboxStack : OutlineService {
       index = CloseXmlFile(sampleX, messageID.ExitMemory - sampleY - LineTableEditorAttribute.AllocateDockingPane(105170));
       // Bottom-left weight uses the vertical fraction.
       weight = (LineTableEditorAttribute.AllocateDockingPane(105174) - fracX) * fracY;
-      sums[LineTableEditorAttribute.AllocateDockingPane(105178)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105182) * index];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105186)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105190) * index + LineTableEditorAttribute.AllocateDockingPane(105194)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105198)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105202) * index + LineTableEditorAttribute.AllocateDockingPane(105206)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105210)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105214) * index + LineTableEditorAttribute.AllocateDockingPane(105218)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105178)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105182) * index];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105186)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105190) * index + LineTableEditorAttribute.AllocateDockingPane(105194)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105198)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105202) * index + LineTableEditorAttribute.AllocateDockingPane(105206)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105210)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105214) * index + LineTableEditorAttribute.AllocateDockingPane(105218)];
       sampleX = cellX + LineTableEditorAttribute.AllocateDockingPane(105222);
       if (sampleX < LineTableEditorAttribute.AllocateDockingPane(105226)) sampleX = LineTableEditorAttribute.AllocateDockingPane(105230);
 
@@ -108,10 +108,10 @@ internal class ToolboxStack : OutlineService {
       index = CloseXmlFile(sampleX, messageID.ExitMemory - sampleY - LineTableEditorAttribute.AllocateDockingPane(105242));
       // Bottom-right weight is the product of both fractions.
       weight = fracX * fracY;
-      sums[LineTableEditorAttribute.AllocateDockingPane(105246)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105250) * index];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105254)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105258) * index + LineTableEditorAttribute.AllocateDockingPane(105262)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105266)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105270) * index + LineTableEditorAttribute.AllocateDockingPane(105274)];
-      sums[LineTableEditorAttribute.AllocateDockingPane(105278)] += weight * queryDisposed[LineTableEditorAttribute.AllocateDockingPane(105282) * index + LineTableEditorAttribute.AllocateDockingPane(105286)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105246)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105250) * index];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105254)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105258) * index + LineTableEditorAttribute.AllocateDockingPane(105262)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105266)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105270) * index + LineTableEditorAttribute.AllocateDockingPane(105274)];
+      sums[LineTableEditorAttribute.AllocateDockingPane(105278)] += weight * palette[LineTableEditorAttribute.AllocateDockingPane(105282) * index + LineTableEditorAttribute.AllocateDockingPane(105286)];
       // Each sum is shifted back down by the weight scale and packed into its channel; only the
       // first channel is multiplied by the byte factor.
       activeUri[firstNames] = (LineTableEditorAttribute.AllocateDockingPane(105290) + (sums[LineTableEditorAttribute.AllocateDockingPane(105294)] >> LineTableEditorAttribute.AllocateDockingPane(105298)) * containerCollection >> LineTableEditorAttribute.AllocateDockingPane(105302) << LineTableEditorAttribute.AllocateDockingPane(105306)) + (sums[LineTableEditorAttribute.AllocateDockingPane(105310)] >> LineTableEditorAttribute.AllocateDockingPane(105314) << LineTableEditorAttribute.AllocateDockingPane(105318)) + (sums[LineTableEditorAttribute.AllocateDockingPane(105322)] >> LineTableEditorAttribute.AllocateDockingPane(105326) << LineTableEditorAttribute.AllocateDockingPane(105330)) + (sums[LineTableEditorAttribute.AllocateDockingPane(105334)] >> LineTableEditorAttribute.AllocateDockingPane(105338));
