@@ -12,24 +12,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 #pragma warning disable CS0219
 
         /// <summary>
-        /// Sets the buffer size from a and firstNames and takes the origin from table values. Rows
+        /// Sets the buffer size from width and height and takes the origin from table values. Rows
         /// are allocated, because the chained constructor passes a null row array.
         /// </summary>
-        public PartitionFactory(int a, int firstNames) : this(LineTableEditorAttribute.AllocateDockingPane(94870), LineTableEditorAttribute.AllocateDockingPane(94874), a, firstNames) { }
+        public PartitionFactory(int width, int height) : this(LineTableEditorAttribute.AllocateDockingPane(94870), LineTableEditorAttribute.AllocateDockingPane(94874), width, height) { }
 
         public PartitionFactory() : this(LineTableEditorAttribute.AllocateDockingPane(94878), LineTableEditorAttribute.AllocateDockingPane(94882), LineTableEditorAttribute.AllocateDockingPane(94886), LineTableEditorAttribute.AllocateDockingPane(94890)) { }
 
         /// <summary>
         /// Passing null rows makes the main constructor call ReduceVector and allocate storage.
         /// </summary>
-        internal PartitionFactory(int a, int firstNames, int sessionToken, int outputAvailable) : this((activeUri[][])null, a, firstNames, sessionToken, outputAvailable) { }
+        internal PartitionFactory(int x, int y, int width, int height) : this((activeUri[][])null, x, y, width, height) { }
 
         /// <summary>
         /// When rows are supplied they are used as given, with no size check against the other
         /// arguments.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        internal PartitionFactory(activeUri[][] a, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) : base(a, firstNames, sessionToken, outputAvailable, categoryAvailable)
+        internal PartitionFactory(activeUri[][] rows, int x, int y, int width, int height) : base(rows, x, y, width, height)
         {
             // The byte layout and the packed-int layout need different serializer kinds and a
             // different per-pixel stride in nodeToken. ReplaceOptions multiplies by nodeToken, so
@@ -46,8 +46,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // ReduceVector runs only when no rows were given, so caller-supplied rows are never
             // overwritten or reallocated here.
-            if (a == null)
-                ReduceVector(firstNames, sessionToken, outputAvailable, categoryAvailable);
+            if (rows == null)
+                ReduceVector(x, y, width, height);
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(94910) != 0;
             parentColor = LineTableEditorAttribute.AllocateDockingPane(94914);
         }

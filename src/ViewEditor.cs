@@ -11,8 +11,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public ViewEditor(string activeUri)
-            : base(activeUri)
+        public ViewEditor(string text)
+            : base(text)
         {
         }
         protected override void GenerateLine()
@@ -89,32 +89,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// ones, and the first character is always put back at the front. The fixed substring
         /// lengths mean short input will throw.
         /// </summary>
-        private string RemoveNetwork(string activeUri)
+        private string RemoveNetwork(string input)
         {
             string text = "";
-            if (activeUri[LineTableEditorAttribute.AllocateDockingPane(1352354)] == LineTableEditorAttribute.AllocateDockingPane(1352358)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352362)] == LineTableEditorAttribute.AllocateDockingPane(1352366)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352370)] == LineTableEditorAttribute.AllocateDockingPane(1352374))
+            if (input[LineTableEditorAttribute.AllocateDockingPane(1352354)] == LineTableEditorAttribute.AllocateDockingPane(1352358)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352362)] == LineTableEditorAttribute.AllocateDockingPane(1352366)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352370)] == LineTableEditorAttribute.AllocateDockingPane(1352374))
             {
-                text = activeUri.Substring(1, 1) + activeUri.Substring(0, 1) + ToolboxStream.ListImage(394897) + activeUri.Substring(2, 35);
+                text = input.Substring(1, 1) + input.Substring(0, 1) + ToolboxStream.ListImage(394897) + input.Substring(2, 35);
             }
-            if (activeUri[0] == 215)
+            if (input[0] == 215)
             {
-                text = activeUri.Substring(1, 1) + ToolboxStream.ListImage(394906) + activeUri.Substring(2, 36);
+                text = input.Substring(1, 1) + ToolboxStream.ListImage(394906) + input.Substring(2, 36);
             }
-            if (activeUri[0] == 226)
+            if (input[0] == 226)
             {
-                text = activeUri.Substring(1, 1) + ToolboxStream.ListImage(394906) + activeUri.Substring(2, 36);
+                text = input.Substring(1, 1) + ToolboxStream.ListImage(394906) + input.Substring(2, 36);
             }
-            if (activeUri[LineTableEditorAttribute.AllocateDockingPane(1352454)] == LineTableEditorAttribute.AllocateDockingPane(1352458)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352462)] == LineTableEditorAttribute.AllocateDockingPane(1352466)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352470)] == LineTableEditorAttribute.AllocateDockingPane(1352474)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352478)] == LineTableEditorAttribute.AllocateDockingPane(1352482)
-                || activeUri[LineTableEditorAttribute.AllocateDockingPane(1352486)] == LineTableEditorAttribute.AllocateDockingPane(1352490))
+            if (input[LineTableEditorAttribute.AllocateDockingPane(1352454)] == LineTableEditorAttribute.AllocateDockingPane(1352458)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352462)] == LineTableEditorAttribute.AllocateDockingPane(1352466)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352470)] == LineTableEditorAttribute.AllocateDockingPane(1352474)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352478)] == LineTableEditorAttribute.AllocateDockingPane(1352482)
+                || input[LineTableEditorAttribute.AllocateDockingPane(1352486)] == LineTableEditorAttribute.AllocateDockingPane(1352490))
             {
-                text = activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1352498), LineTableEditorAttribute.AllocateDockingPane(1352502)) + ToolboxStream.ListImage(394897) + activeUri.Substring(LineTableEditorAttribute.AllocateDockingPane(1352506), LineTableEditorAttribute.AllocateDockingPane(1352510));
+                text = input.Substring(LineTableEditorAttribute.AllocateDockingPane(1352498), LineTableEditorAttribute.AllocateDockingPane(1352502)) + ToolboxStream.ListImage(394897) + input.Substring(LineTableEditorAttribute.AllocateDockingPane(1352506), LineTableEditorAttribute.AllocateDockingPane(1352510));
             }
-            return activeUri.Substring(0, 1) + text;
+            return input.Substring(0, 1) + text;
         }
 
         protected internal override bool RebuildStore(string activeUri)
