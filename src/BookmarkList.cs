@@ -113,12 +113,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override int CopyIcon(int activeUri)
         {
-            double num = LineTableEditorAttribute.BuildAssembly(1406742);
-            // TryGetValue leaves num at 0 on a miss, so the earlier initial value never survives;
+            double width = LineTableEditorAttribute.BuildAssembly(1406742);
+            // TryGetValue leaves width at 0 on a miss, so the earlier initial value never survives;
             // the fallback below is what supplies it.
-            if ((this.widths.TryGetValue(activeUri, out num) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406750))
+            if ((this.widths.TryGetValue(activeUri, out width) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1406750))
             {
-                num = this.defaultWidth;
+                width = this.defaultWidth;
                 if (this.scaleWidths)
                 {
                     bool scale;
@@ -138,13 +138,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     if (scale)
                     {
-                        num /= LineTableEditorAttribute.BuildAssembly(1406778);
+                        width /= LineTableEditorAttribute.BuildAssembly(1406778);
                     }
                 }
             }
 
             // The cast truncates toward zero, so a fractional width such as 499.7 becomes 499.
-            return (int)num;
+            return (int)width;
         }
 
         /// <summary>

@@ -75,23 +75,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             PartitionSerializer partitionSerializer = new PartitionSerializer(activeUri, firstNames, sessionToken, outputAvailable);
             if (categoryAvailable)
             {
-                int num = LineTableEditorAttribute.AllocateDockingPane(94954);
-                int num2 = LineTableEditorAttribute.AllocateDockingPane(94958);
+                int targetOffset = LineTableEditorAttribute.AllocateDockingPane(94954);
+                int sourceOffset = LineTableEditorAttribute.AllocateDockingPane(94958);
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(94962); i < outputAvailable; i += LineTableEditorAttribute.AllocateDockingPane(95006))
                 {
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(94966); j < sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(95002))
                     {
-                        // num2 is the source offset, computed from the full width DisposeProject.
-                        // num is the destination offset, computed from the crop width
+                        // sourceOffset is the source offset, computed from the full width DisposeProject.
+                        // targetOffset is the destination offset, computed from the crop width
                         // sessionToken. Both are scaled by the per-pixel stride.
-                        num2 = LineTableEditorAttribute.AllocateDockingPane(94970) * ((i + firstNames) * DisposeProject + (j + activeUri));
-                        num = LineTableEditorAttribute.AllocateDockingPane(94974) * (i * sessionToken + j);
-                        partitionSerializer.LoadDirectory[num] = this.activeUri[num2];
-                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94978)] = this.activeUri[num2 + LineTableEditorAttribute.AllocateDockingPane(94982)];
-                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94986)] = this.activeUri[num2 + LineTableEditorAttribute.AllocateDockingPane(94990)];
+                        sourceOffset = LineTableEditorAttribute.AllocateDockingPane(94970) * ((i + firstNames) * DisposeProject + (j + activeUri));
+                        targetOffset = LineTableEditorAttribute.AllocateDockingPane(94974) * (i * sessionToken + j);
+                        partitionSerializer.LoadDirectory[targetOffset] = this.activeUri[sourceOffset];
+                        partitionSerializer.LoadDirectory[targetOffset + LineTableEditorAttribute.AllocateDockingPane(94978)] = this.activeUri[sourceOffset + LineTableEditorAttribute.AllocateDockingPane(94982)];
+                        partitionSerializer.LoadDirectory[targetOffset + LineTableEditorAttribute.AllocateDockingPane(94986)] = this.activeUri[sourceOffset + LineTableEditorAttribute.AllocateDockingPane(94990)];
                         // The destination has a fourth channel, which is filled with a constant
                         // because this source has no alpha.
-                        partitionSerializer.LoadDirectory[num + LineTableEditorAttribute.AllocateDockingPane(94994)] = (byte)LineTableEditorAttribute.AllocateDockingPane(94998);
+                        partitionSerializer.LoadDirectory[targetOffset + LineTableEditorAttribute.AllocateDockingPane(94994)] = (byte)LineTableEditorAttribute.AllocateDockingPane(94998);
                     }
                 }
             }
@@ -144,21 +144,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Writes each row from a single scratch buffer with its channels swapped, and leaves
             // the stored data as it was.
-            int buildAssembly = urlAvailable.BuildAssembly;
-            int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95046);
+            int rowCount = urlAvailable.BuildAssembly;
+            int rowLength = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95046);
             byte oem;
-            byte[] array = new byte[num];
-            var activeUri2 = LoadDirectory;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(95050); i < buildAssembly; i += LineTableEditorAttribute.AllocateDockingPane(95078))
+            byte[] row = new byte[rowLength];
+            var data = LoadDirectory;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(95050); i < rowCount; i += LineTableEditorAttribute.AllocateDockingPane(95078))
             {
-                Buffer.BlockCopy(activeUri2, i * num, array, LineTableEditorAttribute.AllocateDockingPane(95054), num);
-                for (int j = LineTableEditorAttribute.AllocateDockingPane(95058); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(95070))
+                Buffer.BlockCopy(data, i * rowLength, row, LineTableEditorAttribute.AllocateDockingPane(95054), rowLength);
+                for (int j = LineTableEditorAttribute.AllocateDockingPane(95058); j < row.Length; j += LineTableEditorAttribute.AllocateDockingPane(95070))
                 {
-                    oem = array[j + LineTableEditorAttribute.AllocateDockingPane(95062)];
-                    array[j + LineTableEditorAttribute.AllocateDockingPane(95066)] = array[j];
-                    array[j] = oem;
+                    oem = row[j + LineTableEditorAttribute.AllocateDockingPane(95062)];
+                    row[j + LineTableEditorAttribute.AllocateDockingPane(95066)] = row[j];
+                    row[j] = oem;
                 }
-                activeUri.Write(array, LineTableEditorAttribute.AllocateDockingPane(95074), num);
+                activeUri.Write(row, LineTableEditorAttribute.AllocateDockingPane(95074), rowLength);
             }
         }
 
@@ -168,12 +168,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void UncheckTextFile(System.IO.Stream activeUri, DatabaseSite firstNames, int[] sessionToken, int[] outputAvailable)
         {
-            byte[] activeUri2 = LoadDirectory;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(95082); i < activeUri2.Length; i += LineTableEditorAttribute.AllocateDockingPane(95094))
+            byte[] data = LoadDirectory;
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(95082); i < data.Length; i += LineTableEditorAttribute.AllocateDockingPane(95094))
             {
-                byte oem = activeUri2[i];
-                activeUri2[i] = activeUri2[i + LineTableEditorAttribute.AllocateDockingPane(95086)];
-                activeUri2[i + LineTableEditorAttribute.AllocateDockingPane(95090)] = oem;
+                byte oem = data[i];
+                data[i] = data[i + LineTableEditorAttribute.AllocateDockingPane(95086)];
+                data[i + LineTableEditorAttribute.AllocateDockingPane(95090)] = oem;
             }
             // One value of firstNames selects CommandFactory. That path moves the stream to the
             // start position plus the returned length, because it reports that length instead of
@@ -181,22 +181,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             if ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(95098))
             {
                 long position = activeUri.Position;
-                var memoryStream = new System.IO.MemoryStream(activeUri2);
-                long num = CommandFactory.AttachToolbar(memoryStream, activeUri);
-                activeUri.Position = position + num;
+                var memoryStream = new System.IO.MemoryStream(data);
+                long length = CommandFactory.AttachToolbar(memoryStream, activeUri);
+                activeUri.Position = position + length;
             }
             else
             {
                 // Every other value of firstNames is encoded through MenuContext.
-                var stream = new System.IO.MemoryStream(activeUri2);
+                var stream = new System.IO.MemoryStream(data);
                 MenuContext menuContext = new MenuContext(new PaneScope());
                 menuContext.BuildSymbol(stream, activeUri);
             }
-            for (int j = LineTableEditorAttribute.AllocateDockingPane(95102); j < activeUri2.Length; j += LineTableEditorAttribute.AllocateDockingPane(95114))
+            for (int j = LineTableEditorAttribute.AllocateDockingPane(95102); j < data.Length; j += LineTableEditorAttribute.AllocateDockingPane(95114))
             {
-                byte oem = activeUri2[j];
-                activeUri2[j] = activeUri2[j + LineTableEditorAttribute.AllocateDockingPane(95106)];
-                activeUri2[j + LineTableEditorAttribute.AllocateDockingPane(95110)] = oem;
+                byte oem = data[j];
+                data[j] = data[j + LineTableEditorAttribute.AllocateDockingPane(95106)];
+                data[j + LineTableEditorAttribute.AllocateDockingPane(95110)] = oem;
             }
         }
 
@@ -207,9 +207,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override void SaveBuilder(int activeUri, byte[] firstNames, int sessionToken, int outputAvailable)
         {
-            int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95118);
-            Buffer.BlockCopy(LoadDirectory, activeUri * num, firstNames, sessionToken, num);
-            for (int i = sessionToken; i < num + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(95130))
+            int rowLength = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(95118);
+            Buffer.BlockCopy(LoadDirectory, activeUri * rowLength, firstNames, sessionToken, rowLength);
+            for (int i = sessionToken; i < rowLength + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(95130))
             {
                 byte oem = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(95122)];
                 firstNames[i + LineTableEditorAttribute.AllocateDockingPane(95126)] = firstNames[i];
