@@ -315,52 +315,52 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void OpenConnection(System.IO.Stream a, int[] firstNames, int[] sessionToken)
         {
             // One scratch row is reused for every row, so the buffer itself is never reordered.
-            int num = DisposeProject * LineTableEditorAttribute.AllocateDockingPane(94726);
+            int rowLength = DisposeProject * LineTableEditorAttribute.AllocateDockingPane(94726);
             byte oem;
-            byte[] array = new byte[num];
+            byte[] row = new byte[rowLength];
             if (typeof(activeUri) == typeof(byte))
             {
-                byte[][] array2 = (byte[][])(object)LoadDirectory;
+                byte[][] byteRows = (byte[][])(object)LoadDirectory;
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(94730); i < ListPciture; i += LineTableEditorAttribute.AllocateDockingPane(94762))
                 {
                     // The copy length is the full row width in bytes, so each source row must be
                     // at least that long.
-                    Buffer.BlockCopy(array2[i], LineTableEditorAttribute.AllocateDockingPane(94734), array, LineTableEditorAttribute.AllocateDockingPane(94738), num);
-                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94742); j < array.Length; j += LineTableEditorAttribute.AllocateDockingPane(94754))
+                    Buffer.BlockCopy(byteRows[i], LineTableEditorAttribute.AllocateDockingPane(94734), row, LineTableEditorAttribute.AllocateDockingPane(94738), rowLength);
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94742); j < row.Length; j += LineTableEditorAttribute.AllocateDockingPane(94754))
                     {
-                        oem = array[j + LineTableEditorAttribute.AllocateDockingPane(94746)];
-                        array[j + LineTableEditorAttribute.AllocateDockingPane(94750)] = array[j];
-                        array[j] = oem;
+                        oem = row[j + LineTableEditorAttribute.AllocateDockingPane(94746)];
+                        row[j + LineTableEditorAttribute.AllocateDockingPane(94750)] = row[j];
+                        row[j] = oem;
                     }
                     // The position is read before writing so the recorded offset points at the
                     // start of the row. The cast to int limits offsets to the int range.
                     firstNames[i] = (int)a.Position;
-                    a.Write(array, LineTableEditorAttribute.AllocateDockingPane(94758), num);
-                    sessionToken[i] = num;
+                    a.Write(row, LineTableEditorAttribute.AllocateDockingPane(94758), rowLength);
+                    sessionToken[i] = rowLength;
                 }
             }
             else
             {
-                int[][] array3 = (int[][])(object)LoadDirectory;
+                int[][] intRows = (int[][])(object)LoadDirectory;
                 for (int k = LineTableEditorAttribute.AllocateDockingPane(94766); k < ListPciture; k += LineTableEditorAttribute.AllocateDockingPane(94814))
                 {
-                    // Buffer.BlockCopy counts bytes, so num is the byte size of the packed ints.
+                    // Buffer.BlockCopy counts bytes, so rowLength is the byte size of the packed ints.
                     // The in-memory byte order of those ints determines which positions the
                     // reorder below exchanges.
-                    Buffer.BlockCopy(array3[k], LineTableEditorAttribute.AllocateDockingPane(94770), array, LineTableEditorAttribute.AllocateDockingPane(94774), num);
+                    Buffer.BlockCopy(intRows[k], LineTableEditorAttribute.AllocateDockingPane(94770), row, LineTableEditorAttribute.AllocateDockingPane(94774), rowLength);
                     // Reorders the bytes of each packed pixel into the stream's required order,
                     // rotating four positions through a temporary.
-                    for (int l = LineTableEditorAttribute.AllocateDockingPane(94778); l < array.Length; l += LineTableEditorAttribute.AllocateDockingPane(94806))
+                    for (int l = LineTableEditorAttribute.AllocateDockingPane(94778); l < row.Length; l += LineTableEditorAttribute.AllocateDockingPane(94806))
                     {
-                        oem = array[l];
-                        array[l] = array[l + LineTableEditorAttribute.AllocateDockingPane(94782)];
-                        array[l + LineTableEditorAttribute.AllocateDockingPane(94786)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94790)];
-                        array[l + LineTableEditorAttribute.AllocateDockingPane(94794)] = array[l + LineTableEditorAttribute.AllocateDockingPane(94798)];
-                        array[l + LineTableEditorAttribute.AllocateDockingPane(94802)] = oem;
+                        oem = row[l];
+                        row[l] = row[l + LineTableEditorAttribute.AllocateDockingPane(94782)];
+                        row[l + LineTableEditorAttribute.AllocateDockingPane(94786)] = row[l + LineTableEditorAttribute.AllocateDockingPane(94790)];
+                        row[l + LineTableEditorAttribute.AllocateDockingPane(94794)] = row[l + LineTableEditorAttribute.AllocateDockingPane(94798)];
+                        row[l + LineTableEditorAttribute.AllocateDockingPane(94802)] = oem;
                     }
                     firstNames[k] = (int)a.Position;
-                    a.Write(array, LineTableEditorAttribute.AllocateDockingPane(94810), num);
-                    sessionToken[k] = num;
+                    a.Write(row, LineTableEditorAttribute.AllocateDockingPane(94810), rowLength);
+                    sessionToken[k] = rowLength;
                 }
             }
         }
@@ -374,13 +374,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override void SaveBuilder(int a, byte[] firstNames, int sessionToken, int outputAvailable)
         {
             // The row length comes from the overall width, so the row must span the full width.
-            int num = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(94818);
+            int rowLength = urlAvailable.FormatNetwork * LineTableEditorAttribute.AllocateDockingPane(94818);
             byte oem;
             if (typeof(activeUri) == typeof(byte))
             {
-                byte[][] array = (byte[][])(object)LoadDirectory;
-                Buffer.BlockCopy(array[a], LineTableEditorAttribute.AllocateDockingPane(94822), firstNames, sessionToken, num);
-                for (int i = sessionToken; i < num + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(94834))
+                byte[][] rows = (byte[][])(object)LoadDirectory;
+                Buffer.BlockCopy(rows[a], LineTableEditorAttribute.AllocateDockingPane(94822), firstNames, sessionToken, rowLength);
+                for (int i = sessionToken; i < rowLength + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(94834))
                 {
                     oem = firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94826)];
                     firstNames[i + LineTableEditorAttribute.AllocateDockingPane(94830)] = firstNames[i];
@@ -390,8 +390,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 int[][] rows = (int[][])(object)LoadDirectory;
-                Buffer.BlockCopy(rows[a], LineTableEditorAttribute.AllocateDockingPane(94838), firstNames, sessionToken, num);
-                for (int j = sessionToken; j < num + sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(94866))
+                Buffer.BlockCopy(rows[a], LineTableEditorAttribute.AllocateDockingPane(94838), firstNames, sessionToken, rowLength);
+                for (int j = sessionToken; j < rowLength + sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(94866))
                 {
                     oem = firstNames[j];
                     firstNames[j] = firstNames[j + LineTableEditorAttribute.AllocateDockingPane(94842)];
