@@ -16,7 +16,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private MenuItemCollection queryPosition;
 
-        private byte[] activeUri;
+        private byte[] tokenBuffer;
 
         private string[] namesToken;
 
@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         private int urlHeader;
 
-        private int[] childManager;
+        private int[] skipTable;
 
         private Dictionary<int, byte[]> handlerCount;
 
@@ -36,8 +36,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             : base()
         {
             this.queryPosition = new MenuItemCollection();
-            this.activeUri = new byte[LineTableEditorAttribute.AllocateDockingPane(1112396)];
-            this.childManager = new int[LineTableEditorAttribute.AllocateDockingPane(1112400)];
+            this.tokenBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(1112396)];
+            this.skipTable = new int[LineTableEditorAttribute.AllocateDockingPane(1112400)];
             this.urlHeader = LineTableEditorAttribute.AllocateDockingPane(1112404);
             this.handlerCount = new Dictionary<int, byte[]>();
             this.lastQuery = new Dictionary<string, byte[]>();
@@ -599,13 +599,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             int position = LineTableEditorAttribute.AllocateDockingPane(1111644);
             for (; position < LineTableEditorAttribute.AllocateDockingPane(1111652); position += LineTableEditorAttribute.AllocateDockingPane(1111648))
             {
-                this.childManager[position] = pattern.Length;
+                this.skipTable[position] = pattern.Length;
             }
 
             position = LineTableEditorAttribute.AllocateDockingPane(1111656);
             for (; (position > pattern.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111668); position += LineTableEditorAttribute.AllocateDockingPane(1111664))
             {
-                this.childManager[pattern[position - LineTableEditorAttribute.AllocateDockingPane(1111660)]] = pattern.Length - position;
+                this.skipTable[pattern[position - LineTableEditorAttribute.AllocateDockingPane(1111660)]] = pattern.Length - position;
             }
 
             int patternLength = pattern.Length;
@@ -622,13 +622,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
-                    if (patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111688) > this.childManager[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111692)]])
+                    if (patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111688) > this.skipTable[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111692)]])
                     {
                         categoryAvailable += patternLength - position + LineTableEditorAttribute.AllocateDockingPane(1111696);
                     }
                     else
                     {
-                        categoryAvailable += this.childManager[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111700)]];
+                        categoryAvailable += this.skipTable[data[categoryAvailable - LineTableEditorAttribute.AllocateDockingPane(1111700)]];
                     }
 
                     position = patternLength;
@@ -727,7 +727,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 do
                 {
-                    position = this.RemoveNode(data, position, end, this.activeUri, out nextState);
+                    position = this.RemoveNode(data, position, end, this.tokenBuffer, out nextState);
                     if ((nextState == 0
                         ? LineTableEditorAttribute.AllocateDockingPane(1111904)
                         : ((position < end ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111900) ? 1 : 0)) != 0)
@@ -735,7 +735,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                     }
 
-                    if (this.activeUri[nextState - LineTableEditorAttribute.AllocateDockingPane(1111908)] == close)
+                    if (this.tokenBuffer[nextState - LineTableEditorAttribute.AllocateDockingPane(1111908)] == close)
                     {
                         nextState -= LineTableEditorAttribute.AllocateDockingPane(1111912);
                         if (nextState == LineTableEditorAttribute.AllocateDockingPane(1111916))
@@ -746,7 +746,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         hasMore = LineTableEditorAttribute.AllocateDockingPane(1111920) != 0;
                     }
 
-                    double.TryParse(Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1111924), nextState), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1111928), CultureInfo.InvariantCulture, out value);
+                    double.TryParse(Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1111924), nextState), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1111928), CultureInfo.InvariantCulture, out value);
                     charcterState.Add(value);
                 }
                 while ((hasMore ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1111932));
@@ -813,22 +813,22 @@ namespace IXVAVIK.Applications.PDFXplorer
             categoryAvailable = this.GenerateAssistant(data, LineTableEditorAttribute.AllocateDockingPane(1112068), length, ToolboxStream.ListImage(372261));
             if ((categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1112072) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112076))
             {
-                outputAvailable = this.RemoveNode(data, categoryAvailable + ToolboxStream.ListImage(372261).Length, length, this.activeUri, out sessionToken);
+                outputAvailable = this.RemoveNode(data, categoryAvailable + ToolboxStream.ListImage(372261).Length, length, this.tokenBuffer, out sessionToken);
                 bool isSeparator = LineTableEditorAttribute.AllocateDockingPane(1112080) != 0;
                 int parseState = LineTableEditorAttribute.AllocateDockingPane(1112084);
                 bool parsed = LineTableEditorAttribute.AllocateDockingPane(1112088) != 0;
                 int entryIndex = LineTableEditorAttribute.AllocateDockingPane(1112092);
-                this.lockInitialized = this.DeleteComponent(this.activeUri, sessionToken, ToolboxStream.ListImage(389334));
+                this.lockInitialized = this.DeleteComponent(this.tokenBuffer, sessionToken, ToolboxStream.ListImage(389334));
                 if ((this.lockInitialized ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112096))
                 {
                     string entryText;
                     int entryCount = LineTableEditorAttribute.AllocateDockingPane(1112100);
-                    bool countParsed = int.TryParse(Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112104), sessionToken), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112108), CultureInfo.InvariantCulture, out entryCount);
+                    bool countParsed = int.TryParse(Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1112104), sessionToken), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112108), CultureInfo.InvariantCulture, out entryCount);
                     if (entryCount > LineTableEditorAttribute.AllocateDockingPane(1112112))
                     {
                         while (true)
                         {
-                            outputAvailable = this.RemoveNode(data, outputAvailable, length, this.activeUri, out sessionToken);
+                            outputAvailable = this.RemoveNode(data, outputAvailable, length, this.tokenBuffer, out sessionToken);
                             if ((sessionToken == 0
                                 ? LineTableEditorAttribute.AllocateDockingPane(1112120)
                                 : ((outputAvailable < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112116) ? 1 : 0)) != 0)
@@ -836,14 +836,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 break;
                             }
 
-                            isSeparator = this.DeleteComponent(this.activeUri, sessionToken, ToolboxStream.ListImage(50352));
+                            isSeparator = this.DeleteComponent(this.tokenBuffer, sessionToken, ToolboxStream.ListImage(50352));
                             if (isSeparator)
                             {
                                 parseState = LineTableEditorAttribute.AllocateDockingPane(1112124);
                             }
                             else if (parseState == LineTableEditorAttribute.AllocateDockingPane(1112128))
                             {
-                                parsed = int.TryParse(Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112132), sessionToken), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112136), CultureInfo.InvariantCulture, out entryIndex);
+                                parsed = int.TryParse(Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1112132), sessionToken), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112136), CultureInfo.InvariantCulture, out entryIndex);
                                 if (parsed && entryIndex >= 0 && entryIndex < this.activeFilter.Length && entryIndex < this.namesToken.Length)
                                 {
                                     parseState = LineTableEditorAttribute.AllocateDockingPane(1112140);
@@ -851,12 +851,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                             }
                             else if (parseState == LineTableEditorAttribute.AllocateDockingPane(1112144))
                             {
-                                entryText = Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112148), sessionToken);
+                                entryText = Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1112148), sessionToken);
                                 this.activeFilter[entryIndex] = entryText.Substring(LineTableEditorAttribute.AllocateDockingPane(1112152));
                                 this.namesToken[entryIndex] = entryText.Substring(LineTableEditorAttribute.AllocateDockingPane(1112156));
                                 parseState = LineTableEditorAttribute.AllocateDockingPane(1112160);
                             }
-                            else if (this.DeleteComponent(this.activeUri, sessionToken, ToolboxStream.ListImage(389367)))
+                            else if (this.DeleteComponent(this.tokenBuffer, sessionToken, ToolboxStream.ListImage(389367)))
                             {
                                 break;
                             }
@@ -876,10 +876,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112176);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112180);
-            this.RemoveNode(data, sessionToken, length, this.activeUri, out outputAvailable);
+            this.RemoveNode(data, sessionToken, length, this.tokenBuffer, out outputAvailable);
             if (outputAvailable > LineTableEditorAttribute.AllocateDockingPane(1112184))
             {
-                bool categoryAvailable = int.TryParse(Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112188), outputAvailable), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112192), CultureInfo.InvariantCulture, out this.urlHeader);
+                bool categoryAvailable = int.TryParse(Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1112188), outputAvailable), (NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1112192), CultureInfo.InvariantCulture, out this.urlHeader);
             }
         }
 
@@ -893,12 +893,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112204);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112208);
-            sessionToken = this.LoadAction(data, sessionToken, length, this.activeUri, out outputAvailable);
+            sessionToken = this.LoadAction(data, sessionToken, length, this.tokenBuffer, out outputAvailable);
             int categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1112212);
             bool charcterState = LineTableEditorAttribute.AllocateDockingPane(1112216) != 0;
             while (true)
             {
-                sessionToken = this.RemoveNode(data, sessionToken, length, this.activeUri, out categoryAvailable);
+                sessionToken = this.RemoveNode(data, sessionToken, length, this.tokenBuffer, out categoryAvailable);
                 if ((categoryAvailable == 0
                     ? LineTableEditorAttribute.AllocateDockingPane(1112224)
                     : ((sessionToken < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112220) ? 1 : 0)) != 0)
@@ -906,7 +906,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     break;
                 }
 
-                charcterState = this.DeleteComponent(this.activeUri, categoryAvailable, ToolboxStream.ListImage(50352));
+                charcterState = this.DeleteComponent(this.tokenBuffer, categoryAvailable, ToolboxStream.ListImage(50352));
                 if (charcterState)
                 {
                     break;
@@ -926,7 +926,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private void ChangeComponent(byte[] buffer, int length, ref int position)
         {
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112244);
-            position = this.RemoveNode(buffer, position, length, this.activeUri, out outputAvailable);
+            position = this.RemoveNode(buffer, position, length, this.tokenBuffer, out outputAvailable);
             if ((outputAvailable == 0
                 ? LineTableEditorAttribute.AllocateDockingPane(1112252)
                 : ((position < length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112248) ? 1 : 0)) != 0)
@@ -934,21 +934,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                 return;
             }
 
-            bool categoryAvailable = this.DeleteComponent(this.activeUri, outputAvailable, ToolboxStream.ListImage(50352));
+            bool categoryAvailable = this.DeleteComponent(this.tokenBuffer, outputAvailable, ToolboxStream.ListImage(50352));
             if ((categoryAvailable ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112256))
             {
                 return;
             }
 
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1112260);
-            position = this.LoadAction(buffer, position, length, this.activeUri, out charcterState);
+            position = this.LoadAction(buffer, position, length, this.tokenBuffer, out charcterState);
             if ((charcterState < LineTableEditorAttribute.AllocateDockingPane(1112264) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1112268))
             {
                 int nextState = LineTableEditorAttribute.AllocateDockingPane(1112272);
-                position = this.LoadAction(buffer, position, length, this.activeUri, out nextState);
+                position = this.LoadAction(buffer, position, length, this.tokenBuffer, out nextState);
                 if (nextState > LineTableEditorAttribute.AllocateDockingPane(1112276))
                 {
-                    position = this.RemoveNode(buffer, position, length, this.activeUri, out outputAvailable);
+                    position = this.RemoveNode(buffer, position, length, this.tokenBuffer, out outputAvailable);
                     position = position + LineTableEditorAttribute.AllocateDockingPane(1112280);
                     if (position < 0 || position > buffer.Length || nextState > buffer.Length - position)
                     {
@@ -978,7 +978,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             sessionToken += LineTableEditorAttribute.AllocateDockingPane(1112312);
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112316);
-            sessionToken = this.LoadAction(data, sessionToken, length, this.activeUri, out outputAvailable);
+            sessionToken = this.LoadAction(data, sessionToken, length, this.tokenBuffer, out outputAvailable);
             while ((data[sessionToken] == LineTableEditorAttribute.AllocateDockingPane(1112324)
                 ? LineTableEditorAttribute.AllocateDockingPane(1112328)
                 : (sessionToken < length ? 1 : 0)) != 0)
@@ -1002,12 +1002,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1112352);
-            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
-            string categoryAvailable = Encoding.UTF8.GetString(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(1112356), outputAvailable);
+            position = this.RemoveNode(data, position, length, this.tokenBuffer, out outputAvailable);
+            string categoryAvailable = Encoding.UTF8.GetString(this.tokenBuffer, LineTableEditorAttribute.AllocateDockingPane(1112356), outputAvailable);
             categoryAvailable = categoryAvailable.Substring(LineTableEditorAttribute.AllocateDockingPane(1112360));
             int charcterState = LineTableEditorAttribute.AllocateDockingPane(1112364);
-            position = this.LoadAction(data, position, length, this.activeUri, out charcterState);
-            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
+            position = this.LoadAction(data, position, length, this.tokenBuffer, out charcterState);
+            position = this.RemoveNode(data, position, length, this.tokenBuffer, out outputAvailable);
             position = position + LineTableEditorAttribute.AllocateDockingPane(1112368);
             if (charcterState < 0 || position < 0 || position > data.Length || charcterState > data.Length - position)
             {
@@ -1017,7 +1017,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             byte[] nextState = this.InsertDomain(data, position, charcterState, LineTableEditorAttribute.AllocateDockingPane(1112372), this.urlHeader);
             this.lastQuery[categoryAvailable] = nextState;
             position = position + charcterState;
-            position = this.RemoveNode(data, position, length, this.activeUri, out outputAvailable);
+            position = this.RemoveNode(data, position, length, this.tokenBuffer, out outputAvailable);
             while ((!(data[position] == LineTableEditorAttribute.AllocateDockingPane(1112380) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1112384) || data[position] == LineTableEditorAttribute.AllocateDockingPane(1112388))
                 ? LineTableEditorAttribute.AllocateDockingPane(1112392)
                 : (position < length ? 1 : 0)) != 0)
