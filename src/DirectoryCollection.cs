@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Constructors
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public DirectoryCollection(SolutionEditor activeUri, byte[] firstNames)
+		public DirectoryCollection(SolutionEditor page, byte[] buffer)
 		{
 			captionToken = new Stack<ConfigService>();
 			captionToken.Push(new ConfigService());
@@ -43,30 +43,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 			urlList = new double[2];
 			urlList[1] = 0;
 			filterCache = false;
-			if (firstNames == null)
+			if (buffer == null)
 			{
-				firstNames = new byte[0];
+				buffer = new byte[0];
 			}
-			pathAvailable = firstNames;
-			parentSession = activeUri;
+			pathAvailable = buffer;
+			parentSession = page;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public DirectoryCollection(SolutionEditor activeUri, ConfigService firstNames, byte[] sessionToken)
+		public DirectoryCollection(SolutionEditor page, ConfigService state, byte[] buffer)
 		{
 			captionToken = new Stack<ConfigService>();
 			ConfigService formatHandle = new ConfigService();
-			formatHandle.OpenConnection(firstNames);
+			formatHandle.OpenConnection(state);
 			captionToken.Push(formatHandle);
 			uriID = new List<IconType>();
 			urlList = new double[2];
 			urlList[1] = 0;
-			if (sessionToken == null)
+			if (buffer == null)
 			{
-				sessionToken = new byte[0];
+				buffer = new byte[0];
 			}
-			pathAvailable = sessionToken;
-			parentSession = activeUri;
+			pathAvailable = buffer;
+			parentSession = page;
 		}
 		#endregion
 
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public void DisposeStub(ActivityResolver activeUri, bool firstNames, bool sessionToken)
+		public void DisposeStub(ActivityResolver input, bool reset, bool sessionToken)
 		{
 			ActivityInfo cachedMemoryToSkip;
 			int interactionLength = 0;
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			nameSet = messageDisposed = 0x00;
 
-			if (firstNames)
+			if (reset)
 			{
 				uriID.Clear();
 
@@ -101,7 +101,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			IconType objectValue = null;
 
-			childData = new RegistryLayout(activeUri);
+			childData = new RegistryLayout(input);
 
 			while (isFirstPage == true)
 			{
@@ -115,14 +115,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 				if (interactionLength < 0)
 				{
-					long startPosition = activeUri.Position - LineTableEditorAttribute.AllocateDockingPane(2668251);
+					long startPosition = input.Position - LineTableEditorAttribute.AllocateDockingPane(2668251);
 					if (startPosition < 0)
 					{
 						startPosition = 0;
 					}
 					byte[] contextBuffer = new byte[LineTableEditorAttribute.AllocateDockingPane(2668263)];
-					activeUri.Position = startPosition;
-					int bytesRead = activeUri.Read(contextBuffer, 0, contextBuffer.Length);
+					input.Position = startPosition;
+					int bytesRead = input.Read(contextBuffer, 0, contextBuffer.Length);
 					string contextText = Encoding.UTF8.GetString(contextBuffer, 0, bytesRead);
 					throw new PathSettings(ToolboxStream.ListImage(679144) + contextText);
 				}
@@ -163,7 +163,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						break;
 					case ActivityInfo.OtherStub:
 						nameSet = messageDisposed;
-						messageDisposed = activeUri.Position;
+						messageDisposed = input.Position;
 						PDFContentStreamOperatorType tokenType = DriveList.OpenPciture(pathAvailable, interactionLength);
 						HideQueue(tokenType, urlList, uriID);
 						uriID.Clear();
@@ -188,258 +188,258 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			filterCache = true;
 		}
-		internal void OpenStream(ConfigService activeUri)
+		internal void OpenStream(ConfigService state)
 		{
 			captionToken.Clear();
-			captionToken.Push(activeUri);
+			captionToken.Push(state);
 		}
-		protected bool UnregisterXmlFile(PDFContentStreamOperatorType activeUri, double[] firstNames, List<IconType> sessionToken)
+		protected bool UnregisterXmlFile(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects)
 		{
 			bool returnStatement = false;
 
-			switch (activeUri)
+			switch (operatorType)
 			{
 
 				case PDFContentStreamOperatorType.None:
-					returnStatement = (firstNames[0] == 0  && sessionToken .Count == 0);
+					returnStatement = (operands[0] == 0  && objects .Count == 0);
 					break;
 
 
 				case PDFContentStreamOperatorType.BeginText:
 					
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 
 				case PDFContentStreamOperatorType.BeginCompatibilitySection:
 				
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.SaveGraphicsState:
 					
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.Rectangle:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.CloseStroke:
 					
-					returnStatement = (firstNames[0] == 0  && sessionToken .Count == 0);
+					returnStatement = (operands[0] == 0  && objects .Count == 0);
 					break;
 				case PDFContentStreamOperatorType.RestoreGraphicsState:
 					
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.EndText:
 					
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.EndCompatibilitySection:
 					
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.SetType3GlyphWidth:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetType3GlyphWidthAndBoundingBox:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.CCurveTo:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.ConcatenateMatrix:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetFillColorSpace:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetStrokeColorSpace:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.CloseFillNonZeroStroke:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.VCurveTo:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetLineWidth:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.SetClipNonZero:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetClipEvenOdd:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken );
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken );
 					break;
 				case PDFContentStreamOperatorType.FillNonZero:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.FillNonZero2:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.FillOddEven:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.FillNonZeroStroke:
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.CloseFillEvenOddStroke:
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.FillEvenOddStroke:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.BeginMarkedContentPropertyList:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.BeginImage:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count  == 0);
+					returnStatement = (operands[0] == 0 && objects.Count  == 0);
 					break;
 				case PDFContentStreamOperatorType.BeginMarkedContent:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetLineDashPattern:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.DisplayXObject:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.DefineMarkedContentPropertyList:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.EndImage:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.CloseSubpath:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetFlatnessTolerance:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetLineJoin:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetCmykFill:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.LineTo:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.MoveTo:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.EndPath:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.EndMarkedContent:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetGrayFill:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetGrayStroke:
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetGraphicsState:
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.BeginImageData:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.SetLineCap:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetCmykStroke:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetMiterLimit:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.DefineMarkedContent:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SaveGraphicsState2:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetRgbFill:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is StubToken);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is StubToken);
 					break;
 				case PDFContentStreamOperatorType.SetRgbStroke:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetRenderingIntent:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.Stroke:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetFillColor:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 				case PDFContentStreamOperatorType.ShowText:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is SelectionResolver);
 					break;
 				case PDFContentStreamOperatorType.ShowText2:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is ProjectCollection);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is ProjectCollection);
 					break;
 				case PDFContentStreamOperatorType.ShowText3:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is SelectionResolver);
 					break;
 				case PDFContentStreamOperatorType.ShowText4:
 
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 1 && sessionToken[0] is SelectionResolver);
+					returnStatement = (operands[0] == 0 && objects.Count == 1 && objects[0] is SelectionResolver);
 					break;
 				case PDFContentStreamOperatorType.SetStrokeColor:
 
-					returnStatement = (firstNames[0] == 0  && sessionToken .Count == 0);
+					returnStatement = (operands[0] == 0  && objects .Count == 0);
 					break;
 				case PDFContentStreamOperatorType.SetFillColorN:
-					returnStatement = (firstNames[0] == 0 && sessionToken.Count == 0);
+					returnStatement = (operands[0] == 0 && objects.Count == 0);
 					break;
 
 
@@ -449,191 +449,191 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		}
 
-		protected void OpenFile(ConfigService activeUri, double[] firstNames)
+		protected void OpenFile(ConfigService state, double[] operands)
 		{
-			MenuItemCollection matrixValue = new MenuItemCollection( firstNames[1],firstNames[2],firstNames[3],firstNames[4],firstNames[5],firstNames[6]);
-			activeUri.UncheckOptions.OpenDockingPane(matrixValue);
+			MenuItemCollection matrixValue = new MenuItemCollection( operands[1],operands[2],operands[3],operands[4],operands[5],operands[6]);
+			state.UncheckOptions.OpenDockingPane(matrixValue);
 			return;
 		}
 
-		protected void ExtractReference(ConfigService activeUri, PaneScope firstNames, StubToken sessionToken)
+		protected void ExtractReference(ConfigService state, PaneScope resources, StubToken name)
 		{
-			activeUri.Resolve = sessionToken.ExitPciture;
-			IconType  consumedCondition = SolutionEditor.EnableConnection(firstNames, DomainList.variableList, sessionToken);
+			state.Resolve = name.ExitPciture;
+			IconType  consumedCondition = SolutionEditor.EnableConnection(resources, DomainList.variableList, name);
 
 			if (consumedCondition != null)
 			{
-				activeUri.EditMethod = DockingPaneInfo.ReplaceOptions(consumedCondition);
+				state.EditMethod = DockingPaneInfo.ReplaceOptions(consumedCondition);
 
-				if (activeUri.EditMethod != null)
+				if (state.EditMethod != null)
 				{
-					activeUri.EditMethod.DeleteConfig = sessionToken.ExitPciture;
-					switch (activeUri.EditMethod.ReduceMenuItem)
+					state.EditMethod.DeleteConfig = name.ExitPciture;
+					switch (state.EditMethod.ReduceMenuItem)
 					{
 
 						case DomainSet.AcroForm:
-							activeUri.Resolve = ToolboxStream.ListImage(39907);
-							activeUri.ViewContext = new double[1];
+							state.Resolve = ToolboxStream.ListImage(39907);
+							state.ViewContext = new double[1];
 							break;
 
 						case DomainSet.Catalog:
-							activeUri.Resolve = ToolboxStream.ListImage(39928);
+							state.Resolve = ToolboxStream.ListImage(39928);
 							double[] catalogColor = new double[4];
 							catalogColor[3] = 1;
-							activeUri.ViewContext = catalogColor;
+							state.ViewContext = catalogColor;
 							break;
 						case DomainSet.Page:
-							activeUri.Resolve = ToolboxStream.ListImage(39884);
-							activeUri.ViewContext = new double[3];
+							state.Resolve = ToolboxStream.ListImage(39884);
+							state.ViewContext = new double[3];
 							break;
 
 
 						case DomainSet.ContentStream:
-							(activeUri.EditMethod as VectorContext).ExitMemory();
+							(state.EditMethod as VectorContext).ExitMemory();
 
 							break;
 						case DomainSet.ObjectStream:
-                            NetworkCollection streamObjectToken = activeUri.EditMethod as NetworkCollection;
+                            NetworkCollection streamObjectToken = state.EditMethod as NetworkCollection;
 							if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.AcroForm)
 							{
-								activeUri.ViewContext = new double[1];
+								state.ViewContext = new double[1];
 							}
 							else if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.Catalog)
 							{
 								double[] baseColor = new double[4];
 								baseColor[3] = 1;
-								activeUri.ViewContext = baseColor;
+								state.ViewContext = baseColor;
 							}
 							else if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.UserProperties)
 							{
-								activeUri.ViewContext = new double[3];
+								state.ViewContext = new double[3];
 							}
 
 							break;
 
 						case DomainSet.IndirectReference:
-							activeUri.EditStream = ToolboxStream.ListImage(14013);
+							state.EditStream = ToolboxStream.ListImage(14013);
 							break;
 					}
 				}
 
 			}
 
-			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(14013))
+			else if(name.ExitPciture == ToolboxStream.ListImage(14013))
 			{
-				activeUri.EditStream = ToolboxStream.ListImage(14013);
-				activeUri.EditMethod = new PartitionStream((ClientLayout)null);
-				activeUri.EditMethod.DeleteConfig = sessionToken.ExitPciture;
+				state.EditStream = ToolboxStream.ListImage(14013);
+				state.EditMethod = new PartitionStream((ClientLayout)null);
+				state.EditMethod.DeleteConfig = name.ExitPciture;
 			}
-			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39907)) {
-				activeUri.Resolve = ToolboxStream.ListImage(39907);
-				activeUri.EditMethod = new EditorToken();
-				activeUri.ViewContext = new double[1];
-			} else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39928)) {
-				activeUri.Resolve = ToolboxStream.ListImage(39928);
-				activeUri.EditMethod = new StreamOptions();
+			else if(name.ExitPciture == ToolboxStream.ListImage(39907)) {
+				state.Resolve = ToolboxStream.ListImage(39907);
+				state.EditMethod = new EditorToken();
+				state.ViewContext = new double[1];
+			} else if(name.ExitPciture == ToolboxStream.ListImage(39928)) {
+				state.Resolve = ToolboxStream.ListImage(39928);
+				state.EditMethod = new StreamOptions();
 				double[] defaultColor = new double[4];
 				defaultColor[3] = 1;
-				activeUri.ViewContext = defaultColor;
-			} else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39884))
+				state.ViewContext = defaultColor;
+			} else if(name.ExitPciture == ToolboxStream.ListImage(39884))
 			{
-				activeUri.Resolve = ToolboxStream.ListImage(39884);
-				activeUri.EditMethod = new DomainLayout();
-				activeUri.ViewContext = new double[3];
+				state.Resolve = ToolboxStream.ListImage(39884);
+				state.EditMethod = new DomainLayout();
+				state.ViewContext = new double[3];
 			}	
 		}
 
-		protected void RebuildStore(ConfigService activeUri, PaneScope firstNames, StubToken sessionToken)
+		protected void RebuildStore(ConfigService state, PaneScope resources, StubToken name)
 		{
-			activeUri.RemoveBookmark = sessionToken.ExitPciture;
-			IconType consumedCondition = SolutionEditor.EnableConnection(firstNames, DomainList.variableList, sessionToken);
+			state.RemoveBookmark = name.ExitPciture;
+			IconType consumedCondition = SolutionEditor.EnableConnection(resources, DomainList.variableList, name);
 
 			if (consumedCondition != null)
 			{
-				activeUri.EnableTemplate = DockingPaneInfo.ReplaceOptions(consumedCondition);
+				state.EnableTemplate = DockingPaneInfo.ReplaceOptions(consumedCondition);
 
-				if (activeUri.EnableTemplate != null)
+				if (state.EnableTemplate != null)
 				{
-					activeUri.EnableTemplate.DeleteConfig = sessionToken.ExitPciture;
-					switch (activeUri.EnableTemplate.ReduceMenuItem)
+					state.EnableTemplate.DeleteConfig = name.ExitPciture;
+					switch (state.EnableTemplate.ReduceMenuItem)
 					{
 
 						case DomainSet.AcroForm:
-							activeUri.RemoveBookmark = ToolboxStream.ListImage(39907);
-							activeUri.UncheckTextFile = new double[1];
+							state.RemoveBookmark = ToolboxStream.ListImage(39907);
+							state.UncheckTextFile = new double[1];
 							break;
 
 						case DomainSet.Catalog:
-							activeUri.RemoveBookmark = ToolboxStream.ListImage(39928);
+							state.RemoveBookmark = ToolboxStream.ListImage(39928);
 							double[] catalogColor = new double[4];
 							catalogColor[3] = 1;
-							activeUri.UncheckTextFile = catalogColor;
+							state.UncheckTextFile = catalogColor;
 							break;
 						case DomainSet.Page:
-							activeUri.RemoveBookmark = ToolboxStream.ListImage(39884);
-							activeUri.UncheckTextFile = new double[3];
+							state.RemoveBookmark = ToolboxStream.ListImage(39884);
+							state.UncheckTextFile = new double[3];
 							break;
 
 
 						case DomainSet.ContentStream:
-							(activeUri.EnableTemplate as VectorContext).ExitMemory();
+							(state.EnableTemplate as VectorContext).ExitMemory();
 
 							break;
 						case DomainSet.ObjectStream:
-                            NetworkCollection streamObjectToken = activeUri.EnableTemplate as NetworkCollection;
+                            NetworkCollection streamObjectToken = state.EnableTemplate as NetworkCollection;
 							if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.AcroForm)
 							{
-								activeUri.UncheckTextFile = new double[1];
+								state.UncheckTextFile = new double[1];
 							}
 							else if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.Catalog)
 							{
 								double[] baseColor = new double[4];
 								baseColor[3] = 1;
-								activeUri.UncheckTextFile = baseColor;
+								state.UncheckTextFile = baseColor;
 							}
 							else if (streamObjectToken.ExitNetwork.ReduceMenuItem == DomainSet.UserProperties)
 							{
-								activeUri.UncheckTextFile = new double[3];
+								state.UncheckTextFile = new double[3];
 							}
 
 							break;
 
 						case DomainSet.IndirectReference:
-							activeUri.BatchBuildToolbox = ToolboxStream.ListImage(14013);
+							state.BatchBuildToolbox = ToolboxStream.ListImage(14013);
 							break;
 					}
 				}
 
 			}
 
-			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(14013))
+			else if(name.ExitPciture == ToolboxStream.ListImage(14013))
 			{
-				activeUri.BatchBuildToolbox = ToolboxStream.ListImage(14013);
-				activeUri.EnableTemplate = new PartitionStream((ClientLayout)null);
-				activeUri.EnableTemplate.DeleteConfig = sessionToken.ExitPciture;
+				state.BatchBuildToolbox = ToolboxStream.ListImage(14013);
+				state.EnableTemplate = new PartitionStream((ClientLayout)null);
+				state.EnableTemplate.DeleteConfig = name.ExitPciture;
 			}
-			else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39907)) {
-				activeUri.RemoveBookmark = ToolboxStream.ListImage(39907);
-				activeUri.EnableTemplate = new EditorToken();
-				activeUri.UncheckTextFile = new double[1];
-			} else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39928)) {
-				activeUri.RemoveBookmark = ToolboxStream.ListImage(39928);
-				activeUri.EnableTemplate = new StreamOptions();
+			else if(name.ExitPciture == ToolboxStream.ListImage(39907)) {
+				state.RemoveBookmark = ToolboxStream.ListImage(39907);
+				state.EnableTemplate = new EditorToken();
+				state.UncheckTextFile = new double[1];
+			} else if(name.ExitPciture == ToolboxStream.ListImage(39928)) {
+				state.RemoveBookmark = ToolboxStream.ListImage(39928);
+				state.EnableTemplate = new StreamOptions();
 				double[] defaultColor = new double[4];
 				defaultColor[3] = 1;
-				activeUri.UncheckTextFile = defaultColor;
-			} else if(sessionToken.ExitPciture == ToolboxStream.ListImage(39884))
+				state.UncheckTextFile = defaultColor;
+			} else if(name.ExitPciture == ToolboxStream.ListImage(39884))
 			{
-				activeUri.RemoveBookmark = ToolboxStream.ListImage(39884);
-				activeUri.EnableTemplate = new DomainLayout();
-				activeUri.UncheckTextFile = new double[3];
+				state.RemoveBookmark = ToolboxStream.ListImage(39884);
+				state.EnableTemplate = new DomainLayout();
+				state.UncheckTextFile = new double[3];
 			}	
 		}
 
-		protected void ChangePage(ConfigService activeUri, double[] firstNames)
+		protected void ChangePage(ConfigService state, double[] operands)
 		{
-			activeUri.EditStream = "";
-			activeUri.ViewContext = CopyOperands(firstNames);
+			state.EditStream = "";
+			state.ViewContext = CopyOperands(operands);
 		}
 
 		private static double[] CopyOperands(double[] operands)
@@ -647,73 +647,73 @@ namespace IXVAVIK.Applications.PDFXplorer
 			Array.Copy(operands, 1, result, 0, count);
 			return result;
 		}
-		protected void OpenEditor(ConfigService activeUri, double[] firstNames)
+		protected void OpenEditor(ConfigService state, double[] operands)
 		{
-			activeUri.BatchBuildToolbox = "";
-			activeUri.UncheckTextFile = CopyOperands(firstNames);
+			state.BatchBuildToolbox = "";
+			state.UncheckTextFile = CopyOperands(operands);
 		}
-		protected void DetachDomain(ConfigService activeUri, double[] firstNames)
+		protected void DetachDomain(ConfigService state, double[] operands)
 		{
-			activeUri.Resolve = ToolboxStream.ListImage(39907);
-			activeUri.EditMethod = new EditorToken();
-			activeUri.ViewContext = CopyOperands(firstNames);
+			state.Resolve = ToolboxStream.ListImage(39907);
+			state.EditMethod = new EditorToken();
+			state.ViewContext = CopyOperands(operands);
 
 		}
-		protected void ReplaceMenu(ConfigService activeUri, double[] firstNames)
+		protected void ReplaceMenu(ConfigService state, double[] operands)
 		{
-			activeUri.RemoveBookmark = ToolboxStream.ListImage(39907);
-			activeUri.EnableTemplate = new EditorToken();
-			activeUri.UncheckTextFile = CopyOperands(firstNames);
+			state.RemoveBookmark = ToolboxStream.ListImage(39907);
+			state.EnableTemplate = new EditorToken();
+			state.UncheckTextFile = CopyOperands(operands);
 
 		}
 
-		protected void ToggleStore(ConfigService activeUri, double[] firstNames)
+		protected void ToggleStore(ConfigService state, double[] operands)
 		{
-			activeUri.Resolve = ToolboxStream.ListImage(39928);
-			activeUri.EditMethod = new StreamOptions();
-			activeUri.ViewContext = CopyOperands(firstNames);
+			state.Resolve = ToolboxStream.ListImage(39928);
+			state.EditMethod = new StreamOptions();
+			state.ViewContext = CopyOperands(operands);
 		}
 
-		protected void ProcessPackage(ConfigService activeUri, double[] firstNames)
+		protected void ProcessPackage(ConfigService state, double[] operands)
 		{
-			activeUri.RemoveBookmark = ToolboxStream.ListImage(39928);
-			activeUri.EnableTemplate = new StreamOptions();
-			activeUri.UncheckTextFile = CopyOperands(firstNames);
+			state.RemoveBookmark = ToolboxStream.ListImage(39928);
+			state.EnableTemplate = new StreamOptions();
+			state.UncheckTextFile = CopyOperands(operands);
 		}
-		protected void ProcessStub(ConfigService activeUri, double[] firstNames)
+		protected void ProcessStub(ConfigService state, double[] operands)
 		{
-			activeUri.Resolve = ToolboxStream.ListImage(39884);
-			activeUri.EditMethod = new DomainLayout();
-			activeUri.ViewContext = CopyOperands(firstNames);
+			state.Resolve = ToolboxStream.ListImage(39884);
+			state.EditMethod = new DomainLayout();
+			state.ViewContext = CopyOperands(operands);
 		}
 
-		protected void RebuildToolbox(ConfigService activeUri, double[] firstNames)
+		protected void RebuildToolbox(ConfigService state, double[] operands)
 		{
-			activeUri.RemoveBookmark = ToolboxStream.ListImage(39884);
-			activeUri.EnableTemplate = new DomainLayout();
-			activeUri.UncheckTextFile = CopyOperands(firstNames);
+			state.RemoveBookmark = ToolboxStream.ListImage(39884);
+			state.EnableTemplate = new DomainLayout();
+			state.UncheckTextFile = CopyOperands(operands);
 		}
-		protected void ShowPath(ConfigService activeUri, double[] firstNames)
+		protected void ShowPath(ConfigService state, double[] operands)
 		{
-			activeUri.EditMenuItem = firstNames[1];
+			state.EditMenuItem = operands[1];
 		}
-		protected void AllocateAspect(ConfigService activeUri, double[] firstNames)
+		protected void AllocateAspect(ConfigService state, double[] operands)
 		{
-            activeUri.ExitPciture = (MemoryEditor)(int)firstNames[1];
+            state.ExitPciture = (MemoryEditor)(int)operands[1];
 		}
-		protected void QuoteMenu(ConfigService activeUri, double[] firstNames)
+		protected void QuoteMenu(ConfigService state, double[] operands)
 		{
-            activeUri.ViewTreeNode = (PaneStack)(int)firstNames[1];
+            state.ViewTreeNode = (PaneStack)(int)operands[1];
 		}
-		protected void LoadControl(ConfigService activeUri, double[] firstNames, List<IconType> sessionToken)
+		protected void LoadControl(ConfigService state, double[] operands, List<IconType> objects)
 		{
-			if (firstNames[0] > 1)
+			if (operands[0] > 1)
 			{
-				activeUri.EditComponent = firstNames[1];
+				state.EditComponent = operands[1];
 			}
-			if (sessionToken.Count > 0)
+			if (objects.Count > 0)
 			{
-				ProjectCollection objectValue = sessionToken[0] as ProjectCollection;
+				ProjectCollection objectValue = objects[0] as ProjectCollection;
 
 
 				double[] tempArray = new double[objectValue.LoadDirectory];
@@ -721,69 +721,69 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					tempArray[position] = objectValue.EditStream(position);
 				}
-				activeUri.CopyCondition = tempArray;
+				state.CopyCondition = tempArray;
 			}
 
 
 		}
-		protected void DisconnectForm(ConfigService activeUri)
+		protected void DisconnectForm(ConfigService state)
 		{
-			activeUri.ResolveDeployment = new MenuItemCollection();
-			activeUri.ListResource = new MenuItemCollection();
+			state.ResolveDeployment = new MenuItemCollection();
+			state.ListResource = new MenuItemCollection();
 		}
 
-		protected void AttachAssistant(ConfigService activeUri, double[] firstNames)
+		protected void AttachAssistant(ConfigService state, double[] operands)
 		{
-			activeUri.ResolveDeployment = new MenuItemCollection(firstNames[1], firstNames[2], firstNames[3], firstNames[4], firstNames[5], firstNames[6]);
+			state.ResolveDeployment = new MenuItemCollection(operands[1], operands[2], operands[3], operands[4], operands[5], operands[6]);
 
-			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
+			state.ListResource = new MenuItemCollection(state.ResolveDeployment);
 		}
-		protected void BatchBuildDevice(ConfigService activeUri, double[] firstNames)
+		protected void BatchBuildDevice(ConfigService state, double[] operands)
 		{
-			activeUri.ResolveDeployment.CopyIcon(firstNames[1], firstNames[2]);
-			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
+			state.ResolveDeployment.CopyIcon(operands[1], operands[2]);
+			state.ListResource = new MenuItemCollection(state.ResolveDeployment);
 		}
-		protected void InsertContext(ConfigService activeUri, double[] firstNames)
+		protected void InsertContext(ConfigService state, double[] operands)
 		{
-			BatchBuildDevice(activeUri, firstNames);
+			BatchBuildDevice(state, operands);
 
-			activeUri.CheckRegistry = -firstNames[2];
+			state.CheckRegistry = -operands[2];
 		}
-		protected void ExitResource(ConfigService activeUri)
+		protected void ExitResource(ConfigService state)
 		{
-			activeUri.ResolveDeployment.CopyIcon(0, -activeUri.CheckRegistry);
-			activeUri.ListResource = new MenuItemCollection(activeUri.ResolveDeployment);
+			state.ResolveDeployment.CopyIcon(0, -state.CheckRegistry);
+			state.ListResource = new MenuItemCollection(state.ResolveDeployment);
 		}
-		protected void BatchBuildPackage(ConfigService activeUri, double[] firstNames)
+		protected void BatchBuildPackage(ConfigService state, double[] operands)
 		{
-			activeUri.ResolvePane = firstNames[1];
+			state.ResolvePane = operands[1];
 		}
-		protected void DisposeCommand(ConfigService activeUri, double[] firstNames)
+		protected void DisposeCommand(ConfigService state, double[] operands)
 		{
-			activeUri.DisableBookmark = firstNames[1];
+			state.DisableBookmark = operands[1];
 		}
-		protected void BuildPage(ConfigService activeUri, double[] firstNames)
+		protected void BuildPage(ConfigService state, double[] operands)
 		{
-			activeUri.PrintQueue = firstNames[1] / 2;
+			state.PrintQueue = operands[1] / 2;
 		}
-		protected void DisableOutline(ConfigService activeUri, double[] firstNames)
+		protected void DisableOutline(ConfigService state, double[] operands)
 		{
-			activeUri.CheckRegistry = firstNames[1];
+			state.CheckRegistry = operands[1];
 		}
-		protected void FreeDevice(ConfigService activeUri, double[] firstNames)
+		protected void FreeDevice(ConfigService state, double[] operands)
 		{
-			activeUri.RebuildXmlFile = (SolutionFactory)(int)firstNames[1];
+			state.RebuildXmlFile = (SolutionFactory)(int)operands[1];
 		}
-		protected void FormatServer(ConfigService activeUri, double[] firstNames)
+		protected void FormatServer(ConfigService state, double[] operands)
 		{
-			activeUri.DeleteRegistry = firstNames[1];
+			state.DeleteRegistry = operands[1];
 		}
 
-		protected GroupOptions ReplacePage(SolutionEditor activeUri, PaneScope firstNames, bool sessionToken, TreeNodeLoader outputAvailable)
+		protected GroupOptions ReplacePage(SolutionEditor page, PaneScope dictionary, bool readData, TreeNodeLoader options)
 		{
-			if (firstNames == null)
+			if (dictionary == null)
 			{
-				firstNames = childData.ShowToolbox(pathAvailable, 0, 0);
+				dictionary = childData.ShowToolbox(pathAvailable, 0, 0);
 
 			}
 			int internalChar = childData.DisconnectFile.Peek();
@@ -806,7 +806,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 				}
 			}
-			PcitureLayout dictionaryToken = firstNames.ToggleSymbol();
+			PcitureLayout dictionaryToken = dictionary.ToggleSymbol();
 
 			if (dictionaryToken[DomainList.previousFont] != null)
 			{
@@ -818,7 +818,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			if (referenceToken != null)
 			{
-				IconType resolvedValue = activeUri.ToggleReference(referenceToken);
+				IconType resolvedValue = page.ToggleReference(referenceToken);
 				if (resolvedValue != null)
 				{
 					dictionaryToken[DomainList.variableList] = resolvedValue;
@@ -871,12 +871,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int convertHandle = (int)'^';
 			GroupOptions internalContent = null;
 
-			if (sessionToken)
+			if (readData)
 			{
 				dictionaryToken.ReplaceCommand = childData.DisconnectFile;
 				dictionaryToken.EnableAssistant = true;
 				long memSpace = childData.DisconnectFile.Position;
-				internalContent = PackageLayout.ConnectPage(dictionaryToken, false, false, false, outputAvailable);
+				internalContent = PackageLayout.ConnectPage(dictionaryToken, false, false, false, options);
 				long memResult = childData.DisconnectFile.Position;
 				if (memSpace == memResult) // stream was not processed.
 				{
