@@ -18,30 +18,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private PluginTable lastKeywords;
 		private PluginTable captionCount;
 
-		public LineToken(string activeUri) : base(1, 0)
+		public LineToken(string fileName) : base(1, 0)
 		{
-			using (FileStream fileStream = new FileStream(activeUri, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				// A forward slash is appended so relative references can be joined onto this
 				// directory; stream input has no base directory.
-				this.lineSet = Path.GetDirectoryName(activeUri) + "/";
+				this.lineSet = Path.GetDirectoryName(fileName) + "/";
 				this.ReplaceCommand(fileStream);
 			}
 		}
 
-		public LineToken(Stream activeUri) : base(1, 0)
+		public LineToken(Stream input) : base(1, 0)
 		{
-			this.ReplaceCommand(activeUri);
+			this.ReplaceCommand(input);
 			this.lineSet = null;
 		}
 
 		/// <summary>
 		/// Reads the drawing from the stream and arms it for one rendering.
 		/// </summary>
-		private void ReplaceCommand(Stream activeUri)
+		private void ReplaceCommand(Stream input)
 		{
 			this.childLog = new XmlDocument();
-			this.childLog.Load(activeUri);
+			this.childLog.Load(input);
 			this.firstMessage = new XmlNameCache();
 			this.lastValues = new Dictionary<XmlNode, bool>();
 			this.previousOptions = true;
@@ -126,7 +126,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// and a percentage is taken relative to it. Without a usable viewBox the defaults 0,1 to
 		/// 210,297 apply. With width 50% and a viewBox of 0 0 400 300, width becomes 200.
 		/// </summary>
-		private void OpenFile(XmlNode activeUri, int firstNames)
+		private void OpenFile(XmlNode root, int firstNames)
 		{
 			double viewMinX = 0.0;
 			double viewMaxX = 210.0;
@@ -134,10 +134,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			double viewMaxY = 297.0;
 			bool widthIsPercent = false;
 			bool heightIsPercent = false;
-			double width = BitmapContext.Reduce(activeUri, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
-			double height = BitmapContext.Reduce(activeUri, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
+			double width = BitmapContext.Reduce(root, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
+			double height = BitmapContext.Reduce(root, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
 			string viewBox = "";
-			activeUri.Attributes.TryGetValue(this.firstMessage.GetName("viewbox"), out viewBox);
+			root.Attributes.TryGetValue(this.firstMessage.GetName("viewbox"), out viewBox);
 			if (viewBox != null)
 			{
 				// viewBox values are split on spaces and tabs only, so comma-separated lists are
@@ -195,9 +195,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					conditionDictionary = emulatorHelper.HideQueue;
 					assistantTable = new AssistantTable(emulatorHelper.DisableFunction, emulatorHelper.ExitNetwork);
 				}
-				for (int i = 0; i < activeUri.ChildNodes.Count; i++)
+				for (int i = 0; i < root.ChildNodes.Count; i++)
 				{
-					this.ChangePage(conditionDictionary, activeUri.ChildNodes[i], assistantTable);
+					this.ChangePage(conditionDictionary, root.ChildNodes[i], assistantTable);
 				}
 			}
 		}
@@ -206,60 +206,60 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Draws one element with its three passes. The children of a group ("g" or "svg") are
 		/// drawn between its first and closing pass, so the state the group opens wraps them.
 		/// </summary>
-		private void ChangePage(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		private void ChangePage(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
-			this.OpenEditor(activeUri, firstNames);
-			sessionToken = this.DetachDomain(activeUri, firstNames, sessionToken);
-			string localName = firstNames.Name.LocalName;
+			this.OpenEditor(graphics, element);
+			referenceSize = this.DetachDomain(graphics, element, referenceSize);
+			string localName = element.Name.LocalName;
 			if (localName == "g" || localName == "svg")
 			{
-				for (int i = 0; i < firstNames.ChildNodes.Count; i++)
+				for (int i = 0; i < element.ChildNodes.Count; i++)
 				{
-					this.ChangePage(activeUri, firstNames.ChildNodes[i], sessionToken);
+					this.ChangePage(graphics, element.ChildNodes[i], referenceSize);
 				}
 			}
-			this.ReplaceMenu(activeUri, firstNames);
+			this.ReplaceMenu(graphics, element);
 		}
 
 		/// <summary>
 		/// First pass over an element: every shape opens its graphics state and applies transform,
 		/// clip and opacity before drawing.
 		/// </summary>
-		private void OpenEditor(ConditionDictionary activeUri, XmlNode firstNames)
+		private void OpenEditor(ConditionDictionary graphics, XmlNode element)
 		{
-			string localName = firstNames.Name.LocalName;
+			string localName = element.Name.LocalName;
 			switch (localName)
 			{
 			case "g":
-				this.ProcessStub(activeUri, firstNames);
+				this.ProcessStub(graphics, element);
 				return;
 			case "svg":
-				this.ToggleStore(activeUri, firstNames);
+				this.ToggleStore(graphics, element);
 				return;
 			case "rect":
-				this.AllocateAspect(activeUri, firstNames);
+				this.AllocateAspect(graphics, element);
 				return;
 			case "circle":
-				this.DisconnectForm(activeUri, firstNames);
+				this.DisconnectForm(graphics, element);
 				return;
 			case "ellipse":
-				this.InsertContext(activeUri, firstNames);
+				this.InsertContext(graphics, element);
 				return;
 			case "line":
-				this.DisposeCommand(activeUri, firstNames);
+				this.DisposeCommand(graphics, element);
 				return;
 			case "polyline":
 			case "polygon":
-				this.FreeDevice(activeUri, firstNames);
+				this.FreeDevice(graphics, element);
 				return;
 			case "path":
-				this.LoadClient(activeUri, firstNames);
+				this.LoadClient(graphics, element);
 				return;
 			case "pattern":
-				this.CopyClient(activeUri, firstNames);
+				this.CopyClient(graphics, element);
 				return;
 			case "text":
-				this.AllocateAddin(activeUri, firstNames);
+				this.AllocateAddin(graphics, element);
 				return;
 			}
 		}
@@ -268,120 +268,120 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Drawing pass. A "g" replaces the reference size used for percentage coordinates of the
 		/// following siblings.
 		/// </summary>
-		private AssistantTable DetachDomain(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		private AssistantTable DetachDomain(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
-			string localName = firstNames.Name.LocalName;
+			string localName = element.Name.LocalName;
 			switch (localName)
 			{
 			case "g":
-				sessionToken = this.RebuildToolbox(activeUri, firstNames);
+				referenceSize = this.RebuildToolbox(graphics, element);
 				break;
 			case "rect":
-				this.QuoteMenu(activeUri, firstNames, sessionToken);
+				this.QuoteMenu(graphics, element, referenceSize);
 				break;
 			case "circle":
-				this.AttachAssistant(activeUri, firstNames);
+				this.AttachAssistant(graphics, element);
 				break;
 			case "ellipse":
-				this.ExitResource(activeUri, firstNames);
+				this.ExitResource(graphics, element);
 				break;
 			case "line":
-				this.BuildPage(activeUri, firstNames);
+				this.BuildPage(graphics, element);
 				break;
 			case "polyline":
-				this.FormatServer(activeUri, firstNames, false);
+				this.FormatServer(graphics, element, false);
 				break;
 			case "polygon":
-				this.FormatServer(activeUri, firstNames, true);
+				this.FormatServer(graphics, element, true);
 				break;
 			case "path":
-				this.SortActivity(activeUri, firstNames);
+				this.SortActivity(graphics, element);
 				break;
 			case "pattern":
-				this.AddToolbox(activeUri, firstNames);
+				this.AddToolbox(graphics, element);
 				break;
 			case "text":
-				this.EnableEmulator(activeUri, firstNames, sessionToken);
+				this.EnableEmulator(graphics, element, referenceSize);
 				break;
 			}
-			return sessionToken;
+			return referenceSize;
 		}
 
 		/// <summary>
 		/// Closing pass that restores the state opened by the matching first pass.
 		/// </summary>
-		private void ReplaceMenu(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ReplaceMenu(ConditionDictionary graphics, XmlNode element)
 		{
-			string localName = firstNames.Name.LocalName;
+			string localName = element.Name.LocalName;
 			switch (localName)
 			{
 			case "g":
-				this.ShowPath(activeUri, firstNames);
+				this.ShowPath(graphics, element);
 				return;
 			case "svg":
-				this.ProcessPackage(activeUri, firstNames);
+				this.ProcessPackage(graphics, element);
 				return;
 			case "rect":
-				this.LoadControl(activeUri, firstNames);
+				this.LoadControl(graphics, element);
 				return;
 			case "circle":
-				this.BatchBuildDevice(activeUri, firstNames);
+				this.BatchBuildDevice(graphics, element);
 				return;
 			case "ellipse":
-				this.BatchBuildPackage(activeUri, firstNames);
+				this.BatchBuildPackage(graphics, element);
 				return;
 			case "line":
-				this.DisableOutline(activeUri, firstNames);
+				this.DisableOutline(graphics, element);
 				return;
 			case "polyline":
 			case "polygon":
-				this.ReplacePage(activeUri, firstNames);
+				this.ReplacePage(graphics, element);
 				return;
 			case "path":
-				this.ViewSelection(activeUri, firstNames);
+				this.ViewSelection(graphics, element);
 				return;
 			case "pattern":
-				this.ChangeSolution(activeUri, firstNames);
+				this.ChangeSolution(graphics, element);
 				return;
 			case "text":
-				this.PublishMethod(activeUri, firstNames);
+				this.PublishMethod(graphics, element);
 				return;
 			}
 		}
 
-		private void ToggleStore(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ToggleStore(ConditionDictionary graphics, XmlNode element)
 		{
-			activeUri.ExitNetwork();
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(firstNames, this.firstMessage.GetName("viewbox"));
+			graphics.ExitNetwork();
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
 			if (menuItemCollection != null)
 			{
-				activeUri.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
+				graphics.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
 			}
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(firstNames, this.firstMessage.GetName("style"));
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
 			if (xmlNode != null)
 			{
-				this.SortTreeNode(activeUri, firstNames, xmlNode);
+				this.SortTreeNode(graphics, element, xmlNode);
 			}
 		}
 
-		private void ProcessPackage(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ProcessPackage(ConditionDictionary graphics, XmlNode element)
 		{
-			activeUri.EditIcon();
+			graphics.EditIcon();
 		}
 
-		private void ProcessStub(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ProcessStub(ConditionDictionary graphics, XmlNode element)
 		{
-			activeUri.ExitNetwork();
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(firstNames, this.firstMessage.GetName("style"));
+			graphics.ExitNetwork();
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
 			if (xmlNode != null)
 			{
-				this.SortTreeNode(activeUri, firstNames, xmlNode);
+				this.SortTreeNode(graphics, element, xmlNode);
 			}
 		}
 
-		private void ShowPath(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ShowPath(ConditionDictionary graphics, XmlNode element)
 		{
-			activeUri.EditIcon();
+			graphics.EditIcon();
 		}
 
 		/// <summary>
@@ -389,54 +389,54 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// coordinates of its children. A side the group does not give (or gives as zero) is taken
 		/// from the drawing's own size.
 		/// </summary>
-		private AssistantTable RebuildToolbox(ConditionDictionary activeUri, XmlNode firstNames)
+		private AssistantTable RebuildToolbox(ConditionDictionary graphics, XmlNode element)
 		{
-			double width = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("width"), 0.0);
-			double height = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), 0.0);
+			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0);
 			return new AssistantTable(width > 0.0 ? width : this.DisableFunction, height > 0.0 ? height : this.ExitNetwork);
 		}
 
-		private void AllocateAspect(ConditionDictionary activeUri, XmlNode firstNames)
+		private void AllocateAspect(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
 		/// <summary>
 		/// Percent x and width resolve against the reference width, and percent y and height
 		/// against the reference height.
 		/// </summary>
-		private void QuoteMenu(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		private void QuoteMenu(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
 			bool xIsPercent = false;
-			double x = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
+			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
 			if (xIsPercent)
 			{
-				x = x * sessionToken.AllocateDockingPane / 100.0;
+				x = x * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool yIsPercent = false;
-			double y = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
+			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
 			if (yIsPercent)
 			{
-				y = y * sessionToken.DisconnectFile / 100.0;
+				y = y * referenceSize.DisconnectFile / 100.0;
 			}
 			bool widthIsPercent = false;
-			double width = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
+			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
 			if (widthIsPercent)
 			{
-				width = width * sessionToken.AllocateDockingPane / 100.0;
+				width = width * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool heightIsPercent = false;
-			double height = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
+			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
 			if (heightIsPercent)
 			{
-				height = height * sessionToken.DisconnectFile / 100.0;
+				height = height * referenceSize.DisconnectFile / 100.0;
 			}
-			double radiusX = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("rx"), 0.0);
-			double radiusY = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("ry"), 0.0);
+			double radiusX = BitmapContext.Reduce(element, this.firstMessage.GetName("rx"), 0.0);
+			double radiusY = BitmapContext.Reduce(element, this.firstMessage.GetName("ry"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(x, y, width, height);
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
 			if (width > 0.0 && height > 0.0)
 			{
 				// When only one corner radius is given the other copies it. Each is capped at half
@@ -460,81 +460,81 @@ namespace IXVAVIK.Applications.PDFXplorer
 						radiusY = height / 2.0;
 					}
 					// Radii are passed scaled by 4/3; for radius 20 the value passed is 26.67.
-					activeUri.DeleteIcon(processTree, viewStream, x, y, width, height, radiusX * 4.0 / 3.0, radiusY * 4.0 / 3.0);
+					graphics.DeleteIcon(processTree, viewStream, x, y, width, height, radiusX * 4.0 / 3.0, radiusY * 4.0 / 3.0);
 					return;
 				}
-				activeUri.EnablePage(processTree, viewStream, x, y, width, height);
+				graphics.EnablePage(processTree, viewStream, x, y, width, height);
 			}
 		}
 
-		private void LoadControl(ConditionDictionary activeUri, XmlNode firstNames)
+		private void LoadControl(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void DisconnectForm(ConditionDictionary activeUri, XmlNode firstNames)
+		private void DisconnectForm(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void AttachAssistant(ConditionDictionary activeUri, XmlNode firstNames)
+		private void AttachAssistant(ConditionDictionary graphics, XmlNode element)
 		{
-			double centerX = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("cx"), 0.0);
-			double centerY = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("cy"), 0.0);
-			double radius = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("r"), 0.0);
+			double centerX = BitmapContext.Reduce(element, this.firstMessage.GetName("cx"), 0.0);
+			double centerY = BitmapContext.Reduce(element, this.firstMessage.GetName("cy"), 0.0);
+			double radius = BitmapContext.Reduce(element, this.firstMessage.GetName("r"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(centerX - radius, centerY - radius, 2.0 * radius, 2.0 * radius);
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
 			if (radius > 0.0)
 			{
-				activeUri.CopyIcon(processTree, viewStream, centerX - radius, centerY - radius, 2.0 * radius, 2.0 * radius);
+				graphics.CopyIcon(processTree, viewStream, centerX - radius, centerY - radius, 2.0 * radius, 2.0 * radius);
 			}
 		}
 
-		private void BatchBuildDevice(ConditionDictionary activeUri, XmlNode firstNames)
+		private void BatchBuildDevice(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void InsertContext(ConditionDictionary activeUri, XmlNode firstNames)
+		private void InsertContext(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void ExitResource(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ExitResource(ConditionDictionary graphics, XmlNode element)
 		{
-			double centerX = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("cx"), 0.0);
-			double centerY = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("cy"), 0.0);
-			double radiusX = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("rx"), 0.0);
-			double radiusY = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("ry"), 0.0);
+			double centerX = BitmapContext.Reduce(element, this.firstMessage.GetName("cx"), 0.0);
+			double centerY = BitmapContext.Reduce(element, this.firstMessage.GetName("cy"), 0.0);
+			double radiusX = BitmapContext.Reduce(element, this.firstMessage.GetName("rx"), 0.0);
+			double radiusY = BitmapContext.Reduce(element, this.firstMessage.GetName("ry"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(centerX - radiusX, centerY - radiusY, 2.0 * radiusX, 2.0 * radiusY);
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
 			// Only rx is tested, so an ellipse with rx>0 but ry=0 is still drawn.
 			if (radiusX > 0.0)
 			{
-				activeUri.CopyIcon(processTree, viewStream, centerX - radiusX, centerY - radiusY, 2.0 * radiusX, 2.0 * radiusY);
+				graphics.CopyIcon(processTree, viewStream, centerX - radiusX, centerY - radiusY, 2.0 * radiusX, 2.0 * radiusY);
 			}
 		}
 
-		private void BatchBuildPackage(ConditionDictionary activeUri, XmlNode firstNames)
+		private void BatchBuildPackage(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void DisposeCommand(ConditionDictionary activeUri, XmlNode firstNames)
+		private void DisposeCommand(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void BuildPage(ConditionDictionary activeUri, XmlNode firstNames)
+		private void BuildPage(ConditionDictionary graphics, XmlNode element)
 		{
-			double x1 = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x1"), 0.0);
-			double y1 = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y1"), 0.0);
-			double x2 = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x2"), 0.0);
-			double y2 = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y2"), 0.0);
+			double x1 = BitmapContext.Reduce(element, this.firstMessage.GetName("x1"), 0.0);
+			double y1 = BitmapContext.Reduce(element, this.firstMessage.GetName("y1"), 0.0);
+			double x2 = BitmapContext.Reduce(element, this.firstMessage.GetName("x2"), 0.0);
+			double y2 = BitmapContext.Reduce(element, this.firstMessage.GetName("y2"), 0.0);
 			double left = Math.Min(x1, x2);
 			double right = Math.Max(x1, x2);
 			double top = Math.Min(y1, y2);
@@ -542,27 +542,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(left, top, right - left, bottom - top);
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
-			activeUri.Reduce(processTree, x1, y1, x2, y2);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			graphics.Reduce(processTree, x1, y1, x2, y2);
 		}
 
-		private void DisableOutline(ConditionDictionary activeUri, XmlNode firstNames)
+		private void DisableOutline(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void FreeDevice(ConditionDictionary activeUri, XmlNode firstNames)
+		private void FreeDevice(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void FormatServer(ConditionDictionary activeUri, XmlNode firstNames, bool sessionToken)
+		private void FormatServer(ConditionDictionary graphics, XmlNode element, bool closed)
 		{
 			PartitionType partitionType = new PartitionType();
 			string points = "";
-			if (firstNames.Attributes.ContainsKey(this.firstMessage.GetName("points")))
+			if (element.Attributes.ContainsKey(this.firstMessage.GetName("points")))
 			{
-				points = firstNames.Attributes[this.firstMessage.GetName("points")];
+				points = element.Attributes[this.firstMessage.GetName("points")];
 			}
 			// Points are separated by whitespace and their coordinates by commas. A missing y
 			// reads as 0 and an unparsable number also reads as 0.
@@ -588,31 +588,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 					partitionType.Reduce(pointX, pointY);
 				}
 			}
-			if (sessionToken)
+			if (closed)
 			{
 				partitionType.TestRegistry();
 			}
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
-			activeUri.OpenDockingPane(processTree, viewStream, partitionType);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
+			graphics.OpenDockingPane(processTree, viewStream, partitionType);
 		}
 
-		private void ReplacePage(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ReplacePage(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void LoadClient(ConditionDictionary activeUri, XmlNode firstNames)
+		private void LoadClient(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void SortActivity(ConditionDictionary activeUri, XmlNode firstNames)
+		private void SortActivity(ConditionDictionary graphics, XmlNode element)
 		{
 			// The "cx"/"cy" attributes here are read as opacity-like factors: a percentage is
 			// divided by 100, and a state is pushed only when either factor is below 1.
-			string firstText = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("cx"));
+			string firstText = BitmapContext.ShowContext(element, this.firstMessage.GetName("cx"));
 			double firstFactor = 1.0;
 			if (firstText.Length > 0)
 			{
@@ -623,7 +623,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					firstFactor /= 100.0;
 				}
 			}
-			string secondText = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("cy"));
+			string secondText = BitmapContext.ShowContext(element, this.firstMessage.GetName("cy"));
 			double secondFactor = 1.0;
 			if (secondText.Length > 0)
 			{
@@ -643,9 +643,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			PartitionType partitionType = new PartitionType();
 			string pathData = "";
-			if (firstNames.Attributes.ContainsKey(this.firstMessage.GetName("d")))
+			if (element.Attributes.ContainsKey(this.firstMessage.GetName("d")))
 			{
-				pathData = firstNames.Attributes[this.firstMessage.GetName("d")];
+				pathData = element.Attributes[this.firstMessage.GetName("d")];
 			}
 			// A path without data draws nothing and pushes no state.
 			if (pathData.Length == 0)
@@ -655,17 +655,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.RebuildConnection(partitionType, pathData);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
-			BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
 			// Pushing and popping a state around the draw confines the factors to this path only.
 			if (queueAttribute != null)
 			{
-				activeUri.ExitNetwork();
-				activeUri.SelectServer(queueAttribute);
+				graphics.ExitNetwork();
+				graphics.SelectServer(queueAttribute);
 			}
-			activeUri.OpenDockingPane(processTree, viewStream, partitionType);
+			graphics.OpenDockingPane(processTree, viewStream, partitionType);
 			if (queueAttribute != null)
 			{
-				activeUri.EditIcon();
+				graphics.EditIcon();
 			}
 		}
 
@@ -675,12 +675,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// and switches to 'E', which QuoteBitmap ignores, so stray numbers after a close are
 		/// dropped. Only a lower-case 'e' starts an exponent.
 		/// </summary>
-		private void RebuildConnection(PartitionType activeUri, string firstNames)
+		private void RebuildConnection(PartitionType path, string pathData)
 		{
 			char command = 'M';
 			// Every number takes at least one character, so a buffer the length of the data
 			// holds all values of any single command.
-			double[] values = new double[firstNames.Length + 1];
+			double[] values = new double[pathData.Length + 1];
 			int count = 0;
 			bool inNumber = false;
 			bool inExponent = false;
@@ -689,9 +689,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int sign = 1;
 			double divisor = 1.0;
 			bool inFraction = false;
-			for (int i = 0; i < firstNames.Length; i++)
+			for (int i = 0; i < pathData.Length; i++)
 			{
-				char current = firstNames[i];
+				char current = pathData[i];
 				if (current == 'A' || current == 'a' || current == 'C' || current == 'c' || current == 'H' || current == 'h' || current == 'L' || current == 'l' || current == 'M' || current == 'm' || current == 'Q' || current == 'q' || current == 'S' || current == 's' || current == 'T' || current == 't' || current == 'V' || current == 'v')
 				{
 					if (inNumber)
@@ -716,7 +716,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					inExponent = false;
 					// The first command letter flushes the initial 'M' with zero values, which
 					// QuoteBitmap treats as a no-op.
-					this.QuoteBitmap(activeUri, command, values, count);
+					this.QuoteBitmap(path, command, values, count);
 					command = current;
 					count = 0;
 				}
@@ -738,10 +738,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 					inNumber = false;
 					inExponent = false;
-					this.QuoteBitmap(activeUri, command, values, count);
+					this.QuoteBitmap(path, command, values, count);
 					count = 0;
 					command = 'E';
-					activeUri.TestRegistry();
+					path.TestRegistry();
 				}
 				if (current == ' ' || current == ',' || current == '\t' || current == '\r' || current == '\n')
 				{
@@ -834,7 +834,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// operands is never emitted.
 			if (count > 0)
 			{
-				this.QuoteBitmap(activeUri, command, values, count);
+				this.QuoteBitmap(path, command, values, count);
 			}
 		}
 
@@ -843,113 +843,113 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// ignore leftover values that do not fill a whole group. An 'M' with extra pairs treats
 		/// them as implicit line-tos, matching the path grammar.
 		/// </summary>
-		private void QuoteBitmap(PartitionType activeUri, char firstNames, double[] sessionToken, int outputAvailable)
+		private void QuoteBitmap(PartitionType path, char command, double[] values, int count)
 		{
-			switch (firstNames)
+			switch (command)
 			{
 			case 'M':
-				if (outputAvailable > 1)
+				if (count > 1)
 				{
-					activeUri.BuildSymbol(sessionToken[0], sessionToken[1]);
+					path.BuildSymbol(values[0], values[1]);
 				}
-				for (int i = 2; i < outputAvailable - 1; i += 2)
+				for (int i = 2; i < count - 1; i += 2)
 				{
-					activeUri.Reduce(sessionToken[i], sessionToken[i + 1]);
+					path.Reduce(values[i], values[i + 1]);
 				}
 				return;
 			case 'm':
-				if (outputAvailable > 1)
+				if (count > 1)
 				{
-					activeUri.DisablePage(sessionToken[0], sessionToken[1]);
+					path.DisablePage(values[0], values[1]);
 				}
-				for (int i = 2; i < outputAvailable - 1; i += 2)
+				for (int i = 2; i < count - 1; i += 2)
 				{
-					activeUri.EnablePage(sessionToken[i], sessionToken[i + 1]);
+					path.EnablePage(values[i], values[i + 1]);
 				}
 				return;
 			case 'L':
-				for (int i = 0; i < outputAvailable - 1; i += 2)
+				for (int i = 0; i < count - 1; i += 2)
 				{
-					activeUri.Reduce(sessionToken[i], sessionToken[i + 1]);
+					path.Reduce(values[i], values[i + 1]);
 				}
 				return;
 			case 'l':
-				for (int i = 0; i < outputAvailable - 1; i += 2)
+				for (int i = 0; i < count - 1; i += 2)
 				{
-					activeUri.EnablePage(sessionToken[i], sessionToken[i + 1]);
+					path.EnablePage(values[i], values[i + 1]);
 				}
 				return;
 			case 'H':
-				for (int i = 0; i < outputAvailable; i++)
+				for (int i = 0; i < count; i++)
 				{
 					// 'H' keeps the current point's Y; 'V' keeps its X.
-					activeUri.Reduce(sessionToken[i], activeUri.AttachToolbar.DisconnectFile);
+					path.Reduce(values[i], path.AttachToolbar.DisconnectFile);
 				}
 				return;
 			case 'h':
-				for (int i = 0; i < outputAvailable; i++)
+				for (int i = 0; i < count; i++)
 				{
-					activeUri.EnablePage(sessionToken[i], 0.0);
+					path.EnablePage(values[i], 0.0);
 				}
 				return;
 			case 'V':
-				for (int i = 0; i < outputAvailable; i++)
+				for (int i = 0; i < count; i++)
 				{
-					activeUri.Reduce(activeUri.AttachToolbar.AllocateDockingPane, sessionToken[i]);
+					path.Reduce(path.AttachToolbar.AllocateDockingPane, values[i]);
 				}
 				return;
 			case 'v':
-				for (int i = 0; i < outputAvailable; i++)
+				for (int i = 0; i < count; i++)
 				{
-					activeUri.EnablePage(0.0, sessionToken[i]);
+					path.EnablePage(0.0, values[i]);
 				}
 				return;
 			case 'C':
-				for (int i = 0; i < outputAvailable - 5; i += 6)
+				for (int i = 0; i < count - 5; i += 6)
 				{
-					activeUri.EnableNetwork(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3], sessionToken[i + 4], sessionToken[i + 5]);
+					path.EnableNetwork(values[i], values[i + 1], values[i + 2], values[i + 3], values[i + 4], values[i + 5]);
 				}
 				return;
 			case 'c':
-				for (int i = 0; i < outputAvailable - 5; i += 6)
+				for (int i = 0; i < count - 5; i += 6)
 				{
-					activeUri.SplitDrive(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3], sessionToken[i + 4], sessionToken[i + 5]);
+					path.SplitDrive(values[i], values[i + 1], values[i + 2], values[i + 3], values[i + 4], values[i + 5]);
 				}
 				return;
 			case 'Q':
-				for (int i = 0; i < outputAvailable - 3; i += 4)
+				for (int i = 0; i < count - 3; i += 4)
 				{
-					activeUri.FreeOutline(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3]);
+					path.FreeOutline(values[i], values[i + 1], values[i + 2], values[i + 3]);
 				}
 				return;
 			case 'q':
-				for (int i = 0; i < outputAvailable - 3; i += 4)
+				for (int i = 0; i < count - 3; i += 4)
 				{
-					activeUri.RebuildBuilder(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3]);
+					path.RebuildBuilder(values[i], values[i + 1], values[i + 2], values[i + 3]);
 				}
 				return;
 			case 'S':
-				for (int i = 0; i < outputAvailable - 3; i += 4)
+				for (int i = 0; i < count - 3; i += 4)
 				{
-					activeUri.DeleteConfig(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3]);
+					path.DeleteConfig(values[i], values[i + 1], values[i + 2], values[i + 3]);
 				}
 				return;
 			case 's':
-				for (int i = 0; i < outputAvailable - 3; i += 4)
+				for (int i = 0; i < count - 3; i += 4)
 				{
-					activeUri.ExitMemory(sessionToken[i], sessionToken[i + 1], sessionToken[i + 2], sessionToken[i + 3]);
+					path.ExitMemory(values[i], values[i + 1], values[i + 2], values[i + 3]);
 				}
 				return;
 			case 'T':
-				for (int i = 0; i < outputAvailable - 1; i += 2)
+				for (int i = 0; i < count - 1; i += 2)
 				{
-					activeUri.ResolveSelection(sessionToken[i], sessionToken[i + 1]);
+					path.ResolveSelection(values[i], values[i + 1]);
 				}
 				return;
 			case 't':
-				for (int i = 0; i < outputAvailable - 1; i += 2)
+				for (int i = 0; i < count - 1; i += 2)
 				{
-					activeUri.ExtractActivator(sessionToken[i], sessionToken[i + 1]);
+					path.ExtractActivator(values[i], values[i + 1]);
 				}
 				return;
 			case 'A':
@@ -957,32 +957,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// Arcs take 7 values each: rx, ry, rotation, large-arc flag, sweep flag, end
 					// x, end y. A partial group is dropped.
-					int arcCount = outputAvailable / 7;
+					int arcCount = count / 7;
 					for (int i = 0; i < arcCount; i++)
 					{
-						double radiusX = sessionToken[7 * i];
-						double radiusY = sessionToken[7 * i + 1];
-						double rotation = sessionToken[7 * i + 2];
-						bool largeArc = sessionToken[7 * i + 3] != 0.0;
-						bool sweep = sessionToken[7 * i + 4] != 0.0;
-						double endX = sessionToken[7 * i + 5];
-						double endY = sessionToken[7 * i + 6];
+						double radiusX = values[7 * i];
+						double radiusY = values[7 * i + 1];
+						double rotation = values[7 * i + 2];
+						bool largeArc = values[7 * i + 3] != 0.0;
+						bool sweep = values[7 * i + 4] != 0.0;
+						double endX = values[7 * i + 5];
+						double endY = values[7 * i + 6];
 						// A zero radius turns the arc into a straight line to the end point.
 						if (radiusX == 0.0 || radiusY == 0.0)
 						{
-							activeUri.Reduce(endX, endY);
+							path.Reduce(endX, endY);
 						}
 						else
 						{
 							XmlFileLoader endPoint = new XmlFileLoader(endX, endY);
-							if (firstNames == 'a')
+							if (command == 'a')
 							{
 								// Relative arcs are turned into absolute end points before the
 								// center is computed.
-								endPoint.AllocateDockingPane = activeUri.AttachToolbar.AllocateDockingPane + endPoint.AllocateDockingPane;
-								endPoint.DisconnectFile = activeUri.AttachToolbar.DisconnectFile + endPoint.DisconnectFile;
+								endPoint.AllocateDockingPane = path.AttachToolbar.AllocateDockingPane + endPoint.AllocateDockingPane;
+								endPoint.DisconnectFile = path.AttachToolbar.DisconnectFile + endPoint.DisconnectFile;
 							}
-							double[] arc = BitmapContext.EnableVector(activeUri.AttachToolbar, endPoint, radiusX, radiusY, rotation, largeArc, sweep);
+							double[] arc = BitmapContext.EnableVector(path.AttachToolbar, endPoint, radiusX, radiusY, rotation, largeArc, sweep);
 							// The arc result is read as center (0,1), radii (2,3), start angle (4)
 							// and sweep (5); angles are negated for the bezier approximation.
 							double left = arc[0] - arc[2];
@@ -1008,8 +1008,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 							// segment's two control points and end point.
 							for (int j = 0; j < curve.Length; j += 8)
 							{
-								activeUri.Reduce(curve[j], curve[j + 1]);
-								activeUri.EnableNetwork(curve[j + 2], curve[j + 3], curve[j + 4], curve[j + 5], curve[j + 6], curve[j + 7]);
+								path.Reduce(curve[j], curve[j + 1]);
+								path.EnableNetwork(curve[j + 2], curve[j + 3], curve[j + 4], curve[j + 5], curve[j + 6], curve[j + 7]);
 							}
 						}
 					}
@@ -1018,19 +1018,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		private void ViewSelection(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ViewSelection(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
-		private void CopyClient(ConditionDictionary activeUri, XmlNode firstNames)
+		private void CopyClient(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
-		private void ChangeSolution(ConditionDictionary activeUri, XmlNode firstNames)
+		private void ChangeSolution(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
 		/// <summary>
@@ -1039,17 +1039,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// width by height; a side not given follows the picture's aspect ratio. Nothing is drawn
 		/// when neither side is given or the file is missing or of no known picture format.
 		/// </summary>
-		private void AddToolbox(ConditionDictionary activeUri, XmlNode firstNames)
+		private void AddToolbox(ConditionDictionary graphics, XmlNode element)
 		{
 			string reference = null;
-			if (!firstNames.Attributes.TryGetValue(this.firstMessage.GetName("xlink:href"), out reference))
+			if (!element.Attributes.TryGetValue(this.firstMessage.GetName("xlink:href"), out reference))
 			{
-				firstNames.Attributes.TryGetValue(this.firstMessage.GetName("href"), out reference);
+				element.Attributes.TryGetValue(this.firstMessage.GetName("href"), out reference);
 			}
-			double x = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x"), 0.0);
-			double y = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y"), 0.0);
-			double width = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("width"), 0.0);
-			double height = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), 0.0);
+			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0);
+			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0);
+			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0);
 			if (string.IsNullOrEmpty(reference) || (width <= 0.0 && height <= 0.0))
 			{
 				return;
@@ -1062,45 +1062,45 @@ namespace IXVAVIK.Applications.PDFXplorer
 			ImageLayout image = ImageLayout.TestRegistry(path);
 			if (image != null)
 			{
-				activeUri.RebuildBuilder(image, x, y, width, height);
+				graphics.RebuildBuilder(image, x, y, width, height);
 			}
 		}
 
-		private void AllocateAddin(ConditionDictionary activeUri, XmlNode firstNames)
+		private void AllocateAddin(ConditionDictionary graphics, XmlNode element)
 		{
-			this.FormatXmlFile(activeUri, firstNames);
+			this.FormatXmlFile(graphics, element);
 		}
 
 		/// <summary>
 		/// Text runs are placed one after another: each child returns its advance, which moves the
 		/// pen for the next child.
 		/// </summary>
-		private void EnableEmulator(ConditionDictionary activeUri, XmlNode firstNames, AssistantTable sessionToken)
+		private void EnableEmulator(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
 			bool xIsPercent = false;
-			double x = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
+			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
 			if (xIsPercent)
 			{
-				x = x * sessionToken.AllocateDockingPane / 100.0;
+				x = x * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool yIsPercent = false;
-			double y = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
+			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
 			if (yIsPercent)
 			{
-				y = y * sessionToken.DisconnectFile / 100.0;
+				y = y * referenceSize.DisconnectFile / 100.0;
 			}
 			AssistantTable assistantTable = new AssistantTable(0.0, 0.0);
-			for (int i = 0; i < firstNames.ChildNodes.Count; i++)
+			for (int i = 0; i < element.ChildNodes.Count; i++)
 			{
-				assistantTable = this.TogglePage(activeUri, firstNames.ChildNodes[i], x, y);
+				assistantTable = this.TogglePage(graphics, element.ChildNodes[i], x, y);
 				x += assistantTable.AllocateDockingPane;
 				y += assistantTable.DisconnectFile;
 			}
 		}
 
-		private void PublishMethod(ConditionDictionary activeUri, XmlNode firstNames)
+		private void PublishMethod(ConditionDictionary graphics, XmlNode element)
 		{
-			this.InsertDevice(activeUri, firstNames);
+			this.InsertDevice(graphics, element);
 		}
 
 		/// <summary>
@@ -1109,10 +1109,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// or bold italic (OpenStream) font; the regular font (OpenTreeNode) is used when no such
 		/// style is asked for or its font is not set.
 		/// </summary>
-		private PluginTable EnableAssistant(XmlNode activeUri)
+		private PluginTable EnableAssistant(XmlNode element)
 		{
-			string weight = BitmapContext.ShowContext(activeUri, this.firstMessage.GetName("font-weight"));
-			string style = BitmapContext.ShowContext(activeUri, this.firstMessage.GetName("font-style"));
+			string weight = BitmapContext.ShowContext(element, this.firstMessage.GetName("font-weight"));
+			string style = BitmapContext.ShowContext(element, this.firstMessage.GetName("font-style"));
 			double weightValue = 0.0;
 			bool bold = weight == "bold" || weight == "bolder" || (double.TryParse(weight, NumberStyles.Float, CultureInfo.InvariantCulture, out weightValue) && weightValue >= 600.0);
 			bool italic = style == "italic" || style == "oblique";
@@ -1120,18 +1120,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return pluginTable ?? this.sessionMap;
 		}
 
-		private AssistantTable TogglePage(ConditionDictionary activeUri, XmlNode firstNames, double sessionToken, double outputAvailable)
+		private AssistantTable TogglePage(ConditionDictionary graphics, XmlNode element, double x, double y)
 		{
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(firstNames, this.firstMessage.GetName("viewbox"));
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
 			if (menuItemCollection != null)
 			{
-				activeUri.ExitNetwork();
-				activeUri.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
+				graphics.ExitNetwork();
+				graphics.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
 			}
 			AssistantTable assistantTable = new AssistantTable(0.0, 0.0);
 			// Position lists of length 2 are discarded; length 4 takes the third value as the x
 			// position.
-			double[] positions = BitmapContext.EnablePage(firstNames, this.firstMessage.GetName("width"), null);
+			double[] positions = BitmapContext.EnablePage(element, this.firstMessage.GetName("width"), null);
 			if (positions != null)
 			{
 				if (positions.Length == 2)
@@ -1140,16 +1140,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else if (positions.Length == 4)
 				{
-					sessionToken = positions[2];
+					x = positions[2];
 					positions = null;
 				}
 			}
-			outputAvailable = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("height"), outputAvailable);
-			double offsetX = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("x"), 0.0);
-			double offsetY = BitmapContext.Reduce(firstNames, this.firstMessage.GetName("y"), 0.0);
-			sessionToken += offsetX;
-			outputAvailable += offsetY;
-			string sizeText = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("compositeImage"));
+			y = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), y);
+			double offsetX = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0);
+			double offsetY = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0);
+			x += offsetX;
+			y += offsetY;
+			string sizeText = BitmapContext.ShowContext(element, this.firstMessage.GetName("compositeImage"));
 			double size = 1.0;
 			if (sizeText.Length > 0)
 			{
@@ -1158,7 +1158,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (size > 0.0)
 			{
 				TemplateStream templateStream = TemplateStream.FormatTreeNode;
-				string firstMode = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("fillRule"));
+				string firstMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("fillRule"));
 				if (firstMode == "evenodd")
 				{
 					templateStream = TemplateStream.CloseReference;
@@ -1172,10 +1172,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 					templateStream = TemplateStream.HideQueue;
 				}
 				IconDictionary iconDictionary = IconDictionary.FormatTreeNode;
-				string secondMode = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("linecap"));
+				string secondMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("linecap"));
 				if (secondMode == "")
 				{
-					secondMode = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("cap"));
+					secondMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("cap"));
 				}
 				if (secondMode == "butt")
 				{
@@ -1189,12 +1189,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					iconDictionary = IconDictionary.HideQueue;
 				}
-				PluginTable pluginTable = this.EnableAssistant(firstNames);
+				PluginTable pluginTable = this.EnableAssistant(element);
 				// The font's size and visibility flags are temporarily overridden for this run and
 				// restored afterwards, so they do not leak to other runs.
 				double previousSize = pluginTable.ViewTreeNode;
 				pluginTable.ViewTreeNode = size;
-				string visibility = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("visibility"));
+				string visibility = BitmapContext.ShowContext(element, this.firstMessage.GetName("visibility"));
 				if (visibility == "hidden")
 				{
 					pluginTable.TestPciture = true;
@@ -1205,28 +1205,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				ProcessTree processTree = null;
 				ViewStream viewStream = null;
-				BitmapContext.FormatTreeNode(firstNames, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), new ProcessLayout(sessionToken, outputAvailable, pluginTable.ReduceVector(firstNames.Content), size), out processTree, out viewStream);
+				BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), new ProcessLayout(x, y, pluginTable.ReduceVector(element.Content), size), out processTree, out viewStream);
 				CommandType commandType = new CommandType();
-				commandType.BuildSymbol = sessionToken;
+				commandType.BuildSymbol = x;
 				commandType.DisablePage = positions;
-				commandType.Reduce = outputAvailable;
+				commandType.Reduce = y;
 				commandType.FormatTreeNode = templateStream;
 				commandType.OrderStream = iconDictionary;
 				StubDesigner stubDesigner = new StubDesigner();
 				stubDesigner.DisconnectFile = pluginTable;
 				stubDesigner.BuildAssembly = viewStream;
 				stubDesigner.FormatNetwork = processTree;
-				activeUri.ExtractActivator(firstNames.Content, stubDesigner, commandType);
-				double advance = pluginTable.ReduceVector(firstNames.Content);
+				graphics.ExtractActivator(element.Content, stubDesigner, commandType);
+				double advance = pluginTable.ReduceVector(element.Content);
 				assistantTable.AllocateDockingPane = offsetX + advance;
 				assistantTable.DisconnectFile = offsetY;
 				pluginTable.ViewTreeNode = previousSize;
 				pluginTable.TestPciture = false;
 				pluginTable.InsertIcon = false;
 			}
-			if (firstNames.Attributes.ContainsKey(this.firstMessage.GetName("viewbox")))
+			if (element.Attributes.ContainsKey(this.firstMessage.GetName("viewbox")))
 			{
-				activeUri.EditIcon();
+				graphics.EditIcon();
 			}
 			return assistantTable;
 		}
@@ -1235,26 +1235,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Opens a graphics state only when the element has a transform, clip or opacity. The node
 		/// is recorded so the closing pass restores exactly the states that were opened.
 		/// </summary>
-		private void FormatXmlFile(ConditionDictionary activeUri, XmlNode firstNames)
+		private void FormatXmlFile(ConditionDictionary graphics, XmlNode element)
 		{
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(firstNames, this.firstMessage.GetName("viewbox"));
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(firstNames, this.firstMessage.GetName("style"));
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
 			// Each factor falls back to a shared attribute when its own attribute is absent or
 			// zero.
-			double firstFactor = BitmapContext.DisconnectFile(firstNames, this.firstMessage.GetName("animateTransform"));
+			double firstFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animateTransform"));
 			if (firstFactor == 0.0)
 			{
-				firstFactor = BitmapContext.DisconnectFile(firstNames, this.firstMessage.GetName("animate"));
+				firstFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animate"));
 			}
-			double secondFactor = BitmapContext.DisconnectFile(firstNames, this.firstMessage.GetName("animateMotion"));
+			double secondFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animateMotion"));
 			if (secondFactor == 0.0)
 			{
-				secondFactor = BitmapContext.DisconnectFile(firstNames, this.firstMessage.GetName("animate"));
+				secondFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animate"));
 			}
 			if (menuItemCollection != null || xmlNode != null || firstFactor != 0.0 || secondFactor != 0.0)
 			{
-				activeUri.ExitNetwork();
-				this.lastValues[firstNames] = false;
+				graphics.ExitNetwork();
+				this.lastValues[element] = false;
 			}
 			if (firstFactor != 0.0 || secondFactor != 0.0)
 			{
@@ -1267,15 +1267,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					queueAttribute.PublishTreeNode = secondFactor;
 				}
-				activeUri.SelectServer(queueAttribute);
+				graphics.SelectServer(queueAttribute);
 			}
 			if (menuItemCollection != null)
 			{
-				activeUri.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
+				graphics.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
 			}
 			if (xmlNode != null)
 			{
-				this.SortTreeNode(activeUri, firstNames, xmlNode);
+				this.SortTreeNode(graphics, element, xmlNode);
 			}
 		}
 
@@ -1283,12 +1283,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Restores the state only for nodes recorded by the first pass, and removes the entry so
 		/// it cannot be restored twice.
 		/// </summary>
-		private void InsertDevice(ConditionDictionary activeUri, XmlNode firstNames)
+		private void InsertDevice(ConditionDictionary graphics, XmlNode element)
 		{
-			if (this.lastValues.ContainsKey(firstNames))
+			if (this.lastValues.ContainsKey(element))
 			{
-				activeUri.EditIcon();
-				this.lastValues.Remove(firstNames);
+				graphics.EditIcon();
+				this.lastValues.Remove(element);
 			}
 		}
 
@@ -1296,13 +1296,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Builds one clip path from the "path" and "rect" children of the clip node; other child
 		/// types are ignored. Rect percentages are not resolved here.
 		/// </summary>
-		private void SortTreeNode(ConditionDictionary activeUri, XmlNode firstNames, XmlNode sessionToken)
+		private void SortTreeNode(ConditionDictionary graphics, XmlNode element, XmlNode style)
 		{
 			XmlNode xmlNode = null;
 			PartitionType partitionType = new PartitionType();
-			for (int i = 0; i < sessionToken.ChildNodes.Count; i++)
+			for (int i = 0; i < style.ChildNodes.Count; i++)
 			{
-				xmlNode = sessionToken.ChildNodes[i];
+				xmlNode = style.ChildNodes[i];
 				if (xmlNode.Name.Value == "path")
 				{
 					string pathData = null;
@@ -1352,12 +1352,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			string spaceMode = null;
 			// The clip node's own space setting takes precedence over the element's; "preserve"
 			// selects the other clipping mode.
-			sessionToken.Attributes.TryGetValue(this.firstMessage.GetName("xml:space"), out spaceMode);
+			style.Attributes.TryGetValue(this.firstMessage.GetName("xml:space"), out spaceMode);
 			if (spaceMode == null)
 			{
-				spaceMode = BitmapContext.ShowContext(firstNames, this.firstMessage.GetName("xml:space"));
+				spaceMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("xml:space"));
 			}
-			activeUri.DisableFunction(partitionType, (spaceMode == "preserve") ? AssemblyLayout.CloseReference : AssemblyLayout.FormatTreeNode);
+			graphics.DisableFunction(partitionType, (spaceMode == "preserve") ? AssemblyLayout.CloseReference : AssemblyLayout.FormatTreeNode);
 		}
 	}
 }
