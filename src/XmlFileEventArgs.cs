@@ -8,10 +8,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		#region constructors
 		/// <summary>Initializes a new instance of class.
 		/// </summary>
-		/// <param name="activeUri">An <c>activeUri</c> parameter define instance data.</param>
-		/// <exception cref="System.ArgumentNullException"><c>activeUri</c> is null.</exception>
-		public XmlFileEventArgs(VectorContext activeUri) : base(activeUri) {
-            if (activeUri == null)
+		/// <param name="space">A <c>space</c> parameter define instance data.</param>
+		/// <exception cref="System.ArgumentNullException"><c>space</c> is null.</exception>
+		public XmlFileEventArgs(VectorContext space) : base(space) {
+            if (space == null)
             {
                 throw new ArgumentNullException(ToolboxStream.ListImage(390743), ToolboxStream.ListImage(396130));
             }
