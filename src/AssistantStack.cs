@@ -94,20 +94,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class PcitureToken
     {
         #region Variables
-        private Dictionary<string, DeviceContext> activeUri;
-        private Dictionary<string, System.IO.Stream> firstNames;
+        private Dictionary<string, DeviceContext> contexts;
+        private Dictionary<string, System.IO.Stream> streams;
 
         #endregion
 
         #region Code
-        internal Dictionary<string, DeviceContext> AllocateDockingPane { get { return activeUri; } }
-        public Dictionary<string, System.IO.Stream> DisconnectFile { get { return firstNames; } }
+        internal Dictionary<string, DeviceContext> AllocateDockingPane { get { return contexts; } }
+        public Dictionary<string, System.IO.Stream> DisconnectFile { get { return streams; } }
 
         #endregion
         public PcitureToken()
         {
-            firstNames = new Dictionary<string, System.IO.Stream>();
-            activeUri = new Dictionary<string, DeviceContext>();
+            streams = new Dictionary<string, System.IO.Stream>();
+            contexts = new Dictionary<string, DeviceContext>();
         }
     }
 
