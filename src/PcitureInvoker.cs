@@ -7,20 +7,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         public PcitureInvoker() : base() { }
 
-        internal static DeviceTree[] GenerateNetwork(Stream activeUri)
+        internal static DeviceTree[] GenerateNetwork(Stream input)
         {
             DeviceTree[] retVal = null;
             bool timerInitialized = true;
 
-            uint localOrderByRaw = (uint)activeUri.Position;
+            uint start = (uint)input.Position;
 
-            UInt16 localMimeTypeRaw = ToolboxScope.DisableDevice(activeUri, ref timerInitialized);
+            UInt16 count = ToolboxScope.DisableDevice(input, ref timerInitialized);
 
-            retVal = new DeviceTree[localMimeTypeRaw];
+            retVal = new DeviceTree[count];
 
-            for (UInt16 runtimeStart = 0; runtimeStart < localMimeTypeRaw; runtimeStart += 1)
+            for (UInt16 i = 0; i < count; i += 1)
             {
-                retVal[runtimeStart] = DeviceTree.GenerateNetwork(activeUri, localOrderByRaw);
+                retVal[i] = DeviceTree.GenerateNetwork(input, start);
             }
 
             return retVal;
