@@ -9,10 +9,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         protected T[][] activeUri;
 
-        internal DockingPaneToken(T[][] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        internal DockingPaneToken(T[][] rows, int x, int y, int width, int height)
         {
-            this.activeUri = activeUri;
-            urlAvailable = new ToolbarLayout(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable);
+            this.activeUri = rows;
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         /// <summary>Gets the pixel rows.</summary>
