@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		private int[] userDataSet;
+		private int[] singleByteTable;
 
 		/// <summary>
 		/// Per-instance table for single-byte codes above the plain range, indexed by byte minus a
@@ -41,7 +41,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			int[] table = new int[LineTableEditorAttribute.AllocateDockingPane(2568307)];
 			LineTableEditorAttribute.AllocateSymbol(table, 2568311);
-			userDataSet = table;
+			singleByteTable = table;
 		}
 
 		/// <summary>
@@ -102,7 +102,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// segment and are dropped.
 						segment = new DialogStack();
 						segment.AllocateSymbol = activeUri[i];
-						segment.AttachToolbar = ((char)userDataSet[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568219)]).ToString();
+						segment.AttachToolbar = ((char)singleByteTable[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568219)]).ToString();
 					}
 				}
 				// Skipped bytes leave no entry, so the list can be shorter than the input.
@@ -155,7 +155,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						? LineTableEditorAttribute.AllocateDockingPane(2568295) != 0
 						: (activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568287)) == (LineTableEditorAttribute.AllocateDockingPane(2568291) != 0))
 					{
-						sb.Append((char)userDataSet[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568299)]);
+						sb.Append((char)singleByteTable[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568299)]);
 					}
 				}
 			}
