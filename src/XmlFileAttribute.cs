@@ -124,9 +124,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class FunctionInfo : DialogConverter
     {
         private byte threshold;
-        public FunctionInfo(byte activeUri)
+        public FunctionInfo(byte threshold)
         {
-            this.threshold = activeUri;
+            this.threshold = threshold;
         }
 
         internal override void AllocateSymbol(AddinType source, CommandInvoker target)
