@@ -127,19 +127,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             get { return LineTableEditorAttribute.AllocateDockingPane(71253); }
         }
         /// <summary>
-        /// Overlap test of two boxes: the first at (activeUri, firstNames) with size (sessionToken,
-        /// outputAvailable), the second at (categoryAvailable, lastSyncObject) with size
-        /// (userDataSet, parentColor). A box ending exactly where the other starts passes the first
+        /// Overlap test of two boxes: the first at (x1, y1) with size (width1,
+        /// height1), the second at (x2, y2) with size
+        /// (width2, height2). A box ending exactly where the other starts passes the first
         /// box's far-edge check (x 0, width 10 against x 10 gives 10 &gt;= 10), but the second
         /// box's far edge is exclusive. The overlap result is then compared against a looked-up
         /// value.
         /// </summary>
-        internal static bool DisposeProject(int activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable,
-            int lastSyncObject, int userDataSet, int parentColor)
+        internal static bool DisposeProject(int x1, int y1, int width1, int height1, int x2,
+            int y2, int width2, int height2)
         {
-            var flag = (!(activeUri + sessionToken >= categoryAvailable &&
-                          (firstNames + outputAvailable >= lastSyncObject && firstNames < lastSyncObject + parentColor)) ? LineTableEditorAttribute.AllocateDockingPane(71261) :
-                (activeUri < categoryAvailable + userDataSet ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(71257) ? 1 : 0) != 0;
+            var flag = (!(x1 + width1 >= x2 &&
+                          (y1 + height1 >= y2 && y1 < y2 + height2)) ? LineTableEditorAttribute.AllocateDockingPane(71261) :
+                (x1 < x2 + width2 ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(71257) ? 1 : 0) != 0;
             return (flag ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(71265);
         }
         /// <summary>
@@ -160,14 +160,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Marks every item, then passes the whole list to ExitNetwork.
         /// </summary>
-        internal void ReduceComponent(List<MenuItemAttribute> activeUri, int firstNames)
+        internal void ReduceComponent(List<MenuItemAttribute> items, int firstNames)
         {
-            for (var index = LineTableEditorAttribute.AllocateDockingPane(71277); index < activeUri.Count; index += LineTableEditorAttribute.AllocateDockingPane(71285))
+            for (var index = LineTableEditorAttribute.AllocateDockingPane(71277); index < items.Count; index += LineTableEditorAttribute.AllocateDockingPane(71285))
             {
-                activeUri[index].OrderEditor = LineTableEditorAttribute.AllocateDockingPane(71281) != 0;
+                items[index].OrderEditor = LineTableEditorAttribute.AllocateDockingPane(71281) != 0;
             }
 
-            ExitNetwork(activeUri, LineTableEditorAttribute.AllocateDockingPane(71289) != 0, firstNames);
+            ExitNetwork(items, LineTableEditorAttribute.AllocateDockingPane(71289) != 0, firstNames);
         }
 
         protected virtual void ListPciture()
