@@ -9,17 +9,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     class QueueTable : ConfigSet
     {
-        bool activeUri;
+        bool dragging;
 
-        Point firstNames, sessionToken;
+        Point start, end;
 
-        Rectangle outputAvailable;
+        Rectangle rectangle;
 
         ToolboxHelper urlAvailable;
 
         internal QueueTable(TreeNodeContext activeUri) : base(activeUri)
         {
-            outputAvailable = Rectangle.Empty;
+            rectangle = Rectangle.Empty;
             urlAvailable = activeUri.DetachDomain;
         }
 
@@ -27,23 +27,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // Only true while the press point equals the current point, that is, before any drag
             // has moved the end corner.
-            return firstNames == MouseButtons.Left && this.firstNames == sessionToken;
+            return firstNames == MouseButtons.Left && this.start == end;
         }
 
         internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
             if (sessionToken == MouseButtons.Left && activeUri != null)
             {
-                this.activeUri = true;
-                this.firstNames = firstNames;
-                this.sessionToken = firstNames;
+                this.dragging = true;
+                this.start = firstNames;
+                this.end = firstNames;
                 activeColor = activeUri;
             }
         }
 
         internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (this.activeUri)
+            if (this.dragging)
             {
                 if (uriDisposed.DisconnectForm)
                 {
@@ -55,11 +55,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (!this.activeUri)
+            if (!this.dragging)
             {
                 return;
             }
-            this.activeUri = false;
+            this.dragging = false;
             if (uriDisposed.DisconnectForm)
             {
                 firstNames = ReplaceAssembly(firstNames);
@@ -70,7 +70,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             AspectService annotation = new AspectService();
             // Converts the last drag rectangle from client coordinates into the page's space.
-            annotation.DeleteRegistry = activeColor.EditMenuItem(outputAvailable);
+            annotation.DeleteRegistry = activeColor.EditMenuItem(rectangle);
             annotation.ListDrive = annotation.ListDrive;
             SolidBrush brush = urlAvailable.AllocateSymbol;
             if (brush != null)
@@ -86,77 +86,77 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// dragged. Then it repaints the union of the old and new rectangles plus a pen margin, so
         /// no leftover preview remains.
         /// </summary>
-        void Resolve(ClientStream activeUri, Point firstNames, bool sessionToken)
+        void Resolve(ClientStream activeUri, Point point, bool draw)
         {
-            this.sessionToken = firstNames;
-            int startX = this.firstNames.X, sizeX = this.sessionToken.X - this.firstNames.X;
+            this.end = point;
+            int startX = this.start.X, sizeX = this.end.X - this.start.X;
             if (sizeX < 0)
             {
-                startX = this.sessionToken.X;
+                startX = this.end.X;
                 sizeX = -sizeX;
             }
-            int startY = this.firstNames.Y, sizeY = this.sessionToken.Y - this.firstNames.Y;
+            int startY = this.start.Y, sizeY = this.end.Y - this.start.Y;
             if (sizeY < 0)
             {
-                startY = this.sessionToken.Y;
+                startY = this.end.Y;
                 sizeY = -sizeY;
             }
             Rectangle clientBounds = new Rectangle(startX, startY, sizeX, sizeY);
             // The first frame starts from Empty, so only the new rectangle is buffered.
-            if (!outputAvailable.IsEmpty)
+            if (!rectangle.IsEmpty)
             {
-                if (!outputAvailable.Contains(clientBounds))
+                if (!rectangle.Contains(clientBounds))
                 {
-                    outputAvailable = Rectangle.Union(outputAvailable, clientBounds);
+                    rectangle = Rectangle.Union(rectangle, clientBounds);
                 }
             }
             else
             {
-                outputAvailable = clientBounds;
+                rectangle = clientBounds;
             }
             int bounds = 0;
             if (urlAvailable.BuildAssembly != null)
             {
                 bounds = (int)(urlAvailable.BuildAssembly.Width + 2);
             }
-            using (Bitmap displayBounds = new Bitmap(outputAvailable.Width + 2 * bounds + 1, outputAvailable.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
+            using (Bitmap displayBounds = new Bitmap(rectangle.Width + 2 * bounds + 1, rectangle.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
             {
                 using (Graphics parent = Graphics.FromImage(displayBounds))
                 {
                     // Shifts drawing so the top-left of the margin-padded region maps to bitmap
                     // pixel (0,0).
-                    parent.TranslateTransform(-outputAvailable.X + bounds, -outputAvailable.Y + bounds);
-                    uriDisposed.DetachOutline(parent, new Rectangle(outputAvailable.X - bounds, outputAvailable.Y - bounds, outputAvailable.Width + 2 * bounds, outputAvailable.Height + 2 * bounds), true, null);
-                    if (sessionToken)
+                    parent.TranslateTransform(-rectangle.X + bounds, -rectangle.Y + bounds);
+                    uriDisposed.DetachOutline(parent, new Rectangle(rectangle.X - bounds, rectangle.Y - bounds, rectangle.Width + 2 * bounds, rectangle.Height + 2 * bounds), true, null);
+                    if (draw)
                     {
                         RebuildPlugin(parent);
                     }
                 }
                 using (Graphics screen = uriDisposed.CreateGraphics())
                 {
-                    screen.DrawImageUnscaled(displayBounds, outputAvailable.X - bounds, outputAvailable.Y - bounds);
+                    screen.DrawImageUnscaled(displayBounds, rectangle.X - bounds, rectangle.Y - bounds);
                 }
             }
-            this.outputAvailable.X = startX;
-            this.outputAvailable.Y = startY;
-            this.outputAvailable.Width = sizeX;
-            this.outputAvailable.Height = sizeY;
+            this.rectangle.X = startX;
+            this.rectangle.Y = startY;
+            this.rectangle.Width = sizeX;
+            this.rectangle.Height = sizeY;
         }
 
         internal override void RebuildPlugin(Graphics activeUri)
         {
-            if (this.activeUri)
+            if (this.dragging)
             {
-                int left = firstNames.X, width = sessionToken.X - firstNames.X;
+                int left = start.X, width = end.X - start.X;
                 if (width < 0)
                 {
-                    left = sessionToken.X;
+                    left = end.X;
                     width = -width;
                 }
-                int top = firstNames.Y, height = sessionToken.Y - firstNames.Y;
+                int top = start.Y, height = end.Y - start.Y;
                 if (height < 0)
                 {
-                    top = sessionToken.Y;
+                    top = end.Y;
                     height = -height;
                 }
                 uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), urlAvailable);
