@@ -6,44 +6,44 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class DirectorySet
     {
-        PaneScope activeUri;
+        PaneScope dictionary;
 
         public DirectorySet()
         {
             // A new instance starts with its own dictionary and default entries, so every getter
             // below finds a value.
-            activeUri = new XmlFile();
-            activeUri[DomainList.cancelMap] = DomainList.sessionHandle;
-            activeUri[DomainList.dataInstance] = DomainList.reasonEnabled;
-            activeUri[DomainList.previousFont] = DomainList.rootUrl;
-            activeUri[DomainList.idToken] = new FormOptions(false);
+            dictionary = new XmlFile();
+            dictionary[DomainList.cancelMap] = DomainList.sessionHandle;
+            dictionary[DomainList.dataInstance] = DomainList.reasonEnabled;
+            dictionary[DomainList.previousFont] = DomainList.rootUrl;
+            dictionary[DomainList.idToken] = new FormOptions(false);
             // The one-element array becomes the stored list of numbers; element 0 is then replaced
             // with the same value stored under another key.
             double[] v = new double[1];
             v[0] = 0.1;
             ProjectCollection collection = new ProjectCollection(v);
             collection.RebuildPlugin(0, DomainList.rootUrl);
-            activeUri[DomainList.lastName] = collection;
+            dictionary[DomainList.lastName] = collection;
         }
 
         /// <summary>
         /// Wraps an existing dictionary without writing defaults, so getters fall back to their own
         /// defaults for missing entries.
         /// </summary>
-        internal DirectorySet(PaneScope activeUri)
+        internal DirectorySet(PaneScope dictionary)
         {
-            this.activeUri = activeUri;
+            this.dictionary = dictionary;
         }
 
         internal PaneScope ListImage
         {
             get
             {
-                return activeUri;
+                return dictionary;
             }
             set
             {
-                activeUri = value;
+                dictionary = value;
             }
         }
 
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 OptionsQueue value = null;
-                ProjectCollection collection = activeUri[DomainList.lastName] as ProjectCollection;
+                ProjectCollection collection = dictionary[DomainList.lastName] as ProjectCollection;
 
                 // Only a list of exactly three numbers counts as a colour; any other length reads
                 // back as null.
@@ -79,12 +79,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     collection.ConnectFunction(new ContextHelper((double)value.ViewServer / 255));
                     collection.ConnectFunction(new ContextHelper((double)value.CloseXmlFile / 255));
                     collection.ConnectFunction(new ContextHelper((double)value.OrderEditor / 255));
-                    activeUri[DomainList.lastName] = collection;
+                    dictionary[DomainList.lastName] = collection;
                 }
                 else
                 {
                     // Assigning null removes the colour, and the getter then returns null.
-                    activeUri[DomainList.lastName] = null;
+                    dictionary[DomainList.lastName] = null;
                 }
             }
         }
@@ -94,12 +94,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 // The getter falls back to false when no entry is stored.
-                return activeUri.DeleteRegistry("08B834", false);
+                return dictionary.DeleteRegistry("08B834", false);
             }
 
             set
             {
-                activeUri[DomainList.idToken] = new FormOptions(value);
+                dictionary[DomainList.idToken] = new FormOptions(value);
             }
         }
     }

@@ -7,20 +7,20 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PathLayout : Collection<DirectoryOptions>
     {
-        private ProjectCollection activeUri;
+        private ProjectCollection array;
 
         /// <summary>
         /// The collection mirrors the given array. Entries that are not dictionaries are skipped,
         /// so indexes here can differ from the array's indexes.
         /// </summary>
-        internal PathLayout(ProjectCollection activeUri)
+        internal PathLayout(ProjectCollection array)
         {
-            this.activeUri = activeUri;
+            this.array = array;
 
             // Add existing directory options from the ProjectCollection to the local collection.
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(2652650); i < activeUri.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(2652654))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(2652650); i < array.LoadDirectory; i += LineTableEditorAttribute.AllocateDockingPane(2652654))
             {
-                PaneScope scpObj = activeUri[i] as PaneScope;
+                PaneScope scpObj = array[i] as PaneScope;
                 if (scpObj != null)
                 {
                     DirectoryOptions newDo = new DirectoryOptions(scpObj);
@@ -38,19 +38,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // The item is added only when this check returns the expected value. Otherwise the
             // insert is ignored without an error, and neither the list nor the array changes.
-            if (activeUri.PrintServer(newItem.ShowToolbox) == LineTableEditorAttribute.AllocateDockingPane(2652646))
+            if (array.PrintServer(newItem.ShowToolbox) == LineTableEditorAttribute.AllocateDockingPane(2652646))
             {
                 int arrayIndex = this.ArrayIndexOf(index);
                 base.InsertItem(index, newItem);
                 // The item goes into the array just before the array entry of the item it now precedes.
-                activeUri.RebuildPlugin(arrayIndex, newItem.ShowToolbox);
+                array.RebuildPlugin(arrayIndex, newItem.ShowToolbox);
             }
         }
 
         private int ArrayIndexOf(int index)
         {
-            int arrayIndex = index >= 0 && index < this.Count ? activeUri.PrintServer(this[index].ShowToolbox) : -1;
-            return arrayIndex < 0 ? activeUri.LoadDirectory : arrayIndex;
+            int arrayIndex = index >= 0 && index < this.Count ? array.PrintServer(this[index].ShowToolbox) : -1;
+            return arrayIndex < 0 ? array.LoadDirectory : arrayIndex;
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             int arrayIndex = this.ArrayIndexOf(index);
             base.SetItem(index, newItem);
             // Writes over the array slot that holds the replaced item.
-            activeUri[arrayIndex] = newItem.ShowToolbox;
+            array[arrayIndex] = newItem.ShowToolbox;
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             DirectoryOptions oldItem = this[index];
             base.RemoveItem(index);
             // Removal from the array goes by item, not by position.
-            activeUri.UnregisterPane(oldItem.ShowToolbox);
+            array.UnregisterPane(oldItem.ShowToolbox);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             base.ClearItems();
             // The local list is emptied first, and then the array is emptied as well.
-            activeUri.DisableEmulator();
+            array.DisableEmulator();
         }
     }
 }
