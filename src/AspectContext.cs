@@ -63,23 +63,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         private static readonly byte[] lockInstance;
         private static readonly byte[] messageCollection;
         /// <summary>
-        /// `firstNames` is the row width in pixels, `sessionToken` the row count and
-        /// `outputAvailable` the rows per strip. `categoryAvailable` holds the compressed strips,
+        /// `width` is the row width in pixels, `height` the row count and
+        /// `rowsPerStrip` the rows per strip. `strips` holds the compressed strips,
         /// indexed by strip number. `lastSyncObject` is a flag that picks one of the two byte
         /// lookup tables in `RegisterToolbar`.
         /// </summary>
-        internal AspectContext(DatabaseSite activeUri, int firstNames, int sessionToken, int outputAvailable, System.Collections.Generic.List<byte[]> categoryAvailable, int lastSyncObject)
+        internal AspectContext(DatabaseSite site, int width, int height, int rowsPerStrip, System.Collections.Generic.List<byte[]> strips, int lastSyncObject)
         {
-            captionCount = activeUri;
-            this.activeUri = firstNames;
-            this.firstNames = sessionToken;
-            this.sessionToken = outputAvailable;
-            this.outputAvailable = categoryAvailable;
+            captionCount = site;
+            this.activeUri = width;
+            this.firstNames = height;
+            this.sessionToken = rowsPerStrip;
+            this.outputAvailable = strips;
             this.categoryAvailable = lastSyncObject;
             parentColor = AllocateDockingPane(1139894) != 0;
             // Bytes per output row are derived from the pixel width by rounding up. Every row
             // written by `ListPciture` has exactly this length.
-            this.lastSyncObject = (firstNames + AllocateDockingPane(1139898)) / AllocateDockingPane(1139902);
+            this.lastSyncObject = (width + AllocateDockingPane(1139898)) / AllocateDockingPane(1139902);
         }
         /// <summary>
         /// The six lookup tables are filled once for all instances. `lastUrl` feeds two-dimensional
@@ -175,7 +175,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// handled cases decodes nothing, and the row buffer keeps whatever it held from the
         /// previous row.
         /// </summary>
-        internal bool OpenConnection(byte[] activeUri, int firstNames, int sessionToken, short outputAvailable)
+        internal bool OpenConnection(byte[] buffer, int offset, int count, short outputAvailable)
         {
             DatabaseSite site = captionCount;
             switch ((int)site - AllocateDockingPane(1138646))
@@ -184,35 +184,35 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The first variant resets the byte-alignment flag before decoding, so the
                     // value computed in the constructor only survives for the other variants.
                     parentColor = AllocateDockingPane(1138650) != 0;
-                    return EditStream(activeUri, firstNames, sessionToken);
+                    return EditStream(buffer, offset, count);
                 case 1:
-                    return EnableTemplate(activeUri, firstNames, sessionToken);
+                    return EnableTemplate(buffer, offset, count);
                 case 2:
-                    return ViewTreeNode(activeUri, firstNames, sessionToken);
+                    return ViewTreeNode(buffer, offset, count);
                 default:
                     return AllocateDockingPane(1138654) != 0;
             }
         }
-        internal bool ViewContext(byte[] activeUri, int firstNames, int sessionToken, short outputAvailable)
+        internal bool ViewContext(byte[] buffer, int offset, int count, short outputAvailable)
         {
-            return OpenConnection(activeUri, firstNames, sessionToken, outputAvailable);
+            return OpenConnection(buffer, offset, count, outputAvailable);
         }
-        internal bool UncheckTextFile(byte[] activeUri, int firstNames, int sessionToken, short outputAvailable)
+        internal bool UncheckTextFile(byte[] buffer, int offset, int count, short outputAvailable)
         {
-            return OpenConnection(activeUri, firstNames, sessionToken, outputAvailable);
+            return OpenConnection(buffer, offset, count, outputAvailable);
         }
         /// <summary>
         /// Moves the reference-line position forward past the changing element at or before the
         /// current position. Runs are consumed in pairs, so the reference colour stays in step with
         /// the coding line. Nothing moves when the reference line has no runs left.
         /// </summary>
-        private void TogglePackage(ref int activeUri)
+        private void TogglePackage(ref int position)
         {
             if ((lineSet == lastValues ? 1 : 0) == AllocateDockingPane(1138658))
             {
-                while ((activeUri > firstMessage ? AllocateDockingPane(1138670) : activeUri < this.activeUri ? 1 : 0) != 0)
+                while ((position > firstMessage ? AllocateDockingPane(1138670) : position < this.activeUri ? 1 : 0) != 0)
                 {
-                    activeUri += activeColor[sessionMap] + activeColor[sessionMap + AllocateDockingPane(1138662)];
+                    position += activeColor[sessionMap] + activeColor[sessionMap + AllocateDockingPane(1138662)];
                     sessionMap += AllocateDockingPane(1138666);
                 }
             }
@@ -221,142 +221,142 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Swaps the start offsets of the current and reference halves of the run buffer, so the
         /// line just decoded becomes the reference for the next one without copying.
         /// </summary>
-        private static void UnregisterActivity(ref int activeUri, ref int firstNames)
+        private static void UnregisterActivity(ref int first, ref int second)
         {
-            int sessionToken = activeUri;
-            activeUri = firstNames;
-            firstNames = sessionToken;
+            int temp = first;
+            first = second;
+            second = temp;
         }
-        private static bool SaveDevice(int activeUri)
+        private static bool SaveDevice(int value)
         {
-            return activeUri % AllocateDockingPane(1138674) == AllocateDockingPane(1138678);
+            return value % AllocateDockingPane(1138674) == AllocateDockingPane(1138678);
         }
-        private static bool EditStub(int activeUri)
+        private static bool EditStub(int value)
         {
-            return activeUri % AllocateDockingPane(1138682) == AllocateDockingPane(1138686);
+            return value % AllocateDockingPane(1138682) == AllocateDockingPane(1138686);
         }
         /// <summary>
-        /// Fills `activeUri` whole bytes with one value starting at `sessionToken`, then advances
-        /// `sessionToken` past them. A count at or below the guard leaves both untouched.
+        /// Fills `count` whole bytes with one value starting at `offset`, then advances
+        /// `offset` past them. A count at or below the guard leaves both untouched.
         /// </summary>
-        private static void EnableConnection(int activeUri, byte[] firstNames, ref int sessionToken, byte outputAvailable)
+        private static void EnableConnection(int count, byte[] buffer, ref int offset, byte value)
         {
-            if ((activeUri > AllocateDockingPane(1138690) ? AllocateDockingPane(1138698) : activeUri > AllocateDockingPane(1138694) ? 1 : 0) != 0)
+            if ((count > AllocateDockingPane(1138690) ? AllocateDockingPane(1138698) : count > AllocateDockingPane(1138694) ? 1 : 0) != 0)
             {
-                for (int categoryAvailable = activeUri; categoryAvailable > AllocateDockingPane(1138710); categoryAvailable -= AllocateDockingPane(1138706)) firstNames[sessionToken + categoryAvailable - AllocateDockingPane(1138702)] = outputAvailable;
-                sessionToken += activeUri;
+                for (int i = count; i > AllocateDockingPane(1138710); i -= AllocateDockingPane(1138706)) buffer[offset + i - AllocateDockingPane(1138702)] = value;
+                offset += count;
             }
         }
         /// <summary>
-        /// Paints one decoded line into the row buffer. Entries from `outputAvailable` up to
-        /// `categoryAvailable` are alternating run lengths. The first of each pair clears bits with
-        /// AND, and the second sets bits with OR. `lastSyncObject` is the width in pixels, and
-        /// `firstNames` is the byte offset of the row.
+        /// Paints one decoded line into the row buffer. Entries from `start` up to
+        /// `end` are alternating run lengths. The first of each pair clears bits with
+        /// AND, and the second sets bits with OR. `width` is the width in pixels, and
+        /// `offset` is the byte offset of the row.
         /// </summary>
-        private static void LoadDirectory(byte[] activeUri, int firstNames, int[] sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject)
+        private static void LoadDirectory(byte[] row, int offset, int[] runs, int start, int end, int width)
         {
             // An odd number of runs gets one padding entry, so the loop below can always read
             // pairs.
-            if ((uint)(categoryAvailable - outputAvailable & AllocateDockingPane(1138714)) > (uint)AllocateDockingPane(1138718))
+            if ((uint)(end - start & AllocateDockingPane(1138714)) > (uint)AllocateDockingPane(1138718))
             {
-                sessionToken[categoryAvailable] = AllocateDockingPane(1138722);
-                categoryAvailable += AllocateDockingPane(1138726);
+                runs[end] = AllocateDockingPane(1138722);
+                end += AllocateDockingPane(1138726);
             }
-            int uriInstance = AllocateDockingPane(1138730);
-            for (; outputAvailable < categoryAvailable; outputAvailable += AllocateDockingPane(1138978))
+            int position = AllocateDockingPane(1138730);
+            for (; start < end; start += AllocateDockingPane(1138978))
             {
-                int uriDisposed = sessionToken[outputAvailable];
+                int run = runs[start];
                 // A run that would pass the row width, or that is itself larger than the width, is
                 // clipped to the pixels remaining. Corrupt data therefore never writes outside the
                 // row. The clipped value is stored back so that the position update further on
                 // stays consistent.
-                if (((uint)(uriInstance + uriDisposed) > (uint)lastSyncObject ? AllocateDockingPane(1138734) : (uint)uriDisposed > (uint)lastSyncObject ? 1 : 0) != 0)
+                if (((uint)(position + run) > (uint)width ? AllocateDockingPane(1138734) : (uint)run > (uint)width ? 1 : 0) != 0)
                 {
-                    sessionToken[outputAvailable] = lastSyncObject - uriInstance;
-                    uriDisposed = sessionToken[outputAvailable];
+                    runs[start] = width - position;
+                    run = runs[start];
                 }
-                if ((uint)uriDisposed > (uint)AllocateDockingPane(1138738))
+                if ((uint)run > (uint)AllocateDockingPane(1138738))
                 {
-                    int activeColor = firstNames + (uriInstance >> AllocateDockingPane(1138742));
-                    int childValues = uriInstance & AllocateDockingPane(1138746);
+                    int byteIndex = offset + (position >> AllocateDockingPane(1138742));
+                    int bitOffset = position & AllocateDockingPane(1138746);
                     // A run that ends inside its starting byte is handled by one masked AND using
                     // `colorCount`. Longer runs are split into a partial leading byte, whole
                     // bytes, and a partial trailing byte.
-                    if (uriDisposed > AllocateDockingPane(1138750) - childValues)
+                    if (run > AllocateDockingPane(1138750) - bitOffset)
                     {
-                        if ((uint)childValues > (uint)AllocateDockingPane(1138754))
+                        if ((uint)bitOffset > (uint)AllocateDockingPane(1138754))
                         {
-                            activeUri[activeColor] &= (byte)(AllocateDockingPane(1138758) << (AllocateDockingPane(1138762) - childValues & AllocateDockingPane(1138766)));
-                            activeColor += AllocateDockingPane(1138770);
-                            uriDisposed -= AllocateDockingPane(1138774) - childValues;
+                            row[byteIndex] &= (byte)(AllocateDockingPane(1138758) << (AllocateDockingPane(1138762) - bitOffset & AllocateDockingPane(1138766)));
+                            byteIndex += AllocateDockingPane(1138770);
+                            run -= AllocateDockingPane(1138774) - bitOffset;
                         }
-                        int childLog = uriDisposed >> AllocateDockingPane(1138778);
-                        if ((uint)childLog > (uint)AllocateDockingPane(1138782))
+                        int byteCount = run >> AllocateDockingPane(1138778);
+                        if ((uint)byteCount > (uint)AllocateDockingPane(1138782))
                         {
                             // Long stretches of whole bytes are first stepped one byte at a time
                             // until `SaveDevice` reports an aligned offset. The remainder is then
                             // written as a block whose size is a multiple of the alignment, and
                             // the tail goes through `EnableConnection`.
-                            if (childLog / AllocateDockingPane(1138786) > AllocateDockingPane(1138790))
+                            if (byteCount / AllocateDockingPane(1138786) > AllocateDockingPane(1138790))
                             {
-                                for (; (childLog == 0 ? AllocateDockingPane(1138810) : (SaveDevice(activeColor) ? 1 : 0) == AllocateDockingPane(1138806) ? 1 : 0) != 0; childLog -= AllocateDockingPane(1138802))
+                                for (; (byteCount == 0 ? AllocateDockingPane(1138810) : (SaveDevice(byteIndex) ? 1 : 0) == AllocateDockingPane(1138806) ? 1 : 0) != 0; byteCount -= AllocateDockingPane(1138802))
                                 {
-                                    activeUri[activeColor] = (byte)AllocateDockingPane(1138794);
-                                    activeColor += AllocateDockingPane(1138798);
+                                    row[byteIndex] = (byte)AllocateDockingPane(1138794);
+                                    byteIndex += AllocateDockingPane(1138798);
                                 }
-                                int firstMessage = childLog - childLog % AllocateDockingPane(1138814);
-                                childLog -= firstMessage;
-                                for (int previousOptions = firstMessage + activeColor; activeColor < previousOptions; activeColor += AllocateDockingPane(1138822)) activeUri[activeColor] = (byte)AllocateDockingPane(1138818);
+                                int alignedCount = byteCount - byteCount % AllocateDockingPane(1138814);
+                                byteCount -= alignedCount;
+                                for (int stop = alignedCount + byteIndex; byteIndex < stop; byteIndex += AllocateDockingPane(1138822)) row[byteIndex] = (byte)AllocateDockingPane(1138818);
                             }
-                            EnableConnection(childLog, activeUri, ref activeColor, (byte)AllocateDockingPane(1138826));
-                            uriDisposed &= AllocateDockingPane(1138830);
+                            EnableConnection(byteCount, row, ref byteIndex, (byte)AllocateDockingPane(1138826));
+                            run &= AllocateDockingPane(1138830);
                         }
-                        if ((uint)uriDisposed > (uint)AllocateDockingPane(1138834)) activeUri[activeColor] &= (byte)(AllocateDockingPane(1138838) >> (uriDisposed & AllocateDockingPane(1138842)));
+                        if ((uint)run > (uint)AllocateDockingPane(1138834)) row[byteIndex] &= (byte)(AllocateDockingPane(1138838) >> (run & AllocateDockingPane(1138842)));
                     }
-                    else activeUri[activeColor] &= (byte)~(colorCount[uriDisposed] >> (childValues & AllocateDockingPane(1138846)));
-                    uriInstance += sessionToken[outputAvailable];
+                    else row[byteIndex] &= (byte)~(colorCount[run] >> (bitOffset & AllocateDockingPane(1138846)));
+                    position += runs[start];
                 }
                 // The second run of each pair reads one entry further on and gets the same
                 // clipping. A missing partner entry is covered by the padding added above.
-                uriDisposed = sessionToken[outputAvailable + AllocateDockingPane(1138850)];
-                if (((uint)(uriInstance + uriDisposed) > (uint)lastSyncObject ? AllocateDockingPane(1138854) : (uint)uriDisposed > (uint)lastSyncObject ? 1 : 0) != 0)
+                run = runs[start + AllocateDockingPane(1138850)];
+                if (((uint)(position + run) > (uint)width ? AllocateDockingPane(1138854) : (uint)run > (uint)width ? 1 : 0) != 0)
                 {
-                    sessionToken[outputAvailable + AllocateDockingPane(1138858)] = lastSyncObject - uriInstance;
-                    uriDisposed = sessionToken[outputAvailable + AllocateDockingPane(1138862)];
+                    runs[start + AllocateDockingPane(1138858)] = width - position;
+                    run = runs[start + AllocateDockingPane(1138862)];
                 }
-                if ((uint)uriDisposed > (uint)AllocateDockingPane(1138866))
+                if ((uint)run > (uint)AllocateDockingPane(1138866))
                 {
-                    int activeColor = firstNames + (uriInstance >> AllocateDockingPane(1138870));
-                    int childValues = uriInstance & AllocateDockingPane(1138874);
-                    if (uriDisposed > AllocateDockingPane(1138878) - childValues)
+                    int byteIndex = offset + (position >> AllocateDockingPane(1138870));
+                    int bitOffset = position & AllocateDockingPane(1138874);
+                    if (run > AllocateDockingPane(1138878) - bitOffset)
                     {
-                        if ((uint)childValues > (uint)AllocateDockingPane(1138882))
+                        if ((uint)bitOffset > (uint)AllocateDockingPane(1138882))
                         {
-                            activeUri[activeColor] |= (byte)(AllocateDockingPane(1138886) >> (childValues & AllocateDockingPane(1138890)));
-                            activeColor += AllocateDockingPane(1138894);
-                            uriDisposed -= AllocateDockingPane(1138898) - childValues;
+                            row[byteIndex] |= (byte)(AllocateDockingPane(1138886) >> (bitOffset & AllocateDockingPane(1138890)));
+                            byteIndex += AllocateDockingPane(1138894);
+                            run -= AllocateDockingPane(1138898) - bitOffset;
                         }
-                        int childLog = uriDisposed >> AllocateDockingPane(1138902);
-                        if ((uint)childLog > (uint)AllocateDockingPane(1138906))
+                        int byteCount = run >> AllocateDockingPane(1138902);
+                        if ((uint)byteCount > (uint)AllocateDockingPane(1138906))
                         {
-                            if (childLog / AllocateDockingPane(1138910) > AllocateDockingPane(1138914))
+                            if (byteCount / AllocateDockingPane(1138910) > AllocateDockingPane(1138914))
                             {
-                                for (; (childLog == 0 ? AllocateDockingPane(1138934) : (SaveDevice(activeColor) ? 1 : 0) == AllocateDockingPane(1138930) ? 1 : 0) != 0; childLog -= AllocateDockingPane(1138926))
+                                for (; (byteCount == 0 ? AllocateDockingPane(1138934) : (SaveDevice(byteIndex) ? 1 : 0) == AllocateDockingPane(1138930) ? 1 : 0) != 0; byteCount -= AllocateDockingPane(1138926))
                                 {
-                                    activeUri[activeColor] = (byte)AllocateDockingPane(1138918);
-                                    activeColor += AllocateDockingPane(1138922);
+                                    row[byteIndex] = (byte)AllocateDockingPane(1138918);
+                                    byteIndex += AllocateDockingPane(1138922);
                                 }
-                                int firstMessage = childLog - childLog % AllocateDockingPane(1138938);
-                                childLog -= firstMessage;
-                                for (int previousOptions = firstMessage + activeColor; activeColor < previousOptions; activeColor += AllocateDockingPane(1138946)) activeUri[activeColor] = (byte)AllocateDockingPane(1138942);
+                                int alignedCount = byteCount - byteCount % AllocateDockingPane(1138938);
+                                byteCount -= alignedCount;
+                                for (int stop = alignedCount + byteIndex; byteIndex < stop; byteIndex += AllocateDockingPane(1138946)) row[byteIndex] = (byte)AllocateDockingPane(1138942);
                             }
-                            EnableConnection(childLog, activeUri, ref activeColor, (byte)AllocateDockingPane(1138950));
-                            uriDisposed &= AllocateDockingPane(1138954);
+                            EnableConnection(byteCount, row, ref byteIndex, (byte)AllocateDockingPane(1138950));
+                            run &= AllocateDockingPane(1138954);
                         }
-                        if ((uint)uriDisposed > (uint)AllocateDockingPane(1138958)) activeUri[activeColor] |= (byte)(AllocateDockingPane(1138962) >> (uriDisposed & AllocateDockingPane(1138966)));
+                        if ((uint)run > (uint)AllocateDockingPane(1138958)) row[byteIndex] |= (byte)(AllocateDockingPane(1138962) >> (run & AllocateDockingPane(1138966)));
                     }
-                    else activeUri[activeColor] |= (byte)(colorCount[uriDisposed] >> (childValues & AllocateDockingPane(1138970)));
-                    uriInstance += sessionToken[outputAvailable + AllocateDockingPane(1138974)];
+                    else row[byteIndex] |= (byte)(colorCount[run] >> (bitOffset & AllocateDockingPane(1138970)));
+                    position += runs[start + AllocateDockingPane(1138974)];
                 }
             }
         }
@@ -369,31 +369,31 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
         /// <summary>
         /// Peeks at the low bits of the bit accumulator without consuming them. The mask is built
-        /// from `activeUri`, so the bit count must already be buffered by `RebuildPlugin` or
+        /// from `bitCount`, so the bit count must already be buffered by `RebuildPlugin` or
         /// `DisableEmulator`.
         /// </summary>
-        private int ConnectFunction(int activeUri)
+        private int ConnectFunction(int bitCount)
         {
-            return uriInstance & (AllocateDockingPane(1138986) << (activeUri & AllocateDockingPane(1138990))) - AllocateDockingPane(1138994);
+            return uriInstance & (AllocateDockingPane(1138986) << (bitCount & AllocateDockingPane(1138990))) - AllocateDockingPane(1138994);
         }
         /// <summary>
-        /// Consumes `activeUri` bits. Bits are kept least significant first, so a right shift drops
+        /// Consumes `bitCount` bits. Bits are kept least significant first, so a right shift drops
         /// them and the pending count falls by the same amount.
         /// </summary>
-        private void ToggleReference(int activeUri)
+        private void ToggleReference(int bitCount)
         {
-            categoryInstance -= activeUri;
-            uriInstance = uriInstance >> (activeUri & AllocateDockingPane(1138998));
+            categoryInstance -= bitCount;
+            uriInstance = uriInstance >> (bitCount & AllocateDockingPane(1138998));
         }
         /// <summary>
-        /// Makes sure at least `activeUri` bits are buffered by loading one more input byte through
+        /// Makes sure at least `bitCount` bits are buffered by loading one more input byte through
         /// the translation table. At end of data it fails only when no bits are left at all.
         /// Otherwise it reports the full count as available, and the missing high bits read as
         /// zero.
         /// </summary>
-        private bool RebuildPlugin(int activeUri)
+        private bool RebuildPlugin(int bitCount)
         {
-            if (categoryInstance < activeUri)
+            if (categoryInstance < bitCount)
             {
                 if (RebuildCondition())
                 {
@@ -401,7 +401,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         return AllocateDockingPane(1139006) != 0;
                     }
-                    categoryInstance = activeUri;
+                    categoryInstance = bitCount;
                 }
                 else
                 {
@@ -416,9 +416,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same contract as `RebuildPlugin`, but it may load two bytes. This covers bit counts that
         /// one byte cannot satisfy.
         /// </summary>
-        private bool DisableEmulator(int activeUri)
+        private bool DisableEmulator(int bitCount)
         {
-            if (categoryInstance < activeUri)
+            if (categoryInstance < bitCount)
             {
                 if (RebuildCondition())
                 {
@@ -426,18 +426,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         return AllocateDockingPane(1139030) != 0;
                     }
-                    categoryInstance = activeUri;
+                    categoryInstance = bitCount;
                 }
                 else
                 {
                     uriInstance |= userDataSet[messageEnabled[cancelToken]] << (categoryInstance & AllocateDockingPane(1139034));
                     cancelToken += AllocateDockingPane(1139038);
                     categoryInstance += AllocateDockingPane(1139042);
-                    if (categoryInstance < activeUri)
+                    if (categoryInstance < bitCount)
                     {
                         if (RebuildCondition())
                         {
-                            categoryInstance = activeUri;
+                            categoryInstance = bitCount;
                         }
                         else
                         {
@@ -455,36 +455,36 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// code length stored in the table entry is consumed, so any extra bits peeked stay in the
         /// accumulator.
         /// </summary>
-        private bool SplitDomain(out MemoryQueue activeUri, int firstNames)
+        private bool SplitDomain(out MemoryQueue code, int bitCount)
         {
-            if ((RebuildPlugin(firstNames) ? 1 : 0) == AllocateDockingPane(1139062))
+            if ((RebuildPlugin(bitCount) ? 1 : 0) == AllocateDockingPane(1139062))
             {
-                activeUri = default(MemoryQueue);
+                code = default(MemoryQueue);
                 return AllocateDockingPane(1139066) != 0;
             }
             else
             {
-                activeUri = MemoryQueue.DisconnectFile(lastUrl, ConnectFunction(firstNames));
-                ToggleReference(activeUri.firstNames);
+                code = MemoryQueue.DisconnectFile(lastUrl, ConnectFunction(bitCount));
+                ToggleReference(code.firstNames);
                 return AllocateDockingPane(1139070) != 0;
             }
         }
         /// <summary>
-        /// Reads one run-length code from the colour table chosen by `sessionToken`. Only the bits
+        /// Reads one run-length code from the colour table chosen by `black`. Only the bits
         /// of the matched code are consumed.
         /// </summary>
-        private bool UnregisterPane(out MemoryQueue activeUri, int firstNames, bool sessionToken)
+        private bool UnregisterPane(out MemoryQueue code, int bitCount, bool black)
         {
-            if ((DisableEmulator(firstNames) ? 1 : 0) == AllocateDockingPane(1139074))
+            if ((DisableEmulator(bitCount) ? 1 : 0) == AllocateDockingPane(1139074))
             {
-                activeUri = default(MemoryQueue);
+                code = default(MemoryQueue);
                 return AllocateDockingPane(1139078) != 0;
             }
             else
             {
-                if (sessionToken) activeUri = MemoryQueue.DisconnectFile(idEnabled, ConnectFunction(firstNames));
-                else activeUri = MemoryQueue.DisconnectFile(previousGenerator, ConnectFunction(firstNames));
-                ToggleReference(activeUri.firstNames);
+                if (black) code = MemoryQueue.DisconnectFile(idEnabled, ConnectFunction(bitCount));
+                else code = MemoryQueue.DisconnectFile(previousGenerator, ConnectFunction(bitCount));
+                ToggleReference(code.firstNames);
                 return AllocateDockingPane(1139082) != 0;
             }
         }
@@ -569,10 +569,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// One-dimensional decoding with no line markers. When byte alignment is on, the bits left
         /// over after each row up to the next byte boundary are dropped before the next row starts.
         /// </summary>
-        private bool EditStream(byte[] activeUri, int firstNames, int sessionToken)
+        private bool EditStream(byte[] buffer, int offset, int count)
         {
             int outputAvailable = childLog;
-            while (sessionToken > AllocateDockingPane(1139258))
+            while (count > AllocateDockingPane(1139258))
             {
                 firstMessage = AllocateDockingPane(1139238);
                 previousOptions = AllocateDockingPane(1139242);
@@ -580,7 +580,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389971));
                 if (categoryAvailable)
                 {
-                    LoadDirectory(activeUri, firstNames, activeColor, outputAvailable, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, outputAvailable, lineSet, this.activeUri);
                     if (parentColor)
                     {
                         // Rounds the pending bit count down to a multiple of the alignment and
@@ -588,13 +588,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                         int lastSyncObject = categoryInstance - (categoryInstance & AllocateDockingPane(1139246));
                         ToggleReference(lastSyncObject);
                     }
-                    firstNames += lastSyncObject;
-                    sessionToken -= lastSyncObject;
+                    offset += lastSyncObject;
+                    count -= lastSyncObject;
                     lastKeywords += AllocateDockingPane(1139250);
                 }
                 else
                 {
-                    LoadDirectory(activeUri, firstNames, activeColor, outputAvailable, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, outputAvailable, lineSet, this.activeUri);
                     // A row that fails still has its partly decoded runs painted before the method
                     // returns false.
                     return AllocateDockingPane(1139254) != 0;
@@ -606,10 +606,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// One-dimensional decoding where each row is preceded by a line-start marker. A missing
         /// marker ends decoding after the current row is finalized and painted.
         /// </summary>
-        private bool Resolve(byte[] activeUri, int firstNames, int sessionToken)
+        private bool Resolve(byte[] buffer, int offset, int count)
         {
             lastValues = childLog;
-            while (sessionToken > AllocateDockingPane(1139294))
+            while (count > AllocateDockingPane(1139294))
             {
                 firstMessage = AllocateDockingPane(1139266);
                 previousOptions = AllocateDockingPane(1139270);
@@ -617,18 +617,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if ((PrintServer() ? 1 : 0) == AllocateDockingPane(1139274))
                 {
                     RemoveBookmark(ToolboxStream.ListImage(389998));
-                    LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                     return AllocateDockingPane(1139278) != 0;
                 }
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389998));
                 if ((categoryAvailable ? 1 : 0) == AllocateDockingPane(1139282))
                 {
-                    LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                     return AllocateDockingPane(1139286) != 0;
                 }
-                LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
-                firstNames += lastSyncObject;
-                sessionToken -= lastSyncObject;
+                LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                offset += lastSyncObject;
+                count -= lastSyncObject;
                 lastKeywords += AllocateDockingPane(1139290);
             }
             return AllocateDockingPane(1139298) != 0;
@@ -638,9 +638,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// one-dimensionally or relative to the previous row. Successful rows swap the buffer
         /// halves so that the next row refers to this one.
         /// </summary>
-        private bool EnableTemplate(byte[] activeUri, int firstNames, int sessionToken)
+        private bool EnableTemplate(byte[] buffer, int offset, int count)
         {
-            while (sessionToken > AllocateDockingPane(1139374))
+            while (count > AllocateDockingPane(1139374))
             {
                 firstMessage = AllocateDockingPane(1139302);
                 previousOptions = AllocateDockingPane(1139306);
@@ -664,13 +664,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     else userDataSet = ExitPciture(ToolboxStream.ListImage(390023), firstRun);
                     if (userDataSet)
                     {
-                        LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                        LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                         // A closing zero-length run is appended after each line so that reference
                         // scanning in `TogglePackage` always finds a terminator.
                         BatchBuildToolbox(AllocateDockingPane(1139362));
                         UnregisterActivity(ref childLog, ref childValues);
-                        firstNames += lastSyncObject;
-                        sessionToken -= lastSyncObject;
+                        offset += lastSyncObject;
+                        count -= lastSyncObject;
                         lastKeywords += AllocateDockingPane(1139366);
                         continue;
                     }
@@ -679,21 +679,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     RemoveBookmark(ToolboxStream.ListImage(390023));
                 }
-                LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                 return AllocateDockingPane(1139370) != 0;
             }
             return AllocateDockingPane(1139378) != 0;
         }
         /// <summary>
         /// Appends one run to the current line. The length is any pending make-up amount in
-        /// `previousOptions` plus `activeUri`. The line position advances by the same amount, and
+        /// `previousOptions` plus `length`. The line position advances by the same amount, and
         /// the pending amount is reset.
         /// </summary>
-        private void BatchBuildToolbox(int activeUri)
+        private void BatchBuildToolbox(int length)
         {
-            activeColor[lineSet] = previousOptions + activeUri;
+            activeColor[lineSet] = previousOptions + length;
             lineSet += AllocateDockingPane(1139382);
-            firstMessage += activeUri;
+            firstMessage += length;
             previousOptions = AllocateDockingPane(1139386);
         }
         /// <summary>
@@ -1074,9 +1074,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Pure two-dimensional decoding where every line refers to the previous one. On failure,
         /// the stream is advanced past the next marker before the partial line is painted.
         /// </summary>
-        private bool ViewTreeNode(byte[] activeUri, int firstNames, int sessionToken)
+        private bool ViewTreeNode(byte[] buffer, int offset, int count)
         {
-            while (sessionToken > AllocateDockingPane(1139886))
+            while (count > AllocateDockingPane(1139886))
             {
                 firstMessage = AllocateDockingPane(1139842);
                 previousOptions = AllocateDockingPane(1139846);
@@ -1089,18 +1089,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if ((!categoryAvailable ? AllocateDockingPane(1139858) : (uint)uriDisposed > (uint)AllocateDockingPane(1139854) ? 1 : 0) != 0) categoryAvailable = AllocateDockingPane(1139862) != 0;
                 if (categoryAvailable)
                 {
-                    LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                     BatchBuildToolbox(AllocateDockingPane(1139866));
                     UnregisterActivity(ref childLog, ref childValues);
-                    firstNames += lastSyncObject;
-                    sessionToken -= lastSyncObject;
+                    offset += lastSyncObject;
+                    count -= lastSyncObject;
                     lastKeywords += AllocateDockingPane(1139870);
                 }
                 else
                 {
                     bool skipped = DisableEmulator(AllocateDockingPane(1139874));
                     ToggleReference(AllocateDockingPane(1139878));
-                    LoadDirectory(activeUri, firstNames, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
                     return AllocateDockingPane(1139882) != 0;
                 }
             }
