@@ -37,11 +37,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			return UtilityLine_Renamed_Field;
 		}
-		private void  AllocateDockingPane(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken, int outputAvailable, int categoryAvailable)
+		private void  AllocateDockingPane(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken, int start, int end)
 		{
 			// Only the masked bits of InsertActivator are tested; the other bits hold values that
 			// PackageHelper.BuildAssembly packs in.
-			int FreeOutline = sessionToken.FreeOutline[outputAvailable].InsertActivator & LineTableEditorAttribute.AllocateDockingPane(1555598);
+			int FreeOutline = sessionToken.FreeOutline[start].InsertActivator & LineTableEditorAttribute.AllocateDockingPane(1555598);
 			int LogicalLine;
 			int tmpIncVal189 = FreeOutline;
 			LogicalLine = tmpIncVal189;
@@ -51,19 +51,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				return ;
 			}
-			FormatTreeNode(sessionToken, outputAvailable, categoryAvailable);
+			FormatTreeNode(sessionToken, start, end);
 		}
-		private void  FormatTreeNode(ActivityList activeUri, int firstNames, int sessionToken)
+		private void  FormatTreeNode(ActivityList activeUri, int start, int end)
 		{
 			DeploymentInvoker[] exitMap = activeUri.FreeOutline;
-			int lastLevel = sessionToken;
+			int lastLevel = end;
 			bool earlyBranch = LineTableEditorAttribute.AllocateDockingPane(1555610) != 0;
-			int levelStart = firstNames;
+			int levelStart = start;
 			bool isStructureComponent;
-			// The bound check comes first, so the two records after firstNames are read only when
+			// The bound check comes first, so the two records after start are read only when
 			// they lie inside the run.
-			if (firstNames + LineTableEditorAttribute.AllocateDockingPane(1555614) <= sessionToken && exitMap[firstNames].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555618) && exitMap[firstNames + LineTableEditorAttribute.AllocateDockingPane(1555622)].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555626))
-				isStructureComponent = exitMap[firstNames + LineTableEditorAttribute.AllocateDockingPane(1555630)].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555634)?true:false;
+			if (start + LineTableEditorAttribute.AllocateDockingPane(1555614) <= end && exitMap[start].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555618) && exitMap[start + LineTableEditorAttribute.AllocateDockingPane(1555622)].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555626))
+				isStructureComponent = exitMap[start + LineTableEditorAttribute.AllocateDockingPane(1555630)].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555634)?true:false;
 			else
 				isStructureComponent = LineTableEditorAttribute.AllocateDockingPane(1555638) != 0;
 			// When the opening pattern matches, the search start moves forward, lastLevel is reset
@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (isStructureComponent)
 			{
 				levelStart += LineTableEditorAttribute.AllocateDockingPane(1555642);
-				lastLevel = firstNames;
+				lastLevel = start;
 				earlyBranch = LineTableEditorAttribute.AllocateDockingPane(1555646) != 0;
 			}
 			if ((earlyBranch ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1555650))
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			int headLevel = levelStart;
 			// The scan stops at the first record for which OrderStream holds, and lastLevel
 			// becomes that index; if none holds, lastLevel stays as set above.
-			for (; headLevel < sessionToken; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555654))
+			for (; headLevel < end; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555654))
 			{
 				if (OrderStream(exitMap[headLevel]))
 				{
@@ -89,10 +89,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 			
-			headLevel = firstNames;
+			headLevel = start;
 			// The length of the leading part depends on earlyBranch, so a run whose opening
 			// matched the three-record pattern uses the other length.
-			for (; headLevel < firstNames + (earlyBranch?LineTableEditorAttribute.AllocateDockingPane(1555670):LineTableEditorAttribute.AllocateDockingPane(1555666)); headLevel += LineTableEditorAttribute.AllocateDockingPane(1555662))
+			for (; headLevel < start + (earlyBranch?LineTableEditorAttribute.AllocateDockingPane(1555670):LineTableEditorAttribute.AllocateDockingPane(1555666)); headLevel += LineTableEditorAttribute.AllocateDockingPane(1555662))
 				exitMap[headLevel].DeleteConfig = (byte) LineTableEditorAttribute.AllocateDockingPane(1555658);
 			
 			// This loop continues from where the previous one stopped and fills the records up to
@@ -102,7 +102,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			// At most one record right after the leading part gets its own action before the
 			// general loop runs.
-			if (headLevel < sessionToken)
+			if (headLevel < end)
 			{
 				exitMap[headLevel].DeleteConfig = (byte) LineTableEditorAttribute.AllocateDockingPane(1555682);
 				headLevel += LineTableEditorAttribute.AllocateDockingPane(1555686);
@@ -111,7 +111,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// firstLevel is state carried across the remaining records of the run; later branches
 			// read it and some of them replace it.
 			int firstLevel = LineTableEditorAttribute.AllocateDockingPane(1555690);
-			for (; headLevel < sessionToken; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555782))
+			for (; headLevel < end; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555782))
 			{
 				if (exitMap[headLevel].SplitDrive == LineTableEditorAttribute.AllocateDockingPane(1555694))
 				{
@@ -151,18 +151,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			
 			// The sort uses EditorStack, which orders records by DeleteConfig, so every
-			// DeleteConfig in [firstNames, sessionToken) must be set before this call.
-			activeUri.ListResource(firstNames, sessionToken, new AddinDictionary.EditorStack());
-			int trailFirst = sessionToken;
-			int trailLast = sessionToken;
-			headLevel = firstNames;
-			for (; headLevel < sessionToken; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555790))
+			// DeleteConfig in [start, end) must be set before this call.
+			activeUri.ListResource(start, end, new AddinDictionary.EditorStack());
+			int trailFirst = end;
+			int trailLast = end;
+			headLevel = start;
+			for (; headLevel < end; headLevel += LineTableEditorAttribute.AllocateDockingPane(1555790))
 			{
 				if (exitMap[headLevel].DeleteConfig == LineTableEditorAttribute.AllocateDockingPane(1555786))
 				{
 					// trailFirst still equals the run end until the first match, so it keeps the
 					// earliest index while trailLast keeps moving to the latest.
-					if (trailFirst == sessionToken)
+					if (trailFirst == end)
 					{
 						trailFirst = headLevel;
 					}
@@ -193,21 +193,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 		}
-		private bool  OrderStream(DeploymentInvoker activeUri)
+		private bool  OrderStream(DeploymentInvoker record)
 		{
-			return BuildSymbol(activeUri, AddinDictionary.activeUri);
+			return BuildSymbol(record, AddinDictionary.activeUri);
 		}
-		private bool  BuildSymbol(DeploymentInvoker activeUri, int firstNames)
+		private bool  BuildSymbol(DeploymentInvoker record, int mask)
 		{
 			// Records for which ViewContext holds return a fixed value before their class is
 			// looked at.
-			if (activeUri.ViewContext())
+			if (record.ViewContext())
 			{
 				return LineTableEditorAttribute.AllocateDockingPane(1555818) != 0;
 			}
 			// Unsigned comparison keeps a set high bit in the mask from making the result
 			// negative.
-			return (((uint) ReferenceOptions.FormatNetwork(activeUri.SplitDrive) & (uint) firstNames) > (uint) LineTableEditorAttribute.AllocateDockingPane(1555822));
+			return (((uint) ReferenceOptions.FormatNetwork(record.SplitDrive) & (uint) mask) > (uint) LineTableEditorAttribute.AllocateDockingPane(1555822));
 		}
 		
 		// Nested Types
@@ -369,25 +369,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 		/// <summary>
-		/// Marks records [firstNames, sessionToken) with the action in the low bits and the counter
+		/// Marks records [start, end) with the action in the low bits and the counter
 		/// in the high bits, then returns the counter advanced by one and wrapped back at a fixed
 		/// limit.
 		/// </summary>
-		private int  BuildAssembly(DeploymentInvoker[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+		private int  BuildAssembly(DeploymentInvoker[] records, int start, int end, int action, int counter)
 		{
-			for (int i = firstNames; i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(1556002))
+			for (int i = start; i < end; i += LineTableEditorAttribute.AllocateDockingPane(1556002))
 			{
 				// The packed value is stored as a byte, so counter and action must both fit in its
 				// bit widths.
-				activeUri[i].InsertActivator = (byte) (categoryAvailable << LineTableEditorAttribute.AllocateDockingPane(1555998) | outputAvailable);
+				records[i].InsertActivator = (byte) (counter << LineTableEditorAttribute.AllocateDockingPane(1555998) | action);
 			}
 			
-			categoryAvailable += LineTableEditorAttribute.AllocateDockingPane(1556006);
-			if (categoryAvailable == LineTableEditorAttribute.AllocateDockingPane(1556010))
+			counter += LineTableEditorAttribute.AllocateDockingPane(1556006);
+			if (counter == LineTableEditorAttribute.AllocateDockingPane(1556010))
 			{
-				categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1556014);
+				counter = LineTableEditorAttribute.AllocateDockingPane(1556014);
 			}
-			return categoryAvailable;
+			return counter;
 		}
 	}
 	
@@ -658,16 +658,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Builds the page context from the given codes; the result holds one record per code, and
 		/// CopyIcon matches the input length.
 		/// </summary>
-		internal static PageContext RebuildBuilder(int[] activeUri, BuilderScope firstNames)
+		internal static PageContext RebuildBuilder(int[] codes, BuilderScope firstNames)
 		{
 			PageContext pageContext = new PageContext();
-			StubSet[] stat = ResolveSelection(activeUri);
+			StubSet[] stat = ResolveSelection(codes);
 			pageContext.activeUri = (ToolboxSettings) LineTableEditorAttribute.AllocateDockingPane(1556314);
 			pageContext.sessionToken = LineTableEditorAttribute.AllocateDockingPane(1556318);
 			pageContext.firstNames = LineTableEditorAttribute.AllocateDockingPane(1556322);
 			pageContext.outputAvailable = firstNames;
 			pageContext.categoryAvailable = LineTableEditorAttribute.AllocateDockingPane(1556326);
-			pageContext.lastSyncObject = activeUri.Length;
+			pageContext.lastSyncObject = codes.Length;
 			pageContext.userDataSet = stat;
 			pageContext.parentColor = null;
 			pageContext.urlAvailable = null;
@@ -681,14 +681,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Creates one record per code; both index fields start equal to the position, and an empty
 		/// input gives an empty array.
 		/// </summary>
-		private static StubSet[] ResolveSelection(int[] activeUri)
+		private static StubSet[] ResolveSelection(int[] codes)
 		{
-			StubSet[] stat = new StubSet[activeUri.Length];
+			StubSet[] stat = new StubSet[codes.Length];
 			for (int i = LineTableEditorAttribute.AllocateDockingPane(1556334); i < stat.Length; i += LineTableEditorAttribute.AllocateDockingPane(1556434))
 			{
 				stat[i] = new StubSet();
-				stat[i].FormatTreeNode = activeUri[i];
-				byte value = (byte)StoreStream.DisconnectFile(activeUri[i]);
+				stat[i].FormatTreeNode = codes[i];
+				byte value = (byte)StoreStream.DisconnectFile(codes[i]);
 				stat[i].OrderStream = (ControlResolver) (value & LineTableEditorAttribute.AllocateDockingPane(1556338));
 				// A non-zero length field means the code has a counterpart at a signed offset; the
 				// sign bit picks the factor and the marking for the pair.
@@ -705,7 +705,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 					length = factor * length;
 					// The counterpart code is the input code plus the signed offset.
-					stat[i].EnablePage = activeUri[i] + length;
+					stat[i].EnablePage = codes[i] + length;
 					stat[i].DeleteIcon = punctuation;
 				}
 				// BuildSymbol starts equal to the class so later passes can change one and still
@@ -739,14 +739,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	internal class ConnectionHelper
 	{
-		private System.Collections.Generic.Stack<DockingPaneStack> activeUri;
+		private System.Collections.Generic.Stack<DockingPaneStack> stack;
 		
 		#region " Class and Structure Code "
 		
 		/// <summary>Initializes a new instance of the ConnectionHelper class.</summary>
 		internal ConnectionHelper()
 		{
-			activeUri = new System.Collections.Generic.Stack<DockingPaneStack>();
+			stack = new System.Collections.Generic.Stack<DockingPaneStack>();
 		}
 		#endregion
 		
@@ -756,7 +756,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return activeUri.Count;
+				return stack.Count;
 			}
 		}
 		
@@ -777,13 +777,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			undo.BuildAssembly = sessionToken;
 			return undo;
 		}
-		internal void  FormatNetwork(PageContext activeUri, DockingPaneStack firstNames)
+		internal void  FormatNetwork(PageContext page, DockingPaneStack record)
 		{
 			// A record is pushed only while the stack is below the page's limit; once it is full,
 			// new records are dropped, not swapped for old ones.
-			if (this.activeUri.Count < activeUri.FreeOutline + LineTableEditorAttribute.AllocateDockingPane(1556442))
+			if (this.stack.Count < page.FreeOutline + LineTableEditorAttribute.AllocateDockingPane(1556442))
 			{
-				this.activeUri.Push(firstNames);
+				this.stack.Push(record);
 			}
 		}
 		internal DockingPaneStack BuildAssembly()
@@ -791,9 +791,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			DockingPaneStack undo = null;
 			// Pop returns null on an empty stack, so callers must check for null and never get an
 			// exception here.
-			if (activeUri.Count > LineTableEditorAttribute.AllocateDockingPane(1556446))
+			if (stack.Count > LineTableEditorAttribute.AllocateDockingPane(1556446))
 			{
-				undo = activeUri.Pop();
+				undo = stack.Pop();
 			}
 			return undo;
 		}
@@ -801,9 +801,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// Peek leaves the stack unchanged and returns null when it is empty.
 			DockingPaneStack undo = null;
-			if (activeUri.Count > LineTableEditorAttribute.AllocateDockingPane(1556450))
+			if (stack.Count > LineTableEditorAttribute.AllocateDockingPane(1556450))
 			{
-				undo = activeUri.Peek();
+				undo = stack.Peek();
 			}
 			return undo;
 		}
