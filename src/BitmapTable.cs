@@ -175,29 +175,29 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Vowel constraints: puts a dotted circle (U+25CC) between an independent vowel and a
         /// vowel sign that vowelConstraints pairs with it, so the sign shows on its own.
         /// </summary>
-        private void ReplaceAssembly(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        private void ReplaceAssembly(DriveLayout activeUri, ActivityList activities, DomainProvider sessionToken)
         {
-            firstNames.EnableTemplate();
-            firstNames.FreeSolution = 0;
-            while (firstNames.FreeSolution < firstNames.RebuildBuilder)
+            activities.EnableTemplate();
+            activities.FreeSolution = 0;
+            while (activities.FreeSolution < activities.RebuildBuilder)
             {
-                int vowel = firstNames.UncheckTextFile().DisablePage;
-                firstNames.PrintServer();
-                if (firstNames.FreeSolution >= firstNames.RebuildBuilder)
+                int vowel = activities.UncheckTextFile().DisablePage;
+                activities.PrintServer();
+                if (activities.FreeSolution >= activities.RebuildBuilder)
                     break;
-                DeploymentInvoker sign = firstNames.UncheckTextFile();
+                DeploymentInvoker sign = activities.UncheckTextFile();
                 for (int i = 0; vowelConstraints != null && i + 1 < vowelConstraints.Length; i += 2)
                 {
                     if (vowelConstraints[i] == vowel && vowelConstraints[i + 1] == sign.DisablePage)
                     {
                         DeploymentInvoker circle = new DeploymentInvoker(sign);
                         circle.DisablePage = 0x25CC;
-                        firstNames.RebuildCondition(circle);
+                        activities.RebuildCondition(circle);
                         break;
                     }
                 }
             }
-            firstNames.DisableEmulator();
+            activities.DisableEmulator();
         }
 
         internal override bool SplitDomain(DirectoryEventArgs activeUri, int firstNames, out int sessionToken, out int outputAvailable)
@@ -276,16 +276,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// part becomes ShowContext and the shifted part becomes EnableVector, which
         /// MemoryCollection sorts by.
         /// </summary>
-        private void ResolveDeployment(DeploymentInvoker activeUri)
+        private void ResolveDeployment(DeploymentInvoker record)
         {
-            int handle = activeUri.DisablePage;
+            int handle = record.DisablePage;
             int lock_header = IconSerializer.EditComponent(handle);
 
             // The cast to byte keeps only the low eight bits of the masked value.
-            activeUri.ShowContext = (byte)(lock_header & LineTableEditorAttribute.AllocateDockingPane(0x178A55));
+            record.ShowContext = (byte)(lock_header & LineTableEditorAttribute.AllocateDockingPane(0x178A55));
             // The cast to byte drops any bits above eight after the shift, so any higher part of
             // the header is lost.
-            activeUri.EnableVector = (byte)(lock_header >> LineTableEditorAttribute.AllocateDockingPane(0x178A59));
+            record.EnableVector = (byte)(lock_header >> LineTableEditorAttribute.AllocateDockingPane(0x178A59));
         }
 
         
@@ -296,26 +296,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Tests whether a record's ShowContext maps to any bit in the given mask.
         /// </summary>
-        internal static bool ListResource(DeploymentInvoker activeUri, int firstNames)
+        internal static bool ListResource(DeploymentInvoker record, int mask)
         {
 
             // When ViewContext() is true, the answer is fixed and the mask is never looked at.
-            if (activeUri.ViewContext())
+            if (record.ViewContext())
             {
                 return LineTableEditorAttribute.AllocateDockingPane(0x178A5D) != 0;
             }
 
             // Both sides are compared as unsigned, so a result with the top bit set still counts
             // as large rather than negative.
-            return ((uint)(ReferenceOptions.FormatNetwork(activeUri.ShowContext) & firstNames)) > (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A61);
+            return ((uint)(ReferenceOptions.FormatNetwork(record.ShowContext) & mask)) > (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A61);
         }
 
         /// <summary>
         /// Asks whether either of two property bits is present.
         /// </summary>
-        internal static bool ResolvePane(DeploymentInvoker activeUri)
+        internal static bool ResolvePane(DeploymentInvoker record)
         {
-            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A65)) |
+            return ListResource(record, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A65)) |
                                            ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A69)));
         }
 
@@ -323,10 +323,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Asks whether any of seven property bits is present. The bits are combined with OR into
         /// one mask first, so ListResource is called only once.
         /// </summary>
-        internal static bool DisableBookmark(DeploymentInvoker activeUri)
+        internal static bool DisableBookmark(DeploymentInvoker record)
         {
 
-            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A6D)) |
+            return ListResource(record, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A6D)) |
                                             ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A71)) |
                                             ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A75)) |
                                             ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A79)) |
@@ -338,9 +338,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Single-bit form of the same property test.
         /// </summary>
-        internal static bool PrintQueue(DeploymentInvoker activeUri)
+        internal static bool PrintQueue(DeploymentInvoker record)
         {
-            return ListResource(activeUri, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A89)));
+            return ListResource(record, ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(0x178A89)));
         }
 
         
