@@ -22,9 +22,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Number of contexts (bytes of decoder state) a template needs.
 		/// </summary>
-		internal static Int32 ConnectPage(Int32 activeUri)
+		internal static Int32 ConnectPage(Int32 template)
 		{
-			switch (activeUri)
+			switch (template)
 			{
 				case 0:
 					return 1 << 16;
@@ -36,13 +36,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Decodes the region row by row into the bitmap. sessionToken gives the template
+		/// Decodes the region row by row into the bitmap. parameters gives the template
 		/// (firstNames), typical prediction (sessionToken) and the adaptive pixels as signed x, y
-		/// byte pairs (categoryAvailable); lastSyncObject holds the context states.
+		/// byte pairs (categoryAvailable); contexts holds the context states.
 		/// </summary>
-		internal static void DisablePage(DialogTable activeUri, PackageSite firstNames, LineTree sessionToken, SelectionOptions outputAvailable, StubQueue categoryAvailable, Byte[] lastSyncObject)
+		internal static void DisablePage(DialogTable activeUri, PackageSite firstNames, LineTree parameters, SelectionOptions decoder, StubQueue region, Byte[] contexts)
 		{
-			int template = sessionToken.firstNames & 3;
+			int template = parameters.firstNames & 3;
 			int[] fixedPixels = templates[template];
 			int adaptiveCount = template == 0 ? 4 : 1;
 			int count = fixedPixels.Length / 2 + adaptiveCount;
@@ -55,8 +55,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			for (int i = 0; i < adaptiveCount; i++)
 			{
-				xs[fixedPixels.Length / 2 + i] = (sbyte)sessionToken.categoryAvailable[2 * i];
-				ys[fixedPixels.Length / 2 + i] = (sbyte)sessionToken.categoryAvailable[2 * i + 1];
+				xs[fixedPixels.Length / 2 + i] = (sbyte)parameters.categoryAvailable[2 * i];
+				ys[fixedPixels.Length / 2 + i] = (sbyte)parameters.categoryAvailable[2 * i + 1];
 			}
 			// The context is built from the pixels in row order, then column order, the first
 			// giving the highest bit.
@@ -67,16 +67,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			Array.Sort(order, (p, q) => ys[p] != ys[q] ? ys[p].CompareTo(ys[q]) : xs[p].CompareTo(xs[q]));
 
-			int width = categoryAvailable.activeUri;
-			int height = categoryAvailable.firstNames;
-			int stride = categoryAvailable.sessionToken;
-			byte[] bitmap = categoryAvailable.outputAvailable;
+			int width = region.activeUri;
+			int height = region.firstNames;
+			int stride = region.sessionToken;
+			byte[] bitmap = region.outputAvailable;
 			bool typical = false;
 			for (int y = 0; y < height; y++)
 			{
-				if (sessionToken.sessionToken)
+				if (parameters.sessionToken)
 				{
-					typical ^= StubList.ShowToolbox(outputAvailable, lastSyncObject, typicalContexts[template]) != 0;
+					typical ^= StubList.ShowToolbox(decoder, contexts, typicalContexts[template]) != 0;
 					if (typical)
 					{
 						if (y > 0)
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						int n = order[i];
 						context = (context << 1) | Pixel(bitmap, width, height, stride, x + xs[n], y + ys[n]);
 					}
-					if (StubList.ShowToolbox(outputAvailable, lastSyncObject, context) != 0)
+					if (StubList.ShowToolbox(decoder, contexts, context) != 0)
 					{
 						bitmap[y * stride + (x >> 3)] |= (byte)(0x80 >> (x & 7));
 					}
@@ -103,13 +103,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		// Pixel at x, y; pixels outside the bitmap read as 0.
-		private static int Pixel(byte[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject)
+		private static int Pixel(byte[] bitmap, int width, int height, int stride, int x, int y)
 		{
-			if (categoryAvailable < 0 || categoryAvailable >= firstNames || lastSyncObject < 0 || lastSyncObject >= sessionToken)
+			if (x < 0 || x >= width || y < 0 || y >= height)
 			{
 				return 0;
 			}
-			return (activeUri[lastSyncObject * outputAvailable + (categoryAvailable >> 3)] >> (7 - (categoryAvailable & 7))) & 1;
+			return (bitmap[y * stride + (x >> 3)] >> (7 - (x & 7))) & 1;
 		}
 	}
 }
