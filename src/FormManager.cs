@@ -37,9 +37,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return changed;
 		}
 
-		private static void Reorder(ResourceDictionary activeUri, DomainProvider firstNames, ActivityList sessionToken, int start, int end)
+		private static void Reorder(ResourceDictionary activeUri, DomainProvider firstNames, ActivityList activities, int start, int end)
 		{
-			DeploymentInvoker[] items = sessionToken.FreeOutline;
+			DeploymentInvoker[] items = activities.FreeOutline;
 			// A Repha character, or Ra and halant before more of the syllable that the font forms
 			// into a reph, stay out of the base search.
 			int limit = start;
@@ -83,9 +83,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					items[i].EnableVector = items[i - 1].EnableVector;
 				}
 			}
-			sessionToken.ListResource(start, end, new BitmapTable.MemoryCollection());
+			activities.ListResource(start, end, new BitmapTable.MemoryCollection());
 
-			items = sessionToken.FreeOutline;
+			items = activities.FreeOutline;
 			baseIndex = start;
 			while (baseIndex < end && items[baseIndex].EnableVector != basePosition)
 			{
@@ -108,11 +108,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// True when the below-base or post-base feature turns the glyph, next to the virama on
 		/// either side, into another form.
 		/// </summary>
-		private static bool IsPostForm(ResourceDictionary activeUri, DomainProvider firstNames, int sessionToken)
+		private static bool IsPostForm(ResourceDictionary activeUri, DomainProvider firstNames, int glyph)
 		{
 			int virama = activeUri.CopyIcon(firstNames);
-			int[] before = { virama, sessionToken };
-			int[] after = { sessionToken, virama };
+			int[] before = { virama, glyph };
+			int[] after = { glyph, virama };
 			return activeUri.Reduce.DisconnectFile(before, 0, 2, firstNames) || activeUri.Reduce.DisconnectFile(after, 0, 2, firstNames) ||
 				activeUri.EnablePage.DisconnectFile(before, 0, 2, firstNames) || activeUri.EnablePage.DisconnectFile(after, 0, 2, firstNames);
 		}
