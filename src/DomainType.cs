@@ -12,8 +12,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The firstNames array holds the single component value handed to EnableVector; it is
         /// allocated once and reused on every call.
         /// </summary>
-        internal DomainType(GroupOptions activeUri)
-            : base(activeUri)
+        internal DomainType(GroupOptions image)
+            : base(image)
         {
             this.activeUri = new Dictionary<byte, int>();
             firstNames = new double[LineTableEditorAttribute.AllocateDockingPane(116388)];

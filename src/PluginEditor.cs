@@ -23,32 +23,32 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// The layout tests run in a fixed order and the last branch is the fallback, so any layout not
     /// matched above it is handled by ShowContext.
     /// </summary>
-    private PcitureLayout OpenDockingPane(GroupOptions activeUri)
+    private PcitureLayout OpenDockingPane(GroupOptions image)
       {
       PcitureLayout retVal = null;
       // The first test is a nested conditional: a match on the first layout yields the constant
       // from AllocateDockingPane(27292), otherwise the result is 1 only for the second layout; the
       // branch is taken whenever that value is non-zero.
-      if (((int)activeUri.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27284) ? LineTableEditorAttribute.AllocateDockingPane(27292) : (int)activeUri.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27288) ? 1 : 0) != 0)
+      if (((int)image.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27284) ? LineTableEditorAttribute.AllocateDockingPane(27292) : (int)image.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27288) ? 1 : 0) != 0)
         {
-        retVal = CopyIcon(activeUri);
+        retVal = CopyIcon(image);
         }
-      else if ((int)activeUri.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27296))
+      else if ((int)image.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27296))
         {
         // For this layout the pixel bytes are not recomputed; the source stream is wrapped again
         // with the same two header entries the other paths write.
-        retVal = new PcitureLayout(activeUri.ShowContext.ResolveMethod);
+        retVal = new PcitureLayout(image.ShowContext.ResolveMethod);
         retVal[DomainList.parentKeywords] = DomainList.nextWrapper;
         retVal[DomainList.variableList] = DomainList.lastReason;
-        retVal.ReplaceCommand = CommandFactory.AttachToolbar(activeUri.TestRegistry);
+        retVal.ReplaceCommand = CommandFactory.AttachToolbar(image.TestRegistry);
         }
-      else if ((int)activeUri.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27300))
+      else if ((int)image.ReduceMenuItem.ReduceMenuItem == LineTableEditorAttribute.AllocateDockingPane(27300))
         {
-        retVal = InsertActivator(activeUri);
+        retVal = InsertActivator(image);
         }
       else
         {
-        retVal = ShowContext(activeUri);
+        retVal = ShowContext(image);
         }
 
       return retVal;
@@ -58,15 +58,15 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// Builds one greyscale byte per pixel, either from whole fixed-size pixel records or from
     /// packed samples that straddle byte boundaries.
     /// </summary>
-    private PcitureLayout CopyIcon(GroupOptions activeUri)
+    private PcitureLayout CopyIcon(GroupOptions image)
       {
       OptionsSet bitPlane = new OptionsSet();
-      if (activeUri.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27304))
+      if (image.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27304))
         {
         var buffer = new byte[LineTableEditorAttribute.AllocateDockingPane(27308)];
         // The loop stops at the first short read, so a trailing partial pixel record is dropped
         // rather than converted.
-        while (activeUri.TestRegistry.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(27356), LineTableEditorAttribute.AllocateDockingPane(27360)) == LineTableEditorAttribute.AllocateDockingPane(27364))
+        while (image.TestRegistry.Read(buffer, LineTableEditorAttribute.AllocateDockingPane(27356), LineTableEditorAttribute.AllocateDockingPane(27360)) == LineTableEditorAttribute.AllocateDockingPane(27364))
           {
 #pragma warning disable 675
 
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
           bitPlane.WriteByte(rgb);
           }
         }
-      else if (activeUri.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27368))
+      else if (image.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27368))
         {
         // readFirst alternates per pixel because two pixels share three bytes: one step reads two
         // bytes, the next reads one and reuses the byte held over in b2.
@@ -93,24 +93,24 @@ namespace IXVAVIK.Applications.PDFXplorer
         byte v3 = (byte)LineTableEditorAttribute.AllocateDockingPane(27392);
 
 
-        for (int yTile = LineTableEditorAttribute.AllocateDockingPane(27396); yTile < activeUri.ExitMemory; yTile += LineTableEditorAttribute.AllocateDockingPane(27484))
+        for (int yTile = LineTableEditorAttribute.AllocateDockingPane(27396); yTile < image.ExitMemory; yTile += LineTableEditorAttribute.AllocateDockingPane(27484))
           {
           // readFirst is reset at the start of every row, so each row begins on a byte boundary
           // and a row with an odd width does not shift the next row.
           readFirst = LineTableEditorAttribute.AllocateDockingPane(27400) != 0;
-          for (int xTile = LineTableEditorAttribute.AllocateDockingPane(27404); xTile < activeUri.DeleteConfig; xTile += LineTableEditorAttribute.AllocateDockingPane(27480))
+          for (int xTile = LineTableEditorAttribute.AllocateDockingPane(27404); xTile < image.DeleteConfig; xTile += LineTableEditorAttribute.AllocateDockingPane(27480))
             {
             if (readFirst)
               {
-              b1 = (byte)activeUri.TestRegistry.ReadByte();
-              b2 = (byte)activeUri.TestRegistry.ReadByte();
+              b1 = (byte)image.TestRegistry.ReadByte();
+              b2 = (byte)image.TestRegistry.ReadByte();
               v1 = (byte)(b1 | LineTableEditorAttribute.AllocateDockingPane(27408));
               v2 = (byte)(b1 << LineTableEditorAttribute.AllocateDockingPane(27412) | LineTableEditorAttribute.AllocateDockingPane(27416));
               v3 = (byte)(b2 | LineTableEditorAttribute.AllocateDockingPane(27420));
               }
             else
               {
-              b1 = (byte)activeUri.TestRegistry.ReadByte();
+              b1 = (byte)image.TestRegistry.ReadByte();
               // This half reuses b2 from the previous step, so this branch must never run before
               // the other branch has filled b2 within the same row.
               v1 = (byte)(b2 << LineTableEditorAttribute.AllocateDockingPane(27424) | LineTableEditorAttribute.AllocateDockingPane(27428));
@@ -130,7 +130,7 @@ namespace IXVAVIK.Applications.PDFXplorer
       // The output stream is rewound so the compressed wrapper reads it from the start; without
       // this it would read nothing.
       bitPlane.Position = LineTableEditorAttribute.AllocateDockingPane(27488);
-      PcitureLayout retVal = new PcitureLayout(activeUri.ShowContext.ResolveMethod);
+      PcitureLayout retVal = new PcitureLayout(image.ShowContext.ResolveMethod);
       retVal[DomainList.parentKeywords] = DomainList.nextWrapper;
       retVal[DomainList.variableList] = DomainList.lastReason;
       retVal[DomainList.nodeEnabled] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(27492));
@@ -143,10 +143,10 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// Converts an indexed image by rewriting its lookup table to greyscale; the pixel indices
     /// themselves pass through unchanged.
     /// </summary>
-    private PcitureLayout InsertActivator(GroupOptions activeUri)
+    private PcitureLayout InsertActivator(GroupOptions image)
       {
-      (activeUri.ReduceMenuItem as VectorContext).ExitMemory();
-      var vectorBuffer = (activeUri.ReduceMenuItem as VectorContext).SaveDevice;
+      (image.ReduceMenuItem as VectorContext).ExitMemory();
+      var vectorBuffer = (image.ReduceMenuItem as VectorContext).SaveDevice;
 
       // The table holds a fixed number of bytes per entry, so the entry count is the length
       // divided by that width; a trailing partial entry is ignored.
@@ -164,12 +164,12 @@ namespace IXVAVIK.Applications.PDFXplorer
       vector.UnregisterActivity = Data;
 
 
-      PcitureLayout retVal = new PcitureLayout(activeUri.ShowContext.ResolveMethod);
+      PcitureLayout retVal = new PcitureLayout(image.ShowContext.ResolveMethod);
       retVal[DomainList.parentKeywords] = DomainList.nextWrapper;
       retVal[DomainList.variableList] = vector.OrderEditor;
 
 
-      retVal.ReplaceCommand = CommandFactory.AttachToolbar(activeUri.TestRegistry);
+      retVal.ReplaceCommand = CommandFactory.AttachToolbar(image.TestRegistry);
       return retVal;
       }
 
@@ -177,26 +177,26 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// General fallback: each pixel is normalised to doubles, converted through the colour object,
     /// and the resulting components are weighted into one grey byte.
     /// </summary>
-    private PcitureLayout ShowContext(GroupOptions activeUri)
+    private PcitureLayout ShowContext(GroupOptions image)
       {
       OptionsSet bitPlane = new OptionsSet();
 
-      var SourceBuffer = activeUri.ReduceMenuItem.InsertActivator;
+      var SourceBuffer = image.ReduceMenuItem.InsertActivator;
 
-      if (activeUri.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27564))
+      if (image.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(27564))
         {
         double[] slice = new double[SourceBuffer];
 
         // Reads exactly one pixel's worth of component bytes per pass and stops on the first short
         // read.
-        while (activeUri.TestRegistry.Read(parentColor, LineTableEditorAttribute.AllocateDockingPane(27636), SourceBuffer) == SourceBuffer)
+        while (image.TestRegistry.Read(parentColor, LineTableEditorAttribute.AllocateDockingPane(27636), SourceBuffer) == SourceBuffer)
           {
           for (int i = LineTableEditorAttribute.AllocateDockingPane(27568); i < SourceBuffer; i += LineTableEditorAttribute.AllocateDockingPane(27580))
             {
             slice[i] = parentColor[i] / LineTableEditorAttribute.BuildAssembly(27572);
             }
 
-          activeUri.ReduceMenuItem.EnableVector(slice, LineTableEditorAttribute.AllocateDockingPane(27584), parentColor, LineTableEditorAttribute.AllocateDockingPane(27588));
+          image.ReduceMenuItem.EnableVector(slice, LineTableEditorAttribute.AllocateDockingPane(27584), parentColor, LineTableEditorAttribute.AllocateDockingPane(27588));
 
 
 #pragma warning disable 675
@@ -208,7 +208,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       // The output stream is rewound before wrapping, as in CopyIcon.
       bitPlane.Position = LineTableEditorAttribute.AllocateDockingPane(27640);
-      PcitureLayout retVal = new PcitureLayout(activeUri.ShowContext.ResolveMethod);
+      PcitureLayout retVal = new PcitureLayout(image.ShowContext.ResolveMethod);
       retVal[DomainList.parentKeywords] = DomainList.nextWrapper;
       retVal[DomainList.variableList] = DomainList.lastReason;
       retVal[DomainList.nodeEnabled] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(27644));
