@@ -53,23 +53,23 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Resolves the specified value.
         /// </summary>
-        /// <param name="activeUri">The value.</param>
-        /// <param name="firstNames">the sessionToken.</param>
-        private PcitureLayout FreeOutline(PcitureLayout activeUri, DockingPaneInfo firstNames, bool sessionToken)
+        /// <param name="stream">The value.</param>
+        /// <param name="colorSpace">the colorSpace.</param>
+        private PcitureLayout FreeOutline(PcitureLayout stream, DockingPaneInfo colorSpace, bool compress)
         {
             // Dispatch on the value's kind: the first two kinds only overwrite one entry, the
             // third may freeze a reference list, and any other kind is rebuilt as a new stream.
-            if (firstNames.ReduceMenuItem == CoordinatesButton.CheckDomain)
+            if (colorSpace.ReduceMenuItem == CoordinatesButton.CheckDomain)
             {
-                activeUri[DomainList.variableList] = DomainList.lastReason;
+                stream[DomainList.variableList] = DomainList.lastReason;
             }
-            else if (firstNames.ReduceMenuItem == CoordinatesButton.TruncateDevice)
+            else if (colorSpace.ReduceMenuItem == CoordinatesButton.TruncateDevice)
             {
-                activeUri[DomainList.variableList] = DomainList.rootUrl;
+                stream[DomainList.variableList] = DomainList.rootUrl;
             }
-            else if (firstNames.ReduceMenuItem == CoordinatesButton.DescribeToolbar)
+            else if (colorSpace.ReduceMenuItem == CoordinatesButton.DescribeToolbar)
             {
-                VectorContext stringNames = firstNames as VectorContext;
+                VectorContext stringNames = colorSpace as VectorContext;
                 // Only these two kinds of inner collection are frozen; any other kind is left
                 // untouched.
                 if (stringNames.UncheckTextFile.ReduceMenuItem == CoordinatesButton.ReplaceQueue ||
@@ -92,37 +92,37 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // Save this entry before the rebuild, because RebuildBuilder returns a new object
                 // that would not carry it.
-                IconType sourceDevice = activeUri[DomainList.lastMessage];
+                IconType sourceDevice = stream[DomainList.lastMessage];
 
-                GroupOptions clientView1 = PackageLayout.ConnectPage(activeUri);
-                activeUri = this.RebuildBuilder(clientView1, sessionToken);
+                GroupOptions clientView1 = PackageLayout.ConnectPage(stream);
+                stream = this.RebuildBuilder(clientView1, compress);
                 // Restore the saved entry on the rebuilt object so the caller sees it unchanged.
-                activeUri[DomainList.lastMessage] = sourceDevice;
+                stream[DomainList.lastMessage] = sourceDevice;
             }
-            return activeUri;
+            return stream;
         }
 
         /// <summary>
         /// Generates the PDF representation of a stream.
         /// </summary>
-        /// <param name="activeUri">The activeUri.</param>
-        /// <param name="firstNames">the sessionToken.</param>
+        /// <param name="image">The image.</param>
+        /// <param name="compress">the compress.</param>
         /// <returns>The PDF stream.</returns>
-        private PcitureLayout RebuildBuilder(GroupOptions activeUri, bool firstNames)
+        private PcitureLayout RebuildBuilder(GroupOptions image, bool compress)
         {
             // Builds a new stream object from the source, copying two numeric sizes and optionally
             // compressing the data.
             OptionsSet activeStream = new OptionsSet();
-            int allocationLength = activeUri.ReduceMenuItem.InsertActivator;
+            int allocationLength = image.ReduceMenuItem.InsertActivator;
             PcitureLayout functionName;
 
-            if (activeUri.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(30708))
+            if (image.EnableActivity == LineTableEditorAttribute.AllocateDockingPane(30708))
             {
                 double[] encodedBuffer = new double[allocationLength];
 
                 // Reads fixed-size blocks; a short final read ends the loop, so trailing bytes
                 // that do not fill a whole block are not processed.
-                while (activeUri.TestRegistry.Read(parentColor, LineTableEditorAttribute.AllocateDockingPane(30744), allocationLength) == allocationLength)
+                while (image.TestRegistry.Read(parentColor, LineTableEditorAttribute.AllocateDockingPane(30744), allocationLength) == allocationLength)
                 {
                     for (int referenceIndex = LineTableEditorAttribute.AllocateDockingPane(30712); referenceIndex < allocationLength; referenceIndex += LineTableEditorAttribute.AllocateDockingPane(30724))
                     {
@@ -131,7 +131,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         encodedBuffer[referenceIndex] = (this.parentColor[referenceIndex] / LineTableEditorAttribute.BuildAssembly(30716));
                     }
 
-                    activeUri.ReduceMenuItem.EnableVector(
+                    image.ReduceMenuItem.EnableVector(
                         encodedBuffer,
                         LineTableEditorAttribute.AllocateDockingPane(30728),
                         this.parentColor,
@@ -146,15 +146,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             functionName = new PcitureLayout();
             functionName[DomainList.dataInstance] = DomainList.syncObject;
             functionName[DomainList.cancelMap] = DomainList.rootSyncObject;
-            functionName[DomainList.nameHandle] = new ContextHelper((double)activeUri.DeleteConfig);
-            functionName[DomainList.addressID] = new ContextHelper((double)activeUri.ExitMemory);
+            functionName[DomainList.nameHandle] = new ContextHelper((double)image.DeleteConfig);
+            functionName[DomainList.addressID] = new ContextHelper((double)image.ExitMemory);
             functionName[DomainList.variableList] = DomainList.rootUrl;
             functionName[DomainList.nodeEnabled] = new ContextHelper(LineTableEditorAttribute.BuildAssembly(30752));
 
             // When compression is requested, the filter entry is set together with the compressed
             // data so the two stay consistent; otherwise the raw stream is stored and no filter is
             // set.
-            if (firstNames)
+            if (compress)
             {
                 functionName[DomainList.parentKeywords] = DomainList.nextWrapper;
                 functionName.ReplaceCommand = CommandFactory.AttachToolbar(activeStream);
