@@ -45,9 +45,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private static void ListImage(PaneScope activeUri, System.Collections.Generic.Dictionary<string, IconType> firstNames, HashSet<XmlFile> sessionToken)
+        private static void ListImage(PaneScope scope, System.Collections.Generic.Dictionary<string, IconType> registrations, HashSet<XmlFile> visited)
         {
-            PaneScope betweenScope = activeUri[DomainList.userData] as PaneScope;
+            PaneScope betweenScope = scope[DomainList.userData] as PaneScope;
             PaneScope settingsScope;
             if (betweenScope != null)
             {
@@ -60,7 +60,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     string key = array[k];
                     IconType servers = betweenScope[key];
                     bool Found = LineTableEditorAttribute.AllocateDockingPane(81362) != 0;
-                    using (System.Collections.Generic.Dictionary<string, IconType>.Enumerator enumerator = firstNames.GetEnumerator())
+                    using (System.Collections.Generic.Dictionary<string, IconType>.Enumerator enumerator = registrations.GetEnumerator())
                     {
                         while (enumerator.MoveNext())
                         {
@@ -77,11 +77,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // The key suffix is the current count, so keys stay unique because entries
                         // are never removed during a run.
-                        firstNames[ToolboxStream.ListImage(371258) + firstNames.Count.ToString()] = servers;
+                        registrations[ToolboxStream.ListImage(371258) + registrations.Count.ToString()] = servers;
                     }
                 }
             }
-            settingsScope = activeUri[DomainList.syncObject] as PaneScope;
+            settingsScope = scope[DomainList.syncObject] as PaneScope;
             if (settingsScope != null)
             {
                 string[] keys = settingsScope.CopyCondition;
@@ -98,15 +98,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                             PaneScope subScope = xmlfile[DomainList.parentSyncObject] as PaneScope;
                             // The visited check comes after the type test, so only objects of the
                             // matching type are recorded in the set.
-                            if (sessionToken.Contains(xmlfile))
+                            if (visited.Contains(xmlfile))
                             {
                                 continue;
                             }
 
-                            bool isNew = sessionToken.Add(xmlfile);
+                            bool isNew = visited.Add(xmlfile);
                             if (subScope != null)
                             {
-                                ListImage(subScope, firstNames, sessionToken);
+                                ListImage(subScope, registrations, visited);
                             }
                         }
                     }
@@ -114,9 +114,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private static bool AllocateDockingPane(IconType activeUri, IconType firstNames)
+        private static bool AllocateDockingPane(IconType value, IconType other)
         {
-            return activeUri.UnregisterActivity(firstNames);
+            return value.UnregisterActivity(other);
         }
     }
 }
