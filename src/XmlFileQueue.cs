@@ -91,13 +91,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns the last identifier found in the page's drawing data, including nested drawings,
         /// or "" when there is none.
         /// </summary>
-        public static string ListImage(PackageResolver activeUri)
+        public static string ListImage(PackageResolver page)
         {
             var printed = "";
-            if (activeUri.SelectServer[DomainList.sessionInitialized] is ProjectCollection fontServer)
+            if (page.SelectServer[DomainList.sessionInitialized] is ProjectCollection fontServer)
             {
-                var root = new PcitureSite(activeUri, null);
-                root.OpenTreeNode = activeUri.SelectServer;
+                var root = new PcitureSite(page, null);
+                root.OpenTreeNode = page.SelectServer;
                 // Each block is parsed with the same collector, so identifiers accumulate in
                 // drawing order and the final one is the most recently stamped.
                 for (var footerIndex = 0;footerIndex < fontServer.LoadDirectory;footerIndex++)
@@ -120,18 +120,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Rewriting has to run before the log cleanup, because the rewrite only keeps sections
         /// whose log entries still say "succeeded".
         /// </summary>
-        public static void AllocateDockingPane(PackageResolver activeUri)
+        public static void AllocateDockingPane(PackageResolver page)
         {
-            DisconnectFile(activeUri);
-            FormatNetwork(activeUri.EditComponent);
+            DisconnectFile(page);
+            FormatNetwork(page.EditComponent);
         }
 
-        private static void DisconnectFile(PackageResolver activeUri)
+        private static void DisconnectFile(PackageResolver page)
         {
-            if (activeUri.SelectServer[DomainList.sessionInitialized] is ProjectCollection fontServer)
+            if (page.SelectServer[DomainList.sessionInitialized] is ProjectCollection fontServer)
             {
-                var root = new PcitureSite(activeUri, null);
-                root.OpenTreeNode = activeUri.SelectServer;
+                var root = new PcitureSite(page, null);
+                root.OpenTreeNode = page.SelectServer;
                 root.TestStub = true;
                 var memory = new OptionsSet();
                 var usedStart = -1;
@@ -353,7 +353,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int messageCollection;
         private long uriSet;
         private System.Collections.Generic.List<string> rootReason;
-        internal PcitureSite(SolutionEditor activeUri, byte[] firstNames) : base(activeUri, firstNames)
+        internal PcitureSite(SolutionEditor page, byte[] buffer) : base(page, buffer)
         {
             rootReason = [];
             lockInstance = new OptionsSet();
@@ -406,13 +406,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             ShowServer(activeUri, firstNames, sessionToken);
         }
-        internal void ShowServer(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType activeUri, double[] firstNames, System.Collections.Generic.List<IconType> sessionToken)
+        internal void ShowServer(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType operatorType, double[] operands, System.Collections.Generic.List<IconType> objects)
         {
-            switch (activeUri)
+            switch (operatorType)
             {
                 case DisplayXObject:
                 {
-                    var usedLayout = sessionToken[0] as StubToken;
+                    var usedLayout = objects[0] as StubToken;
                     // A nested drawing is only searched when its status is "succeeded". Its
                     // identifiers are added after the ones already collected, so document order is
                     // kept.
@@ -475,9 +475,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     // Only a section whose properties say "succeeded" contributes, and its
                     // "parent" value is taken as the identifier. An empty value is ignored.
-                    if (sessionToken.Count > 1)
+                    if (objects.Count > 1)
                     {
-                        var usedLayout = sessionToken[1] as PaneScope;
+                        var usedLayout = objects[1] as PaneScope;
                         if (usedLayout is not null)
                         {
                             var private1Driver = usedLayout.RebuildXmlFile("status", "");
@@ -499,12 +499,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Tracks how deeply the parser is nested inside a "succeeded" section. Operators outside
         /// such a section are passed to the base writer and their raw bytes are copied unchanged.
         /// </summary>
-        internal void ReplacePlugin(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType activeUri, double[] firstNames, System.Collections.Generic.List<IconType> sessionToken)
+        internal void ReplacePlugin(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType operatorType, double[] operands, System.Collections.Generic.List<IconType> objects)
         {
             // The operator's raw byte span in the source stream, computed before the switch
             // changes any state.
             var range = messageDisposed - nameSet;
-            switch (activeUri)
+            switch (operatorType)
             {
                 case BeginMarkedContentPropertyList:
                 {
@@ -516,9 +516,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     else
                     {
-                        if (sessionToken.Count > 1)
+                        if (objects.Count > 1)
                         {
-                            var usedLayout = sessionToken[1] as PaneScope;
+                            var usedLayout = objects[1] as PaneScope;
                             if (usedLayout is not null)
                             {
                                 var private1Driver = usedLayout.RebuildXmlFile("status", "");
@@ -553,9 +553,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The closing operator of a tracked section is not copied, which strips the
                 // section's end marker from the output.
-                if (activeUri != EndMarkedContent || uriSet < 0)
+                if (operatorType != EndMarkedContent || uriSet < 0)
                 {
-                    base.HideQueue(activeUri, firstNames, sessionToken);
+                    base.HideQueue(operatorType, operands, objects);
                     childData.DisconnectFile.Position = nameSet;
                     while (range > 0)
                     {
@@ -568,7 +568,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
                 // Marks the section as closed so that later closing operators are copied normally.
-                if (activeUri == EndMarkedContent && uriSet >= 0)
+                if (operatorType == EndMarkedContent && uriSet >= 0)
                 {
                     uriSet = -1;
                 }
