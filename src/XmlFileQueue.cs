@@ -581,59 +581,59 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ViewDictionary
     {
-        private int activeUri;
-        private int firstNames;
-        private string sessionToken;
-        private string outputAvailable;
+        private int start;
+        private int width;
+        private string prefix;
+        private string suffix;
         public ViewDictionary()
         {
-            activeUri = 1;
-            firstNames = 4;
-            sessionToken = "";
-            outputAvailable = "";
+            start = 1;
+            width = 4;
+            prefix = "";
+            suffix = "";
         }
         public int BuildAssembly
         {
             get
             {
-                return activeUri;
+                return start;
             }
             set
             {
-                activeUri = value;
+                start = value;
             }
         }
         public int AllocateSymbol
         {
             get
             {
-                return firstNames;
+                return width;
             }
             set
             {
-                firstNames = value;
+                width = value;
             }
         }
         public string ShowToolbox
         {
             get
             {
-                return sessionToken;
+                return prefix;
             }
             set
             {
-                sessionToken = value ?? "";
+                prefix = value ?? "";
             }
         }
         public string PublishTreeNode
         {
             get
             {
-                return outputAvailable;
+                return suffix;
             }
             set
             {
-                outputAvailable = value ?? "";
+                suffix = value ?? "";
             }
         }
         /// <summary>
@@ -645,10 +645,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             var currentUI = "{0}-{1}-{2}-{3}";
             var currentLoader = new object[]
             {
-                activeUri,
-                firstNames,
-                sessionToken,
-                outputAvailable
+                start,
+                width,
+                prefix,
+                suffix
             };
             var private3Registry = string.Format(currentCulture, currentUI, currentLoader);
             return private3Registry;
@@ -658,10 +658,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// truncates, so a start of 1 with index 65535 gives "10000", which is five digits at width
         /// 4.
         /// </summary>
-        public virtual string FormatNetwork(int activeUri)
+        public virtual string FormatNetwork(int index)
         {
-            var msgPart = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:X}", this.activeUri + activeUri).PadLeft(firstNames, '0');
-            var mpUid = sessionToken + msgPart + outputAvailable;
+            var msgPart = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:X}", this.start + index).PadLeft(width, '0');
+            var mpUid = prefix + msgPart + suffix;
             return mpUid;
         }
     }
