@@ -15,27 +15,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Native list kept parallel to the managed items; every override below edits both at the
 		/// same index.
 		/// </summary>
-		private ProjectCollection activeUri;
+		private ProjectCollection array;
 
 		/// <summary>
 		/// Initializes a new instance of the PcitureContext class.
 		/// </summary>
 		public PcitureContext()
 		{
-			activeUri = new ProjectCollection();
+			array = new ProjectCollection();
 		}
 
 		/// <summary>
 		/// Initializes a new instance of the PcitureContext class.
 		/// </summary>
-		internal PcitureContext( ProjectCollection activeUri )
+		internal PcitureContext( ProjectCollection array )
 		{
-			this.activeUri = activeUri;
+			this.array = array;
 		}
 
 		internal IconType ListImage
 		{
-			get { return activeUri; }
+			get { return array; }
 		}
 
 		#region Collection<ViewLayout> Overrides
@@ -46,13 +46,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		protected override void InsertItem( int index, ViewLayout newItem )
 		{
 			base.InsertItem( index, newItem );
-			activeUri.RebuildPlugin( index, newItem.ListImage );
+			array.RebuildPlugin( index, newItem.ListImage );
 		}
 
 		protected override void SetItem( int index, ViewLayout newItem )
 		{
 			base.SetItem( index, newItem );
-			activeUri[index] = newItem.ListImage;
+			array[index] = newItem.ListImage;
 		}
 
 		protected override void RemoveItem( int index )
@@ -60,13 +60,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			base.RemoveItem( index );
 			// Removal by index keeps the two lists aligned only while no other code edits the
 			// native list.
-			activeUri.SplitDomain( index );
+			array.SplitDomain( index );
 		}
 
 		protected override void ClearItems()
 		{
 			base.ClearItems();
-			activeUri.DisableEmulator();
+			array.DisableEmulator();
 		}
 
 		#endregion

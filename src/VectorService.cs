@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// </summary>
 	public class VectorService
 	{
-		private PaneScope activeUri;
+		private PaneScope dictionary;
 
 		// Public constructors
 		/// <summary>
@@ -16,18 +16,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public VectorService()
 		{
-			activeUri = new XmlFile();
-			activeUri[DomainList.dataInstance] = DomainList.wrapperLength;
+			dictionary = new XmlFile();
+			dictionary[DomainList.dataInstance] = DomainList.wrapperLength;
 		}
 
-		internal VectorService(PaneScope activeUri)
+		internal VectorService(PaneScope dictionary)
 		{
-			this.activeUri = activeUri;
+			this.dictionary = dictionary;
 		}
 
 		internal PaneScope ListImage
 		{
-			get { return activeUri; }
+			get { return dictionary; }
 		}
 		
 		/// <summary>
@@ -35,14 +35,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public string AllocateDockingPane
 		{
-			get { return activeUri.RebuildXmlFile(ToolboxStream.ListImage(48404), null); }
+			get { return dictionary.RebuildXmlFile(ToolboxStream.ListImage(48404), null); }
 			set
 			{
 				if (value == null)
 					throw new ArgumentNullException(ToolboxStream.ListImage(48409));
 
 				// Null throws here. The other string properties clear their entry instead.
-				activeUri[DomainList.nextLog] = new SelectionResolver(value);
+				dictionary[DomainList.nextLog] = new SelectionResolver(value);
 			}
 		}
 
@@ -51,8 +51,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public double DisconnectFile
 		{
-			get { return activeUri.ResolvePane(ToolboxStream.ListImage(38795), LineTableEditorAttribute.BuildAssembly(32820)); }
-			set { activeUri[DomainList.lastName] = new ContextHelper(value); }
+			get { return dictionary.ResolvePane(ToolboxStream.ListImage(38795), LineTableEditorAttribute.BuildAssembly(32820)); }
+			set { dictionary[DomainList.lastName] = new ContextHelper(value); }
 		}
 
 		/// <summary>
@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// This default is returned when the stored name matches none of the cases below.
 				DeviceAttribute onTimeVal = (DeviceAttribute)LineTableEditorAttribute.AllocateDockingPane(32828);
-				string onTimeValString = activeUri.RebuildXmlFile(ToolboxStream.ListImage(26562), ToolboxStream.ListImage(48432));
+				string onTimeValString = dictionary.RebuildXmlFile(ToolboxStream.ListImage(26562), ToolboxStream.ListImage(48432));
 				if (onTimeValString == ToolboxStream.ListImage(26562))
 					onTimeVal = (DeviceAttribute)LineTableEditorAttribute.AllocateDockingPane(32832);
 				else if (onTimeValString == ToolboxStream.ListImage(39085))
@@ -80,16 +80,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				switch (value)
 				{
 					case DeviceAttribute.activeUri:
-						activeUri[DomainList.variableAvailable] = DomainList.outputMap;
+						dictionary[DomainList.variableAvailable] = DomainList.outputMap;
 						break;
 					case DeviceAttribute.firstNames:
-						activeUri[DomainList.variableAvailable] = DomainList.variableAvailable;
+						dictionary[DomainList.variableAvailable] = DomainList.variableAvailable;
 						break;
 					case DeviceAttribute.sessionToken:
-						activeUri[DomainList.variableAvailable] = DomainList.childHandler;
+						dictionary[DomainList.variableAvailable] = DomainList.childHandler;
 						break;
 					case DeviceAttribute.outputAvailable:
-						activeUri[DomainList.variableAvailable] = DomainList.rootOptions;
+						dictionary[DomainList.variableAvailable] = DomainList.rootOptions;
 						break;
 				}
 			}
@@ -100,7 +100,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public int BuildAssembly
 		{
-			get { return activeUri.PrintQueue(ToolboxStream.ListImage(48432), LineTableEditorAttribute.AllocateDockingPane(32844)); }
+			get { return dictionary.PrintQueue(ToolboxStream.ListImage(48432), LineTableEditorAttribute.AllocateDockingPane(32844)); }
 			set
 			{
 				// The remainder is cast to uint, so a negative remainder becomes a large value and
@@ -110,7 +110,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 				// BuildAssembly and AllocateSymbol write the same entry, so setting one overwrites
 				// the other.
-				activeUri[DomainList.outputMap] = new ContextHelper((double)value);
+				dictionary[DomainList.outputMap] = new ContextHelper((double)value);
 			}
 		}
 
@@ -119,13 +119,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public int AllocateSymbol
 		{
-			get { return activeUri.PrintQueue(ToolboxStream.ListImage(48432), LineTableEditorAttribute.AllocateDockingPane(32856)); }
+			get { return dictionary.PrintQueue(ToolboxStream.ListImage(48432), LineTableEditorAttribute.AllocateDockingPane(32856)); }
 			set
 			{
 				if (value == LineTableEditorAttribute.AllocateDockingPane(32860))
 					throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(48461));
 
-				activeUri[DomainList.outputMap] = new ContextHelper((double)value);
+				dictionary[DomainList.outputMap] = new ContextHelper((double)value);
 			}
 		}
 
@@ -134,9 +134,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public bool ShowToolbox
 		{
-			get { return activeUri.DeleteRegistry(ToolboxStream.ListImage(48484), LineTableEditorAttribute.AllocateDockingPane(32864) != 0); }
+			get { return dictionary.DeleteRegistry(ToolboxStream.ListImage(48484), LineTableEditorAttribute.AllocateDockingPane(32864) != 0); }
 			// Booleans are stored as shared constant objects rather than as new instances.
-			set { activeUri[DomainList.syncObjectCollection] = value ? FormOptions.ViewTreeNode : FormOptions.TestPciture; }
+			set { dictionary[DomainList.syncObjectCollection] = value ? FormOptions.ViewTreeNode : FormOptions.TestPciture; }
 		}
 
 		/// <summary>
@@ -144,13 +144,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public string PublishTreeNode
 		{
-			get { return activeUri.RebuildXmlFile(ToolboxStream.ListImage(48491), null); }
+			get { return dictionary.RebuildXmlFile(ToolboxStream.ListImage(48491), null); }
 			set
 			{
 				if (value != null)
-					activeUri[DomainList.idHeader] = new SelectionResolver(value);
+					dictionary[DomainList.idHeader] = new SelectionResolver(value);
 				else
-					activeUri[DomainList.idHeader] = null;
+					dictionary[DomainList.idHeader] = null;
 			}
 		}
 
@@ -159,13 +159,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public string AttachToolbar
 		{
-			get { return activeUri.RebuildXmlFile(ToolboxStream.ListImage(48498), null); }
+			get { return dictionary.RebuildXmlFile(ToolboxStream.ListImage(48498), null); }
 			set
 			{
 				if (value != null)
-					activeUri[DomainList.nextValues] = new SelectionResolver(value);
+					dictionary[DomainList.nextValues] = new SelectionResolver(value);
 				else
-					activeUri[DomainList.nextValues] = null;
+					dictionary[DomainList.nextValues] = null;
 			}
 		}
 
@@ -174,13 +174,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public string CloseReference
 		{
-			get { return activeUri.RebuildXmlFile(ToolboxStream.ListImage(43143), null); }
+			get { return dictionary.RebuildXmlFile(ToolboxStream.ListImage(43143), null); }
 			set
 			{
 				if (value != null)
-					activeUri[DomainList.optionsAvailable] = new SelectionResolver(value);
+					dictionary[DomainList.optionsAvailable] = new SelectionResolver(value);
 				else
-					activeUri[DomainList.optionsAvailable] = null;
+					dictionary[DomainList.optionsAvailable] = null;
 			}
 		}
 
@@ -189,13 +189,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public string FormatTreeNode
 		{
-			get { return activeUri.RebuildXmlFile(ToolboxStream.ListImage(48505), null); }
+			get { return dictionary.RebuildXmlFile(ToolboxStream.ListImage(48505), null); }
 			set
 			{
 				if (value != null)
-					activeUri[DomainList.variableCount] = new SelectionResolver(value);
+					dictionary[DomainList.variableCount] = new SelectionResolver(value);
 				else
-					activeUri[DomainList.variableCount] = null;
+					dictionary[DomainList.variableCount] = null;
 			}
 		}
 		
@@ -204,9 +204,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public bool OrderStream
 		{
-			get { return activeUri.DeleteRegistry(ToolboxStream.ListImage(38790), LineTableEditorAttribute.AllocateDockingPane(32868) != 0); }
+			get { return dictionary.DeleteRegistry(ToolboxStream.ListImage(38790), LineTableEditorAttribute.AllocateDockingPane(32868) != 0); }
 			// Booleans are stored as shared constants, as in ShowToolbox.
-			set { activeUri[DomainList.lastLine] = value ? DomainList.managerDisposed : DomainList.activeUrl; }
+			set { dictionary[DomainList.lastLine] = value ? DomainList.managerDisposed : DomainList.activeUrl; }
 		}
 
 	}
@@ -219,24 +219,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// The backing list mirrors the collection. Insert, remove and clear keep the two in step.
 		/// </summary>
-		private ProjectCollection activeUri;
+		private ProjectCollection array;
 	
 		/// <summary>
 		/// Initializes a new instance of the <see cref="StreamConverter"/> class.
 		/// </summary>
 		public StreamConverter()
 		{
-			activeUri = new ProjectCollection();
+			array = new ProjectCollection();
 		}
 
-		internal StreamConverter(ProjectCollection activeUri)
+		internal StreamConverter(ProjectCollection array)
 		{
-			this.activeUri = activeUri;
+			this.array = array;
 			// Elements that are not dictionaries are skipped, so later items can sit at lower
 			// indices here than in the list.
-			for (int i = 0; i < activeUri.LoadDirectory; i++)
+			for (int i = 0; i < array.LoadDirectory; i++)
 			{
-				PaneScope elPropertyBag = activeUri[i] as PaneScope;
+				PaneScope elPropertyBag = array[i] as PaneScope;
 				if (elPropertyBag != null)
 				{
 					VectorService key = new VectorService(elPropertyBag);
@@ -249,7 +249,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		internal ProjectCollection ListImage
 		{
-			get { return activeUri; }
+			get { return array; }
 		}
 		
 		/// <summary>
@@ -260,8 +260,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			base.InsertItem(index, numberFormat);
 			// Inserts into the list only when PrintServer returns the looked-up value for this
 			// dictionary.
-			if (activeUri.PrintServer(numberFormat.ListImage) == LineTableEditorAttribute.AllocateDockingPane(32872))
-				activeUri.RebuildPlugin(index, numberFormat.ListImage);
+			if (array.PrintServer(numberFormat.ListImage) == LineTableEditorAttribute.AllocateDockingPane(32872))
+				array.RebuildPlugin(index, numberFormat.ListImage);
 		}
 
 		/// <summary>
@@ -271,12 +271,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// The old dictionary is replaced in the backing list at its own position.
 			VectorService replaced = base[index];
-			int listIndex = activeUri.PrintServer(replaced.ListImage);
+			int listIndex = array.PrintServer(replaced.ListImage);
 			base.SetItem(index, viewport);
 			if (listIndex != LineTableEditorAttribute.AllocateDockingPane(32872))
 			{
-				activeUri.UnregisterPane(replaced.ListImage);
-				activeUri.RebuildPlugin(listIndex, viewport.ListImage);
+				array.UnregisterPane(replaced.ListImage);
+				array.RebuildPlugin(listIndex, viewport.ListImage);
 			}
 		}
 
@@ -288,7 +288,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// The item is read before removal because the index no longer refers to it afterwards.
 			VectorService removed = base[index];
 			base.RemoveItem(index);
-			activeUri.UnregisterPane(removed.ListImage);
+			array.UnregisterPane(removed.ListImage);
 		}
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			base.ClearItems();
 			// Clears the backing list as well, so the stored dictionary ends up empty.
-			activeUri.DisableEmulator();
+			array.DisableEmulator();
 		}
 
 	}
