@@ -32,19 +32,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                  LineTableEditorAttribute.AllocateDockingPane(1404319) != 0, new ClientFactory())
         { }
 
-        public ToolbarManager(ToolbarManager activeUri) :
-            base(activeUri)
+        public ToolbarManager(ToolbarManager source) :
+            base(source)
         { }
 
-        public ToolbarManager(ToolbarManager activeUri, double firstNames) :
-            this(activeUri)
+        public ToolbarManager(ToolbarManager source, double firstNames) :
+            this(source)
         {
             // Assigned after the base copy finishes, so this value overrides the copied one.
             ViewTreeNode = firstNames;
         }
 
-        public ToolbarManager(System.Drawing.Font activeUri, bool firstNames) :
-            base(activeUri, firstNames, LineTableEditorAttribute.AllocateDockingPane(1404323) != 0, new ClientFactory())
+        public ToolbarManager(System.Drawing.Font font, bool firstNames) :
+            base(font, firstNames, LineTableEditorAttribute.AllocateDockingPane(1404323) != 0, new ClientFactory())
         { }
     }
 }
