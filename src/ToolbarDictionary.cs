@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer;
 /// Bilinear sampler for one byte per pixel, indexing straight into the row.
 /// </summary>
 internal class ToolbarDictionary : ToolboxStack {
-  internal ToolbarDictionary(GroupOptions activeUri, ProjectAttribute firstNames, byte sessionToken) : base(activeUri, firstNames, activeUri.ReplaceOptions, sessionToken) {
+  internal ToolbarDictionary(GroupOptions image, ProjectAttribute firstNames, byte sessionToken) : base(image, firstNames, image.ReplaceOptions, sessionToken) {
     namesID = LineTableEditorAttribute.AllocateDockingPane(104902);
   }
 
