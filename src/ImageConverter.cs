@@ -8,11 +8,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     class ImageConverter : ConfigSet
     {
-        ToolboxHelper valuesEnabled;
+        ToolboxHelper style;
 
-        internal ImageConverter(TreeNodeContext activeUri) : base(activeUri)
+        internal ImageConverter(TreeNodeContext context) : base(context)
         {
-            valuesEnabled = activeUri.EnableForm;
+            style = context.EnableForm;
         }
 
         internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 StoreTree node = new StoreTree();
                 // The click point is converted into page coordinates of the clicked ClientStream.
                 node.UpdateActivity = activeColor.RemoveBookmark(firstNames.X, firstNames.Y);
-                SolidBrush solidBrush = valuesEnabled.AllocateSymbol;
+                SolidBrush solidBrush = style.AllocateSymbol;
                 if (solidBrush != null)
                 {
                     node.RegisterEditor = new OptionsQueue(solidBrush.Color.R, solidBrush.Color.G, solidBrush.Color.B);
@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         node.RegisterContext = solidBrush.Color.A / 255f;
                     }
                 }
-                Pen pen = valuesEnabled.BuildAssembly;
+                Pen pen = style.BuildAssembly;
                 if (pen != null)
                 {
                     node.BuildLine = new OptionsQueue(pen.Color.R, pen.Color.G, pen.Color.B);

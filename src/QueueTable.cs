@@ -15,12 +15,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         Rectangle rectangle;
 
-        ToolboxHelper urlAvailable;
+        ToolboxHelper style;
 
-        internal QueueTable(TreeNodeContext activeUri) : base(activeUri)
+        internal QueueTable(TreeNodeContext context) : base(context)
         {
             rectangle = Rectangle.Empty;
-            urlAvailable = activeUri.DetachDomain;
+            style = context.DetachDomain;
         }
 
         internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
@@ -72,7 +72,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Converts the last drag rectangle from client coordinates into the page's space.
             annotation.DeleteRegistry = activeColor.EditMenuItem(rectangle);
             annotation.ListDrive = annotation.ListDrive;
-            SolidBrush brush = urlAvailable.AllocateSymbol;
+            SolidBrush brush = style.AllocateSymbol;
             if (brush != null)
             {
                 // Opacity comes from the fill alpha. Example: alpha 128 gives 0.502.
@@ -115,9 +115,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 rectangle = clientBounds;
             }
             int bounds = 0;
-            if (urlAvailable.BuildAssembly != null)
+            if (style.BuildAssembly != null)
             {
-                bounds = (int)(urlAvailable.BuildAssembly.Width + 2);
+                bounds = (int)(style.BuildAssembly.Width + 2);
             }
             using (Bitmap displayBounds = new Bitmap(rectangle.Width + 2 * bounds + 1, rectangle.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
             {
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     top = end.Y;
                     height = -height;
                 }
-                uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), urlAvailable);
+                uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), style);
             }
         }
     }
