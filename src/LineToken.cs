@@ -8,11 +8,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
 	public partial class LineToken : EmulatorHelper
 	{
-		private XmlDocument childLog;
-		private XmlNameCache firstMessage;
-		private bool previousOptions;
-		private Dictionary<XmlNode, bool> lastValues;
-		private string lineSet;
+		private XmlDocument document;
+		private XmlNameCache names;
+		private bool armed;
+		private Dictionary<XmlNode, bool> savedStates;
+		private string baseDirectory;
 		private PluginTable sessionMap;
 		private PluginTable propStoreHandle;
 		private PluginTable lastKeywords;
@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				// A forward slash is appended so relative references can be joined onto this
 				// directory; stream input has no base directory.
-				this.lineSet = Path.GetDirectoryName(fileName) + "/";
+				this.baseDirectory = Path.GetDirectoryName(fileName) + "/";
 				this.ReplaceCommand(fileStream);
 			}
 		}
@@ -32,7 +32,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		public LineToken(Stream input) : base(1, 0)
 		{
 			this.ReplaceCommand(input);
-			this.lineSet = null;
+			this.baseDirectory = null;
 		}
 
 		/// <summary>
@@ -40,18 +40,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private void ReplaceCommand(Stream input)
 		{
-			this.childLog = new XmlDocument();
-			this.childLog.Load(input);
-			this.firstMessage = new XmlNameCache();
-			this.lastValues = new Dictionary<XmlNode, bool>();
-			this.previousOptions = true;
+			this.document = new XmlDocument();
+			this.document.Load(input);
+			this.names = new XmlNameCache();
+			this.savedStates = new Dictionary<XmlNode, bool>();
+			this.armed = true;
 		}
 
 		internal bool InsertWindow
 		{
 			get
 			{
-				return this.previousOptions;
+				return this.armed;
 			}
 		}
 
@@ -114,10 +114,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal void UnregisterXmlFile(int activeUri)
 		{
-			if (this.previousOptions)
+			if (this.armed)
 			{
-				this.previousOptions = false;
-				this.OpenFile(this.childLog.Root, activeUri);
+				this.armed = false;
+				this.OpenFile(this.document.Root, activeUri);
 			}
 		}
 
@@ -134,10 +134,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			double viewMaxY = 297.0;
 			bool widthIsPercent = false;
 			bool heightIsPercent = false;
-			double width = BitmapContext.Reduce(root, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
-			double height = BitmapContext.Reduce(root, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
+			double width = BitmapContext.Reduce(root, this.names.GetName("width"), 0.0, out widthIsPercent);
+			double height = BitmapContext.Reduce(root, this.names.GetName("height"), 0.0, out heightIsPercent);
 			string viewBox = "";
-			root.Attributes.TryGetValue(this.firstMessage.GetName("viewbox"), out viewBox);
+			root.Attributes.TryGetValue(this.names.GetName("viewbox"), out viewBox);
 			if (viewBox != null)
 			{
 				// viewBox values are split on spaces and tabs only, so comma-separated lists are
@@ -352,12 +352,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void ToggleStore(ConditionDictionary graphics, XmlNode element)
 		{
 			graphics.ExitNetwork();
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.names.GetName("viewbox"));
 			if (menuItemCollection != null)
 			{
 				graphics.DisposeProject(menuItemCollection.AllocateSymbol, menuItemCollection.ShowToolbox, menuItemCollection.PublishTreeNode, menuItemCollection.AttachToolbar, menuItemCollection.CloseReference, menuItemCollection.FormatTreeNode);
 			}
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.names.GetName("style"));
 			if (xmlNode != null)
 			{
 				this.SortTreeNode(graphics, element, xmlNode);
@@ -372,7 +372,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void ProcessStub(ConditionDictionary graphics, XmlNode element)
 		{
 			graphics.ExitNetwork();
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.names.GetName("style"));
 			if (xmlNode != null)
 			{
 				this.SortTreeNode(graphics, element, xmlNode);
@@ -391,8 +391,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private AssistantTable RebuildToolbox(ConditionDictionary graphics, XmlNode element)
 		{
-			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0);
-			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0);
+			double width = BitmapContext.Reduce(element, this.names.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(element, this.names.GetName("height"), 0.0);
 			return new AssistantTable(width > 0.0 ? width : this.DisableFunction, height > 0.0 ? height : this.ExitNetwork);
 		}
 
@@ -408,35 +408,35 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void QuoteMenu(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
 			bool xIsPercent = false;
-			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
+			double x = BitmapContext.Reduce(element, this.names.GetName("x"), 0.0, out xIsPercent);
 			if (xIsPercent)
 			{
 				x = x * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool yIsPercent = false;
-			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
+			double y = BitmapContext.Reduce(element, this.names.GetName("y"), 0.0, out yIsPercent);
 			if (yIsPercent)
 			{
 				y = y * referenceSize.DisconnectFile / 100.0;
 			}
 			bool widthIsPercent = false;
-			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0, out widthIsPercent);
+			double width = BitmapContext.Reduce(element, this.names.GetName("width"), 0.0, out widthIsPercent);
 			if (widthIsPercent)
 			{
 				width = width * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool heightIsPercent = false;
-			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0, out heightIsPercent);
+			double height = BitmapContext.Reduce(element, this.names.GetName("height"), 0.0, out heightIsPercent);
 			if (heightIsPercent)
 			{
 				height = height * referenceSize.DisconnectFile / 100.0;
 			}
-			double radiusX = BitmapContext.Reduce(element, this.firstMessage.GetName("rx"), 0.0);
-			double radiusY = BitmapContext.Reduce(element, this.firstMessage.GetName("ry"), 0.0);
+			double radiusX = BitmapContext.Reduce(element, this.names.GetName("rx"), 0.0);
+			double radiusY = BitmapContext.Reduce(element, this.names.GetName("ry"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(x, y, width, height);
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), processLayout, out processTree, out viewStream);
 			if (width > 0.0 && height > 0.0)
 			{
 				// When only one corner radius is given the other copies it. Each is capped at half
@@ -479,13 +479,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		private void AttachAssistant(ConditionDictionary graphics, XmlNode element)
 		{
-			double centerX = BitmapContext.Reduce(element, this.firstMessage.GetName("cx"), 0.0);
-			double centerY = BitmapContext.Reduce(element, this.firstMessage.GetName("cy"), 0.0);
-			double radius = BitmapContext.Reduce(element, this.firstMessage.GetName("r"), 0.0);
+			double centerX = BitmapContext.Reduce(element, this.names.GetName("cx"), 0.0);
+			double centerY = BitmapContext.Reduce(element, this.names.GetName("cy"), 0.0);
+			double radius = BitmapContext.Reduce(element, this.names.GetName("r"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(centerX - radius, centerY - radius, 2.0 * radius, 2.0 * radius);
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), processLayout, out processTree, out viewStream);
 			if (radius > 0.0)
 			{
 				graphics.CopyIcon(processTree, viewStream, centerX - radius, centerY - radius, 2.0 * radius, 2.0 * radius);
@@ -504,14 +504,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		private void ExitResource(ConditionDictionary graphics, XmlNode element)
 		{
-			double centerX = BitmapContext.Reduce(element, this.firstMessage.GetName("cx"), 0.0);
-			double centerY = BitmapContext.Reduce(element, this.firstMessage.GetName("cy"), 0.0);
-			double radiusX = BitmapContext.Reduce(element, this.firstMessage.GetName("rx"), 0.0);
-			double radiusY = BitmapContext.Reduce(element, this.firstMessage.GetName("ry"), 0.0);
+			double centerX = BitmapContext.Reduce(element, this.names.GetName("cx"), 0.0);
+			double centerY = BitmapContext.Reduce(element, this.names.GetName("cy"), 0.0);
+			double radiusX = BitmapContext.Reduce(element, this.names.GetName("rx"), 0.0);
+			double radiusY = BitmapContext.Reduce(element, this.names.GetName("ry"), 0.0);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(centerX - radiusX, centerY - radiusY, 2.0 * radiusX, 2.0 * radiusY);
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), processLayout, out processTree, out viewStream);
 			// Only rx is tested, so an ellipse with rx>0 but ry=0 is still drawn.
 			if (radiusX > 0.0)
 			{
@@ -531,10 +531,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		private void BuildPage(ConditionDictionary graphics, XmlNode element)
 		{
-			double x1 = BitmapContext.Reduce(element, this.firstMessage.GetName("x1"), 0.0);
-			double y1 = BitmapContext.Reduce(element, this.firstMessage.GetName("y1"), 0.0);
-			double x2 = BitmapContext.Reduce(element, this.firstMessage.GetName("x2"), 0.0);
-			double y2 = BitmapContext.Reduce(element, this.firstMessage.GetName("y2"), 0.0);
+			double x1 = BitmapContext.Reduce(element, this.names.GetName("x1"), 0.0);
+			double y1 = BitmapContext.Reduce(element, this.names.GetName("y1"), 0.0);
+			double x2 = BitmapContext.Reduce(element, this.names.GetName("x2"), 0.0);
+			double y2 = BitmapContext.Reduce(element, this.names.GetName("y2"), 0.0);
 			double left = Math.Min(x1, x2);
 			double right = Math.Max(x1, x2);
 			double top = Math.Min(y1, y2);
@@ -542,7 +542,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
 			ProcessLayout processLayout = new ProcessLayout(left, top, right - left, bottom - top);
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), processLayout, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), processLayout, out processTree, out viewStream);
 			graphics.Reduce(processTree, x1, y1, x2, y2);
 		}
 
@@ -560,9 +560,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			PartitionType partitionType = new PartitionType();
 			string points = "";
-			if (element.Attributes.ContainsKey(this.firstMessage.GetName("points")))
+			if (element.Attributes.ContainsKey(this.names.GetName("points")))
 			{
-				points = element.Attributes[this.firstMessage.GetName("points")];
+				points = element.Attributes[this.names.GetName("points")];
 			}
 			// Points are separated by whitespace and their coordinates by commas. A missing y
 			// reads as 0 and an unparsable number also reads as 0.
@@ -594,7 +594,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
 			graphics.OpenDockingPane(processTree, viewStream, partitionType);
 		}
 
@@ -612,7 +612,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// The "cx"/"cy" attributes here are read as opacity-like factors: a percentage is
 			// divided by 100, and a state is pushed only when either factor is below 1.
-			string firstText = BitmapContext.ShowContext(element, this.firstMessage.GetName("cx"));
+			string firstText = BitmapContext.ShowContext(element, this.names.GetName("cx"));
 			double firstFactor = 1.0;
 			if (firstText.Length > 0)
 			{
@@ -623,7 +623,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					firstFactor /= 100.0;
 				}
 			}
-			string secondText = BitmapContext.ShowContext(element, this.firstMessage.GetName("cy"));
+			string secondText = BitmapContext.ShowContext(element, this.names.GetName("cy"));
 			double secondFactor = 1.0;
 			if (secondText.Length > 0)
 			{
@@ -643,9 +643,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			PartitionType partitionType = new PartitionType();
 			string pathData = "";
-			if (element.Attributes.ContainsKey(this.firstMessage.GetName("d")))
+			if (element.Attributes.ContainsKey(this.names.GetName("d")))
 			{
-				pathData = element.Attributes[this.firstMessage.GetName("d")];
+				pathData = element.Attributes[this.names.GetName("d")];
 			}
 			// A path without data draws nothing and pushes no state.
 			if (pathData.Length == 0)
@@ -655,7 +655,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.RebuildConnection(partitionType, pathData);
 			ProcessTree processTree = null;
 			ViewStream viewStream = null;
-			BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
+			BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), partitionType.CloseReference, out processTree, out viewStream);
 			// Pushing and popping a state around the draw confines the factors to this path only.
 			if (queueAttribute != null)
 			{
@@ -1042,19 +1042,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void AddToolbox(ConditionDictionary graphics, XmlNode element)
 		{
 			string reference = null;
-			if (!element.Attributes.TryGetValue(this.firstMessage.GetName("xlink:href"), out reference))
+			if (!element.Attributes.TryGetValue(this.names.GetName("xlink:href"), out reference))
 			{
-				element.Attributes.TryGetValue(this.firstMessage.GetName("href"), out reference);
+				element.Attributes.TryGetValue(this.names.GetName("href"), out reference);
 			}
-			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0);
-			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0);
-			double width = BitmapContext.Reduce(element, this.firstMessage.GetName("width"), 0.0);
-			double height = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), 0.0);
+			double x = BitmapContext.Reduce(element, this.names.GetName("x"), 0.0);
+			double y = BitmapContext.Reduce(element, this.names.GetName("y"), 0.0);
+			double width = BitmapContext.Reduce(element, this.names.GetName("width"), 0.0);
+			double height = BitmapContext.Reduce(element, this.names.GetName("height"), 0.0);
 			if (string.IsNullOrEmpty(reference) || (width <= 0.0 && height <= 0.0))
 			{
 				return;
 			}
-			string path = (this.lineSet != null && !Path.IsPathRooted(reference)) ? this.lineSet + reference : reference;
+			string path = (this.baseDirectory != null && !Path.IsPathRooted(reference)) ? this.baseDirectory + reference : reference;
 			if (!System.IO.File.Exists(path))
 			{
 				return;
@@ -1078,13 +1078,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private void EnableEmulator(ConditionDictionary graphics, XmlNode element, AssistantTable referenceSize)
 		{
 			bool xIsPercent = false;
-			double x = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0, out xIsPercent);
+			double x = BitmapContext.Reduce(element, this.names.GetName("x"), 0.0, out xIsPercent);
 			if (xIsPercent)
 			{
 				x = x * referenceSize.AllocateDockingPane / 100.0;
 			}
 			bool yIsPercent = false;
-			double y = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0, out yIsPercent);
+			double y = BitmapContext.Reduce(element, this.names.GetName("y"), 0.0, out yIsPercent);
 			if (yIsPercent)
 			{
 				y = y * referenceSize.DisconnectFile / 100.0;
@@ -1111,8 +1111,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private PluginTable EnableAssistant(XmlNode element)
 		{
-			string weight = BitmapContext.ShowContext(element, this.firstMessage.GetName("font-weight"));
-			string style = BitmapContext.ShowContext(element, this.firstMessage.GetName("font-style"));
+			string weight = BitmapContext.ShowContext(element, this.names.GetName("font-weight"));
+			string style = BitmapContext.ShowContext(element, this.names.GetName("font-style"));
 			double weightValue = 0.0;
 			bool bold = weight == "bold" || weight == "bolder" || (double.TryParse(weight, NumberStyles.Float, CultureInfo.InvariantCulture, out weightValue) && weightValue >= 600.0);
 			bool italic = style == "italic" || style == "oblique";
@@ -1122,7 +1122,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		private AssistantTable TogglePage(ConditionDictionary graphics, XmlNode element, double x, double y)
 		{
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.names.GetName("viewbox"));
 			if (menuItemCollection != null)
 			{
 				graphics.ExitNetwork();
@@ -1131,7 +1131,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			AssistantTable assistantTable = new AssistantTable(0.0, 0.0);
 			// Position lists of length 2 are discarded; length 4 takes the third value as the x
 			// position.
-			double[] positions = BitmapContext.EnablePage(element, this.firstMessage.GetName("width"), null);
+			double[] positions = BitmapContext.EnablePage(element, this.names.GetName("width"), null);
 			if (positions != null)
 			{
 				if (positions.Length == 2)
@@ -1144,12 +1144,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 					positions = null;
 				}
 			}
-			y = BitmapContext.Reduce(element, this.firstMessage.GetName("height"), y);
-			double offsetX = BitmapContext.Reduce(element, this.firstMessage.GetName("x"), 0.0);
-			double offsetY = BitmapContext.Reduce(element, this.firstMessage.GetName("y"), 0.0);
+			y = BitmapContext.Reduce(element, this.names.GetName("height"), y);
+			double offsetX = BitmapContext.Reduce(element, this.names.GetName("x"), 0.0);
+			double offsetY = BitmapContext.Reduce(element, this.names.GetName("y"), 0.0);
 			x += offsetX;
 			y += offsetY;
-			string sizeText = BitmapContext.ShowContext(element, this.firstMessage.GetName("compositeImage"));
+			string sizeText = BitmapContext.ShowContext(element, this.names.GetName("compositeImage"));
 			double size = 1.0;
 			if (sizeText.Length > 0)
 			{
@@ -1158,7 +1158,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (size > 0.0)
 			{
 				TemplateStream templateStream = TemplateStream.FormatTreeNode;
-				string firstMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("fillRule"));
+				string firstMode = BitmapContext.ShowContext(element, this.names.GetName("fillRule"));
 				if (firstMode == "evenodd")
 				{
 					templateStream = TemplateStream.CloseReference;
@@ -1172,10 +1172,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 					templateStream = TemplateStream.HideQueue;
 				}
 				IconDictionary iconDictionary = IconDictionary.FormatTreeNode;
-				string secondMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("linecap"));
+				string secondMode = BitmapContext.ShowContext(element, this.names.GetName("linecap"));
 				if (secondMode == "")
 				{
-					secondMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("cap"));
+					secondMode = BitmapContext.ShowContext(element, this.names.GetName("cap"));
 				}
 				if (secondMode == "butt")
 				{
@@ -1194,7 +1194,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// restored afterwards, so they do not leak to other runs.
 				double previousSize = pluginTable.ViewTreeNode;
 				pluginTable.ViewTreeNode = size;
-				string visibility = BitmapContext.ShowContext(element, this.firstMessage.GetName("visibility"));
+				string visibility = BitmapContext.ShowContext(element, this.names.GetName("visibility"));
 				if (visibility == "hidden")
 				{
 					pluginTable.TestPciture = true;
@@ -1205,7 +1205,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				ProcessTree processTree = null;
 				ViewStream viewStream = null;
-				BitmapContext.FormatTreeNode(element, this.firstMessage.GetName("width"), this.firstMessage.GetName("height"), new ProcessLayout(x, y, pluginTable.ReduceVector(element.Content), size), out processTree, out viewStream);
+				BitmapContext.FormatTreeNode(element, this.names.GetName("width"), this.names.GetName("height"), new ProcessLayout(x, y, pluginTable.ReduceVector(element.Content), size), out processTree, out viewStream);
 				CommandType commandType = new CommandType();
 				commandType.BuildSymbol = x;
 				commandType.DisablePage = positions;
@@ -1224,7 +1224,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				pluginTable.TestPciture = false;
 				pluginTable.InsertIcon = false;
 			}
-			if (element.Attributes.ContainsKey(this.firstMessage.GetName("viewbox")))
+			if (element.Attributes.ContainsKey(this.names.GetName("viewbox")))
 			{
 				graphics.EditIcon();
 			}
@@ -1237,24 +1237,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private void FormatXmlFile(ConditionDictionary graphics, XmlNode element)
 		{
-			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.firstMessage.GetName("viewbox"));
-			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.firstMessage.GetName("style"));
+			MenuItemCollection menuItemCollection = BitmapContext.InsertActivator(element, this.names.GetName("viewbox"));
+			XmlNode xmlNode = BitmapContext.AllocateDockingPane(element, this.names.GetName("style"));
 			// Each factor falls back to a shared attribute when its own attribute is absent or
 			// zero.
-			double firstFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animateTransform"));
+			double firstFactor = BitmapContext.DisconnectFile(element, this.names.GetName("animateTransform"));
 			if (firstFactor == 0.0)
 			{
-				firstFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animate"));
+				firstFactor = BitmapContext.DisconnectFile(element, this.names.GetName("animate"));
 			}
-			double secondFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animateMotion"));
+			double secondFactor = BitmapContext.DisconnectFile(element, this.names.GetName("animateMotion"));
 			if (secondFactor == 0.0)
 			{
-				secondFactor = BitmapContext.DisconnectFile(element, this.firstMessage.GetName("animate"));
+				secondFactor = BitmapContext.DisconnectFile(element, this.names.GetName("animate"));
 			}
 			if (menuItemCollection != null || xmlNode != null || firstFactor != 0.0 || secondFactor != 0.0)
 			{
 				graphics.ExitNetwork();
-				this.lastValues[element] = false;
+				this.savedStates[element] = false;
 			}
 			if (firstFactor != 0.0 || secondFactor != 0.0)
 			{
@@ -1285,10 +1285,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private void InsertDevice(ConditionDictionary graphics, XmlNode element)
 		{
-			if (this.lastValues.ContainsKey(element))
+			if (this.savedStates.ContainsKey(element))
 			{
 				graphics.EditIcon();
-				this.lastValues.Remove(element);
+				this.savedStates.Remove(element);
 			}
 		}
 
@@ -1306,7 +1306,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				if (xmlNode.Name.Value == "path")
 				{
 					string pathData = null;
-					xmlNode.Attributes.TryGetValue(this.firstMessage.GetName("d"), out pathData);
+					xmlNode.Attributes.TryGetValue(this.names.GetName("d"), out pathData);
 					if (pathData != null)
 					{
 						this.RebuildConnection(partitionType, pathData);
@@ -1314,12 +1314,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				if (xmlNode.Name.Value == "rect")
 				{
-					double x = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("x"), 0.0);
-					double y = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("y"), 0.0);
-					double width = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("width"), 0.0);
-					double height = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("height"), 0.0);
-					double radiusX = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("rx"), 0.0);
-					double radiusY = BitmapContext.Reduce(xmlNode, this.firstMessage.GetName("ry"), 0.0);
+					double x = BitmapContext.Reduce(xmlNode, this.names.GetName("x"), 0.0);
+					double y = BitmapContext.Reduce(xmlNode, this.names.GetName("y"), 0.0);
+					double width = BitmapContext.Reduce(xmlNode, this.names.GetName("width"), 0.0);
+					double height = BitmapContext.Reduce(xmlNode, this.names.GetName("height"), 0.0);
+					double radiusX = BitmapContext.Reduce(xmlNode, this.names.GetName("rx"), 0.0);
+					double radiusY = BitmapContext.Reduce(xmlNode, this.names.GetName("ry"), 0.0);
 					if (width > 0.0 && height > 0.0)
 					{
 						if (radiusX > 0.0 || radiusY > 0.0)
@@ -1352,10 +1352,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 			string spaceMode = null;
 			// The clip node's own space setting takes precedence over the element's; "preserve"
 			// selects the other clipping mode.
-			style.Attributes.TryGetValue(this.firstMessage.GetName("xml:space"), out spaceMode);
+			style.Attributes.TryGetValue(this.names.GetName("xml:space"), out spaceMode);
 			if (spaceMode == null)
 			{
-				spaceMode = BitmapContext.ShowContext(element, this.firstMessage.GetName("xml:space"));
+				spaceMode = BitmapContext.ShowContext(element, this.names.GetName("xml:space"));
 			}
 			graphics.DisableFunction(partitionType, (spaceMode == "preserve") ? AssemblyLayout.CloseReference : AssemblyLayout.FormatTreeNode);
 		}
