@@ -23,12 +23,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		protected Stack<ConfigService> captionToken;
 		internal RegistryLayout childData;
 
-		private volatile bool		filterCache = false;
+		private volatile bool		cancelled = false;
 		protected object		optionsCount;
 		protected long			nameSet;
 		protected long			messageDisposed;
-		private	List<IconType>	uriID;
-		private double[]		urlList;
+		private	List<IconType>	objects;
+		private double[]		operands;
 		protected byte[]		pathAvailable;
 
 		#endregion
@@ -39,10 +39,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			captionToken = new Stack<ConfigService>();
 			captionToken.Push(new ConfigService());
-			uriID = new List<IconType>();
-			urlList = new double[2];
-			urlList[1] = 0;
-			filterCache = false;
+			objects = new List<IconType>();
+			operands = new double[2];
+			operands[1] = 0;
+			cancelled = false;
 			if (buffer == null)
 			{
 				buffer = new byte[0];
@@ -58,9 +58,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			ConfigService formatHandle = new ConfigService();
 			formatHandle.OpenConnection(state);
 			captionToken.Push(formatHandle);
-			uriID = new List<IconType>();
-			urlList = new double[2];
-			urlList[1] = 0;
+			objects = new List<IconType>();
+			operands = new double[2];
+			operands[1] = 0;
 			if (buffer == null)
 			{
 				buffer = new byte[0];
@@ -94,9 +94,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			if (reset)
 			{
-				uriID.Clear();
+				objects.Clear();
 
-				urlList[0] = 0;
+				operands[0] = 0;
 			}
 
 			IconType objectValue = null;
@@ -107,7 +107,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 
 
-				if (filterCache)
+				if (cancelled)
 				{
 					break;
 				}
@@ -136,42 +136,42 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 					case ActivityInfo.Comment:
 						objectValue = childData.AllocateSymbol(pathAvailable, 0, 0);
-						uriID.Add(objectValue);
+						objects.Add(objectValue);
 						break;
 					case ActivityInfo.LocalInitializer:
 						objectValue = childData.ShowToolbox(pathAvailable, 0, 0);
-						uriID.Add(objectValue);
+						objects.Add(objectValue);
 						break;
 					case ActivityInfo.MyObjectVar:
 						objectValue = DomainList.UpdateAddin(ToolboxStream.ListImage(5137) + ResourceService.EnableVector.OpenDockingPane(pathAvailable, 0, interactionLength));
-						uriID.Add(objectValue);
+						objects.Add(objectValue);
 						break;
 					case ActivityInfo.CryptoStub:
-						urlList[0]++;
-						if ((int)urlList[0] >= urlList.Length)
+						operands[0]++;
+						if ((int)operands[0] >= operands.Length)
 						{
-							Array.Resize(ref urlList, urlList.Length * 2);
+							Array.Resize(ref operands, operands.Length * 2);
 						}
-						urlList[(int)urlList[0]] = ConfigOptions.ShowToolbox(pathAvailable, 0, interactionLength);
+						operands[(int)operands[0]] = ConfigOptions.ShowToolbox(pathAvailable, 0, interactionLength);
 						break;
 					case ActivityInfo.MouseBegin:
 						byte[] temp = new byte[interactionLength];
 						Array.Copy(pathAvailable, temp, interactionLength);
 						objectValue = new SelectionResolver();
 						(objectValue as SelectionResolver).OpenStream = temp;
-						uriID.Add(objectValue);
+						objects.Add(objectValue);
 						break;
 					case ActivityInfo.OtherStub:
 						nameSet = messageDisposed;
 						messageDisposed = input.Position;
 						PDFContentStreamOperatorType tokenType = DriveList.OpenPciture(pathAvailable, interactionLength);
-						HideQueue(tokenType, urlList, uriID);
-						uriID.Clear();
-						urlList[0] = 0x00;
+						HideQueue(tokenType, operands, objects);
+						objects.Clear();
+						operands[0] = 0x00;
 						break;
 				}
 			}
-			if (sessionToken && filterCache != true)
+			if (sessionToken && cancelled != true)
 			{
 				ResolveDeployment();
 			}
@@ -186,7 +186,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void EnableForm()
 		{
-			filterCache = true;
+			cancelled = true;
 		}
 		internal void OpenStream(ConfigService state)
 		{
