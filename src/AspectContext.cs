@@ -40,16 +40,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         const byte rootPath = 11;
         const byte queryDisposed = 12;
         private int uriInstance;
-        private int categoryInstance;
+        private int bitsHeld;
         private int uriDisposed;
         private int[] activeColor;
-        private int childValues;
+        private int referenceStart;
         private int childLog;
         private int firstMessage;
-        private int previousOptions;
+        private int pendingRun;
         private int lastValues;
-        private int lineSet;
-        private int sessionMap;
+        private int runIndex;
+        private int referenceIndex;
         private byte[] propStoreHandle;
         private int lastKeywords;
         private DatabaseSite captionCount;
@@ -155,17 +155,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal bool RegisterToolbar(short activeUri)
         {
-            categoryInstance = AllocateDockingPane(1138606);
+            bitsHeld = AllocateDockingPane(1138606);
             uriInstance = AllocateDockingPane(1138610);
             uriDisposed = AllocateDockingPane(1138614);
             userDataSet = (categoryAvailable != AllocateDockingPane(1138618) ? messageCollection : lockInstance);
             // The seed is written only when the reference half of the run buffer is in range. When
             // `EditMethod` failed and left `activeColor` null, this access would not be reached
             // only if that range check excludes it.
-            if ((childValues < AllocateDockingPane(1138622) ? 1 : 0) == AllocateDockingPane(1138626))
+            if ((referenceStart < AllocateDockingPane(1138622) ? 1 : 0) == AllocateDockingPane(1138626))
             {
-                activeColor[childValues] = this.activeUri;
-                activeColor[childValues + AllocateDockingPane(1138630)] = AllocateDockingPane(1138634);
+                activeColor[referenceStart] = this.activeUri;
+                activeColor[referenceStart + AllocateDockingPane(1138630)] = AllocateDockingPane(1138634);
             }
             lastKeywords = AllocateDockingPane(1138638);
             return AllocateDockingPane(1138642) != 0;
@@ -208,12 +208,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void TogglePackage(ref int position)
         {
-            if ((lineSet == lastValues ? 1 : 0) == AllocateDockingPane(1138658))
+            if ((runIndex == lastValues ? 1 : 0) == AllocateDockingPane(1138658))
             {
                 while ((position > firstMessage ? AllocateDockingPane(1138670) : position < this.activeUri ? 1 : 0) != 0)
                 {
-                    position += activeColor[sessionMap] + activeColor[sessionMap + AllocateDockingPane(1138662)];
-                    sessionMap += AllocateDockingPane(1138666);
+                    position += activeColor[referenceIndex] + activeColor[referenceIndex + AllocateDockingPane(1138662)];
+                    referenceIndex += AllocateDockingPane(1138666);
                 }
             }
         }
@@ -382,7 +382,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void ToggleReference(int bitCount)
         {
-            categoryInstance -= bitCount;
+            bitsHeld -= bitCount;
             uriInstance = uriInstance >> (bitCount & AllocateDockingPane(1138998));
         }
         /// <summary>
@@ -393,21 +393,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private bool RebuildPlugin(int bitCount)
         {
-            if (categoryInstance < bitCount)
+            if (bitsHeld < bitCount)
             {
                 if (RebuildCondition())
                 {
-                    if (categoryInstance == AllocateDockingPane(1139002))
+                    if (bitsHeld == AllocateDockingPane(1139002))
                     {
                         return AllocateDockingPane(1139006) != 0;
                     }
-                    categoryInstance = bitCount;
+                    bitsHeld = bitCount;
                 }
                 else
                 {
-                    uriInstance |= userDataSet[messageEnabled[cancelToken]] << (categoryInstance & AllocateDockingPane(1139010));
+                    uriInstance |= userDataSet[messageEnabled[cancelToken]] << (bitsHeld & AllocateDockingPane(1139010));
                     cancelToken += AllocateDockingPane(1139014);
-                    categoryInstance += AllocateDockingPane(1139018);
+                    bitsHeld += AllocateDockingPane(1139018);
                 }
             }
             return AllocateDockingPane(1139022) != 0;
@@ -418,32 +418,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private bool DisableEmulator(int bitCount)
         {
-            if (categoryInstance < bitCount)
+            if (bitsHeld < bitCount)
             {
                 if (RebuildCondition())
                 {
-                    if (categoryInstance == AllocateDockingPane(1139026))
+                    if (bitsHeld == AllocateDockingPane(1139026))
                     {
                         return AllocateDockingPane(1139030) != 0;
                     }
-                    categoryInstance = bitCount;
+                    bitsHeld = bitCount;
                 }
                 else
                 {
-                    uriInstance |= userDataSet[messageEnabled[cancelToken]] << (categoryInstance & AllocateDockingPane(1139034));
+                    uriInstance |= userDataSet[messageEnabled[cancelToken]] << (bitsHeld & AllocateDockingPane(1139034));
                     cancelToken += AllocateDockingPane(1139038);
-                    categoryInstance += AllocateDockingPane(1139042);
-                    if (categoryInstance < bitCount)
+                    bitsHeld += AllocateDockingPane(1139042);
+                    if (bitsHeld < bitCount)
                     {
                         if (RebuildCondition())
                         {
-                            categoryInstance = bitCount;
+                            bitsHeld = bitCount;
                         }
                         else
                         {
-                            uriInstance |= userDataSet[messageEnabled[cancelToken]] << (categoryInstance & AllocateDockingPane(1139046));
+                            uriInstance |= userDataSet[messageEnabled[cancelToken]] << (bitsHeld & AllocateDockingPane(1139046));
                             cancelToken += AllocateDockingPane(1139050);
-                            categoryInstance += AllocateDockingPane(1139054);
+                            bitsHeld += AllocateDockingPane(1139054);
                         }
                     }
                 }
@@ -552,8 +552,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 childLog = AllocateDockingPane(1139218);
                 // The reference half starts right after the current half for two-dimensional
                 // variants. One-dimensional variants use a single region.
-                if (parentColor) childValues = activeUri;
-                else childValues = AllocateDockingPane(1139222);
+                if (parentColor) referenceStart = activeUri;
+                else referenceStart = AllocateDockingPane(1139222);
                 if (parentColor)
                 {
                     propStoreHandle = new byte[lastSyncObject + AllocateDockingPane(1139230)];
@@ -575,17 +575,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             while (count > AllocateDockingPane(1139258))
             {
                 firstMessage = AllocateDockingPane(1139238);
-                previousOptions = AllocateDockingPane(1139242);
-                lineSet = outputAvailable;
+                pendingRun = AllocateDockingPane(1139242);
+                runIndex = outputAvailable;
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389971));
                 if (categoryAvailable)
                 {
-                    LoadDirectory(buffer, offset, activeColor, outputAvailable, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, outputAvailable, runIndex, this.activeUri);
                     if (parentColor)
                     {
                         // Rounds the pending bit count down to a multiple of the alignment and
                         // discards that many bits. Only the partial byte is dropped.
-                        int lastSyncObject = categoryInstance - (categoryInstance & AllocateDockingPane(1139246));
+                        int lastSyncObject = bitsHeld - (bitsHeld & AllocateDockingPane(1139246));
                         ToggleReference(lastSyncObject);
                     }
                     offset += lastSyncObject;
@@ -594,7 +594,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
-                    LoadDirectory(buffer, offset, activeColor, outputAvailable, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, outputAvailable, runIndex, this.activeUri);
                     // A row that fails still has its partly decoded runs painted before the method
                     // returns false.
                     return AllocateDockingPane(1139254) != 0;
@@ -612,21 +612,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             while (count > AllocateDockingPane(1139294))
             {
                 firstMessage = AllocateDockingPane(1139266);
-                previousOptions = AllocateDockingPane(1139270);
-                lineSet = lastValues;
+                pendingRun = AllocateDockingPane(1139270);
+                runIndex = lastValues;
                 if ((PrintServer() ? 1 : 0) == AllocateDockingPane(1139274))
                 {
                     RemoveBookmark(ToolboxStream.ListImage(389998));
-                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139278) != 0;
                 }
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389998));
                 if ((categoryAvailable ? 1 : 0) == AllocateDockingPane(1139282))
                 {
-                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139286) != 0;
                 }
-                LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                 offset += lastSyncObject;
                 count -= lastSyncObject;
                 lastKeywords += AllocateDockingPane(1139290);
@@ -643,8 +643,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             while (count > AllocateDockingPane(1139374))
             {
                 firstMessage = AllocateDockingPane(1139302);
-                previousOptions = AllocateDockingPane(1139306);
-                lineSet = childLog;
+                pendingRun = AllocateDockingPane(1139306);
+                runIndex = childLog;
                 lastValues = childLog;
                 bool outputAvailable = AllocateDockingPane(1139310) != 0;
                 if ((PrintServer() ? 1 : 0) == AllocateDockingPane(1139314)) outputAvailable = AllocateDockingPane(1139318) != 0;
@@ -653,22 +653,22 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     int categoryAvailable = ConnectFunction(AllocateDockingPane(1139342));
                     ToggleReference(AllocateDockingPane(1139346));
-                    sessionMap = childValues;
-                    // The first run of the reference line is read before `sessionMap` advances
+                    referenceIndex = referenceStart;
+                    // The first run of the reference line is read before `referenceIndex` advances
                     // past it, so two-dimensional decoding starts with that first changing
                     // element.
-                    int firstRun = activeColor[sessionMap];
-                    sessionMap += AllocateDockingPane(1139350);
+                    int firstRun = activeColor[referenceIndex];
+                    referenceIndex += AllocateDockingPane(1139350);
                     bool userDataSet = AllocateDockingPane(1139354) != 0;
                     if ((uint)categoryAvailable > (uint)AllocateDockingPane(1139358)) userDataSet = SplitIcon(ToolboxStream.ListImage(390023));
                     else userDataSet = ExitPciture(ToolboxStream.ListImage(390023), firstRun);
                     if (userDataSet)
                     {
-                        LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                        LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                         // A closing zero-length run is appended after each line so that reference
                         // scanning in `TogglePackage` always finds a terminator.
                         BatchBuildToolbox(AllocateDockingPane(1139362));
-                        UnregisterActivity(ref childLog, ref childValues);
+                        UnregisterActivity(ref childLog, ref referenceStart);
                         offset += lastSyncObject;
                         count -= lastSyncObject;
                         lastKeywords += AllocateDockingPane(1139366);
@@ -679,22 +679,22 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     RemoveBookmark(ToolboxStream.ListImage(390023));
                 }
-                LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                 return AllocateDockingPane(1139370) != 0;
             }
             return AllocateDockingPane(1139378) != 0;
         }
         /// <summary>
         /// Appends one run to the current line. The length is any pending make-up amount in
-        /// `previousOptions` plus `length`. The line position advances by the same amount, and
+        /// `pendingRun` plus `length`. The line position advances by the same amount, and
         /// the pending amount is reset.
         /// </summary>
         private void BatchBuildToolbox(int length)
         {
-            activeColor[lineSet] = previousOptions + length;
-            lineSet += AllocateDockingPane(1139382);
+            activeColor[runIndex] = pendingRun + length;
+            runIndex += AllocateDockingPane(1139382);
             firstMessage += length;
-            previousOptions = AllocateDockingPane(1139386);
+            pendingRun = AllocateDockingPane(1139386);
         }
         /// <summary>
         /// Brings a finished or aborted line to exactly the image width. A pending make-up run is
@@ -704,20 +704,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void RemoveBookmark(string activeUri)
         {
-            if ((uint)previousOptions > (uint)AllocateDockingPane(1139390)) BatchBuildToolbox(AllocateDockingPane(1139394));
+            if ((uint)pendingRun > (uint)AllocateDockingPane(1139390)) BatchBuildToolbox(AllocateDockingPane(1139394));
             if ((firstMessage == this.activeUri ? 1 : 0) == AllocateDockingPane(1139398))
             {
-                while ((firstMessage <= this.activeUri ? AllocateDockingPane(1139406) : lineSet > lastValues ? 1 : 0) != 0)
+                while ((firstMessage <= this.activeUri ? AllocateDockingPane(1139406) : runIndex > lastValues ? 1 : 0) != 0)
                 {
-                    lineSet -= AllocateDockingPane(1139402);
-                    firstMessage -= activeColor[lineSet];
+                    runIndex -= AllocateDockingPane(1139402);
+                    firstMessage -= activeColor[runIndex];
                 }
                 if (firstMessage < this.activeUri)
                 {
                     // A position that ends up negative after trimming is clamped to zero before
                     // the padding run is computed.
                     if (firstMessage < AllocateDockingPane(1139410)) firstMessage = AllocateDockingPane(1139414);
-                    if ((uint)(lineSet - lastValues & AllocateDockingPane(1139418)) > (uint)AllocateDockingPane(1139422)) BatchBuildToolbox(AllocateDockingPane(1139426));
+                    if ((uint)(runIndex - lastValues & AllocateDockingPane(1139418)) > (uint)AllocateDockingPane(1139422)) BatchBuildToolbox(AllocateDockingPane(1139426));
                     BatchBuildToolbox(this.activeUri - firstMessage);
                 }
                 else if (firstMessage > this.activeUri)
@@ -766,7 +766,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case 2:
                         case 4:
                             firstMessage += uriInstance.sessionToken;
-                            previousOptions += uriInstance.sessionToken;
+                            pendingRun += uriInstance.sessionToken;
                             break;
                         default:
                             RemoveBookmark(activeUri);
@@ -806,7 +806,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         case 2:
                         case 3:
                             firstMessage += uriInstance.sessionToken;
-                            previousOptions += uriInstance.sessionToken;
+                            pendingRun += uriInstance.sessionToken;
                             break;
                         default:
                             RemoveBookmark(activeUri);
@@ -824,7 +824,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // A trailing pair of zero-length runs is dropped, so repeated empty pairs do not
                 // accumulate at the end of the line.
-                if ((activeColor[lineSet - AllocateDockingPane(1139530)] != 0 ? AllocateDockingPane(1139542) : activeColor[lineSet - AllocateDockingPane(1139534)] == AllocateDockingPane(1139538) ? 1 : 0) != 0) lineSet -= AllocateDockingPane(1139546);
+                if ((activeColor[runIndex - AllocateDockingPane(1139530)] != 0 ? AllocateDockingPane(1139542) : activeColor[runIndex - AllocateDockingPane(1139534)] == AllocateDockingPane(1139538) ? 1 : 0) != 0) runIndex -= AllocateDockingPane(1139546);
             }
         }
         /// <summary>
@@ -849,20 +849,20 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     case 0:
                         TogglePackage(ref firstNames);
-                        firstNames += activeColor[sessionMap];
-                        sessionMap += AllocateDockingPane(1139570);
+                        firstNames += activeColor[referenceIndex];
+                        referenceIndex += AllocateDockingPane(1139570);
                         // Pass mode. The coding position jumps to the end of the next reference
                         // pair without closing a run, and the skipped length is kept as pending.
-                        previousOptions += firstNames - firstMessage;
+                        pendingRun += firstNames - firstMessage;
                         firstMessage = firstNames;
-                        firstNames += activeColor[sessionMap];
-                        sessionMap += AllocateDockingPane(1139574);
+                        firstNames += activeColor[referenceIndex];
+                        referenceIndex += AllocateDockingPane(1139574);
                         break;
                     case 1:
                         // In horizontal mode the colour order of the two runs depends on whether
                         // the current run count is odd. One branch reads black then white, and the
                         // other reads white then black.
-                        if ((uint)(lineSet - lastValues & AllocateDockingPane(1139578)) > (uint)AllocateDockingPane(1139582))
+                        if ((uint)(runIndex - lastValues & AllocateDockingPane(1139578)) > (uint)AllocateDockingPane(1139582))
                         {
                             for (; ; )
                             {
@@ -881,7 +881,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 else if ((uint)(propStoreHandle - AllocateDockingPane(1139610)) <= (uint)AllocateDockingPane(1139614))
                                 {
                                     firstMessage += sessionToken.sessionToken;
-                                    previousOptions += sessionToken.sessionToken;
+                                    pendingRun += sessionToken.sessionToken;
                                 }
                                 else
                                 {
@@ -914,7 +914,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     case 2:
                                     case 4:
                                         firstMessage += sessionToken.sessionToken;
-                                        previousOptions += sessionToken.sessionToken;
+                                        pendingRun += sessionToken.sessionToken;
                                         break;
                                     default:
                                         outputAvailable = AllocateDockingPane(1139654) != 0;
@@ -950,7 +950,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     case 2:
                                     case 4:
                                         firstMessage += sessionToken.sessionToken;
-                                        previousOptions += sessionToken.sessionToken;
+                                        pendingRun += sessionToken.sessionToken;
                                         break;
                                     default:
                                         outputAvailable = AllocateDockingPane(1139686) != 0;
@@ -982,7 +982,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 else if ((uint)(colorCount - AllocateDockingPane(1139714)) <= (uint)AllocateDockingPane(1139718))
                                 {
                                     firstMessage += sessionToken.sessionToken;
-                                    previousOptions += sessionToken.sessionToken;
+                                    pendingRun += sessionToken.sessionToken;
                                 }
                                 else
                                 {
@@ -1003,8 +1003,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     case 2:
                         TogglePackage(ref firstNames);
                         BatchBuildToolbox(firstNames - firstMessage);
-                        firstNames += activeColor[sessionMap];
-                        sessionMap += AllocateDockingPane(1139730);
+                        firstNames += activeColor[referenceIndex];
+                        referenceIndex += AllocateDockingPane(1139730);
                         break;
                     case 3:
                         TogglePackage(ref firstNames);
@@ -1012,25 +1012,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // reference element. The opposite case below steps the reference back one
                         // element, because the new element lies before it.
                         BatchBuildToolbox(firstNames - firstMessage + sessionToken.sessionToken);
-                        firstNames += activeColor[sessionMap];
-                        sessionMap += AllocateDockingPane(1139734);
+                        firstNames += activeColor[referenceIndex];
+                        referenceIndex += AllocateDockingPane(1139734);
                         break;
                     case 4:
                         TogglePackage(ref firstNames);
                         BatchBuildToolbox(firstNames - firstMessage - sessionToken.sessionToken);
-                        sessionMap -= AllocateDockingPane(1139738);
-                        firstNames -= activeColor[sessionMap];
+                        referenceIndex -= AllocateDockingPane(1139738);
+                        firstNames -= activeColor[referenceIndex];
                         break;
                     case 5:
                         // An end-of-line or end-of-data code closes the line with a run that
                         // reaches the width. The line is marked as done.
-                        activeColor[lineSet] = this.activeUri - firstMessage;
-                        lineSet += AllocateDockingPane(1139742);
+                        activeColor[runIndex] = this.activeUri - firstMessage;
+                        runIndex += AllocateDockingPane(1139742);
                         outputAvailable = AllocateDockingPane(1139746) != 0;
                         break;
                     case 11:
-                        activeColor[lineSet] = this.activeUri - firstMessage;
-                        lineSet += AllocateDockingPane(1139750);
+                        activeColor[runIndex] = this.activeUri - firstMessage;
+                        runIndex += AllocateDockingPane(1139750);
                         if ((RebuildPlugin(AllocateDockingPane(1139754)) ? 1 : 0) == AllocateDockingPane(1139758))
                         {
                             EditMenuItem(activeUri);
@@ -1050,9 +1050,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             // After the width is reached, a pending pass-mode length may still lead into an
             // end-of-line code. It is consumed here only if it is really present, so that the next
             // line is not shifted.
-            if ((outputAvailable ? AllocateDockingPane(1139794) : (uint)previousOptions > (uint)AllocateDockingPane(1139790) ? 1 : 0) != 0)
+            if ((outputAvailable ? AllocateDockingPane(1139794) : (uint)pendingRun > (uint)AllocateDockingPane(1139790) ? 1 : 0) != 0)
             {
-                if (previousOptions + firstMessage < this.activeUri)
+                if (pendingRun + firstMessage < this.activeUri)
                 {
                     if ((RebuildPlugin(AllocateDockingPane(1139798)) ? 1 : 0) == AllocateDockingPane(1139802))
                     {
@@ -1079,19 +1079,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             while (count > AllocateDockingPane(1139886))
             {
                 firstMessage = AllocateDockingPane(1139842);
-                previousOptions = AllocateDockingPane(1139846);
+                pendingRun = AllocateDockingPane(1139846);
                 lastValues = childLog;
-                lineSet = childLog;
-                sessionMap = childValues;
-                int outputAvailable = activeColor[sessionMap];
-                sessionMap += AllocateDockingPane(1139850);
+                runIndex = childLog;
+                referenceIndex = referenceStart;
+                int outputAvailable = activeColor[referenceIndex];
+                referenceIndex += AllocateDockingPane(1139850);
                 bool categoryAvailable = ExitPciture(ToolboxStream.ListImage(390048), outputAvailable);
                 if ((!categoryAvailable ? AllocateDockingPane(1139858) : (uint)uriDisposed > (uint)AllocateDockingPane(1139854) ? 1 : 0) != 0) categoryAvailable = AllocateDockingPane(1139862) != 0;
                 if (categoryAvailable)
                 {
-                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                     BatchBuildToolbox(AllocateDockingPane(1139866));
-                    UnregisterActivity(ref childLog, ref childValues);
+                    UnregisterActivity(ref childLog, ref referenceStart);
                     offset += lastSyncObject;
                     count -= lastSyncObject;
                     lastKeywords += AllocateDockingPane(1139870);
@@ -1100,7 +1100,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     bool skipped = DisableEmulator(AllocateDockingPane(1139874));
                     ToggleReference(AllocateDockingPane(1139878));
-                    LoadDirectory(buffer, offset, activeColor, lastValues, lineSet, this.activeUri);
+                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139882) != 0;
                 }
             }
