@@ -5,7 +5,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
     /// <summary>
     /// Decodes fax-style compressed black-and-white image strips into packed rows of pixels. A line
-    /// is first decoded into a list of alternating run lengths in `activeColor`, then painted into
+    /// is first decoded into a list of alternating run lengths in `runs`, then painted into
     /// the row buffer by `LoadDirectory`. The `captionCount` site picks the coding variant.
     /// </summary>
     internal class AspectContext
@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int uriInstance;
         private int bitsHeld;
         private int uriDisposed;
-        private int[] activeColor;
+        private int[] runs;
         private int referenceStart;
         private int childLog;
         private int firstMessage;
@@ -133,7 +133,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     cancelToken = AllocateDockingPane(1138582);
                     urlHandle = messageEnabled.Length;
                     // `EditMethod` must run before `RegisterToolbar`, because `RegisterToolbar`
-                    // writes into the `activeColor` buffer that `EditMethod` allocates.
+                    // writes into the `runs` buffer that `EditMethod` allocates.
                     EditMethod();
                     bool x = RegisterToolbar((short)AllocateDockingPane(1138586));
                     lastStrip = strip;
@@ -160,12 +160,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             uriDisposed = AllocateDockingPane(1138614);
             userDataSet = (categoryAvailable != AllocateDockingPane(1138618) ? messageCollection : lockInstance);
             // The seed is written only when the reference half of the run buffer is in range. When
-            // `EditMethod` failed and left `activeColor` null, this access would not be reached
+            // `EditMethod` failed and left `runs` null, this access would not be reached
             // only if that range check excludes it.
             if ((referenceStart < AllocateDockingPane(1138622) ? 1 : 0) == AllocateDockingPane(1138626))
             {
-                activeColor[referenceStart] = this.activeUri;
-                activeColor[referenceStart + AllocateDockingPane(1138630)] = AllocateDockingPane(1138634);
+                runs[referenceStart] = this.activeUri;
+                runs[referenceStart + AllocateDockingPane(1138630)] = AllocateDockingPane(1138634);
             }
             lastKeywords = AllocateDockingPane(1138638);
             return AllocateDockingPane(1138642) != 0;
@@ -212,7 +212,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 while ((position > firstMessage ? AllocateDockingPane(1138670) : position < this.activeUri ? 1 : 0) != 0)
                 {
-                    position += activeColor[referenceIndex] + activeColor[referenceIndex + AllocateDockingPane(1138662)];
+                    position += runs[referenceIndex] + runs[referenceIndex + AllocateDockingPane(1138662)];
                     referenceIndex += AllocateDockingPane(1138666);
                 }
             }
@@ -524,12 +524,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Sizes the run buffer for one strip. It has two equal halves, for the current and the
         /// reference line, when the variant is two-dimensional. A zero size, or a size whose
-        /// product passes the fixed bound, fails and leaves `activeColor` null.
+        /// product passes the fixed bound, fails and leaves `runs` null.
         /// </summary>
         private bool EditMethod()
         {
             bool parentColor = ((int)captionCount == AllocateDockingPane(1139162) ? AllocateDockingPane(1139170) : (int)captionCount == AllocateDockingPane(1139166) ? 1 : 0) != 0;
-            activeColor = null;
+            runs = null;
             int activeUri = (this.activeUri + AllocateDockingPane(1139174)) / AllocateDockingPane(1139178) * AllocateDockingPane(1139182);
             if (parentColor)
             {
@@ -548,7 +548,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                activeColor = new int[AllocateDockingPane(1139214) * activeUri];
+                runs = new int[AllocateDockingPane(1139214) * activeUri];
                 childLog = AllocateDockingPane(1139218);
                 // The reference half starts right after the current half for two-dimensional
                 // variants. One-dimensional variants use a single region.
@@ -580,7 +580,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389971));
                 if (categoryAvailable)
                 {
-                    LoadDirectory(buffer, offset, activeColor, outputAvailable, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, outputAvailable, runIndex, this.activeUri);
                     if (parentColor)
                     {
                         // Rounds the pending bit count down to a multiple of the alignment and
@@ -594,7 +594,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
-                    LoadDirectory(buffer, offset, activeColor, outputAvailable, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, outputAvailable, runIndex, this.activeUri);
                     // A row that fails still has its partly decoded runs painted before the method
                     // returns false.
                     return AllocateDockingPane(1139254) != 0;
@@ -617,16 +617,16 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if ((PrintServer() ? 1 : 0) == AllocateDockingPane(1139274))
                 {
                     RemoveBookmark(ToolboxStream.ListImage(389998));
-                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139278) != 0;
                 }
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389998));
                 if ((categoryAvailable ? 1 : 0) == AllocateDockingPane(1139282))
                 {
-                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139286) != 0;
                 }
-                LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                 offset += lastSyncObject;
                 count -= lastSyncObject;
                 lastKeywords += AllocateDockingPane(1139290);
@@ -657,14 +657,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                     // The first run of the reference line is read before `referenceIndex` advances
                     // past it, so two-dimensional decoding starts with that first changing
                     // element.
-                    int firstRun = activeColor[referenceIndex];
+                    int firstRun = runs[referenceIndex];
                     referenceIndex += AllocateDockingPane(1139350);
                     bool userDataSet = AllocateDockingPane(1139354) != 0;
                     if ((uint)categoryAvailable > (uint)AllocateDockingPane(1139358)) userDataSet = SplitIcon(ToolboxStream.ListImage(390023));
                     else userDataSet = ExitPciture(ToolboxStream.ListImage(390023), firstRun);
                     if (userDataSet)
                     {
-                        LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                        LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                         // A closing zero-length run is appended after each line so that reference
                         // scanning in `TogglePackage` always finds a terminator.
                         BatchBuildToolbox(AllocateDockingPane(1139362));
@@ -679,7 +679,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     RemoveBookmark(ToolboxStream.ListImage(390023));
                 }
-                LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                 return AllocateDockingPane(1139370) != 0;
             }
             return AllocateDockingPane(1139378) != 0;
@@ -691,7 +691,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         private void BatchBuildToolbox(int length)
         {
-            activeColor[runIndex] = pendingRun + length;
+            runs[runIndex] = pendingRun + length;
             runIndex += AllocateDockingPane(1139382);
             firstMessage += length;
             pendingRun = AllocateDockingPane(1139386);
@@ -710,7 +710,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 while ((firstMessage <= this.activeUri ? AllocateDockingPane(1139406) : runIndex > lastValues ? 1 : 0) != 0)
                 {
                     runIndex -= AllocateDockingPane(1139402);
-                    firstMessage -= activeColor[runIndex];
+                    firstMessage -= runs[runIndex];
                 }
                 if (firstMessage < this.activeUri)
                 {
@@ -824,7 +824,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // A trailing pair of zero-length runs is dropped, so repeated empty pairs do not
                 // accumulate at the end of the line.
-                if ((activeColor[runIndex - AllocateDockingPane(1139530)] != 0 ? AllocateDockingPane(1139542) : activeColor[runIndex - AllocateDockingPane(1139534)] == AllocateDockingPane(1139538) ? 1 : 0) != 0) runIndex -= AllocateDockingPane(1139546);
+                if ((runs[runIndex - AllocateDockingPane(1139530)] != 0 ? AllocateDockingPane(1139542) : runs[runIndex - AllocateDockingPane(1139534)] == AllocateDockingPane(1139538) ? 1 : 0) != 0) runIndex -= AllocateDockingPane(1139546);
             }
         }
         /// <summary>
@@ -849,13 +849,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     case 0:
                         TogglePackage(ref firstNames);
-                        firstNames += activeColor[referenceIndex];
+                        firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139570);
                         // Pass mode. The coding position jumps to the end of the next reference
                         // pair without closing a run, and the skipped length is kept as pending.
                         pendingRun += firstNames - firstMessage;
                         firstMessage = firstNames;
-                        firstNames += activeColor[referenceIndex];
+                        firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139574);
                         break;
                     case 1:
@@ -1003,7 +1003,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     case 2:
                         TogglePackage(ref firstNames);
                         BatchBuildToolbox(firstNames - firstMessage);
-                        firstNames += activeColor[referenceIndex];
+                        firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139730);
                         break;
                     case 3:
@@ -1012,24 +1012,24 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // reference element. The opposite case below steps the reference back one
                         // element, because the new element lies before it.
                         BatchBuildToolbox(firstNames - firstMessage + sessionToken.sessionToken);
-                        firstNames += activeColor[referenceIndex];
+                        firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139734);
                         break;
                     case 4:
                         TogglePackage(ref firstNames);
                         BatchBuildToolbox(firstNames - firstMessage - sessionToken.sessionToken);
                         referenceIndex -= AllocateDockingPane(1139738);
-                        firstNames -= activeColor[referenceIndex];
+                        firstNames -= runs[referenceIndex];
                         break;
                     case 5:
                         // An end-of-line or end-of-data code closes the line with a run that
                         // reaches the width. The line is marked as done.
-                        activeColor[runIndex] = this.activeUri - firstMessage;
+                        runs[runIndex] = this.activeUri - firstMessage;
                         runIndex += AllocateDockingPane(1139742);
                         outputAvailable = AllocateDockingPane(1139746) != 0;
                         break;
                     case 11:
-                        activeColor[runIndex] = this.activeUri - firstMessage;
+                        runs[runIndex] = this.activeUri - firstMessage;
                         runIndex += AllocateDockingPane(1139750);
                         if ((RebuildPlugin(AllocateDockingPane(1139754)) ? 1 : 0) == AllocateDockingPane(1139758))
                         {
@@ -1083,13 +1083,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                 lastValues = childLog;
                 runIndex = childLog;
                 referenceIndex = referenceStart;
-                int outputAvailable = activeColor[referenceIndex];
+                int outputAvailable = runs[referenceIndex];
                 referenceIndex += AllocateDockingPane(1139850);
                 bool categoryAvailable = ExitPciture(ToolboxStream.ListImage(390048), outputAvailable);
                 if ((!categoryAvailable ? AllocateDockingPane(1139858) : (uint)uriDisposed > (uint)AllocateDockingPane(1139854) ? 1 : 0) != 0) categoryAvailable = AllocateDockingPane(1139862) != 0;
                 if (categoryAvailable)
                 {
-                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                     BatchBuildToolbox(AllocateDockingPane(1139866));
                     UnregisterActivity(ref childLog, ref referenceStart);
                     offset += lastSyncObject;
@@ -1100,7 +1100,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     bool skipped = DisableEmulator(AllocateDockingPane(1139874));
                     ToggleReference(AllocateDockingPane(1139878));
-                    LoadDirectory(buffer, offset, activeColor, lastValues, runIndex, this.activeUri);
+                    LoadDirectory(buffer, offset, runs, lastValues, runIndex, this.activeUri);
                     return AllocateDockingPane(1139882) != 0;
                 }
             }
