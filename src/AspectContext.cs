@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         private int[] runs;
         private int referenceStart;
         private int childLog;
-        private int firstMessage;
+        private int column;
         private int pendingRun;
         private int lastValues;
         private int runIndex;
@@ -210,7 +210,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             if ((runIndex == lastValues ? 1 : 0) == AllocateDockingPane(1138658))
             {
-                while ((position > firstMessage ? AllocateDockingPane(1138670) : position < this.activeUri ? 1 : 0) != 0)
+                while ((position > column ? AllocateDockingPane(1138670) : position < this.activeUri ? 1 : 0) != 0)
                 {
                     position += runs[referenceIndex] + runs[referenceIndex + AllocateDockingPane(1138662)];
                     referenceIndex += AllocateDockingPane(1138666);
@@ -574,7 +574,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             int outputAvailable = childLog;
             while (count > AllocateDockingPane(1139258))
             {
-                firstMessage = AllocateDockingPane(1139238);
+                column = AllocateDockingPane(1139238);
                 pendingRun = AllocateDockingPane(1139242);
                 runIndex = outputAvailable;
                 bool categoryAvailable = SplitIcon(ToolboxStream.ListImage(389971));
@@ -611,7 +611,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             lastValues = childLog;
             while (count > AllocateDockingPane(1139294))
             {
-                firstMessage = AllocateDockingPane(1139266);
+                column = AllocateDockingPane(1139266);
                 pendingRun = AllocateDockingPane(1139270);
                 runIndex = lastValues;
                 if ((PrintServer() ? 1 : 0) == AllocateDockingPane(1139274))
@@ -642,7 +642,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             while (count > AllocateDockingPane(1139374))
             {
-                firstMessage = AllocateDockingPane(1139302);
+                column = AllocateDockingPane(1139302);
                 pendingRun = AllocateDockingPane(1139306);
                 runIndex = childLog;
                 lastValues = childLog;
@@ -693,7 +693,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             runs[runIndex] = pendingRun + length;
             runIndex += AllocateDockingPane(1139382);
-            firstMessage += length;
+            column += length;
             pendingRun = AllocateDockingPane(1139386);
         }
         /// <summary>
@@ -705,22 +705,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         private void RemoveBookmark(string activeUri)
         {
             if ((uint)pendingRun > (uint)AllocateDockingPane(1139390)) BatchBuildToolbox(AllocateDockingPane(1139394));
-            if ((firstMessage == this.activeUri ? 1 : 0) == AllocateDockingPane(1139398))
+            if ((column == this.activeUri ? 1 : 0) == AllocateDockingPane(1139398))
             {
-                while ((firstMessage <= this.activeUri ? AllocateDockingPane(1139406) : runIndex > lastValues ? 1 : 0) != 0)
+                while ((column <= this.activeUri ? AllocateDockingPane(1139406) : runIndex > lastValues ? 1 : 0) != 0)
                 {
                     runIndex -= AllocateDockingPane(1139402);
-                    firstMessage -= runs[runIndex];
+                    column -= runs[runIndex];
                 }
-                if (firstMessage < this.activeUri)
+                if (column < this.activeUri)
                 {
                     // A position that ends up negative after trimming is clamped to zero before
                     // the padding run is computed.
-                    if (firstMessage < AllocateDockingPane(1139410)) firstMessage = AllocateDockingPane(1139414);
+                    if (column < AllocateDockingPane(1139410)) column = AllocateDockingPane(1139414);
                     if ((uint)(runIndex - lastValues & AllocateDockingPane(1139418)) > (uint)AllocateDockingPane(1139422)) BatchBuildToolbox(AllocateDockingPane(1139426));
-                    BatchBuildToolbox(this.activeUri - firstMessage);
+                    BatchBuildToolbox(this.activeUri - column);
                 }
-                else if (firstMessage > this.activeUri)
+                else if (column > this.activeUri)
                 {
                     // An overshooting line gets a full-width run followed by an empty one, so that
                     // the pair count stays even.
@@ -765,7 +765,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             break;
                         case 2:
                         case 4:
-                            firstMessage += uriInstance.sessionToken;
+                            column += uriInstance.sessionToken;
                             pendingRun += uriInstance.sessionToken;
                             break;
                         default:
@@ -779,7 +779,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 // Once the line position reaches the width after a run, the line is complete and
                 // the colour loop stops.
-                if ((firstMessage < this.activeUri ? 1 : 0) == AllocateDockingPane(1139474))
+                if ((column < this.activeUri ? 1 : 0) == AllocateDockingPane(1139474))
                 {
                     RemoveBookmark(activeUri);
                     return AllocateDockingPane(1139478) != 0;
@@ -805,7 +805,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             break;
                         case 2:
                         case 3:
-                            firstMessage += uriInstance.sessionToken;
+                            column += uriInstance.sessionToken;
                             pendingRun += uriInstance.sessionToken;
                             break;
                         default:
@@ -817,7 +817,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                     }
                 }
-                if ((firstMessage < this.activeUri ? 1 : 0) == AllocateDockingPane(1139522))
+                if ((column < this.activeUri ? 1 : 0) == AllocateDockingPane(1139522))
                 {
                     RemoveBookmark(activeUri);
                     return AllocateDockingPane(1139526) != 0;
@@ -837,7 +837,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             MemoryQueue sessionToken;
             bool outputAvailable = AllocateDockingPane(1139550) != 0;
-            while (!outputAvailable && firstMessage < this.activeUri)
+            while (!outputAvailable && column < this.activeUri)
             {
                 if ((SplitDomain(out sessionToken, AllocateDockingPane(1139554)) ? 1 : 0) == AllocateDockingPane(1139558))
                 {
@@ -853,8 +853,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                         referenceIndex += AllocateDockingPane(1139570);
                         // Pass mode. The coding position jumps to the end of the next reference
                         // pair without closing a run, and the skipped length is kept as pending.
-                        pendingRun += firstNames - firstMessage;
-                        firstMessage = firstNames;
+                        pendingRun += firstNames - column;
+                        column = firstNames;
                         firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139574);
                         break;
@@ -880,7 +880,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 }
                                 else if ((uint)(propStoreHandle - AllocateDockingPane(1139610)) <= (uint)AllocateDockingPane(1139614))
                                 {
-                                    firstMessage += sessionToken.sessionToken;
+                                    column += sessionToken.sessionToken;
                                     pendingRun += sessionToken.sessionToken;
                                 }
                                 else
@@ -913,7 +913,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                         break;
                                     case 2:
                                     case 4:
-                                        firstMessage += sessionToken.sessionToken;
+                                        column += sessionToken.sessionToken;
                                         pendingRun += sessionToken.sessionToken;
                                         break;
                                     default:
@@ -949,7 +949,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                         break;
                                     case 2:
                                     case 4:
-                                        firstMessage += sessionToken.sessionToken;
+                                        column += sessionToken.sessionToken;
                                         pendingRun += sessionToken.sessionToken;
                                         break;
                                     default:
@@ -981,7 +981,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 }
                                 else if ((uint)(colorCount - AllocateDockingPane(1139714)) <= (uint)AllocateDockingPane(1139718))
                                 {
-                                    firstMessage += sessionToken.sessionToken;
+                                    column += sessionToken.sessionToken;
                                     pendingRun += sessionToken.sessionToken;
                                 }
                                 else
@@ -1002,7 +1002,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         break;
                     case 2:
                         TogglePackage(ref firstNames);
-                        BatchBuildToolbox(firstNames - firstMessage);
+                        BatchBuildToolbox(firstNames - column);
                         firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139730);
                         break;
@@ -1011,25 +1011,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Vertical modes to one side end the run that many pixels beyond the
                         // reference element. The opposite case below steps the reference back one
                         // element, because the new element lies before it.
-                        BatchBuildToolbox(firstNames - firstMessage + sessionToken.sessionToken);
+                        BatchBuildToolbox(firstNames - column + sessionToken.sessionToken);
                         firstNames += runs[referenceIndex];
                         referenceIndex += AllocateDockingPane(1139734);
                         break;
                     case 4:
                         TogglePackage(ref firstNames);
-                        BatchBuildToolbox(firstNames - firstMessage - sessionToken.sessionToken);
+                        BatchBuildToolbox(firstNames - column - sessionToken.sessionToken);
                         referenceIndex -= AllocateDockingPane(1139738);
                         firstNames -= runs[referenceIndex];
                         break;
                     case 5:
                         // An end-of-line or end-of-data code closes the line with a run that
                         // reaches the width. The line is marked as done.
-                        runs[runIndex] = this.activeUri - firstMessage;
+                        runs[runIndex] = this.activeUri - column;
                         runIndex += AllocateDockingPane(1139742);
                         outputAvailable = AllocateDockingPane(1139746) != 0;
                         break;
                     case 11:
-                        runs[runIndex] = this.activeUri - firstMessage;
+                        runs[runIndex] = this.activeUri - column;
                         runIndex += AllocateDockingPane(1139750);
                         if ((RebuildPlugin(AllocateDockingPane(1139754)) ? 1 : 0) == AllocateDockingPane(1139758))
                         {
@@ -1052,7 +1052,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // line is not shifted.
             if ((outputAvailable ? AllocateDockingPane(1139794) : (uint)pendingRun > (uint)AllocateDockingPane(1139790) ? 1 : 0) != 0)
             {
-                if (pendingRun + firstMessage < this.activeUri)
+                if (pendingRun + column < this.activeUri)
                 {
                     if ((RebuildPlugin(AllocateDockingPane(1139798)) ? 1 : 0) == AllocateDockingPane(1139802))
                     {
@@ -1078,7 +1078,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             while (count > AllocateDockingPane(1139886))
             {
-                firstMessage = AllocateDockingPane(1139842);
+                column = AllocateDockingPane(1139842);
                 pendingRun = AllocateDockingPane(1139846);
                 lastValues = childLog;
                 runIndex = childLog;
