@@ -55,13 +55,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// ExtractActivator and CloseXmlFile keep in step. FreeSolution and TestRegistry can later
         /// move the twins on their own.
         /// </summary>
-        public MemoryHelper(double activeUri, double firstNames, ContextDesigner sessionToken)
+        public MemoryHelper(double activeUri, double firstNames, ContextDesigner designer)
         {
             categoryAvailable = activeUri;
             lastSyncObject = firstNames;
             userDataSet = activeUri;
             parentColor = firstNames;
-            urlAvailable = sessionToken;
+            urlAvailable = designer;
             outputAvailable = LineTableEditorAttribute.AllocateDockingPane(88462);
             // Every flag below is read as a looked-up integer where any nonzero value means true.
             this.sessionToken = ReadFlag(88466);
@@ -222,22 +222,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PageTable
     {
-        private int activeUri;
+        private int page;
         private VectorInfo firstNames;
-        private string sessionToken;
+        private string message;
 
-        internal PageTable(int activeUri, VectorInfo firstNames, string sessionToken)
+        internal PageTable(int page, VectorInfo firstNames, string message)
         {
-            this.activeUri = activeUri;
+            this.page = page;
             this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+            this.message = message;
         }
 
-        public int DisconnectFile => activeUri;
+        public int DisconnectFile => page;
 
         public VectorInfo FormatNetwork => firstNames;
 
-        public string BuildAssembly => sessionToken;
+        public string BuildAssembly => message;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -266,9 +266,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The copy constructor fills fields only through OpenConnection. RegisterToolbar is not
         /// called, so RebuildPlugin must already be non-null when OpenConnection writes into it.
         /// </summary>
-        internal DialogService(DialogService activeUri)
+        internal DialogService(DialogService source)
         {
-            OpenConnection(activeUri);
+            OpenConnection(source);
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override void RegisterToolbar()
@@ -388,9 +388,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 
         }
-        internal FormLayout(BitmapList activeUri)
+        internal FormLayout(BitmapList list)
         {
-            this.activeUri = activeUri;
+            this.activeUri = list;
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
         public BitmapList AllocateDockingPane

@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
        
         //Constructor method
-        public NetworkManager(string activeUri):base(activeUri)
+        public NetworkManager(string value):base(value)
         { 
             
         }
