@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class FileSite
     {
-        private string activeUri;
+        private string name;
 
         private double firstNames;
 
@@ -31,12 +31,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         private FileEditor namesAvailable;
 
         /// <summary>
-        /// The array passed as addressHandle is not stored; only four of its entries are read, so
+        /// The array passed as boundingBox is not stored; only four of its entries are read, so
         /// it must hold at least as many items as the highest index those four lookups produce.
         /// </summary>
-        internal FileSite(string activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable, double childContainer, double[] addressHandle)
+        internal FileSite(string name, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable, double childContainer, double[] boundingBox)
         {
-            this.activeUri = activeUri;
+            this.name = name;
             this.firstNames = firstNames;
             this.sessionToken = sessionToken;
             this.outputAvailable = outputAvailable;
@@ -46,33 +46,33 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.parentColor = parentColor;
             this.urlAvailable = urlAvailable;
             this.childContainer = childContainer;
-            this.namesAvailable = new FileEditor(addressHandle[LineTableEditorAttribute.AllocateDockingPane(1406726)], addressHandle[LineTableEditorAttribute.AllocateDockingPane(1406730)], addressHandle[LineTableEditorAttribute.AllocateDockingPane(1406734)], addressHandle[LineTableEditorAttribute.AllocateDockingPane(1406738)]);
+            this.namesAvailable = new FileEditor(boundingBox[LineTableEditorAttribute.AllocateDockingPane(1406726)], boundingBox[LineTableEditorAttribute.AllocateDockingPane(1406730)], boundingBox[LineTableEditorAttribute.AllocateDockingPane(1406734)], boundingBox[LineTableEditorAttribute.AllocateDockingPane(1406738)]);
         }
 
         /// <summary>
         /// Copy constructor: the FileEditor instance is shared with the source, not rebuilt, so
         /// both objects point at the same one.
         /// </summary>
-        internal FileSite(FileSite activeUri)
+        internal FileSite(FileSite source)
         {
-            this.activeUri = activeUri.activeUri;
-            this.firstNames = activeUri.firstNames;
-            this.sessionToken = activeUri.sessionToken;
-            this.outputAvailable = activeUri.outputAvailable;
-            this.categoryAvailable = activeUri.categoryAvailable;
-            this.lastSyncObject = activeUri.lastSyncObject;
-            this.userDataSet = activeUri.userDataSet;
-            this.parentColor = activeUri.parentColor;
-            this.urlAvailable = activeUri.urlAvailable;
-            this.childContainer = activeUri.childContainer;
-            this.namesAvailable = activeUri.namesAvailable;
+            this.name = source.name;
+            this.firstNames = source.firstNames;
+            this.sessionToken = source.sessionToken;
+            this.outputAvailable = source.outputAvailable;
+            this.categoryAvailable = source.categoryAvailable;
+            this.lastSyncObject = source.lastSyncObject;
+            this.userDataSet = source.userDataSet;
+            this.parentColor = source.parentColor;
+            this.urlAvailable = source.urlAvailable;
+            this.childContainer = source.childContainer;
+            this.namesAvailable = source.namesAvailable;
         }
 
         public string ShowContext
         {
             get
             {
-                return this.activeUri;
+                return this.name;
             }
         }
 
