@@ -40,38 +40,38 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Matches firstNames values of sessionToken, starting at slot outputAvailable, against the
-        /// records after the cursor of activeUri. lastSyncObject receives the position of the cursor
-        /// and of each matched record, so it must hold firstNames + 1 entries. On a match
-        /// categoryAvailable is the position after the last matched record and userDataSet[0], when
-        /// given, the number of records the match spans; on a mismatch categoryAvailable is the end of
+        /// Matches count values of values, starting at slot start, against the
+        /// records after the cursor of stream. positions receives the position of the cursor
+        /// and of each matched record, so it must hold count + 1 entries. On a match
+        /// endIndex is the position after the last matched record and matchLength[0], when
+        /// given, the number of records the match spans; on a mismatch endIndex is the end of
         /// the range that was read.
         /// </summary>
-        internal static bool CopyIcon(StreamType activeUri, int firstNames, int[] sessionToken, int outputAvailable, TemplateProvider matcher, object data, ref int categoryAvailable, int[] lastSyncObject, int[] userDataSet)
+        internal static bool CopyIcon(StreamType stream, int count, int[] values, int start, TemplateProvider matcher, object data, ref int endIndex, int[] positions, int[] matchLength)
         {
-            if (firstNames + 1 > lastSyncObject.Length)
+            if (count + 1 > positions.Length)
                 return false;
 
-            ActivityList list = activeUri.InsertActivator;
-            SelectionList walker = activeUri.EnableNetwork;
+            ActivityList list = stream.InsertActivator;
+            SelectionList walker = stream.EnableNetwork;
             walker.FormatTreeNode(list.FreeSolution);
             walker.AttachToolbar(matcher, data);
-            walker.CloseReference(sessionToken, outputAvailable);
+            walker.CloseReference(values, start);
 
             DeploymentInvoker first = list.UncheckTextFile();
             int firstGroup = first.RebuildPlugin();
             int firstPart = first.SplitDomain();
             int[] end = new int[1];
 
-            lastSyncObject[0] = list.FreeSolution;
-            for (int i = 1; i <= firstNames; i++)
+            positions[0] = list.FreeSolution;
+            for (int i = 1; i <= count; i++)
             {
                 if (!walker.EnablePage(end))
                 {
-                    categoryAvailable = end[0];
+                    endIndex = end[0];
                     return false;
                 }
-                lastSyncObject[i] = walker.ShowToolbox;
+                positions[i] = walker.ShowToolbox;
 
                 // A record attached to a part of a joined record only goes with records attached
                 // to the same part.
@@ -89,10 +89,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
 
-            categoryAvailable = walker.ShowToolbox + 1;
-            if (userDataSet != null)
+            endIndex = walker.ShowToolbox + 1;
+            if (matchLength != null)
             {
-                userDataSet[0] = firstNames + 1;
+                matchLength[0] = count + 1;
             }
             return true;
         }
