@@ -6,7 +6,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             CloseReference[DomainList.activeUrl] = (IconType)DomainList.captionCache;
         }
-        internal BookmarkStream(PaneScope activeUri, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> firstNames) : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68897), activeUri, firstNames)
+        internal BookmarkStream(PaneScope node, System.Collections.Generic.Dictionary<PaneScope, FunctionSettings> registry) : base((ContextFactory)LineTableEditorAttribute.AllocateDockingPane(68897), node, registry)
         {
         }
         public string OpenDockingPane

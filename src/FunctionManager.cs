@@ -14,7 +14,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             IncreaseDeployment = GetType().Name;
         }
 
-        internal FunctionManager(PaneScope activeUri) : base(activeUri, true)
+        internal FunctionManager(PaneScope dictionary) : base(dictionary, true)
         {
         }
 

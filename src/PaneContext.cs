@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Creates a new instance of <see cref="PaneContext"/>.
         /// </summary>
-        internal PaneContext(PaneScope activeUri, bool firstNames) : base(activeUri, firstNames)
+        internal PaneContext(PaneScope dictionary, bool copy) : base(dictionary, copy)
         {
         }
 
