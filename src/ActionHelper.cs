@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	public class ActionHelper : DockingPaneType
 	{
 		// Private fields
-		private ConfigTree userDataSet;
+		private ConfigTree tree;
 
 		// Constructors
 		private ActionHelper() : base()
@@ -19,29 +19,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ActionHelper"/> class for the specified toolbar values.
 		/// </summary>
-		public ActionHelper(ConfigTree activeUri) : this()
+		public ActionHelper(ConfigTree tree) : this()
 		{
 			// This may be null. PublishTreeNode fills in its default values only when no tree was
 			// supplied.
-			userDataSet = activeUri;
+			this.tree = tree;
 		}
 
 		// Public static methods
-		public static void AttachToolbar(MethodFactory activeUri, string firstNames, ConfigTree sessionToken)
+		public static void AttachToolbar(MethodFactory document, string path, ConfigTree tree)
 		{
 			// The flag passed on comes from a lookup rather than a literal, so this overload's
 			// default is defined there.
-			AttachToolbar(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(32428) != 0);
+			AttachToolbar(document, path, tree, LineTableEditorAttribute.AllocateDockingPane(32428) != 0);
 		}
 
-		public static void AttachToolbar(MethodFactory activeUri, string firstNames, ConfigTree sessionToken, bool outputAvailable)
+		public static void AttachToolbar(MethodFactory document, string path, ConfigTree tree, bool outputAvailable)
 		{
 			// The file mode, access and share settings come from a lookup table, not from values
 			// fixed here.
-			FileStream fileStream = new FileStream(firstNames, (FileMode)LineTableEditorAttribute.AllocateDockingPane(32432), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(32436), (FileShare)LineTableEditorAttribute.AllocateDockingPane(32440));
+			FileStream fileStream = new FileStream(path, (FileMode)LineTableEditorAttribute.AllocateDockingPane(32432), (FileAccess)LineTableEditorAttribute.AllocateDockingPane(32436), (FileShare)LineTableEditorAttribute.AllocateDockingPane(32440));
 			try 
 			{
-				AttachToolbar(activeUri, fileStream, sessionToken, outputAvailable);
+				AttachToolbar(document, fileStream, tree, outputAvailable);
 				// Flush and Close run only when saving succeeds. If saving throws, the finally
 				// block still disposes the stream.
 				fileStream.Flush();
@@ -54,17 +54,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		public static void AttachToolbar(MethodFactory activeUri, System.IO.Stream firstNames, ConfigTree sessionToken)
+		public static void AttachToolbar(MethodFactory document, System.IO.Stream stream, ConfigTree tree)
 		{
-			AttachToolbar(activeUri, firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(32444) != 0);
+			AttachToolbar(document, stream, tree, LineTableEditorAttribute.AllocateDockingPane(32444) != 0);
 		}
 
-		public static void AttachToolbar(MethodFactory activeUri, System.IO.Stream firstNames, ConfigTree sessionToken, bool outputAvailable)
+		public static void AttachToolbar(MethodFactory document, System.IO.Stream stream, ConfigTree tree, bool outputAvailable)
 		{
 			// Settings are applied before SaveBuilder so that the written output contains them.
-			ActionHelper actionHelper = new ActionHelper(sessionToken);
-			actionHelper.PublishTreeNode(activeUri);
-			activeUri.SaveBuilder(firstNames, outputAvailable);
+			ActionHelper actionHelper = new ActionHelper(tree);
+			actionHelper.PublishTreeNode(document);
+			document.SaveBuilder(stream, outputAvailable);
 		}
 
 		// Internals
@@ -74,7 +74,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			activeUri.SplitDomain.DisablePage = LineTableEditorAttribute.AllocateDockingPane(32448) != 0;
 
 			// Returns early when a tree was given. The defaults below apply only when it is null.
-			ConfigTree pane = userDataSet;
+			ConfigTree pane = tree;
 			if (pane != null)
 				return;
 
