@@ -10,35 +10,35 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class PageLoader : DriveList
     {
-        private PaneScope firstNames;
+        private PaneScope dictionary;
         private StubToken sessionToken;
         private IconType outputAvailable;
-        private byte[] categoryAvailable;
+        private byte[] data;
         private EmulatorScope lastSyncObject;
         public PageLoader()
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673770))
         {
         }
-        public PageLoader(PaneScope activeUri, byte[] firstNames)
-            : this(activeUri, firstNames, null)
+        public PageLoader(PaneScope dictionary, byte[] data)
+            : this(dictionary, data, null)
         {
         }
         /// <summary>
         /// The byte array is kept as given, not copied, so later changes by the caller show up in
         /// the written output.
         /// </summary>
-        internal PageLoader(PaneScope activeUri, byte[] firstNames, EmulatorScope sessionToken)
+        internal PageLoader(PaneScope dictionary, byte[] data, EmulatorScope sessionToken)
             : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1673774))
         {
-            this.firstNames = activeUri;
-            categoryAvailable = firstNames;
+            this.dictionary = dictionary;
+            this.data = data;
             lastSyncObject = sessionToken;
         }
         public PaneScope EditComponent
         {
             get
             {
-                return firstNames;
+                return dictionary;
             }
             // Null is rejected here, but the constructors accept null; TestPciture writes nothing
             // while the dictionary is null.
@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     throw new ArgumentNullException(ToolboxStream.ListImage(447424));
                 }
-                firstNames = value;
+                dictionary = value;
             }
         }
         public StubToken CopyCondition
@@ -77,11 +77,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return categoryAvailable;
+                return data;
             }
             set
             {
-                categoryAvailable = value;
+                data = value;
             }
         }
         public EmulatorScope ReplaceAssembly
@@ -97,20 +97,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void TestPciture(Stream activeUri)
         {
-            if (firstNames != null)
+            if (dictionary != null)
             {
                 // Puts the sessionToken value into the dictionary only under the condition tested
                 // here, so the stored entry agrees with the properties before the entries are
                 // written.
-                if (((object)firstNames[DomainList.variableList] != (object)outputAvailable ? LineTableEditorAttribute.AllocateDockingPane(1673730) : (sessionToken != null ? 1 : 0)) != 0)
+                if (((object)dictionary[DomainList.variableList] != (object)outputAvailable ? LineTableEditorAttribute.AllocateDockingPane(1673730) : (sessionToken != null ? 1 : 0)) != 0)
                 {
-                    firstNames[DomainList.variableList] = sessionToken;
+                    dictionary[DomainList.variableList] = sessionToken;
                 }
                 IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447455));
                 BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673734), activeUri, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673738) != 0));
                 // Each entry is written as key, separator, value, separator in the dictionary's
                 // enumeration order.
-                foreach (KeyValuePair<StubToken, IconType> keyValuePair in firstNames.ResolveMethod)
+                foreach (KeyValuePair<StubToken, IconType> keyValuePair in dictionary.ResolveMethod)
                 {
                     IconFactory.ListImage(activeUri, keyValuePair.Key.ExitPciture);
                     activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673742));
@@ -133,7 +133,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447469));
                 // The data bytes go out unchanged and in full; no filter or encoding is applied
                 // here.
-                activeUri.Write(categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(1673762), categoryAvailable.Length);
+                activeUri.Write(data, LineTableEditorAttribute.AllocateDockingPane(1673762), data.Length);
                 activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673766));
                 IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447476));
             }
