@@ -57,34 +57,34 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 创建实体
         /// </summary>
-        /// <param name="activeUri">数据流</param>
+        /// <param name="input">数据流</param>
         /// <returns></returns>
-        internal static ConditionType GenerateNetwork(Stream activeUri)
+        internal static ConditionType GenerateNetwork(Stream input)
         {
             // Offsets for the content data and for the reference tables are relative to this
             // record start.
-            long queueOutput = activeUri.Position;
+            long queueOutput = input.Position;
             ConditionType chunkUrl = new ConditionType();
 
             // 期望变化值
-            chunkUrl.parentSession = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            chunkUrl.parentSession = ToolboxScope.DisableDevice(input, ref chunkUrl.timerInitialized);
             // 变化值
-            chunkUrl.rootUrl = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            chunkUrl.rootUrl = ToolboxScope.DisableDevice(input, ref chunkUrl.timerInitialized);
 
             // 引用数量
-            ushort naviToken = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+            ushort naviToken = ToolboxScope.DisableDevice(input, ref chunkUrl.timerInitialized);
             // 存储位置
             ushort[] webConfig = new ushort[(int)naviToken];
             // 加载存储位置列表
-            ToolboxScope.ClearStore(activeUri, webConfig, ref chunkUrl.timerInitialized);
+            ToolboxScope.ClearStore(input, webConfig, ref chunkUrl.timerInitialized);
 
             // 加载存储数据
             if (LineTableEditorAttribute.AllocateDockingPane(1687448) < chunkUrl.rootUrl)
             {
                 // 找到元素位置
-                long menuCreate = activeUri.Seek(queueOutput + chunkUrl.rootUrl, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687452));
+                long menuCreate = input.Seek(queueOutput + chunkUrl.rootUrl, (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687452));
                 // 加载数据
-                chunkUrl.childNames = SolutionDesigner.GenerateNetwork(activeUri);
+                chunkUrl.childNames = SolutionDesigner.GenerateNetwork(input);
             }
 
             /* 加载引用对维表记录 */
@@ -97,12 +97,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int i = LineTableEditorAttribute.AllocateDockingPane(1687456); i < naviToken; i += LineTableEditorAttribute.AllocateDockingPane(1687464))
             {
                 // 找到元素位置
-                long fallbackActive = activeUri.Seek(queueOutput + webConfig[i], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687460));
+                long fallbackActive = input.Seek(queueOutput + webConfig[i], (SeekOrigin)LineTableEditorAttribute.AllocateDockingPane(1687460));
 
                 // 维数
-                tempData = ToolboxScope.DisableDevice(activeUri, ref chunkUrl.timerInitialized);
+                tempData = ToolboxScope.DisableDevice(input, ref chunkUrl.timerInitialized);
                 chunkUrl.parentLine[i] = new int[tempData];
-                ToolboxScope.ClearStore(activeUri, chunkUrl.parentLine[i], ref chunkUrl.timerInitialized);
+                ToolboxScope.ClearStore(input, chunkUrl.parentLine[i], ref chunkUrl.timerInitialized);
             }
 
             /* End */
