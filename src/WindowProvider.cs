@@ -280,23 +280,23 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// parameters, then a closing marker. Each section must end with its marker, or an
         /// exception is thrown. The stream is read line by line and is not closed here.
         /// </summary>
-        internal static WindowProvider ConnectPage(Stream activeUri) {
-            StreamReader streamReader = new StreamReader(activeUri, Encoding.UTF8);
-            string text = streamReader.ReadLine();
+        internal static WindowProvider ConnectPage(Stream input) {
+            StreamReader streamReader = new StreamReader(input, Encoding.UTF8);
+            string line = streamReader.ReadLine();
             // An empty stream fails here, before the header check.
-            if (text == null) {
+            if (line == null) {
                 throw new Exception("Fichier contexte invalide! Arrêt de la lecture.");
             }
-            if (!text.StartsWith("COSParametresContexteP")) {
+            if (!line.StartsWith("COSParametresContexteP")) {
                 throw new Exception("Cela ne semble pas être un fichier de contexte exploitable!");
             }
             WindowProvider WindowProvider = new WindowProvider();
-            bool flag = false;
-            while ((text = streamReader.ReadLine()) != null) {
+            bool settingsEnded = false;
+            while ((line = streamReader.ReadLine()) != null) {
                 // Empty parts are removed. A line such as "key=" gives only one element, so an
                 // empty value is added after the key. A value that itself contains '=' is cut at
                 // the first '='.
-                string[] array = text.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] array = line.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
                 if (array.Length == 1) {
                     array = new string[] { array[0], string.Empty };
                 }
@@ -366,58 +366,58 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     else if (key == ToolboxStream.ListImage(434388)) {
                         // This key ends the settings section. Lines after it belong to the
                         // parameter section.
-                        flag = true;
+                        settingsEnded = true;
                     }
                 }
-                if (flag) {
+                if (settingsEnded) {
                     break;
                 }
             }
-            if (!flag) {
+            if (!settingsEnded) {
                 throw new Exception("Fichier paramètres virtuels invalide! Arrêt de la lecture.");
             }
-            bool flag3 = false;
+            bool parametersEnded = false;
             // These start values are seeds. The minimum and maximum only move when a parameter
             // number or value goes past them.
             double firstValue = LineTableEditorAttribute.BuildAssembly(1447539);
             double maxValue = LineTableEditorAttribute.BuildAssembly(1447547);
             int minNumber = LineTableEditorAttribute.AllocateDockingPane(1447555);
             int maxNumber = LineTableEditorAttribute.AllocateDockingPane(1447559);
-            while ((text = streamReader.ReadLine()) != null) {
-                if (text.StartsWith("COSElementParametreP")) {
-                    flag3 = true;
+            while ((line = streamReader.ReadLine()) != null) {
+                if (line.StartsWith("COSElementParametreP")) {
+                    parametersEnded = true;
                     break;
                 }
                 // Each line is split on both '=' and ';', so it reads as name, value, name, value.
                 // Empty fields are kept so that the positions stay aligned.
-                string[] array = text.Split(new char[] { '=', ';' }, StringSplitOptions.None);
-                int num = LineTableEditorAttribute.AllocateDockingPane(1447591);
+                string[] array = line.Split(new char[] { '=', ';' }, StringSplitOptions.None);
+                int number = LineTableEditorAttribute.AllocateDockingPane(1447591);
                 for (int i = LineTableEditorAttribute.AllocateDockingPane(1447595); i < array.Length; i += LineTableEditorAttribute.AllocateDockingPane(1447615)) {
-                    string text3 = array[i];
-                    if (text3 == "Numero") {
-                        num = int.Parse(array[i + LineTableEditorAttribute.AllocateDockingPane(1447603)]);
+                    string name = array[i];
+                    if (name == "Numero") {
+                        number = int.Parse(array[i + LineTableEditorAttribute.AllocateDockingPane(1447603)]);
                     }
-                    else if (text3 == "Valeur") {
+                    else if (name == "Valeur") {
                         // The loop stops at the value. A number that comes after the value on the
                         // same line is ignored.
-                        WindowProvider.SearchToolbox[num] = double.Parse(array[i + LineTableEditorAttribute.AllocateDockingPane(1447607)]);
+                        WindowProvider.SearchToolbox[number] = double.Parse(array[i + LineTableEditorAttribute.AllocateDockingPane(1447607)]);
                         break;
                     }
                 }
                 // Lines without a number keep the sentinel and are left out of the range. If the
                 // same number appears twice, the later line wins.
-                if (num != LineTableEditorAttribute.AllocateDockingPane(1447619)) {
-                    if (num == LineTableEditorAttribute.AllocateDockingPane(1447627)) {
-                        firstValue = WindowProvider.SearchToolbox[num];
+                if (number != LineTableEditorAttribute.AllocateDockingPane(1447619)) {
+                    if (number == LineTableEditorAttribute.AllocateDockingPane(1447627)) {
+                        firstValue = WindowProvider.SearchToolbox[number];
                     }
-                    if (num < minNumber) {
-                        minNumber = num;
+                    if (number < minNumber) {
+                        minNumber = number;
                     }
-                    if (num > maxNumber) {
-                        maxNumber = num;
+                    if (number > maxNumber) {
+                        maxNumber = number;
                     }
-                    if (WindowProvider.SearchToolbox[num] > maxValue) {
-                        maxValue = WindowProvider.SearchToolbox[num];
+                    if (WindowProvider.SearchToolbox[number] > maxValue) {
+                        maxValue = WindowProvider.SearchToolbox[number];
                     }
                 }
             }
@@ -427,18 +427,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
             WindowProvider.EditIcon = minNumber;
             WindowProvider.SelectServer = maxNumber;
             WindowProvider.ExitNetwork = maxValue;
-            if (!flag3) {
+            if (!parametersEnded) {
                 throw new Exception("Fichier paramètres FIC invalide! Arrêt de la lecture.");
             }
-            bool flag7 = false;
+            bool closingFound = false;
             // The remaining lines are skipped. Only the presence of the closing marker is checked.
-            while ((text = streamReader.ReadLine()) != null) {
-                if (text.StartsWith("COSFichierP")) {
-                    flag7 = true;
+            while ((line = streamReader.ReadLine()) != null) {
+                if (line.StartsWith("COSFichierP")) {
+                    closingFound = true;
                     break;
                 }
             }
-            if (!flag7) {
+            if (!closingFound) {
                 throw new Exception("Fichier contexte incomplet! Arrêt de la lecture.");
             }
             return WindowProvider;
