@@ -16,9 +16,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		private bool firstNames;
 		protected Dictionary<long, MenuItemAttribute> sessionToken;
 		private bool outputAvailable;
-		private List<FunctionToken> categoryAvailable;
-		private List<ActivityDesigner> lastSyncObject;
-		private ControlToken userDataSet;
+		private List<FunctionToken> highlights;
+		private List<ActivityDesigner> layers;
+		private ControlToken container;
 		private int parentColor;
 		private int urlAvailable;
 
@@ -26,29 +26,29 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// Initializes the group with input.
 		/// </summary>
 		/// <param name="input">The container that holds the group. It should not be null.</param>
-		internal ClientStream(ControlToken input, TreeNodeContext url) {
-			userDataSet = input; messageID = url;
+		internal ClientStream(ControlToken input, TreeNodeContext viewer) {
+			container = input; messageID = viewer;
 			outputAvailable = false; addressHandle = false; activeUri = true; firstNames = true;
 			sessionToken = new Dictionary<long, MenuItemAttribute>();
-			categoryAvailable = new List<FunctionToken>();
-			lastSyncObject = new List<ActivityDesigner>();
+			highlights = new List<FunctionToken>();
+			layers = new List<ActivityDesigner>();
 			for (int index = 0; index < input.AttachToolbar.Count; index++) {
 				ActivityDesigner designer = ActivityDesigner.ShowServer(input.AttachToolbar[index], this);
-				designer.ResolvePane = url; lastSyncObject.Add(designer);
+				designer.ResolvePane = viewer; layers.Add(designer);
 			}
 		}
 
-		internal List<ActivityDesigner> EnableConnection { get { return lastSyncObject; } }
+		internal List<ActivityDesigner> EnableConnection { get { return layers; } }
 		/// <summary>
 		/// Gets the container that holds this group.
 		/// </summary>
-		internal ControlToken LoadDirectory { get { return userDataSet; } }
+		internal ControlToken LoadDirectory { get { return container; } }
 		internal int RebuildCondition { get { return parentColor; } set { parentColor = value; } }
 		internal int ConnectFunction { get { return urlAvailable; } set { urlAvailable = value; } }
 		internal int ToggleReference { get { return this.namesID + LineTableEditorAttribute.AllocateDockingPane(70645); } }
 		internal int RebuildPlugin { get { return this.containerCollection + LineTableEditorAttribute.AllocateDockingPane(70649); } }
-		internal override FileEditor OrderEditor { get { return userDataSet.PublishTreeNode.ListResource; } }
-		internal override int EnableActivity { get { return userDataSet.PublishTreeNode.EditIcon; } }
+		internal override FileEditor OrderEditor { get { return container.PublishTreeNode.ListResource; } }
+		internal override int EnableActivity { get { return container.PublishTreeNode.EditIcon; } }
 
 		internal override void ReduceMenuItem(Graphics url) {
 			if (activeUri) url.FillRectangle(Brushes.White, nodeToken, valuesEnabled, namesID, containerCollection);
@@ -97,8 +97,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			// Highlights are drawn after the tiles and child layers are drawn last, so each sits
 			// above what came before. Changing this order hides one under another.
 			PrintServer(url, new Rectangle(LineTableEditorAttribute.AllocateDockingPane(70725), LineTableEditorAttribute.AllocateDockingPane(70729), messageID.FreeConfig.Width, messageID.FreeConfig.Height));
-			for (int i = 0; i < lastSyncObject.Count; i++) {
-				lastSyncObject[i].ReduceMenuItem(url);
+			for (int i = 0; i < layers.Count; i++) {
+				layers[i].ReduceMenuItem(url);
 			}
 		}
 		internal override void ReplaceOptions(IEnumerable<MenuItemAttribute> urlAvailable, Boolean firstNames, Int32 sessionToken) {
@@ -125,8 +125,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 									messageID.ToggleBitmap.RebuildPlugin(graphics);
 								}
 								PrintServer(graphics, bounds);
-								for (int j = 0; j < lastSyncObject.Count; j++) {
-									lastSyncObject[j].DisableEmulator(graphics, bounds, LineTableEditorAttribute.AllocateDockingPane(70757) != 0);
+								for (int j = 0; j < layers.Count; j++) {
+									layers[j].DisableEmulator(graphics, bounds, LineTableEditorAttribute.AllocateDockingPane(70757) != 0);
 								}
 								graphics.Restore(state);
 							}
@@ -137,34 +137,34 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				if (firstNames) this.ExitNetwork(urlAvailable, true, sessionToken);
 			}
 		}
-		internal void DisableEmulator(Graphics url, Rectangle firstNames, Boolean sessionToken, ActivityDesigner urlAvailable) {
+		internal void DisableEmulator(Graphics graphics, Rectangle area, Boolean sessionToken, ActivityDesigner urlAvailable) {
 			// Redraws the tiles that touch the given rectangle. It then widens the repaint area to
 			// the union of those tiles and the rectangle, so highlights and children fully cover
 			// what the tiles overwrote.
 			Rectangle region = Rectangle.Empty; Int32 page = SortFile();
 			foreach (KeyValuePair<long, MenuItemAttribute> pair in generatorMap[page]) {
 				Rectangle bounds = new Rectangle(this.CheckRegistry + pair.Value.CloseXmlFile, this.RebuildXmlFile + pair.Value.FreeSolution, pair.Value.TestRegistry, pair.Value.ReduceVector);
-				if (firstNames.IntersectsWith(bounds) == true && pair.Value.SaveBuilder != null) {
-					url.DrawImageUnscaled(pair.Value.SaveBuilder.AllocateSymbol, this.CheckRegistry + pair.Value.CloseXmlFile, this.RebuildXmlFile + pair.Value.FreeSolution);
+				if (area.IntersectsWith(bounds) == true && pair.Value.SaveBuilder != null) {
+					graphics.DrawImageUnscaled(pair.Value.SaveBuilder.AllocateSymbol, this.CheckRegistry + pair.Value.CloseXmlFile, this.RebuildXmlFile + pair.Value.FreeSolution);
 					if (region.IsEmpty) region = bounds;
 					else region = Rectangle.Union(bounds, region);
 				}
 			}
-			region = Rectangle.Union(region, firstNames); this.SplitDomain(url);
-			this.PrintServer(url, region);
-			for (int j = 0; j < lastSyncObject.Count; j++) {
+			region = Rectangle.Union(region, area); this.SplitDomain(graphics);
+			this.PrintServer(graphics, region);
+			for (int j = 0; j < layers.Count; j++) {
 				// Only the child equal to urlAvailable receives true, and only when sessionToken
 				// is true. Every other child receives false.
-				lastSyncObject[j].DisableEmulator(url, region, sessionToken == false ? false : lastSyncObject[j] == urlAvailable);
+				layers[j].DisableEmulator(graphics, region, sessionToken == false ? false : layers[j] == urlAvailable);
 			}
 		}
-		internal void SplitDomain(Graphics url) {
-			url.DrawRectangle(Pens.Black, nodeToken - LineTableEditorAttribute.AllocateDockingPane(70785), valuesEnabled - LineTableEditorAttribute.AllocateDockingPane(70789), this.namesID + LineTableEditorAttribute.AllocateDockingPane(70793), this.containerCollection + LineTableEditorAttribute.AllocateDockingPane(70797));
+		internal void SplitDomain(Graphics graphics) {
+			graphics.DrawRectangle(Pens.Black, nodeToken - LineTableEditorAttribute.AllocateDockingPane(70785), valuesEnabled - LineTableEditorAttribute.AllocateDockingPane(70789), this.namesID + LineTableEditorAttribute.AllocateDockingPane(70793), this.containerCollection + LineTableEditorAttribute.AllocateDockingPane(70797));
 		}
-		internal void UnregisterPane(Graphics url) {
+		internal void UnregisterPane(Graphics graphics) {
 		}
-		void PrintServer(Graphics url, Rectangle firstNames) {
-			CopyCondition(url, firstNames);
+		void PrintServer(Graphics graphics, Rectangle area) {
+			CopyCondition(graphics, area);
 		}
 		internal override void SaveBuilder(Int32 url, Int32 firstNames, Int32 sessionToken, Int32 urlAvailable) {
 			Dictionary<long, MenuItemAttribute> visibleTiles = new Dictionary<long, MenuItemAttribute>();
@@ -207,17 +207,17 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			Dictionary<long, MenuItemAttribute> rendered = this.messageID.HideMenuItem.AttachToolbar(visibleTiles, this.activeFilter, LineTableEditorAttribute.AllocateDockingPane(70977), ratio, ratio);
 			// Newly rendered tiles replace any entry with the same key.
 			foreach (KeyValuePair<long, MenuItemAttribute> pair in rendered) this.generatorMap[url][pair.Key] = pair.Value;
-			for (Int32 i = 0; i < this.lastSyncObject.Count; i += 1) {
-				for (Int32 j = 0; j < this.lastSyncObject[i].SelectServer; j += 1) {
-					this.lastSyncObject[i].SaveBuilder(j, firstNames, sessionToken, urlAvailable);
+			for (Int32 i = 0; i < this.layers.Count; i += 1) {
+				for (Int32 j = 0; j < this.layers[i].SelectServer; j += 1) {
+					this.layers[i].SaveBuilder(j, firstNames, sessionToken, urlAvailable);
 				}
 			}
 		}
 		internal override void DisableFunction(Int32 url) {
 			base.DisableFunction(url);
-			for (Int32 i = 0; i < this.lastSyncObject.Count; i += 1) {
-				for (Int32 j = 0; j < this.lastSyncObject[i].SelectServer; j += 1) {
-					this.lastSyncObject[i].DisableFunction(j);
+			for (Int32 i = 0; i < this.layers.Count; i += 1) {
+				for (Int32 j = 0; j < this.layers[i].SelectServer; j += 1) {
+					this.layers[i].DisableFunction(j);
 				}
 			}
 			EditMethod();
@@ -234,57 +234,57 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// <summary>
 		/// Computes the ratio of the part of this collection that lies inside a buffer of the given size over the whole collection.
 		/// </summary>
-		/// <param name="url">The size of the buffer.</param>
+		/// <param name="bufferSize">The size of the buffer.</param>
 		/// <returns>Ratio of the buffered part over the whole collection.</returns>
-		internal Double EditStream(Size url) {
+		internal Double EditStream(Size bufferSize) {
 			// Clamps the group rectangle to the buffer, from 0 to the buffer size. For example, a
 			// 100x100 group at (-50,0) in a 200x200 buffer keeps 50x100, so the ratio is 5000 /
 			// 10000 = 0.5. A zero width or height makes the divisor zero.
-			Int32 left = Math.Max(nodeToken, 0), top = Math.Max(valuesEnabled, 0), right = Math.Min(nodeToken + namesID, url.Width), bottom = Math.Min(valuesEnabled + containerCollection, url.Height);
+			Int32 left = Math.Max(nodeToken, 0), top = Math.Max(valuesEnabled, 0), right = Math.Min(nodeToken + namesID, bufferSize.Width), bottom = Math.Min(valuesEnabled + containerCollection, bufferSize.Height);
 			return (Double)(Math.Max(right - left, 0) * Math.Max(bottom - top, 0)) / (namesID * containerCollection);
 		}
 		/// <summary>
 		/// Converts the passed logical rectangle to device rectangle.
 		/// </summary>
-		/// <param name="url">Rectangle to convert.</param>
+		/// <param name="rectangle">Rectangle to convert.</param>
 		/// <returns></returns>
-		internal Rectangle Resolve(ProcessLayout url) {
-			Point location = this.EnableTemplate(url.FormatNetwork, url.BuildAssembly);
-			Int32 width = (Int32)(this.namesID * url.AllocateSymbol / this.userDataSet.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71021));
-			Int32 height = (Int32)(this.containerCollection * url.ShowToolbox / this.userDataSet.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71029));
+		internal Rectangle Resolve(ProcessLayout rectangle) {
+			Point location = this.EnableTemplate(rectangle.FormatNetwork, rectangle.BuildAssembly);
+			Int32 width = (Int32)(this.namesID * rectangle.AllocateSymbol / this.container.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71021));
+			Int32 height = (Int32)(this.containerCollection * rectangle.ShowToolbox / this.container.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71029));
 			return new Rectangle(location.X, location.Y, width, height);
 		}
 
 		/// <summary>
 		/// Converts location of the group in logical unit to location in device unit.
 		/// </summary>
-		/// <param name="url">X coordinate to convert.</param>
-		/// <param name="firstNames">Y coordinate to convert.</param>
+		/// <param name="logicalX">X coordinate to convert.</param>
+		/// <param name="logicalY">Y coordinate to convert.</param>
 		/// <returns></returns>
-		internal Point EnableTemplate(Double url, Double firstNames) {
+		internal Point EnableTemplate(Double logicalX, Double logicalY) {
 			// Scales page units by pixel size over page size. For example, a 612-unit page shown
 			// 1224 pixels wide maps x = 100 to 200 before the fixed offset. The group position is
 			// not added here; callers such as CopyCondition add it.
-			Int32 x = (Int32)(this.namesID * url / this.userDataSet.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71037));
-			Int32 y = (Int32)(this.containerCollection * firstNames / this.userDataSet.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71045));
+			Int32 x = (Int32)(this.namesID * logicalX / this.container.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71037));
+			Int32 y = (Int32)(this.containerCollection * logicalY / this.container.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71045));
 			return new Point(x, y);
 		}
 
-		internal PointF BatchBuildToolbox(Double url, Double firstNames) {
-			Single x = (Single)(this.namesID * url / this.userDataSet.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71053));
-			Single y = (Single)(this.containerCollection * firstNames / this.userDataSet.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71061));
+		internal PointF BatchBuildToolbox(Double logicalX, Double logicalY) {
+			Single x = (Single)(this.namesID * logicalX / this.container.PublishTreeNode.DisableFunction + LineTableEditorAttribute.BuildAssembly(71053));
+			Single y = (Single)(this.containerCollection * logicalY / this.container.PublishTreeNode.ExitNetwork + LineTableEditorAttribute.BuildAssembly(71061));
 			return new PointF(x, y);
 		}
-		internal XmlFileLoader RemoveBookmark(Single url, Single firstNames) {
+		internal XmlFileLoader RemoveBookmark(Single deviceX, Single deviceY) {
 			// This is the inverse of EnableTemplate. It subtracts the group position first, then
 			// scales pixels back to page units.
-			Double x = this.userDataSet.PublishTreeNode.DisableFunction * (url - this.nodeToken) / this.namesID;
-			Double y = this.userDataSet.PublishTreeNode.ExitNetwork * (firstNames - this.valuesEnabled) / this.containerCollection;
+			Double x = this.container.PublishTreeNode.DisableFunction * (deviceX - this.nodeToken) / this.namesID;
+			Double y = this.container.PublishTreeNode.ExitNetwork * (deviceY - this.valuesEnabled) / this.containerCollection;
 			return new XmlFileLoader(x, y);
 		}
-		internal ProcessLayout EditMenuItem(Rectangle url) {
-			XmlFileLoader topLeft = RemoveBookmark(url.Left, url.Top);
-			XmlFileLoader bottomRight = RemoveBookmark(url.Left + url.Width, url.Top + url.Height);
+		internal ProcessLayout EditMenuItem(Rectangle rectangle) {
+			XmlFileLoader topLeft = RemoveBookmark(rectangle.Left, rectangle.Top);
+			XmlFileLoader bottomRight = RemoveBookmark(rectangle.Left + rectangle.Width, rectangle.Top + rectangle.Height);
 			// Width and height are the difference of the two converted corners, so they stay in
 			// page units.
 			return new ProcessLayout(topLeft.AllocateDockingPane, topLeft.DisconnectFile, bottomRight.AllocateDockingPane - topLeft.AllocateDockingPane, bottomRight.DisconnectFile - topLeft.DisconnectFile);
@@ -298,33 +298,33 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// <summary>
 		/// Returns the layer containing the given point. If no layer contains it, it returns null.
 		/// </summary>
-		/// <param name="url">X coordinate of the point.</param>
-		/// <param name="firstNames">Y coordinate of the point.</param>
+		/// <param name="x">X coordinate of the point.</param>
+		/// <param name="y">Y coordinate of the point.</param>
 		/// <returns></returns>
-		internal ActivityDesigner ViewTreeNode(Int32 url, Int32 firstNames) {
+		internal ActivityDesigner ViewTreeNode(Int32 x, Int32 y) {
 			// Searches from the end because later layers are drawn on top, so the topmost layer
 			// containing the point wins.
-			for (int i = lastSyncObject.Count - 1; i >= 0; i -= 1)
-				if (lastSyncObject[i].OpenConnection(url, firstNames)) return lastSyncObject[i];
+			for (int i = layers.Count - 1; i >= 0; i -= 1)
+				if (layers[i].OpenConnection(x, y)) return layers[i];
 			return null;
 		}
 		/// <summary>
 		/// Returns all layers crossed by the given rectangle.
 		/// </summary>
-		/// <param name="url">Rectangle to test.</param>
+		/// <param name="rectangle">Rectangle to test.</param>
 		/// <returns></returns>
-		internal List<ActivityDesigner> TestPciture(Rectangle url) {
+		internal List<ActivityDesigner> TestPciture(Rectangle rectangle) {
 			List<ActivityDesigner> result = new List<ActivityDesigner>();
-			for (int i = 0; i < lastSyncObject.Count; i++) {
-				if (lastSyncObject[i].TogglePackage(url)) result.Add(lastSyncObject[i]);
+			for (int i = 0; i < layers.Count; i++) {
+				if (layers[i].TogglePackage(rectangle)) result.Add(layers[i]);
 			}
 			return result;
 		}
-		internal Rectangle InsertIcon(IEnumerable<ActivityDesigner> url) {
+		internal Rectangle InsertIcon(IEnumerable<ActivityDesigner> designers) {
 			// Starts from fixed bounds. With an empty sequence, the rectangle is built from these
 			// starting values alone.
 			Int32 left = LineTableEditorAttribute.AllocateDockingPane(71145), right = LineTableEditorAttribute.AllocateDockingPane(71149), top = LineTableEditorAttribute.AllocateDockingPane(71153), bottom = LineTableEditorAttribute.AllocateDockingPane(71157);
-			foreach (ActivityDesigner designer in url) {
+			foreach (ActivityDesigner designer in designers) {
 				if (designer.CheckRegistry < left) left = designer.CheckRegistry;
 				if (designer.RebuildXmlFile < top) top = designer.RebuildXmlFile;
 				if (designer.CheckRegistry + designer.DeleteRegistry > right) right = designer.CheckRegistry + designer.DeleteRegistry;
@@ -332,51 +332,51 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 			return new Rectangle(left, top, right - left, bottom - top);
 		}
-		internal void ResolveMethod(ActivityDesigner url) {
+		internal void ResolveMethod(ActivityDesigner designer) {
 			// The back reference is cleared before the layer leaves the list.
-			url.ExtractReference = null; lastSyncObject.Remove(url);
+			designer.ExtractReference = null; layers.Remove(designer);
 		}
 		internal void EditComponent() {
-			for (int i = 0; i < this.lastSyncObject.Count; i++) { this.lastSyncObject[i].ExtractReference = null; }
-			this.lastSyncObject.Clear();
+			for (int i = 0; i < this.layers.Count; i++) { this.layers[i].ExtractReference = null; }
+			this.layers.Clear();
 		}
-		void CopyCondition(Graphics url, Rectangle firstNames) {
+		void CopyCondition(Graphics graphics, Rectangle area) {
 			using (SolidBrush mBrush = new SolidBrush(this.messageID.ExtractConfig)) {
 				using (GraphicsPath path = new GraphicsPath()) {
 					// With alternate fill, an area covered by an even number of overlapping
 					// highlight rectangles is left unfilled.
 					path.FillMode = FillMode.Alternate;
-					for (Int32 i = 0; i < categoryAvailable.Count; i += 1) {
-						Rectangle r = Resolve(categoryAvailable[i].AllocateSymbol);
+					for (Int32 i = 0; i < highlights.Count; i += 1) {
+						Rectangle r = Resolve(highlights[i].AllocateSymbol);
 						r.X += this.nodeToken;
 						r.Y += this.valuesEnabled;
 						// Limits each highlight to the area being repainted. Rectangles left empty
 						// are skipped.
-						r.Intersect(firstNames);
+						r.Intersect(area);
 						if (r.IsEmpty == false) {
 							path.AddRectangle(r);
 						}
 					}
-					url.FillPath(mBrush, path);
+					graphics.FillPath(mBrush, path);
 				}
 			}
 		}
-		internal Boolean UncheckOptions(FunctionToken url) {
+		internal Boolean UncheckOptions(FunctionToken highlight) {
 			// Replaces any earlier highlights with this single one. It always returns true.
-			this.categoryAvailable.Clear();
-			this.categoryAvailable.Add(url);
+			this.highlights.Clear();
+			this.highlights.Add(highlight);
 			return true;
 		}
-		internal void IncreaseAssistant(List<FunctionToken> url) {
-			this.categoryAvailable.Clear();
-			this.categoryAvailable.AddRange(url);
+		internal void IncreaseAssistant(List<FunctionToken> highlights) {
+			this.highlights.Clear();
+			this.highlights.AddRange(highlights);
 		}
 		internal void ReplaceAssembly() {
-			this.categoryAvailable.Clear();
+			this.highlights.Clear();
 		}
 		protected override void EditIcon(Boolean url) {
 			// Runs its cleanup only once, guarded by childContainer. It disposes every tile in
-			// every map and every child. Afterwards lastSyncObject is null, so members that walk
+			// every map and every child. Afterwards layers is null, so members that walk
 			// it must not run after disposal.
 			if (childContainer == true) {
 				foreach(Dictionary<Int64,MenuItemAttribute> map in this.generatorMap)
@@ -384,13 +384,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
 					foreach(KeyValuePair<Int64,MenuItemAttribute> pair in map) pair.Value.Dispose();
 					map.Clear();
 				}
-				for(Int32 i=0;i<this.lastSyncObject.Count;i+=1)
+				for(Int32 i=0;i<this.layers.Count;i+=1)
 				{
-					this.lastSyncObject[i].ExtractReference=null;
-					this.lastSyncObject[i].Dispose( );
+					this.layers[i].ExtractReference=null;
+					this.layers[i].Dispose( );
 				}
-				this.lastSyncObject.Clear();
-				this.lastSyncObject = null;
+				this.layers.Clear();
+				this.layers = null;
 				childContainer = false;
 			}
 		}
