@@ -261,83 +261,83 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Walks a list of module widths, alternating between drawn bars and skipped gaps, and
-        /// returns the total advance. lastSyncObject says whether the first element is a bar. For
+        /// returns the total advance. startsWithBar says whether the first element is a bar. For
         /// example, widths {2,1,3} at scale 1.5 starting with a bar draw at x and at x+4.5, and
         /// return 9.
         /// </summary>
-        protected internal double ChangeComponent(byte[] activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, bool lastSyncObject)
+        protected internal double ChangeComponent(byte[] widths, double x, double y, double scale, double height, bool startsWithBar)
         {
-            double recordUpdate = firstNames;
-            bool enableOverwrite = lastSyncObject;
-            for (int nameCaption = LineTableEditorAttribute.AllocateDockingPane(1320606); nameCaption < activeUri.Length;
-                 nameCaption += LineTableEditorAttribute.AllocateDockingPane(1320614))
+            double start = x;
+            bool isBar = startsWithBar;
+            for (int index = LineTableEditorAttribute.AllocateDockingPane(1320606); index < widths.Length;
+                 index += LineTableEditorAttribute.AllocateDockingPane(1320614))
             {
-                if (enableOverwrite)
+                if (isBar)
                 {
                     // Only elements that land on the bar phase are painted. The x position below
                     // moves forward for every element, painted or not.
-                    activeKeywords.DisconnectFile(firstNames, sessionToken,
-                                                  activeUri[nameCaption] * outputAvailable, categoryAvailable, nextNames);
+                    activeKeywords.DisconnectFile(x, y,
+                                                  widths[index] * scale, height, nextNames);
                 }
-                firstNames += activeUri[nameCaption] * outputAvailable;
+                x += widths[index] * scale;
                 // Flips the phase, so bars and gaps take turns.
-                enableOverwrite = (enableOverwrite ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320610);
+                isBar = (isBar ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1320610);
             }
-            return firstNames - recordUpdate;
+            return x - start;
         }
 
         /// <summary>
-        /// Turns the low firstNames bits of activeUri into run lengths of equal bits. The array is
+        /// Turns the low bitCount bits of value into run lengths of equal bits. The array is
         /// filled from its last slot backwards, so the lowest bits end up last. When
-        /// outputAvailable is above the threshold, it is stored in the final slot as an extra
-        /// element. sessionToken must be at least the number of runs, or the writes go below index
+        /// extra is above the threshold, it is stored in the final slot as an extra
+        /// element. size must be at least the number of runs, or the writes go below index
         /// 0.
         /// </summary>
-        protected internal byte[] RegisterEditor(int activeUri, byte firstNames, int sessionToken, byte outputAvailable)
+        protected internal byte[] RegisterEditor(int value, byte bitCount, int size, byte extra)
         {
-            byte[] nameQuotes = new byte[(outputAvailable
+            byte[] runs = new byte[(extra
                                           >
-                                          LineTableEditorAttribute.AllocateDockingPane(1320618) == false) ? sessionToken
-                                             : sessionToken
+                                          LineTableEditorAttribute.AllocateDockingPane(1320618) == false) ? size
+                                             : size
                                                + LineTableEditorAttribute.AllocateDockingPane(1320622)];
-            int nameCount
-                = nameQuotes.Length - LineTableEditorAttribute.AllocateDockingPane(1320626);
-            if (outputAvailable > LineTableEditorAttribute.AllocateDockingPane(1320630))
+            int index
+                = runs.Length - LineTableEditorAttribute.AllocateDockingPane(1320626);
+            if (extra > LineTableEditorAttribute.AllocateDockingPane(1320630))
             {
-                nameQuotes[nameCount] = outputAvailable;
-                nameCount -= LineTableEditorAttribute.AllocateDockingPane(1320634);
+                runs[index] = extra;
+                index -= LineTableEditorAttribute.AllocateDockingPane(1320634);
             }
-            byte workCount
+            byte runLength
                 = (byte)LineTableEditorAttribute.AllocateDockingPane(1320638);
             // The first run starts from the lowest bit.
-            int propertyRange
-                = activeUri & LineTableEditorAttribute.AllocateDockingPane(1320642);
-            for (int destinationGenerator = LineTableEditorAttribute.AllocateDockingPane(1320646);
-                 destinationGenerator < firstNames;
-                 destinationGenerator += LineTableEditorAttribute.AllocateDockingPane(1320670))
+            int previousBit
+                = value & LineTableEditorAttribute.AllocateDockingPane(1320642);
+            for (int bit = LineTableEditorAttribute.AllocateDockingPane(1320646);
+                 bit < bitCount;
+                 bit += LineTableEditorAttribute.AllocateDockingPane(1320670))
             {
-                int binValue = (activeUri >> (destinationGenerator
+                int currentBit = (value >> (bit
                           & LineTableEditorAttribute.AllocateDockingPane(1320650)))
                          & LineTableEditorAttribute.AllocateDockingPane(1320654);
                 // A bit equal to the one before it makes the current run longer. A change ends the
                 // run and writes its length.
-                if (binValue == propertyRange)
+                if (currentBit == previousBit)
                 {
-                    workCount = (byte)(workCount
+                    runLength = (byte)(runLength
                                        + LineTableEditorAttribute.AllocateDockingPane(1320658));
                 }
                 else
                 {
-                    nameQuotes[nameCount] = workCount;
-                    nameCount -= LineTableEditorAttribute.AllocateDockingPane(1320662);
-                    workCount = (byte)LineTableEditorAttribute.AllocateDockingPane(1320666);
+                    runs[index] = runLength;
+                    index -= LineTableEditorAttribute.AllocateDockingPane(1320662);
+                    runLength = (byte)LineTableEditorAttribute.AllocateDockingPane(1320666);
                 }
-                propertyRange = binValue;
+                previousBit = currentBit;
             }
             // The run still open when the loop ends is written here. Without this line the last
             // run would be lost.
-            nameQuotes[nameCount] = workCount;
-            return nameQuotes;
+            runs[index] = runLength;
+            return runs;
         }
 
         #endregion Methods
