@@ -4,15 +4,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     internal class XmlFileResolver : SolutionAttribute
     {
-        private string activeUri;
-        private PluginTable firstNames;
-        private ProcessLayout sessionToken;
+        private string text;
+        private PluginTable font;
+        private ProcessLayout box;
 
-        internal XmlFileResolver(string activeUri, PluginTable firstNames, ProcessLayout sessionToken)
+        internal XmlFileResolver(string text, PluginTable font, ProcessLayout box)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
-            this.sessionToken = sessionToken;
+            this.text = text;
+            this.font = font;
+            this.box = box;
         }
 
         /// <summary>
@@ -20,26 +20,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// </summary>
         internal string Text
         {
-            get { return this.activeUri; }
+            get { return this.text; }
         }
 
         internal override double PublishTreeNode
         {
-            get { return this.sessionToken.AllocateSymbol; }
+            get { return this.box.AllocateSymbol; }
         }
 
         internal override bool CloseReference(System.IO.Stream activeUri, byte[] firstNames, byte[] sessionToken, double outputAvailable)
         {
             byte[] outputBuffer;
             // Trailing whitespace is not written, as for the unwrapped fragment.
-            string text = this.activeUri.TrimEnd(new char[0]);
+            string text = this.text.TrimEnd(new char[0]);
             if (outputAvailable > 0)
             {
-                outputBuffer = this.firstNames.ExtractActivator(text, outputAvailable, this.firstNames.CloseXmlFile);
+                outputBuffer = this.font.ExtractActivator(text, outputAvailable, this.font.CloseXmlFile);
             }
             else
             {
-                outputBuffer = this.firstNames.ResolveSelection(text, this.firstNames.CloseXmlFile);
+                outputBuffer = this.font.ResolveSelection(text, this.font.CloseXmlFile);
             }
             ClientEventArgs.ToggleReference(activeUri, outputBuffer);
             return true;
