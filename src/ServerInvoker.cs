@@ -7,7 +7,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     public class ServerInvoker : BookmarkSet
     {
-        private TreeNodeSerializer activeUri;
+        private TreeNodeSerializer linkedObject;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ServerInvoker"/> class.
@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			PaneScope pageObject = element[DomainList.firstPropStore] as PaneScope;
 			if (pageObject != null)
 			{
-				this.activeUri = TreeNodeSerializer.Reduce(pageObject);
+				this.linkedObject = TreeNodeSerializer.Reduce(pageObject);
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
 			get
 			{
-				return this.activeUri;
+				return this.linkedObject;
 			}
 			set
 			{
@@ -48,8 +48,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					throw new ArgumentNullException(ToolboxStream.ListImage(15124), ToolboxStream.ListImage(439735));
 				}
-				this.activeUri = value;
-                CopyIcon[DomainList.firstPropStore] = this.activeUri.FormatTreeNode;
+				this.linkedObject = value;
+                CopyIcon[DomainList.firstPropStore] = this.linkedObject.FormatTreeNode;
 			}
 		}
 

@@ -14,14 +14,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal double ConnectPage
         {
             get {
-                double outputAvailable = 0;
+                double totalHeight = 0;
 
                 // Total height is the sum of the line heights, so an empty collection gives 0.
                 for (int index = 0; index < Count; index++) {
-                    outputAvailable += this[index].DisablePage;
+                    totalHeight += this[index].DisablePage;
                 }
 
-                return outputAvailable;
+                return totalHeight;
             }
         }
     }
