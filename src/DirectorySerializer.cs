@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// constructor
         /// </summary>
-		public DirectorySerializer(double[] activeUri) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675366)) {messageEnabled = activeUri;} 
+		public DirectorySerializer(double[] values) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675366)) {messageEnabled = values;} 
 		
 		#endregion
 		#region Properties

@@ -28,12 +28,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// constructor
 		/// </summary>
-		public  FunctionConverter(StubToken activeUri, double firstNames) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675414)) {firstFont = activeUri; timerCount = firstNames;}  
+		public  FunctionConverter(StubToken name, double value) : base((PDFContentStreamOperatorType)LineTableEditorAttribute.AllocateDockingPane(1675414)) {firstFont = name; timerCount = value;}  
 		
 		/// <summary>
 		/// constructor
 		/// </summary>
-		internal FunctionConverter(StubToken activeUri, double firstNames, PluginTable sessionToken) : this(activeUri, firstNames) {nameAvailable = sessionToken;}
+		internal FunctionConverter(StubToken name, double value, PluginTable font) : this(name, value) {nameAvailable = font;}
 
 		#endregion
 
