@@ -153,75 +153,75 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// conditional answers false on an exact match with the first constant and true only where
         /// both comparisons agree.
         /// </summary>
-        private bool OpenEditor(byte activeUri)
+        private bool OpenEditor(byte value)
         {
-            return (activeUri == LineTableEditorAttribute.AllocateDockingPane(1294474) ? LineTableEditorAttribute.AllocateDockingPane(1294494) : activeUri < LineTableEditorAttribute.AllocateDockingPane(1294478) ? LineTableEditorAttribute.AllocateDockingPane(1294490) : (activeUri > LineTableEditorAttribute.AllocateDockingPane(1294482) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294486) ? 1 : 0) != 0;
+            return (value == LineTableEditorAttribute.AllocateDockingPane(1294474) ? LineTableEditorAttribute.AllocateDockingPane(1294494) : value < LineTableEditorAttribute.AllocateDockingPane(1294478) ? LineTableEditorAttribute.AllocateDockingPane(1294490) : (value > LineTableEditorAttribute.AllocateDockingPane(1294482) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294486) ? 1 : 0) != 0;
         }
         /// <summary>
         /// Same shape as OpenEditor, using its own set of bounds.
         /// </summary>
-        private bool DetachDomain(byte activeUri)
+        private bool DetachDomain(byte value)
         {
-            return (activeUri == LineTableEditorAttribute.AllocateDockingPane(1294498) ? LineTableEditorAttribute.AllocateDockingPane(1294518) : activeUri < LineTableEditorAttribute.AllocateDockingPane(1294502) ? LineTableEditorAttribute.AllocateDockingPane(1294514) : (activeUri > LineTableEditorAttribute.AllocateDockingPane(1294506) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294510) ? 1 : 0) != 0;
+            return (value == LineTableEditorAttribute.AllocateDockingPane(1294498) ? LineTableEditorAttribute.AllocateDockingPane(1294518) : value < LineTableEditorAttribute.AllocateDockingPane(1294502) ? LineTableEditorAttribute.AllocateDockingPane(1294514) : (value > LineTableEditorAttribute.AllocateDockingPane(1294506) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294510) ? 1 : 0) != 0;
         }
         /// <summary>
         /// Tests whether a byte belongs to a fixed set of single values and one inclusive range.
         /// The last value is checked only when none of the others matched.
         /// </summary>
-        private bool ReplaceMenu(byte activeUri)
+        private bool ReplaceMenu(byte value)
         {
-            bool matched = activeUri == LineTableEditorAttribute.AllocateDockingPane(1294522)
-                || (activeUri >= LineTableEditorAttribute.AllocateDockingPane(1294526) && activeUri <= LineTableEditorAttribute.AllocateDockingPane(1294530))
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294534)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294538)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294542)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294546)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294550)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294554)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294558)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294562)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294566)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294570)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294574)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294578)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294582)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294586);
-            return (matched ? LineTableEditorAttribute.AllocateDockingPane(1294594) : activeUri == LineTableEditorAttribute.AllocateDockingPane(1294590) ? 1 : 0) != 0;
+            bool matched = value == LineTableEditorAttribute.AllocateDockingPane(1294522)
+                || (value >= LineTableEditorAttribute.AllocateDockingPane(1294526) && value <= LineTableEditorAttribute.AllocateDockingPane(1294530))
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294534)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294538)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294542)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294546)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294550)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294554)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294558)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294562)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294566)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294570)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294574)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294578)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294582)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294586);
+            return (matched ? LineTableEditorAttribute.AllocateDockingPane(1294594) : value == LineTableEditorAttribute.AllocateDockingPane(1294590) ? 1 : 0) != 0;
         }
         /// <summary>
         /// Same shape as ReplaceMenu, using a longer list of single values.
         /// </summary>
-        private bool ToggleStore(byte activeUri)
+        private bool ToggleStore(byte value)
         {
-            bool matched = activeUri == LineTableEditorAttribute.AllocateDockingPane(1294598)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294602)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294606)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294610)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294614)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294618)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294622)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294626)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294630)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294634)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294638)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294642)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294646)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294650)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294654)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294658)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294662)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294666)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294670)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294674)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294678)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294682)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294686)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294690)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294694)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294698)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294702)
-                || activeUri == LineTableEditorAttribute.AllocateDockingPane(1294706);
-            return (matched ? LineTableEditorAttribute.AllocateDockingPane(1294714) : activeUri == LineTableEditorAttribute.AllocateDockingPane(1294710) ? 1 : 0) != 0;
+            bool matched = value == LineTableEditorAttribute.AllocateDockingPane(1294598)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294602)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294606)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294610)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294614)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294618)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294622)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294626)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294630)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294634)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294638)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294642)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294646)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294650)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294654)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294658)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294662)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294666)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294670)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294674)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294678)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294682)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294686)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294690)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294694)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294698)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294702)
+                || value == LineTableEditorAttribute.AllocateDockingPane(1294706);
+            return (matched ? LineTableEditorAttribute.AllocateDockingPane(1294714) : value == LineTableEditorAttribute.AllocateDockingPane(1294710) ? 1 : 0) != 0;
         }
         /// <summary>
         /// Picks the compaction group a byte is encoded in. The current mode's table is checked
@@ -229,41 +229,41 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// no switch is emitted. The order of the later checks decides which group wins when a byte
         /// matches several.
         /// </summary>
-        private WindowResolver ProcessPackage(byte activeUri, WindowResolver firstNames)
+        private WindowResolver ProcessPackage(byte value, WindowResolver mode)
         {
             // Array.IndexOf returns -1 when the byte is absent, so each of these tests asks
             // whether the byte has a position in that mode's table.
-            if ((firstNames != 0 ? LineTableEditorAttribute.AllocateDockingPane(1294726) : (System.Array.IndexOf(fontCollection, activeUri) == LineTableEditorAttribute.AllocateDockingPane(1294718) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294722) ? 1 : 0) != 0)
+            if ((mode != 0 ? LineTableEditorAttribute.AllocateDockingPane(1294726) : (System.Array.IndexOf(fontCollection, value) == LineTableEditorAttribute.AllocateDockingPane(1294718) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294722) ? 1 : 0) != 0)
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294730);
             }
-            if (((int)firstNames != LineTableEditorAttribute.AllocateDockingPane(1294734) ? LineTableEditorAttribute.AllocateDockingPane(1294746) : (System.Array.IndexOf(messageID, activeUri) == LineTableEditorAttribute.AllocateDockingPane(1294738) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294742) ? 1 : 0) != 0)
+            if (((int)mode != LineTableEditorAttribute.AllocateDockingPane(1294734) ? LineTableEditorAttribute.AllocateDockingPane(1294746) : (System.Array.IndexOf(messageID, value) == LineTableEditorAttribute.AllocateDockingPane(1294738) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294742) ? 1 : 0) != 0)
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294750);
             }
-            if (((int)firstNames != LineTableEditorAttribute.AllocateDockingPane(1294754) ? LineTableEditorAttribute.AllocateDockingPane(1294766) : (System.Array.IndexOf(generatorMap, activeUri) == LineTableEditorAttribute.AllocateDockingPane(1294758) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294762) ? 1 : 0) != 0)
+            if (((int)mode != LineTableEditorAttribute.AllocateDockingPane(1294754) ? LineTableEditorAttribute.AllocateDockingPane(1294766) : (System.Array.IndexOf(generatorMap, value) == LineTableEditorAttribute.AllocateDockingPane(1294758) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294762) ? 1 : 0) != 0)
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294770);
             }
-            if (((int)firstNames != LineTableEditorAttribute.AllocateDockingPane(1294774) ? LineTableEditorAttribute.AllocateDockingPane(1294786) : (System.Array.IndexOf(activeFilter, activeUri) == LineTableEditorAttribute.AllocateDockingPane(1294778) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294782) ? 1 : 0) != 0)
+            if (((int)mode != LineTableEditorAttribute.AllocateDockingPane(1294774) ? LineTableEditorAttribute.AllocateDockingPane(1294786) : (System.Array.IndexOf(activeFilter, value) == LineTableEditorAttribute.AllocateDockingPane(1294778) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1294782) ? 1 : 0) != 0)
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294790);
             }
             // These checks run only when no table lookup matched. The final return is the fallback
             // for a byte no group accepts.
-            if (OpenEditor(activeUri))
+            if (OpenEditor(value))
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294794);
             }
-            if (DetachDomain(activeUri))
+            if (DetachDomain(value))
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294798);
             }
-            if (ReplaceMenu(activeUri))
+            if (ReplaceMenu(value))
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294802);
             }
-            if (ToggleStore(activeUri))
+            if (ToggleStore(value))
             {
                 return (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294806);
             }
@@ -280,7 +280,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (message == null) { return null; }
 
-            WindowResolver firstNames = (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294814);
+            WindowResolver mode = (WindowResolver)LineTableEditorAttribute.AllocateDockingPane(1294814);
             System.IO.MemoryStream codeStream = new System.IO.MemoryStream();
             // Counts bytes that take the raw path. Each one needs an extra slot in the output
             // array beyond the paired values.
@@ -291,26 +291,26 @@ namespace IXVAVIK.Applications.PDFXplorer
             for (int a = LineTableEditorAttribute.AllocateDockingPane(1294826); a < message.Length; a += LineTableEditorAttribute.AllocateDockingPane(1294834))
             {
                 // The encoders return whether the sub-mode switch persists. When they return false
-                // the switch covered only this byte, so firstNames keeps the earlier sub-mode for
+                // the switch covered only this byte, so mode keeps the earlier sub-mode for
                 // the next byte.
-                WindowResolver activeUri = ProcessPackage(message[a], firstNames);
-                switch (activeUri)
+                WindowResolver group = ProcessPackage(message[a], mode);
+                switch (group)
                 {
                     case WindowResolver.activeUri:
-                        state = RebuildToolbox(firstNames, codeStream, message[a]);
-                        if (state) firstNames = activeUri;
+                        state = RebuildToolbox(mode, codeStream, message[a]);
+                        if (state) mode = group;
                         break;
                     case WindowResolver.firstNames:
-                        state = ShowPath(firstNames, codeStream, message[a]);
-                        if (state) firstNames = activeUri;
+                        state = ShowPath(mode, codeStream, message[a]);
+                        if (state) mode = group;
                         break;
                     case WindowResolver.sessionToken:
-                        state = AllocateAspect(firstNames, codeStream, message[a]);
-                        if (state) firstNames = activeUri;
+                        state = AllocateAspect(mode, codeStream, message[a]);
+                        if (state) mode = group;
                         break;
                     case WindowResolver.outputAvailable:
-                        state = QuoteMenu(firstNames, codeStream, message[a]);
-                        if (state) firstNames = activeUri;
+                        state = QuoteMenu(mode, codeStream, message[a]);
+                        if (state) mode = group;
                         break;
                     case WindowResolver.categoryAvailable:
                         // Raw bytes never change the current sub-mode. They only add a marker pair
@@ -358,30 +358,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// current sub-mode requires. The return value tells ProcessStub whether the new sub-mode
         /// persists or covers only this byte.
         /// </summary>
-        private bool RebuildToolbox(WindowResolver activeUri, System.IO.MemoryStream firstNames, byte sessionToken)
+        private bool RebuildToolbox(WindowResolver mode, System.IO.MemoryStream output, byte value)
         {
             bool state = LineTableEditorAttribute.AllocateDockingPane(1294886) != 0;
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294890))
+            if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294890))
             {
                 // Same sub-mode: only the byte's index in the table is written, with no switch
                 // code.
-                firstNames.WriteByte((byte)System.Array.IndexOf(fontCollection, sessionToken));
+                output.WriteByte((byte)System.Array.IndexOf(fontCollection, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294894))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294894))
             {
-                firstNames.WriteByte(childContainer);
-                firstNames.WriteByte((byte)System.Array.IndexOf(fontCollection, sessionToken));
+                output.WriteByte(childContainer);
+                output.WriteByte((byte)System.Array.IndexOf(fontCollection, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294898))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294898))
             {
-                firstNames.WriteByte(addressHandle);
-                firstNames.WriteByte((byte)System.Array.IndexOf(fontCollection, sessionToken));
+                output.WriteByte(addressHandle);
+                output.WriteByte((byte)System.Array.IndexOf(fontCollection, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294902) != 0;
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294906))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294906))
             {
-                firstNames.WriteByte(namesAvailable);
-                firstNames.WriteByte((byte)System.Array.IndexOf(fontCollection, sessionToken));
+                output.WriteByte(namesAvailable);
+                output.WriteByte((byte)System.Array.IndexOf(fontCollection, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294910) != 0;
             }
             return state;
@@ -390,30 +390,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same contract as RebuildToolbox, for the messageID table. Some routes need two switch
         /// codes in a row, and their order is fixed.
         /// </summary>
-        private bool ShowPath(WindowResolver activeUri, System.IO.MemoryStream firstNames, byte sessionToken)
+        private bool ShowPath(WindowResolver mode, System.IO.MemoryStream output, byte value)
         {
             bool state = LineTableEditorAttribute.AllocateDockingPane(1294914) != 0;
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294918))
+            if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294918))
             {
-                firstNames.WriteByte(userDataSet);
-                firstNames.WriteByte((byte)System.Array.IndexOf(messageID, sessionToken));
+                output.WriteByte(userDataSet);
+                output.WriteByte((byte)System.Array.IndexOf(messageID, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294922) != 0;
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294926))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294926))
             {
-                firstNames.WriteByte((byte)System.Array.IndexOf(messageID, sessionToken));
+                output.WriteByte((byte)System.Array.IndexOf(messageID, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294930))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294930))
             {
-                firstNames.WriteByte(userDataSet);
-                firstNames.WriteByte((byte)System.Array.IndexOf(messageID, sessionToken));
+                output.WriteByte(userDataSet);
+                output.WriteByte((byte)System.Array.IndexOf(messageID, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294934) != 0;
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294938))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294938))
             {
-                firstNames.WriteByte(namesAvailable);
-                firstNames.WriteByte(userDataSet);
-                firstNames.WriteByte((byte)System.Array.IndexOf(messageID, sessionToken));
+                output.WriteByte(namesAvailable);
+                output.WriteByte(userDataSet);
+                output.WriteByte((byte)System.Array.IndexOf(messageID, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294942) != 0;
             }
             return state;
@@ -421,30 +421,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Same contract as RebuildToolbox, for the generatorMap table.
         /// </summary>
-        private bool AllocateAspect(WindowResolver activeUri, System.IO.MemoryStream firstNames, byte sessionToken)
+        private bool AllocateAspect(WindowResolver mode, System.IO.MemoryStream output, byte value)
         {
             bool state = LineTableEditorAttribute.AllocateDockingPane(1294946) != 0;
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294950))
+            if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294950))
             {
-                firstNames.WriteByte(parentColor);
-                firstNames.WriteByte((byte)System.Array.IndexOf(generatorMap, sessionToken));
+                output.WriteByte(parentColor);
+                output.WriteByte((byte)System.Array.IndexOf(generatorMap, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294954) != 0;
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294958))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294958))
             {
-                firstNames.WriteByte(parentColor);
-                firstNames.WriteByte((byte)System.Array.IndexOf(generatorMap, sessionToken));
+                output.WriteByte(parentColor);
+                output.WriteByte((byte)System.Array.IndexOf(generatorMap, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294962) != 0;
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294966))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294966))
             {
-                firstNames.WriteByte((byte)System.Array.IndexOf(generatorMap, sessionToken));
+                output.WriteByte((byte)System.Array.IndexOf(generatorMap, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294970))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294970))
             {
-                firstNames.WriteByte(namesAvailable);
-                firstNames.WriteByte(parentColor);
-                firstNames.WriteByte((byte)System.Array.IndexOf(generatorMap, sessionToken));
+                output.WriteByte(namesAvailable);
+                output.WriteByte(parentColor);
+                output.WriteByte((byte)System.Array.IndexOf(generatorMap, value));
                 state = LineTableEditorAttribute.AllocateDockingPane(1294974) != 0;
             }
             return state;
@@ -453,27 +453,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Same contract as RebuildToolbox, for the activeFilter table. Every route leaves state at
         /// its initial value.
         /// </summary>
-        private bool QuoteMenu(WindowResolver activeUri, System.IO.MemoryStream firstNames, byte sessionToken)
+        private bool QuoteMenu(WindowResolver mode, System.IO.MemoryStream output, byte value)
         {
             bool state = LineTableEditorAttribute.AllocateDockingPane(1294978) != 0;
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294982))
+            if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294982))
             {
-                firstNames.WriteByte(urlAvailable);
-                firstNames.WriteByte((byte)System.Array.IndexOf(activeFilter, sessionToken));
+                output.WriteByte(urlAvailable);
+                output.WriteByte((byte)System.Array.IndexOf(activeFilter, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294986))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294986))
             {
-                firstNames.WriteByte(urlAvailable);
-                firstNames.WriteByte((byte)System.Array.IndexOf(activeFilter, sessionToken));
+                output.WriteByte(urlAvailable);
+                output.WriteByte((byte)System.Array.IndexOf(activeFilter, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294990))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294990))
             {
-                firstNames.WriteByte(urlAvailable);
-                firstNames.WriteByte((byte)System.Array.IndexOf(activeFilter, sessionToken));
+                output.WriteByte(urlAvailable);
+                output.WriteByte((byte)System.Array.IndexOf(activeFilter, value));
             }
-            else if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(1294994))
+            else if ((int)mode == LineTableEditorAttribute.AllocateDockingPane(1294994))
             {
-                firstNames.WriteByte((byte)System.Array.IndexOf(activeFilter, sessionToken));
+                output.WriteByte((byte)System.Array.IndexOf(activeFilter, value));
             }
             return state;
         }
@@ -482,11 +482,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// at an odd position, so the marker always starts a pair and ProcessStub can recognise it
         /// when it reads pairs back.
         /// </summary>
-        private void LoadControl(System.IO.MemoryStream activeUri, byte firstNames)
+        private void LoadControl(System.IO.MemoryStream output, byte value)
         {
-            if (activeUri.Position % LineTableEditorAttribute.AllocateDockingPane(1294998) == LineTableEditorAttribute.AllocateDockingPane(1295002)) activeUri.WriteByte(lastSyncObject);
-            activeUri.WriteByte(categoryAvailable);
-            activeUri.WriteByte(firstNames);
+            if (output.Position % LineTableEditorAttribute.AllocateDockingPane(1294998) == LineTableEditorAttribute.AllocateDockingPane(1295002)) output.WriteByte(lastSyncObject);
+            output.WriteByte(categoryAvailable);
+            output.WriteByte(value);
         }
         /// <summary>
         /// Numeric compaction over whole groups of bytes. Each full group is read as a number in
@@ -499,7 +499,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (message == null) { return null; }
 
-            short firstNames = (short)LineTableEditorAttribute.AllocateDockingPane(1295006);
+            short modeCode = (short)LineTableEditorAttribute.AllocateDockingPane(1295006);
             int code = LineTableEditorAttribute.AllocateDockingPane(1295010);
 
             int wordCount = message.Length / LineTableEditorAttribute.AllocateDockingPane(1295014);
@@ -508,11 +508,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             // the group size.
             if (message.Length % LineTableEditorAttribute.AllocateDockingPane(1295018) == LineTableEditorAttribute.AllocateDockingPane(1295022))
             {
-                firstNames = (short)LineTableEditorAttribute.AllocateDockingPane(1295026);
+                modeCode = (short)LineTableEditorAttribute.AllocateDockingPane(1295026);
             }
             else
             {
-                firstNames = (short)LineTableEditorAttribute.AllocateDockingPane(1295030);
+                modeCode = (short)LineTableEditorAttribute.AllocateDockingPane(1295030);
             }
 
             // over is the number of bytes that do not make a full group. For example, 14 bytes
@@ -521,7 +521,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             code = code + LineTableEditorAttribute.AllocateDockingPane(1295038) * wordCount + over;
             short[] returnValue = new short[code];
-            returnValue[LineTableEditorAttribute.AllocateDockingPane(1295042)] = firstNames;
+            returnValue[LineTableEditorAttribute.AllocateDockingPane(1295042)] = modeCode;
 
             int p = LineTableEditorAttribute.AllocateDockingPane(1295046);
 
@@ -671,185 +671,185 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Size check: the data fits when the data codewords, plus the error-correction count, plus
-        /// one extra slot when firstNames is set, are no more than the grid product. A null or
+        /// one extra slot when hasDescriptor is set, are no more than the grid product. A null or
         /// too-long codeword array, or a zero dimension, gives false before the product is tried.
         /// </summary>
-        protected internal bool BatchBuildDevice(short[] activeUri, bool firstNames)
+        protected internal bool BatchBuildDevice(short[] codewords, bool hasDescriptor)
         {
-            if (activeUri == null)
+            if (codewords == null)
             {
                 // With no codewords passed in, they are produced from the current data by the
                 // selected compaction routine.
-                activeUri = this.RegisterContext();
+                codewords = this.RegisterContext();
             }
-            if ((activeUri == null ? LineTableEditorAttribute.AllocateDockingPane(1295210) : activeUri.Length > this.QuoteEmulator(activeUri) ? 1 : 0) != 0)
+            if ((codewords == null ? LineTableEditorAttribute.AllocateDockingPane(1295210) : codewords.Length > this.QuoteEmulator(codewords) ? 1 : 0) != 0)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1295214) != 0;
             }
 
-            int sessionToken = RegisterDisk(activeUri);
-            int outputAvailable = NavigatePlugin(activeUri);
+            int rows = RegisterDisk(codewords);
+            int columns = NavigatePlugin(codewords);
 
-            if ((sessionToken == LineTableEditorAttribute.AllocateDockingPane(1295218) ? LineTableEditorAttribute.AllocateDockingPane(1295226) : outputAvailable == LineTableEditorAttribute.AllocateDockingPane(1295222) ? 1 : 0) != 0)
+            if ((rows == LineTableEditorAttribute.AllocateDockingPane(1295218) ? LineTableEditorAttribute.AllocateDockingPane(1295226) : columns == LineTableEditorAttribute.AllocateDockingPane(1295222) ? 1 : 0) != 0)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1295230) != 0;
             }
 
-            int categoryAvailable = OpenPciture(activeUri);
-            int lastSyncObject = activeUri != null ? activeUri.Length : LineTableEditorAttribute.AllocateDockingPane(1295234);
-            int userDataSet = lastSyncObject + categoryAvailable;
-            if (firstNames)
+            int correctionCount = OpenPciture(codewords);
+            int dataCount = codewords != null ? codewords.Length : LineTableEditorAttribute.AllocateDockingPane(1295234);
+            int needed = dataCount + correctionCount;
+            if (hasDescriptor)
             {
-                userDataSet = userDataSet + LineTableEditorAttribute.AllocateDockingPane(1295238);
+                needed = needed + LineTableEditorAttribute.AllocateDockingPane(1295238);
             }
 
-            return ((sessionToken * outputAvailable) < userDataSet ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1295242);
+            return ((rows * columns) < needed ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1295242);
         }
         /// <summary>
         /// Computes error-correction codewords. This is polynomial division modulo sessionToken by
-        /// the coefficients from EditVector, kept in queryAddress as a shift register. Only the
-        /// first firstNames entries of activeUri are treated as data.
+        /// the coefficients from EditVector, kept in register as a shift register. Only the
+        /// first dataCount entries of data are treated as data.
         /// </summary>
-        protected internal short[] InsertContext(short[] activeUri, int firstNames)
+        protected internal short[] InsertContext(short[] data, int dataCount)
         {
-            int[] coefficients = this.EditVector(activeUri);
-            int childContainer = this.OpenPciture(activeUri);
-            short[] queryAddress = new short[childContainer + LineTableEditorAttribute.AllocateDockingPane(1295246)];
-            int countImplied = childContainer - LineTableEditorAttribute.AllocateDockingPane(1295250);
+            int[] coefficients = this.EditVector(data);
+            int correctionCount = this.OpenPciture(data);
+            short[] register = new short[correctionCount + LineTableEditorAttribute.AllocateDockingPane(1295246)];
+            int last = correctionCount - LineTableEditorAttribute.AllocateDockingPane(1295250);
 
-            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295254); a < firstNames; a += LineTableEditorAttribute.AllocateDockingPane(1295282))
+            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295254); a < dataCount; a += LineTableEditorAttribute.AllocateDockingPane(1295282))
             {
                 // Feedback term: the incoming data value plus the register's top value. Each
                 // register cell then takes the next cell minus feedback times a coefficient.
-                int heapCount = activeUri[a] + queryAddress[LineTableEditorAttribute.AllocateDockingPane(1295258)];
+                int feedback = data[a] + register[LineTableEditorAttribute.AllocateDockingPane(1295258)];
 
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(1295262); (i > countImplied ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1295278); i += LineTableEditorAttribute.AllocateDockingPane(1295274))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(1295262); (i > last ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1295278); i += LineTableEditorAttribute.AllocateDockingPane(1295274))
                 {
                     // Subtracting from sessionToken keeps every result non-negative, so % never
                     // yields a negative codeword.
-                    int heapHasPtr = (heapCount * coefficients[countImplied - i]) % sessionToken;
-                    int heapHasUA = sessionToken - heapHasPtr;
+                    int product = (feedback * coefficients[last - i]) % sessionToken;
+                    int negated = sessionToken - product;
                     int next;
-                    if (i != countImplied)
+                    if (i != last)
                     {
-                        next = queryAddress[i + LineTableEditorAttribute.AllocateDockingPane(1295266)];
+                        next = register[i + LineTableEditorAttribute.AllocateDockingPane(1295266)];
                     }
                     else
                     {
                         next = LineTableEditorAttribute.AllocateDockingPane(1295270);
                     }
-                    queryAddress[i] = (short)((next + heapHasUA) % sessionToken);
+                    register[i] = (short)((next + negated) % sessionToken);
                 }
             }
 
             // Negates each remainder modulo sessionToken. A value of 0 stays 0 because of the
             // final %.
-            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295286); a < childContainer; a += LineTableEditorAttribute.AllocateDockingPane(1295290))
+            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295286); a < correctionCount; a += LineTableEditorAttribute.AllocateDockingPane(1295290))
             {
-                queryAddress[a] = (short)((sessionToken - queryAddress[a]) % sessionToken);
+                register[a] = (short)((sessionToken - register[a]) % sessionToken);
             }
-            return queryAddress;
+            return register;
         }
         /// <summary>
         /// Converts the bits of a pattern value into run lengths of equal bits. Each run length is
         /// stored backwards from the end of the array, so runs come out in their drawing order.
         /// </summary>
-        protected internal byte[] ExitResource(int activeUri)
+        protected internal byte[] ExitResource(int pattern)
         {
 
-            byte[] message = new byte[LineTableEditorAttribute.AllocateDockingPane(1295294)];
-            int storeNumber = LineTableEditorAttribute.AllocateDockingPane(1295298);
-            byte cur = (byte)LineTableEditorAttribute.AllocateDockingPane(1295302);
-            int prev = LineTableEditorAttribute.AllocateDockingPane(1295306);
-            for (int b = LineTableEditorAttribute.AllocateDockingPane(1295310); b < LineTableEditorAttribute.AllocateDockingPane(1295338); b += LineTableEditorAttribute.AllocateDockingPane(1295334))
+            byte[] runs = new byte[LineTableEditorAttribute.AllocateDockingPane(1295294)];
+            int index = LineTableEditorAttribute.AllocateDockingPane(1295298);
+            byte runLength = (byte)LineTableEditorAttribute.AllocateDockingPane(1295302);
+            int previousBit = LineTableEditorAttribute.AllocateDockingPane(1295306);
+            for (int bit = LineTableEditorAttribute.AllocateDockingPane(1295310); bit < LineTableEditorAttribute.AllocateDockingPane(1295338); bit += LineTableEditorAttribute.AllocateDockingPane(1295334))
             {
-                // The shift amount is masked, so b is read within the int's shift range.
-                int x = (activeUri >> (b & LineTableEditorAttribute.AllocateDockingPane(1295314))) & LineTableEditorAttribute.AllocateDockingPane(1295318);
-                if (x == prev)
+                // The shift amount is masked, so bit is read within the int's shift range.
+                int currentBit = (pattern >> (bit & LineTableEditorAttribute.AllocateDockingPane(1295314))) & LineTableEditorAttribute.AllocateDockingPane(1295318);
+                if (currentBit == previousBit)
                 {
-                    cur = (byte)(cur + LineTableEditorAttribute.AllocateDockingPane(1295322));
+                    runLength = (byte)(runLength + LineTableEditorAttribute.AllocateDockingPane(1295322));
                 }
                 else
                 {
                     // A change of bit closes the current run. Its length is stored and a new run
                     // begins.
-                    message[storeNumber] = cur;
-                    storeNumber -= LineTableEditorAttribute.AllocateDockingPane(1295326);
-                    cur = (byte)LineTableEditorAttribute.AllocateDockingPane(1295330);
+                    runs[index] = runLength;
+                    index -= LineTableEditorAttribute.AllocateDockingPane(1295326);
+                    runLength = (byte)LineTableEditorAttribute.AllocateDockingPane(1295330);
                 }
-                prev = x;
+                previousBit = currentBit;
             }
             // The last run is never closed inside the loop, so it is stored here.
-            message[storeNumber] = cur;
-            return message;
+            runs[index] = runLength;
+            return runs;
         }
         /// <summary>
-        /// Lays out a full symbol of firstNames by sessionToken codewords. The optional length
+        /// Lays out a full symbol of rows by columns codewords. The optional length
         /// descriptor goes first, then the data, then filler, and the error-correction codewords
         /// fill the final slots.
         /// </summary>
-        protected internal short[] BatchBuildPackage(short[] activeUri, int firstNames, int sessionToken)
+        protected internal short[] BatchBuildPackage(short[] codewords, int rows, int columns)
         {
-            int outputAvailable = this.OpenPciture(activeUri);
-            short[] categoryAvailable = new short[firstNames * sessionToken];
+            int correctionCount = this.OpenPciture(codewords);
+            short[] symbol = new short[rows * columns];
 
-            int lastSyncObject = activeUri != null ? activeUri.Length : LineTableEditorAttribute.AllocateDockingPane(1295342);
-            int userDataSet = LineTableEditorAttribute.AllocateDockingPane(1295346);
+            int dataCount = codewords != null ? codewords.Length : LineTableEditorAttribute.AllocateDockingPane(1295342);
+            int dataStart = LineTableEditorAttribute.AllocateDockingPane(1295346);
             if (this.valuesEnabled)
             {
                 // The descriptor counts every codeword except error correction. Data then starts
                 // after it.
-                categoryAvailable[LineTableEditorAttribute.AllocateDockingPane(1295350)] = (short)(categoryAvailable.Length - outputAvailable);
-                userDataSet = LineTableEditorAttribute.AllocateDockingPane(1295354);
+                symbol[LineTableEditorAttribute.AllocateDockingPane(1295350)] = (short)(symbol.Length - correctionCount);
+                dataStart = LineTableEditorAttribute.AllocateDockingPane(1295354);
             }
 
-            if (activeUri != null)
+            if (codewords != null)
             {
-                System.Array.Copy(activeUri, LineTableEditorAttribute.AllocateDockingPane(1295358), categoryAvailable, userDataSet, lastSyncObject);
+                System.Array.Copy(codewords, LineTableEditorAttribute.AllocateDockingPane(1295358), symbol, dataStart, dataCount);
             }
 
             // Unused data slots get the filler value so that error correction covers a fully
             // defined block.
-            for (int a = lastSyncObject + userDataSet; a < categoryAvailable.Length - outputAvailable; a += LineTableEditorAttribute.AllocateDockingPane(1295366))
+            for (int a = dataCount + dataStart; a < symbol.Length - correctionCount; a += LineTableEditorAttribute.AllocateDockingPane(1295366))
             {
-                categoryAvailable[a] = (short)LineTableEditorAttribute.AllocateDockingPane(1295362);
+                symbol[a] = (short)LineTableEditorAttribute.AllocateDockingPane(1295362);
             }
 
-            // Error correction runs over everything before the last outputAvailable slots and is
+            // Error correction runs over everything before the last correctionCount slots and is
             // copied into them.
-            short[] temp = InsertContext(categoryAvailable, categoryAvailable.Length - outputAvailable);
-            System.Array.Copy(temp, LineTableEditorAttribute.AllocateDockingPane(1295370), categoryAvailable, categoryAvailable.Length - outputAvailable, outputAvailable);
+            short[] temp = InsertContext(symbol, symbol.Length - correctionCount);
+            System.Array.Copy(temp, LineTableEditorAttribute.AllocateDockingPane(1295370), symbol, symbol.Length - correctionCount, correctionCount);
 
-            return categoryAvailable;
+            return symbol;
         }
         /// <summary>
         /// Draws one row from run widths. Runs alternate between bar and space, so only runs at one
         /// parity are drawn. The x position advances by every run's width, so spaces still shift
         /// later bars.
         /// </summary>
-        protected internal void DisposeCommand(double activeUri, double firstNames, double sessionToken, double outputAvailable, byte[] categoryAvailable, PartitionStack lastSyncObject)
+        protected internal void DisposeCommand(double x, double y, double moduleWidth, double height, byte[] runs, PartitionStack color)
         {
 
-            int userDataSet = LineTableEditorAttribute.AllocateDockingPane(1295374);
-            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295378); a < categoryAvailable.Length; a += LineTableEditorAttribute.AllocateDockingPane(1295390))
+            int position = LineTableEditorAttribute.AllocateDockingPane(1295374);
+            for (int a = LineTableEditorAttribute.AllocateDockingPane(1295378); a < runs.Length; a += LineTableEditorAttribute.AllocateDockingPane(1295390))
             {
                 if (a % LineTableEditorAttribute.AllocateDockingPane(1295382) == LineTableEditorAttribute.AllocateDockingPane(1295386))
                 {
-                    // Position and width are both scaled by the module width sessionToken.
-                    base.activeKeywords.DisconnectFile(activeUri + userDataSet * sessionToken, firstNames, categoryAvailable[a] * sessionToken, outputAvailable, lastSyncObject);
+                    // Position and width are both scaled by the module width moduleWidth.
+                    base.activeKeywords.DisconnectFile(x + position * moduleWidth, y, runs[a] * moduleWidth, height, color);
                 }
-                userDataSet += categoryAvailable[a];
+                position += runs[a];
             }
         }
         /// <summary>
-        /// Returns the position of a pattern in the row table for activeUri, or -1 when it is
-        /// absent. An activeUri with no table row throws.
+        /// Returns the position of a pattern in the row table for tableIndex, or -1 when it is
+        /// absent. A tableIndex with no table row throws.
         /// </summary>
-        private int BuildPage(int activeUri, int firstNames)
+        private int BuildPage(int tableIndex, int pattern)
         {
-            int[] sessionToken = nodeToken[activeUri];
+            int[] patterns = nodeToken[tableIndex];
 
-            return System.Array.IndexOf(sessionToken, firstNames);
+            return System.Array.IndexOf(patterns, pattern);
         }
     }
 }
