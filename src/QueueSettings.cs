@@ -70,13 +70,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             this.argArray = new DomainEventArgs();
             // Example: horizontalResolution 10 gives 2 bytes per row.
-            int w = (horizontalResolution + 7) / 8;
-            byte[][] _2DimArray = new byte[verticalResolution][];
+            int bytesPerRow = (horizontalResolution + 7) / 8;
+            byte[][] rows = new byte[verticalResolution][];
             for (var h = default(int); h < verticalResolution; h += 1)
             {
-                _2DimArray[h] = new byte[w];
+                rows[h] = new byte[bytesPerRow];
             }
-            this.activeUri = _2DimArray;
+            this.activeUri = rows;
             this.parentColor = 8;
             this.userDataSet = (PcitureSerializer)4;
 
