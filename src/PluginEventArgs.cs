@@ -8,11 +8,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal abstract class PluginEventArgs
     {
-        private Stream activeUri;
+        private Stream input;
 
-        internal PluginEventArgs(Stream activeUri)
+        internal PluginEventArgs(Stream input)
         {
-            this.activeUri = activeUri;
+            this.input = input;
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal Stream ShowToolbox
         {
-            get { return activeUri; }
+            get { return input; }
         }
 
         internal abstract short AllocateDockingPane();
@@ -36,7 +36,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal byte AllocateSymbol()
         {
-            int value = activeUri.ReadByte();
+            int value = input.ReadByte();
             if (value < 0)
             {
                 throw new EndOfStreamException();
@@ -47,13 +47,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Reads the given number of bytes.
         /// </summary>
-        internal byte[] PublishTreeNode(int activeUri)
+        internal byte[] PublishTreeNode(int count)
         {
-            byte[] result = new byte[activeUri];
+            byte[] result = new byte[count];
             int offset = 0;
-            while (offset < activeUri)
+            while (offset < count)
             {
-                int read = this.activeUri.Read(result, offset, activeUri - offset);
+                int read = this.input.Read(result, offset, count - offset);
                 if (read <= 0)
                 {
                     throw new EndOfStreamException();

@@ -8,13 +8,13 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class RegistrySettings : ConnectionStack
     {
-        private QueueSettings firstNames;
-        private int sessionToken;
+        private QueueSettings image;
+        private int bytesPerRow;
 
-        internal RegistrySettings(QueueSettings firstNames)
+        internal RegistrySettings(QueueSettings image)
         {
-            this.firstNames = firstNames;
-            this.sessionToken = (firstNames.DisposeProject + 7) / 8;
+            this.image = image;
+            this.bytesPerRow = (image.DisposeProject + 7) / 8;
         }
 
         /// <summary>
@@ -22,8 +22,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal int EnableActivity
         {
-            get { return sessionToken; }
-            set { sessionToken = value; }
+            get { return bytesPerRow; }
+            set { bytesPerRow = value; }
         }
 
         public override long Length
@@ -31,9 +31,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             get
             {
                 long length = 0;
-                for (int y = 0; y < firstNames.ListPciture; y++)
+                for (int y = 0; y < image.ListPciture; y++)
                 {
-                    length += Math.Min(sessionToken, firstNames.LoadDirectory[y].Length);
+                    length += Math.Min(bytesPerRow, image.LoadDirectory[y].Length);
                 }
                 return length;
             }
@@ -43,10 +43,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             int done = 0;
             long start = 0;
-            for (int y = 0; y < firstNames.ListPciture && done < count; y++)
+            for (int y = 0; y < image.ListPciture && done < count; y++)
             {
-                byte[] row = firstNames.LoadDirectory[y];
-                int rowLength = Math.Min(sessionToken, row.Length);
+                byte[] row = image.LoadDirectory[y];
+                int rowLength = Math.Min(bytesPerRow, row.Length);
                 // The part of this row not read yet starts at activeUri - start.
                 if (activeUri < start + rowLength)
                 {
