@@ -11,11 +11,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Origin first, then size; the rows are allocated for that size.
         /// </summary>
-        internal ServerLayout(int activeUri, int firstNames, int sessionToken, int outputAvailable)
-            : base(null, activeUri, firstNames, sessionToken, outputAvailable)
+        internal ServerLayout(int x, int y, int width, int height)
+            : base(null, x, y, width, height)
         {
             nodeToken = 1;
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
 
         /// <summary>The pixel store: one byte array a row.</summary>
