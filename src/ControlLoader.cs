@@ -10,20 +10,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Fields store the values exactly as given; no relation between them is enforced.
 		/// </summary>
-		private ushort activeUri;
-		private ushort firstNames;
-		private FunctionStream sessionToken;
+		private ushort start;
+		private ushort length;
+		private FunctionStream kind;
 		private ushort outputAvailable;
 
 		internal ControlLoader()
 		{	
 		}
 
-		internal ControlLoader(ushort activeUri, ushort firstNames, FunctionStream sessionToken, ushort outputAvailable)
+		internal ControlLoader(ushort start, ushort length, FunctionStream kind, ushort outputAvailable)
 		{
-			this.activeUri = activeUri;
-			this.firstNames = firstNames;
-			this.sessionToken = sessionToken;
+			this.start = start;
+			this.length = length;
+			this.kind = kind;
 			this.outputAvailable = outputAvailable;
 		}
 
@@ -31,11 +31,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return activeUri;
+				return start;
 			}
 			set
 			{
-				activeUri = value;
+				start = value;
 			}
 		}
 
@@ -43,11 +43,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return firstNames;
+				return length;
 			}
 			set
 			{
-				firstNames = value;
+				length = value;
 			}
 		}
 	
@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return (ushort) (activeUri + firstNames);
+				return (ushort) (start + length);
 			}
 		}
 
@@ -66,11 +66,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			get
 			{
-				return sessionToken;
+				return kind;
 			}
 			set
 			{
-				sessionToken = value;
+				kind = value;
 			}
 		}
 
@@ -89,9 +89,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Static comparison of two instances.
 		/// </summary>
-		internal static int AttachToolbar(ControlLoader activeUri, ControlLoader firstNames)
+		internal static int AttachToolbar(ControlLoader x, ControlLoader y)
 		{
-			return activeUri.FormatNetwork - firstNames.FormatNetwork;
+			return x.FormatNetwork - y.FormatNetwork;
 		}
 	}
 }
