@@ -57,16 +57,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Gives the item the new pixel rectangle (left, top, right, bottom in view coordinates)
 		/// and its container the matching layout bounds
 		/// </summary>
-		private void TestStub(ActivityDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+		private void TestStub(ActivityDesigner item, int left, int top, int right, int bottom)
 		{
-			activeUri.CheckRegistry = firstNames - activeColor.CheckRegistry;
-			activeUri.RebuildXmlFile = sessionToken - activeColor.RebuildXmlFile;
-			activeUri.DeleteRegistry = outputAvailable - firstNames;
-			activeUri.RebuildDeployment = categoryAvailable - sessionToken;
-			ProcessLayout semanticBounds = activeUri.RebuildStore.LoadDirectory.DeleteRegistry;
-			ProcessLayout semanticBounds2 = activeColor.EditMenuItem(new Rectangle(activeUri.RegisterDisk, activeUri.NavigatePlugin, activeUri.DeleteRegistry, activeUri.RebuildDeployment));
-			activeUri.RebuildStore.LoadDirectory.DeleteRegistry = semanticBounds2;
-			activeUri.RebuildStore.RebuildBuilder(semanticBounds, semanticBounds2);
+			item.CheckRegistry = left - activeColor.CheckRegistry;
+			item.RebuildXmlFile = top - activeColor.RebuildXmlFile;
+			item.DeleteRegistry = right - left;
+			item.RebuildDeployment = bottom - top;
+			ProcessLayout semanticBounds = item.RebuildStore.LoadDirectory.DeleteRegistry;
+			ProcessLayout semanticBounds2 = activeColor.EditMenuItem(new Rectangle(item.RegisterDisk, item.NavigatePlugin, item.DeleteRegistry, item.RebuildDeployment));
+			item.RebuildStore.LoadDirectory.DeleteRegistry = semanticBounds2;
+			item.RebuildStore.RebuildBuilder(semanticBounds, semanticBounds2);
 		}
 	}
 }

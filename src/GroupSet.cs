@@ -61,15 +61,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Calls the base constructor
 		/// </summary>
-		internal GroupSet(TreeNodeContext activeUri, bool firstNames)
-			: base(activeUri)
+		internal GroupSet(TreeNodeContext viewer, bool firstNames)
+			: base(viewer)
 		{
 			lastValues = new HashSet<ActivityDesigner>();
 			propStoreHandle =  null;
 			lastKeywords = null;
 			captionCount = null;
 			sessionMap = firstNames;
-			lineSet = new PluginQueue(activeUri, activeUri.DisposeStub, 0 != LineTableEditorAttribute.AllocateDockingPane(75937));
+			lineSet = new PluginQueue(viewer, viewer.DisposeStub, 0 != LineTableEditorAttribute.AllocateDockingPane(75937));
 			messageEnabled = (StreamLoader)LineTableEditorAttribute.AllocateDockingPane(75941);
 			previousOptions = null;
 		}
@@ -360,16 +360,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Applies the drag to the selection according to the current mode
 		/// </summary>
-		/// <param name="activeUri">The current pointer position</param>
-		/// <param name="firstNames">Indicates that the drawing is completed and final drawing should be done</param>
-		private void DisableBookmark(Point activeUri, bool firstNames)
+		/// <param name="position">The current pointer position</param>
+		/// <param name="completed">Indicates that the drawing is completed and final drawing should be done</param>
+		private void DisableBookmark(Point position, bool completed)
 		{
-			int deltaX = activeUri.X - cancelToken.X;
-			int deltaY = activeUri.Y - cancelToken.Y;
+			int deltaX = position.X - cancelToken.X;
+			int deltaY = position.Y - cancelToken.Y;
 
 			// No work is done when the pointer has not moved, unless this is the final call, which
 			// may still commit.
-			if (!(deltaX == 0 && deltaY == 0) ? LineTableEditorAttribute.AllocateDockingPane(75049) != 0 : firstNames == (LineTableEditorAttribute.AllocateDockingPane(75045) != 0))
+			if (!(deltaX == 0 && deltaY == 0) ? LineTableEditorAttribute.AllocateDockingPane(75049) != 0 : completed == (LineTableEditorAttribute.AllocateDockingPane(75045) != 0))
 			{
 				return;
 			}
@@ -381,52 +381,52 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 			case 0:
 				{
-					RegisterDisk(deltaX, deltaY, firstNames);
+					RegisterDisk(deltaX, deltaY, completed);
 					break;
 				}
 			case 1:
 				{
-					NavigatePlugin(activeUri.X, activeUri.Y , firstNames);
+					NavigatePlugin(position.X, position.Y , completed);
 					break;
 				}
 			case 2:
 				{
-					OpenPciture(deltaX, LineTableEditorAttribute.AllocateDockingPane(75057), firstNames);
+					OpenPciture(deltaX, LineTableEditorAttribute.AllocateDockingPane(75057), completed);
 					break;
 				}
 			case 6:
 				{
-					OpenPciture(deltaX, deltaY, firstNames);
+					OpenPciture(deltaX, deltaY, completed);
 					break;
 				}
 			case 4:
 				{
-					OpenPciture(LineTableEditorAttribute.AllocateDockingPane(75061), deltaY, firstNames);
+					OpenPciture(LineTableEditorAttribute.AllocateDockingPane(75061), deltaY, completed);
 					break;
 				}
 			case 7:
 				{
-					EditVector(deltaX, deltaY, firstNames);
+					EditVector(deltaX, deltaY, completed);
 					break;
 				}
 			case 3:
 				{
-					QuoteEmulator(deltaX, LineTableEditorAttribute.AllocateDockingPane(75065), firstNames);
+					QuoteEmulator(deltaX, LineTableEditorAttribute.AllocateDockingPane(75065), completed);
 					break;
 				}
 			case 9:
 				{
-					QuoteEmulator(deltaX, deltaY, firstNames);
+					QuoteEmulator(deltaX, deltaY, completed);
 					break;
 				}
 			case 5:
 				{
-					QuoteEmulator(LineTableEditorAttribute.AllocateDockingPane(75069), deltaY, firstNames);
+					QuoteEmulator(LineTableEditorAttribute.AllocateDockingPane(75069), deltaY, completed);
 					break;
 				}
 			case 8:
 				{
-					ClearRegistry(deltaX, deltaY, firstNames);
+					ClearRegistry(deltaX, deltaY, completed);
 					break;
 				}
 			}
@@ -476,40 +476,40 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Sets the selection state of the item passed and repaints it
 		/// </summary>
-		/// <param name="activeUri">The item</param>
-		/// <param name="firstNames">The selection state of the item</param>
-		/// <param name="sessionToken">Whether the item shows its resize handles</param>
-		private void CheckRegistry(ActivityDesigner activeUri, bool firstNames, bool sessionToken)
+		/// <param name="item">The item</param>
+		/// <param name="selected">The selection state of the item</param>
+		/// <param name="showHandles">Whether the item shows its resize handles</param>
+		private void CheckRegistry(ActivityDesigner item, bool selected, bool showHandles)
 		{
-			if (firstNames)
+			if (selected)
 			{
 				// Marks an item as selected only if it is not already in the set, so an item is
 				// never registered twice.
-				if (lastValues.Contains(activeUri) == (LineTableEditorAttribute.AllocateDockingPane(75117) != 0))
+				if (lastValues.Contains(item) == (LineTableEditorAttribute.AllocateDockingPane(75117) != 0))
 				{
-					uriDisposed.DisableOutline(activeUri.RebuildStore);
+					uriDisposed.DisableOutline(item.RebuildStore);
 				}
 			}
 			else
 			{
-				uriDisposed.FreeDevice(activeUri.RebuildStore);
+				uriDisposed.FreeDevice(item.RebuildStore);
 			}
-			activeUri.OpenPciture = firstNames;
-			activeUri.EditVector = sessionToken;
+			item.OpenPciture = selected;
+			item.EditVector = showHandles;
 			int offset = LineTableEditorAttribute.AllocateDockingPane(75121);
 			if (uriDisposed.DisposeStub.BuildAssembly != null)
 			{
 				offset = (int)(uriDisposed.DisposeStub.BuildAssembly.Width + offset);
 			}
-			using (Bitmap bmp = new Bitmap(activeUri.DeleteRegistry + LineTableEditorAttribute.AllocateDockingPane(75125) * offset, activeUri.RebuildDeployment + LineTableEditorAttribute.AllocateDockingPane(75129) * offset, (System.Drawing.Imaging.PixelFormat)LineTableEditorAttribute.AllocateDockingPane(75133)))
+			using (Bitmap bmp = new Bitmap(item.DeleteRegistry + LineTableEditorAttribute.AllocateDockingPane(75125) * offset, item.RebuildDeployment + LineTableEditorAttribute.AllocateDockingPane(75129) * offset, (System.Drawing.Imaging.PixelFormat)LineTableEditorAttribute.AllocateDockingPane(75133)))
 			{
-				int left = activeUri.ExtractReference.CheckRegistry + activeUri.CheckRegistry;
-				int top = activeUri.ExtractReference.RebuildXmlFile + activeUri.RebuildXmlFile;
+				int left = item.ExtractReference.CheckRegistry + item.CheckRegistry;
+				int top = item.ExtractReference.RebuildXmlFile + item.RebuildXmlFile;
 				using (Graphics g = Graphics.FromImage(bmp))
 				{
 					g.SmoothingMode = (SmoothingMode)LineTableEditorAttribute.AllocateDockingPane(75137);
 					g.TranslateTransform(-left + offset, -top + offset);
-					uriDisposed.DetachOutline(g, new Rectangle(left - offset, top - offset, activeUri.DeleteRegistry + LineTableEditorAttribute.AllocateDockingPane(75141) * offset, activeUri.RebuildDeployment + LineTableEditorAttribute.AllocateDockingPane(75145) * offset), LineTableEditorAttribute.AllocateDockingPane(75149) != 0, null);
+					uriDisposed.DetachOutline(g, new Rectangle(left - offset, top - offset, item.DeleteRegistry + LineTableEditorAttribute.AllocateDockingPane(75141) * offset, item.RebuildDeployment + LineTableEditorAttribute.AllocateDockingPane(75145) * offset), LineTableEditorAttribute.AllocateDockingPane(75149) != 0, null);
 				}
 				using (Graphics g = uriDisposed.CreateGraphics())
 				{
@@ -520,11 +520,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// This function is called when selecting objects with the rubber-band
 		/// </summary>
-		/// <param name="activeUri">Rubber-bands rectangle</param>
-		private void RebuildXmlFile(Rectangle activeUri)
+		/// <param name="rectangle">Rubber-bands rectangle</param>
+		private void RebuildXmlFile(Rectangle rectangle)
 		{
 
-			System.Collections.Generic.List<ActivityDesigner> list = activeColor.TestPciture(activeUri);
+			System.Collections.Generic.List<ActivityDesigner> list = activeColor.TestPciture(rectangle);
 			// Walks the list from the end so that RemoveAt does not shift items that have not been
 			// checked yet. A forward loop would skip the item that follows each removal.
 			for (int i = list.Count - LineTableEditorAttribute.AllocateDockingPane(75153); (i < LineTableEditorAttribute.AllocateDockingPane(75181)) == (LineTableEditorAttribute.AllocateDockingPane(75185) != 0); i -= LineTableEditorAttribute.AllocateDockingPane(75177))
@@ -578,14 +578,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Searches the selected items for one at the given position
 		/// </summary>
-		/// <param name="activeUri">x of position</param>
-		/// <param name="firstNames">y of position</param>
+		/// <param name="x">x of position</param>
+		/// <param name="y">y of position</param>
 		/// <returns></returns>
-		private ActivityDesigner DeleteRegistry(int activeUri, int firstNames)
+		private ActivityDesigner DeleteRegistry(int x, int y)
 		{
 			foreach (ActivityDesigner node in lastValues) 
 			{
-				if (node.OpenConnection(activeUri, firstNames)) {
+				if (node.OpenConnection(x, y)) {
 
 					return node;
 				}
@@ -596,10 +596,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Sets the drag mode and the cursor for the given position
 		/// </summary>
-		/// <param name="activeUri">x of position</param>
-		/// <param name="firstNames">y of position</param>
+		/// <param name="x">x of position</param>
+		/// <param name="y">y of position</param>
 		/// <returns></returns>
-		private bool RebuildDeployment(int activeUri, int firstNames)
+		private bool RebuildDeployment(int x, int y)
 		{
 			if (namesID == null)
 			{
@@ -610,7 +610,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				StreamLoader newStat = (StreamLoader)LineTableEditorAttribute.AllocateDockingPane(75249);
 				// The default mode applies away from the item; over the item the mode becomes
 				// move, and a handle hit while handles are shown overrides both.
-				if (namesID.OpenConnection(activeUri, firstNames))
+				if (namesID.OpenConnection(x, y))
 				{
 					newStat = (StreamLoader)LineTableEditorAttribute.AllocateDockingPane(75253);
 				}
@@ -618,7 +618,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// A handle hit is tested only when the item shows handles, so unselected items
 					// can only be moved.
-					StreamLoader status = namesID.SaveDevice(activeUri, firstNames ,new Rectangle(namesID.RegisterDisk, namesID.NavigatePlugin, namesID.DeleteRegistry, namesID.RebuildDeployment));
+					StreamLoader status = namesID.SaveDevice(x, y ,new Rectangle(namesID.RegisterDisk, namesID.NavigatePlugin, namesID.DeleteRegistry, namesID.RebuildDeployment));
 					if ((uint)status > (uint)LineTableEditorAttribute.AllocateDockingPane(75257))
 					{
 						newStat = status;
@@ -660,80 +660,80 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Returns a max accepted width change amount respecting the semanticBounds
 		/// </summary>
-		/// <param name="activeUri"> change amount</param>
-		/// <param name="firstNames"> component number</param>
+		/// <param name="edge"> change amount</param>
+		/// <param name="delta"> component number</param>
 		/// <returns></returns>
-		private int ReduceComponent(int activeUri, int firstNames)
+		private int ReduceComponent(int edge, int delta)
 		{
-			activeUri += firstNames;
+			edge += delta;
 			// Clamps a new left edge to the page's left side only while DisconnectForm is set;
 			// otherwise the value passes unchanged. For example, a left edge of 110 moved by -30
 			// against a page at 100 ends at 100.
-			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75333) != 0 : activeUri < activeColor.CheckRegistry)
+			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75333) != 0 : edge < activeColor.CheckRegistry)
 			{
-				activeUri = activeColor.CheckRegistry ;
+				edge = activeColor.CheckRegistry ;
 			}
-			return activeUri;
+			return edge;
 		}
 		/// <summary>
 		/// Returns a max accepted width change amount respecting the semanticBounds
 		/// </summary>
-		/// <param name="activeUri"> change amount</param>
-		/// <param name="firstNames"> component  number</param>
+		/// <param name="edge"> change amount</param>
+		/// <param name="delta"> component  number</param>
 		/// <returns></returns>
-		private int ExtractReference(int activeUri, int firstNames)
+		private int ExtractReference(int edge, int delta)
 		{
-			activeUri += firstNames;
+			edge += delta;
 			// Clamps a new right edge to the page's right side, which is the page origin plus its
 			// width.
-			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75337) != 0 : activeUri > activeColor.CheckRegistry + activeColor.DeleteRegistry)
+			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75337) != 0 : edge > activeColor.CheckRegistry + activeColor.DeleteRegistry)
 			{
-				activeUri = activeColor.CheckRegistry + activeColor.DeleteRegistry;
+				edge = activeColor.CheckRegistry + activeColor.DeleteRegistry;
 			}
-			return activeUri;
+			return edge;
 		}
 		/// <summary>
 		/// Returns a max accepted height change amount respecting the semanticBounds
 		/// </summary>
-		/// <param name="activeUri">change amount</param>
-		/// <param name="firstNames">component number</param>
+		/// <param name="edge">change amount</param>
+		/// <param name="delta">component number</param>
 		/// <returns></returns>
-		private int RebuildStore(int activeUri, int firstNames)
+		private int RebuildStore(int edge, int delta)
 		{
-			activeUri += firstNames;
+			edge += delta;
 			// Clamps a new top edge to the page's top side under the same DisconnectForm rule.
-			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75341) != 0 : activeUri < activeColor.RebuildXmlFile)
+			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75341) != 0 : edge < activeColor.RebuildXmlFile)
 			{
-				activeUri = activeColor.RebuildXmlFile;
+				edge = activeColor.RebuildXmlFile;
 			}
-			return activeUri;
+			return edge;
 		}
 		/// <summary>
 		/// Returns a max accepted height change amount respecting the semanticBounds
 		/// </summary>
-		/// <param name="activeUri">change amount</param>
-		/// <param name="firstNames">component number</param>
+		/// <param name="edge">change amount</param>
+		/// <param name="delta">component number</param>
 		/// <returns></returns>
-		private int RegisterContext(int activeUri, int firstNames)
+		private int RegisterContext(int edge, int delta)
 		{
-			activeUri += firstNames;
+			edge += delta;
 			// Clamps a new bottom edge to the page's bottom side, which is the page origin plus
 			// its height.
-			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75345) != 0 : activeUri > activeColor.RebuildXmlFile + activeColor.RebuildDeployment)
+			if (!uriDisposed.DisconnectForm ? LineTableEditorAttribute.AllocateDockingPane(75345) != 0 : edge > activeColor.RebuildXmlFile + activeColor.RebuildDeployment)
 			{
-				activeUri = activeColor.RebuildXmlFile + activeColor.RebuildDeployment;
+				edge = activeColor.RebuildXmlFile + activeColor.RebuildDeployment;
 			}
-			return activeUri;
+			return edge;
 		}
 		/// <summary>
 		/// Moves the selected panel
 		/// </summary>
-		/// <param name="activeUri">width change amount</param>
-		/// <param name="firstNames">height change amount</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void RegisterDisk(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="deltaX">width change amount</param>
+		/// <param name="deltaY">height change amount</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void RegisterDisk(int deltaX, int deltaY, bool completed)
 		{
-			if (sessionToken == (LineTableEditorAttribute.AllocateDockingPane(75349) != 0))
+			if (completed == (LineTableEditorAttribute.AllocateDockingPane(75349) != 0))
 			{
 				if (ToggleSymbol() == (LineTableEditorAttribute.AllocateDockingPane(75353) != 0))
 					return;
@@ -750,27 +750,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// Only the edge that leads in the direction of travel is clamped. The opposite
 				// edge is then derived from the group width, so the group never shrinks against
 				// the page border.
-				if (activeUri < LineTableEditorAttribute.AllocateDockingPane(75357))
+				if (deltaX < LineTableEditorAttribute.AllocateDockingPane(75357))
 				{
-					xtotalNewLeft = ReduceComponent(xtotalNewLeft, activeUri);
+					xtotalNewLeft = ReduceComponent(xtotalNewLeft, deltaX);
 					totalBoundaries.X = xtotalNewLeft - activeColor.CheckRegistry;
 				}
-				if (activeUri > LineTableEditorAttribute.AllocateDockingPane(75361))
+				if (deltaX > LineTableEditorAttribute.AllocateDockingPane(75361))
 				{
-					xtotalNewRight = ExtractReference(xtotalNewRight, activeUri);
+					xtotalNewRight = ExtractReference(xtotalNewRight, deltaX);
 					// Derives the left edge back from the clamped right edge. For example, a right
 					// edge clamped to 500 with a group width 120 puts the left edge at 380, in
 					// page coordinates.
 					totalBoundaries.X = xtotalNewRight - totalBoundaries.Width - activeColor.CheckRegistry;
 				}
-				if (firstNames < LineTableEditorAttribute.AllocateDockingPane(75365))
+				if (deltaY < LineTableEditorAttribute.AllocateDockingPane(75365))
 				{
-					ytotalNewTop = RebuildStore(ytotalNewTop, firstNames);
+					ytotalNewTop = RebuildStore(ytotalNewTop, deltaY);
 					totalBoundaries.Y = ytotalNewTop - activeColor.RebuildXmlFile;
 				}
-				if (firstNames > LineTableEditorAttribute.AllocateDockingPane(75369))
+				if (deltaY > LineTableEditorAttribute.AllocateDockingPane(75369))
 				{
-					ytotalNewBottom = RegisterContext(ytotalNewBottom, firstNames);
+					ytotalNewBottom = RegisterContext(ytotalNewBottom, deltaY);
 					totalBoundaries.Y = ytotalNewBottom - totalBoundaries.Height - activeColor.RebuildXmlFile;
 				}
 				if (xtotalOld != totalBoundaries.Left ? LineTableEditorAttribute.AllocateDockingPane(75377) != 0 : (ytotalOld == totalBoundaries.Top) == (LineTableEditorAttribute.AllocateDockingPane(75373) != 0))
@@ -808,7 +808,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				// The repaint covers the clamped group area after the move.
 				GenerateLine(xtotalNewLeft, ytotalNewTop, xtotalNewRight, ytotalNewBottom, LineTableEditorAttribute.AllocateDockingPane(75409) != 0);
-				if (sessionToken)
+				if (completed)
 				{
 					// Undo data is built only when the drag finishes. It maps every moved
 					// container to its index and its bounds from the start of the drag, so a
@@ -831,31 +831,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Moves the selected LineLayouts
 		/// </summary>
-		/// <param name="activeUri">x of position</param>
-		/// <param name="firstNames">y of position</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void NavigatePlugin(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="x">x of position</param>
+		/// <param name="y">y of position</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void NavigatePlugin(int x, int y, bool completed)
 		{
 			if (JoinTreeNode() == (LineTableEditorAttribute.AllocateDockingPane(75417) != 0))
 				return;
-			previousOptions.ConnectFunction(activeColor, new Point(activeUri, firstNames), (MouseButtons)LineTableEditorAttribute.AllocateDockingPane(75421));
-			if (sessionToken)
+			previousOptions.ConnectFunction(activeColor, new Point(x, y), (MouseButtons)LineTableEditorAttribute.AllocateDockingPane(75421));
+			if (completed)
 			{
-				previousOptions.ToggleReference(activeColor, new Point(activeUri, firstNames), (MouseButtons)LineTableEditorAttribute.AllocateDockingPane(75425));
+				previousOptions.ToggleReference(activeColor, new Point(x, y), (MouseButtons)LineTableEditorAttribute.AllocateDockingPane(75425));
 				ExitTextFile();
 			}
 		}
 		/// <summary>
 		/// Moves the selected panel's boundaries
 		/// </summary>
-		/// <param name="activeUri">width change amount</param>
-		/// <param name="firstNames">height change amount</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void OpenPciture(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="deltaX">width change amount</param>
+		/// <param name="deltaY">height change amount</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void OpenPciture(int deltaX, int deltaY, bool completed)
 		{
 			if (JoinTreeNode() == (LineTableEditorAttribute.AllocateDockingPane(75429) != 0))
 				return;
-			SortTextFile(ref activeUri, ref firstNames, LineTableEditorAttribute.AllocateDockingPane(75433) != 0);
+			SortTextFile(ref deltaX, ref deltaY, LineTableEditorAttribute.AllocateDockingPane(75433) != 0);
 			int xNewLeft = activeColor.CheckRegistry + namesID.CheckRegistry;
 			int yNewTop = activeColor.RebuildXmlFile + namesID.RebuildXmlFile;
 			int xNewRight = xNewLeft + namesID.DeleteRegistry;
@@ -865,7 +865,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			bool [] anchor = (bool [])namesID.QuoteEmulator;
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75437)])
 			{
-				xNewLeft = ReduceComponent(xNewLeft, activeUri);
+				xNewLeft = ReduceComponent(xNewLeft, deltaX);
 				// Stops the left edge from crossing the right edge, so the width never turns
 				// negative; at most it reaches zero.
 				if (xNewLeft > xNewRight)
@@ -875,7 +875,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75441)])
 			{
-				yNewTop = RebuildStore(yNewTop, firstNames);
+				yNewTop = RebuildStore(yNewTop, deltaY);
 				if (yNewTop > yNewBottom)
 				{
 					yNewTop = yNewBottom;
@@ -889,7 +889,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// and new left and top erases the area the item just left.
 				GenerateLine(xNewLeft > xOldLeft ? xOldLeft: xNewLeft, yNewTop > yOldTop ? yOldTop: yNewTop, xNewRight, yNewBottom, LineTableEditorAttribute.AllocateDockingPane(75457) != 0);
 			}
-			if (sessionToken)
+			if (completed)
 			{
 				ExitTextFile();
 			}
@@ -897,14 +897,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Moves the selected panel's boundaries
 		/// </summary>
-		/// <param name="activeUri">width change amount</param>
-		/// <param name="firstNames">height change amount</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void EditVector(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="deltaX">width change amount</param>
+		/// <param name="deltaY">height change amount</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void EditVector(int deltaX, int deltaY, bool completed)
 		{
 			if (JoinTreeNode() == (LineTableEditorAttribute.AllocateDockingPane(75461) != 0))
 				return;
-			SortTextFile(ref activeUri, ref firstNames, LineTableEditorAttribute.AllocateDockingPane(75465) != 0);
+			SortTextFile(ref deltaX, ref deltaY, LineTableEditorAttribute.AllocateDockingPane(75465) != 0);
 			int xNewLeft = activeColor.CheckRegistry + namesID.CheckRegistry;
 			int yNewTop = activeColor.RebuildXmlFile + namesID.RebuildXmlFile;
 			int xNewRight = xNewLeft + namesID.DeleteRegistry;
@@ -914,7 +914,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			bool[] anchor = (bool[])namesID.QuoteEmulator;
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75469)])
 			{
-				xNewRight = ExtractReference(xNewRight, activeUri);
+				xNewRight = ExtractReference(xNewRight, deltaX);
 				// Keeps the right edge from passing the left edge, so the width stays zero or
 				// more.
 				if (xNewRight < xNewLeft)
@@ -924,7 +924,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75473)])
 			{
-				yNewTop = RebuildStore(yNewTop, firstNames);
+				yNewTop = RebuildStore(yNewTop, deltaY);
 				if (yNewTop > yNewBottom)
 				{
 					yNewTop = yNewBottom;
@@ -938,7 +938,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// the item also clears its former area.
 				GenerateLine(xNewLeft, yNewTop > yOldTop ? yOldTop : yNewTop, xNewRight < xOldRight ? xOldRight : xNewRight, yNewBottom, LineTableEditorAttribute.AllocateDockingPane(75489) != 0);
 			}
-			if (sessionToken)
+			if (completed)
 			{
 				ExitTextFile();
 			}
@@ -946,14 +946,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Moves the selected panel's boundaries
 		/// </summary>
-		/// <param name="activeUri">width change amount</param>
-		/// <param name="firstNames">height change amount</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void QuoteEmulator(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="deltaX">width change amount</param>
+		/// <param name="deltaY">height change amount</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void QuoteEmulator(int deltaX, int deltaY, bool completed)
 		{
 			if (JoinTreeNode() == (LineTableEditorAttribute.AllocateDockingPane(75493) != 0))
 				return;
-			SortTextFile(ref activeUri,ref firstNames, LineTableEditorAttribute.AllocateDockingPane(75497) != 0);
+			SortTextFile(ref deltaX,ref deltaY, LineTableEditorAttribute.AllocateDockingPane(75497) != 0);
 			int xNewLeft = activeColor.CheckRegistry + namesID.CheckRegistry;
 			int yNewTop = activeColor.RebuildXmlFile + namesID.RebuildXmlFile;
 			int xNewRight = xNewLeft + namesID.DeleteRegistry;
@@ -963,7 +963,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			bool[] anchor = (bool[])namesID.QuoteEmulator;
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75501)])
 			{
-				xNewRight = ExtractReference(xNewRight, activeUri);
+				xNewRight = ExtractReference(xNewRight, deltaX);
 				if (xNewRight < xNewLeft)
 				{
 					xNewRight = xNewLeft;
@@ -971,7 +971,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75505)])
 			{
-				yNewBottom = RegisterContext(yNewBottom, firstNames);
+				yNewBottom = RegisterContext(yNewBottom, deltaY);
 				if (yNewBottom < yNewTop)
 				{
 					yNewBottom = yNewTop;
@@ -985,7 +985,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// stale pixels behind.
 				GenerateLine(xNewLeft, yNewTop, xNewRight < xOldRight ? xOldRight : xNewRight, yNewBottom < yOldBottom ? yOldBottom : yNewBottom, LineTableEditorAttribute.AllocateDockingPane(75521) != 0);
 			}
-			if (sessionToken)
+			if (completed)
 			{
 				ExitTextFile();
 			}
@@ -993,14 +993,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Moves the selected panel's boundaries
 		/// </summary>
-		/// <param name="activeUri">x change amount</param>
-		/// <param name="firstNames">y change amount</param>
-		/// <param name="sessionToken">whether the drag is completed</param>
-		private void ClearRegistry(int activeUri, int firstNames, bool sessionToken)
+		/// <param name="deltaX">x change amount</param>
+		/// <param name="deltaY">y change amount</param>
+		/// <param name="completed">whether the drag is completed</param>
+		private void ClearRegistry(int deltaX, int deltaY, bool completed)
 		{
 			if (JoinTreeNode() == (LineTableEditorAttribute.AllocateDockingPane(75525) != 0))
 				return;
-			SortTextFile(ref activeUri, ref firstNames, LineTableEditorAttribute.AllocateDockingPane(75529) != 0);
+			SortTextFile(ref deltaX, ref deltaY, LineTableEditorAttribute.AllocateDockingPane(75529) != 0);
 			int xNewLeft = activeColor.CheckRegistry + namesID.CheckRegistry;
 			int yNewTop = activeColor.RebuildXmlFile + namesID.RebuildXmlFile;
 			int xNewRight = xNewLeft + namesID.DeleteRegistry;
@@ -1010,7 +1010,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			bool[] anchor = (bool[])namesID.QuoteEmulator;
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75533)])
 			{
-				xNewLeft = ReduceComponent(xNewLeft, activeUri);
+				xNewLeft = ReduceComponent(xNewLeft, deltaX);
 				if (xNewLeft > xNewRight)
 				{
 					xNewLeft = xNewRight;
@@ -1018,7 +1018,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			if (anchor[LineTableEditorAttribute.AllocateDockingPane(75537)])
 			{
-				yNewBottom = RegisterContext(yNewBottom, firstNames);
+				yNewBottom = RegisterContext(yNewBottom, deltaY);
 				if (yNewBottom < yNewTop)
 				{
 					yNewBottom = yNewTop;
@@ -1032,7 +1032,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// cover both.
 				GenerateLine(xNewLeft > xOld ? xOld : xNewLeft, yNewTop, xNewRight, yNewBottom < yOldBottom ? yOldBottom : yNewBottom, LineTableEditorAttribute.AllocateDockingPane(75553) != 0);
 			}
-			if (sessionToken)
+			if (completed)
 			{
 				ExitTextFile();
 			}
@@ -1040,25 +1040,25 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Keeps the aspect ratio of the current item when required
 		/// </summary>
-		/// <param name="activeUri">x change amount</param>
-		/// <param name="firstNames">y change amount</param>
-		/// <param name="sessionToken">whether the signs of both changes must match</param>
-		private void SortTextFile(ref int activeUri, ref int firstNames, bool sessionToken)
+		/// <param name="deltaX">x change amount</param>
+		/// <param name="deltaY">y change amount</param>
+		/// <param name="sameSign">whether the signs of both changes must match</param>
+		private void SortTextFile(ref int deltaX, ref int deltaY, bool sameSign)
 		{
 			if (namesID.RebuildStore.DisableEmulator)
 			{
 				double ratio = namesID.RegisterContext;
-				int signX = Math.Sign(activeUri);
-				int signY = Math.Sign(firstNames);
-				int absX = Math.Abs(activeUri);
-				int absY = Math.Abs(firstNames);
+				int signX = Math.Sign(deltaX);
+				int signY = Math.Sign(deltaY);
+				int absX = Math.Abs(deltaX);
+				int absY = Math.Abs(deltaY);
 				// Both deltas are zeroed before the ratio check. If the signs or magnitudes do not
 				// qualify, the drag produces no movement at all rather than a distorted resize.
-				activeUri = firstNames = LineTableEditorAttribute.AllocateDockingPane(75557);
-				// When sessionToken is set, the corner moves only while both deltas have the same
+				deltaX = deltaY = LineTableEditorAttribute.AllocateDockingPane(75557);
+				// When sameSign is set, the corner moves only while both deltas have the same
 				// sign. Otherwise it moves only while they have opposite signs, which is how the
 				// two diagonal corners differ.
-				bool sign = sessionToken ? signX == signY : (signX == signY) == (LineTableEditorAttribute.AllocateDockingPane(75561) != 0);
+				bool sign = sameSign ? signX == signY : (signX == signY) == (LineTableEditorAttribute.AllocateDockingPane(75561) != 0);
 				if ((absX == 0 ? LineTableEditorAttribute.AllocateDockingPane(75569) != 0 : (uint)absY > (uint)LineTableEditorAttribute.AllocateDockingPane(75565)) & sign)
 				{
 					// The larger delta drives the resize and the other is derived from the ratio.
@@ -1071,8 +1071,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						absX = (int)(absY * ratio + LineTableEditorAttribute.BuildAssembly(75581));
 					}
-					activeUri = signX * absX;
-					firstNames = signY * absY;
+					deltaX = signX * absX;
+					deltaY = signY * absY;
 				}
 			}
 		}
@@ -1092,12 +1092,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Repaints the given area
 		/// </summary>
-		/// <param name="activeUri">Left coordinate</param>
-		/// <param name="firstNames">Top coordinate</param>
-		/// <param name="sessionToken">Right coordinate</param>
-		/// <param name="outputAvailable">Bottom coordinate</param>
-		/// <param name="categoryAvailable">Drawing or removing</param>
-		private void GenerateLine(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+		/// <param name="left">Left coordinate</param>
+		/// <param name="top">Top coordinate</param>
+		/// <param name="right">Right coordinate</param>
+		/// <param name="bottom">Bottom coordinate</param>
+		/// <param name="drawing">Drawing or removing</param>
+		private void GenerateLine(int left, int top, int right, int bottom, bool drawing)
 		{
 			int offset = LineTableEditorAttribute.AllocateDockingPane(75621);
 			if (uriDisposed.DisposeStub.BuildAssembly != null)
@@ -1107,19 +1107,19 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// The bitmap is padded by offset on every side, where offset includes the outline pen
 			// width when one is set, so borders and handles drawn outside the item are captured
 			// too.
-			using (Bitmap bmp = new Bitmap(sessionToken - activeUri + LineTableEditorAttribute.AllocateDockingPane(75625) * offset, outputAvailable - firstNames + LineTableEditorAttribute.AllocateDockingPane(75629) * offset, (System.Drawing.Imaging.PixelFormat)LineTableEditorAttribute.AllocateDockingPane(75633)))
+			using (Bitmap bmp = new Bitmap(right - left + LineTableEditorAttribute.AllocateDockingPane(75625) * offset, bottom - top + LineTableEditorAttribute.AllocateDockingPane(75629) * offset, (System.Drawing.Imaging.PixelFormat)LineTableEditorAttribute.AllocateDockingPane(75633)))
 			{
 				using (Graphics g = Graphics.FromImage(bmp))
 				{
 					g.SmoothingMode = (SmoothingMode)LineTableEditorAttribute.AllocateDockingPane(75637);
 					// Shifts drawing so that page coordinates land inside the padded bitmap, then
 					// blits it back at the same place. This repaints only the changed region.
-					g.TranslateTransform(-activeUri + offset, -firstNames + offset);
-					uriDisposed.DetachOutline(g, new Rectangle(activeUri - offset, firstNames - offset, sessionToken - activeUri + LineTableEditorAttribute.AllocateDockingPane(75641) * offset, outputAvailable - firstNames + LineTableEditorAttribute.AllocateDockingPane(75645) * offset), categoryAvailable, namesID);
+					g.TranslateTransform(-left + offset, -top + offset);
+					uriDisposed.DetachOutline(g, new Rectangle(left - offset, top - offset, right - left + LineTableEditorAttribute.AllocateDockingPane(75641) * offset, bottom - top + LineTableEditorAttribute.AllocateDockingPane(75645) * offset), drawing, namesID);
 				}
 				using (Graphics g = uriDisposed.CreateGraphics())
 				{
-					g.DrawImageUnscaled(bmp, activeUri - offset, firstNames - offset);
+					g.DrawImageUnscaled(bmp, left - offset, top - offset);
 				}
 			}
 		}
@@ -1153,7 +1153,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Sets the vertical position of the selected objects to the given value
 		/// </summary>
-		internal void ReplacePlugin(double activeUri)
+		internal void ReplacePlugin(double top)
 		{
 			if (ToggleSymbol())
 			{
@@ -1167,7 +1167,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// container sees the change as a new bounds value.
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
-						newBounds.FormatNetwork = activeUri;
+						newBounds.FormatNetwork = top;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1180,7 +1180,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Centers the selected objects vertically on the given value
 		/// </summary>
-		internal void DetachOptions(double activeUri)
+		internal void DetachOptions(double center)
 		{
 			if (ToggleSymbol())
 			{
@@ -1194,7 +1194,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						ProcessLayout newBounds = new ProcessLayout(old);
 						// Centering subtracts half the height. For example, a center line at 200
 						// with height 50 gives a top of 175, depending on the divisor constant.
-						newBounds.FormatNetwork = activeUri - newBounds.AllocateSymbol / LineTableEditorAttribute.BuildAssembly(75673);
+						newBounds.FormatNetwork = center - newBounds.AllocateSymbol / LineTableEditorAttribute.BuildAssembly(75673);
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1205,7 +1205,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Aligns the far vertical edge of the selected objects to the given value
 		/// </summary>
-		internal void QuoteConnection(double activeUri)
+		internal void QuoteConnection(double bottom)
 		{
 			if (ToggleSymbol())
 			{
@@ -1218,7 +1218,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
 						// Aligns the far edge by placing the top at the value minus the height.
-						newBounds.FormatNetwork = activeUri - newBounds.AllocateSymbol;
+						newBounds.FormatNetwork = bottom - newBounds.AllocateSymbol;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1229,7 +1229,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Sets the horizontal position of the selected objects to the given value
 		/// </summary>
-		internal void GenerateEmulator(double activeUri)
+		internal void GenerateEmulator(double left)
 		{
 			if (ToggleSymbol())
 			{
@@ -1241,7 +1241,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
-						newBounds.BuildAssembly = activeUri;
+						newBounds.BuildAssembly = left;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1252,7 +1252,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Centers the selected objects horizontally on the given value
 		/// </summary>
-		internal void EnableAssistant(double activeUri)
+		internal void EnableAssistant(double center)
 		{
 			if (ToggleSymbol())
 			{
@@ -1265,7 +1265,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
 						// Horizontal centering subtracts half the width from the given center.
-						newBounds.BuildAssembly = activeUri - newBounds.ShowToolbox / LineTableEditorAttribute.BuildAssembly(75693);
+						newBounds.BuildAssembly = center - newBounds.ShowToolbox / LineTableEditorAttribute.BuildAssembly(75693);
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1276,7 +1276,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Aligns the far horizontal edge of the selected objects to the given value
 		/// </summary>
-		internal void InsertWindow(double activeUri)
+		internal void InsertWindow(double right)
 		{
 			if (ToggleSymbol())
 			{
@@ -1290,7 +1290,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						ProcessLayout newBounds = new ProcessLayout(old);
 						// The left edge is set to the value minus the width, so the right edges
 						// line up.
-						newBounds.BuildAssembly = activeUri - newBounds.ShowToolbox;
+						newBounds.BuildAssembly = right - newBounds.ShowToolbox;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1496,8 +1496,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Fits the heights of the selected objects
 		/// </summary>
-		/// <param name="activeUri"> height value</param>
-		internal void UnregisterXmlFile(double activeUri)
+		/// <param name="height"> height value</param>
+		internal void UnregisterXmlFile(double height)
 		{
 			if (AllocateMemory(LineTableEditorAttribute.AllocateDockingPane(75897) != 0, LineTableEditorAttribute.AllocateDockingPane(75901) != 0))
 			{
@@ -1509,7 +1509,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
-						newBounds.AllocateSymbol = activeUri;
+						newBounds.AllocateSymbol = height;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1522,8 +1522,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Fits the widths of the selected objects
 		/// </summary>
-		/// <param name="activeUri">static value of width</param>
-		internal void OpenFile(double activeUri)
+		/// <param name="width">static value of width</param>
+		internal void OpenFile(double width)
 		{
 			if (AllocateMemory(LineTableEditorAttribute.AllocateDockingPane(75909) != 0, LineTableEditorAttribute.AllocateDockingPane(75913) != 0))
 			{
@@ -1535,7 +1535,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						ProcessLayout old = node.RebuildStore.ExitMemory;
 						ProcessLayout newBounds = new ProcessLayout(old);
-						newBounds.ShowToolbox = activeUri;
+						newBounds.ShowToolbox = width;
 						node.RebuildStore.ExitMemory = newBounds;
 					}
 				}
@@ -1546,9 +1546,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Fits the heights and widths of the selected objects
 		/// </summary>
-		/// <param name="activeUri">height value</param>
-		/// <param name="firstNames">width value</param>
-		internal void ChangePage(double activeUri, double firstNames)
+		/// <param name="height">height value</param>
+		/// <param name="width">width value</param>
+		internal void ChangePage(double height, double width)
 		{
 			if (AllocateMemory(LineTableEditorAttribute.AllocateDockingPane(75921) != 0, LineTableEditorAttribute.AllocateDockingPane(75925) != 0))
 			{
@@ -1561,11 +1561,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 					ProcessLayout newBounds = new ProcessLayout(node.RebuildStore.ExitMemory);
 					if (anchor[LineTableEditorAttribute.AllocateDockingPane(75929)])
 					{
-						newBounds.AllocateSymbol = activeUri;
+						newBounds.AllocateSymbol = height;
 					}
 					if (anchor[LineTableEditorAttribute.AllocateDockingPane(75933)])
 					{
-						newBounds.ShowToolbox = firstNames;
+						newBounds.ShowToolbox = width;
 					}
 					node.RebuildStore.ExitMemory = newBounds;
 				}
