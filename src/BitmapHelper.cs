@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         protected ActivityDesigner namesID;
 
-        internal BitmapHelper(TreeNodeContext activeUri) : base(activeUri)
+        internal BitmapHelper(TreeNodeContext viewer) : base(viewer)
         {
         }
 

@@ -13,14 +13,14 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region constructors
 
-        internal PluginList(Int32 activeUri, Int32 firstNames)
-            : this(0, 0, activeUri, firstNames) { }
+        internal PluginList(Int32 width, Int32 height)
+            : this(0, 0, width, height) { }
 
         internal PluginList() { ReduceVector(0, 0, 0, 0); }
 
-        internal PluginList(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable)
+        internal PluginList(Int32 x, Int32 y, Int32 width, Int32 height)
         {
-            ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            ReduceVector(x, y, width, height);
         }
 
         #endregion
