@@ -11,19 +11,19 @@ namespace IXVAVIK.Applications.PDFXplorer
     class PluginQueue : AddinConverter
     {
         EmulatorManager messageCollection;
-        bool activeUri = false;
-        Point firstNames;
-        Point sessionToken;
-        Rectangle outputAvailable = new Rectangle();
+        bool selecting = false;
+        Point start;
+        Point end;
+        Rectangle region = new Rectangle();
         ToolboxHelper uriSet;
         bool rootReason;
 
-        internal PluginQueue(TreeNodeContext activeUri, ToolboxHelper firstNames, bool sessionToken) : base(activeUri)
+        internal PluginQueue(TreeNodeContext viewer, ToolboxHelper style, bool drawOverlay) : base(viewer)
         {
-            uriSet = firstNames;
-            rootReason = sessionToken;
+            uriSet = style;
+            rootReason = drawOverlay;
             // Create manager
-            messageCollection = EmulatorManager.RebuildBuilder(activeUri.LoadControl, 12, 5);
+            messageCollection = EmulatorManager.RebuildBuilder(viewer.LoadControl, 12, 5);
         }
 
         /// <summary>
@@ -33,9 +33,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
         {
             bool activeCount = false;
-            if (firstNames != MouseButtons.Left || !outputAvailable.Contains(activeUri))
+            if (firstNames != MouseButtons.Left || !region.Contains(activeUri))
             {
-                activeCount = this.firstNames.X == sessionToken.X && this.firstNames.Y == sessionToken.Y;
+                activeCount = this.start.X == end.X && this.start.Y == end.Y;
             } 
             else activeCount = true;
             return activeCount;
@@ -46,16 +46,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Reports only for a left click inside a region with positive width and height; a
             // plain click with nothing dragged reports nothing.
             if (
-                outputAvailable.Width > 0 &&
-                outputAvailable.Height > 0 &&
-                outputAvailable.Contains(firstNames) &&
+                region.Width > 0 &&
+                region.Height > 0 &&
+                region.Contains(firstNames) &&
                 sessionToken == MouseButtons.Left
                 )
             {
-                ProcessLayout fileName = activeColor.EditMenuItem(outputAvailable);
+                ProcessLayout fileName = activeColor.EditMenuItem(region);
 
                 DockingPaneFactory eventArgs = new DockingPaneFactory(
-                    activeColor.LoadDirectory, outputAvailable, fileName);
+                    activeColor.LoadDirectory, region, fileName);
 
                 uriDisposed.ReduceReference(eventArgs);
             }
@@ -67,12 +67,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             // so they stay valid when the page scrolls.
             if (sessionToken == MouseButtons.Left && activeUri != null)
             {
-                this.activeUri = true;
+                this.selecting = true;
                 activeColor = activeUri;
-                this.firstNames = new Point(
+                this.start = new Point(
                     firstNames.X - activeColor.CheckRegistry,
                     firstNames.Y - activeColor.RebuildXmlFile);
-                this.sessionToken = new Point(
+                this.end = new Point(
                     firstNames.X - activeColor.CheckRegistry,
                     firstNames.Y - activeColor.RebuildXmlFile);
             }
@@ -81,78 +81,78 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
             // Moves are ignored until a selection has been started.
-            if (this.activeUri)
+            if (this.selecting)
             {
                 firstNames = ReplaceAssembly(firstNames);
-                this.sessionToken.X = firstNames.X - activeColor.CheckRegistry;
-                this.sessionToken.Y = firstNames.Y - activeColor.RebuildXmlFile;
+                this.end.X = firstNames.X - activeColor.CheckRegistry;
+                this.end.Y = firstNames.Y - activeColor.RebuildXmlFile;
                 Resolve(activeUri, firstNames, true);
             }
         }
 
         internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
         {
-            if (this.activeUri == false)
+            if (this.selecting == false)
             {
                 return;
             }
 
             // End of  selection
-            this.activeUri = false;
+            this.selecting = false;
             firstNames = ReplaceAssembly(firstNames);
-            this.sessionToken.X = firstNames.X - activeColor.CheckRegistry;
-            this.sessionToken.Y = firstNames.Y - activeColor.RebuildXmlFile;
+            this.end.X = firstNames.X - activeColor.CheckRegistry;
+            this.end.Y = firstNames.Y - activeColor.RebuildXmlFile;
             // On the last redraw the overlay is painted only when the constructor flag asks for
             // it.
             Resolve(activeColor, firstNames, rootReason);
-            if (outputAvailable.Width > 0 && outputAvailable.Height > 0)
+            if (region.Width > 0 && region.Height > 0)
             {
-                ProcessLayout fileName = activeColor.EditMenuItem(outputAvailable);
+                ProcessLayout fileName = activeColor.EditMenuItem(region);
 
                 DockingPaneFactory eventArgs = new DockingPaneFactory(
-                    activeColor.LoadDirectory, outputAvailable, fileName);
+                    activeColor.LoadDirectory, region, fileName);
 
                 uriDisposed.DisableActivity(eventArgs);
             }
         }
 
 
-        private void Resolve(ClientStream activeUri, Point firstNames, bool sessionToken)
+        private void Resolve(ClientStream group, Point point, bool drawOverlay)
         {
             // Rebuilds the rectangle in control coordinates from the two page-relative corners, so
             // dragging up or left works: start X 50, end X 20 gives X 20, width 30.
-            int dataItem = this.firstNames.X + activeColor.CheckRegistry;
-            int length = this.sessionToken.X - this.firstNames.X;
-            if (length < 0)
+            int x = this.start.X + activeColor.CheckRegistry;
+            int width = this.end.X - this.start.X;
+            if (width < 0)
             {
                 // Set proper x
-                dataItem = this.sessionToken.X + activeColor.CheckRegistry;
-                length = -length;
+                x = this.end.X + activeColor.CheckRegistry;
+                width = -width;
             }
 
-            int statusCode = this.firstNames.Y + activeColor.RebuildXmlFile;
-            int kind = this.sessionToken.Y - this.firstNames.Y;
-            if (kind < 0)
+            int y = this.start.Y + activeColor.RebuildXmlFile;
+            int height = this.end.Y - this.start.Y;
+            if (height < 0)
             {
                 // Set proper y
-                statusCode = this.sessionToken.Y + activeColor.RebuildXmlFile;
-                kind = -kind;
+                y = this.end.Y + activeColor.RebuildXmlFile;
+                height = -height;
             }
 
-            Rectangle area = new Rectangle(dataItem, statusCode, length, kind);
+            Rectangle area = new Rectangle(x, y, width, height);
             // The area that is repainted covers both the old and the new rectangle, so a shrinking
             // drag erases what the larger one drew.
-            if (!outputAvailable.IsEmpty)
+            if (!region.IsEmpty)
             {
                 // Grow to cover the previous area as well
-                if (!outputAvailable.Contains(area))
+                if (!region.Contains(area))
                 {
-                    outputAvailable = Rectangle.Union(outputAvailable, area);
+                    region = Rectangle.Union(region, area);
                 }
             }
             else
             {
-                outputAvailable = area;
+                region = area;
             }
 
             // Draw it
@@ -165,29 +165,29 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
 
             Bitmap bitmap = new Bitmap(
-                outputAvailable.Width + 2 * focusRegion + 1,
-                outputAvailable.Height + 2 * focusRegion + 1,
+                region.Width + 2 * focusRegion + 1,
+                region.Height + 2 * focusRegion + 1,
                 PixelFormat.Format32bppArgb);
             // Draws offscreen first and copies the result in one step, so the page does not
             // flicker while the rectangle changes.
             Graphics graphics = Graphics.FromImage(bitmap);
             // move to upper left
             graphics.TranslateTransform(
-                -outputAvailable.X + focusRegion,
-                -outputAvailable.Y + focusRegion);
+                -region.X + focusRegion,
+                -region.Y + focusRegion);
 
             // Repaint the page content of the area
             activeColor.DisableEmulator(
                 graphics,
                 new Rectangle(
-                    outputAvailable.X - focusRegion,
-                    outputAvailable.Y - focusRegion,
-                    outputAvailable.Width + 2 * focusRegion,
-                    outputAvailable.Height + 2 * focusRegion),
+                    region.X - focusRegion,
+                    region.Y - focusRegion,
+                    region.Width + 2 * focusRegion,
+                    region.Height + 2 * focusRegion),
                 false,
                 null);
 
-            if (sessionToken)
+            if (drawOverlay)
             {
                 // Add new
                 RebuildPlugin(graphics);
@@ -197,15 +197,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Draw image
             graphics = uriDisposed.CreateGraphics();
-            graphics.DrawImageUnscaled(bitmap, outputAvailable.X - focusRegion, outputAvailable.Y - focusRegion);
+            graphics.DrawImageUnscaled(bitmap, region.X - focusRegion, region.Y - focusRegion);
             graphics.Dispose();
             bitmap.Dispose();
 
             // Keep for next time
-            outputAvailable.X = dataItem;
-            outputAvailable.Y = statusCode;
-            outputAvailable.Width = length;
-            outputAvailable.Height = kind;
+            region.X = x;
+            region.Y = y;
+            region.Width = width;
+            region.Height = height;
         }
 
         internal override void EditStream(int activeUri)
@@ -216,19 +216,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Every stored coordinate scales by new/old zoom and rounds half up: zoom 100 to 150
             // turns X 41 into 62.
             double propertyStatus = ((double)activeUri / ascending);
-            firstNames.X = (int)(propertyStatus * firstNames.X + 0.5);
-            firstNames.Y = (int)(propertyStatus * firstNames.Y + 0.5);
-            sessionToken.X = (int)(propertyStatus * sessionToken.X + 0.5);
-            sessionToken.Y = (int)(propertyStatus * sessionToken.Y + 0.5);
-            outputAvailable.X = (int)(propertyStatus * outputAvailable.X + 0.5);
-            outputAvailable.Y = (int)(propertyStatus * outputAvailable.Y + 0.5);
-            outputAvailable.Width = (int)(propertyStatus * outputAvailable.Width + 0.5);
-            outputAvailable.Height = (int)(propertyStatus * outputAvailable.Height + 0.5);
+            start.X = (int)(propertyStatus * start.X + 0.5);
+            start.Y = (int)(propertyStatus * start.Y + 0.5);
+            end.X = (int)(propertyStatus * end.X + 0.5);
+            end.Y = (int)(propertyStatus * end.Y + 0.5);
+            region.X = (int)(propertyStatus * region.X + 0.5);
+            region.Y = (int)(propertyStatus * region.Y + 0.5);
+            region.Width = (int)(propertyStatus * region.Width + 0.5);
+            region.Height = (int)(propertyStatus * region.Height + 0.5);
         }
 
         internal Rectangle DetachDomain()
         {
-            return outputAvailable;
+            return region;
         }
     }
 }
