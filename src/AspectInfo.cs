@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 	{
 		private bool activeUri;
 
-		private List<MethodService.EditorHelper> firstNames;
+		private List<MethodService.EditorHelper> patterns;
 
 		/// <summary>
 		/// Must run before DisconnectFile, because the pattern list stays null until this is
@@ -18,7 +18,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal void AllocateDockingPane(MethodService activeUri, TreeNodeAttribute firstNames, bool sessionToken)
 		{
 			this.activeUri = sessionToken;
-			this.firstNames = activeUri.EnablePage((uint)LineTableEditorAttribute.AllocateDockingPane(1542561), activeUri.Reduce((uint)LineTableEditorAttribute.AllocateDockingPane(1542565), firstNames));
+			this.patterns = activeUri.EnablePage((uint)LineTableEditorAttribute.AllocateDockingPane(1542561), activeUri.Reduce((uint)LineTableEditorAttribute.AllocateDockingPane(1542565), firstNames));
 		}
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal bool DisconnectFile(int[] activeUri, int firstNames, int sessionToken, DomainProvider outputAvailable)
 		{
-			using (List<MethodService.EditorHelper>.Enumerator enumerator = this.firstNames.GetEnumerator())
+			using (List<MethodService.EditorHelper>.Enumerator enumerator = this.patterns.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{

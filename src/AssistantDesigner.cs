@@ -18,15 +18,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 			DeploymentInvoker[] items = sessionToken.FreeOutline;
 			// The loop runs to RebuildBuilder, not to items.Length. A count larger than the array
 			// throws IndexOutOfRangeException.
-			for (int outputAvailable = LineTableEditorAttribute.AllocateDockingPane(1546958); outputAvailable < count; outputAvailable += LineTableEditorAttribute.AllocateDockingPane(1546978))
+			for (int index = LineTableEditorAttribute.AllocateDockingPane(1546958); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1546978))
 			{
-				if (items[outputAvailable].UncheckTextFile())
+				if (items[index].UncheckTextFile())
 				{
-					int wrapperState = items[outputAvailable].SplitDomain();
+					int wrapperState = items[index].SplitDomain();
 					// The mark depends on whether SplitDomain leaves a remainder against a
 					// looked-up divisor. The chosen value is cast to byte, so it keeps only its
 					// low eight bits.
-					items[outputAvailable].FreeOutline = (byte) (wrapperState % LineTableEditorAttribute.AllocateDockingPane(1546962) != 0?LineTableEditorAttribute.AllocateDockingPane(1546970):LineTableEditorAttribute.AllocateDockingPane(1546966));
+					items[index].FreeOutline = (byte) (wrapperState % LineTableEditorAttribute.AllocateDockingPane(1546962) != 0?LineTableEditorAttribute.AllocateDockingPane(1546970):LineTableEditorAttribute.AllocateDockingPane(1546966));
 					// Setting the same bits again with OR changes nothing, so marking many entries
 					// records the change once.
 					sessionToken.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1546974);
