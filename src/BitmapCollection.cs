@@ -22,38 +22,38 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             fontCollection.AllocateSymbol(sessionToken + nodeToken, outputAvailable + valuesEnabled, categoryAvailable);
 
-            byte[] activeMetadata = ((object)messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(106006)];
-            int childConstant = messageID.DeleteConfig;
-            int metaFont = messageID.ExitMemory;
+            byte[] pixels = ((object)messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(106006)];
+            int width = messageID.DeleteConfig;
+            int height = messageID.ExitMemory;
 
-            int outputArg;
+            int offset;
 
             do
             {
-                int tempFilterW = LineTableEditorAttribute.AllocateDockingPane(106010);
-                int tempFilterH = LineTableEditorAttribute.AllocateDockingPane(106014);
-                fontCollection.AttachToolbar(ref tempFilterW, ref tempFilterH);
+                int sourceX = LineTableEditorAttribute.AllocateDockingPane(106010);
+                int sourceY = LineTableEditorAttribute.AllocateDockingPane(106014);
+                fontCollection.AttachToolbar(ref sourceX, ref sourceY);
 
                 // Only the whole-pixel part of each coordinate is used, so the result snaps to the
                 // source pixel containing the point.
-                int tagConstant = tempFilterW >> LineTableEditorAttribute.AllocateDockingPane(106018);
-                int modifier = tempFilterH >> LineTableEditorAttribute.AllocateDockingPane(106022);
+                int column = sourceX >> LineTableEditorAttribute.AllocateDockingPane(106018);
+                int row = sourceY >> LineTableEditorAttribute.AllocateDockingPane(106022);
 
                 // Clamping the column and row keeps the lookup inside the image when the
                 // coordinate falls beyond an edge.
-                if (tagConstant < LineTableEditorAttribute.AllocateDockingPane(106026)) tagConstant = LineTableEditorAttribute.AllocateDockingPane(106030);
-                if ((tagConstant < childConstant ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(106034)) tagConstant = childConstant - LineTableEditorAttribute.AllocateDockingPane(106038);
-                if (modifier < LineTableEditorAttribute.AllocateDockingPane(106042)) modifier = LineTableEditorAttribute.AllocateDockingPane(106046);
-                if ((modifier < metaFont ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(106050)) modifier = metaFont - LineTableEditorAttribute.AllocateDockingPane(106054);
+                if (column < LineTableEditorAttribute.AllocateDockingPane(106026)) column = LineTableEditorAttribute.AllocateDockingPane(106030);
+                if ((column < width ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(106034)) column = width - LineTableEditorAttribute.AllocateDockingPane(106038);
+                if (row < LineTableEditorAttribute.AllocateDockingPane(106042)) row = LineTableEditorAttribute.AllocateDockingPane(106046);
+                if ((row < height ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(106050)) row = height - LineTableEditorAttribute.AllocateDockingPane(106054);
 
                 // Rows are counted from the opposite end of the buffer, then scaled by bytes per
                 // pixel.
-                outputArg = (messageID.ExitMemory - modifier - LineTableEditorAttribute.AllocateDockingPane(106058)) * childConstant + tagConstant;
-                outputArg *= namesID;
+                offset = (messageID.ExitMemory - row - LineTableEditorAttribute.AllocateDockingPane(106058)) * width + column;
+                offset *= namesID;
 
                 // All four bytes are read from the source. The byte at the pixel's own offset is
                 // not placed in the lowest lane; the lanes are assigned in the order shown here.
-                activeUri[firstNames] = (activeMetadata[outputArg + LineTableEditorAttribute.AllocateDockingPane(106062)] << LineTableEditorAttribute.AllocateDockingPane(106066)) + (activeMetadata[outputArg] << LineTableEditorAttribute.AllocateDockingPane(106070)) + (activeMetadata[outputArg + LineTableEditorAttribute.AllocateDockingPane(106074)] << LineTableEditorAttribute.AllocateDockingPane(106078)) + activeMetadata[outputArg + LineTableEditorAttribute.AllocateDockingPane(106082)];
+                activeUri[firstNames] = (pixels[offset + LineTableEditorAttribute.AllocateDockingPane(106062)] << LineTableEditorAttribute.AllocateDockingPane(106066)) + (pixels[offset] << LineTableEditorAttribute.AllocateDockingPane(106070)) + (pixels[offset + LineTableEditorAttribute.AllocateDockingPane(106074)] << LineTableEditorAttribute.AllocateDockingPane(106078)) + pixels[offset + LineTableEditorAttribute.AllocateDockingPane(106082)];
 
                 firstNames += LineTableEditorAttribute.AllocateDockingPane(106086);
                 fontCollection = ProjectAttribute.PublishTreeNode(fontCollection);
