@@ -11,48 +11,48 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         #region Membres/Constructeurs
         LineHelper activeUri;
-        byte[] firstNames;
+        byte[] flags;
         int[] sessionToken;
         int[] outputAvailable;
-        WindowTable[] categoryAvailable;
+        WindowTable[] tables;
         bool lastSyncObject;
 
         /// <summary>
-        /// Copies the first sessionToken items into fresh arrays, so both input arrays must hold at
+        /// Copies the first count items into fresh arrays, so both input arrays must hold at
         /// least that many entries.
         /// </summary>
-        internal ClientStack(DeploymentInvoker[] activeUri, WindowTable[] firstNames, int sessionToken)
+        internal ClientStack(DeploymentInvoker[] items, WindowTable[] tables, int count)
         {
             this.activeUri = LineHelper.Ignore;
-            outputAvailable = new int[sessionToken];
-            this.sessionToken = new int[sessionToken];
-            this.firstNames = new byte[sessionToken];
+            outputAvailable = new int[count];
+            this.sessionToken = new int[count];
+            this.flags = new byte[count];
             for (int i = 0; i < outputAvailable.Length; i += 1)
             {
-                this.sessionToken[i] = activeUri[i].Reduce;
-                outputAvailable[i] = activeUri[i].DisablePage;
-                this.firstNames[i] = activeUri[i].BuildSymbol;
+                this.sessionToken[i] = items[i].Reduce;
+                outputAvailable[i] = items[i].DisablePage;
+                this.flags[i] = items[i].BuildSymbol;
             }
-            categoryAvailable = new WindowTable[sessionToken];
-            Array.Copy(firstNames, 0, categoryAvailable, 0, sessionToken);
+            this.tables = new WindowTable[count];
+            Array.Copy(tables, 0, this.tables, 0, count);
         }
 
         /// <summary>
-        /// Builds a slice of lastSyncObject items starting at index categoryAvailable; every source
+        /// Builds a slice of length items starting at index start; every source
         /// array must reach that far or Array.Copy throws.
         /// </summary>
-        internal ClientStack(int[] activeUri, int[] firstNames, byte[] sessionToken, WindowTable[] outputAvailable,
-            int categoryAvailable, int lastSyncObject)
+        internal ClientStack(int[] activeUri, int[] firstNames, byte[] flags, WindowTable[] tables,
+            int start, int length)
         {
             this.activeUri = LineHelper.Ignore;
-            this.sessionToken = new int[lastSyncObject];
-            this.outputAvailable = new int[lastSyncObject];
-            this.firstNames = new byte[lastSyncObject];
-            Array.Copy(activeUri, categoryAvailable, this.sessionToken, 0, lastSyncObject);
-            Array.Copy(firstNames, categoryAvailable, this.outputAvailable, 0, lastSyncObject);
-            Array.Copy(sessionToken, categoryAvailable, this.firstNames, 0, lastSyncObject);
-            this.categoryAvailable = new WindowTable[lastSyncObject];
-            Array.Copy(outputAvailable, categoryAvailable, this.categoryAvailable, 0, lastSyncObject);
+            this.sessionToken = new int[length];
+            this.outputAvailable = new int[length];
+            this.flags = new byte[length];
+            Array.Copy(activeUri, start, this.sessionToken, 0, length);
+            Array.Copy(firstNames, start, this.outputAvailable, 0, length);
+            Array.Copy(flags, start, this.flags, 0, length);
+            this.tables = new WindowTable[length];
+            Array.Copy(tables, start, this.tables, 0, length);
         }
         #endregion
 
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal byte[] ShowToolbox
         {
-            get { return firstNames; }
+            get { return flags; }
         }
 
         internal int[] PublishTreeNode
@@ -80,20 +80,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal WindowTable[] CloseReference
         {
-            get { return categoryAvailable; }
+            get { return tables; }
         }
 
         internal double FormatTreeNode
         {
             get
             {
-                double pageHost = 0;
+                double total = 0;
                 // Sums each item's table value; an empty run gives 0.
-                for(int i1 = 0; i1 < categoryAvailable.Length; i1 += 1)
+                for(int i1 = 0; i1 < tables.Length; i1 += 1)
                 {
-                    pageHost += categoryAvailable[i1].PublishTreeNode;
+                    total += tables[i1].PublishTreeNode;
                 }
-                return pageHost;
+                return total;
             }
         }
 
@@ -103,7 +103,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 // The run counts as flagged only when its first item's byte is nonzero; an empty
                 // run is never flagged.
-                return firstNames.Length == 0 ? false : firstNames[0] > 0;
+                return flags.Length == 0 ? false : flags[0] > 0;
             }
         }
 
@@ -121,30 +121,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal List<ClientStack> DisablePage()
         {
-            List<ClientStack> projectHandle = new List<ClientStack>();
+            List<ClientStack> pieces = new List<ClientStack>();
             ClientStack segment;
             int runStart = 0, runLength = 0;
             for (int i1 = 0; i1 < outputAvailable.Length; i1 += 1)
             {
-                if (firstNames[i1] > 0)
+                if (flags[i1] > 0)
                 {
                     // Closes the pending unflagged stretch before the flagged item, so the pieces
                     // stay in order.
                     if (runLength > 0)
                     {
-                        segment = new ClientStack(this.sessionToken, this.outputAvailable, this.firstNames,
-                            this.categoryAvailable, runStart, runLength);
+                        segment = new ClientStack(this.sessionToken, this.outputAvailable, this.flags,
+                            this.tables, runStart, runLength);
                         // Unflagged stretches inherit this run's bool flag; single flagged pieces
                         // keep false.
                         segment.lastSyncObject = lastSyncObject;
                         segment.activeUri = activeUri;
-                        projectHandle.Add(segment);
+                        pieces.Add(segment);
                         runLength = 0;
                     }
-                    segment = new ClientStack(this.sessionToken, this.outputAvailable, this.firstNames,
-                        this.categoryAvailable, i1, 1);
+                    segment = new ClientStack(this.sessionToken, this.outputAvailable, this.flags,
+                        this.tables, i1, 1);
                     segment.activeUri = activeUri;
-                    projectHandle.Add(segment);
+                    pieces.Add(segment);
                 }
                 else
                 {
@@ -160,14 +160,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // Emits the trailing stretch, which no flagged item closed.
             if (runLength > 0)
             {
-                segment = new ClientStack(this.sessionToken, this.outputAvailable, this.firstNames,
-                   this.categoryAvailable, runStart, runLength);
+                segment = new ClientStack(this.sessionToken, this.outputAvailable, this.flags,
+                   this.tables, runStart, runLength);
                 segment.lastSyncObject = lastSyncObject;
                 segment.activeUri = activeUri;
-                projectHandle.Add(segment);
+                pieces.Add(segment);
                 runLength = 0;
             }
-            return projectHandle;
+            return pieces;
         }
 
         #endregion
