@@ -13,16 +13,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Merges shared entries that have the same key across pages; the first object seen for
         /// each key is kept and later equal ones are redirected to it.
         /// </summary>
-        internal static void ConnectPage(CommandSite activeUri)
+        internal static void ConnectPage(CommandSite document)
         {
             System.Collections.Generic.Dictionary<string, PaneScope> registrations = new System.Collections.Generic.Dictionary<string, PaneScope>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
-            PaneScope queueBridge = activeUri.OpenConnection[DomainList.uriCount] as PaneScope;
-            activeUri.SaveDevice.Clear();
-            activeUri.ExitMemory(queueBridge);
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(81018); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81022))
+            PaneScope queueBridge = document.OpenConnection[DomainList.uriCount] as PaneScope;
+            document.SaveDevice.Clear();
+            document.ExitMemory(queueBridge);
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(81018); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81022))
             {
-                PaneScope treeGroup = activeUri.SaveDevice[i];
+                PaneScope treeGroup = document.SaveDevice[i];
                 PaneScope syncScope = treeGroup[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
@@ -31,13 +31,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal static void ConnectPage(MethodFactory activeUri)
+        internal static void ConnectPage(MethodFactory document)
         {
             System.Collections.Generic.Dictionary<string, PaneScope> registrations = new System.Collections.Generic.Dictionary<string, PaneScope>();
             HashSet<XmlFile> mappings = new HashSet<XmlFile>();
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(81026); i < activeUri.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81030))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(81026); i < document.SaveDevice.Count; i += LineTableEditorAttribute.AllocateDockingPane(81030))
             {
-                PaneScope syncScope = activeUri.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
+                PaneScope syncScope = document.SaveDevice[i].EditComponent[DomainList.parentSyncObject] as PaneScope;
                 if (syncScope != null)
                 {
                     ListImage(syncScope, registrations, mappings);
@@ -45,9 +45,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private static void ListImage(PaneScope activeUri, System.Collections.Generic.Dictionary<string, PaneScope> firstNames, HashSet<XmlFile> sessionToken)
+        private static void ListImage(PaneScope scope, System.Collections.Generic.Dictionary<string, PaneScope> registrations, HashSet<XmlFile> visited)
         {
-            PaneScope totalScope = activeUri[DomainList.windowAvailable] as PaneScope;
+            PaneScope totalScope = scope[DomainList.windowAvailable] as PaneScope;
             PaneScope settingsScope;
             if (totalScope != null)
             {
@@ -65,25 +65,25 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Entries with an empty key are left untouched and are never recorded.
                         if (xmlKey != "")
                         {
-                            if (firstNames.ContainsKey(xmlKey))
+                            if (registrations.ContainsKey(xmlKey))
                             {
                                 // An entry is replaced only when its key matches and the values
                                 // also compare equal; an entry with the same key but different
                                 // content is kept, and the first one recorded stays in place.
-                                if (AllocateDockingPane(firstNames[xmlKey], xmlfile))
+                                if (AllocateDockingPane(registrations[xmlKey], xmlfile))
                                 {
-                                    totalScope[key] = firstNames[xmlKey];
+                                    totalScope[key] = registrations[xmlKey];
                                 }
                             }
                             else
                             {
-                                firstNames[xmlKey] = xmlfile;
+                                registrations[xmlKey] = xmlfile;
                             }
                         }
                     }
                 }
             }
-            settingsScope = activeUri[DomainList.syncObject] as PaneScope;
+            settingsScope = scope[DomainList.syncObject] as PaneScope;
             if (settingsScope != null)
             {
                 string[] keys = settingsScope.CopyCondition;
@@ -96,19 +96,19 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         // Here an object is marked as visited before its type is checked, so
                         // objects of every type are visited at most once.
-                        if (sessionToken.Contains(xmlfile))
+                        if (visited.Contains(xmlfile))
                         {
                             continue;
                         }
 
-                        bool isNew = sessionToken.Add(xmlfile);
+                        bool isNew = visited.Add(xmlfile);
                         string configType = xmlfile.RebuildXmlFile(DomainList.cancelMap, "");
                         if (configType == ToolboxStream.ListImage(17525))
                         {
                             PaneScope subScope = xmlfile[DomainList.parentSyncObject] as PaneScope;
                             if (subScope != null)
                             {
-                                ListImage(subScope, firstNames, sessionToken);
+                                ListImage(subScope, registrations, visited);
                             }
                         }
                     }
@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        private static bool AllocateDockingPane(IconType activeUri, IconType firstNames)
+        private static bool AllocateDockingPane(IconType x, IconType y)
         {
-            return activeUri.UnregisterActivity(firstNames);
+            return x.UnregisterActivity(y);
         }
     }
 }
