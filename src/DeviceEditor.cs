@@ -9,26 +9,26 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class DeviceEditor : EventArgs
     {
         #region Fields
-        private GroupOptions activeUri;
-        private StubToken firstNames;
-        private bool sessionToken;
-        private ImageLayout outputAvailable;
-        private StubToken categoryAvailable;
+        private GroupOptions resources;
+        private StubToken name;
+        private bool handled;
+        private ImageLayout font;
+        private StubToken replacementName;
         #endregion
 
         /// <summary>
         /// Initializes a new instance of the <see cref="DeviceEditor"/> class.
         /// </summary>
-        /// <param name="activeUri">The resource dictionary.</param>
-        /// <param name="firstNames">The resource name.</param>
-        internal DeviceEditor(GroupOptions activeUri, StubToken firstNames)
+        /// <param name="resources">The resource dictionary.</param>
+        /// <param name="name">The resource name.</param>
+        internal DeviceEditor(GroupOptions resources, StubToken name)
         {
-            this.activeUri = activeUri;
-            this.firstNames = firstNames;
+            this.resources = resources;
+            this.name = name;
             // The replacement name starts out equal to the original, so leaving it unset keeps the
             // same name.
-            this.categoryAvailable = firstNames;
-            this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(30864) != 0;
+            this.replacementName = name;
+            this.handled = LineTableEditorAttribute.AllocateDockingPane(30864) != 0;
         }
 
         #region Properties
@@ -40,7 +40,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.activeUri;
+                return this.resources;
             }
         }
 
@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.firstNames;
+                return this.name;
             }
         }
 
@@ -62,8 +62,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <value>true if skip should be done; otherwise, false.</value>
         internal bool ShowToolbox
         {
-            get { return this.sessionToken; }
-            set { this.sessionToken = value; }
+            get { return this.handled; }
+            set { this.handled = value; }
         }
 
         /// <summary>
@@ -74,14 +74,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.outputAvailable;
+                return this.font;
             }
 
             set
             {
-                this.outputAvailable = value;
+                this.font = value;
                 // Assigning a font marks the event as handled.
-                this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(30856) != 0;
+                this.handled = LineTableEditorAttribute.AllocateDockingPane(30856) != 0;
             }
         }
 
@@ -94,7 +94,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             get
             {
-                return this.categoryAvailable;
+                return this.replacementName;
             }
             set
             {
@@ -104,8 +104,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     throw new ArgumentNullException(ToolboxStream.ListImage(39960));
                 }
 
-                this.categoryAvailable = value;
-                this.sessionToken = LineTableEditorAttribute.AllocateDockingPane(30860) != 0;
+                this.replacementName = value;
+                this.handled = LineTableEditorAttribute.AllocateDockingPane(30860) != 0;
             }
         }
         #endregion
