@@ -13,18 +13,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal DriveLoader()
         {
         }
-        public static void ConnectPage(string activeUri, string firstNames, ImageList sessionToken, bool outputAvailable = false)
+        public static void ConnectPage(string inputPath, string outputPath, ImageList sessionToken, bool outputAvailable = false)
         {
-            ConnectPage(activeUri, null, firstNames, sessionToken, outputAvailable);
+            ConnectPage(inputPath, null, outputPath, sessionToken, outputAvailable);
         }
 
-        public static void ConnectPage(string activeUri, string firstNames, string sessionToken, ImageList outputAvailable, bool categoryAvailable = false)
+        public static void ConnectPage(string inputPath, string firstNames, string outputPath, ImageList outputAvailable, bool categoryAvailable = false)
         {
-            using (FileStream read = System.IO.File.OpenRead(activeUri))
+            using (FileStream read = System.IO.File.OpenRead(inputPath))
             {
                 // The writer is disposed in finally, so the destination file is closed even if the
                 // rewrite throws.
-                FileStream writer = System.IO.File.Create(sessionToken);
+                FileStream writer = System.IO.File.Create(outputPath);
                 try
                 {
                     ConnectPage(read, firstNames, writer, outputAvailable, categoryAvailable);
@@ -40,23 +40,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public static void ConnectPage(Stream activeUri, Stream firstNames, ImageList sessionToken, bool outputAvailable = false)
+        public static void ConnectPage(Stream input, Stream output, ImageList sessionToken, bool outputAvailable = false)
         {
-            ConnectPage(activeUri, null, firstNames, sessionToken, outputAvailable);
+            ConnectPage(input, null, output, sessionToken, outputAvailable);
         }
 
-        public static void ConnectPage(Stream activeUri, string firstNames, Stream sessionToken, ImageList outputAvailable, bool categoryAvailable = false)
+        public static void ConnectPage(Stream input, string firstNames, Stream output, ImageList outputAvailable, bool categoryAvailable = false)
         { 
-            MenuItemSet iterationCycle = new MenuItemSet(activeUri, firstNames, null);
+            MenuItemSet iterationCycle = new MenuItemSet(input, firstNames, null);
             PaneScope jsonKeyObj = iterationCycle.OrderEditor[DomainList.uriCount] as PaneScope;
             iterationCycle.SelectServer();
             // Fresh random bytes are created on every call, so two saves of the same input produce
             // different output.
-            byte[] output = new byte[LineTableEditorAttribute.AllocateDockingPane(81014)];
+            byte[] keyBytes = new byte[LineTableEditorAttribute.AllocateDockingPane(81014)];
             byte[] seedBytes = new byte[sizeof(int)];
             using (RandomNumberGenerator random = RandomNumberGenerator.Create())
             {
-                random.GetBytes(output);
+                random.GetBytes(keyBytes);
                 random.GetBytes(seedBytes);
             }
             // Clearing the sign bit keeps the seed non-negative; for example, bytes giving -5
@@ -66,18 +66,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             // anywhere.
             if (outputAvailable != null)
             {
-                outputAvailable.ListPciture = output;
+                outputAvailable.ListPciture = keyBytes;
                 outputAvailable.ReplaceOptions();
             }
             // The same byte array is passed in both positions, so the two values always match.
-            iterationCycle.OpenConnection(sessionToken, output, output, outputAvailable, categoryAvailable, seed);
+            iterationCycle.OpenConnection(output, keyBytes, keyBytes, outputAvailable, categoryAvailable, seed);
         }
 
-        public static void ListImage(string activeUri, string firstNames, string sessionToken, bool outputAvailable = false)
+        public static void ListImage(string inputPath, string firstNames, string outputPath, bool outputAvailable = false)
         {
-            using (FileStream read = System.IO.File.OpenRead(activeUri))
+            using (FileStream read = System.IO.File.OpenRead(inputPath))
             {
-                FileStream writer = System.IO.File.Create(sessionToken);
+                FileStream writer = System.IO.File.Create(outputPath);
                 try
                 {
                     ListImage(read, firstNames, writer, outputAvailable);
@@ -93,11 +93,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        public static void ListImage(Stream activeUri, string firstNames, Stream sessionToken, bool outputAvailable = false)
+        public static void ListImage(Stream input, string firstNames, Stream output, bool outputAvailable = false)
         {
             // Delegates with a null ImageList, so the generated bytes are used without being
             // stored.
-            ConnectPage(activeUri, firstNames, sessionToken, null, outputAvailable);
+            ConnectPage(input, firstNames, output, null, outputAvailable);
         }
     }
 }
