@@ -20,12 +20,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Source data and dimensions come from the first argument, so its TestRegistry must be a
         /// MenuItemLayout.
         /// </summary>
-        internal Solution(GroupOptions activeUri, ProjectAttribute firstNames, PathManager sessionToken, byte outputAvailable) : base(activeUri, firstNames, sessionToken, outputAvailable)
+        internal Solution(GroupOptions source, ProjectAttribute firstNames, PathManager sessionToken, byte outputAvailable) : base(source, firstNames, sessionToken, outputAvailable)
         {
             namesID = LineTableEditorAttribute.AllocateDockingPane(101894);
-            userDataSet = activeUri.DeleteConfig;
-            parentColor = activeUri.ExitMemory;
-            lastSyncObject = (activeUri.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(101898)];
+            userDataSet = source.DeleteConfig;
+            parentColor = source.ExitMemory;
+            lastSyncObject = (source.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(101898)];
         }
 
         #region Action1

@@ -10,9 +10,9 @@ namespace IXVAVIK.Applications.PDFXplorer
     {
         protected byte[] queryDisposed;
 
-        internal StreamTable(GroupOptions activeUri, ProjectAttribute firstNames, PathManager sessionToken, byte[] outputAvailable, byte categoryAvailable) : base(activeUri, firstNames, sessionToken, categoryAvailable)
+        internal StreamTable(GroupOptions source, ProjectAttribute firstNames, PathManager sessionToken, byte[] palette, byte categoryAvailable) : base(source, firstNames, sessionToken, categoryAvailable)
         {
-            queryDisposed = outputAvailable;
+            queryDisposed = palette;
         }
 
         /// <summary>
