@@ -6,22 +6,22 @@ namespace IXVAVIK.Applications.PDFXplorer
     internal class StubResolver : FileSite
     {
 
-        private int[] fontCollection;
+        private int[] widths;
 
-        internal StubResolver(string activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable, double childContainer, double[] addressHandle) : base(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable, childContainer, addressHandle)
+        internal StubResolver(string name, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject, double userDataSet, double parentColor, double urlAvailable, double childContainer, double[] boundingBox) : base(name, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet, parentColor, urlAvailable, childContainer, boundingBox)
         {
-            this.fontCollection = new int[LineTableEditorAttribute.AllocateDockingPane(1406835)];
+            this.widths = new int[LineTableEditorAttribute.AllocateDockingPane(1406835)];
         }
 
         internal int[] ReduceVector
         {
             get
             {
-                return this.fontCollection;
+                return this.widths;
             }
             set
             {
-                this.fontCollection = value;
+                this.widths = value;
             }
         }
 
@@ -30,10 +30,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             int result = LineTableEditorAttribute.AllocateDockingPane(1406823);
             // Codes below the lower bound take a fixed answer; others are checked against the
             // array length, so a code past the end returns the default instead of throwing.
-            bool inRange = (activeUri < LineTableEditorAttribute.AllocateDockingPane(1406827)) ? (LineTableEditorAttribute.AllocateDockingPane(1406831) != 0) : (activeUri < this.fontCollection.Length);
+            bool inRange = (activeUri < LineTableEditorAttribute.AllocateDockingPane(1406827)) ? (LineTableEditorAttribute.AllocateDockingPane(1406831) != 0) : (activeUri < this.widths.Length);
             if (inRange)
             {
-                result = this.fontCollection[activeUri];
+                result = this.widths[activeUri];
             }
             return result;
         }
