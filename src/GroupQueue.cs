@@ -14,13 +14,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         
         // Connect output Group in PdfxDoc context
 
-        internal static DeviceContext ConnectPage(PaneScope activeUri, PcitureToken firstNames)
+        internal static DeviceContext ConnectPage(PaneScope scope, PcitureToken firstNames)
         {
-            string disposeNotifyWriter = activeUri.RebuildXmlFile(DomainList.firstAddress, "");
-            string linkRow = activeUri.RebuildXmlFile(DomainList.cancelMap, "");
+            string disposeNotifyWriter = scope.RebuildXmlFile(DomainList.firstAddress, "");
+            string linkRow = scope.RebuildXmlFile(DomainList.cancelMap, "");
 
             // connect Option group
-            bool envelope = activeUri[DomainList.syncObjectToken] as PaneScope == null;
+            bool envelope = scope[DomainList.syncObjectToken] as PaneScope == null;
 
             // connect output Group
 
@@ -28,7 +28,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // When a nested scope is stored under containerInitialized it takes over the whole
             // connection; the address string alone then does not decide the path.
-            PaneScope createCriteria = activeUri[DomainList.containerInitialized] as PaneScope;
+            PaneScope createCriteria = scope[DomainList.containerInitialized] as PaneScope;
             if ( createCriteria != null ) {
                 AllocateDockingPane(output, createCriteria, disposeNotifyWriter, linkRow, LineTableEditorAttribute.AllocateDockingPane(129027) != 0, firstNames);
                 }
@@ -49,9 +49,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
 
             //applyconfig
-            AllocateSymbol(output, activeUri);
+            AllocateSymbol(output, scope);
             
-            ShowToolbox(output, activeUri);
+            ShowToolbox(output, scope);
 
             return output;
             }
@@ -60,71 +60,71 @@ namespace IXVAVIK.Applications.PDFXplorer
 	    /// Connects the output from a nested scope: a scope that carries its own stream is loaded
 	    /// from those bytes, any other scope by the name alone.
 	    /// </summary>
-	    private static void AllocateDockingPane(DeviceContext activeUri, PaneScope firstNames, string sessionToken, string outputAvailable, bool categoryAvailable, PcitureToken lastSyncObject)
+	    private static void AllocateDockingPane(DeviceContext output, PaneScope scope, string sessionToken, string outputAvailable, bool categoryAvailable, PcitureToken lastSyncObject)
 	    {
-            PcitureLayout program = firstNames as PcitureLayout;
-            if (program != null && program.OpenTreeNode != null && BuildAssembly(activeUri, sessionToken, outputAvailable, program, categoryAvailable)) {
+            PcitureLayout program = scope as PcitureLayout;
+            if (program != null && program.OpenTreeNode != null && BuildAssembly(output, sessionToken, outputAvailable, program, categoryAvailable)) {
                 return;
                 }
-            FormatNetwork(activeUri, sessionToken, outputAvailable, categoryAvailable, categoryAvailable);
+            FormatNetwork(output, sessionToken, outputAvailable, categoryAvailable, categoryAvailable);
 	    }
 
-	    private static void DisconnectFile(DeviceContext activeUri, string firstNames, bool sessionToken, bool outputAvailable)
+	    private static void DisconnectFile(DeviceContext output, string firstNames, bool sessionToken, bool outputAvailable)
 	    {
             //connect output Group
-            activeUri.FreeOutline = LineTableEditorAttribute.AllocateDockingPane(129207) != 0;
+            output.FreeOutline = LineTableEditorAttribute.AllocateDockingPane(129207) != 0;
             // The source stream is null here, so DeleteIcon builds the result from the name and
             // flags alone rather than from stored bytes.
-            activeUri.ExitMemory = XmlFileEditor.DeleteIcon(null, "", firstNames, LineTableEditorAttribute.AllocateDockingPane(129211), LineTableEditorAttribute.AllocateDockingPane(129215) != 0, LineTableEditorAttribute.AllocateDockingPane(129219) != 0, outputAvailable);
+            output.ExitMemory = XmlFileEditor.DeleteIcon(null, "", firstNames, LineTableEditorAttribute.AllocateDockingPane(129211), LineTableEditorAttribute.AllocateDockingPane(129215) != 0, LineTableEditorAttribute.AllocateDockingPane(129219) != 0, outputAvailable);
             // CopyIcon is copied only when an engine was produced; otherwise it keeps its earlier
             // value, and ConnectPage returns null in that case anyway.
-            if (activeUri.ExitMemory.PublishTreeNode != null) {
-                activeUri.CopyIcon = activeUri.ExitMemory.PublishTreeNode.ProcessStub;
+            if (output.ExitMemory.PublishTreeNode != null) {
+                output.CopyIcon = output.ExitMemory.PublishTreeNode.ProcessStub;
                 }
 	    }
 
-	    private static void FormatNetwork(DeviceContext activeUri, string firstNames, string sessionToken, bool outputAvailable, bool categoryAvailable)
+	    private static void FormatNetwork(DeviceContext output, string firstNames, string sessionToken, bool outputAvailable, bool categoryAvailable)
 	    {
             //connect output Group
-            activeUri.FreeOutline = LineTableEditorAttribute.AllocateDockingPane(129223) != 0;
-            activeUri.ExitMemory = XmlFileEditor.DeleteIcon(null, sessionToken, firstNames, LineTableEditorAttribute.AllocateDockingPane(129227), LineTableEditorAttribute.AllocateDockingPane(129231) != 0, categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(129235) != 0);
+            output.FreeOutline = LineTableEditorAttribute.AllocateDockingPane(129223) != 0;
+            output.ExitMemory = XmlFileEditor.DeleteIcon(null, sessionToken, firstNames, LineTableEditorAttribute.AllocateDockingPane(129227), LineTableEditorAttribute.AllocateDockingPane(129231) != 0, categoryAvailable, LineTableEditorAttribute.AllocateDockingPane(129235) != 0);
         }
 
-	    private static bool BuildAssembly(DeviceContext activeUri, string firstNames, string sessionToken, PcitureLayout outputAvailable, bool categoryAvailable)
+	    private static bool BuildAssembly(DeviceContext output, string firstNames, string sessionToken, PcitureLayout program, bool categoryAvailable)
 	    {
             // The stored cancelMap value replaces the passed-in string only when present; the
             // passed value acts as its default.
-            sessionToken = outputAvailable.RebuildXmlFile(DomainList.cancelMap, sessionToken);
-            Stream saveImages = outputAvailable.OpenTreeNode;
-            return BuildAssembly(activeUri, firstNames, sessionToken, saveImages, LineTableEditorAttribute.AllocateDockingPane(129239) != 0, categoryAvailable);
+            sessionToken = program.RebuildXmlFile(DomainList.cancelMap, sessionToken);
+            Stream saveImages = program.OpenTreeNode;
+            return BuildAssembly(output, firstNames, sessionToken, saveImages, LineTableEditorAttribute.AllocateDockingPane(129239) != 0, categoryAvailable);
         }
 
-	    private static bool BuildAssembly(DeviceContext activeUri, string firstNames, string sessionToken, Stream outputAvailable, bool categoryAvailable, bool lastSyncObject)
+	    private static bool BuildAssembly(DeviceContext output, string firstNames, string sessionToken, Stream input, bool categoryAvailable, bool lastSyncObject)
 	    {
             // The stream position is saved before DeleteIcon reads from it and restored
             // afterwards, so the caller's stream is left where it was even though parsing moves
             // it.
-            long idx = outputAvailable.Position;
+            long idx = input.Position;
 
-            activeUri.FreeOutline = categoryAvailable;
-            activeUri.ExitMemory = XmlFileEditor.DeleteIcon(outputAvailable, sessionToken, firstNames, LineTableEditorAttribute.AllocateDockingPane(129243), LineTableEditorAttribute.AllocateDockingPane(129247) != 0, lastSyncObject, LineTableEditorAttribute.AllocateDockingPane(129251) != 0);
-            outputAvailable.Position = idx;
+            output.FreeOutline = categoryAvailable;
+            output.ExitMemory = XmlFileEditor.DeleteIcon(input, sessionToken, firstNames, LineTableEditorAttribute.AllocateDockingPane(129243), LineTableEditorAttribute.AllocateDockingPane(129247) != 0, lastSyncObject, LineTableEditorAttribute.AllocateDockingPane(129251) != 0);
+            input.Position = idx;
 
             // Success means only that a result object came back; its PublishTreeNode may still be
             // null, which callers such as ConnectPage check separately.
-            return activeUri.ExitMemory != null;
+            return output.ExitMemory != null;
         }
 
 	    /// <summary>
 	    /// Picks the active plugin entry, fills the plugin name table and the code table, and sets
 	    /// ResolveSelection. It requires ExitMemory.PublishTreeNode to be non-null.
 	    /// </summary>
-	    private static void AllocateSymbol(DeviceContext activeUri, PaneScope firstNames)
+	    private static void AllocateSymbol(DeviceContext output, PaneScope scope)
 	    {
 		    // connect Engine
-		    FormLoader secondA = activeUri.ExitMemory.PublishTreeNode;
+		    FormLoader secondA = output.ExitMemory.PublishTreeNode;
 		    int i = LineTableEditorAttribute.AllocateDockingPane(129255);
-		    bool sessionToken = (activeUri.CopyIcon & LineTableEditorAttribute.AllocateDockingPane(129259)) == LineTableEditorAttribute.AllocateDockingPane(129263);
+		    bool sessionToken = (output.CopyIcon & LineTableEditorAttribute.AllocateDockingPane(129259)) == LineTableEditorAttribute.AllocateDockingPane(129263);
             AssemblyDictionary ascConfig = null;
 			// A default entry is taken first, but only when the array is long enough to hold that
 			// index; the loop below may replace it.
@@ -181,7 +181,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The plugin names come from one of three places, in order: a single string stored
             // directly, a nested scope with its own name or list, or fallbacks based on the engine
             // type.
-            IconType icon = firstNames[DomainList.syncObjectToken];
+            IconType icon = scope[DomainList.syncObjectToken];
            
             StubToken itemIcon = icon as StubToken;
             if(itemIcon != null) {
@@ -195,7 +195,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     if(userSet != null) {
                         pluginXmlFile = ConfigProvider.ShowToolbox(userSet.ExitPciture);
                         }
-                    else if(activeUri.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129363) != 0 : (sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(129359)) {
+                    else if(output.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129363) != 0 : (sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(129359)) {
                         pluginXmlFile = ConfigProvider.ShowToolbox(ToolboxStream.ListImage(14586));
                         }
                     if(toolsNavigate != null) {
@@ -223,18 +223,18 @@ namespace IXVAVIK.Applications.PDFXplorer
                             }
                         }
                     }
-                else if(!activeUri.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129399) != 0 : (int) activeUri.ExitMemory.PublishTreeNode.ReplaceMenu == LineTableEditorAttribute.AllocateDockingPane(129395)) {
+                else if(!output.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129399) != 0 : (int) output.ExitMemory.PublishTreeNode.ReplaceMenu == LineTableEditorAttribute.AllocateDockingPane(129395)) {
                     // This cast assumes the engine is a SelectionEventArgs whenever the condition
                     // holds; any other type gives null and the assignment stores null.
-                    pluginXmlFile = (activeUri.ExitMemory.PublishTreeNode as SelectionEventArgs).OpenPciture;
+                    pluginXmlFile = (output.ExitMemory.PublishTreeNode as SelectionEventArgs).OpenPciture;
                     }
-                else if (activeUri.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129407) != 0 : (sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(129403)) {
+                else if (output.FreeOutline ? LineTableEditorAttribute.AllocateDockingPane(129407) != 0 : (sessionToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(129403)) {
                     pluginXmlFile = ConfigProvider.ShowToolbox(ToolboxStream.ListImage(14586));
                     }
-                else if (activeUri.ExitMemory.PublishTreeNode.AllocateAspect == ToolboxStream.ListImage(386220)) {
+                else if (output.ExitMemory.PublishTreeNode.AllocateAspect == ToolboxStream.ListImage(386220)) {
                     pluginXmlFile = ConfigProvider.ShowToolbox(ToolboxStream.ListImage(373268));
                     }
-                else if (activeUri.ExitMemory.PublishTreeNode.AllocateAspect == ToolboxStream.ListImage(386233)) {
+                else if (output.ExitMemory.PublishTreeNode.AllocateAspect == ToolboxStream.ListImage(386233)) {
                     pluginXmlFile = ConfigProvider.ShowToolbox(ToolboxStream.ListImage(381700));
                     }
                 }
@@ -253,7 +253,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		    // The stored cancelMap value, when it matches one of the known strings, overrides the
 		    // option type read from the engine; PageManager engines keep their own SortBuilder
 		    // value.
-		    string storageCatalogXmlFile = firstNames.RebuildXmlFile(DomainList.cancelMap, "");
+		    string storageCatalogXmlFile = scope.RebuildXmlFile(DomainList.cancelMap, "");
 
             if(storageCatalogXmlFile == ToolboxStream.ListImage(44991)) {
                 optionType = (DockingPaneResolver) LineTableEditorAttribute.AllocateDockingPane(129423);
@@ -362,39 +362,39 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
             secondA.OpenPciture = pluginXmlFile;
-            activeUri.FreeSolution = noneIcon;
-            activeUri.ResolveSelection = DiskSet.CopyIcon(LineTableEditorAttribute.AllocateDockingPane(129587) != 0 , LineTableEditorAttribute.AllocateDockingPane(129591) );
+            output.FreeSolution = noneIcon;
+            output.ResolveSelection = DiskSet.CopyIcon(LineTableEditorAttribute.AllocateDockingPane(129587) != 0 , LineTableEditorAttribute.AllocateDockingPane(129591) );
 		    if(itemIcon != null) {
                 // A directly stored single name also replaces the selection's AllocateSymbol text.
-                activeUri.ResolveSelection.AllocateSymbol = itemIcon.ExitPciture;
+                output.ResolveSelection.AllocateSymbol = itemIcon.ExitPciture;
                 }
 	    }
 
-	    private static void ShowToolbox(DeviceContext activeUri, PaneScope firstNames)
+	    private static void ShowToolbox(DeviceContext output, PaneScope scope)
 	    {
-            ShowToolbox(activeUri, firstNames, LineTableEditorAttribute.BuildAssembly(129595));
+            ShowToolbox(output, scope, LineTableEditorAttribute.BuildAssembly(129595));
         }
         /// <summary>
         /// Writes the range table OrderEditor. The third argument scales each stored weight before
         /// it is cut to an integer.
         /// </summary>
-        private static void ShowToolbox(DeviceContext activeUri, PaneScope firstNames, double sessionToken)
+        private static void ShowToolbox(DeviceContext output, PaneScope scope, double scale)
 	    {
-            activeUri.ReduceVector[LineTableEditorAttribute.AllocateDockingPane(129603)] = (ushort) activeUri.DeleteConfig;
+            output.ReduceVector[LineTableEditorAttribute.AllocateDockingPane(129603)] = (ushort) output.DeleteConfig;
 
-            ProjectCollection priorityCollection = firstNames[DomainList.firstOptions] as ProjectCollection;
+            ProjectCollection priorityCollection = scope[DomainList.firstOptions] as ProjectCollection;
             if(priorityCollection != null) {
                 // Bounds outside the allowed range, or lower above upper, collapse both to one
                 // fixed value so the array size below is never zero or negative.
-                int lower = (int) firstNames.DisableBookmark(DomainList.firstValues, LineTableEditorAttribute.BuildAssembly(129607));
-                int upper = (int) firstNames.DisableBookmark(DomainList.activePath, LineTableEditorAttribute.BuildAssembly(129615));
+                int lower = (int) scope.DisableBookmark(DomainList.firstValues, LineTableEditorAttribute.BuildAssembly(129607));
+                int upper = (int) scope.DisableBookmark(DomainList.activePath, LineTableEditorAttribute.BuildAssembly(129615));
                 if( !(lower >= LineTableEditorAttribute.AllocateDockingPane(129623) && upper <= LineTableEditorAttribute.AllocateDockingPane(129627)) ? LineTableEditorAttribute.AllocateDockingPane(129631) != 0 : lower > upper) {
                     lower = upper = LineTableEditorAttribute.AllocateDockingPane(129635);
                     }
                 int chance = LineTableEditorAttribute.AllocateDockingPane(129639);
                 // Three ints per entry: start, end and weight. For lower 32 and upper 34 that
                 // gives 3 entries and 9 ints, with start and end both equal to the index.
-                activeUri.OrderEditor = new int[LineTableEditorAttribute.AllocateDockingPane(129643) * (upper - lower + LineTableEditorAttribute.AllocateDockingPane(129647))];
+                output.OrderEditor = new int[LineTableEditorAttribute.AllocateDockingPane(129643) * (upper - lower + LineTableEditorAttribute.AllocateDockingPane(129647))];
                 int l = upper - lower + LineTableEditorAttribute.AllocateDockingPane(129651);
                 // Fewer stored weights than the range covers leaves the remaining triples at zero.
                 if(l > priorityCollection.LoadDirectory) {
@@ -403,10 +403,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 for(int i = LineTableEditorAttribute.AllocateDockingPane(129655); i < l; i += LineTableEditorAttribute.AllocateDockingPane(129679)) {
                     // The product is cut toward zero by the cast, so a weight of 0.5 scaled by
                     // 1000 gives 500.
-                    chance = (int) (priorityCollection.EditStream(i) * sessionToken);
-                    activeUri.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129659) * i]                         = i + lower;
-                    activeUri.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129663) * i + LineTableEditorAttribute.AllocateDockingPane(129667)] = i + lower;
-                    activeUri.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129671) * i + LineTableEditorAttribute.AllocateDockingPane(129675)] = chance;
+                    chance = (int) (priorityCollection.EditStream(i) * scale);
+                    output.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129659) * i]                         = i + lower;
+                    output.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129663) * i + LineTableEditorAttribute.AllocateDockingPane(129667)] = i + lower;
+                    output.OrderEditor[LineTableEditorAttribute.AllocateDockingPane(129671) * i + LineTableEditorAttribute.AllocateDockingPane(129675)] = chance;
                     }
                 }
             else {
@@ -414,14 +414,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 int[] vector = new int[LineTableEditorAttribute.AllocateDockingPane(129683)];
                 vector[LineTableEditorAttribute.AllocateDockingPane(129687)] = LineTableEditorAttribute.AllocateDockingPane(129691);
                 vector[LineTableEditorAttribute.AllocateDockingPane(129695)] = LineTableEditorAttribute.AllocateDockingPane(129699);
-                activeUri.ReduceVector = vector;
+                output.ReduceVector = vector;
 
-		    string configFileName = firstNames.RebuildXmlFile(DomainList.firstAddress, "");
+		    string configFileName = scope.RebuildXmlFile(DomainList.firstAddress, "");
 		    // An empty stored address falls back to a fixed file name before the table is loaded.
 		    if(configFileName == "") {
 			    configFileName = ToolboxStream.ListImage(371394);
 			    }
-		    activeUri.OrderEditor = SelectionProvider.CopyClient(configFileName, activeUri.ExitMemory.PublishTreeNode.OpenPciture);
+		    output.OrderEditor = SelectionProvider.CopyClient(configFileName, output.ExitMemory.PublishTreeNode.OpenPciture);
 
                 }
 	    }
@@ -435,11 +435,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         // Connect output Group in Syntax context
 
-        private static DeviceContext PublishTreeNode(PaneScope activeUri, IconType firstNames, PcitureLayout sessionToken, PcitureToken outputAvailable)
+        private static DeviceContext PublishTreeNode(PaneScope scope, IconType firstNames, PcitureLayout sessionToken, PcitureToken outputAvailable)
         {
 	        DeviceContext output = new DeviceContext();
 
-            PaneScope syntaxPlugin = activeUri[DomainList.containerInitialized] as PaneScope;
+            PaneScope syntaxPlugin = scope[DomainList.containerInitialized] as PaneScope;
             // Without a nested scope under containerInitialized there is nothing to connect, and
             // null is returned before any work is done.
             if(syntaxPlugin == null) {
@@ -448,7 +448,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             string resourcePathName = "";
 
-            PaneScope docScope = activeUri[DomainList.firstManager] as PaneScope;
+            PaneScope docScope = scope[DomainList.firstManager] as PaneScope;
             if(docScope != null) {
                 string registryKey   = docScope.RebuildXmlFile(DomainList.rootColor, "");
                 string productFilter = docScope.RebuildXmlFile(DomainList.outputList, "");
@@ -492,9 +492,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 }
 
-            string disposeNotifyWriter = activeUri.RebuildXmlFile(DomainList.firstAddress, "");
+            string disposeNotifyWriter = scope.RebuildXmlFile(DomainList.firstAddress, "");
 
-            string linkRow = activeUri.RebuildXmlFile(DomainList.cancelMap, "");
+            string linkRow = scope.RebuildXmlFile(DomainList.cancelMap, "");
             // Connect
             AllocateDockingPane(output, syntaxPlugin, disposeNotifyWriter, linkRow, LineTableEditorAttribute.AllocateDockingPane(129727) != 0, outputAvailable);
             // AllocateDockingPane is expected to fill ExitMemory; a missing engine ends the method
@@ -507,7 +507,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             DockingPaneResolver optionType = plugin.ReplaceMenu;
 
             // Connect Filter
-            PcitureLayout anchor = activeUri[DomainList.currentLog] as PcitureLayout;
+            PcitureLayout anchor = scope[DomainList.currentLog] as PcitureLayout;
             if(anchor != null) {
                 ActivityResolver save = anchor.OpenTreeNode;
                 // The stored bytes are read as big-endian 16-bit values, two bytes each, so 0x01
@@ -544,7 +544,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             // This second pass over the same stored bytes replaces FreeSolution built above, but
             // only for the matching option types.
             if((int) optionType == 0 ? LineTableEditorAttribute.AllocateDockingPane(129755) != 0 : (int) optionType == LineTableEditorAttribute.AllocateDockingPane(129751) ) {
-                PcitureLayout readPosition = activeUri[DomainList.currentLog] as PcitureLayout;
+                PcitureLayout readPosition = scope[DomainList.currentLog] as PcitureLayout;
                 if(readPosition != null) {
                     byte[] b = new byte[2];
                     ActivityResolver save = readPosition.OpenTreeNode;
@@ -555,13 +555,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                 }
 
-            ushort options = (ushort) activeUri.DisableBookmark(DomainList.optionsID, LineTableEditorAttribute.BuildAssembly(129775));
+            ushort options = (ushort) scope.DisableBookmark(DomainList.optionsID, LineTableEditorAttribute.BuildAssembly(129775));
             int[] vector = new int[LineTableEditorAttribute.AllocateDockingPane(129783)];
             vector[LineTableEditorAttribute.AllocateDockingPane(129787)] = LineTableEditorAttribute.AllocateDockingPane(129791);
             vector[LineTableEditorAttribute.AllocateDockingPane(129795)] = options;
             output.ReduceVector = vector;
 
-            ProjectCollection priorityCollection = activeUri[DomainList.childCaption] as ProjectCollection;
+            ProjectCollection priorityCollection = scope[DomainList.childCaption] as ProjectCollection;
             if(priorityCollection != null) {
                 int lOffset, lPosInCont, lTypeID, lEnd, lEndInCont, lPositionInList;
                 IconType entrant;
@@ -622,7 +622,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 output.OrderEditor = xlist.ToArray();
                 }
 
-            ProjectCollection priority = activeUri[DomainList.versionID] as ProjectCollection;
+            ProjectCollection priority = scope[DomainList.versionID] as ProjectCollection;
             if(priority != null) {
                 int lOffset, lOffsetEnd, lPosInDocCont, lPosInCont, lTypeID, lEnd, lEndInCont, lPositionInList;
                 IconType entrant;
@@ -695,22 +695,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         ////============================================================================================
 
         // Attach Toolbar
-	    internal static DeviceContext AttachToolbar(PaneScope activeUri)
+	    internal static DeviceContext AttachToolbar(PaneScope scope)
 	    {
             // connect view
 
-            string disposeNotifyWriter = activeUri.RebuildXmlFile(DomainList.firstAddress, "");
+            string disposeNotifyWriter = scope.RebuildXmlFile(DomainList.firstAddress, "");
             DeviceContext output = new DeviceContext();
             output.ExitMemory = XmlFileEditor.DeleteIcon(null, ToolboxStream.ListImage(373222), "", LineTableEditorAttribute.AllocateDockingPane(130047), LineTableEditorAttribute.AllocateDockingPane(130051) != 0, LineTableEditorAttribute.AllocateDockingPane(130055) != 0, LineTableEditorAttribute.AllocateDockingPane(130059) != 0);
             ConfigInvoker cplugin = output.ExitMemory.PublishTreeNode as ConfigInvoker;
-            ProjectCollection toolbarSizes = activeUri[DomainList.rootContainer] as ProjectCollection;
+            ProjectCollection toolbarSizes = scope[DomainList.rootContainer] as ProjectCollection;
             // Only a list of the exact expected length is used; any other length leaves the
             // default toolbar geometry untouched.
             if(toolbarSizes != null  &&  toolbarSizes.LoadDirectory == LineTableEditorAttribute.AllocateDockingPane(130063) ) {
                 double[] res = PackageInfo.ListImage(toolbarSizes);
                 cplugin.ReduceReference = new MenuItemCollection(res[LineTableEditorAttribute.AllocateDockingPane(130071)], res[LineTableEditorAttribute.AllocateDockingPane(130075)], res[LineTableEditorAttribute.AllocateDockingPane(130079)], res[LineTableEditorAttribute.AllocateDockingPane(130083)], res[LineTableEditorAttribute.AllocateDockingPane(130087)], res[LineTableEditorAttribute.AllocateDockingPane(130091)]);
                 }
-            ProjectCollection clientSizes = activeUri[DomainList.windowLength] as ProjectCollection;
+            ProjectCollection clientSizes = scope[DomainList.windowLength] as ProjectCollection;
             if(clientSizes != null  &&  clientSizes.LoadDirectory == LineTableEditorAttribute.AllocateDockingPane(130095) ) {
                 cplugin.InsertDeployment = PackageInfo.ListImage(clientSizes);
                 }
@@ -718,14 +718,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             // sizes or from an earlier default; it is then passed through ReduceReference.
             cplugin.InsertDeployment = cplugin.ReduceReference.TestRegistry(cplugin.InsertDeployment[LineTableEditorAttribute.AllocateDockingPane(130103)], cplugin.InsertDeployment[LineTableEditorAttribute.AllocateDockingPane(130107)], cplugin.InsertDeployment[LineTableEditorAttribute.AllocateDockingPane(130111)], cplugin.InsertDeployment[LineTableEditorAttribute.AllocateDockingPane(130115)]);
 
-            AllocateSymbol(output, activeUri);
+            AllocateSymbol(output, scope);
             // The weight scale is tied to the toolbar scale factor, so a larger toolbar gives
             // proportionally larger weights in OrderEditor.
-            ShowToolbox(output, activeUri, cplugin.ReduceReference.AllocateSymbol * LineTableEditorAttribute.BuildAssembly(130119));
+            ShowToolbox(output, scope, cplugin.ReduceReference.AllocateSymbol * LineTableEditorAttribute.BuildAssembly(130119));
 
             // Compatibility pages are applied last, after the tables are built, so they can
             // override the values set above.
-            PaneScope compatPages = activeUri[DomainList.namesInitialized] as PaneScope;
+            PaneScope compatPages = scope[DomainList.namesInitialized] as PaneScope;
             if(compatPages != null) {
                 cplugin.DisconnectMemory(compatPages);
                 }
