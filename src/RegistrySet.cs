@@ -5,17 +5,17 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal static class RegistrySet
     {
-        internal static uint BuildAssembly(uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable)
+        internal static uint BuildAssembly(uint first, uint second, uint third, uint fourth)
         {
-            return ((activeUri & 0xFF) << 24) | ((firstNames & 0xFF) << 16) | ((sessionToken & 0xFF) << 8) | (outputAvailable & 0xFF);
+            return ((first & 0xFF) << 24) | ((second & 0xFF) << 16) | ((third & 0xFF) << 8) | (fourth & 0xFF);
         }
 
         /// <summary>
         /// The same tag, typed as a feature tag.
         /// </summary>
-        internal static TreeNodeAttribute AllocateSymbol(uint activeUri, uint firstNames, uint sessionToken, uint outputAvailable)
+        internal static TreeNodeAttribute AllocateSymbol(uint first, uint second, uint third, uint fourth)
         {
-            return (TreeNodeAttribute)BuildAssembly(activeUri, firstNames, sessionToken, outputAvailable);
+            return (TreeNodeAttribute)BuildAssembly(first, second, third, fourth);
         }
     }
 }

@@ -11,10 +11,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal StreamDictionary()
         { }
 
-        internal StreamDictionary(char activeUri,
-                                      int firstNames,
-                                      byte[] sessionToken)
-            : base(activeUri, firstNames, sessionToken)
+        internal StreamDictionary(char character,
+                                      int value,
+                                      byte[] pattern)
+            : base(character, value, pattern)
         { }
 
         #endregion Constructor
