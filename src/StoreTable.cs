@@ -10,17 +10,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The recorded selection
         /// </summary>
-        private long activeUri;
+        private long selection;
 
         /// <summary>
         /// The locking bitmap
         /// </summary>
-        private long firstNames;
+        private long lockingBitmap;
 
         /// <summary>
         /// The key values
         /// </summary>
-        private long[] sessionToken;
+        private long[] keyValues;
 
         #endregion
 
@@ -34,8 +34,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // These are plain field accessors with no checks or copies; the array is handed out by
             // reference.
-            get { return activeUri; }
-            set { activeUri = value; }
+            get { return selection; }
+            set { selection = value; }
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>The locking panel bitmap.</returns>
         internal long FormatNetwork
         {
-            get { return firstNames; }
-            set { firstNames = value; }
+            get { return lockingBitmap; }
+            set { lockingBitmap = value; }
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <returns>The key values.</returns>
         internal long[] BuildAssembly
         {
-            get { return sessionToken; }
-            set { sessionToken = value; }
+            get { return keyValues; }
+            set { keyValues = value; }
         }
 
         #endregion
