@@ -14,12 +14,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 {
   public class ControlFactory : SolutionManager
   {
-    public byte SortBuilder(int activeUri, int firstNames)
+    public byte SortBuilder(int value, int position)
     {
-      // Derives a pseudo-random pad value from the pad's position (firstNames). The same position
+      // Derives a pseudo-random pad value from the pad's position (position). The same position
       // always yields the same byte, so a given input always pads identically.
-      int random = LineTableEditorAttribute.AllocateDockingPane(1319058) * (firstNames + LineTableEditorAttribute.AllocateDockingPane(1319062)) % LineTableEditorAttribute.AllocateDockingPane(1319066) + LineTableEditorAttribute.AllocateDockingPane(1319070);
-      int padValue = activeUri + random;
+      int random = LineTableEditorAttribute.AllocateDockingPane(1319058) * (position + LineTableEditorAttribute.AllocateDockingPane(1319062)) % LineTableEditorAttribute.AllocateDockingPane(1319066) + LineTableEditorAttribute.AllocateDockingPane(1319070);
+      int padValue = value + random;
       {
         // Values above the threshold are wrapped back down before the byte cast, instead of
         // letting the cast truncate them.
