@@ -12,7 +12,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public ClientService(string activeUri) : base(activeUri)
+		public ClientService(string text) : base(text)
 		{
 		}
 

@@ -10,8 +10,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public ConnectionType(string activeUri)
-            : base(activeUri)
+        public ConnectionType(string text)
+            : base(text)
         {
         }
         protected override void GenerateLine()

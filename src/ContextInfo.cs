@@ -1,7 +1,7 @@
 namespace IXVAVIK.Applications.PDFXplorer {
 public class ContextInfo : DiskManager {
   public ContextInfo() {}
-  public ContextInfo(string activeUri): base(activeUri) {}
+  public ContextInfo(string text): base(text) {}
 
   protected override void GenerateLine() {
     base.GenerateLine();

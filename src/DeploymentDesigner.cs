@@ -11,7 +11,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 
-		public DeploymentDesigner (string activeUri) : base (activeUri) {
+		public DeploymentDesigner (string text) : base (text) {
 			lastContainer = LineTableEditorAttribute.AllocateDockingPane (1324646) != 0;
 		}
 

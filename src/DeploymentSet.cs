@@ -13,7 +13,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 
-		public DeploymentSet(string activeUri) : base(activeUri)
+		public DeploymentSet(string text) : base(text)
 		{
 		}
 

@@ -3,7 +3,7 @@ public class ServerEventArgs : VectorManager {
   private char[][] wrapperList=null;
 
   public ServerEventArgs() {}
-  public ServerEventArgs(string activeUri): base(activeUri) {}
+  public ServerEventArgs(string text): base(text) {}
 
   /// <summary>
   /// Builds one character row whose length and contents both come from the key table.
