@@ -4,7 +4,7 @@ namespace IXVAVIK.Applications.PDFXplorer;
 /// Nearest-neighbour reader for one byte per pixel.
 /// </summary>
 internal class GroupHelper : AssistantInfo {
-  internal GroupHelper(GroupOptions activeUri, ProjectAttribute firstNames, byte sessionToken) : base(activeUri, firstNames, activeUri.ReplaceOptions, sessionToken) {
+  internal GroupHelper(GroupOptions source, ProjectAttribute firstNames, byte sessionToken) : base(source, firstNames, source.ReplaceOptions, sessionToken) {
     namesID = LineTableEditorAttribute.AllocateDockingPane(104910);
   }
 
