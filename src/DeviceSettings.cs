@@ -10,19 +10,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 峽谷生成單位。
         /// </summary>
-        ActivatorType activeUri;
+        ActivatorType unit;
         
         /* -- 操作 -- */ 
         
         /// <summary>
         /// 根據峽谷生成單位建構峽谷生成虛擬命令。
         /// </summary>
-        /// <param name="activeUri">峽谷生成單位。</param>
-        internal DeviceSettings(ActivatorType activeUri) : 
+        /// <param name="unit">峽谷生成單位。</param>
+        internal DeviceSettings(ActivatorType unit) : 
             base("峽谷生成虛擬命令。")
         {
             // Keeps the unit whose RegisterMenuItem and ClearCondition tables this command reads.
-            this.activeUri = activeUri;
+            this.unit = unit;
         }
         
         /* -- 結構 -- */ 
@@ -34,82 +34,82 @@ namespace IXVAVIK.Applications.PDFXplorer
         public override bool FormatNetwork(StreamType activeUri)
         {
             // 取得 UXML 文件對象與選取項目。
-            ActivityList firstNames = activeUri.InsertActivator;                
+            ActivityList list = activeUri.InsertActivator;                
             // The selection list is read for the second entry; the current entry comes from
             // UncheckTextFile.
-            SelectionList sessionToken = activeUri.EnableNetwork;
+            SelectionList walker = activeUri.EnableNetwork;
             
             // 取得原始峽谷旗標索引。
-            int outputAvailable = this.activeUri.RegisterMenuItem.OpenOutline(
-               firstNames.UncheckTextFile().DisablePage);
+            int currentIndex = this.unit.RegisterMenuItem.OpenOutline(
+               list.UncheckTextFile().DisablePage);
 
             // 若不為新增旗標則計算索引。
-            if (outputAvailable != -1 && outputAvailable * 2 <
-                this.activeUri.ClearCondition.Length && 
-                this.activeUri.ClearCondition[outputAvailable * 2] != null)
+            if (currentIndex != -1 && currentIndex * 2 <
+                this.unit.ClearCondition.Length && 
+                this.unit.ClearCondition[currentIndex * 2] != null)
             {              
                 // ClearCondition stores two slots per index: the even slot 2*i is used for the
                 // current entry and the odd slot 2*i+1 for the selected one.
-                ConfigLayout categoryAvailable = 
-                    this.activeUri.ClearCondition[outputAvailable * 2];
+                ConfigLayout currentLayout = 
+                    this.unit.ClearCondition[currentIndex * 2];
 
                 // Narrows the selection to entries before FreeSolution before asking for the
                 // chosen index.
-                sessionToken.OrderStream(firstNames.FreeSolution);
+                walker.OrderStream(list.FreeSolution);
 
                 // 增減項數。
                 int[] orderStream = new int[1];
 
                 // 若無法取得選取項目則設定選取項目優先順序。
-                if (!sessionToken.DeleteIcon(orderStream))
+                if (!walker.DeleteIcon(orderStream))
                 {
                     // When no selection is found, the index written into orderStream[0] is passed
                     // to ResolveMethod together with FreeSolution + 2, and the command fails.
-                    firstNames.ResolveMethod(orderStream[0], 
-                        firstNames.FreeSolution + 2);
+                    list.ResolveMethod(orderStream[0], 
+                        list.FreeSolution + 2);
                         
                     return false;
                 }
                 
                 // 取得選取峽谷旗標索引。
-                int buildSymbol =
-                    this.activeUri.RegisterMenuItem.OpenOutline(firstNames.
-                        FreeOutline[sessionToken.ShowToolbox].DisablePage);
+                int selectedIndex =
+                    this.unit.RegisterMenuItem.OpenOutline(list.
+                        FreeOutline[walker.ShowToolbox].DisablePage);
 
                 // 若不為新增旗標則計算索引。
-                if (buildSymbol != -1 && buildSymbol * 2 + 1 <
-                    this.activeUri.ClearCondition.Length && 
-                    this.activeUri.ClearCondition[buildSymbol * 2 + 1] != null)
+                if (selectedIndex != -1 && selectedIndex * 2 + 1 <
+                    this.unit.ClearCondition.Length && 
+                    this.unit.ClearCondition[selectedIndex * 2 + 1] != null)
                 {
-                    // The odd slot, buildSymbol * 2 + 1, holds the layout for the selected entry;
+                    // The odd slot, selectedIndex * 2 + 1, holds the layout for the selected entry;
                     // a null value there falls through to the failure path below.
-                    ConfigLayout checkSymbol = 
-                        this.activeUri.ClearCondition[buildSymbol * 2 + 1];
+                    ConfigLayout selectedLayout = 
+                        this.unit.ClearCondition[selectedIndex * 2 + 1];
                     
                     /* -- 連結並調整座標 -- */ 
                     
                     // 累計峽谷項數。
-                    int disableNetwork = sessionToken.ShowToolbox;
+                    int disableNetwork = walker.ShowToolbox;
                     // disableNetwork is the selected entry and listLine is the entry being added
                     // at FreeSolution; both index uxmlElements.
-                    int listLine = firstNames.FreeSolution;
+                    int listLine = list.FreeSolution;
 
                     // 交換項數次序。
-                    firstNames.ExitPciture(disableNetwork, listLine + 1);
+                    list.ExitPciture(disableNetwork, listLine + 1);
                            
                     // 取得原始與選取峽谷的中心座標。
                     double orderStocksOriginal, orderToStocksOriginal;
                     double orderStocksSelected, orderToStocksSelected;  
                            
                     // Gets the center of each layout in the current context as an x and y pair.
-                    checkSymbol.OpenRegistry(activeUri.ShowContext, out 
+                    selectedLayout.OpenRegistry(activeUri.ShowContext, out 
                         orderStocksOriginal, out orderToStocksOriginal);
                     
-                    categoryAvailable.OpenRegistry(activeUri.ShowContext, out 
+                    currentLayout.OpenRegistry(activeUri.ShowContext, out 
                         orderStocksSelected, out orderToStocksSelected);
                     
                     // 依序度量注入結構。
-                    WindowTable[] uxmlElements = firstNames.CloseXmlFile;   
+                    WindowTable[] uxmlElements = list.CloseXmlFile;   
 
                     // Each alignment mode sets one coordinate pair so that both entries line up;
                     // the standard mode changes nothing.
@@ -251,7 +251,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             shouldEnableWhenNodeSelected);
                             
                     // Bit 0x100 of nodeToken is set every time a link is written.
-                    firstNames.nodeToken |= 0x100;
+                    list.nodeToken |= 0x100;
 
                     // 根據依賴對齊方式設定系列座標。
                     if (ReferenceOptions.CloseReference(activeUri.EnableVector))
@@ -288,13 +288,13 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
 
                     // 變動布局結構節點。
-                    firstNames.FreeSolution = firstNames.FreeSolution + 2;    
+                    list.FreeSolution = list.FreeSolution + 2;    
                         
                     return true;
                 }
 
-                firstNames.ResolveMethod(sessionToken.ShowToolbox, 
-                    firstNames.FreeSolution + 2);
+                list.ResolveMethod(walker.ShowToolbox, 
+                    list.FreeSolution + 2);
 
                 return false;
              }                
@@ -305,60 +305,60 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 設定峽谷系列座標內部方法。
         /// </summary>
-        /// <param name="activeUri">元素陣列。</param>
-        /// <param name="firstNames">起始峽谷。</param>
-        /// <param name="sessionToken">對齊方式。</param>
-        /// <param name="outputAvailable">目的峽谷。</param>
-        void CloseReference(WindowTable[] activeUri, int firstNames, 
-            LineHelper sessionToken, int outputAvailable)
+        /// <param name="elements">元素陣列。</param>
+        /// <param name="start">起始峽谷。</param>
+        /// <param name="alignment">對齊方式。</param>
+        /// <param name="target">目的峽谷。</param>
+        void CloseReference(WindowTable[] elements, int start, 
+            LineHelper alignment, int target)
         {
             // 位移項數。
-            int categoryAvailable = activeUri[firstNames].OrderStream;
+            int step = elements[start].OrderStream;
             
             // 不為系列起始則結束處理。
-            byte loadMethodToDisposeXmlElementDelegate = activeUri[
-                firstNames].BuildSymbol;
+            byte flags = elements[
+                start].BuildSymbol;
 
             // Stops at an entry with no link, or one whose flag has bit 0 set, which marks it as
             // already handled or not the start of a series.
-            if (categoryAvailable == 0 || (loadMethodToDisposeXmlElementDelegate
+            if (step == 0 || (flags
                 & 1) == 1)
                 return;
 
             // 標記為已經處理。
-            activeUri[firstNames].OrderStream = (short)0;
+            elements[start].OrderStream = (short)0;
             
             // 結束處理非系列峽谷。
-            int shouldEnableWhenNodeSelected = firstNames + categoryAvailable;
+            int next = start + step;
             
             // Reaching the target ends the walk without changing the target.
-            if (shouldEnableWhenNodeSelected == outputAvailable)
+            if (next == target)
                 return;
 
             // 計算上一個峽谷座標。
-            this.CloseReference(activeUri, shouldEnableWhenNodeSelected, sessionToken,
-                outputAvailable);    
+            this.CloseReference(elements, next, alignment,
+                target);    
 
-            if (ReferenceOptions.CloseReference(sessionToken))
+            if (ReferenceOptions.CloseReference(alignment))
             {
                 // The next entry gets the negated offset of this one, so the pair stays
                 // antisymmetric.
-                activeUri[shouldEnableWhenNodeSelected].FormatTreeNode =
-                    -activeUri[firstNames].FormatTreeNode;
+                elements[next].FormatTreeNode =
+                    -elements[start].FormatTreeNode;
             }
             else
             {
-                activeUri[shouldEnableWhenNodeSelected].CloseReference =
-                    -activeUri[firstNames].CloseReference;
+                elements[next].CloseReference =
+                    -elements[start].CloseReference;
             }
 
             // The back link is the negative of the forward step; for example a step of +4 gives -4
             // on the next entry.
-            activeUri[shouldEnableWhenNodeSelected].OrderStream =
-                (short)(-categoryAvailable);
+            elements[next].OrderStream =
+                (short)(-step);
                     
-            activeUri[shouldEnableWhenNodeSelected].BuildSymbol =
-                (byte)loadMethodToDisposeXmlElementDelegate;
+            elements[next].BuildSymbol =
+                flags;
         }
     }
 }
