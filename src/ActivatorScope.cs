@@ -210,7 +210,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #endregion
 
         // Replace the content of the insert block.
-        internal void SortFile(byte[] ic_uri, int ic_pos, int ic_length)
+        internal void SortFile(byte[] data, int offset, int length)
         {
             // Does nothing on a stream created without a prefix. The old insert length is taken
             // out of the length and the new one added, so a longer or shorter insert keeps Length
@@ -218,10 +218,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (insertBlock != null)
             {
                 sessionToken -= insertBlock.Count;
-                insertBlock.Data = new byte[ic_length];
-                insertBlock.Count = ic_length;
-                System.Buffer.BlockCopy(ic_uri, ic_pos, insertBlock.Data, LineTableEditorAttribute.AllocateDockingPane(1693088), ic_length);
-                sessionToken += ic_length;
+                insertBlock.Data = new byte[length];
+                insertBlock.Count = length;
+                System.Buffer.BlockCopy(data, offset, insertBlock.Data, LineTableEditorAttribute.AllocateDockingPane(1693088), length);
+                sessionToken += length;
             }
         }
 
