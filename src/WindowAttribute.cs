@@ -40,14 +40,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Matches count values of values, starting at slot start, against the
+        /// Matches count values of sequence, starting at slot start, against the
         /// records after the cursor of stream. positions receives the position of the cursor
         /// and of each matched record, so it must hold count + 1 entries. On a match
         /// endIndex is the position after the last matched record and matchLength[0], when
         /// given, the number of records the match spans; on a mismatch endIndex is the end of
         /// the range that was read.
         /// </summary>
-        internal static bool CopyIcon(StreamType stream, int count, int[] values, int start, TemplateProvider matcher, object data, ref int endIndex, int[] positions, int[] matchLength)
+        internal static bool CopyIcon(StreamType stream, int count, int[] sequence, int start, TemplateProvider matcher, object data, ref int endIndex, int[] positions, int[] matchLength)
         {
             if (count + 1 > positions.Length)
                 return false;
@@ -56,7 +56,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             SelectionList walker = stream.EnableNetwork;
             walker.FormatTreeNode(list.FreeSolution);
             walker.AttachToolbar(matcher, data);
-            walker.CloseReference(values, start);
+            walker.CloseReference(sequence, start);
 
             DeploymentInvoker first = list.UncheckTextFile();
             int firstGroup = first.RebuildPlugin();
