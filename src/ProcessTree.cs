@@ -8,18 +8,18 @@ namespace IXVAVIK.Applications.PDFXplorer
   public class ProcessTree
   {
     protected PartitionStack firstNames;
-    private double sessionToken;
+    private double width;
     private PaneStack outputAvailable;
     private MemoryEditor categoryAvailable;
     private double lastSyncObject;
     private double[] userDataSet;
 
     // 构造函数。
-    public ProcessTree(PartitionStack sessionStack, double myHeight)
+    public ProcessTree(PartitionStack sessionStack, double width)
     {
       // Goes through the virtual setter, so a subclass's check runs during construction.
       this.ShowToolbox = sessionStack;
-      this.AttachToolbar = myHeight;
+      this.AttachToolbar = width;
       this.CloseReference = (PaneStack)LineTableEditorAttribute.AllocateDockingPane(1454895);
       this.FormatTreeNode = (MemoryEditor)LineTableEditorAttribute.AllocateDockingPane(1454899);
       this.OrderStream = LineTableEditorAttribute.BuildAssembly(1454903);
@@ -51,7 +51,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         this.firstNames = format.ShowToolbox.DeleteIcon();
       }
 
-      this.sessionToken = format.AttachToolbar;
+      this.width = format.AttachToolbar;
       this.outputAvailable = format.CloseReference;
       this.categoryAvailable = format.FormatTreeNode;
 
@@ -84,9 +84,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     public double AttachToolbar
     {
-      set { this.sessionToken = value; }
+      set { this.width = value; }
 
-      get { return this.sessionToken; }
+      get { return this.width; }
     }
 
     public PaneStack CloseReference
