@@ -349,14 +349,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 											  ProcessLayout bounds, out ProcessTree categoryAvailable,
 											  out ViewStream lastSyncObject)
 		{
-            PartitionStack foreground = null;
+            PartitionStack strokePaint = null;
             var t1 = ShowContext(node, firstNames);
             if (t1.StartsWith(ToolboxStream.ListImage(444079))) {
-                foreground = ShowToolbox(node, firstNames, bounds, null);
+                strokePaint = ShowToolbox(node, firstNames, bounds, null);
 			}
 			else
 			{
-				foreground = OpenDockingPane(t1, null);
+				strokePaint = OpenDockingPane(t1, null);
 			}
 			var t2 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374084)));
 			var fileWidth = LineTableEditorAttribute.BuildAssembly(1670470);
@@ -405,16 +405,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				sizes = numsList.ToArray();
 			}
 			
-			PartitionStack fgColor = OptionsQueue.RegisterToolbar;
+			PartitionStack fillPaint = OptionsQueue.RegisterToolbar;
 			var returnNames3 = sizes;
 			var p2 = ShowContext(node, sessionToken);
 			if (p2.StartsWith(ToolboxStream.ListImage(444079)))
 			{
-				fgColor = ShowToolbox(node, sessionToken, bounds, null);
+				fillPaint = ShowToolbox(node, sessionToken, bounds, null);
 			}
 			else
 			{
-				fgColor = OpenDockingPane(p2, OptionsQueue.RegisterToolbar);
+				fillPaint = OpenDockingPane(p2, OptionsQueue.RegisterToolbar);
 			}
 			
 			var p3 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374283)));
@@ -431,14 +431,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// given.
 			if (weight == LineTableEditorAttribute.BuildAssembly(1670590))
 			{
-				fgColor = null;
+				fillPaint = null;
 			}
 			// The gradient-backed paint types need the collection subclass. A plain color gets the
 			// general wrapper.
-			lastSyncObject = fgColor == null ? null : (int)fgColor.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670598) ? new ViewStream(fgColor) : new SymbolDictionary(fgColor as ToolbarCollection);
-			if (foreground != null && fileWidth != LineTableEditorAttribute.BuildAssembly(1670602))
+			lastSyncObject = fillPaint == null ? null : (int)fillPaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670598) ? new ViewStream(fillPaint) : new SymbolDictionary(fillPaint as ToolbarCollection);
+			if (strokePaint != null && fileWidth != LineTableEditorAttribute.BuildAssembly(1670602))
 			{
-				categoryAvailable = (int)foreground.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670610) ? new ProcessTree(foreground, fileWidth) : new ToolbarInfo(foreground as ToolbarCollection, fileWidth);
+				categoryAvailable = (int)strokePaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670610) ? new ProcessTree(strokePaint, fileWidth) : new ToolbarInfo(strokePaint as ToolbarCollection, fileWidth);
 			}
 			else
 			{
@@ -709,11 +709,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		internal static MenuItemCollection InsertActivator(XmlNode node, XmlName name)
 		{
-			var foreground = (MenuItemCollection)null;
+			var transform = (MenuItemCollection)null;
 			var t1 = (string)null;
 			if (node.Attributes.TryGetValue(name, out t1))
 			{
-				foreground = new MenuItemCollection();
+				transform = new MenuItemCollection();
 				var separators = new char[LineTableEditorAttribute.AllocateDockingPane(1672734)];
 				separators[LineTableEditorAttribute.AllocateDockingPane(1672738)] = (char)LineTableEditorAttribute.AllocateDockingPane(1672742);
 				separators[LineTableEditorAttribute.AllocateDockingPane(1672746)] = (char)LineTableEditorAttribute.AllocateDockingPane(1672750);
@@ -734,7 +734,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						{
 							b = DisablePage(strings3[LineTableEditorAttribute.AllocateDockingPane(1672814)], LineTableEditorAttribute.BuildAssembly(1672818));
 						}
-						foreground.CopyIcon(a, b);
+						transform.CopyIcon(a, b);
 					}
 					else if (t2 == ToolboxStream.ListImage(446907))
 					{
@@ -745,7 +745,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						var strings4 = t4.Split(brackets4, (StringSplitOptions)LineTableEditorAttribute.AllocateDockingPane(1672850));
 						var a = LineTableEditorAttribute.BuildAssembly(1672854);
 						var b = double.TryParse(strings4[LineTableEditorAttribute.AllocateDockingPane(1672862)].Trim(), (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1672866), System.Globalization.CultureInfo.InvariantCulture, out a);
-						foreground.InsertActivator(a);
+						transform.InsertActivator(a);
 					}
 					else if (t2 == ToolboxStream.ListImage(446920))
 					{
@@ -762,7 +762,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 							b = LineTableEditorAttribute.BuildAssembly(1672918);
 							var success2 = double.TryParse(strings5[LineTableEditorAttribute.AllocateDockingPane(1672926)], (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1672930), System.Globalization.CultureInfo.InvariantCulture, out b);
 						}
-						foreground.ShowContext(a, b);
+						transform.ShowContext(a, b);
 					}
 					else if (t2 == ToolboxStream.ListImage(446931))
 					{
@@ -779,11 +779,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 						var flag = double.TryParse(strings6[LineTableEditorAttribute.AllocateDockingPane(1673010)], (System.Globalization.NumberStyles)LineTableEditorAttribute.AllocateDockingPane(1673014), System.Globalization.CultureInfo.InvariantCulture, out a);
 						var foreX = DisablePage(strings6[LineTableEditorAttribute.AllocateDockingPane(1673018)], LineTableEditorAttribute.BuildAssembly(1673022));
 						var foreY = DisablePage(strings6[LineTableEditorAttribute.AllocateDockingPane(1673030)], LineTableEditorAttribute.BuildAssembly(1673034));
-						foreground.OpenDockingPane(new MenuItemCollection(domain, centerX, centerY, a, foreX, foreY));
+						transform.OpenDockingPane(new MenuItemCollection(domain, centerX, centerY, a, foreX, foreY));
 					}
 				}
 			}
-			return foreground;
+			return transform;
 		}
 		
 		/// <summary>
