@@ -131,17 +131,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 region = clientBounds;
             }
-            int bounds = 0;
+            int padding = 0;
             if (nodeToken.BuildAssembly != null)
             {
-                bounds = (int)(nodeToken.BuildAssembly.Width + 2);
+                padding = (int)(nodeToken.BuildAssembly.Width + 2);
             }
-            using (Bitmap displayBounds = new Bitmap(region.Width + 2 * bounds + 1, region.Height + 2 * bounds + 1, PixelFormat.Format32bppArgb))
+            using (Bitmap bitmap = new Bitmap(region.Width + 2 * padding + 1, region.Height + 2 * padding + 1, PixelFormat.Format32bppArgb))
             {
-                using (Graphics parent = Graphics.FromImage(displayBounds))
+                using (Graphics parent = Graphics.FromImage(bitmap))
                 {
-                    parent.TranslateTransform(-region.X + bounds, -region.Y + bounds);
-                    uriDisposed.DetachOutline(parent, new Rectangle(region.X - bounds, region.Y - bounds, region.Width + 2 * bounds, region.Height + 2 * bounds), true, null);
+                    parent.TranslateTransform(-region.X + padding, -region.Y + padding);
+                    uriDisposed.DetachOutline(parent, new Rectangle(region.X - padding, region.Y - padding, region.Width + 2 * padding, region.Height + 2 * padding), true, null);
                     if (preview)
                     {
                         RebuildPlugin(parent);
@@ -149,7 +149,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 using (Graphics screen = uriDisposed.CreateGraphics())
                 {
-                    screen.DrawImageUnscaled(displayBounds, region.X - bounds, region.Y - bounds);
+                    screen.DrawImageUnscaled(bitmap, region.X - padding, region.Y - padding);
                 }
             }
             this.region.X = startX;
