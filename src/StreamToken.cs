@@ -46,11 +46,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 keywordsCount = new PcitureLayout();
                 this.settings[DomainList.keywordsAvailable] = keywordsCount;
             }
-            else if (keywordsCount is SelectionResolver statistics)
+            else if (keywordsCount is SelectionResolver text)
             {
                 keywordsCount = new PcitureLayout();
                 this.settings[DomainList.keywordsAvailable] = keywordsCount;
-                this.BuildAssembly = statistics.ExitPciture;
+                this.BuildAssembly = text.ExitPciture;
             }
             else
             {
