@@ -51,10 +51,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             return urlAvailable.FormatNetwork * urlAvailable.BuildAssembly * nodeToken;
         }
 
-        /// <summary>Sets the bounds to width sessionToken and height outputAvailable at (activeUri, firstNames).</summary>
-        internal virtual void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        /// <summary>Sets the bounds to width and height at (x, y).</summary>
+        internal virtual void ReduceVector(int x, int y, int width, int height)
         {
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         internal void ReduceVector(int width, int height)

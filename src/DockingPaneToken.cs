@@ -19,12 +19,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         public T[][] LoadDirectory => activeUri;
 
         /// <summary>Sets the bounds and allocates a new row array for them.</summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
-            base.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
-            this.activeUri = new T[outputAvailable][];
-            for (int i = 0; i < outputAvailable; i++)
-                this.activeUri[i] = new T[sessionToken * nodeToken];
+            base.ReduceVector(x, y, width, height);
+            this.activeUri = new T[height][];
+            for (int i = 0; i < height; i++)
+                this.activeUri[i] = new T[width * nodeToken];
         }
     }
 }
