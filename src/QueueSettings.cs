@@ -19,19 +19,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal QueueSettings(int width, int height, int horizontalResolution, int verticalResolution) : this(null, width, height, horizontalResolution, verticalResolution)
+        internal QueueSettings(int x, int y, int width, int height) : this(null, x, y, width, height)
         {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        internal QueueSettings(byte[][] array, int width, int height, int horizontalResolution, int verticalResolution) : base(array, width, height, horizontalResolution, verticalResolution)
+        internal QueueSettings(byte[][] array, int x, int y, int width, int height) : base(array, x, y, width, height)
         {
             userDataSet = (PcitureSerializer)4;
             nodeToken = 6;
 
             if (array is null)
             {
-                this.ReduceVector(width, height, horizontalResolution, verticalResolution);
+                this.ReduceVector(x, y, width, height);
             }
 
             addressHandle = 1 == default(int); // False
@@ -64,15 +64,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ReduceVector(int width, int height, int horizontalResolution, int verticalResolution)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             this.addressHandle = default(int) == 1;
 
             this.argArray = new DomainEventArgs();
-            // Example: horizontalResolution 10 gives 2 bytes per row.
-            int bytesPerRow = (horizontalResolution + 7) / 8;
-            byte[][] rows = new byte[verticalResolution][];
-            for (var h = default(int); h < verticalResolution; h += 1)
+            // Example: width 10 gives 2 bytes per row.
+            int bytesPerRow = (width + 7) / 8;
+            byte[][] rows = new byte[height][];
+            for (var h = default(int); h < height; h += 1)
             {
                 rows[h] = new byte[bytesPerRow];
             }
@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.parentColor = 8;
             this.userDataSet = (PcitureSerializer)4;
 
-            this.urlAvailable = new ToolbarLayout(width, height, width + horizontalResolution, height + verticalResolution);
+            this.urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
