@@ -20,9 +20,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal CommandInvoker(int width, int height, int horizontalResolution, int verticalResolution) : base()
+        internal CommandInvoker(int x, int y, int width, int height) : base()
         {
-            ReduceVector(width, height, horizontalResolution, verticalResolution);
+            ReduceVector(x, y, width, height);
         }
 
         internal override long TogglePackage
@@ -54,18 +54,18 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ReduceVector(int width, int height, int horizontalResolution, int verticalResolution)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             this.addressHandle = default(int) == 1;
 
             this.argArray = new DomainEventArgs();
-            // The array is sized from horizontalResolution and verticalResolution, not from width
-            // and height.
-            this.activeUri = new byte[(horizontalResolution + 7) / 8 * verticalResolution];
+            // The array is sized from width and height, not from x
+            // and y.
+            this.activeUri = new byte[(width + 7) / 8 * height];
             this.parentColor = 3;
             this.userDataSet = (PcitureSerializer)2;
 
-            this.urlAvailable = new ToolbarLayout(width, height, width + horizontalResolution, height + verticalResolution);
+            this.urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]

@@ -18,19 +18,19 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal MethodDictionary(int width, int height, int horizontalResolution, int verticalResolution) : this(null, width, height, horizontalResolution, verticalResolution)
+        internal MethodDictionary(int x, int y, int width, int height) : this(null, x, y, width, height)
         {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        internal MethodDictionary(byte[][] array, int width, int height, int horizontalResolution, int verticalResolution) : base(array, width, height, horizontalResolution, verticalResolution)
+        internal MethodDictionary(byte[][] array, int x, int y, int width, int height) : base(array, x, y, width, height)
         {
             userDataSet = (PcitureSerializer)1;
             nodeToken = 3;
 
             if (array is null)
             {
-                this.ReduceVector(width, height, horizontalResolution, verticalResolution);
+                this.ReduceVector(x, y, width, height);
             }
 
             addressHandle = 1 == default(int); // False
@@ -47,9 +47,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ReduceVector(int width, int height, int horizontalResolution, int verticalResolution)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
-            base.ReduceVector(width, height, horizontalResolution, verticalResolution);
+            base.ReduceVector(x, y, width, height);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
