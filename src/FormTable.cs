@@ -16,8 +16,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public FormTable(int[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
-            this.DisableEmulator(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable);
+        public FormTable(int[] pixels, int x, int y, int width, int height) {
+            this.DisableEmulator(pixels, x, y, width, height);
         }
 
         internal FormTable(int x, int y, int width, int height) {
@@ -27,23 +27,23 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Always passes a newly allocated array, so any previous pixels are discarded.
         /// </summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-            this.DisableEmulator(new int[sessionToken * outputAvailable], activeUri, firstNames, sessionToken, outputAvailable);
+        internal override void ReduceVector(int x, int y, int width, int height) {
+            this.DisableEmulator(new int[width * height], x, y, width, height);
         }
 
         /// <summary>
         /// Takes the array without copying it, so the caller and this buffer share the same pixels.
         /// The bounds are built from the origin and size arguments.
         /// </summary>
-        internal void DisableEmulator(int[] activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
+        internal void DisableEmulator(int[] pixels, int x, int y, int width, int height) {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(93158) != 0;
-            this.activeUri = activeUri;
-            if (activeUri == null) {
-                this.activeUri = new int[outputAvailable * categoryAvailable];
+            this.activeUri = pixels;
+            if (pixels == null) {
+                this.activeUri = new int[width * height];
             }
             parentColor = LineTableEditorAttribute.AllocateDockingPane(93162);
             userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(93166);
-            urlAvailable = new ToolbarLayout(firstNames, sessionToken, firstNames + outputAvailable, sessionToken + categoryAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         /// <summary>

@@ -30,12 +30,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Allocates a fresh byte array sized width times height times bytes per pixel, so any
         /// earlier pixel data is dropped. The bounds run from the origin to origin plus size.
         /// </summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
+        internal override void ReduceVector(int x, int y, int width, int height) {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(92826) != 0;
-            this.activeUri = new byte[sessionToken * outputAvailable * LineTableEditorAttribute.AllocateDockingPane(92830)];
+            this.activeUri = new byte[width * height * LineTableEditorAttribute.AllocateDockingPane(92830)];
             parentColor = LineTableEditorAttribute.AllocateDockingPane(92834);
             userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(92838);
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         /// <summary>
