@@ -28,9 +28,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Leads into DisableEmulator with no array, so a new width × height array is allocated.
         /// </summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
-            DisableEmulator(null, activeUri, firstNames, sessionToken, outputAvailable);
+            DisableEmulator(null, x, y, width, height);
         }
         /// <summary>
         /// The parameters are: pixel array, x, y, width and height. The rectangle runs from (x, y)

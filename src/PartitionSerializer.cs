@@ -19,15 +19,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             ReduceVector(x, y, width, height);
         }
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(92006) != 0;
             // Size is width × height × bytes per pixel, zero-filled. A zero width or height gives
             // an empty array.
-            this.activeUri = new byte[sessionToken * outputAvailable * LineTableEditorAttribute.AllocateDockingPane(92010)];
+            this.activeUri = new byte[width * height * LineTableEditorAttribute.AllocateDockingPane(92010)];
             parentColor = LineTableEditorAttribute.AllocateDockingPane(92014);
             userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(92018);
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
         /// <summary>
         /// Makes one PaneSite per slot, each bound to this buffer. Any earlier array is replaced.

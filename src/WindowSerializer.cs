@@ -28,16 +28,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             ReduceVector(x, y, width, height);
         }
 
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             // Storage is width times height times bytes per pixel, all in one array. Any previous
             // contents are discarded.
-            this.activeUri = new byte[sessionToken * outputAvailable * LineTableEditorAttribute.AllocateDockingPane(94918)];
+            this.activeUri = new byte[width * height * LineTableEditorAttribute.AllocateDockingPane(94918)];
             parentColor = LineTableEditorAttribute.AllocateDockingPane(94922);
             userDataSet = (PcitureSerializer)LineTableEditorAttribute.AllocateDockingPane(94926);
             // The bounds are kept as the origin plus the opposite corner, so the width and height
             // are implied rather than stored.
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         internal override void CloseXmlFile(int activeUri)
