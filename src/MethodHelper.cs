@@ -33,11 +33,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region mixins
 
-        internal override void ReduceVector(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable)
+        internal override void ReduceVector(Int32 x, Int32 y, Int32 width, Int32 height)
         {
             // When the constructor is called with a size, a fresh zeroed pixel array of width *
             // height is made.
-            DisableEmulator(new Int32[sessionToken * outputAvailable], activeUri, firstNames, sessionToken, outputAvailable);
+            DisableEmulator(new Int32[width * height], x, y, width, height);
         }
 
         /// <summary>Creates an empty image.

@@ -26,16 +26,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         #endregion
 
         #region mixins
-        internal override void ReduceVector(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable)
+        internal override void ReduceVector(Int32 x, Int32 y, Int32 width, Int32 height)
         {
 
             addressHandle = true;
             // Allocates width * height * 4 bytes; a zero width or height gives an empty buffer.
-            this.activeUri = new Byte[sessionToken * outputAvailable * 4];
+            this.activeUri = new Byte[width * height * 4];
             parentColor = 0;
             userDataSet = PcitureSerializer.LittleEndian;
             // The layout holds the image position and its far edge as position plus size.
-            urlAvailable = new ToolbarLayout(activeUri, firstNames, activeUri + sessionToken, firstNames + outputAvailable);
+            urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
         #region ARGB

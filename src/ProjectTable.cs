@@ -20,11 +20,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Allocates a fresh zeroed array of width times height bytes, so earlier pixels are
         /// dropped.
         /// </summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             nodeToken = 1;
-            this.activeUri = new Byte[sessionToken * outputAvailable];
-            base.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            this.activeUri = new Byte[width * height];
+            base.ReduceVector(x, y, width, height);
         }
 
         /// <summary>The pixel store: one flat byte array, row after row.</summary>
