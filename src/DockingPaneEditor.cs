@@ -16,9 +16,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the <see cref="DockingPaneEditor{T0}"/> class.
         /// </summary>
-        public DockingPaneEditor(int activeUri, int firstNames)
+        public DockingPaneEditor(int width, int height)
             : this(LineTableEditorAttribute.AllocateDockingPane(97074), LineTableEditorAttribute.AllocateDockingPane(97078),
-                activeUri, firstNames)
+                width, height)
         { }
 
         /// <summary>
@@ -32,8 +32,8 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Initializes a new instance of the <see cref="DockingPaneEditor{T0}"/> class.
         /// </summary>
-        internal DockingPaneEditor(int activeUri, int firstNames, int sessionToken, int outputAvailable)
-            : this(null, activeUri, firstNames, sessionToken, outputAvailable)
+        internal DockingPaneEditor(int x, int y, int width, int height)
+            : this(null, x, y, width, height)
         { }
 
         /// <summary>
@@ -41,13 +41,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// using an existing array.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public DockingPaneEditor(T0[] array, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
+        public DockingPaneEditor(T0[] array, int x, int y, int width, int height)
         {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(97098) != 0;
 
             if (typeof(T0) == typeof(byte))
             {
-                generatorMap = new PageType(firstNames, sessionToken, outputAvailable, categoryAvailable);
+                generatorMap = new PageType(x, y, width, height);
                 // Cache the backing array so LoadDirectory can hand it out without asking
                 // generatorMap each time.
                 this.activeUri = (generatorMap as PageType).LoadDirectory;
@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // int[] inside a generic type. It succeeds here since T0 has just been checked to
                 // be int.
                 int[] f0 = (object)array as int[];
-                generatorMap = new FormTable(f0, firstNames, sessionToken, outputAvailable, categoryAvailable);
+                generatorMap = new FormTable(f0, x, y, width, height);
                 this.activeUri = (generatorMap as FormTable).LoadDirectory;
             }
             else
@@ -96,12 +96,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Public Methods
 
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
             // Reshape first, then re-read the array. The cached reference in activeUri may point
             // to an array that generatorMap has replaced, and LoadDirectory would then return
             // stale data.
-            generatorMap.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+            generatorMap.ReduceVector(x, y, width, height);
 
             if (typeof(T0) == typeof(byte))
             {

@@ -16,30 +16,30 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		private object activeUri;
 
-		public QueueEditor(int activeUri, int firstNames)
-			: this(LineTableEditorAttribute.AllocateDockingPane(94334), LineTableEditorAttribute.AllocateDockingPane(94338), activeUri, firstNames) {
+		public QueueEditor(int width, int height)
+			: this(LineTableEditorAttribute.AllocateDockingPane(94334), LineTableEditorAttribute.AllocateDockingPane(94338), width, height) {
 		}
 
 		public QueueEditor()
 			: this(LineTableEditorAttribute.AllocateDockingPane(94342), LineTableEditorAttribute.AllocateDockingPane(94346), LineTableEditorAttribute.AllocateDockingPane(94350), LineTableEditorAttribute.AllocateDockingPane(94354)) {
 		}
 
-		internal QueueEditor(int activeUri, int firstNames, int sessionToken, int outputAvailable)
-			: this((T0[])null, activeUri, firstNames, sessionToken, outputAvailable) {
+		internal QueueEditor(int x, int y, int width, int height)
+			: this((T0[])null, x, y, width, height) {
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public QueueEditor(T0[] pixels, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable) {
+		public QueueEditor(T0[] pixels, int x, int y, int width, int height) {
 			addressHandle = LineTableEditorAttribute.AllocateDockingPane(94358) != 0;
 			// Only byte and int storage are accepted; any other T0 throws during construction.
 			if (typeof(T0) == typeof(byte)) {
-				generatorMap = new PartitionSerializer(firstNames, sessionToken, outputAvailable, categoryAvailable);
+				generatorMap = new PartitionSerializer(x, y, width, height);
 				// The byte path ignores any supplied pixel array and lets the serializer allocate
 				// its own.
 				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
 			} else if (typeof(T0) == typeof(int)) {
 				int[] intPixels = (object)pixels as int[];
-				generatorMap = new ControlAttribute(intPixels, firstNames, sessionToken, outputAvailable, categoryAvailable);
+				generatorMap = new ControlAttribute(intPixels, x, y, width, height);
 				this.activeUri = ((ControlAttribute)generatorMap).LoadDirectory;
 			} else {
 				throw new ArgumentOutOfRangeException(ToolboxStream.ListImage(374894));
@@ -73,8 +73,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Reallocation replaces the array inside generatorMap, so the cached reference must be
 		/// read again, or LoadDirectory would keep pointing at the old pixels.
 		/// </summary>
-		internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-			generatorMap.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+		internal override void ReduceVector(int x, int y, int width, int height) {
+			generatorMap.ReduceVector(x, y, width, height);
 			if (typeof(T0) == typeof(byte)) {
 				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
 			} else if (typeof(T0) == typeof(int)) {

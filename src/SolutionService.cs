@@ -65,8 +65,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// The storage allocates a new array, so the cached reference has to be refreshed or it
         /// would keep pointing at the old pixels.
         /// </summary>
-        internal override void ReduceVector(int activeUri, int firstNames, int sessionToken, int outputAvailable) {
-            generatorMap.ReduceVector(activeUri, firstNames, sessionToken, outputAvailable);
+        internal override void ReduceVector(int x, int y, int width, int height) {
+            generatorMap.ReduceVector(x, y, width, height);
             if (typeof(T0) == typeof(byte)) {
                 this.activeUri = ((object)generatorMap as PluginList).LoadDirectory;
             } else if (typeof(T0) == typeof(int)) {
