@@ -56,9 +56,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Adds nothing to the base implementation. It exists so the override chain stays in this
         /// type.
         /// </summary>
-        internal override void ReduceVector(int a, int firstNames, int sessionToken, int outputAvailable)
+        internal override void ReduceVector(int x, int y, int width, int height)
         {
-            base.ReduceVector(a, firstNames, sessionToken, outputAvailable);
+            base.ReduceVector(x, y, width, height);
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Creates an image of the given size; the other two base arguments come from the lookup
 		/// table.
 		/// </summary>
-		public WindowEventArgs(int a, int firstNames)
-			: this(LineTableEditorAttribute.AllocateDockingPane(94158), LineTableEditorAttribute.AllocateDockingPane(94162), a, firstNames) {
+		public WindowEventArgs(int width, int height)
+			: this(LineTableEditorAttribute.AllocateDockingPane(94158), LineTableEditorAttribute.AllocateDockingPane(94162), width, height) {
 		}
 
 		/// <summary>
@@ -29,13 +29,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Passing null rows makes the main constructor allocate fresh pixel storage.
 		/// </summary>
-		internal WindowEventArgs(int a, int firstNames, int sessionToken, int outputAvailable)
-			: this((T0[][])null, a, firstNames, sessionToken, outputAvailable) {
+		internal WindowEventArgs(int x, int y, int width, int height)
+			: this((T0[][])null, x, y, width, height) {
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		internal WindowEventArgs(T0[][] a, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable)
-			: base(a, firstNames, sessionToken, outputAvailable, categoryAvailable) {
+		internal WindowEventArgs(T0[][] rows, int x, int y, int width, int height)
+			: base(rows, x, y, width, height) {
 			// The per-pixel stride (nodeToken) and the serializer differ between byte and packed
 			// int storage, so they must be set before any code that indexes rows by pixel.
 			if (typeof(T0) == typeof(byte))
@@ -50,9 +50,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			// Rows are allocated only when none were supplied; supplied rows are used as they are
 			// and are not resized.
-			if (a == null)
+			if (rows == null)
 			{
-				ReduceVector(firstNames, sessionToken, outputAvailable, categoryAvailable);
+				ReduceVector(x, y, width, height);
 			}
 			// The flag and colour are set last, after storage exists, so they do not depend on the
 			// branch taken above.
@@ -63,9 +63,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Only delegates to the base; kept as an override point for reallocation.
 		/// </summary>
-		internal override void ReduceVector(int a, int firstNames, int sessionToken, int outputAvailable)
+		internal override void ReduceVector(int x, int y, int width, int height)
 		{
-			base.ReduceVector(a, firstNames, sessionToken, outputAvailable);
+			base.ReduceVector(x, y, width, height);
 		}
 
 		/// <summary>Fills the entire image with the specified color.</summary>
