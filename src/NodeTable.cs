@@ -19,95 +19,95 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.buffer = new byte[sessionToken * 3 / 2];
         }
 
-        internal override int AttachToolbar(int activeUri)
+        internal override int AttachToolbar(int color)
         {
             // Byte 2 is kept unchanged in output bits 16-23. The other three bytes are averaged
             // into bits 0-7, and bits 8-15 and 24-31 come out zero.
-            byte firstNames = (byte)(activeUri >> 16 & 0xFF);
-            byte outputAvailable = (byte)(activeUri >> 8 & 0xFF);
-            byte lastSyncObject = (byte)(activeUri >> 0 & 0xFF);
-            byte urlAvailable = (byte)(activeUri >> 24 & 0xFF);
+            byte r = (byte)(color >> 16 & 0xFF);
+            byte g = (byte)(color >> 8 & 0xFF);
+            byte b = (byte)(color >> 0 & 0xFF);
+            byte a = (byte)(color >> 24 & 0xFF);
             // Integer mean, truncated. For example, bytes 10, 20 and 31 give 61 / 3 = 20.
-            byte mean = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
-            return firstNames << 16 | mean;
+            byte mean = (byte)((g + b + a) / 3);
+            return r << 16 | mean;
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
             // Every span written in one pass lands on the same destination row, DeleteIcon, so the
             // row part of the offset is worked out once per span.
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
+                ActionSettings span = line.addressHandle[i];
                 // Destination offset is ((row - origin row) * row width + (x - origin x)) * 4. The
                 // origin is subtracted first, so coordinates before the buffer's top-left would
                 // give a negative offset. For example, row 3, x 5, origin (0,0) and width 100 give
                 // (3 * 100 + 5) * 4 = 1220.
-                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4, span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
-            byte round, yellow, c, m;
+            byte r, g, b, a;
             int i = 0;
             // Each source int is treated as four 4-bit fields. Only bits 0-15 are read, so the
             // upper half of each int is ignored.
-            while (i < sessionToken)
+            while (i < length)
             {
-                m = (byte)(outputAvailable[categoryAvailable + i] >> 12 & 0xF);
-                round = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xF);
-                yellow = (byte)(outputAvailable[categoryAvailable + i] >> 4 & 0xF);
-                c = (byte)(outputAvailable[categoryAvailable + i] & 0xF);
+                a = (byte)(colors[colorOffset + i] >> 12 & 0xF);
+                r = (byte)(colors[colorOffset + i] >> 8 & 0xF);
+                g = (byte)(colors[colorOffset + i] >> 4 & 0xF);
+                b = (byte)(colors[colorOffset + i] & 0xF);
                 // The mean of the three lower nibbles goes to byte 0 and the top nibble goes to
                 // byte 2 of each 4-byte slot. Bytes 1 and 3 are never written here, so they keep
                 // whatever an earlier call left in them.
-                this.buffer[4 * i] = (byte)((round + yellow + c) / 3);
-                this.buffer[4 * i + 2] = m;
+                this.buffer[4 * i] = (byte)((r + g + b) / 3);
+                this.buffer[4 * i + 2] = a;
                 i = i + 1;
             }
 
             // The source offset is 0, since the loop above fills the scratch row from index 0.
-            this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri)) * 4, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((y - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (x - this.surface.urlAvailable.activeUri)) * 4, length, this.buffer, 0, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
-            int maskX = firstNames;
-            int maskStride = activeUri.DisposeProject;
-            byte[] mask;
+            byte[] sourceData = ((AddinType)source).LoadDirectory;
+            int maskX = sourceX;
+            int maskStride = source.DisposeProject;
+            byte[] maskData;
             // With no mask, the row gets a fully opaque mask of 255s, one per pixel of the source
             // width. The mask row stride and start are set to 0, so every destination row reuses
             // that same single mask row.
-            if (parentColor == null)
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskStride = 0;
-                mask = new byte[(activeUri.DisposeProject)];
+                maskData = new byte[(source.DisposeProject)];
 
-                for (int i = 0; i < mask.Length; i = i + 1)
+                for (int i = 0; i < maskData.Length; i = i + 1)
                 {
-                    mask[i] = 255;
+                    maskData[i] = 255;
                 }
             }
             else
             {
                 // With a mask, its byte array is walked with row stride equal to the source width,
-                // starting at column firstNames. That column is the same as the source x offset,
+                // starting at column sourceX. That column is the same as the source x offset,
                 // so mask and source stay aligned.
-                mask = ((ProjectTable)parentColor).LoadDirectory;
+                maskData = ((ProjectTable)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
-                // Source rows are indexed as row + sessionToken relative to the source origin,
-                // and destination rows as row + userDataSet relative to this buffer's origin.
+                // Source rows are indexed as row + sourceY relative to the source origin,
+                // and destination rows as row + targetY relative to this buffer's origin.
                 // The two row counters therefore move together, one row per pass.
-                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri)) * 4, outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, mask, row * maskStride + maskX);
+                this.lastSyncObject.AllocateDockingPane(this.surface.LoadDirectory, ((row + targetY - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (targetX - this.surface.urlAvailable.activeUri)) * 4, width, sourceData, ((row + sourceY - source.urlAvailable.firstNames) * source.DisposeProject + sourceX) * 4, maskData, row * maskStride + maskX);
             }
         }
     }
@@ -132,72 +132,72 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.buffer = new byte[sessionToken * 3 / 2];
         }
 
-        internal override int AttachToolbar(int activeUri)
+        internal override int AttachToolbar(int color)
         {
-            byte firstNames = (byte)(activeUri >> 16 & 0xFF);
-            byte outputAvailable = (byte)(activeUri >> 8 & 0xFF);
-            byte lastSyncObject = (byte)(activeUri >> 0 & 0xFF);
-            byte urlAvailable = (byte)(activeUri >> 24 & 0xFF);
-            byte mean = (byte)((outputAvailable + lastSyncObject + urlAvailable) / 3);
-            return firstNames << 16 | mean;
+            byte r = (byte)(color >> 16 & 0xFF);
+            byte g = (byte)(color >> 8 & 0xFF);
+            byte b = (byte)(color >> 0 & 0xFF);
+            byte a = (byte)(color >> 24 & 0xFF);
+            byte mean = (byte)((g + b + a) / 3);
+            return r << 16 | mean;
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
-                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                ActionSettings span = line.addressHandle[i];
+                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
-            byte round, yellow, c, m;
+            byte r, g, b, a;
             int i = 0;
-            while (i < sessionToken)
+            while (i < length)
             {
-                m = (byte)(outputAvailable[categoryAvailable + i] >> 12 & 0xF);
-                round = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xF);
-                yellow = (byte)(outputAvailable[categoryAvailable + i] >> 4 & 0xF);
-                c = (byte)(outputAvailable[categoryAvailable + i] & 0xF);
-                this.buffer[4 * i] = (byte)((round + yellow + c) / 3);
-                this.buffer[4 * i + 2] = m;
+                a = (byte)(colors[colorOffset + i] >> 12 & 0xF);
+                r = (byte)(colors[colorOffset + i] >> 8 & 0xF);
+                g = (byte)(colors[colorOffset + i] >> 4 & 0xF);
+                b = (byte)(colors[colorOffset + i] & 0xF);
+                this.buffer[4 * i] = (byte)((r + g + b) / 3);
+                this.buffer[4 * i + 2] = a;
                 i = i + 1;
             }
 
-            this.lastSyncObject.ListImage(this.surface.LoadDirectory, (firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri), sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.ListImage(this.surface.LoadDirectory, (y - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (x - this.surface.urlAvailable.activeUri), length, this.buffer, 0, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
-            int maskX = firstNames;
-            int maskStride = activeUri.DisposeProject;
-            byte[] mask;
-            if (parentColor == null)
+            byte[] sourceData = ((AddinType)source).LoadDirectory;
+            int maskX = sourceX;
+            int maskStride = source.DisposeProject;
+            byte[] maskData;
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskStride = 0;
-                mask = new byte[(activeUri.DisposeProject)];
-                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
+                maskData = new byte[(source.DisposeProject)];
+                for (int i = 0; i < source.DisposeProject; i = i + 1)
                 {
-                    mask[i] = 255;
+                    maskData[i] = 255;
                 }
             }
             else
             {
-                mask = ((ProjectTable)parentColor).LoadDirectory;
+                maskData = ((ProjectTable)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
                 // Only the destination offset is in elements. The source offset keeps the * 4 byte
                 // scaling, because the source here is still a byte buffer.
-                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri), outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4, mask, row * maskStride + maskX);
+                this.lastSyncObject.ListImage(this.surface.LoadDirectory, (row + targetY - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (targetX - this.surface.urlAvailable.activeUri), width, sourceData, ((row + sourceY - source.urlAvailable.firstNames) * source.DisposeProject + sourceX) * 4, maskData, row * maskStride + maskX);
             }
         }
     }
@@ -215,40 +215,40 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.surface = surface;
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
+                ActionSettings span = line.addressHandle[i];
                 // The row array is picked by DeleteIcon minus the origin row, and the column
                 // offset inside it is x minus the origin x.
-                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], span.activeUri - this.surface.urlAvailable.activeUri, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], span.activeUri - this.surface.urlAvailable.activeUri, span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
             // Source ints are passed straight through to ConnectPage, with no repacking and no
             // scratch row.
-            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[firstNames - this.surface.urlAvailable.firstNames], activeUri - this.surface.urlAvailable.activeUri, sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
+            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[y - this.surface.urlAvailable.firstNames], x - this.surface.urlAvailable.activeUri, length, colors, colorOffset, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            int[][] sourceRows = ((DockingPaneToken<int>)activeUri).LoadDirectory;
-            int maskX = firstNames;
+            int[][] sourceRows = ((DockingPaneToken<int>)source).LoadDirectory;
+            int maskX = sourceX;
             int maskStep = 0;
             byte[][] maskRows;
             // No mask: one opaque row of 255s is made. maskStep stays 0, so maskRows[row * maskStep]
             // always selects that one row.
-            if (parentColor == null)
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskRows = new byte[1][];
-                maskRows[0] = new byte[(activeUri.DisposeProject)];
+                maskRows[0] = new byte[(source.DisposeProject)];
                 for (int i = 0; i < maskRows[0].Length; i = i + 1)
                 {
                     maskRows[0][i] = 255;
@@ -257,16 +257,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 // Mask present: maskStep = 1 gives the mask its own row per pass, through
-                // maskRows[row]. This assumes the mask has at least categoryAvailable rows.
+                // maskRows[row]. This assumes the mask has at least height rows.
                 maskStep = 1;
-                maskRows = ((ServerLayout)parentColor).LoadDirectory;
+                maskRows = ((ServerLayout)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
-                // The source row is chosen by row + sessionToken relative to the source origin,
-                // and firstNames is passed as the column inside that row.
-                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row + userDataSet - this.surface.urlAvailable.firstNames], lastSyncObject - this.surface.urlAvailable.activeUri, outputAvailable, sourceRows[row + sessionToken - activeUri.urlAvailable.firstNames], firstNames, maskRows[row * maskStep], maskX);
+                // The source row is chosen by row + sourceY relative to the source origin,
+                // and sourceX is passed as the column inside that row.
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory[row + targetY - this.surface.urlAvailable.firstNames], targetX - this.surface.urlAvailable.activeUri, width, sourceRows[row + sourceY - source.urlAvailable.firstNames], sourceX, maskRows[row * maskStep], maskX);
             }
         }
     }
@@ -284,48 +284,48 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.surface = surface;
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
-                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                ActionSettings span = line.addressHandle[i];
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
-            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri), sessionToken, outputAvailable, categoryAvailable, lastSyncObject, userDataSet);
+            this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (y - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (x - this.surface.urlAvailable.activeUri), length, colors, colorOffset, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            int[] sourceData = ((PartitionScope)activeUri).LoadDirectory;
-            int maskX = firstNames;
-            int maskStride = activeUri.DisposeProject;
-            byte[] mask;
-            if (parentColor == null)
+            int[] sourceData = ((PartitionScope)source).LoadDirectory;
+            int maskX = sourceX;
+            int maskStride = source.DisposeProject;
+            byte[] maskData;
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskStride = 0;
-                mask = new byte[activeUri.DisposeProject];
+                maskData = new byte[source.DisposeProject];
 
-                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
+                for (int i = 0; i < source.DisposeProject; i = i + 1)
                 {
-                    mask[i] = 255;
+                    maskData[i] = 255;
                 }
             }
             else
             {
-                mask = ((ProjectTable)parentColor).LoadDirectory;
+                maskData = ((ProjectTable)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
-                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri), outputAvailable, sourceData, (row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames, mask, row * maskStride + maskX);
+                this.lastSyncObject.ConnectPage(this.surface.LoadDirectory, (row + targetY - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (targetX - this.surface.urlAvailable.activeUri), width, sourceData, (row + sourceY - source.urlAvailable.firstNames) * source.DisposeProject + sourceX, maskData, row * maskStride + maskX);
             }
         }
     }
@@ -348,17 +348,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             return this.surface;
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
+                ActionSettings span = line.addressHandle[i];
                 // Raw byte copy from the span's source offset into the table at (row - origin row)
                 // * width + (x - origin x). The count is the span length in bytes, so this relies
                 // on one byte per pixel.
-                System.Buffer.BlockCopy(activeUri.childContainer, span.sessionToken, this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames);
+                System.Buffer.BlockCopy(line.childContainer, span.sessionToken, this.surface.LoadDirectory, (row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri), span.firstNames);
             }
         }
     }
@@ -381,48 +381,48 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.buffer = new byte[sessionToken * 3 / 2];
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
+                ActionSettings span = line.addressHandle[i];
                 // Per-row byte arrays, so the offset is just (x - origin x) * 4, with no row
                 // stride.
-                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], (span.activeUri - this.surface.urlAvailable.activeUri) * 4 + 0, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row - this.surface.urlAvailable.firstNames], (span.activeUri - this.surface.urlAvailable.activeUri) * 4 + 0, span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
             int i = 0;
-            while (i < sessionToken)
+            while (i < length)
             {
                 // The int is written big-end first: bits 24-31 go to byte 0 and bits 0-7 go to
                 // byte 3. For example, 0x11223344 becomes the bytes 11 22 33 44.
-                this.buffer[4 * i + 3] = (byte)(outputAvailable[categoryAvailable + i] >> 0 & 0xFF);
-                this.buffer[4 * i] = (byte)(outputAvailable[categoryAvailable + i] >> 24 & 0xFF);
-                this.buffer[4 * i + 1] = (byte)(outputAvailable[categoryAvailable + i] >> 16 & 0xFF);
-                this.buffer[4 * i + 2] = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xFF);
+                this.buffer[4 * i + 3] = (byte)(colors[colorOffset + i] >> 0 & 0xFF);
+                this.buffer[4 * i] = (byte)(colors[colorOffset + i] >> 24 & 0xFF);
+                this.buffer[4 * i + 1] = (byte)(colors[colorOffset + i] >> 16 & 0xFF);
+                this.buffer[4 * i + 2] = (byte)(colors[colorOffset + i] >> 8 & 0xFF);
                 i = i + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[firstNames - this.surface.urlAvailable.firstNames], (activeUri - this.surface.urlAvailable.activeUri) * 4 + 0, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[y - this.surface.urlAvailable.firstNames], (x - this.surface.urlAvailable.activeUri) * 4 + 0, length, this.buffer, 0, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            byte[][] sourceRows = ((DockingPaneToken<byte>)activeUri).LoadDirectory;
-            int maskX = firstNames;
+            byte[][] sourceRows = ((DockingPaneToken<byte>)source).LoadDirectory;
+            int maskX = sourceX;
             int maskStep = 0;
             byte[][] maskRows;
-            if (parentColor == null)
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskRows = new byte[1][];
-                maskRows[0] = new byte[(activeUri.DisposeProject)];
+                maskRows[0] = new byte[(source.DisposeProject)];
 
                 for (int i = 0; i < maskRows[0].Length; i = i + 1)
                 {
@@ -432,14 +432,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             else
             {
                 maskStep = 1;
-                maskRows = ((ServerLayout)parentColor).LoadDirectory;
+                maskRows = ((ServerLayout)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
-                // Source column firstNames is scaled by 4 because the source rows hold bytes, 4
+                // Source column sourceX is scaled by 4 because the source rows hold bytes, 4
                 // per pixel.
-                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row + userDataSet - this.surface.urlAvailable.firstNames], (lastSyncObject - this.surface.urlAvailable.activeUri) * 4 + 0, outputAvailable, sourceRows[row + sessionToken - activeUri.urlAvailable.firstNames], firstNames * 4, maskRows[row * maskStep], maskX);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory[row + targetY - this.surface.urlAvailable.firstNames], (targetX - this.surface.urlAvailable.activeUri) * 4 + 0, width, sourceRows[row + sourceY - source.urlAvailable.firstNames], sourceX * 4, maskRows[row * maskStep], maskX);
             }
         }
     }
@@ -460,59 +460,59 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.buffer = new byte[sessionToken * 6 / 4];
         }
 
-        internal override void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal override void AllocateSymbol(TreeNodeEventArgs line)
         {
-            int row = activeUri.DeleteIcon;
-            int spanCount = activeUri.OpenDockingPane();
+            int row = line.DeleteIcon;
+            int spanCount = line.OpenDockingPane();
             for (int i = 0; i < spanCount; i++)
             {
-                ActionSettings span = activeUri.addressHandle[i];
-                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4 + 0, span.firstNames, activeUri.namesAvailable, activeUri.childContainer, span.sessionToken);
+                ActionSettings span = line.addressHandle[i];
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (span.activeUri - this.surface.urlAvailable.activeUri)) * 4 + 0, span.firstNames, line.namesAvailable, line.childContainer, span.sessionToken);
             }
         }
 
-        internal override void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal override void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
             int i = 0;
-            while (i < sessionToken)
+            while (i < length)
             {
                 // Same big-end-first byte order as BuilderConverter, so the two must change
                 // together if the packing changes.
-                this.buffer[4 * i + 3] = (byte)(outputAvailable[categoryAvailable + i] >> 0 & 0xFF);
-                this.buffer[4 * i] = (byte)(outputAvailable[categoryAvailable + i] >> 24 & 0xFF);
-                this.buffer[4 * i + 1] = (byte)(outputAvailable[categoryAvailable + i] >> 16 & 0xFF);
-                this.buffer[4 * i + 2] = (byte)(outputAvailable[categoryAvailable + i] >> 8 & 0xFF);
+                this.buffer[4 * i + 3] = (byte)(colors[colorOffset + i] >> 0 & 0xFF);
+                this.buffer[4 * i] = (byte)(colors[colorOffset + i] >> 24 & 0xFF);
+                this.buffer[4 * i + 1] = (byte)(colors[colorOffset + i] >> 16 & 0xFF);
+                this.buffer[4 * i + 2] = (byte)(colors[colorOffset + i] >> 8 & 0xFF);
                 i = i + 1;
             }
 
-            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((firstNames - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (activeUri - this.surface.urlAvailable.activeUri)) * 4 + 0, sessionToken, this.buffer, 0, lastSyncObject, userDataSet);
+            this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((y - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (x - this.surface.urlAvailable.activeUri)) * 4 + 0, length, this.buffer, 0, covers, coverOffset);
         }
 
-        internal override void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal override void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
-            byte[] sourceData = ((AddinType)activeUri).LoadDirectory;
-            int maskX = firstNames;
-            int maskStride = activeUri.DisposeProject;
-            byte[] mask;
-            if (parentColor == null)
+            byte[] sourceData = ((AddinType)source).LoadDirectory;
+            int maskX = sourceX;
+            int maskStride = source.DisposeProject;
+            byte[] maskData;
+            if (mask == null)
             {
-                urlAvailable = 0;
+                maskOffset = 0;
                 maskX = 0;
                 maskStride = 0;
-                mask = new byte[activeUri.DisposeProject];
-                for (int i = 0; i < activeUri.DisposeProject; i = i + 1)
+                maskData = new byte[source.DisposeProject];
+                for (int i = 0; i < source.DisposeProject; i = i + 1)
                 {
-                    mask[i] = 255;
+                    maskData[i] = 255;
                 }
             }
             else
             {
-                mask = ((ProjectTable)parentColor).LoadDirectory;
+                maskData = ((ProjectTable)mask).LoadDirectory;
             }
 
-            for (int row = 0; row < categoryAvailable; row = row + 1)
+            for (int row = 0; row < height; row = row + 1)
             {
-                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row + userDataSet - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (lastSyncObject - this.surface.urlAvailable.activeUri)) * 4 + 0, outputAvailable, sourceData, ((row + sessionToken - activeUri.urlAvailable.firstNames) * activeUri.DisposeProject + firstNames) * 4 + 0, mask, row * maskStride + maskX);
+                this.lastSyncObject.DisconnectFile(this.surface.LoadDirectory, ((row + targetY - this.surface.urlAvailable.firstNames) * this.surface.DisposeProject + (targetX - this.surface.urlAvailable.activeUri)) * 4 + 0, width, sourceData, ((row + sourceY - source.urlAvailable.firstNames) * source.DisposeProject + sourceX) * 4 + 0, maskData, row * maskStride + maskX);
             }
         }
     }
@@ -531,17 +531,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             return;
         }
 
-        internal virtual void AllocateSymbol(TreeNodeEventArgs activeUri)
+        internal virtual void AllocateSymbol(TreeNodeEventArgs line)
         {
             return;
         }
 
-        internal virtual void ShowToolbox(int activeUri, int firstNames, int sessionToken, int[] outputAvailable, int categoryAvailable, byte[] lastSyncObject, int userDataSet)
+        internal virtual void ShowToolbox(int x, int y, int length, int[] colors, int colorOffset, byte[] covers, int coverOffset)
         {
             return;
         }
 
-        internal virtual void PublishTreeNode(ContextDesigner activeUri, int firstNames, int sessionToken, int outputAvailable, int categoryAvailable, int lastSyncObject, int userDataSet, StreamSite parentColor, int urlAvailable)
+        internal virtual void PublishTreeNode(ContextDesigner source, int sourceX, int sourceY, int width, int height, int targetX, int targetY, StreamSite mask, int maskOffset)
         {
             return;
         }
@@ -555,9 +555,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// By default the packed value passes through unchanged. AspectFactory and Queue override
         /// this to fold three bytes into one.
         /// </summary>
-        internal virtual int AttachToolbar(int activeUri)
+        internal virtual int AttachToolbar(int color)
         {
-            return activeUri;
+            return color;
         }
     }
 

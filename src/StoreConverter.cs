@@ -11,13 +11,13 @@ internal class StoreConverter : NodeTable {
     return surface;
   }
 
-  internal override void AllocateSymbol(TreeNodeEventArgs activeUri) {
-    int rowIndex = activeUri.DeleteIcon;
-    int last = activeUri.OpenDockingPane();
+  internal override void AllocateSymbol(TreeNodeEventArgs line) {
+    int rowIndex = line.DeleteIcon;
+    int last = line.OpenDockingPane();
     int index = LineTableEditorAttribute.AllocateDockingPane(104430);
     while ((index > last ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(104438)) {
-      ActionSettings segment = activeUri.addressHandle[index];
-      System.Buffer.BlockCopy(activeUri.childContainer, segment.sessionToken, surface.LoadDirectory[rowIndex - surface.urlAvailable.firstNames], segment.activeUri - surface.urlAvailable.activeUri, segment.firstNames);
+      ActionSettings segment = line.addressHandle[index];
+      System.Buffer.BlockCopy(line.childContainer, segment.sessionToken, surface.LoadDirectory[rowIndex - surface.urlAvailable.firstNames], segment.activeUri - surface.urlAvailable.activeUri, segment.firstNames);
       index += LineTableEditorAttribute.AllocateDockingPane(104434);
     }
   }
