@@ -302,7 +302,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override ContextDesigner EnableActivity(
-            int x, int y, int width, int height, bool duplicate)
+            int x, int y, int width, int height, bool copy)
         {
             // Construct the new buffer.
 
@@ -312,7 +312,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Copy the actual data if requested.
 
-            if (duplicate)
+            if (copy)
             {
                 if (typeof(T) == typeof(byte))
                 {

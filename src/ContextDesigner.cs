@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 lastSyncObject[i] = new NodeTable();
         }
 
-        public virtual ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        public virtual ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
             return null;
         }

@@ -111,17 +111,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
-            ControlAttribute r = new ControlAttribute(activeUri, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable)
+            ControlAttribute r = new ControlAttribute(x, y, width, height);
+            if (copy)
             {
-                for (int o = LineTableEditorAttribute.AllocateDockingPane(92630); o < outputAvailable; o += LineTableEditorAttribute.AllocateDockingPane(92634))
+                for (int o = LineTableEditorAttribute.AllocateDockingPane(92630); o < height; o += LineTableEditorAttribute.AllocateDockingPane(92634))
                 {
                     // Copies one row per step. The source index is (row within this rectangle) ×
                     // DisposeProject stride + (column offset). The crop must lie inside this
                     // buffer, or Array.Copy throws ArgumentException.
-                    System.Array.Copy(this.activeUri, (firstNames - urlAvailable.firstNames + o) * DisposeProject + (activeUri - urlAvailable.activeUri), r.activeUri, o * sessionToken, sessionToken);
+                    System.Array.Copy(this.activeUri, (y - urlAvailable.firstNames + o) * DisposeProject + (x - urlAvailable.activeUri), r.activeUri, o * width, width);
                 }
             }
             return r;

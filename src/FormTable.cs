@@ -87,11 +87,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable) {
-            FormTable formTable = new FormTable(activeUri, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable) {
-                for (int j = LineTableEditorAttribute.AllocateDockingPane(93294); j < outputAvailable; j += LineTableEditorAttribute.AllocateDockingPane(93298)) {
-                    Array.Copy(this.activeUri, (firstNames - urlAvailable.firstNames + j) * DisposeProject + (activeUri - urlAvailable.activeUri), formTable.activeUri, j * sessionToken, sessionToken);
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy) {
+            FormTable formTable = new FormTable(x, y, width, height);
+            if (copy) {
+                for (int j = LineTableEditorAttribute.AllocateDockingPane(93294); j < height; j += LineTableEditorAttribute.AllocateDockingPane(93298)) {
+                    Array.Copy(this.activeUri, (y - urlAvailable.firstNames + j) * DisposeProject + (x - urlAvailable.activeUri), formTable.activeUri, j * width, width);
                 }
             }
             return formTable;

@@ -127,7 +127,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </returns>
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool duplicate)
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
             // Construct the new buffer.
 
@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // Copy the actual data if requested.
 
-            if (duplicate)
+            if (copy)
             {
                 // dst and src are recomputed for every pixel, so these starting values are never
                 // read.

@@ -136,20 +136,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         /// <returns>the clipped image</returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable, Boolean categoryAvailable)
+        public override ContextDesigner EnableActivity(Int32 x, Int32 y, Int32 width, Int32 height, Boolean copy)
         {
-            MethodHelper newImg = new MethodHelper(activeUri, firstNames, sessionToken, outputAvailable);
+            MethodHelper newImg = new MethodHelper(x, y, width, height);
 
             // Copies pixels only if the source holds at least as many pixels as the crop;
             // otherwise the crop is left empty.
-            if (categoryAvailable == true && this.activeUri.Length >= newImg.LoadDirectory.Length)
+            if (copy == true && this.activeUri.Length >= newImg.LoadDirectory.Length)
             {
-                for (Int32 index = 0; index < outputAvailable; index++)
+                for (Int32 index = 0; index < height; index++)
                 {
                     // Same offset as the byte version but counted in pixels, because each pixel is
                     // a single Int32.
-                    Array.Copy(this.activeUri, (firstNames - urlAvailable.firstNames + index) * DisposeProject + (activeUri - urlAvailable.activeUri),
-                        newImg.activeUri, (index) * sessionToken, sessionToken);
+                    Array.Copy(this.activeUri, (y - urlAvailable.firstNames + index) * DisposeProject + (x - urlAvailable.activeUri),
+                        newImg.activeUri, (index) * width, width);
                 }
             }
             return newImg;

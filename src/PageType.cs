@@ -106,13 +106,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable) {
-            PageType pageType = new PageType(activeUri, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable) {
-                for (int j = LineTableEditorAttribute.AllocateDockingPane(92962); j < outputAvailable; j += LineTableEditorAttribute.AllocateDockingPane(92978)) {
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy) {
+            PageType pageType = new PageType(x, y, width, height);
+            if (copy) {
+                for (int j = LineTableEditorAttribute.AllocateDockingPane(92962); j < height; j += LineTableEditorAttribute.AllocateDockingPane(92978)) {
                     // Copies one row at a time, because rows that sit next to each other in the
                     // region are a full source width apart in this buffer.
-                    Array.Copy(this.activeUri, ((firstNames - urlAvailable.firstNames + j) * DisposeProject + (activeUri - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92966), pageType.activeUri, j * sessionToken * LineTableEditorAttribute.AllocateDockingPane(92970), sessionToken * LineTableEditorAttribute.AllocateDockingPane(92974));
+                    Array.Copy(this.activeUri, ((y - urlAvailable.firstNames + j) * DisposeProject + (x - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92966), pageType.activeUri, j * width * LineTableEditorAttribute.AllocateDockingPane(92970), width * LineTableEditorAttribute.AllocateDockingPane(92974));
                 }
             }
             return pageType;

@@ -271,36 +271,36 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         /// <summary>
         /// Returns a new buffer of the requested size. Pixels are copied into it only when
-        /// categoryAvailable is true; otherwise it is returned freshly allocated.
+        /// copy is true; otherwise it is returned freshly allocated.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int a, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
-            PartitionFactory<activeUri> partition = new PartitionFactory<activeUri>(a, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable)
+            PartitionFactory<activeUri> partition = new PartitionFactory<activeUri>(x, y, width, height);
+            if (copy)
             {
                 if (typeof(activeUri) == typeof(byte))
                 {
                     byte[][] array = (byte[][])(object)LoadDirectory;
                     byte[][] array2 = (byte[][])(object)partition.LoadDirectory;
-                    for (int i = LineTableEditorAttribute.AllocateDockingPane(94694); i < outputAvailable; i += LineTableEditorAttribute.AllocateDockingPane(94710))
+                    for (int i = LineTableEditorAttribute.AllocateDockingPane(94694); i < height; i += LineTableEditorAttribute.AllocateDockingPane(94710))
                     {
                         // Source coordinates are given relative to urlAvailable, so the origin is
                         // subtracted first. Byte rows scale the x offset and the width by the
                         // pixel stride. No bounds are checked, so a crop outside the source
                         // throws.
-                        Array.Copy(array[firstNames - urlAvailable.firstNames + i], (a - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(94698), array2[i], LineTableEditorAttribute.AllocateDockingPane(94702), sessionToken * LineTableEditorAttribute.AllocateDockingPane(94706));
+                        Array.Copy(array[y - urlAvailable.firstNames + i], (x - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(94698), array2[i], LineTableEditorAttribute.AllocateDockingPane(94702), width * LineTableEditorAttribute.AllocateDockingPane(94706));
                     }
                 }
                 else
                 {
                     int[][] source = (int[][])(object)LoadDirectory;
                     int[][] array3 = (int[][])(object)partition.LoadDirectory;
-                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94714); j < outputAvailable; j += LineTableEditorAttribute.AllocateDockingPane(94722))
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94714); j < height; j += LineTableEditorAttribute.AllocateDockingPane(94722))
                     {
                         // Int rows hold one pixel per element, so no stride scaling is needed
                         // here.
-                        Array.Copy(source[firstNames - urlAvailable.firstNames + j], a - urlAvailable.activeUri, array3[j], LineTableEditorAttribute.AllocateDockingPane(94718), sessionToken);
+                        Array.Copy(source[y - urlAvailable.firstNames + j], x - urlAvailable.activeUri, array3[j], LineTableEditorAttribute.AllocateDockingPane(94718), width);
                     }
                 }
             }

@@ -165,14 +165,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
-            PartitionSerializer r = new PartitionSerializer(activeUri, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable)
+            PartitionSerializer r = new PartitionSerializer(x, y, width, height);
+            if (copy)
             {
-                for (int o = LineTableEditorAttribute.AllocateDockingPane(92278); o < outputAvailable; o += LineTableEditorAttribute.AllocateDockingPane(92294))
+                for (int o = LineTableEditorAttribute.AllocateDockingPane(92278); o < height; o += LineTableEditorAttribute.AllocateDockingPane(92294))
                 {
-                    System.Array.Copy(this.activeUri, ((firstNames - urlAvailable.firstNames + o) * DisposeProject + (activeUri - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92282), r.activeUri, o * sessionToken * LineTableEditorAttribute.AllocateDockingPane(92286), sessionToken * LineTableEditorAttribute.AllocateDockingPane(92290));
+                    System.Array.Copy(this.activeUri, ((y - urlAvailable.firstNames + o) * DisposeProject + (x - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92282), r.activeUri, o * width * LineTableEditorAttribute.AllocateDockingPane(92286), width * LineTableEditorAttribute.AllocateDockingPane(92290));
                 }
             }
             return r;

@@ -118,18 +118,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(Int32 activeUri, Int32 firstNames, Int32 sessionToken, Int32 outputAvailable, Boolean categoryAvailable)
+        public override ContextDesigner EnableActivity(Int32 x, Int32 y, Int32 width, Int32 height, Boolean copy)
         {
-            PluginList newImg = new PluginList(activeUri, firstNames, sessionToken, outputAvailable);
+            PluginList newImg = new PluginList(x, y, width, height);
 
-            if (categoryAvailable == true)
+            if (copy == true)
             {
-                for (Int32 index = 0; index < outputAvailable; index++)
+                for (Int32 index = 0; index < height; index++)
                 {
                     // Source offset is row (y - origin y + index) times the full image width plus
                     // (x - origin x), scaled by four bytes; the crop must lie inside the source.
-                    Array.Copy(this.activeUri, ((firstNames - urlAvailable.firstNames + index) * DisposeProject + (activeUri - urlAvailable.activeUri)) * 4,
-                        newImg.activeUri, index * sessionToken * 4, sessionToken * 4);
+                    Array.Copy(this.activeUri, ((y - urlAvailable.firstNames + index) * DisposeProject + (x - urlAvailable.activeUri)) * 4,
+                        newImg.activeUri, index * width * 4, width * 4);
                 }
             }
 

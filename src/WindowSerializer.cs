@@ -68,24 +68,24 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override ContextDesigner EnableActivity(int activeUri, int firstNames, int sessionToken, int outputAvailable, bool categoryAvailable)
+        public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
             // The crop result has a different type, whose LoadDirectory is indexed here as a flat
             // byte array.
-            PartitionSerializer partitionSerializer = new PartitionSerializer(activeUri, firstNames, sessionToken, outputAvailable);
-            if (categoryAvailable)
+            PartitionSerializer partitionSerializer = new PartitionSerializer(x, y, width, height);
+            if (copy)
             {
                 int targetOffset = LineTableEditorAttribute.AllocateDockingPane(94954);
                 int sourceOffset = LineTableEditorAttribute.AllocateDockingPane(94958);
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(94962); i < outputAvailable; i += LineTableEditorAttribute.AllocateDockingPane(95006))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(94962); i < height; i += LineTableEditorAttribute.AllocateDockingPane(95006))
                 {
-                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94966); j < sessionToken; j += LineTableEditorAttribute.AllocateDockingPane(95002))
+                    for (int j = LineTableEditorAttribute.AllocateDockingPane(94966); j < width; j += LineTableEditorAttribute.AllocateDockingPane(95002))
                     {
                         // sourceOffset is the source offset, computed from the full width DisposeProject.
                         // targetOffset is the destination offset, computed from the crop width
-                        // sessionToken. Both are scaled by the per-pixel stride.
-                        sourceOffset = LineTableEditorAttribute.AllocateDockingPane(94970) * ((i + firstNames) * DisposeProject + (j + activeUri));
-                        targetOffset = LineTableEditorAttribute.AllocateDockingPane(94974) * (i * sessionToken + j);
+                        // width. Both are scaled by the per-pixel stride.
+                        sourceOffset = LineTableEditorAttribute.AllocateDockingPane(94970) * ((i + y) * DisposeProject + (j + x));
+                        targetOffset = LineTableEditorAttribute.AllocateDockingPane(94974) * (i * width + j);
                         partitionSerializer.LoadDirectory[targetOffset] = this.activeUri[sourceOffset];
                         partitionSerializer.LoadDirectory[targetOffset + LineTableEditorAttribute.AllocateDockingPane(94978)] = this.activeUri[sourceOffset + LineTableEditorAttribute.AllocateDockingPane(94982)];
                         partitionSerializer.LoadDirectory[targetOffset + LineTableEditorAttribute.AllocateDockingPane(94986)] = this.activeUri[sourceOffset + LineTableEditorAttribute.AllocateDockingPane(94990)];
