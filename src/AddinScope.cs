@@ -285,13 +285,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Only the row count and the length of one row are checked. Every row is assumed to have
         /// the same length. An empty row array makes the indexing throw.
         /// </summary>
-        internal override bool ReplaceOptions(int cols, int rows)
+        internal override bool ReplaceOptions(int width, int height)
         {
             T[][] data = this.LoadDirectory;
 
             return
-                data.Length < rows ||
-                data[LineTableEditorAttribute.AllocateDockingPane(97390)].Length < cols * nodeToken;
+                data.Length < height ||
+                data[LineTableEditorAttribute.AllocateDockingPane(97390)].Length < width * nodeToken;
         }
 
         /// <summary>

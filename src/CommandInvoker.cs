@@ -90,10 +90,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             return new BitmapLoader(this);
         }
 
-        internal override bool ReplaceOptions(int x, int y)
+        internal override bool ReplaceOptions(int width, int height)
         {
-            // True when x pixels per row over y rows need more packed bytes than the array holds.
-            return (x + 7) / 8 * y > this.activeUri.Length ? true : false;
+            // True when width pixels per row over height rows need more packed bytes than the array holds.
+            return (width + 7) / 8 * height > this.activeUri.Length ? true : false;
         }
 
         internal override void SearchToolbox(object v)

@@ -63,9 +63,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>True when a surface of the given size fits in the current bounds.</summary>
-        internal virtual bool ReplaceOptions(int activeUri, int firstNames)
+        internal virtual bool ReplaceOptions(int width, int height)
         {
-            return activeUri <= DisposeProject && firstNames <= ListPciture;
+            return width <= DisposeProject && height <= ListPciture;
         }
 
         /// <summary>Makes one line converter a row.</summary>

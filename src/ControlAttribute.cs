@@ -174,9 +174,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Checks width × height against the array length. The product is plain int arithmetic, so
         /// very large sizes can overflow and wrap around.
         /// </summary>
-        internal override bool ReplaceOptions(int activeUri, int firstNames)
+        internal override bool ReplaceOptions(int width, int height)
         {
-            return (activeUri * firstNames > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(92766);
+            return (width * height > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(92766);
         }
         /// <summary>
         /// Stores the reference without copying it. Anything other than an int[] throws

@@ -116,9 +116,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal override ConnectionStack RegisterToolbar() => generatorMap.RegisterToolbar();
 
 
-        internal override bool ReplaceOptions(int activeUri, int firstNames)
+        internal override bool ReplaceOptions(int width, int height)
         {
-            return generatorMap.ReplaceOptions(activeUri, firstNames);
+            return generatorMap.ReplaceOptions(width, height);
         }
 
         /// <summary>

@@ -138,9 +138,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
             }
         }
 
-        internal override bool ReplaceOptions(int activeUri, int firstNames) {
+        internal override bool ReplaceOptions(int width, int height) {
             // Same check as in PageType, but counted in pixels rather than bytes.
-            return ((activeUri * firstNames) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93430);
+            return ((width * height) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93430);
         }
 
         /// <summary>

@@ -208,9 +208,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// True when the requested dimensions need more bytes than the current array holds, meaning
         /// the caller has to allocate a larger buffer.
         /// </summary>
-        internal override bool ReplaceOptions(int cols, int rows)
+        internal override bool ReplaceOptions(int width, int height)
         {
-            return cols * rows * LineTableEditorAttribute.AllocateDockingPane(97926) > this.activeUri.Length;
+            return width * height * LineTableEditorAttribute.AllocateDockingPane(97926) > this.activeUri.Length;
         }
 
         /// <summary>

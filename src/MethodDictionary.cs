@@ -88,15 +88,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override bool ReplaceOptions(int x, int y)
+        internal override bool ReplaceOptions(int width, int height)
         {
 
             byte[][] imageData = this.LoadDirectory;
 
-            // True when y is past the row count or x pixels at nodeToken bytes each would not fit.
+            // True when height is past the row count or width pixels at nodeToken bytes each would not fit.
             // Only row 0 is measured, so all rows are taken to be the same length. Example:
-            // nodeToken 3 and x = 10 need 30 bytes in row 0.
-            return imageData.Length < y || imageData[default].Length < x * nodeToken ? true : false;
+            // nodeToken 3 and width = 10 need 30 bytes in row 0.
+            return imageData.Length < height || imageData[default].Length < width * nodeToken ? true : false;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]

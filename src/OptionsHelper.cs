@@ -103,11 +103,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             return;
         }
 
-        internal override bool ReplaceOptions(int x, int y)
+        internal override bool ReplaceOptions(int width, int height)
         {
             byte[][] imageData = this.LoadDirectory;
 
-            return imageData.Length < y || imageData[default].Length < x * nodeToken ? true : false;
+            return imageData.Length < height || imageData[default].Length < width * nodeToken ? true : false;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]

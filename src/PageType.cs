@@ -158,8 +158,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Compares the byte count that the requested size needs with the length of the current
         /// array.
         /// </summary>
-        internal override bool ReplaceOptions(int activeUri, int firstNames) {
-            return ((activeUri * firstNames * LineTableEditorAttribute.AllocateDockingPane(93050)) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93054);
+        internal override bool ReplaceOptions(int width, int height) {
+            return ((width * height * LineTableEditorAttribute.AllocateDockingPane(93050)) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93054);
         }
 
         /// <summary>

@@ -259,14 +259,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// row count. Width is checked only on the first row, so all rows are assumed to share its
         /// length.
         /// </summary>
-        internal override bool ReplaceOptions(int a, int firstNames)
+        internal override bool ReplaceOptions(int width, int height)
         {
             activeUri[][] loadDirectory = LoadDirectory;
-            if (loadDirectory.Length < firstNames)
+            if (loadDirectory.Length < height)
                 return LineTableEditorAttribute.AllocateDockingPane(94690) != 0;
             // The width is scaled by nodeToken so it matches the number of array elements per
             // pixel.
-            return (loadDirectory[LineTableEditorAttribute.AllocateDockingPane(94682)].Length < a * nodeToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(94686);
+            return (loadDirectory[LineTableEditorAttribute.AllocateDockingPane(94682)].Length < width * nodeToken ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(94686);
         }
 
         /// <summary>

@@ -241,9 +241,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Checks width × height × bytes per pixel against the array length. The product can
         /// overflow for very large sizes.
         /// </summary>
-        internal override bool ReplaceOptions(int activeUri, int firstNames)
+        internal override bool ReplaceOptions(int width, int height)
         {
-            return (activeUri * firstNames * LineTableEditorAttribute.AllocateDockingPane(92442) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(92446);
+            return (width * height * LineTableEditorAttribute.AllocateDockingPane(92442) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(92446);
         }
         /// <summary>
         /// Stores the reference without copying it. Anything other than a byte[] throws

@@ -101,12 +101,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override bool ReplaceOptions(int x, int y)
+        internal override bool ReplaceOptions(int width, int height)
         {
             byte[][] imageData = this.LoadDirectory;
             var w = (this.DisposeProject + 7) / 8;
 
-            return imageData.Length < y || imageData[default].Length < w ? true : false;
+            return imageData.Length < height || imageData[default].Length < w ? true : false;
         }
 
         internal override void TestRegistry(Stream pStream)

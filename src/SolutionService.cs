@@ -78,8 +78,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
             return generatorMap.RegisterToolbar();
         }
 
-        internal override bool ReplaceOptions(int activeUri, int firstNames) {
-            return generatorMap.ReplaceOptions(activeUri, firstNames);
+        internal override bool ReplaceOptions(int width, int height) {
+            return generatorMap.ReplaceOptions(width, height);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]

@@ -221,10 +221,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// the given width times the pixel stride. Only the first row is checked, so rows are
 		/// expected to share its length.
 		/// </summary>
-		internal override bool ReplaceOptions(int a, int firstNames)
+		internal override bool ReplaceOptions(int width, int height)
 		{
 			T0[][] loadDirectory = LoadDirectory;
-			return ((loadDirectory.Length < firstNames) ? LineTableEditorAttribute.AllocateDockingPane(93914) : ((((loadDirectory[LineTableEditorAttribute.AllocateDockingPane(93906)].Length < a * nodeToken) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93910)) ? 1 : 0)) != 0;
+			return ((loadDirectory.Length < height) ? LineTableEditorAttribute.AllocateDockingPane(93914) : ((((loadDirectory[LineTableEditorAttribute.AllocateDockingPane(93906)].Length < width * nodeToken) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(93910)) ? 1 : 0)) != 0;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]

@@ -120,10 +120,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             activeUri.Write(this.activeUri, LineTableEditorAttribute.AllocateDockingPane(95026), DisposeProject * ListPciture * LineTableEditorAttribute.AllocateDockingPane(95030));
         }
 
-        internal override bool ReplaceOptions(int activeUri, int firstNames)
+        internal override bool ReplaceOptions(int width, int height)
         {
             // True only when the requested area fits in the existing array.
-            return (activeUri * firstNames * LineTableEditorAttribute.AllocateDockingPane(95034) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(95038);
+            return (width * height * LineTableEditorAttribute.AllocateDockingPane(95034) > this.activeUri.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(95038);
         }
 
         /// <summary>
