@@ -345,18 +345,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// begins with the reference prefix is resolved as a gradient. Anything else is parsed as a
 		/// color.
 		/// </summary>
-		internal static void FormatTreeNode(XmlNode node, XmlName firstNames, XmlName sessionToken,
-											  ProcessLayout bounds, out ProcessTree categoryAvailable,
-											  out ViewStream lastSyncObject)
+		internal static void FormatTreeNode(XmlNode node, XmlName strokeAttribute, XmlName fillAttribute,
+											  ProcessLayout bounds, out ProcessTree stroke,
+											  out ViewStream fill)
 		{
             PartitionStack strokePaint = null;
-            var t1 = ShowContext(node, firstNames);
-            if (t1.StartsWith(ToolboxStream.ListImage(444079))) {
-                strokePaint = ShowToolbox(node, firstNames, bounds, null);
+            var strokeText = ShowContext(node, strokeAttribute);
+            if (strokeText.StartsWith(ToolboxStream.ListImage(444079))) {
+                strokePaint = ShowToolbox(node, strokeAttribute, bounds, null);
 			}
 			else
 			{
-				strokePaint = OpenDockingPane(t1, null);
+				strokePaint = OpenDockingPane(strokeText, null);
 			}
 			var t2 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374084)));
 			var fileWidth = LineTableEditorAttribute.BuildAssembly(1670470);
@@ -407,14 +407,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			PartitionStack fillPaint = OptionsQueue.RegisterToolbar;
 			var returnNames3 = sizes;
-			var p2 = ShowContext(node, sessionToken);
-			if (p2.StartsWith(ToolboxStream.ListImage(444079)))
+			var fillText = ShowContext(node, fillAttribute);
+			if (fillText.StartsWith(ToolboxStream.ListImage(444079)))
 			{
-				fillPaint = ShowToolbox(node, sessionToken, bounds, null);
+				fillPaint = ShowToolbox(node, fillAttribute, bounds, null);
 			}
 			else
 			{
-				fillPaint = OpenDockingPane(p2, OptionsQueue.RegisterToolbar);
+				fillPaint = OpenDockingPane(fillText, OptionsQueue.RegisterToolbar);
 			}
 			
 			var p3 = ShowContext(node, new XmlName(ToolboxStream.ListImage(374283)));
@@ -435,21 +435,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			// The gradient-backed paint types need the collection subclass. A plain color gets the
 			// general wrapper.
-			lastSyncObject = fillPaint == null ? null : (int)fillPaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670598) ? new ViewStream(fillPaint) : new SymbolDictionary(fillPaint as ToolbarCollection);
+			fill = fillPaint == null ? null : (int)fillPaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670598) ? new ViewStream(fillPaint) : new SymbolDictionary(fillPaint as ToolbarCollection);
 			if (strokePaint != null && fileWidth != LineTableEditorAttribute.BuildAssembly(1670602))
 			{
-				categoryAvailable = (int)strokePaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670610) ? new ProcessTree(strokePaint, fileWidth) : new ToolbarInfo(strokePaint as ToolbarCollection, fileWidth);
+				stroke = (int)strokePaint.RebuildBuilder.ReduceMenuItem != LineTableEditorAttribute.AllocateDockingPane(1670610) ? new ProcessTree(strokePaint, fileWidth) : new ToolbarInfo(strokePaint as ToolbarCollection, fileWidth);
 			}
 			else
 			{
-				categoryAvailable = null;
+				stroke = null;
 			}
-			if (categoryAvailable != null)
+			if (stroke != null)
 			{
-				categoryAvailable.FormatTreeNode = background;
-				categoryAvailable.CloseReference = mode;
-				categoryAvailable.OrderStream = newTag;
-				categoryAvailable.BuildSymbol = returnNames3;
+				stroke.FormatTreeNode = background;
+				stroke.CloseReference = mode;
+				stroke.OrderStream = newTag;
+				stroke.BuildSymbol = returnNames3;
 			}
 		}
 		
