@@ -138,13 +138,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             using (Bitmap bitmap = new Bitmap(region.Width + 2 * padding + 1, region.Height + 2 * padding + 1, PixelFormat.Format32bppArgb))
             {
-                using (Graphics parent = Graphics.FromImage(bitmap))
+                using (Graphics bitmapGraphics = Graphics.FromImage(bitmap))
                 {
-                    parent.TranslateTransform(-region.X + padding, -region.Y + padding);
-                    uriDisposed.DetachOutline(parent, new Rectangle(region.X - padding, region.Y - padding, region.Width + 2 * padding, region.Height + 2 * padding), true, null);
+                    bitmapGraphics.TranslateTransform(-region.X + padding, -region.Y + padding);
+                    uriDisposed.DetachOutline(bitmapGraphics, new Rectangle(region.X - padding, region.Y - padding, region.Width + 2 * padding, region.Height + 2 * padding), true, null);
                     if (preview)
                     {
-                        RebuildPlugin(parent);
+                        RebuildPlugin(bitmapGraphics);
                     }
                 }
                 using (Graphics screen = uriDisposed.CreateGraphics())

@@ -39,22 +39,22 @@ namespace IXVAVIK.Applications.PDFXplorer
         internal StreamToken(PaneScope source)
             : this()
         {
-            IconType keywordsCount = source[DomainList.keywordsAvailable];
+            IconType data = source[DomainList.keywordsAvailable];
 
-            if (keywordsCount == null)
+            if (data == null)
             {
-                keywordsCount = new PcitureLayout();
-                this.settings[DomainList.keywordsAvailable] = keywordsCount;
+                data = new PcitureLayout();
+                this.settings[DomainList.keywordsAvailable] = data;
             }
-            else if (keywordsCount is SelectionResolver text)
+            else if (data is SelectionResolver text)
             {
-                keywordsCount = new PcitureLayout();
-                this.settings[DomainList.keywordsAvailable] = keywordsCount;
+                data = new PcitureLayout();
+                this.settings[DomainList.keywordsAvailable] = data;
                 this.BuildAssembly = text.ExitPciture;
             }
             else
             {
-                this.settings[DomainList.keywordsAvailable] = keywordsCount;
+                this.settings[DomainList.keywordsAvailable] = data;
             }
         }
 
