@@ -113,18 +113,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
-            ControlAttribute r = new ControlAttribute(x, y, width, height);
+            ControlAttribute region = new ControlAttribute(x, y, width, height);
             if (copy)
             {
-                for (int o = LineTableEditorAttribute.AllocateDockingPane(92630); o < height; o += LineTableEditorAttribute.AllocateDockingPane(92634))
+                for (int row = LineTableEditorAttribute.AllocateDockingPane(92630); row < height; row += LineTableEditorAttribute.AllocateDockingPane(92634))
                 {
                     // Copies one row per step. The source index is (row within this rectangle) ×
                     // DisposeProject stride + (column offset). The crop must lie inside this
                     // buffer, or Array.Copy throws ArgumentException.
-                    System.Array.Copy(this.activeUri, (y - urlAvailable.firstNames + o) * DisposeProject + (x - urlAvailable.activeUri), r.activeUri, o * width, width);
+                    System.Array.Copy(this.activeUri, (y - urlAvailable.firstNames + row) * DisposeProject + (x - urlAvailable.activeUri), region.activeUri, row * width, width);
                 }
             }
-            return r;
+            return region;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override void ReduceMenuItem(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable)

@@ -281,26 +281,26 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 if (typeof(activeUri) == typeof(byte))
                 {
-                    byte[][] array = (byte[][])(object)LoadDirectory;
-                    byte[][] array2 = (byte[][])(object)partition.LoadDirectory;
+                    byte[][] source = (byte[][])(object)LoadDirectory;
+                    byte[][] target = (byte[][])(object)partition.LoadDirectory;
                     for (int i = LineTableEditorAttribute.AllocateDockingPane(94694); i < height; i += LineTableEditorAttribute.AllocateDockingPane(94710))
                     {
                         // Source coordinates are given relative to urlAvailable, so the origin is
                         // subtracted first. Byte rows scale the x offset and the width by the
                         // pixel stride. No bounds are checked, so a crop outside the source
                         // throws.
-                        Array.Copy(array[y - urlAvailable.firstNames + i], (x - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(94698), array2[i], LineTableEditorAttribute.AllocateDockingPane(94702), width * LineTableEditorAttribute.AllocateDockingPane(94706));
+                        Array.Copy(source[y - urlAvailable.firstNames + i], (x - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(94698), target[i], LineTableEditorAttribute.AllocateDockingPane(94702), width * LineTableEditorAttribute.AllocateDockingPane(94706));
                     }
                 }
                 else
                 {
                     int[][] source = (int[][])(object)LoadDirectory;
-                    int[][] array3 = (int[][])(object)partition.LoadDirectory;
+                    int[][] target = (int[][])(object)partition.LoadDirectory;
                     for (int j = LineTableEditorAttribute.AllocateDockingPane(94714); j < height; j += LineTableEditorAttribute.AllocateDockingPane(94722))
                     {
                         // Int rows hold one pixel per element, so no stride scaling is needed
                         // here.
-                        Array.Copy(source[y - urlAvailable.firstNames + j], x - urlAvailable.activeUri, array3[j], LineTableEditorAttribute.AllocateDockingPane(94718), width);
+                        Array.Copy(source[y - urlAvailable.firstNames + j], x - urlAvailable.activeUri, target[j], LineTableEditorAttribute.AllocateDockingPane(94718), width);
                     }
                 }
             }

@@ -167,15 +167,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override ContextDesigner EnableActivity(int x, int y, int width, int height, bool copy)
         {
-            PartitionSerializer r = new PartitionSerializer(x, y, width, height);
+            PartitionSerializer region = new PartitionSerializer(x, y, width, height);
             if (copy)
             {
-                for (int o = LineTableEditorAttribute.AllocateDockingPane(92278); o < height; o += LineTableEditorAttribute.AllocateDockingPane(92294))
+                for (int row = LineTableEditorAttribute.AllocateDockingPane(92278); row < height; row += LineTableEditorAttribute.AllocateDockingPane(92294))
                 {
-                    System.Array.Copy(this.activeUri, ((y - urlAvailable.firstNames + o) * DisposeProject + (x - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92282), r.activeUri, o * width * LineTableEditorAttribute.AllocateDockingPane(92286), width * LineTableEditorAttribute.AllocateDockingPane(92290));
+                    System.Array.Copy(this.activeUri, ((y - urlAvailable.firstNames + row) * DisposeProject + (x - urlAvailable.activeUri)) * LineTableEditorAttribute.AllocateDockingPane(92282), region.activeUri, row * width * LineTableEditorAttribute.AllocateDockingPane(92286), width * LineTableEditorAttribute.AllocateDockingPane(92290));
                 }
             }
-            return r;
+            return region;
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override void ReduceMenuItem(byte activeUri, byte firstNames, byte sessionToken, byte outputAvailable)

@@ -232,34 +232,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			// Builds a new image of the requested size; when the copy flag is false it is returned
 			// blank.
-			WindowEventArgs<T0> gachaImage = new WindowEventArgs<T0>(x, y, width, height);
+			WindowEventArgs<T0> region = new WindowEventArgs<T0>(x, y, width, height);
 			if (copy)
 			{
 				if (typeof(T0) == typeof(byte))
 				{
-					byte[][] @as = LoadDirectory as byte[][];
-					byte[][] array = gachaImage.LoadDirectory as byte[][];
+					byte[][] source = LoadDirectory as byte[][];
+					byte[][] target = region.LoadDirectory as byte[][];
 					for (int i = LineTableEditorAttribute.AllocateDockingPane(93918); i < height; i += LineTableEditorAttribute.AllocateDockingPane(93934))
 					{
 						// Copies one source row into each new row. The source row and column are
 						// shifted by the origin held in urlAvailable, and for byte storage the
 						// column and length are scaled to bytes per pixel.
-						Array.Copy(@as[y - urlAvailable.firstNames + i], (x - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(93922), array[i], LineTableEditorAttribute.AllocateDockingPane(93926), width * LineTableEditorAttribute.AllocateDockingPane(93930));
+						Array.Copy(source[y - urlAvailable.firstNames + i], (x - urlAvailable.activeUri) * LineTableEditorAttribute.AllocateDockingPane(93922), target[i], LineTableEditorAttribute.AllocateDockingPane(93926), width * LineTableEditorAttribute.AllocateDockingPane(93930));
 					}
 				}
 				else
 				{
-					int[][] array2 = LoadDirectory as int[][];
-					int[][] array3 = gachaImage.LoadDirectory as int[][];
+					int[][] source = LoadDirectory as int[][];
+					int[][] target = region.LoadDirectory as int[][];
 					for (int j = LineTableEditorAttribute.AllocateDockingPane(93938); j < height; j += LineTableEditorAttribute.AllocateDockingPane(93946))
 					{
 						// Packed storage copies whole ints, so the offset and length are in pixels
 						// and need no scaling.
-						Array.Copy(array2[y - urlAvailable.firstNames + j], x - urlAvailable.activeUri, array3[j], LineTableEditorAttribute.AllocateDockingPane(93942), width);
+						Array.Copy(source[y - urlAvailable.firstNames + j], x - urlAvailable.activeUri, target[j], LineTableEditorAttribute.AllocateDockingPane(93942), width);
 					}
 				}
 			}
-			return gachaImage;
+			return region;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
