@@ -26,8 +26,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return outputAvailable.ToString("returnType", CultureInfo.InvariantCulture);
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            Stream/*!*/ a = activeUri.AttachToolbar;
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            Stream/*!*/ a = context.AttachToolbar;
             IconFactory.AllocateDockingPane(a, new Double[1] {
                 outputAvailable,
             });
@@ -35,8 +35,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Exact double comparison, so NaN never equals itself here.
         /// </summary>
-        protected internal override Boolean UnregisterActivity(IconType activeUri) {
-            ContextHelper a = activeUri as ContextHelper;
+        protected internal override Boolean UnregisterActivity(IconType other) {
+            ContextHelper a = other as ContextHelper;
             if (a == null) {
                 return false;
             }
@@ -64,6 +64,6 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// </summary>
     internal class BitmapTree : ContextHelper {
         internal BitmapTree(Double value) : base(value) { }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) { }
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) { }
     }
 }

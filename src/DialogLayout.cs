@@ -22,11 +22,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return "(4) < (5)";
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            IconFactory.ListImage(activeUri.AttachToolbar, "(4) < (5)");
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            IconFactory.ListImage(context.AttachToolbar, "(4) < (5)");
         }
-        protected internal override Boolean UnregisterActivity(IconType activeUri) {
-            DialogLayout x = activeUri as DialogLayout;
+        protected internal override Boolean UnregisterActivity(IconType other) {
+            DialogLayout x = other as DialogLayout;
             return x != null;
         }
     }
@@ -39,6 +39,6 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal static ClientContext TestStub {
             get { return queryDisposed; }
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) { }
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) { }
     }
 }

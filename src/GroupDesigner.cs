@@ -66,19 +66,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
             objectNumber = firstNames;
             return (firstNames += 8);
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            if (activeUri.PublishTreeNode != writtenPass) {
-                writtenPass = activeUri.PublishTreeNode;
+        internal override void ViewContext(BuilderFactory context, Int64 firstNames) {
+            if (context.PublishTreeNode != writtenPass) {
+                writtenPass = context.PublishTreeNode;
                 // Records the byte offset where this object starts so the file's index can point
                 // at it.
-                activeUri.FormatTreeNode[objectNumber] = activeUri.AttachToolbar.Position;
-                Stream/*!*/ y = activeUri.AttachToolbar;
+                context.FormatTreeNode[objectNumber] = context.AttachToolbar.Position;
+                Stream/*!*/ y = context.AttachToolbar;
                 IconFactory.DisconnectFile(y, new Int64[1] {
                     objectNumber
                 });
-                activeUri.AttachToolbar.Write(IconType.uriInstance, 0, IconType.categoryInstance);
-                ReplacePlugin.ViewContext(activeUri, objectNumber);
-                activeUri.AttachToolbar.Write(IconType.uriDisposed, 0, IconType.activeColor);
+                context.AttachToolbar.Write(IconType.uriInstance, 0, IconType.categoryInstance);
+                ReplacePlugin.ViewContext(context, objectNumber);
+                context.AttachToolbar.Write(IconType.uriDisposed, 0, IconType.activeColor);
             }
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -114,10 +114,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return String.Format(CultureInfo.InvariantCulture, "{0} PCI={1}\r\n{2}", JoinTreeNode, AllocateMemory, base.ToString());
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
             // Written once per pass, and only when marked or when the factory is not filtering.
-            if ((EditStub || !activeUri.BuildSymbol) && activeUri.PublishTreeNode != generatorMap) {
-                OpenConnection(activeUri, firstNames);
+            if ((EditStub || !context.BuildSymbol) && context.PublishTreeNode != generatorMap) {
+                OpenConnection(context, objectNumber);
             }
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -177,11 +177,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return name;
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            IconFactory.ListImage(activeUri.AttachToolbar, ToString());
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            IconFactory.ListImage(context.AttachToolbar, ToString());
         }
-        protected internal override Boolean UnregisterActivity(IconType activeUri) {
-            ProcessHelper a = activeUri as ProcessHelper;
+        protected internal override Boolean UnregisterActivity(IconType other) {
+            ProcessHelper a = other as ProcessHelper;
             if (a == null) {
                 return false;
             }

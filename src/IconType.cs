@@ -63,7 +63,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal void ShowServer() {
             br?.Invoke(this, EventArgs.Empty);
         }
-        internal virtual void ViewContext(BuilderFactory activeUri, Int64 firstNames) { }
+        internal virtual void ViewContext(BuilderFactory context, Int64 objectNumber) { }
         internal virtual void UncheckTextFile() { }
         /// <summary>
         /// Immutable kinds return themselves; value kinds override to return a copy.
@@ -71,7 +71,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         internal virtual IconType TogglePackage() {
             return this;
         }
-        protected internal virtual Boolean UnregisterActivity(IconType activeUri) {
+        protected internal virtual Boolean UnregisterActivity(IconType other) {
             return true;
         }
     }

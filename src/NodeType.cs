@@ -38,19 +38,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return String.Format(CultureInfo.InvariantCulture, "StreamRange at {0} with length {1}", position, length);
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            Stream/*!*/ y = activeUri.AttachToolbar;
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            Stream/*!*/ y = context.AttachToolbar;
             IconFactory.DisconnectFile(y, new Int64[2] {
                 position,
                 length,
             });
-            IconFactory.ListImage(activeUri.AttachToolbar, " | ");
+            IconFactory.ListImage(context.AttachToolbar, " | ");
         }
         /// <summary>
         /// Equal only to another range with the same position and length.
         /// </summary>
-        protected internal override Boolean UnregisterActivity(IconType activeUri) {
-            NodeType a = activeUri as NodeType;
+        protected internal override Boolean UnregisterActivity(IconType other) {
+            NodeType a = other as NodeType;
             if (a == null) {
                 return false;
             }

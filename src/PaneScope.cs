@@ -145,8 +145,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 		}
 
-		internal override void ViewContext(BuilderFactory activeUri, long firstNames) {
-			UncheckOptions(activeUri, firstNames);
+		internal override void ViewContext(BuilderFactory context, long objectNumber) {
+			UncheckOptions(context, objectNumber);
 		}
 
 		internal void UncheckOptions(BuilderFactory writer, long firstNames) {

@@ -196,12 +196,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes the object only when the check passes. A writer can then skip an object it has
         /// already emitted under the same number.
         /// </summary>
-        internal override void ViewContext(BuilderFactory activeUri, long firstNames)
+        internal override void ViewContext(BuilderFactory context, long objectNumber)
         {
             bool shouldWrite;
-            if (this.EditStub || !activeUri.BuildSymbol || this.ReduceComponent != this.JoinTreeNode)
+            if (this.EditStub || !context.BuildSymbol || this.ReduceComponent != this.JoinTreeNode)
             {
-                shouldWrite = (activeUri.PublishTreeNode == this.generatorMap ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892395);
+                shouldWrite = (context.PublishTreeNode == this.generatorMap ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1892395);
             }
             else
             {
@@ -209,7 +209,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (shouldWrite)
             {
-                this.OpenConnection(activeUri, firstNames);
+                this.OpenConnection(context, objectNumber);
             }
         }
 

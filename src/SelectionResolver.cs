@@ -63,14 +63,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Raw bytes take precedence over the string. The bytes pass through the writer's reference
         /// together with the object number before being escaped.
         /// </summary>
-        internal override void ViewContext(BuilderFactory activeUri, long firstNames)
+        internal override void ViewContext(BuilderFactory context, long objectNumber)
         {
             byte[] bytes = this.colorCount ?? ConfigOptions.DisconnectFile(this.text);
             if (bytes != null)
             {
-                bytes = activeUri.CloseReference.CloseXmlFile(bytes, (int)firstNames, LineTableEditorAttribute.AllocateDockingPane(1892455));
+                bytes = context.CloseReference.CloseXmlFile(bytes, (int)objectNumber, LineTableEditorAttribute.AllocateDockingPane(1892455));
             }
-            this.UnregisterXmlFile(activeUri.AttachToolbar, bytes);
+            this.UnregisterXmlFile(context.AttachToolbar, bytes);
         }
 
         /// <summary>
@@ -139,9 +139,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Compares by text only, so two values that differ only in raw bytes still count as equal.
         /// </summary>
-        protected internal override bool UnregisterActivity(IconType activeUri)
+        protected internal override bool UnregisterActivity(IconType other)
         {
-            SelectionResolver selectionResolver = activeUri as SelectionResolver;
+            SelectionResolver selectionResolver = other as SelectionResolver;
             if (selectionResolver == null)
             {
                 return LineTableEditorAttribute.AllocateDockingPane(1892571) != 0;

@@ -32,11 +32,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public override String ToString() {
             return outputAvailable;
         }
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            IconFactory.ListImage(activeUri.AttachToolbar, PaneLoader.BuildAssembly(outputAvailable, true));
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            IconFactory.ListImage(context.AttachToolbar, PaneLoader.BuildAssembly(outputAvailable, true));
         }
-        protected internal override Boolean UnregisterActivity(IconType activeUri) {
-            StubToken a = activeUri as StubToken;
+        protected internal override Boolean UnregisterActivity(IconType other) {
+            StubToken a = other as StubToken;
             if (a == null) {
                 return false;
             }
@@ -68,8 +68,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes the text as is, without the escaping the base class applies.
         /// </summary>
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) {
-            IconFactory.ListImage(activeUri.AttachToolbar, outputAvailable);
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) {
+            IconFactory.ListImage(context.AttachToolbar, outputAvailable);
         }
     }
     internal class EditorList : StubToken {
@@ -77,6 +77,6 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes nothing, so the value exists in the model but never reaches the output.
         /// </summary>
-        internal override void ViewContext(BuilderFactory activeUri, Int64 firstNames) { }
+        internal override void ViewContext(BuilderFactory context, Int64 objectNumber) { }
     }
 }

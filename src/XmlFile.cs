@@ -160,11 +160,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			return firstNames + sizeof(long);
 		}
 
-		internal override void ViewContext(BuilderFactory activeUri, long firstNames) {
+		internal override void ViewContext(BuilderFactory context, long objectNumber) {
 			// Writes once per stream id, and only if dirty, not in BuildSymbol mode, or if its
 			// offset differs from the parent offset.
-			if((EditStub || !activeUri.BuildSymbol || ReduceComponent != JoinTreeNode) && activeUri.PublishTreeNode != generatorMap) {
-				OpenConnection(activeUri, firstNames);
+			if((EditStub || !context.BuildSymbol || ReduceComponent != JoinTreeNode) && context.PublishTreeNode != generatorMap) {
+				OpenConnection(context, objectNumber);
 			}
 		}
 
@@ -186,9 +186,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			writer.AttachToolbar.Write(uriDisposed, 0, activeColor);
 		}
 
-		protected internal override bool UnregisterActivity(IconType activeUri) {
-			if(!(activeUri is XmlFile firstNames)) { return false; }
-			return base.UnregisterActivity(activeUri);
+		protected internal override bool UnregisterActivity(IconType other) {
+			if(!(other is XmlFile firstNames)) { return false; }
+			return base.UnregisterActivity(other);
 		}
 	}
 	/// <summary>Xml File that contains Templates</summary>
@@ -245,8 +245,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 		}
 
-		internal override void ViewContext(BuilderFactory activeUri, long firstNames) {
-			OpenConnection(activeUri, firstNames);
+		internal override void ViewContext(BuilderFactory context, long objectNumber) {
+			OpenConnection(context, objectNumber);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
