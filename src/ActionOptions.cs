@@ -113,21 +113,21 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             return result;
         }
-        internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
-            List<ushort> parentClass = new List<ushort>(validationResultRaw.Length);
+            List<ushort> parentClass = new List<ushort>(glyphs.Length);
             bool middleCheck;
-            for (int maximumHeight = 0; maximumHeight < validationResultRaw.Length; maximumHeight += 1)
+            for (int maximumHeight = 0; maximumHeight < glyphs.Length; maximumHeight += 1)
             {
                 middleCheck = false;
                 // Coverage is only a gate here. The set is chosen by the glyph's input class, not
                 // by the coverage index.
-                int currentReason = childNames.OpenOutline(validationResultRaw[maximumHeight]);
+                int currentReason = childNames.OpenOutline(glyphs[maximumHeight]);
                 if (currentReason != -1)
                 {
                     // The class index is checked against the number of sets because the class
                     // table can hold classes that have no set.
-                    int maxHeight = urlCollection.InsertDatabase(validationResultRaw[maximumHeight]);
+                    int maxHeight = urlCollection.InsertDatabase(glyphs[maximumHeight]);
                     if (maxHeight != -1 && maxHeight < rootPropStore.Length)
                     {
                         ServerHelper[] sizeMin = rootPropStore[maxHeight];
@@ -139,9 +139,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                             int minRaw = maximumHeight + 1;
                             // Input glyphs are compared by their input class, not by their glyph
                             // value.
-                            while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.UpdateMenu.Length)
+                            while (minRaw < glyphs.Length && versionRaw < propertyRequiresUpdate.UpdateMenu.Length)
                             {
-                                maxHeight = urlCollection.InsertDatabase(validationResultRaw[minRaw]);
+                                maxHeight = urlCollection.InsertDatabase(glyphs[minRaw]);
                                 if (maxHeight != propertyRequiresUpdate.UpdateMenu[versionRaw])
                                 {
                                     break;
@@ -157,7 +157,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     // Backtrack glyphs use their own class table, checked backward
                                     // from the glyph before the match.
-                                    maxHeight = sessionHeader.InsertDatabase(validationResultRaw[minRaw]);
+                                    maxHeight = sessionHeader.InsertDatabase(glyphs[minRaw]);
                                     if (maxHeight != propertyRequiresUpdate.CleanAssistant[versionRaw])
                                     {
                                         break;
@@ -171,9 +171,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     // Lookahead starts after the input sequence and uses the
                                     // lookahead class table.
                                     minRaw = maximumHeight + propertyRequiresUpdate.UpdateMenu.Length + 1;
-                                    while (minRaw < validationResultRaw.Length && versionRaw < propertyRequiresUpdate.OpenPane.Length)
+                                    while (minRaw < glyphs.Length && versionRaw < propertyRequiresUpdate.OpenPane.Length)
                                     {
-                                        maxHeight = nodeAvailable.InsertDatabase(validationResultRaw[minRaw]);
+                                        maxHeight = nodeAvailable.InsertDatabase(glyphs[minRaw]);
                                         if (maxHeight != propertyRequiresUpdate.OpenPane[versionRaw])
                                         {
                                             break;
@@ -185,7 +185,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                     {
                                         int[] minWidth = propertyRequiresUpdate.ExitLine;
                                         ushort[] inputGlyphs = new ushort[propertyRequiresUpdate.UpdateMenu.Length + 1];
-                                        System.Array.Copy(validationResultRaw, maximumHeight, inputGlyphs, 0, inputGlyphs.Length);
+                                        System.Array.Copy(glyphs, maximumHeight, inputGlyphs, 0, inputGlyphs.Length);
                                         versionRaw = 0;
                                         while (versionRaw + 1 < minWidth.Length)
                                         {
@@ -223,14 +223,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // A glyph with no matching rule is passed through unchanged.
                 if (middleCheck == false)
                 {
-                    parentClass.Add(validationResultRaw[maximumHeight]);
+                    parentClass.Add(glyphs[maximumHeight]);
                 }
             }
             return parentClass.ToArray();
         }
-        internal override bool SortMenu(int DisputeFlows)
+        internal override bool SortMenu(int glyph)
         {
-            return childNames != null && childNames.SortMenu(DisputeFlows);
+            return childNames != null && childNames.SortMenu(glyph);
         }
         public override string ToString()
         {

@@ -120,9 +120,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             return output;
         }
-        internal override bool SortMenu(int rowCategory)
+        internal override bool SortMenu(int glyph)
         {
-            return timerCache != null && timerCache.SortMenu(rowCategory);
+            return timerCache != null && timerCache.SortMenu(glyph);
         }
         public override string ToString()
         {
@@ -181,9 +181,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /* ************** 
          * Métodos
          * **************/
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
-            return childNames != null && childNames.SortMenu(activeUri);
+            return childNames != null && childNames.SortMenu(glyph);
         }
         /// <summary>
         /// Returns the index the coverage data in childNames assigns to the glyph, which the
@@ -435,9 +435,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         // Métodos
-        internal override bool SortMenu(int rowCategory)
+        internal override bool SortMenu(int glyph)
         {
-            return childNames != null && childNames.SortMenu(rowCategory);
+            return childNames != null && childNames.SortMenu(glyph);
         }
     }
 
@@ -674,9 +674,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             set => managerLength = value;
         }
 
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
-            return (childNames.OpenOutline(activeUri) == LineTableEditorAttribute.AllocateDockingPane(1687212) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687216);
+            return (childNames.OpenOutline(glyph) == LineTableEditorAttribute.AllocateDockingPane(1687212) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687216);
         }
 
         /// <summary>
@@ -719,26 +719,26 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Input [a, b] with a at coverage index 0 and sequence 0 = [x, y] gives [x, y, b]. Empty
         /// input gives empty output. With no coverage data, the input array is returned unchanged.
         /// </summary>
-        internal override ushort[] LoadFunction(params ushort[] activeUri)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
             // Capacity starts at the input length. Sequences longer than one glyph grow the list.
-            List<ushort> detailView = new List<ushort>(activeUri.Length);
+            List<ushort> detailView = new List<ushort>(glyphs.Length);
 
             if (childNames != null)
             {
-                for (int usageHeader = LineTableEditorAttribute.AllocateDockingPane(1687240); usageHeader < activeUri.Length; usageHeader += LineTableEditorAttribute.AllocateDockingPane(1687252))
+                for (int usageHeader = LineTableEditorAttribute.AllocateDockingPane(1687240); usageHeader < glyphs.Length; usageHeader += LineTableEditorAttribute.AllocateDockingPane(1687252))
                 {
-                    int managerToken = childNames.OpenOutline(activeUri[usageHeader]);
+                    int managerToken = childNames.OpenOutline(glyphs[usageHeader]);
                     // An index outside the sequence array falls through to keeping the original
                     // glyph.
                     if (managerToken >= LineTableEditorAttribute.AllocateDockingPane(1687244) ? managerToken < managerLength.Length : LineTableEditorAttribute.AllocateDockingPane(1687248) != 0)
                         detailView.AddRange(managerLength[managerToken]);
                     else
-                        detailView.Add(activeUri[usageHeader]);
+                        detailView.Add(glyphs[usageHeader]);
                 }
-                activeUri = detailView.ToArray();
+                glyphs = detailView.ToArray();
             }
-            return activeUri;
+            return glyphs;
         }
         public override string ToString()
         {
@@ -856,9 +856,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             return output;
         }
 
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
-            return childNames != null && childNames.SortMenu(activeUri);
+            return childNames != null && childNames.SortMenu(glyph);
         }
         /// <summary>
         /// Rewrites glyphs by ligatures. At each covered glyph, the ligatures in its set are tried
@@ -866,15 +866,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// so record order decides precedence. Glyphs with no match are copied through. With no
         /// coverage data, the input is returned unchanged.
         /// </summary>
-        internal override ushort[] LoadFunction(params ushort[] activeUri)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
             List<ushort> detailView = new List<ushort>();
 
             if (childNames != null)
             {
-                for (int usageHeader = LineTableEditorAttribute.AllocateDockingPane(1687300); usageHeader < activeUri.Length; usageHeader += LineTableEditorAttribute.AllocateDockingPane(1687356))
+                for (int usageHeader = LineTableEditorAttribute.AllocateDockingPane(1687300); usageHeader < glyphs.Length; usageHeader += LineTableEditorAttribute.AllocateDockingPane(1687356))
                 {
-                    int managerToken = childNames.OpenOutline(activeUri[usageHeader]);
+                    int managerToken = childNames.OpenOutline(glyphs[usageHeader]);
                     if (managerToken >= LineTableEditorAttribute.AllocateDockingPane(1687304) ? managerToken < nodeCount.Length : LineTableEditorAttribute.AllocateDockingPane(1687308) != 0)
                     {
                         ProcessLoader[] gPatron = nodeCount[managerToken];
@@ -887,9 +887,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                             var funcPosition = usageHeader + LineTableEditorAttribute.AllocateDockingPane(1687324);
                             // Matching stops at the end of the input or at the end of the
                             // component list. Only the second case counts as a full match.
-                            while (funcPosition < activeUri.Length ? activeToken < gPatron[constantIndex].ToggleCondition.Length : LineTableEditorAttribute.AllocateDockingPane(1687340) != 0)
+                            while (funcPosition < glyphs.Length ? activeToken < gPatron[constantIndex].ToggleCondition.Length : LineTableEditorAttribute.AllocateDockingPane(1687340) != 0)
                             {
-                                if ((activeUri[funcPosition] == gPatron[constantIndex].ToggleCondition[activeToken] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687328))
+                                if ((glyphs[funcPosition] == gPatron[constantIndex].ToggleCondition[activeToken] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687328))
                                     break; // Is the same element sequence?
                                 funcPosition += LineTableEditorAttribute.AllocateDockingPane(1687332);
                                 activeToken += LineTableEditorAttribute.AllocateDockingPane(1687336);
@@ -908,14 +908,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Set only when no ligature in the set matched, so the covered glyph is
                         // copied once and never alongside its ligature.
                         if ((validationCache ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1687352))
-                            detailView.Add(activeUri[usageHeader]);
+                            detailView.Add(glyphs[usageHeader]);
                     }
                     else
-                        detailView.Add(activeUri[usageHeader]);
+                        detailView.Add(glyphs[usageHeader]);
                 }
-                activeUri = detailView.ToArray();
+                glyphs = detailView.ToArray();
             }
-            return activeUri;
+            return glyphs;
         }
         public override string ToString()
         {

@@ -54,9 +54,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
 
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
-            return this.childNames != null && this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(glyph);
         }
 
         public override string ToString()

@@ -83,20 +83,20 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
         }
 
-        internal override Boolean SortMenu(Int32 activeUri)
+        internal override Boolean SortMenu(Int32 glyph)
         {
-            return this.coverage.SortMenu(activeUri);
+            return this.coverage.SortMenu(glyph);
         }
 
-        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal override UInt16[] LoadFunction(params UInt16[] glyphs)
         {
-            List<UInt16> output = new List<UInt16>(activeUri.Length);
+            List<UInt16> output = new List<UInt16>(glyphs.Length);
 
             Boolean substituted;
-            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686212); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686284))
+            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686212); position < glyphs.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686284))
             {
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686216) != 0;
-                Int32 coverageIndex = this.coverage.OpenOutline(activeUri[position]);
+                Int32 coverageIndex = this.coverage.OpenOutline(glyphs[position]);
 
                 if (coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686220) ? LineTableEditorAttribute.AllocateDockingPane(1686224) != 0 : coverageIndex < this.ruleSets.Length)
                 {
@@ -108,9 +108,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         rule = ruleSet[ruleIndex];
                         Int32 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686232);
                         Int32 glyphIndex = position + LineTableEditorAttribute.AllocateDockingPane(1686236);
-                        while (glyphIndex < activeUri.Length ? componentIndex < rule.UpdateMenu.Length : LineTableEditorAttribute.AllocateDockingPane(1686252) != 0)
+                        while (glyphIndex < glyphs.Length ? componentIndex < rule.UpdateMenu.Length : LineTableEditorAttribute.AllocateDockingPane(1686252) != 0)
                         {
-                            if ((activeUri[glyphIndex] == rule.UpdateMenu[componentIndex] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686240))
+                            if ((glyphs[glyphIndex] == rule.UpdateMenu[componentIndex] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686240))
                             {
                                 break;
                             }
@@ -123,7 +123,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         {
                             Int32[] records = rule.ExitLine;
                             UInt16[] matchedRun = new UInt16[rule.UpdateMenu.Length + 1];
-                            Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
+                            Array.Copy(glyphs, position, matchedRun, 0, matchedRun.Length);
                             componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686256);
                             while (componentIndex < records.Length)
                             {
@@ -146,7 +146,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((substituted ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686280))
                 {
-                    output.Add(activeUri[position]);
+                    output.Add(glyphs[position]);
                 }
             }
 

@@ -68,24 +68,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
         }
 
-        internal override Boolean SortMenu(Int32 activeUri)
+        internal override Boolean SortMenu(Int32 glyph)
         {
-            return this.addressHeader[LineTableEditorAttribute.AllocateDockingPane(1686436)].SortMenu(activeUri);
+            return this.addressHeader[LineTableEditorAttribute.AllocateDockingPane(1686436)].SortMenu(glyph);
         }
 
-        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal override UInt16[] LoadFunction(params UInt16[] glyphs)
         {
-            List<UInt16> output = new List<UInt16>(activeUri.Length);
+            List<UInt16> output = new List<UInt16>(glyphs.Length);
 
             Boolean substituted;
-            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686440); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686492))
+            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686440); position < glyphs.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686492))
             {
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686444) != 0;
                 Int32 coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686448);
                 Int32 glyphIndex = position;
-                while (glyphIndex < activeUri.Length ? coverageIndex < this.addressHeader.Length : LineTableEditorAttribute.AllocateDockingPane(1686464) != 0)
+                while (glyphIndex < glyphs.Length ? coverageIndex < this.addressHeader.Length : LineTableEditorAttribute.AllocateDockingPane(1686464) != 0)
                 {
-                    if (this.addressHeader[coverageIndex].OpenOutline(activeUri[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686452))
+                    if (this.addressHeader[coverageIndex].OpenOutline(glyphs[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686452))
                     {
                         break;
                     }
@@ -97,7 +97,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (coverageIndex == this.addressHeader.Length)
                 {
                     UInt16[] matchedRun = new UInt16[this.addressHeader.Length];
-                    Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
+                    Array.Copy(glyphs, position, matchedRun, 0, matchedRun.Length);
                     coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686468);
                     while (coverageIndex < this.nextFont.Length)
                     {
@@ -117,7 +117,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((substituted ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686488))
                 {
-                    output.Add(activeUri[position]);
+                    output.Add(glyphs[position]);
                 }
             }
 

@@ -113,13 +113,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 获取属性变更标识
         /// </summary>
-        /// <param name="activeUri"></param>
+        /// <param name="glyph"></param>
         /// <returns></returns>
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
             // childNames is only loaded when its offset is nonzero; without content data there is
             // no change flag to report.
-            return this.childNames != null && this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(glyph);
         }
 
         #endregion Load and Regiser
@@ -130,15 +130,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// a row of 3 entries turns 1 input into 3 outputs). An out-of-range index keeps the value
         /// unchanged.
         /// </summary>
-        internal override ushort[] LoadFunction(params ushort[] activeUri)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
             if (this.childNames != null)
             {
                 List<ushort> listOutput = new List<ushort>();
 
-                for (int i = LineTableEditorAttribute.AllocateDockingPane(1687468); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687488))
+                for (int i = LineTableEditorAttribute.AllocateDockingPane(1687468); i < glyphs.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687488))
                 {
-                    int archiveInfo = this.childNames.OpenOutline(activeUri[i]);
+                    int archiveInfo = this.childNames.OpenOutline(glyphs[i]);
 
                     // A negative index is handled by a fixed branch, and a nonnegative one must be
                     // below the row count, so parentLine is never indexed out of bounds.
@@ -153,15 +153,15 @@ namespace IXVAVIK.Applications.PDFXplorer
                     }
                     else
                     {
-                        listOutput.Add(activeUri[i]);
+                        listOutput.Add(glyphs[i]);
                     }
                 }
 
                 // Without content data the input array is returned unchanged.
-                activeUri = listOutput.ToArray();
+                glyphs = listOutput.ToArray();
             }
 
-            return activeUri;
+            return glyphs;
         }
 
         public override string ToString()

@@ -92,24 +92,24 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
         }
 
-        internal override Boolean SortMenu(Int32 activeUri)
+        internal override Boolean SortMenu(Int32 glyph)
         {
-            return this.childNames != null && this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(glyph);
         }
 
-        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal override UInt16[] LoadFunction(params UInt16[] glyphs)
         {
-            List<UInt16> output = new List<UInt16>(activeUri.Length);
+            List<UInt16> output = new List<UInt16>(glyphs.Length);
 
             Boolean substituted;
-            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686332); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686412))
+            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686332); position < glyphs.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686412))
             {
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686336) != 0;
-                Int32 coverageIndex = this.childNames.OpenOutline(activeUri[position]);
+                Int32 coverageIndex = this.childNames.OpenOutline(glyphs[position]);
 
                 if ((coverageIndex == LineTableEditorAttribute.AllocateDockingPane(1686340) ? LineTableEditorAttribute.AllocateDockingPane(1686344) : 1) != 0)
                 {
-                    Int32 classValue = this.currentQuery.InsertDatabase(activeUri[position]);
+                    Int32 classValue = this.currentQuery.InsertDatabase(glyphs[position]);
 
                     if (classValue == LineTableEditorAttribute.AllocateDockingPane(1686348) ? LineTableEditorAttribute.AllocateDockingPane(1686352) != 0 : classValue < this.optionsEnabled.Length)
                     {
@@ -121,9 +121,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                             rule = ruleSet[ruleIndex];
                             Int32 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686360);
                             Int32 glyphIndex = position + LineTableEditorAttribute.AllocateDockingPane(1686364);
-                            while (glyphIndex < activeUri.Length ? componentIndex < rule.UpdateMenu.Length : LineTableEditorAttribute.AllocateDockingPane(1686380) != 0)
+                            while (glyphIndex < glyphs.Length ? componentIndex < rule.UpdateMenu.Length : LineTableEditorAttribute.AllocateDockingPane(1686380) != 0)
                             {
-                                classValue = this.currentQuery.InsertDatabase(activeUri[glyphIndex]);
+                                classValue = this.currentQuery.InsertDatabase(glyphs[glyphIndex]);
 
                                 if ((classValue == rule.UpdateMenu[componentIndex] ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686368))
                                 {
@@ -138,7 +138,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             {
                                 Int32[] records = rule.ExitLine;
                                 UInt16[] matchedRun = new UInt16[rule.UpdateMenu.Length + 1];
-                                Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
+                                Array.Copy(glyphs, position, matchedRun, 0, matchedRun.Length);
                                 componentIndex = LineTableEditorAttribute.AllocateDockingPane(1686384);
                                 while (componentIndex < records.Length)
                                 {
@@ -162,7 +162,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((substituted ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686408))
                 {
-                    output.Add(activeUri[position]);
+                    output.Add(glyphs[position]);
                 }
             }
 

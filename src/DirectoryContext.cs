@@ -72,15 +72,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Walks the glyph run. At each glyph it tries the rules in order and applies only the
         /// first one that matches.
         /// </summary>
-        internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
-            List<ushort> output = new List<ushort>(validationResultRaw.Length);
+            List<ushort> output = new List<ushort>(glyphs.Length);
             bool substituted;
-            for (int position = 0; position < validationResultRaw.Length; position += 1)
+            for (int position = 0; position < glyphs.Length; position += 1)
             {
                 substituted = false;
                 // This throws if no coverage table was read, because coverage is then null.
-                int coverageIndex = coverage.OpenOutline(validationResultRaw[position]);
+                int coverageIndex = coverage.OpenOutline(glyphs[position]);
                 if (coverageIndex != -1 && coverageIndex < ruleSets.Length)
                 {
                     PluginCollection[] ruleSet = ruleSets[coverageIndex];
@@ -92,9 +92,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // The input sequence starts after the first glyph. Example: a match at
                         // index 3 with an input length of 2 covers indices 3 to 5.
                         int glyphIndex = position + 1;
-                        while (glyphIndex < validationResultRaw.Length && componentIndex < rule.UpdateMenu.Length)
+                        while (glyphIndex < glyphs.Length && componentIndex < rule.UpdateMenu.Length)
                         {
-                            if (validationResultRaw[glyphIndex] != rule.UpdateMenu[componentIndex])
+                            if (glyphs[glyphIndex] != rule.UpdateMenu[componentIndex])
                             {
                                 break;
                             }
@@ -109,7 +109,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                             glyphIndex = position - 1;
                             while (glyphIndex >= 0 && componentIndex < rule.CleanAssistant.Length)
                             {
-                                if (validationResultRaw[glyphIndex] != rule.CleanAssistant[componentIndex])
+                                if (glyphs[glyphIndex] != rule.CleanAssistant[componentIndex])
                                 {
                                     break;
                                 }
@@ -122,9 +122,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 // The lookahead starts right after the input. Example: at index 3
                                 // with an input of 2, it starts at 6.
                                 glyphIndex = position + rule.UpdateMenu.Length + 1;
-                                while (glyphIndex < validationResultRaw.Length && componentIndex < rule.OpenPane.Length)
+                                while (glyphIndex < glyphs.Length && componentIndex < rule.OpenPane.Length)
                                 {
-                                    if (validationResultRaw[glyphIndex] != rule.OpenPane[componentIndex])
+                                    if (glyphs[glyphIndex] != rule.OpenPane[componentIndex])
                                     {
                                         break;
                                     }
@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                                 {
                                     int[] records = rule.ExitLine;
                                     ushort[] matchedRun = new ushort[rule.UpdateMenu.Length + 1];
-                                    System.Array.Copy(validationResultRaw, position, matchedRun, 0, matchedRun.Length);
+                                    System.Array.Copy(glyphs, position, matchedRun, 0, matchedRun.Length);
                                     componentIndex = 0;
                                     // ExitLine holds pairs of position and lookup index. An odd
                                     // trailing value is ignored.
@@ -174,14 +174,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Unmatched glyphs are copied through unchanged.
                 if (substituted == false)
                 {
-                    output.Add(validationResultRaw[position]);
+                    output.Add(glyphs[position]);
                 }
             }
             return output.ToArray();
         }
-        internal override bool SortMenu(int DisputeFlows)
+        internal override bool SortMenu(int glyph)
         {
-            return coverage != null && coverage.SortMenu(DisputeFlows);
+            return coverage != null && coverage.SortMenu(glyph);
         }
         public override string ToString()
         {

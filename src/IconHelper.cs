@@ -80,7 +80,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return table;
         }
 
-        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal override UInt16[] LoadFunction(params UInt16[] glyphs)
         {
             return null;
         }

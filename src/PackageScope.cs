@@ -28,12 +28,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region Internal Methods
 
-        internal virtual Int32 ViewProcess(Int32 activeUri)
+        internal virtual Int32 ViewProcess(Int32 glyph)
         {
             return LineTableEditorAttribute.AllocateDockingPane(1686504);
         }
 
-        internal virtual UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal virtual UInt16[] LoadFunction(params UInt16[] glyphs)
         {
             return null;
         }
@@ -41,7 +41,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Each subclass answers this for its own kind of entry; the base has no entry to test.
         /// </summary>
-        internal virtual Boolean SortMenu(Int32 activeUri)
+        internal virtual Boolean SortMenu(Int32 glyph)
         {
             throw new NotImplementedException();
         }

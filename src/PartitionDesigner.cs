@@ -114,19 +114,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             return result;
         }
 
-        internal override UInt16[] LoadFunction(params UInt16[] activeUri)
+        internal override UInt16[] LoadFunction(params UInt16[] glyphs)
         {
-            List<UInt16> output = new List<UInt16>(activeUri.Length);
+            List<UInt16> output = new List<UInt16>(glyphs.Length);
 
             Boolean substituted;
-            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686024); position < activeUri.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686136))
+            for (Int32 position = LineTableEditorAttribute.AllocateDockingPane(1686024); position < glyphs.Length; position += LineTableEditorAttribute.AllocateDockingPane(1686136))
             {
                 substituted = LineTableEditorAttribute.AllocateDockingPane(1686028) != 0;
                 Int32 coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686032);
                 Int32 glyphIndex = position;
-                while (glyphIndex < activeUri.Length ? coverageIndex < this.messageLength.Length : LineTableEditorAttribute.AllocateDockingPane(1686048) != 0)
+                while (glyphIndex < glyphs.Length ? coverageIndex < this.messageLength.Length : LineTableEditorAttribute.AllocateDockingPane(1686048) != 0)
                 {
-                    if (this.messageLength[coverageIndex].OpenOutline(activeUri[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686036))
+                    if (this.messageLength[coverageIndex].OpenOutline(glyphs[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686036))
                     {
                         break;
                     }
@@ -141,7 +141,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     glyphIndex = position - LineTableEditorAttribute.AllocateDockingPane(1686056);
                     while (glyphIndex < LineTableEditorAttribute.AllocateDockingPane(1686072) ? LineTableEditorAttribute.AllocateDockingPane(1686076) != 0 : coverageIndex < this.namesInitialized.Length)
                     {
-                        if (this.namesInitialized[coverageIndex].OpenOutline(activeUri[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686060))
+                        if (this.namesInitialized[coverageIndex].OpenOutline(glyphs[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686060))
                         {
                             break;
                         }
@@ -154,9 +154,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686080);
                         glyphIndex = position + this.messageLength.Length;
-                        while (glyphIndex < activeUri.Length && (glyphIndex < LineTableEditorAttribute.AllocateDockingPane(1686096) ? LineTableEditorAttribute.AllocateDockingPane(1686100) != 0 : coverageIndex < this.windowList.Length))
+                        while (glyphIndex < glyphs.Length && (glyphIndex < LineTableEditorAttribute.AllocateDockingPane(1686096) ? LineTableEditorAttribute.AllocateDockingPane(1686100) != 0 : coverageIndex < this.windowList.Length))
                         {
-                            if (this.windowList[coverageIndex].OpenOutline(activeUri[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686084))
+                            if (this.windowList[coverageIndex].OpenOutline(glyphs[glyphIndex]) == LineTableEditorAttribute.AllocateDockingPane(1686084))
                             {
                                 break;
                             }
@@ -168,7 +168,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         if (coverageIndex == this.windowList.Length)
                         {
                             UInt16[] matchedRun = new UInt16[this.messageLength.Length];
-                            Array.Copy(activeUri, position, matchedRun, 0, matchedRun.Length);
+                            Array.Copy(glyphs, position, matchedRun, 0, matchedRun.Length);
                             coverageIndex = LineTableEditorAttribute.AllocateDockingPane(1686104);
                             while (coverageIndex < this.nextFont.Length)
                             {
@@ -190,16 +190,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 if ((substituted ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1686132))
                 {
-                    output.Add(activeUri[position]);
+                    output.Add(glyphs[position]);
                 }
             }
 
             return output.ToArray();
         }
 
-        internal override Boolean SortMenu(Int32 activeUri)
+        internal override Boolean SortMenu(Int32 glyph)
         {
-            return this.messageLength[LineTableEditorAttribute.AllocateDockingPane(1686140)].SortMenu(activeUri);
+            return this.messageLength[LineTableEditorAttribute.AllocateDockingPane(1686140)].SortMenu(glyph);
         }
 
         public override String ToString()

@@ -118,9 +118,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             return retVal;
         }
         
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
-            return this.propStoreCollection != null && this.propStoreCollection.SortMenu(activeUri);
+            return this.propStoreCollection != null && this.propStoreCollection.SortMenu(glyph);
         }
 
         public override string ToString()

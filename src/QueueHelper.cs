@@ -75,7 +75,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             return result;
         }
-        internal override ushort[] LoadFunction(params ushort[] validationResultRaw)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
             return null;
         }

@@ -126,20 +126,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// 获取属性变更标识
         /// </summary>
-        /// <param name="activeUri"></param>
+        /// <param name="glyph"></param>
         /// <returns></returns>
-        internal override bool SortMenu(int activeUri)
+        internal override bool SortMenu(int glyph)
         {
             // childNames is null when the content offset was zero; without content data there is
             // no change flag to report.
-            return this.childNames != null && this.childNames.SortMenu(activeUri);
+            return this.childNames != null && this.childNames.SortMenu(glyph);
         }
 
         #endregion Load and Register
 
-        internal override int ViewProcess(int activeUri)
+        internal override int ViewProcess(int glyph)
         {
-            int exportUpdate = activeUri;
+            int exportUpdate = glyph;
 
             // In offset mode the signed delta is added, for example 10 + (-3) gives 7. In
             // reference mode the value is replaced by a table entry chosen through the content
@@ -147,14 +147,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             if (this.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687512))
             {
                 // DataValue 数据
-                exportUpdate = activeUri + this.dataEnabled;
+                exportUpdate = glyph + this.dataEnabled;
             }
             else if (this.parentSession == LineTableEditorAttribute.AllocateDockingPane(1687516))
             {
                 // Reference 数据
                 if (this.childNames != null)
                 {
-                    int archiveInfo = this.childNames.OpenOutline(activeUri);
+                    int archiveInfo = this.childNames.OpenOutline(glyph);
                     // 判断数组是否越界
                     if (archiveInfo < LineTableEditorAttribute.AllocateDockingPane(1687520) ? LineTableEditorAttribute.AllocateDockingPane(1687524) != 0 : archiveInfo < this.namesMap.Length)
                     {
@@ -171,14 +171,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Maps each element in place, so the caller's array is modified and returned; the result
         /// is cut back to ushort.
         /// </summary>
-        internal override ushort[] LoadFunction(params ushort[] activeUri)
+        internal override ushort[] LoadFunction(params ushort[] glyphs)
         {
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1687528); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687532))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1687528); i < glyphs.Length; i += LineTableEditorAttribute.AllocateDockingPane(1687532))
             {
-                activeUri[i] = (ushort)this.ViewProcess(activeUri[i]);
+                glyphs[i] = (ushort)this.ViewProcess(glyphs[i]);
             }
 
-            return activeUri;
+            return glyphs;
         }
         public override string ToString()
         {
