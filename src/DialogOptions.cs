@@ -56,12 +56,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void DeleteIcon(DialogService activeUri) {
+    internal override void DeleteIcon(DialogService state) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(110906)) { outputAvailable =
-          activeUri.TogglePackage, categoryAvailable = new MenuItemCollection(activeUri.UncheckOptions ), lastSyncObject = activeUri.EditMethod, userDataSet = activeUri.ViewContext,
-        parentColor = activeUri.InsertIcon, urlAvailable =
-          activeUri.UnregisterActivity, addressHandle = activeUri.TestPciture, namesAvailable =
-        activeUri.EditStub };
+          state.TogglePackage, categoryAvailable = new MenuItemCollection(state.UncheckOptions ), lastSyncObject = state.EditMethod, userDataSet = state.ViewContext,
+        parentColor = state.InsertIcon, urlAvailable =
+          state.UnregisterActivity, addressHandle = state.TestPciture, namesAvailable =
+        state.EditStub };
       // Append order matters: link the new entry from the tail, then move the tail onto it;
       // reversed, the entry would only link to itself.
       activeFilter.valuesEnabled = entry;
@@ -80,35 +80,35 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void CopyIcon(DialogService activeUri) {
-      var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(110914)) { categoryAvailable = new MenuItemCollection(activeUri.UncheckOptions ),
-        addressHandle = activeUri.TestPciture };
+    internal override void CopyIcon(DialogService state) {
+      var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(110914)) { categoryAvailable = new MenuItemCollection(state.UncheckOptions ),
+        addressHandle = state.TestPciture };
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void InsertActivator(StreamService activeUri,
-      DialogService firstNames,
-      bool sessionToken) {
+    internal override void InsertActivator(StreamService source,
+      DialogService state,
+      bool flag) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(110918));
-      activeUri.SelectServer(ref entry.messageID,
+      source.SelectServer(ref entry.messageID,
         ref entry.generatorMap,
         ref entry.activeFilter,
         ref entry.nodeToken);
       // The grow amount is EditMenuItem divided by a fixed factor; the first corner moves down and
       // the second up by it, so the box widens on every side.
-      var grow = firstNames.EditMenuItem /
+      var grow = state.EditMenuItem /
         LineTableEditorAttribute.BuildAssembly(110922);
       entry.messageID -= grow;
       entry.generatorMap -= grow;
       entry.activeFilter += grow;
       entry.nodeToken += grow;
-      firstNames.UncheckOptions.SplitDrive(entry.messageID,
+      state.UncheckOptions.SplitDrive(entry.messageID,
         entry.generatorMap,
         out var x,
         out var y);
-      firstNames.UncheckOptions.SplitDrive(entry.activeFilter,
+      state.UncheckOptions.SplitDrive(entry.activeFilter,
         entry.nodeToken,
         out var x2,
         out var y2);
@@ -119,56 +119,56 @@ namespace IXVAVIK.Applications.PDFXplorer {
       entry.activeFilter = Math.Max(x, x2);
       entry.nodeToken = Math.Max(y, y2);
       entry.outputAvailable =
-        activeUri.ReduceMenuItem();
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
+        source.ReduceMenuItem();
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
       // The bit is set only on request; otherwise fontCollection keeps the value from the
       // constructor.
-      if (sessionToken) {
+      if (flag) {
         entry.fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(110930);
       }
 
-      entry.lastSyncObject = firstNames.EditMethod;
-      entry.userDataSet = firstNames.ViewContext;
-      entry.parentColor = firstNames.InsertIcon;
+      entry.lastSyncObject = state.EditMethod;
+      entry.userDataSet = state.ViewContext;
+      entry.parentColor = state.InsertIcon;
       entry.urlAvailable =
-        firstNames.UnregisterActivity;
+        state.UnregisterActivity;
       // A new PackageEditor is made per entry so entries never share one mutable child.
       entry.childContainer = new PackageEditor();
-      entry.childContainer.firstNames = firstNames.ViewTreeNode;
-      entry.childContainer.sessionToken = firstNames.ExitPciture;
-      entry.childContainer.outputAvailable = firstNames.EditMenuItem;
-      entry.childContainer.categoryAvailable = firstNames.SplitIcon;
+      entry.childContainer.firstNames = state.ViewTreeNode;
+      entry.childContainer.sessionToken = state.ExitPciture;
+      entry.childContainer.outputAvailable = state.EditMenuItem;
+      entry.childContainer.categoryAvailable = state.SplitIcon;
       entry.childContainer.parentColor = LineTableEditorAttribute.AllocateDockingPane(110934);
       entry.childContainer.urlAvailable = LineTableEditorAttribute.AllocateDockingPane(110938);
       entry.childContainer.childContainer = LineTableEditorAttribute.AllocateDockingPane(110942)
          != 0;
-      entry.childContainer.addressHandle = firstNames.CopyCondition;
-      entry.childContainer.namesAvailable = firstNames.EditComponent;
+      entry.childContainer.addressHandle = state.CopyCondition;
+      entry.childContainer.namesAvailable = state.EditComponent;
       entry.childContainer.fontCollection = LineTableEditorAttribute.AllocateDockingPane(110946)
          != 0;
       entry.childContainer.messageID = LineTableEditorAttribute.AllocateDockingPane(110950);
       entry.childContainer.generatorMap = LineTableEditorAttribute.BuildAssembly(110954);
-      entry.addressHandle = firstNames.TestPciture;
-      entry.namesAvailable = firstNames.EditStub;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void ShowContext(StreamService activeUri,
-      DialogService firstNames,
-      AssemblyLayout sessionToken,
-      bool outputAvailable) {
+    internal override void ShowContext(StreamService source,
+      DialogService state,
+      AssemblyLayout info,
+      bool clip) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(110962));
-      activeUri.SelectServer(ref entry.messageID,
+      source.SelectServer(ref entry.messageID,
         ref entry.generatorMap,
         ref entry.activeFilter,
         ref entry.nodeToken);
-      firstNames.UncheckOptions.SplitDrive(entry.messageID,
+      state.UncheckOptions.SplitDrive(entry.messageID,
         entry.generatorMap,
         out var x,
         out var y);
-      firstNames.UncheckOptions.SplitDrive(entry.activeFilter,
+      state.UncheckOptions.SplitDrive(entry.activeFilter,
         entry.nodeToken,
         out var x2,
         out var y2);
@@ -177,26 +177,26 @@ namespace IXVAVIK.Applications.PDFXplorer {
       entry.activeFilter = Math.Max(x, x2);
       entry.nodeToken = Math.Max(y, y2);
       entry.outputAvailable =
-        activeUri.ReduceMenuItem();
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
-      entry.lastSyncObject = firstNames.EnableTemplate;
-      entry.userDataSet = firstNames.UncheckTextFile;
-      entry.parentColor = firstNames.ResolveMethod;
+        source.ReduceMenuItem();
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
+      entry.lastSyncObject = state.EnableTemplate;
+      entry.userDataSet = state.UncheckTextFile;
+      entry.parentColor = state.ResolveMethod;
       entry.urlAvailable =
-        firstNames.SaveDevice;
-      entry.addressHandle = firstNames.TestPciture;
-      entry.namesAvailable = firstNames.EditStub;
+        state.SaveDevice;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
 
       // fontCollection is assigned before the conditional additions, so the flags build on a known
       // base and not on the constructor default.
       entry.fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(110966);
-      if (outputAvailable) {
+      if (clip) {
         entry.fontCollection += (uint)LineTableEditorAttribute.AllocateDockingPane(110970);
       }
 
       // The extra flag is added only for one AssemblyLayout value; any other value leaves the flag
       // out.
-      if ((int)sessionToken == LineTableEditorAttribute.AllocateDockingPane(110974)) {
+      if ((int)info == LineTableEditorAttribute.AllocateDockingPane(110974)) {
         entry.fontCollection += (uint)LineTableEditorAttribute.AllocateDockingPane(110978);
       }
 
@@ -292,13 +292,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void DeleteConfig(ImageQueue activeUri, DialogService firstNames) {
+    internal override void DeleteConfig(ImageQueue source, DialogService state) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111058));
-      entry.outputAvailable = activeUri;
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
-      entry.parentColor = firstNames.ResolveMethod;
-      entry.addressHandle = firstNames.TestPciture;
-      entry.namesAvailable = firstNames.EditStub;
+      entry.outputAvailable = source;
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
+      entry.parentColor = state.ResolveMethod;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
 
       // Bitwise OR is used here, so setting the flag again does not change it.
       entry.fontCollection = entry.fontCollection | (uint)LineTableEditorAttribute
@@ -308,84 +308,84 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void ExitMemory(ImageQueue activeUri, DialogService firstNames) {
+    internal override void ExitMemory(ImageQueue source, DialogService state) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111066));
 
-      entry.outputAvailable = activeUri;
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
-      entry.lastSyncObject = firstNames.EnableTemplate;
-      entry.userDataSet = firstNames.UncheckTextFile;
-      entry.parentColor = firstNames.ResolveMethod;
-      entry.urlAvailable = firstNames.SaveDevice;
-      entry.addressHandle = firstNames.TestPciture;
-      entry.namesAvailable = firstNames.EditStub;
+      entry.outputAvailable = source;
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
+      entry.lastSyncObject = state.EnableTemplate;
+      entry.userDataSet = state.UncheckTextFile;
+      entry.parentColor = state.ResolveMethod;
+      entry.urlAvailable = state.SaveDevice;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
 
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void FreeOutline(DeploymentContext activeUri, DialogService firstNames) {
+    internal override void FreeOutline(DeploymentContext source, DialogService state) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111070));
-      entry.outputAvailable = activeUri;
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
-      entry.namesAvailable = firstNames.EditStub;
+      entry.outputAvailable = source;
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
+      entry.namesAvailable = state.EditStub;
 
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void RebuildBuilder(DeploymentContext activeUri) {
+    internal override void RebuildBuilder(DeploymentContext source) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111074));
 
-      entry.outputAvailable = activeUri;
+      entry.outputAvailable = source;
       entry.categoryAvailable = new MenuItemCollection();
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void ResolveSelection(StreamService activeUri,
-      DialogService firstNames,
+    internal override void ResolveSelection(StreamService source,
+      DialogService state,
       MenuItemCollection sessionToken,
       bool outputAvailable) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111078));
 
       var payload = new object[LineTableEditorAttribute.AllocateDockingPane(111082)];
-      payload[LineTableEditorAttribute.AllocateDockingPane(111086)] = activeUri.ReduceMenuItem();
+      payload[LineTableEditorAttribute.AllocateDockingPane(111086)] = source.ReduceMenuItem();
       payload[LineTableEditorAttribute.AllocateDockingPane(111090)] = outputAvailable
-        ? firstNames.UnregisterActivity
-        : firstNames.SaveDevice;
+        ? state.UnregisterActivity
+        : state.SaveDevice;
       entry.outputAvailable = payload;
-      entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
       entry.fontCollection = (uint)(outputAvailable
         ? LineTableEditorAttribute.AllocateDockingPane(111098)
         : LineTableEditorAttribute.AllocateDockingPane(111094));
       entry.childContainer = new PackageEditor();
-      entry.childContainer.outputAvailable = firstNames.EditMenuItem;
-      entry.childContainer.categoryAvailable = firstNames.SplitIcon;
+      entry.childContainer.outputAvailable = state.EditMenuItem;
+      entry.childContainer.categoryAvailable = state.SplitIcon;
       entry.parentColor = outputAvailable
-        ? firstNames.InsertIcon
-        : firstNames.ResolveMethod;
-      entry.namesAvailable = firstNames.EditStub;
+        ? state.InsertIcon
+        : state.ResolveMethod;
+      entry.namesAvailable = state.EditStub;
 
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void ExtractActivator(double[] activeUri, DialogService firstNames) {
+    internal override void ExtractActivator(double[] lineVector, DialogService state) {
       // Nothing is recorded when EditStub is null, so the chain gets no entry for this call.
-      if (firstNames.EditStub != null) {
+      if (state.EditStub != null) {
         var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111102));
 
         var payload = new object[LineTableEditorAttribute.AllocateDockingPane(111106)];
-        payload[LineTableEditorAttribute.AllocateDockingPane(111110)] = firstNames.EditStub;
-        payload[LineTableEditorAttribute.AllocateDockingPane(111114)] = activeUri;
+        payload[LineTableEditorAttribute.AllocateDockingPane(111110)] = state.EditStub;
+        payload[LineTableEditorAttribute.AllocateDockingPane(111114)] = lineVector;
         entry.outputAvailable = payload;
-        entry.namesAvailable = firstNames.EditStub;
-        entry.categoryAvailable = new MenuItemCollection(firstNames.UncheckOptions );
+        entry.namesAvailable = state.EditStub;
+        entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
 
         activeFilter.valuesEnabled = entry;
         activeFilter = entry;
@@ -406,52 +406,52 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void FreeSolution(DialogService activeUri) {
+    internal override void FreeSolution(DialogService state) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111122));
-      entry.outputAvailable = activeUri.EditStub;
-      entry.namesAvailable = activeUri.EditStub;
-      entry.categoryAvailable = new MenuItemCollection(activeUri.UncheckOptions );
+      entry.outputAvailable = state.EditStub;
+      entry.namesAvailable = state.EditStub;
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void TestRegistry(double[] activeUri,
-      double[] firstNames,
-      DialogService sessionToken,
-      EditorSite outputAvailable) {
+    internal override void TestRegistry(double[] lineVector,
+      double[] curlineScaleX,
+      DialogService state,
+      EditorSite site) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111126));
 
       var payload = new object[LineTableEditorAttribute.AllocateDockingPane(111130)];
-      payload[LineTableEditorAttribute.AllocateDockingPane(111134)] = outputAvailable;
-      payload[LineTableEditorAttribute.AllocateDockingPane(111138)] = firstNames;
-      payload[LineTableEditorAttribute.AllocateDockingPane(111142)] = activeUri;
+      payload[LineTableEditorAttribute.AllocateDockingPane(111134)] = site;
+      payload[LineTableEditorAttribute.AllocateDockingPane(111138)] = curlineScaleX;
+      payload[LineTableEditorAttribute.AllocateDockingPane(111142)] = lineVector;
       entry.outputAvailable = payload;
-      entry.categoryAvailable = new MenuItemCollection(sessionToken.UncheckOptions );
-      entry.parentColor = sessionToken.ResolveMethod;
-      entry.addressHandle = sessionToken.TestPciture;
-      entry.namesAvailable = sessionToken.EditStub;
+      entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
+      entry.parentColor = state.ResolveMethod;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
 
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;
 
       // This happens after the append, so the values stored in the entry are the ones from before
       // the reset.
-      sessionToken.ResolveMethod = LineTableEditorAttribute.BuildAssembly(111146);
-      sessionToken.InsertIcon = LineTableEditorAttribute.BuildAssembly(111154);
-      sessionToken.TestPciture = (GARSALIX.Components.PDF4NET.Graphics.PDFBlendMode)LineTableEditorAttribute
+      state.ResolveMethod = LineTableEditorAttribute.BuildAssembly(111146);
+      state.InsertIcon = LineTableEditorAttribute.BuildAssembly(111154);
+      state.TestPciture = (GARSALIX.Components.PDF4NET.Graphics.PDFBlendMode)LineTableEditorAttribute
                  .AllocateDockingPane(111162);
-      sessionToken.EditStub = null;
+      state.EditStub = null;
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void ReduceVector(DialogService activeUri, EditorSite firstNames) {
+    internal override void ReduceVector(DialogService state, EditorSite site) {
       var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111166));
-      entry.outputAvailable = firstNames;
+      entry.outputAvailable = site;
       entry.categoryAvailable = new MenuItemCollection();
-      entry.parentColor = activeUri.ResolveMethod;
-      entry.addressHandle = activeUri.TestPciture;
-      entry.namesAvailable = activeUri.EditStub;
+      entry.parentColor = state.ResolveMethod;
+      entry.addressHandle = state.TestPciture;
+      entry.namesAvailable = state.EditStub;
 
       activeFilter.valuesEnabled = entry;
       activeFilter = entry;

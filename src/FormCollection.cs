@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The base implementation is empty, so subclasses that do not override it get no effect.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void DeleteIcon(DialogService activeUri)
+        internal virtual void DeleteIcon(DialogService state)
         {
         }
 
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action1
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void CopyIcon(DialogService activeUri)
+        internal virtual void CopyIcon(DialogService state)
         {
         }
 
@@ -92,7 +92,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action16
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void InsertActivator(StreamService activeUri, DialogService firstNames, bool sessionToken)
+        internal virtual void InsertActivator(StreamService source, DialogService state, bool flag)
         {
         }
 
@@ -101,7 +101,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action6
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void ShowContext(StreamService activeUri, DialogService firstNames, AssemblyLayout sessionToken, bool outputAvailable)
+        internal virtual void ShowContext(StreamService source, DialogService state, AssemblyLayout info, bool clip)
         {
         }
 
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action0
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void DeleteConfig(ImageQueue activeUri, DialogService firstNames)
+        internal virtual void DeleteConfig(ImageQueue source, DialogService state)
         {
         }
 
@@ -168,7 +168,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action16
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void ExitMemory(ImageQueue activeUri, DialogService firstNames)
+        internal virtual void ExitMemory(ImageQueue source, DialogService state)
         {
         }
 
@@ -177,7 +177,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action15
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void FreeOutline(DeploymentContext activeUri, DialogService firstNames)
+        internal virtual void FreeOutline(DeploymentContext source, DialogService state)
         {
         }
 
@@ -186,7 +186,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action7
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void RebuildBuilder(DeploymentContext activeUri)
+        internal virtual void RebuildBuilder(DeploymentContext source)
         {
         }
 
@@ -195,7 +195,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action26
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void ResolveSelection(StreamService activeUri, DialogService firstNames, MenuItemCollection sessionToken, bool outputAvailable)
+        internal virtual void ResolveSelection(StreamService source, DialogService state, MenuItemCollection sessionToken, bool outputAvailable)
         {
         }
 
@@ -204,7 +204,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action12
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void ExtractActivator(double[] activeUri, DialogService firstNames)
+        internal virtual void ExtractActivator(double[] lineVector, DialogService state)
         {
         }
 
@@ -222,7 +222,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action14
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void FreeSolution(DialogService activeUri)
+        internal virtual void FreeSolution(DialogService state)
         {
         }
 
@@ -253,7 +253,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// overrides it.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void TestRegistry(double[] activeUri, double[] firstNames, DialogService sessionToken, EditorSite outputAvailable)
+        internal virtual void TestRegistry(double[] lineVector, double[] curlineScaleX, DialogService state, EditorSite site)
         {
         }
 
@@ -262,7 +262,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action30
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void ReduceVector(DialogService activeUri, EditorSite firstNames)
+        internal virtual void ReduceVector(DialogService state, EditorSite site)
         {
         }
 
