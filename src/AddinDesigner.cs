@@ -151,7 +151,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     //      Methods:
 
     protected virtual void ReplaceOptions(
-      MenuItemSet activeUri)
+      MenuItemSet document)
     {
       // Fills four random bytes and copies the same four bytes into the second part, so right
       // after this call both halves of SelectServer are identical.
@@ -364,15 +364,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 	/// <summary>
 	/// Saves the <see cref="AddinDesigner"/> instance to the specified <see cref="Stream"/>.
 	/// </summary>
-	/// <param name="activeUri">The <see cref="Stream"/> where to save the data to.</param>
-	/// <param name="firstNames">
+	/// <param name="stream">The <see cref="Stream"/> where to save the data to.</param>
+	/// <param name="handler">
 	/// The ImageList to save with; may be <b>null</b>.
 	/// </param>
-	/// <param name="sessionToken">The flag passed on when saving.</param>
+	/// <param name="useXrefStream">The flag passed on when saving.</param>
     public virtual void SaveBuilder(
-      Stream activeUri,
-      ImageList firstNames,
-      bool sessionToken)
+      Stream stream,
+      ImageList handler,
+      bool useXrefStream)
     {
       // The generator is obtained before the check below, so it is taken on every save even when
       // the value is already assigned.
@@ -384,7 +384,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
       // The two four-byte parts and the value assigned above are passed along with the caller's
       // ImageList and flag.
-      this.firstNames.OpenConnection(activeUri, this.sessionToken, outputAvailable, firstNames, sessionToken, this.activeUri);
+      this.firstNames.OpenConnection(stream, this.sessionToken, outputAvailable, handler, useXrefStream, this.activeUri);
     }
   }
 }

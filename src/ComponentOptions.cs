@@ -85,10 +85,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Protected methods
 
-		protected override void ReplaceOptions(MenuItemSet activeUri)
+		protected override void ReplaceOptions(MenuItemSet document)
 		{
-            this.firstNames = activeUri;
-			base.ReplaceOptions(activeUri);
+            this.firstNames = document;
+			base.ReplaceOptions(document);
 
 			// Each load or new document gets 8 random bytes, copied into the first 8 of a 32-byte
 			// buffer; the other 24 bytes stay zero.
@@ -105,8 +105,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             b.BuildAssembly = StubContext.High;
             this.UnregisterActivity = b;
             
-			activeUri.OrderEditor[DomainList.currentOptions] = DomainList.outputLength;
-			activeUri.OrderEditor[DomainList.syncObjectCount] = null;
+			document.OrderEditor[DomainList.currentOptions] = DomainList.outputLength;
+			document.OrderEditor[DomainList.syncObjectCount] = null;
 			// EditVector must run before anything reads propStoreHandle or lastKeywords.
 			this.EditVector();
 			this.QuoteEmulator();
@@ -430,13 +430,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		public override void SaveBuilder(Stream activeUri, ImageList firstNames, bool sessionToken)
+		public override void SaveBuilder(Stream stream, ImageList handler, bool useXrefStream)
 		{
 			// The random source is taken before SearchToolbox runs; its next value is passed into
 			// the write.
 			Random a = this.firstNames.SelectServer();
 			this.SearchToolbox();
-			this.firstNames.OpenConnection(activeUri, this.sessionToken, this.outputAvailable, firstNames, sessionToken, a.Next());
+			this.firstNames.OpenConnection(stream, this.sessionToken, this.outputAvailable, handler, useXrefStream, a.Next());
 		}
 	}
 }

@@ -81,12 +81,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// register in it while the structure tree loads, and the pages come before the form,
 		/// which links its widgets to them.
 		/// </summary>
-		protected override void ReplaceOptions(MenuItemSet activeUri)
+		protected override void ReplaceOptions(MenuItemSet document)
 		{
-			this.firstNames = activeUri;
-			base.ReplaceOptions(activeUri);
+			this.firstNames = document;
+			base.ReplaceOptions(document);
 
-			PaneScope catalog = activeUri.OrderEditor;
+			PaneScope catalog = document.OrderEditor;
 			this.elements = new Dictionary<PaneScope, StreamCollection>();
 			this.pages = new ConditionProvider(this, true, true, true);
 
@@ -258,7 +258,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		}
 
-		public override void SaveBuilder(Stream activeUri, ImageList firstNames, bool sessionToken)
+		public override void SaveBuilder(Stream stream, ImageList handler, bool useXrefStream)
 		{
 			// Same order as the base: the random source is taken first, and the identifier is
 			// assigned on the first save only.
@@ -268,7 +268,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.activeUri = random.Next();
 			}
 			this.InsertIcon(this.activeUri);
-			this.firstNames.OpenConnection(activeUri, this.sessionToken, this.outputAvailable, firstNames, sessionToken, this.activeUri);
+			this.firstNames.OpenConnection(stream, this.sessionToken, this.outputAvailable, handler, useXrefStream, this.activeUri);
 		}
 
 		#endregion
