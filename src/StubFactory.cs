@@ -194,15 +194,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public virtual void Reduce(ProcessOptions activeUri)
+        public virtual void Reduce(ProcessOptions pdfProcessOptions)
         {
         }
 
-        public virtual void EnablePage(ProcessOptions activeUri)
+        public virtual void EnablePage(ProcessOptions pdfProcessOptions)
         {
         }
 
-        public virtual void DeleteIcon(ProcessOptions activeUri)
+        public virtual void DeleteIcon(ProcessOptions pdfProcessOptions)
         {
             
         }
@@ -211,15 +211,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public virtual void CopyIcon(ProcessOptions activeUri)
+        public virtual void CopyIcon(ProcessOptions pdfProcessOptions)
         {
         }
 
-        public virtual void InsertActivator(ProcessOptions activeUri)
+        public virtual void InsertActivator(ProcessOptions pdfProcessOptions)
         {
         }
 
-        public virtual void ShowContext(ProcessOptions activeUri)
+        public virtual void ShowContext(ProcessOptions pdfProcessOptions)
         {
         }
 
@@ -235,11 +235,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        public virtual void DeleteConfig(ProcessOptions activeUri)
+        public virtual void DeleteConfig(ProcessOptions pdfProcessOptions)
         {
         }
 
-        public virtual void ExitMemory(ProcessOptions activeUri)
+        public virtual void ExitMemory(ProcessOptions pdfProcessOptions)
         {
         }
 
