@@ -34,29 +34,29 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Splits the bytes into variable-length codes, each segment keeping its code and its
 		/// decoded character.
 		/// </summary>
-		internal override List<DialogStack> DisablePage(byte[] activeUri)
+		internal override List<DialogStack> DisablePage(byte[] bytes)
 		{
-			List<DialogStack> a = new List<DialogStack>();
-			DialogStack b;
+			List<DialogStack> segments = new List<DialogStack>();
+			DialogStack segment;
 
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(2567979); i < activeUri.Length; ) 
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(2567979); i < bytes.Length; ) 
 			{
-				int src, length;
+				int code, length;
 
 				// The table reports how many bytes this code used, and the loop advances by that
 				// count, so a zero length would never move forward.
-				src = splitTable.EnablePage(activeUri, i, out length);
-				int codePage = splitTable.DeleteIcon(src);
+				code = splitTable.EnablePage(bytes, i, out length);
+				int codePage = splitTable.DeleteIcon(code);
 
-				b = new DialogStack();
-				b.AllocateSymbol = src;
+				segment = new DialogStack();
+				segment.AllocateSymbol = code;
 				// A code whose mapping equals the sentinel value gets an empty string instead of a
 				// character.
-				b.AttachToolbar = (codePage == LineTableEditorAttribute.AllocateDockingPane(2567983)) ? "" : ((char)codePage).ToString();
-				a.Add(b);
+				segment.AttachToolbar = (codePage == LineTableEditorAttribute.AllocateDockingPane(2567983)) ? "" : ((char)codePage).ToString();
+				segments.Add(segment);
 				i += length;
 			}
-			return a;
+			return segments;
 		}
 	}
 }

@@ -26,15 +26,15 @@ namespace IXVAVIK.Applications.PDFXplorer
       }
     }
 
-    internal override List<DialogStack> DisablePage(byte[] list)
+    internal override List<DialogStack> DisablePage(byte[] bytes)
     {
       List<DialogStack> ret = new List<DialogStack>();
       DialogStack name;
       // The loop has no step of its own; it moves on by the tag length the decoder reports.
-      for (int listIndex = LineTableEditorAttribute.AllocateDockingPane(1893239); listIndex < list.Length;)
+      for (int listIndex = LineTableEditorAttribute.AllocateDockingPane(1893239); listIndex < bytes.Length;)
       {
         int tagStart, tagLength;
-        tagStart = splitTable.EnablePage(list, listIndex, out tagLength);
+        tagStart = splitTable.EnablePage(bytes, listIndex, out tagLength);
 
         // Get name for the current tag.
         int nameCode = splitTable.DeleteIcon(tagStart);

@@ -54,27 +54,27 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Walks the bytes as one-byte codes below a threshold and two-byte codes otherwise,
 		/// keeping the code and text for each.
 		/// </summary>
-		internal virtual List<DialogStack> DisablePage(byte[] activeUri)
+		internal virtual List<DialogStack> DisablePage(byte[] bytes)
 		{
 			List<DialogStack> segments = new List<DialogStack>();
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568091); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568115))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568091); i < bytes.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568115))
 			{
 				DialogStack s = new DialogStack();
 
-				if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568095))
+				if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568095))
 				{
-					s.AllocateSymbol = activeUri[i];
-					s.AttachToolbar = new string(EnablePage(activeUri[i]));
+					s.AllocateSymbol = bytes[i];
+					s.AttachToolbar = new string(EnablePage(bytes[i]));
 				}
 				else
 				{
 					// The two-byte code is the lead byte scaled plus the next byte; a lead byte in
 					// last place is dropped.
-					if (i + LineTableEditorAttribute.AllocateDockingPane(2568103) >= activeUri.Length)
+					if (i + LineTableEditorAttribute.AllocateDockingPane(2568103) >= bytes.Length)
 					{
 						break;
 					}
-					s.AllocateSymbol = activeUri[i]*LineTableEditorAttribute.AllocateDockingPane(2568099) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568103)];
+					s.AllocateSymbol = bytes[i]*LineTableEditorAttribute.AllocateDockingPane(2568099) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568103)];
 					s.PublishTreeNode = LineTableEditorAttribute.AllocateDockingPane(2568107);
 					s.AttachToolbar = new string(EnablePage(s.AllocateSymbol));
 					// Skips the trailing byte already used, on top of the loop's own step.
@@ -88,22 +88,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Same splitting as DisablePage, but only the joined text is returned.
 		/// </summary>
-		internal virtual string InsertActivator(byte[] activeUri)
+		internal virtual string InsertActivator(byte[] bytes)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568119); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568139))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568119); i < bytes.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568139))
 			{
-				if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568123))
+				if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568123))
 				{
-					sb.Append(EnablePage(activeUri[i]));
+					sb.Append(EnablePage(bytes[i]));
 				}
 				else
 				{
-					if (i + LineTableEditorAttribute.AllocateDockingPane(2568131) >= activeUri.Length)
+					if (i + LineTableEditorAttribute.AllocateDockingPane(2568131) >= bytes.Length)
 					{
 						break;
 					}
-					sb.Append(EnablePage(activeUri[i]*LineTableEditorAttribute.AllocateDockingPane(2568127) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568131)]));
+					sb.Append(EnablePage(bytes[i]*LineTableEditorAttribute.AllocateDockingPane(2568127) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568131)]));
 					i += LineTableEditorAttribute.AllocateDockingPane(2568135);
 				}
 			}

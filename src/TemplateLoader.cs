@@ -48,31 +48,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Low bytes map straight to the same character; higher bytes are either lead bytes of a
 		/// pair or single codes looked up in the per-instance table.
 		/// </summary>
-		internal override List<DialogStack> DisablePage(byte[] activeUri)
+		internal override List<DialogStack> DisablePage(byte[] bytes)
 		{
 			List<DialogStack> segments = new List<DialogStack>();
 			DialogStack segment;
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568143); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568223))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568143); i < bytes.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568223))
 			{
 				segment = null;
 					
-				if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568147))
+				if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568147))
 				{
 					segment = new DialogStack();
-					segment.AllocateSymbol = activeUri[i];
-					segment.AttachToolbar = ((char)activeUri[i]).ToString();
+					segment.AllocateSymbol = bytes[i];
+					segment.AttachToolbar = ((char)bytes[i]).ToString();
 				}
 				else
 				{
 					bool isLeadByte;
 					// Lead-byte status is decided by two excluded ranges and then a comparison
 					// with one further bound.
-					if ((activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568151) || activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568155))
-						&& (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568159) || activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568163)))
+					if ((bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568151) || bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568155))
+						&& (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568159) || bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568163)))
 					{
-						isLeadByte = activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568167)
+						isLeadByte = bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568167)
 							? LineTableEditorAttribute.AllocateDockingPane(2568179) != 0
-							: (activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568171)) == (LineTableEditorAttribute.AllocateDockingPane(2568175) != 0);
+							: (bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568171)) == (LineTableEditorAttribute.AllocateDockingPane(2568175) != 0);
 					}
 					else
 					{
@@ -81,28 +81,28 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 					if (isLeadByte)
 					{
-						if (i + LineTableEditorAttribute.AllocateDockingPane(2568191) >= activeUri.Length)
+						if (i + LineTableEditorAttribute.AllocateDockingPane(2568191) >= bytes.Length)
 						{
 							break;
 						}
 						segment = new DialogStack();
 						// Pair code is lead byte scaled plus trailing byte; a code absent from the
 						// pair table throws KeyNotFoundException.
-						segment.AllocateSymbol = activeUri[i]*LineTableEditorAttribute.AllocateDockingPane(2568187) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568191)];
+						segment.AllocateSymbol = bytes[i]*LineTableEditorAttribute.AllocateDockingPane(2568187) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568191)];
 						segment.PublishTreeNode = LineTableEditorAttribute.AllocateDockingPane(2568195);
 						segment.AttachToolbar = ((char)parentColor[segment.AllocateSymbol]).ToString();
 						// Consumes the trailing byte as well.
 						i += LineTableEditorAttribute.AllocateDockingPane(2568199);
 					}
-					else if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568203)
+					else if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568203)
 						? LineTableEditorAttribute.AllocateDockingPane(2568215) != 0
-						: (activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568207)) == (LineTableEditorAttribute.AllocateDockingPane(2568211) != 0))
+						: (bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568207)) == (LineTableEditorAttribute.AllocateDockingPane(2568211) != 0))
 					{
 						// Bytes that are neither lead bytes nor in the single-code range make no
 						// segment and are dropped.
 						segment = new DialogStack();
-						segment.AllocateSymbol = activeUri[i];
-						segment.AttachToolbar = ((char)singleByteTable[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568219)]).ToString();
+						segment.AllocateSymbol = bytes[i];
+						segment.AttachToolbar = ((char)singleByteTable[bytes[i] - LineTableEditorAttribute.AllocateDockingPane(2568219)]).ToString();
 					}
 				}
 				// Skipped bytes leave no entry, so the list can be shorter than the input.
@@ -117,24 +117,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Gives the same text as joining DisablePage's segments, built without the list.
 		/// </summary>
-		internal override string InsertActivator(byte[] activeUri)
+		internal override string InsertActivator(byte[] bytes)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568227); i < activeUri.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568303))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568227); i < bytes.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568303))
 			{
-				if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568231))
+				if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568231))
 				{
-					sb.Append((char)activeUri[i]);
+					sb.Append((char)bytes[i]);
 				}
 				else
 				{
 					bool isLeadByte;
-					if ((activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568235) || activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568239))
-						&& (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568243) || activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568247)))
+					if ((bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568235) || bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568239))
+						&& (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568243) || bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568247)))
 					{
-						isLeadByte = activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568251)
+						isLeadByte = bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568251)
 							? LineTableEditorAttribute.AllocateDockingPane(2568263) != 0
-							: (activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568255)) == (LineTableEditorAttribute.AllocateDockingPane(2568259) != 0);
+							: (bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568255)) == (LineTableEditorAttribute.AllocateDockingPane(2568259) != 0);
 					}
 					else
 					{
@@ -144,18 +144,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 					if (isLeadByte)
 					{
 						// Same pair lookup as DisablePage; a lead byte in last place is dropped.
-						if (i + LineTableEditorAttribute.AllocateDockingPane(2568275) >= activeUri.Length)
+						if (i + LineTableEditorAttribute.AllocateDockingPane(2568275) >= bytes.Length)
 						{
 							break;
 						}
-						sb.Append((char)parentColor[activeUri[i] * LineTableEditorAttribute.AllocateDockingPane(2568271) + activeUri[i + LineTableEditorAttribute.AllocateDockingPane(2568275)]]);
+						sb.Append((char)parentColor[bytes[i] * LineTableEditorAttribute.AllocateDockingPane(2568271) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568275)]]);
 						i += LineTableEditorAttribute.AllocateDockingPane(2568279);
 					}
-					else if (activeUri[i] < LineTableEditorAttribute.AllocateDockingPane(2568283)
+					else if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568283)
 						? LineTableEditorAttribute.AllocateDockingPane(2568295) != 0
-						: (activeUri[i] > LineTableEditorAttribute.AllocateDockingPane(2568287)) == (LineTableEditorAttribute.AllocateDockingPane(2568291) != 0))
+						: (bytes[i] > LineTableEditorAttribute.AllocateDockingPane(2568287)) == (LineTableEditorAttribute.AllocateDockingPane(2568291) != 0))
 					{
-						sb.Append((char)singleByteTable[activeUri[i] - LineTableEditorAttribute.AllocateDockingPane(2568299)]);
+						sb.Append((char)singleByteTable[bytes[i] - LineTableEditorAttribute.AllocateDockingPane(2568299)]);
 					}
 				}
 			}
