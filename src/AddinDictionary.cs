@@ -434,34 +434,34 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The order of registration matters: passes and the parameters given to Reduce are
 		/// registered in this sequence, with null entries in between.
 		/// </summary>
-		internal override void RebuildCondition(ActivatorLoader activeUri)
+		internal override void RebuildCondition(ActivatorLoader plan)
 		{
-			activeUri.CloseReference.DeleteIcon(new PackageHelper());
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556018), (uint) LineTableEditorAttribute.AllocateDockingPane(1556022), (uint) LineTableEditorAttribute.AllocateDockingPane(1556026), (uint) LineTableEditorAttribute.AllocateDockingPane(1556030)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556034), (uint) LineTableEditorAttribute.AllocateDockingPane(1556038));
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556042), (uint) LineTableEditorAttribute.AllocateDockingPane(1556046), (uint) LineTableEditorAttribute.AllocateDockingPane(1556050), (uint) LineTableEditorAttribute.AllocateDockingPane(1556054)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556058), (uint) LineTableEditorAttribute.AllocateDockingPane(1556062));
-			activeUri.CloseReference.DeleteIcon(new AddinDictionary());
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556066), (uint) LineTableEditorAttribute.AllocateDockingPane(1556070), (uint) LineTableEditorAttribute.AllocateDockingPane(1556074), (uint) LineTableEditorAttribute.AllocateDockingPane(1556078)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556082), (uint) LineTableEditorAttribute.AllocateDockingPane(1556086));
-			activeUri.CloseReference.DeleteIcon(null);
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556090), (uint) LineTableEditorAttribute.AllocateDockingPane(1556094), (uint) LineTableEditorAttribute.AllocateDockingPane(1556098), (uint) LineTableEditorAttribute.AllocateDockingPane(1556102)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556106), (uint) LineTableEditorAttribute.AllocateDockingPane(1556110));
-			activeUri.CloseReference.DeleteIcon(null);
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556114), (uint) LineTableEditorAttribute.AllocateDockingPane(1556118), (uint) LineTableEditorAttribute.AllocateDockingPane(1556122), (uint) LineTableEditorAttribute.AllocateDockingPane(1556126)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556130), (uint) LineTableEditorAttribute.AllocateDockingPane(1556134));
-			activeUri.CloseReference.DeleteIcon(null);
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556138), (uint) LineTableEditorAttribute.AllocateDockingPane(1556142), (uint) LineTableEditorAttribute.AllocateDockingPane(1556146), (uint) LineTableEditorAttribute.AllocateDockingPane(1556150)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556154), (uint) LineTableEditorAttribute.AllocateDockingPane(1556158));
-			activeUri.CloseReference.DeleteIcon(null);
-			activeUri.CloseReference.DeleteIcon(null);
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556162), (uint) LineTableEditorAttribute.AllocateDockingPane(1556166), (uint) LineTableEditorAttribute.AllocateDockingPane(1556170), (uint) LineTableEditorAttribute.AllocateDockingPane(1556174)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556178), (uint) LineTableEditorAttribute.AllocateDockingPane(1556182));
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556186), (uint) LineTableEditorAttribute.AllocateDockingPane(1556190), (uint) LineTableEditorAttribute.AllocateDockingPane(1556194), (uint) LineTableEditorAttribute.AllocateDockingPane(1556198)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556202), (uint) LineTableEditorAttribute.AllocateDockingPane(1556206));
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556210), (uint) LineTableEditorAttribute.AllocateDockingPane(1556214), (uint) LineTableEditorAttribute.AllocateDockingPane(1556218), (uint) LineTableEditorAttribute.AllocateDockingPane(1556222)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556226), (uint) LineTableEditorAttribute.AllocateDockingPane(1556230));
-			activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556234), (uint) LineTableEditorAttribute.AllocateDockingPane(1556238), (uint) LineTableEditorAttribute.AllocateDockingPane(1556242), (uint) LineTableEditorAttribute.AllocateDockingPane(1556246)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556250), (uint) LineTableEditorAttribute.AllocateDockingPane(1556254));
+			plan.CloseReference.DeleteIcon(new PackageHelper());
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556018), (uint) LineTableEditorAttribute.AllocateDockingPane(1556022), (uint) LineTableEditorAttribute.AllocateDockingPane(1556026), (uint) LineTableEditorAttribute.AllocateDockingPane(1556030)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556034), (uint) LineTableEditorAttribute.AllocateDockingPane(1556038));
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556042), (uint) LineTableEditorAttribute.AllocateDockingPane(1556046), (uint) LineTableEditorAttribute.AllocateDockingPane(1556050), (uint) LineTableEditorAttribute.AllocateDockingPane(1556054)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556058), (uint) LineTableEditorAttribute.AllocateDockingPane(1556062));
+			plan.CloseReference.DeleteIcon(new AddinDictionary());
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556066), (uint) LineTableEditorAttribute.AllocateDockingPane(1556070), (uint) LineTableEditorAttribute.AllocateDockingPane(1556074), (uint) LineTableEditorAttribute.AllocateDockingPane(1556078)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556082), (uint) LineTableEditorAttribute.AllocateDockingPane(1556086));
+			plan.CloseReference.DeleteIcon(null);
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556090), (uint) LineTableEditorAttribute.AllocateDockingPane(1556094), (uint) LineTableEditorAttribute.AllocateDockingPane(1556098), (uint) LineTableEditorAttribute.AllocateDockingPane(1556102)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556106), (uint) LineTableEditorAttribute.AllocateDockingPane(1556110));
+			plan.CloseReference.DeleteIcon(null);
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556114), (uint) LineTableEditorAttribute.AllocateDockingPane(1556118), (uint) LineTableEditorAttribute.AllocateDockingPane(1556122), (uint) LineTableEditorAttribute.AllocateDockingPane(1556126)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556130), (uint) LineTableEditorAttribute.AllocateDockingPane(1556134));
+			plan.CloseReference.DeleteIcon(null);
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556138), (uint) LineTableEditorAttribute.AllocateDockingPane(1556142), (uint) LineTableEditorAttribute.AllocateDockingPane(1556146), (uint) LineTableEditorAttribute.AllocateDockingPane(1556150)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556154), (uint) LineTableEditorAttribute.AllocateDockingPane(1556158));
+			plan.CloseReference.DeleteIcon(null);
+			plan.CloseReference.DeleteIcon(null);
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556162), (uint) LineTableEditorAttribute.AllocateDockingPane(1556166), (uint) LineTableEditorAttribute.AllocateDockingPane(1556170), (uint) LineTableEditorAttribute.AllocateDockingPane(1556174)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556178), (uint) LineTableEditorAttribute.AllocateDockingPane(1556182));
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556186), (uint) LineTableEditorAttribute.AllocateDockingPane(1556190), (uint) LineTableEditorAttribute.AllocateDockingPane(1556194), (uint) LineTableEditorAttribute.AllocateDockingPane(1556198)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556202), (uint) LineTableEditorAttribute.AllocateDockingPane(1556206));
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556210), (uint) LineTableEditorAttribute.AllocateDockingPane(1556214), (uint) LineTableEditorAttribute.AllocateDockingPane(1556218), (uint) LineTableEditorAttribute.AllocateDockingPane(1556222)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556226), (uint) LineTableEditorAttribute.AllocateDockingPane(1556230));
+			plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint) LineTableEditorAttribute.AllocateDockingPane(1556234), (uint) LineTableEditorAttribute.AllocateDockingPane(1556238), (uint) LineTableEditorAttribute.AllocateDockingPane(1556242), (uint) LineTableEditorAttribute.AllocateDockingPane(1556246)), (ServerTable) LineTableEditorAttribute.AllocateDockingPane(1556250), (uint) LineTableEditorAttribute.AllocateDockingPane(1556254));
 		}
-		internal override void EditMethod(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+		internal override void EditMethod(DriveLayout layout, ActivityList activities, DomainProvider provider)
 		{
 			// Every record in the list is classified, in order, before the other passes see them.
-			int pagecnt = firstNames.RebuildBuilder;
-			DeploymentInvoker[] map = firstNames.FreeOutline;
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(1556258); i < pagecnt; i += LineTableEditorAttribute.AllocateDockingPane(1556262))
+			int count = activities.RebuildBuilder;
+			DeploymentInvoker[] records = activities.FreeOutline;
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(1556258); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1556262))
 			{
-				EditVector(map[i]);
+				EditVector(records[i]);
 			}
 		}
 		private void  EditVector(DeploymentInvoker activeUri)

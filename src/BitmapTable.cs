@@ -105,35 +105,35 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Registers the table's layout with the viewer. One group of calls sets up editors and
         /// fixed entries, and the two loops then register every childValues entry.
         /// </summary>
-        internal override void RebuildCondition(ActivatorLoader activeUri)
+        internal override void RebuildCondition(ActivatorLoader plan)
         {
             // Runs before the Reduce calls, so those two entries are added after this editor is
             // set up.
-            activeUri.CloseReference.DeleteIcon(new TextFileLoader());
-            activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789BD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789C1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C5));
-            activeUri.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789CD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789D9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789DD));
+            plan.CloseReference.DeleteIcon(new TextFileLoader());
+            plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B5), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789B9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789BD)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789C1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C5));
+            plan.CloseReference.Reduce(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789C9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789CD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D1), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789D5)), (ServerTable)LineTableEditorAttribute.AllocateDockingPane(0x1789D9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789DD));
             int handle = LineTableEditorAttribute.AllocateDockingPane(0x1789E1);
             // This call comes before the first loop, and the one below comes between the loops.
             // Their order fixes which group of entries follows each of them.
-            activeUri.CloseReference.DeleteIcon(new FormManager());
+            plan.CloseReference.DeleteIcon(new FormManager());
             // The loop counter is shared with the loop further down. This loop leaves handle where
             // it stopped, and the second loop starts from that value. Entries before the bound are
             // registered here and the rest below, so changing the start, step or bound moves
             // entries between the two groups.
             for (; handle < LineTableEditorAttribute.AllocateDockingPane(0x1789ED); handle += LineTableEditorAttribute.AllocateDockingPane(0x1789E9))
             {
-                activeUri.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789E5));
+                plan.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789E5));
                 // Called with null after each entry in the first group, so each of those
                 // registrations is followed by its own DeleteIcon call. Entries in the second
                 // group get no such call.
-                activeUri.CloseReference.DeleteIcon(null);
+                plan.CloseReference.DeleteIcon(null);
             }
-            activeUri.CloseReference.DeleteIcon(new ReferenceAttribute());
+            plan.CloseReference.DeleteIcon(new ReferenceAttribute());
             // This loop continues from the handle value the first loop left. It runs to the end of
             // childValues, so every entry after the first group is registered here.
             for (; handle < childValues.Length; handle += LineTableEditorAttribute.AllocateDockingPane(0x1789F5))
             {
-                activeUri.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F1));
+                plan.CloseReference.DisablePage(childValues[handle].AllocateDockingPane, childValues[handle].DisconnectFile, (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F1));
             }
 
         }
@@ -141,27 +141,27 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Enables one named page and then sets up the editor that belongs to it.
         /// </summary>
-        internal override void ConnectFunction(ActivatorLoader activeUri)
+        internal override void ConnectFunction(ActivatorLoader plan)
         {
-            activeUri.CloseReference.EnablePage(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789FD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A01), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A05)));
-            activeUri.CloseReference.DeleteIcon(new ReferenceAttribute());
+            plan.CloseReference.EnablePage(RegistrySet.BuildAssembly((uint)LineTableEditorAttribute.AllocateDockingPane(0x1789F9), (uint)LineTableEditorAttribute.AllocateDockingPane(0x1789FD), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A01), (uint)LineTableEditorAttribute.AllocateDockingPane(0x178A05)));
+            plan.CloseReference.DeleteIcon(new ReferenceAttribute());
         }
 
         internal static IconDesigner[] childValues;
 
-        internal override object ToggleReference(DriveLayout activeUri)
+        internal override object ToggleReference(DriveLayout layout)
         {
-            return new ResourceDictionary(activeUri);
+            return new ResourceDictionary(layout);
         }
 
         /// <summary>
         /// Looks up the selection's ResourceDictionary and then hands the work to ReplaceAssembly.
         /// </summary>
-        internal override void RebuildPlugin(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        internal override void RebuildPlugin(DriveLayout layout, ActivityList activities, DomainProvider provider)
         {
-            ResourceDictionary tmp = (activeUri.ResolveSelection as ResourceDictionary);
+            ResourceDictionary tmp = (layout.ResolveSelection as ResourceDictionary);
 
-            ReplaceAssembly(activeUri, firstNames, sessionToken);
+            ReplaceAssembly(layout, activities, provider);
         }
 
         /// <summary>
@@ -200,74 +200,74 @@ namespace IXVAVIK.Applications.PDFXplorer
             activities.DisableEmulator();
         }
 
-        internal override bool SplitDomain(DirectoryEventArgs activeUri, int firstNames, out int sessionToken, out int outputAvailable)
+        internal override bool SplitDomain(DirectoryEventArgs args, int codePoint, out int first, out int second)
         {
 
             
 
             // Both out values are set before any branch. The early returns below therefore hand
             // back this value, and only the fallback call at the end overwrites them.
-            sessionToken = (outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A09));
+            first = (second = LineTableEditorAttribute.AllocateDockingPane(0x178A09));
             // The range check splits the four special record kinds into two pairs so that each
             // input is compared at most twice. Any other value falls through to the shared
             // ToolbarAttribute handling.
-            if (firstNames <= LineTableEditorAttribute.AllocateDockingPane(0x178A0D))
+            if (codePoint <= LineTableEditorAttribute.AllocateDockingPane(0x178A0D))
             {
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A11))
+                if (codePoint == LineTableEditorAttribute.AllocateDockingPane(0x178A11))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(0x178A21) != 0;
                 }
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A15))
+                if (codePoint == LineTableEditorAttribute.AllocateDockingPane(0x178A15))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(0x178A25) != 0;
                 }
             }
             else
             {
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A19))
+                if (codePoint == LineTableEditorAttribute.AllocateDockingPane(0x178A19))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(0x178A29) != 0;
                 }
-                if (firstNames == LineTableEditorAttribute.AllocateDockingPane(0x178A1D))
+                if (codePoint == LineTableEditorAttribute.AllocateDockingPane(0x178A1D))
                 {
                     return LineTableEditorAttribute.AllocateDockingPane(0x178A2D) != 0;
                 }
             }
             // Inputs not matched above get the shared default answer and out values.
-            return ToolbarAttribute.EnablePage(activeUri, firstNames, out sessionToken, out outputAvailable);
+            return ToolbarAttribute.EnablePage(args, codePoint, out first, out second);
         }
 
-        internal override bool UnregisterPane(DirectoryEventArgs activeUri, int firstNames, int sessionToken, out int outputAvailable)
+        internal override bool UnregisterPane(DirectoryEventArgs args, int first, int second, out int composite)
         {
             // Set first so that the early return below still leaves a defined out value.
-            outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A31);
-            if (ReferenceSite.CloseXmlFile(ToolbarAttribute.AttachToolbar(firstNames)))
+            composite = LineTableEditorAttribute.AllocateDockingPane(0x178A31);
+            if (ReferenceSite.CloseXmlFile(ToolbarAttribute.AttachToolbar(first)))
             {
                 return LineTableEditorAttribute.AllocateDockingPane(0x178A35) != 0;
             }
-            // When firstNames differs from the looked-up value, the result depends only on a fixed
-            // value. When it matches, the result depends on sessionToken. Only a true result here
-            // replaces outputAvailable.
-            if ((LineTableEditorAttribute.AllocateDockingPane(0x178A39) != firstNames) ? (LineTableEditorAttribute.AllocateDockingPane(0x178A41) != 0) : (LineTableEditorAttribute.AllocateDockingPane(0x178A3D) == sessionToken))
+            // When first differs from the looked-up value, the result depends only on a fixed
+            // value. When it matches, the result depends on second. Only a true result here
+            // replaces composite.
+            if ((LineTableEditorAttribute.AllocateDockingPane(0x178A39) != first) ? (LineTableEditorAttribute.AllocateDockingPane(0x178A41) != 0) : (LineTableEditorAttribute.AllocateDockingPane(0x178A3D) == second))
             {
-                outputAvailable = LineTableEditorAttribute.AllocateDockingPane(0x178A45);
+                composite = LineTableEditorAttribute.AllocateDockingPane(0x178A45);
                 return LineTableEditorAttribute.AllocateDockingPane(0x178A49) != 0;
             }
             // Everything not decided above goes to the shared handler, which also sets
-            // outputAvailable.
-            return ToolbarAttribute.DeleteIcon(activeUri, firstNames, sessionToken, out outputAvailable);
+            // composite.
+            return ToolbarAttribute.DeleteIcon(args, first, second, out composite);
         }
 
-        internal override void EditMethod(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        internal override void EditMethod(DriveLayout layout, ActivityList activities, DomainProvider provider)
         {
-            int dictionary_size = firstNames.RebuildBuilder;
-            DeploymentInvoker[] writer = firstNames.FreeOutline;
+            int count = activities.RebuildBuilder;
+            DeploymentInvoker[] records = activities.FreeOutline;
 
             // Visits the first RebuildBuilder records of FreeOutline. That array must hold at
             // least that many entries, or the indexer throws.
-            for (int offset = LineTableEditorAttribute.AllocateDockingPane(0x178A4D); offset < dictionary_size; offset += LineTableEditorAttribute.AllocateDockingPane(0x178A51))
+            for (int offset = LineTableEditorAttribute.AllocateDockingPane(0x178A4D); offset < count; offset += LineTableEditorAttribute.AllocateDockingPane(0x178A51))
             {
-                ResolveDeployment(writer[offset]);
+                ResolveDeployment(records[offset]);
             }
         }
 

@@ -23,21 +23,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Registers the features and pauses of the script with the plan being built.
         /// </summary>
-        internal virtual void RebuildCondition(ActivatorLoader activeUri)
+        internal virtual void RebuildCondition(ActivatorLoader plan)
         {
         }
 
         /// <summary>
         /// Changes features after the common ones have been registered.
         /// </summary>
-        internal virtual void ConnectFunction(ActivatorLoader activeUri)
+        internal virtual void ConnectFunction(ActivatorLoader plan)
         {
         }
 
         /// <summary>
         /// Creates the data the steps keep for a plan; none by default.
         /// </summary>
-        internal virtual object ToggleReference(DriveLayout activeUri)
+        internal virtual object ToggleReference(DriveLayout layout)
         {
             return null;
         }
@@ -45,30 +45,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Works on the records before they are mapped.
         /// </summary>
-        internal virtual void RebuildPlugin(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        internal virtual void RebuildPlugin(DriveLayout layout, ActivityList activities, DomainProvider provider)
         {
         }
 
         /// <summary>
         /// Splits one character into two.
         /// </summary>
-        internal virtual bool SplitDomain(DirectoryEventArgs activeUri, int firstNames, out int sessionToken, out int outputAvailable)
+        internal virtual bool SplitDomain(DirectoryEventArgs args, int codePoint, out int first, out int second)
         {
-            return ToolbarAttribute.EnablePage(activeUri, firstNames, out sessionToken, out outputAvailable);
+            return ToolbarAttribute.EnablePage(args, codePoint, out first, out second);
         }
 
         /// <summary>
         /// Joins two characters into one.
         /// </summary>
-        internal virtual bool UnregisterPane(DirectoryEventArgs activeUri, int firstNames, int sessionToken, out int outputAvailable)
+        internal virtual bool UnregisterPane(DirectoryEventArgs args, int first, int second, out int composite)
         {
-            return ToolbarAttribute.DeleteIcon(activeUri, firstNames, sessionToken, out outputAvailable);
+            return ToolbarAttribute.DeleteIcon(args, first, second, out composite);
         }
 
         /// <summary>
         /// Sets the per-record values the later steps read.
         /// </summary>
-        internal virtual void EditMethod(DriveLayout activeUri, ActivityList firstNames, DomainProvider sessionToken)
+        internal virtual void EditMethod(DriveLayout layout, ActivityList activities, DomainProvider provider)
         {
         }
     }
