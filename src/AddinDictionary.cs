@@ -19,23 +19,23 @@ namespace IXVAVIK.Applications.PDFXplorer
 		private static int activeUri = ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555826)) | ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555830)) | ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555834)) | ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555838)) | ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555842)) | ReferenceOptions.BuildAssembly(LineTableEditorAttribute.AllocateDockingPane(1555846));
 		
 		// Methods
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
 			// The result starts from a fixed value and changes only when ConnectPage succeeds; the
 			// segment loop below runs either way.
-			bool UtilityLine_Renamed_Field = LineTableEditorAttribute.AllocateDockingPane(1555562) != 0;
-			if (XmlFileLayout.ConnectPage(firstNames, sessionToken, LineTableEditorAttribute.AllocateDockingPane(1555566), LineTableEditorAttribute.AllocateDockingPane(1555570), LineTableEditorAttribute.AllocateDockingPane(1555574), LineTableEditorAttribute.AllocateDockingPane(1555578)))
+			bool result = LineTableEditorAttribute.AllocateDockingPane(1555562) != 0;
+			if (XmlFileLayout.ConnectPage(provider, activities, LineTableEditorAttribute.AllocateDockingPane(1555566), LineTableEditorAttribute.AllocateDockingPane(1555570), LineTableEditorAttribute.AllocateDockingPane(1555574), LineTableEditorAttribute.AllocateDockingPane(1555578)))
 			{
-				UtilityLine_Renamed_Field = LineTableEditorAttribute.AllocateDockingPane(1555582) != 0;
+				result = LineTableEditorAttribute.AllocateDockingPane(1555582) != 0;
 			}
-			int length = sessionToken.RebuildBuilder;
+			int length = activities.RebuildBuilder;
 			// j is always the end of the segment starting at i; when the run is empty, length is
 			// 0, j gets a fixed value and the loop body never runs.
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(1555586), j = length != 0?sessionToken.EditStream(LineTableEditorAttribute.AllocateDockingPane(1555594)):LineTableEditorAttribute.AllocateDockingPane(1555590); i < length; i = j, j = sessionToken.EditStream(i))
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(1555586), j = length != 0?activities.EditStream(LineTableEditorAttribute.AllocateDockingPane(1555594)):LineTableEditorAttribute.AllocateDockingPane(1555590); i < length; i = j, j = activities.EditStream(i))
 			{
-				AllocateDockingPane(activeUri, firstNames, sessionToken, i, j);
+				AllocateDockingPane(layout, provider, activities, i, j);
 			}
-			return UtilityLine_Renamed_Field;
+			return result;
 		}
 		private void  AllocateDockingPane(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken, int start, int end)
 		{
@@ -236,15 +236,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		
 		// Methods
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
 			// All records are marked before the segments are walked, so ExitPciture sees the
 			// actions set for the whole run.
-			FormatNetwork(sessionToken);
-			int length = sessionToken.RebuildBuilder;
-			for (int i = LineTableEditorAttribute.AllocateDockingPane(1555850), j = length != 0?sessionToken.EditStream(LineTableEditorAttribute.AllocateDockingPane(1555858)):LineTableEditorAttribute.AllocateDockingPane(1555854); i < length; i = j, j = sessionToken.EditStream(i))
+			FormatNetwork(activities);
+			int length = activities.RebuildBuilder;
+			for (int i = LineTableEditorAttribute.AllocateDockingPane(1555850), j = length != 0?activities.EditStream(LineTableEditorAttribute.AllocateDockingPane(1555858)):LineTableEditorAttribute.AllocateDockingPane(1555854); i < length; i = j, j = activities.EditStream(i))
 			{
-				sessionToken.ExitPciture(i, j);
+				activities.ExitPciture(i, j);
 			}
 			return LineTableEditorAttribute.AllocateDockingPane(1555862) != 0;
 		}

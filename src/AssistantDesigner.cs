@@ -5,17 +5,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		public AssistantDesigner()
 		{}
 		
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
-			DeviceEventArgs deviceArgs = (DeviceEventArgs) activeUri.ResolveSelection;
+			DeviceEventArgs deviceArgs = (DeviceEventArgs) layout.ResolveSelection;
 			// When FormatNetwork matches the looked-up value, this returns before any entry is
 			// marked.
 			if ((deviceArgs.FormatNetwork?1:0) == LineTableEditorAttribute.AllocateDockingPane(1546950))
 			{
 				return (LineTableEditorAttribute.AllocateDockingPane(1546954) != 0);
 			}
-			int count = sessionToken.RebuildBuilder;
-			DeploymentInvoker[] items = sessionToken.FreeOutline;
+			int count = activities.RebuildBuilder;
+			DeploymentInvoker[] items = activities.FreeOutline;
 			// The loop runs to RebuildBuilder, not to items.Length. A count larger than the array
 			// throws IndexOutOfRangeException.
 			for (int index = LineTableEditorAttribute.AllocateDockingPane(1546958); index < count; index += LineTableEditorAttribute.AllocateDockingPane(1546978))
@@ -29,7 +29,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					items[index].FreeOutline = (byte) (wrapperState % LineTableEditorAttribute.AllocateDockingPane(1546962) != 0?LineTableEditorAttribute.AllocateDockingPane(1546970):LineTableEditorAttribute.AllocateDockingPane(1546966));
 					// Setting the same bits again with OR changes nothing, so marking many entries
 					// records the change once.
-					sessionToken.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1546974);
+					activities.nodeToken |= LineTableEditorAttribute.AllocateDockingPane(1546974);
 				}
 			}
 			return (LineTableEditorAttribute.AllocateDockingPane(1546982) != 0);

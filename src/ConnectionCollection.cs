@@ -8,7 +8,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal interface ConnectionLoader
     {
-        bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken);
+        bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities);
     }
 
     /// <summary>

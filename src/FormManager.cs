@@ -20,17 +20,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 		
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
-			ResourceDictionary plan = (ResourceDictionary)activeUri.ResolveSelection;
-			int length = sessionToken.RebuildBuilder;
+			ResourceDictionary plan = (ResourceDictionary)layout.ResolveSelection;
+			int length = activities.RebuildBuilder;
 			// Records may move, so the caller is told when any syllable was reordered.
 			bool changed = false;
-			for (int i = 0, j = length != 0 ? sessionToken.EditStream(0) : 0; i < length; i = j, j = sessionToken.EditStream(i))
+			for (int i = 0, j = length != 0 ? activities.EditStream(0) : 0; i < length; i = j, j = activities.EditStream(i))
 			{
-				if ((sessionToken.FreeOutline[i].InsertActivator & TextFileLoader.kindMask) == TextFileLoader.consonantKind)
+				if ((activities.FreeOutline[i].InsertActivator & TextFileLoader.kindMask) == TextFileLoader.consonantKind)
 				{
-					Reorder(plan, firstNames, sessionToken, i, j);
+					Reorder(plan, provider, activities, i, j);
 					changed = true;
 				}
 			}

@@ -10,10 +10,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 		
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
-			DeploymentInvoker[] items = sessionToken.FreeOutline;
-			int count = sessionToken.RebuildBuilder;
+			DeploymentInvoker[] items = activities.FreeOutline;
+			int count = activities.RebuildBuilder;
 			for (int i = 0; i < count; i++)
 			{
 				items[i].InsertActivator = 0;

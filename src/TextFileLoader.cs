@@ -26,10 +26,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 		}
 		
-		public bool ListImage(DriveLayout activeUri, DomainProvider firstNames, ActivityList sessionToken)
+		public bool ListImage(DriveLayout layout, DomainProvider provider, ActivityList activities)
 		{
-			DeploymentInvoker[] items = sessionToken.FreeOutline;
-			int length = sessionToken.RebuildBuilder;
+			DeploymentInvoker[] items = activities.FreeOutline;
+			int length = activities.RebuildBuilder;
 			int serial = 1;
 			for (int start = 0, end; start < length; start = end)
 			{
@@ -46,9 +46,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					serial = 1;
 				}
 			}
-			for (int i = 0, j = length != 0 ? sessionToken.EditStream(0) : 0; i < length; i = j, j = sessionToken.EditStream(i))
+			for (int i = 0, j = length != 0 ? activities.EditStream(0) : 0; i < length; i = j, j = activities.EditStream(i))
 			{
-				sessionToken.ExitPciture(i, j);
+				activities.ExitPciture(i, j);
 			}
 			return false;
 		}
