@@ -69,10 +69,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>Makes one line converter a row.</summary>
-        internal virtual void CloseXmlFile(int activeUri)
+        internal virtual void CloseXmlFile(int height)
         {
-            lastSyncObject = new NodeTable[activeUri];
-            for (int i = 0; i < activeUri; i++)
+            lastSyncObject = new NodeTable[height];
+            for (int i = 0; i < height; i++)
                 lastSyncObject[i] = new NodeTable();
         }
 

@@ -96,14 +96,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Creates point OutlineTable objects, each bound to this buffer. Any previous array is
+        /// Creates height OutlineTable objects, each bound to this buffer. Any previous array is
         /// replaced, not extended.
         /// </summary>
-        internal override void CloseXmlFile(int point)
+        internal override void CloseXmlFile(int height)
         {
-            lastSyncObject = new OutlineTable[point];
+            lastSyncObject = new OutlineTable[height];
 
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(97834); i < point; i += LineTableEditorAttribute.AllocateDockingPane(97838))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(97834); i < height; i += LineTableEditorAttribute.AllocateDockingPane(97838))
                 lastSyncObject[i] = new OutlineTable(this);
         }
 

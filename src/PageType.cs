@@ -42,9 +42,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Creates one PaneSite per slot, each pointing back at this buffer. Any previous array of
         /// them is replaced.
         /// </summary>
-        internal override void CloseXmlFile(int activeUri) {
-            lastSyncObject = new PaneSite[activeUri];
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(92842); i < activeUri; i += LineTableEditorAttribute.AllocateDockingPane(92846)) {
+        internal override void CloseXmlFile(int height) {
+            lastSyncObject = new PaneSite[height];
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(92842); i < height; i += LineTableEditorAttribute.AllocateDockingPane(92846)) {
                 lastSyncObject[i] = new PaneSite(this);
             }
         }

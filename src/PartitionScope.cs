@@ -26,11 +26,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal PartitionScope() { }
 
-        internal override void CloseXmlFile(Int32 activeUri)
+        internal override void CloseXmlFile(Int32 height)
         {
             // Allocates one LineContext per requested entry, each bound to this instance.
-            this.lastSyncObject = new LineContext[activeUri];
-            for (Int32 i = 0; i < activeUri; i++)
+            this.lastSyncObject = new LineContext[height];
+            for (Int32 i = 0; i < height; i++)
             {
                 lastSyncObject[i] = new LineContext(this);
             }

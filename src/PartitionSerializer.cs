@@ -32,10 +32,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Makes one PaneSite per slot, each bound to this buffer. Any earlier array is replaced.
         /// </summary>
-        internal override void CloseXmlFile(int activeUri)
+        internal override void CloseXmlFile(int height)
         {
-            lastSyncObject = new PaneSite[activeUri];
-            for (int n = LineTableEditorAttribute.AllocateDockingPane(92022); n < activeUri; n += LineTableEditorAttribute.AllocateDockingPane(92026))
+            lastSyncObject = new PaneSite[height];
+            for (int n = LineTableEditorAttribute.AllocateDockingPane(92022); n < height; n += LineTableEditorAttribute.AllocateDockingPane(92026))
             {
                 lastSyncObject[n] = new PaneSite(this);
             }

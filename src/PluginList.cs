@@ -40,10 +40,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         #region ARGB
 
-        internal override void CloseXmlFile(Int32 activeUri)
+        internal override void CloseXmlFile(Int32 height)
         {
-            this.lastSyncObject = new PaneSite[activeUri];
-            for (Int32 i = 0; i < activeUri; i++)
+            this.lastSyncObject = new PaneSite[height];
+            for (Int32 i = 0; i < height; i++)
             {
                 lastSyncObject[i] = new PaneSite(this);
             }

@@ -40,14 +40,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             urlAvailable = new ToolbarLayout(x, y, x + width, y + height);
         }
 
-        internal override void CloseXmlFile(int activeUri)
+        internal override void CloseXmlFile(int height)
         {
             WindowSerializer serializer = this;
             // Makes one OutlineTable per entry, each linked back to this buffer. Any earlier array
             // is replaced.
-            OutlineTable[] tables = new OutlineTable[activeUri];
+            OutlineTable[] tables = new OutlineTable[height];
             serializer.lastSyncObject = tables;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(94930); i < activeUri; i += LineTableEditorAttribute.AllocateDockingPane(94934))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(94930); i < height; i += LineTableEditorAttribute.AllocateDockingPane(94934))
             {
                 lastSyncObject[i] = new OutlineTable(this);
             }
