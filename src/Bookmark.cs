@@ -349,16 +349,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		internal override void CloseXmlFile(DialogService activeUri)
+		internal override void CloseXmlFile(DialogService state)
 		{
 			// This has the same null guard as ExtractActivator: no entry is made without EditStub.
-			if (activeUri.EditStub != null)
+			if (state.EditStub != null)
 			{
 				generatorMap = OrderEditor((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(102186));
 				generatorMap.fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(102190);
-				generatorMap.outputAvailable = activeUri.EditStub;
-				generatorMap.namesAvailable = activeUri.EditStub;
-				generatorMap.categoryAvailable.ReduceVector(activeUri.UncheckOptions);
+				generatorMap.outputAvailable = state.EditStub;
+				generatorMap.namesAvailable = state.EditStub;
+				generatorMap.categoryAvailable.ReduceVector(state.UncheckOptions);
 				nodeToken.Reduce(generatorMap, urlAvailable);
 			}
 		}

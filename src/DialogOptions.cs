@@ -393,12 +393,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal override void CloseXmlFile(DialogService activeUri) {
-      if (activeUri.EditStub != null) {
+    internal override void CloseXmlFile(DialogService state) {
+      if (state.EditStub != null) {
         var entry = new BitmapList((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(111118));
-        entry.outputAvailable = activeUri.EditStub;
-        entry.namesAvailable = activeUri.EditStub;
-        entry.categoryAvailable = new MenuItemCollection(activeUri.UncheckOptions );
+        entry.outputAvailable = state.EditStub;
+        entry.namesAvailable = state.EditStub;
+        entry.categoryAvailable = new MenuItemCollection(state.UncheckOptions );
 
         activeFilter.valuesEnabled = entry;
         activeFilter = entry;

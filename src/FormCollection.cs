@@ -213,7 +213,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         #region Action5
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        internal virtual void CloseXmlFile(DialogService activeUri)
+        internal virtual void CloseXmlFile(DialogService state)
         {
         }
 
