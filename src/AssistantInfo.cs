@@ -14,7 +14,7 @@ internal class AssistantInfo : OutlineService {
   /// <summary>
   /// Maps a pixel to its palette index; overridden for each bit depth.
   /// </summary>
-  internal virtual int CloseXmlFile(int activeUri, int firstNames) {
+  internal virtual int CloseXmlFile(int x, int y) {
     return LineTableEditorAttribute.AllocateDockingPane(105358);
   }
 

@@ -27,7 +27,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.block = new byte[LineTableEditorAttribute.AllocateDockingPane(101162)];
         }
 
-        internal override int CloseXmlFile(int activeUri, int firstNames)
+        internal override int CloseXmlFile(int x, int y)
         {
             return LineTableEditorAttribute.AllocateDockingPane(100910);
         }

@@ -43,10 +43,10 @@ internal class ConditionSettings : ToolboxStack {
   /// <summary>
   /// Reads one packed pixel as a palette index.
   /// </summary>
-  internal override int CloseXmlFile(int activeUri, int firstNames) {
+  internal override int CloseXmlFile(int x, int y) {
     byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104770)];
-    int offset = firstNames * sessionToken + activeUri / this.firstNames;
-    int remainder = activeUri % this.firstNames;
+    int offset = y * sessionToken + x / this.firstNames;
+    int remainder = x % this.firstNames;
     // The first pixel sits in the highest bits, so the shift counts down from the top of the byte.
     int shift = (this.firstNames - LineTableEditorAttribute.AllocateDockingPane(104774) - remainder) * rootPath;
     return data[offset] >> (shift & LineTableEditorAttribute.AllocateDockingPane(104778)) & this.activeUri;

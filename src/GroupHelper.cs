@@ -8,9 +8,9 @@ internal class GroupHelper : AssistantInfo {
     namesID = LineTableEditorAttribute.AllocateDockingPane(104910);
   }
 
-  internal override int CloseXmlFile(int activeUri, int firstNames) {
+  internal override int CloseXmlFile(int x, int y) {
     byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104906)];
     // Same direct row-times-width indexing as the bilinear byte reader.
-    return data[firstNames * messageID.DeleteConfig + activeUri];
+    return data[y * messageID.DeleteConfig + x];
   }
 }

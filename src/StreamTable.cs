@@ -16,12 +16,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Returns the sample of the pixel at column activeUri and row firstNames; subclasses decode
+        /// Returns the sample of the pixel at column x and row y; subclasses decode
         /// their bit depth here.
         /// </summary>
-        internal virtual int CloseXmlFile(int activeUri, int firstNames)
+        internal virtual int CloseXmlFile(int x, int y)
         {
-            return lastSyncObject[firstNames * userDataSet + activeUri];
+            return lastSyncObject[y * userDataSet + x];
         }
 
         /// <summary>

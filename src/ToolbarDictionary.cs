@@ -8,9 +8,9 @@ internal class ToolbarDictionary : ToolboxStack {
     namesID = LineTableEditorAttribute.AllocateDockingPane(104902);
   }
 
-  internal override int CloseXmlFile(int activeUri, int firstNames) {
+  internal override int CloseXmlFile(int x, int y) {
     byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104898)];
     // Offset is row times width plus column, with no padding between rows.
-    return data[firstNames * messageID.DeleteConfig + activeUri];
+    return data[y * messageID.DeleteConfig + x];
   }
 }

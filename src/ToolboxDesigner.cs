@@ -42,10 +42,10 @@ internal class ToolboxDesigner : AssistantInfo {
   /// <summary>
   /// Extracts one packed pixel; earlier pixels come from the higher bits.
   /// </summary>
-  internal override int CloseXmlFile(int activeUri, int firstNames) {
+  internal override int CloseXmlFile(int x, int y) {
     byte[] data = ((object) messageID.TestRegistry as MenuItemLayout).SelectServer[LineTableEditorAttribute.AllocateDockingPane(104834)];
-    int offset = firstNames * stride + activeUri / this.pixelsPerByte;
-    int remainder = activeUri % this.pixelsPerByte;
+    int offset = y * stride + x / this.pixelsPerByte;
+    int remainder = x % this.pixelsPerByte;
     // Shift counts down from the top bits of the byte.
     int shift = (this.pixelsPerByte - LineTableEditorAttribute.AllocateDockingPane(104838) - remainder) * depth;
     return data[offset] >> (shift & LineTableEditorAttribute.AllocateDockingPane(104842)) & this.mask;

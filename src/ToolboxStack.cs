@@ -15,7 +15,7 @@ internal class ToolboxStack : OutlineService {
   /// <summary>
   /// Returns the source index of a pixel; subclasses decode their bit depth here.
   /// </summary>
-  internal virtual int CloseXmlFile(int activeUri, int firstNames) {
+  internal virtual int CloseXmlFile(int x, int y) {
     return LineTableEditorAttribute.AllocateDockingPane(104914);
   }
 
