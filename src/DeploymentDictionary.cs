@@ -28,8 +28,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
     internal override List<DialogStack> DisablePage(byte[] bytes)
     {
-      List<DialogStack> ret = new List<DialogStack>();
-      DialogStack name;
+      List<DialogStack> segments = new List<DialogStack>();
+      DialogStack segment;
       // The loop has no step of its own; it moves on by the tag length the decoder reports.
       for (int listIndex = LineTableEditorAttribute.AllocateDockingPane(1893239); listIndex < bytes.Length;)
       {
@@ -38,16 +38,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         // Get name for the current tag.
         int nameCode = splitTable.DeleteIcon(tagStart);
-        name = new DialogStack();
-        name.AllocateSymbol = tagStart;
+        segment = new DialogStack();
+        segment.AllocateSymbol = tagStart;
         // One code stands for an empty display string; every other code is cast straight to a
         // char.
-        name.AttachToolbar = nameCode == LineTableEditorAttribute.AllocateDockingPane(1893243) ? "" : ((char)nameCode).ToString();
-        ret.Add(name);
+        segment.AttachToolbar = nameCode == LineTableEditorAttribute.AllocateDockingPane(1893243) ? "" : ((char)nameCode).ToString();
+        segments.Add(segment);
 
         listIndex += tagLength;
       }
-      return ret;
+      return segments;
     }
   }
 }

@@ -59,12 +59,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			List<DialogStack> segments = new List<DialogStack>();
 			for (int i = LineTableEditorAttribute.AllocateDockingPane(2568091); i < bytes.Length; i += LineTableEditorAttribute.AllocateDockingPane(2568115))
 			{
-				DialogStack s = new DialogStack();
+				DialogStack segment = new DialogStack();
 
 				if (bytes[i] < LineTableEditorAttribute.AllocateDockingPane(2568095))
 				{
-					s.AllocateSymbol = bytes[i];
-					s.AttachToolbar = new string(EnablePage(bytes[i]));
+					segment.AllocateSymbol = bytes[i];
+					segment.AttachToolbar = new string(EnablePage(bytes[i]));
 				}
 				else
 				{
@@ -74,13 +74,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 					{
 						break;
 					}
-					s.AllocateSymbol = bytes[i]*LineTableEditorAttribute.AllocateDockingPane(2568099) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568103)];
-					s.PublishTreeNode = LineTableEditorAttribute.AllocateDockingPane(2568107);
-					s.AttachToolbar = new string(EnablePage(s.AllocateSymbol));
+					segment.AllocateSymbol = bytes[i]*LineTableEditorAttribute.AllocateDockingPane(2568099) + bytes[i + LineTableEditorAttribute.AllocateDockingPane(2568103)];
+					segment.PublishTreeNode = LineTableEditorAttribute.AllocateDockingPane(2568107);
+					segment.AttachToolbar = new string(EnablePage(segment.AllocateSymbol));
 					// Skips the trailing byte already used, on top of the loop's own step.
 					i += LineTableEditorAttribute.AllocateDockingPane(2568111);
 				}
-				segments.Add(s);
+				segments.Add(segment);
 			}
 			return segments;
 		}
