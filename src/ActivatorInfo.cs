@@ -41,13 +41,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes value
 		/// </summary>
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The value is wrapped in an array for the shared writer; a default instance writes 0.
 			double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675518)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675522)] = childData;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

@@ -49,7 +49,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The slot order must match the order of the constructor parameters, because the
 			// reader takes the operands by position.
@@ -61,8 +61,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			values[LineTableEditorAttribute.AllocateDockingPane(1675470)] = namesID;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675474)] = containerCollection;
 			// All six are always written; any value that was never set is written as 0.
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

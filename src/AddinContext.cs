@@ -40,14 +40,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes value
 		/// </summary>
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The value is wrapped in an array to reuse the array writer; a default instance
 			// writes 0.
 			double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675418)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675422)] = parentReason;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

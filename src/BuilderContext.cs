@@ -36,15 +36,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// The name is optional; when null only the operator is written, without its operand.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             if (name != null)
             {
-                IconFactory.ListImage(activeUri, name.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673778));
+                IconFactory.ListImage(output, name.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673778));
             }
             // The base call writes the operator token, so it must come after the operand.
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }

@@ -60,21 +60,21 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Operands are written in fixed order, name then value, each followed by a separator byte,
         /// and the base call adds the operator last.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             // One writer is shared by both operands so they go to the same stream in sequence.
-            BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673806), activeUri, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673810) != 0));
+            BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673806), output, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673810) != 0));
             if (nameOperand != null)
             {
                 nameOperand.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673814));
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673818));
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673818));
             }
             if (valueOperand != null)
             {
                 valueOperand.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673822));
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673826));
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673826));
             }
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }

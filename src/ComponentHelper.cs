@@ -36,15 +36,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The two values are written in constructor order; a default instance writes two
 			// zeros.
 			double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675570)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675574)] = filterCache;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675578)] = optionsCount;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

@@ -101,9 +101,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The six values are copied into an array in field order and written as numbers before the
         /// operator; swapping two fields changes the output.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream output = activeUri;
+            Stream stream = output;
             // Array length and index positions come from constants, so the field order here alone
             // fixes the operand order.
             double[] subset = new double[LineTableEditorAttribute.AllocateDockingPane(1673874)];
@@ -113,10 +113,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             subset[LineTableEditorAttribute.AllocateDockingPane(1673890)] = valuesEnabled;
             subset[LineTableEditorAttribute.AllocateDockingPane(1673894)] = namesID;
             subset[LineTableEditorAttribute.AllocateDockingPane(1673898)] = containerCollection;
-            IconFactory.AllocateDockingPane(output, subset);
+            IconFactory.AllocateDockingPane(stream, subset);
             // Written after the operands because the operator follows its operands in a content
             // stream.
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }

@@ -45,11 +45,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The array is written as it stands, with no null check at this point.
-			IconFactory.AllocateDockingPane(activeUri, messageEnabled);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, messageEnabled);
+			base.TestPciture(output);
 		}
 		#endregion
 	}

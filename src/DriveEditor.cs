@@ -43,7 +43,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The slots follow the order of the constructor parameters; any value never set is
 			// written as 0.
@@ -52,8 +52,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			values[LineTableEditorAttribute.AllocateDockingPane(1675690)] = namesAvailable;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675694)] = fontCollection;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675698)] = messageID;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

@@ -161,12 +161,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Writes the operator to the specified stream.
         /// </summary>
-        /// <param name="activeUri">The stream.</param>
-        internal virtual void TestPciture(Stream activeUri)
+        /// <param name="output">The stream.</param>
+        internal virtual void TestPciture(Stream output)
         {
             // The name comes from the table, so an unknown type throws here before anything is
             // written.
-            IconFactory.ListImage(activeUri, rootPath[operatorType]);
+            IconFactory.ListImage(output, rootPath[operatorType]);
         }
 
         /// <summary>

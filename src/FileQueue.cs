@@ -52,7 +52,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The slots follow the order of the constructor parameters; swapping any two changes
 			// what the stream means.
@@ -64,8 +64,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			values[LineTableEditorAttribute.AllocateDockingPane(1675554)] = uriID;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675558)] = urlList;
 			// Any value that was never set is written as 0.
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		#endregion
 	}

@@ -79,22 +79,22 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
             // With no name, neither the number nor the operator is written.
             if (firstFont != null)
             {
-                IconFactory.ListImage(activeUri, firstFont.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675394));
+                IconFactory.ListImage(output, firstFont.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675394));
                 // The single number is wrapped in an array so it goes through the shared number
                 // writer.
                 double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675398)];
                 values[LineTableEditorAttribute.AllocateDockingPane(1675402)] = timerCount;
-                IconFactory.AllocateDockingPane(activeUri, values);
+                IconFactory.AllocateDockingPane(output, values);
 
                 // The operator follows the name and the number, matching the
                 // operands-then-operator layout.
-                base.TestPciture(activeUri);
+                base.TestPciture(output);
 
                 if (managerCount && (nameAvailable != null) ? (ExtractReference != null) : ((byte)LineTableEditorAttribute.AllocateDockingPane(1675406) != 0))
                 {

@@ -66,7 +66,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes reference object
 		/// </summary>
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// With no reference, nothing is written, including the operator.
 			if (captionAvailable != null)
@@ -74,8 +74,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 				// Stored raw bytes are preferred; otherwise the bytes are built from the name, so
 				// the raw form wins when both exist.
 				byte[] value = captionAvailable.OpenStream != null? captionAvailable.OpenStream: ConfigOptions.DisconnectFile(captionAvailable.ExitPciture);
-				captionAvailable.UnregisterXmlFile(activeUri, value);
-				base.TestPciture(activeUri);
+				captionAvailable.UnregisterXmlFile(output, value);
+				base.TestPciture(output);
 			}
 		}
 		

@@ -58,7 +58,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the four values
 		/// </summary>
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The slots follow the first-to-fourth order of the properties; any value never set is
 			// written as 0.
@@ -67,8 +67,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			values[LineTableEditorAttribute.AllocateDockingPane(1675718)] = childContainer;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675722)] = fontCollection;
 			values[LineTableEditorAttribute.AllocateDockingPane(1675726)] = messageID;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

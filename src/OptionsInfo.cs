@@ -51,17 +51,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes the operand, then a single separator byte, then the operator name through the
         /// base.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             // A missing operand is skipped rather than written as empty, so the output is then
             // just the name.
             if (userData != null)
             {
-                IconFactory.ListImage(activeUri, userData.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674258));
+                IconFactory.ListImage(output, userData.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674258));
             }
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }

@@ -45,13 +45,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         #endregion
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             // A null list writes nothing, not even the operator; an empty list writes only the
             // opening and closing bytes and the operator.
             if (this.captionAvailable != null)
             {
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675606));
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675606));
                 for (int b = 0; b < this.captionAvailable.LoadDirectory; b++)
                 {
                     // Items of any other kind are skipped without output.
@@ -60,7 +60,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // The number goes into an array so the shared number writer can emit it.
                         double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675618)];
                         values[LineTableEditorAttribute.AllocateDockingPane(1675622)] = (this.captionAvailable[b] as ContextHelper).ExitPciture;
-                        IconFactory.AllocateDockingPane(activeUri, values);
+                        IconFactory.AllocateDockingPane(output, values);
                     }
                     else if ((int)this.captionAvailable[b].GenerateLine == LineTableEditorAttribute.AllocateDockingPane(1675626))
                     {
@@ -68,12 +68,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                         // Stored raw bytes take precedence; ExitPciture is converted only when
                         // none are held.
                         byte[] buf = xcs.OpenStream != null ? xcs.OpenStream : ConfigOptions.DisconnectFile(xcs.ExitPciture);
-                        xcs.UnregisterXmlFile(activeUri, buf);
+                        xcs.UnregisterXmlFile(output, buf);
                     }
                 }
                 // The closing byte must follow every item and come before the operator code.
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675634));
-                base.TestPciture(activeUri);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675634));
+                base.TestPciture(output);
             }
         }
     }

@@ -58,17 +58,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 		
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// With no name, nothing is written at all, not even the operator.
 			if (name != null)
 			{
-				IconFactory.ListImage(activeUri, name.ExitPciture);
-				activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675374));
+				IconFactory.ListImage(output, name.ExitPciture);
+				output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675374));
 				
 				// The operator is written before the name is recorded, so the bytes in the stream
 				// do not depend on whether it gets recorded.
-				base.TestPciture(activeUri);
+				base.TestPciture(output);
 
 	            // The ternary condition decides whether the name is recorded for the document
 	            // being saved.

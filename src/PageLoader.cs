@@ -95,7 +95,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes the dictionary entries, then the raw data, then the closing token; nothing at all
         /// is written when there is no dictionary.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             if (dictionary != null)
             {
@@ -106,14 +106,14 @@ namespace IXVAVIK.Applications.PDFXplorer
                 {
                     dictionary[DomainList.variableList] = sessionToken;
                 }
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447455));
-                BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673734), activeUri, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673738) != 0));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(447455));
+                BuilderFactory bodyWriter = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1673734), output, new MemoryList(), (LineTableEditorAttribute.AllocateDockingPane(1673738) != 0));
                 // Each entry is written as key, separator, value, separator in the dictionary's
                 // enumeration order.
                 foreach (KeyValuePair<StubToken, IconType> keyValuePair in dictionary.ResolveMethod)
                 {
-                    IconFactory.ListImage(activeUri, keyValuePair.Key.ExitPciture);
-                    activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673742));
+                    IconFactory.ListImage(output, keyValuePair.Key.ExitPciture);
+                    output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673742));
                     XmlFile xmlFile = keyValuePair.Value as XmlFile;
                     // Indirect objects are written as a reference by object number instead of
                     // their full content, keeping the inline dictionary short.
@@ -121,21 +121,21 @@ namespace IXVAVIK.Applications.PDFXplorer
                     {
                         long[] objectNumbers = new long[LineTableEditorAttribute.AllocateDockingPane(1673746)];
                         objectNumbers[LineTableEditorAttribute.AllocateDockingPane(1673750)] = xmlFile.JoinTreeNode;
-                        IconFactory.DisconnectFile(activeUri, objectNumbers);
-                        IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447462));
+                        IconFactory.DisconnectFile(output, objectNumbers);
+                        IconFactory.ListImage(output, ToolboxStream.ListImage(447462));
                     }
                     else
                     {
                         keyValuePair.Value.ViewContext(bodyWriter, LineTableEditorAttribute.AllocateDockingPane(1673754));
                     }
-                    activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673758));
+                    output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673758));
                 }
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447469));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(447469));
                 // The data bytes go out unchanged and in full; no filter or encoding is applied
                 // here.
-                activeUri.Write(data, LineTableEditorAttribute.AllocateDockingPane(1673762), data.Length);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673766));
-                IconFactory.ListImage(activeUri, ToolboxStream.ListImage(447476));
+                output.Write(data, LineTableEditorAttribute.AllocateDockingPane(1673762), data.Length);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1673766));
+                IconFactory.ListImage(output, ToolboxStream.ListImage(447476));
             }
         }
     }

@@ -48,7 +48,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         #endregion
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             // Without a text item nothing is written, not even the operator code.
             if (this.lastContainer != null)
@@ -56,8 +56,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 // Stored raw bytes take precedence; ExitPciture is converted only when none are
                 // held.
                 byte[] buf = this.lastContainer.OpenStream != null ? this.lastContainer.OpenStream : ConfigOptions.DisconnectFile(this.lastContainer.ExitPciture);
-                this.lastContainer.UnregisterXmlFile(activeUri, buf);
-                base.TestPciture(activeUri);
+                this.lastContainer.UnregisterXmlFile(output, buf);
+                base.TestPciture(output);
             }
         }
     }

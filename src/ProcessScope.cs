@@ -124,20 +124,20 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Represents the code that each command executes.
         /// </summary>
-        internal override void TestPciture(global::System.IO.Stream activeUri)
+        internal override void TestPciture(global::System.IO.Stream output)
         {
             // Without a location nothing is written at all, not even the base output; the location
             // can still be null after the parameterless constructor or a null constructor
             // argument.
             if (_uri != null)
             {
-                IconFactory.ListImage(activeUri, _uri.ExitPciture);
+                IconFactory.ListImage(output, _uri.ExitPciture);
 
                 // One byte goes between the location and what the base class writes, so this order
                 // must hold.
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674346));
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674346));
 
-                base.TestPciture(activeUri);
+                base.TestPciture(output);
             }
         }
         #endregion

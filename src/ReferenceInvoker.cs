@@ -42,14 +42,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		#endregion
 		#region Override
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The value is widened to long so it goes through the integer writer rather than the
 			// double one.
 			long[] values = new long[LineTableEditorAttribute.AllocateDockingPane(1675502)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675506)] = captionToken;
-			IconFactory.DisconnectFile(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.DisconnectFile(output, values);
+			base.TestPciture(output);
 		}
 		#endregion
 	}

@@ -70,7 +70,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		#region Write
 
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// With no reference, the numbers and the operator are skipped as well.
 			if (captionAvailable != null)
@@ -79,11 +79,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 				double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675654)];
 				values[LineTableEditorAttribute.AllocateDockingPane(1675658)] = pathAvailable;
 				values[LineTableEditorAttribute.AllocateDockingPane(1675662)] = lastKeywords;
-				IconFactory.AllocateDockingPane(activeUri, values);
+				IconFactory.AllocateDockingPane(output, values);
 				// Stored raw bytes win over bytes built from the name.
 				byte[] value = captionAvailable.OpenStream != null? captionAvailable.OpenStream: ConfigOptions.DisconnectFile(captionAvailable.ExitPciture);
-				captionAvailable.UnregisterXmlFile(activeUri, value);
-				base.TestPciture(activeUri);
+				captionAvailable.UnregisterXmlFile(output, value);
+				base.TestPciture(output);
 			}
 		}
 		

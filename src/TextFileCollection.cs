@@ -33,13 +33,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		
 		#region Write
 
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The value is wrapped in an array for the shared writer; a default instance writes 0.
 			double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675590)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675594)] = pathAvailable;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 
 		#endregion

@@ -72,9 +72,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// itself. The base call must come last because operands precede their operator in the
 		/// stream.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			// The array size and index slots come from the lookup table. They must stay consistent
 			// with the four assignments below, or an IndexOutOfRangeException is thrown.
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674438)];
@@ -83,7 +83,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674450)] = this.sessionMap;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674454)] = this.propStoreHandle;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -116,13 +116,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the single operand, then the operator through the base class.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674466)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674470)] = this.lastKeywords;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -203,16 +203,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the four clamped values in field order, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674610)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674614)] = this.captionCount;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674618)] = this.cancelToken;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674622)] = this.previousOptions;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674626)] = this.urlHandle;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -292,16 +292,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the four operands, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674766)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674770)] = this.captionCount;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674774)] = this.cancelToken;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674778)] = this.previousOptions;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674782)] = this.urlHandle;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -353,20 +353,20 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Output order is numbers, then name plus one separator byte, then the operator. The base
 		/// call runs even when both parts are null, so the operator is always written.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			if (this.numbers != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(output, this.numbers);
 			}
 			if (this.name != null)
 			{
 				// The name is written from the token's ExitPciture value. The following byte
 				// separates it from the operator.
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
-				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674794));
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(output, this.name.ExitPciture);
+				output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674794));
 			}
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -407,10 +407,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the array, then the operator. The field is passed on without a null check here.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
-			base.TestPciture(activeUri);
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(output, this.numbers);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -474,14 +474,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes nothing at all, not even the operator, when the name is null.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			if (this.name != null)
 			{
 				// Name, one separator byte, then the operator through the base class.
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
-				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674818));
-				base.TestPciture(activeUri);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(output, this.name.ExitPciture);
+				output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674818));
+				base.TestPciture(output);
 				// Registration happens only when idEnabled is set, a resource object is present
 				// and ExtractReference is non-null. Otherwise only the text is written.
 				if ((global::System.Byte)(((!this.idEnabled || this.resource == null) ? global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674822) : ((this.ExtractReference == null) ? 0 : 1))) != 0)
@@ -543,13 +543,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the single operand, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674866)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674870)] = this.lockInstance;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -586,14 +586,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// When the name is null, neither the name nor the operator is written.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			if (this.name != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(output, this.name.ExitPciture);
 				// The separator byte sits between the name and the operator.
-				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674882));
-				base.TestPciture(activeUri);
+				output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674882));
+				base.TestPciture(output);
 			}
 		}
 	}
@@ -629,13 +629,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the operand, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674926)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674930)] = this.uriSet;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -666,13 +666,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.uriSet = ((value < global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.BuildAssembly(1674942)) ? global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.BuildAssembly(1674966) : ((value > global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.BuildAssembly(1674950)) ? global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.BuildAssembly(1674958) : value));
 			}
 		}
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674974)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674978)] = this.uriSet;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -702,15 +702,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.rootReason = value;
 			}
 		}
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Int64[] array = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674990)];
 			// The enum is cast to Int32 and then widened into the Int64 array that the integer
 			// writer expects.
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674994)] = (global::System.Int32)this.rootReason;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -758,21 +758,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// The enclosing bytes are always written, so a null array produces an empty enclosure
 		/// followed by the number.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675006));
+			output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675006));
 			if (this.numbers != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(activeUri, this.numbers);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(output, this.numbers);
 			}
-			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675010));
+			output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675010));
 			// A second byte after the closing one separates the enclosure from the number.
-			activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675014));
-			global::System.IO.Stream stream = activeUri;
+			output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675014));
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675018)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675022)] = this.number;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -802,15 +802,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.firstCancel = value;
 			}
 		}
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Int64[] array = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675034)];
 			// The cast to Int32 before widening means the enum's underlying value is written as a
 			// whole number.
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675038)] = (global::System.Int32)this.firstCancel;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -840,13 +840,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.sessionInstance = value;
 			}
 		}
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675050)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675054)] = this.sessionInstance;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -876,13 +876,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.cancelToken = value;
 			}
 		}
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675066)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675070)] = this.cancelToken;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -919,13 +919,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// When the name is null, nothing is written, including the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			if (this.name != null)
 			{
-				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(activeUri, this.name.ExitPciture);
-				activeUri.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675082));
-				base.TestPciture(activeUri);
+				global::IXVAVIK.Applications.PDFXplorer.IconFactory.ListImage(output, this.name.ExitPciture);
+				output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675082));
+				base.TestPciture(output);
 			}
 		}
 	}
@@ -988,15 +988,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the three clamped values in field order, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675190)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675194)] = this.activeKeywords;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675198)] = this.uriSet;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675202)] = this.nodeLength;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }
@@ -1057,15 +1057,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes the three operands in order, then the operator.
 		/// </summary>
-		internal override void TestPciture(global::System.IO.Stream activeUri)
+		internal override void TestPciture(global::System.IO.Stream output)
 		{
-			global::System.IO.Stream stream = activeUri;
+			global::System.IO.Stream stream = output;
 			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675310)];
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675314)] = this.activeKeywords;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675318)] = this.uriSet;
 			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675322)] = this.nodeLength;
 			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
-			base.TestPciture(activeUri);
+			base.TestPciture(output);
 		}
 	}
 }

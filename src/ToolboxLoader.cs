@@ -57,15 +57,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
         #endregion
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             // Writes the name, a separator byte, then the base operator code; with no name,
             // nothing at all is written.
             if (this.categorySet != null)
             {
-                IconFactory.ListImage(activeUri, this.categorySet.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675338));
-                base.TestPciture(activeUri);
+                IconFactory.ListImage(output, this.categorySet.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675338));
+                base.TestPciture(output);
             }
         }
     }

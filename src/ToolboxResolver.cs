@@ -102,9 +102,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The six values are copied into an array in field order and written as numbers before the
         /// operator; swapping two fields changes the output.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream output = activeUri;
+            Stream stream = output;
             // Array length and index positions come from constants, so the field order here alone
             // fixes the operand order.
             double[] subset = new double[LineTableEditorAttribute.AllocateDockingPane(1673838)];
@@ -114,10 +114,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             subset[LineTableEditorAttribute.AllocateDockingPane(1673854)] = namesAvailable;
             subset[LineTableEditorAttribute.AllocateDockingPane(1673858)] = fontCollection;
             subset[LineTableEditorAttribute.AllocateDockingPane(1673862)] = messageID;
-            IconFactory.AllocateDockingPane(output, subset);
+            IconFactory.AllocateDockingPane(stream, subset);
             // Written after the operands because the operator follows its operands in a content
             // stream.
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }

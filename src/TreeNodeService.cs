@@ -46,21 +46,21 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Write
 
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// A null array writes no numbers at all, which is different from writing an empty
 			// array.
-			if (values != null) {IconFactory.AllocateDockingPane(activeUri, values);}
+			if (values != null) {IconFactory.AllocateDockingPane(output, values);}
 			if (name != null)
 			{
 				// The name is written before the extra byte that follows it, so this order must
 				// stay as it is.
-				IconFactory.ListImage(activeUri, name.ExitPciture);
-				activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675350));
+				IconFactory.ListImage(output, name.ExitPciture);
+				output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1675350));
 			}
 
             // The operator is always written last, after its operands.
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
 		}
 
 		#endregion

@@ -40,13 +40,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Writes value
 		/// </summary>
-		internal override void TestPciture(Stream activeUri)
+		internal override void TestPciture(Stream output)
 		{
 			// The value is wrapped in an array for the shared writer; a default instance writes 0.
 			double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1675434)];
 			values[LineTableEditorAttribute.AllocateDockingPane(1675438)] = parentSession;
-			IconFactory.AllocateDockingPane(activeUri, values);
-			base.TestPciture(activeUri);
+			IconFactory.AllocateDockingPane(output, values);
+			base.TestPciture(output);
 		}
 		
 		#endregion

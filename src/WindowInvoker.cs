@@ -86,24 +86,24 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Output order is the name operand, then the IconType operand, then the operator name.
         /// Each present operand is followed by its own separator byte.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             if (name != null)
             {
-                IconFactory.ListImage(activeUri, name.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674286));
+                IconFactory.ListImage(output, name.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674286));
             }
 
             if (operand != null)
             {
                 // A new writer is created for every call and writes straight into the target
                 // stream, so its bytes land between the name operand and the operator name.
-                BuilderFactory writer = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1674290), activeUri, new MemoryList(), true);
+                BuilderFactory writer = new BuilderFactory(LineTableEditorAttribute.AllocateDockingPane(1674290), output, new MemoryList(), true);
                 operand.ViewContext(writer, LineTableEditorAttribute.AllocateDockingPane(1674298));
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674302));
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674302));
             }
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 
@@ -224,13 +224,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Unlike the other operators, nothing is written at all, not even the name, when the
         /// operand is null.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
             if (name != null)
             {
-                IconFactory.ListImage(activeUri, name.ExitPciture);
-                activeUri.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674330));
-                base.TestPciture(activeUri);
+                IconFactory.ListImage(output, name.ExitPciture);
+                output.WriteByte((byte)LineTableEditorAttribute.AllocateDockingPane(1674330));
+                base.TestPciture(output);
             }
         }
     }
@@ -272,15 +272,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// The array's size and indices come from constants. The two operands must fill distinct
         /// slots, or one would overwrite the other.
         /// </summary>
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = activeUri;
+            Stream streamPoint = output;
             double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674358)];
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674362)] = firstMessage;
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674366)] = previousOptions;
             IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 
@@ -317,15 +317,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             set { lineSet = value; }
         }
 
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = activeUri;
+            Stream streamPoint = output;
             double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674378)];
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674382)] = lastValues;
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674386)] = lineSet;
             IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 
@@ -363,15 +363,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             set { lineSet = value; }
         }
 
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = activeUri;
+            Stream streamPoint = output;
             double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674398)];
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674402)] = lastValues;
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674406)] = lineSet;
             IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 
@@ -409,15 +409,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             set { previousOptions = value; }
         }
 
-        internal override void TestPciture(Stream activeUri)
+        internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = activeUri;
+            Stream streamPoint = output;
             double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674418)];
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674422)] = firstMessage;
             pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674426)] = previousOptions;
             IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
 
-            base.TestPciture(activeUri);
+            base.TestPciture(output);
         }
     }
 }
