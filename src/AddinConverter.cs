@@ -31,7 +31,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 		#endregion
 		#region Methode virtuelle
-		internal virtual void RebuildCondition(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal virtual void RebuildCondition(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
 		internal virtual void ConnectFunction(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
@@ -253,12 +253,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			return true;
 		}
-		internal override void RebuildCondition(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal override void RebuildCondition(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
-			if (sessionToken == MouseButtons.Left)
+			if (buttons == MouseButtons.Left)
 			{
 				this.dragging = true;
-				firstMessage = firstNames;
+				firstMessage = location;
 			}
 		}
 		internal override void ConnectFunction(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)

@@ -105,14 +105,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
-            if (sessionToken == MouseButtons.Left && activeUri != null)
+            if (buttons == MouseButtons.Left && page != null)
             {
                 this.selecting = true;
-                this.startPoint = firstNames;
-                this.endPoint = firstNames;
-                activeColor = activeUri;
+                this.startPoint = location;
+                this.endPoint = location;
+                activeColor = page;
                 // Resets all four indices to -1, meaning there is no selection until ToggleStore
                 // finds both ends.
                 firstCancel = uriToken = -1;
@@ -121,7 +121,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 DisconnectForm();
                 // Entries are resolved once on mouse-down and reused for the whole drag.
                 // ConnectFunction does nothing if this resolution produced nothing.
-                SelectionDesigner activityContext = uriDisposed.LoadAction.CopyIcon(uriDisposed, activeUri.LoadDirectory.PublishTreeNode);
+                SelectionDesigner activityContext = uriDisposed.LoadAction.CopyIcon(uriDisposed, page.LoadDirectory.PublishTreeNode);
                 generatorEnabled = activityContext.AllocateSymbol;
             }
         }

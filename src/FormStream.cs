@@ -31,14 +31,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             return firstNames == MouseButtons.Left && this.start == end;
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
-            if (sessionToken == MouseButtons.Left && activeUri != null)
+            if (buttons == MouseButtons.Left && page != null)
             {
                 this.dragging = true;
-                this.start = firstNames;
-                this.end = firstNames;
-                activeColor = activeUri;
+                this.start = location;
+                this.end = location;
+                activeColor = page;
             }
         }
 

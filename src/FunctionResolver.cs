@@ -22,23 +22,23 @@ namespace IXVAVIK.Applications.PDFXplorer
             lockInstance = sessionToken;
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
             // Only a non-left press with a page starts a new tool; a left press is ignored here.
-            if (sessionToken != MouseButtons.Left && activeUri != null)
+            if (buttons != MouseButtons.Left && page != null)
             {
-                activeColor = activeUri;
+                activeColor = page;
                 // Finishes and disposes any tool still active before it is replaced, so two tools
                 // never work at once.
                 OpenEditor();
 
-                SelectionDesigner designer = uriDisposed.LoadAction.CopyIcon(uriDisposed, activeUri.LoadDirectory.PublishTreeNode);
+                SelectionDesigner designer = uriDisposed.LoadAction.CopyIcon(uriDisposed, page.LoadDirectory.PublishTreeNode);
                 FunctionService region = designer.AllocateSymbol;
 
                 // A press Inside the current selection opens a ConfigConverter; anywhere else
                 // starts a new PluginQueue region selection.
                 switch (ConfigConverter.AllocateAspect(
-                    activeUri, region, firstNames, out _))
+                    page, region, location, out _))
                 {
                     case (int)SelectionRelation.Inside:
                         idEnabled = new ConfigConverter(uriDisposed, colorCount, lockInstance);
@@ -51,7 +51,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
                 // Forwards the same press so the new tool starts from this point and needs no
                 // second click.
-                idEnabled.RebuildCondition(activeUri, firstNames, sessionToken);
+                idEnabled.RebuildCondition(page, location, buttons);
             }
         }
 

@@ -122,31 +122,31 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// This function is called when the mouse button is down
 		/// </summary>
-		/// <param name="activeUri">Graphics object of the canvas</param>
-		/// <param name="firstNames">Mouse cursor position</param>
-		/// <param name="sessionToken">Which button has been pressed?</param>
-		internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		/// <param name="page">Graphics object of the canvas</param>
+		/// <param name="location">Mouse cursor position</param>
+		/// <param name="buttons">Which button has been pressed?</param>
+		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{
 			// Presses of other buttons are ignored before any selection state changes.
-			if (((int)sessionToken == LineTableEditorAttribute.AllocateDockingPane(74877)) == (LineTableEditorAttribute.AllocateDockingPane(74881) != 0))
+			if (((int)buttons == LineTableEditorAttribute.AllocateDockingPane(74877)) == (LineTableEditorAttribute.AllocateDockingPane(74881) != 0))
 			    return;
-			if (activeColor == activeUri ? LineTableEditorAttribute.AllocateDockingPane(74889) != 0 : (int)messageEnabled == LineTableEditorAttribute.AllocateDockingPane(74885))
+			if (activeColor == page ? LineTableEditorAttribute.AllocateDockingPane(74889) != 0 : (int)messageEnabled == LineTableEditorAttribute.AllocateDockingPane(74885))
 			{
 				PrintQueue();
 			}
-			if (activeUri != null ? LineTableEditorAttribute.AllocateDockingPane(74897) != 0 : (uint)messageEnabled > (uint)LineTableEditorAttribute.AllocateDockingPane(74893))
+			if (page != null ? LineTableEditorAttribute.AllocateDockingPane(74897) != 0 : (uint)messageEnabled > (uint)LineTableEditorAttribute.AllocateDockingPane(74893))
 			{
 				// When no canvas is passed, the current item's own canvas is used, so the
 				// following code always works on a page.
-				activeUri = namesID.ExtractReference;
+				page = namesID.ExtractReference;
 			}
 			// Remembers the page so that later move and release events go to the same one.
-			activeColor = activeUri;
-			if (activeUri != null)
+			activeColor = page;
+			if (page != null)
 			{
 				if ((int)messageEnabled == 0 ? LineTableEditorAttribute.AllocateDockingPane(74905) != 0 : (int)messageEnabled == LineTableEditorAttribute.AllocateDockingPane(74901))
 				{
-					ActivityDesigner testNode = activeUri.ViewTreeNode(firstNames.X, firstNames.Y);
+					ActivityDesigner testNode = page.ViewTreeNode(location.X, location.Y);
 					if (null !=testNode)
 					{
 						if (!sessionMap ? LineTableEditorAttribute.AllocateDockingPane(74917) != 0 : ((int)testNode.RebuildStore.LoadDirectory.FormatServer == LineTableEditorAttribute.AllocateDockingPane(74909)) == (LineTableEditorAttribute.AllocateDockingPane(74913) != 0))
@@ -209,7 +209,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// current one.
 						if (namesID == testNode)
 						{
-							bool rc = RebuildDeployment(firstNames.X, firstNames.Y);
+							bool rc = RebuildDeployment(location.X, location.Y);
 						}
 					}
 					else
@@ -217,7 +217,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 						// A click on empty space clears the selection and starts the rubber band
 						// from this point.
 						PrintQueue();
-						lineSet.RebuildCondition(activeColor, firstNames, sessionToken);
+						lineSet.RebuildCondition(activeColor, location, buttons);
 					}
 				}
 				if ((int)messageEnabled == LineTableEditorAttribute.AllocateDockingPane(74977))
@@ -226,9 +226,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// each drag starts with fresh line state.
 					if (null == previousOptions)
 					{
-						previousOptions = namesID.EditStub(firstNames);
+						previousOptions = namesID.EditStub(location);
 					}
-					previousOptions.RebuildCondition(activeColor, firstNames, sessionToken);
+					previousOptions.RebuildCondition(activeColor, location, buttons);
 				}
 				urlHandle = LineTableEditorAttribute.AllocateDockingPane(74981) != 0;
 			}
@@ -239,7 +239,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				lastUrl = namesID.DeleteRegistry;
 				previousGenerator = namesID.RebuildDeployment;
 			}
-			cancelToken = firstNames;
+			cancelToken = location;
 		}
 		/// <summary>
 		/// This function is called while mouse button is down and mouse cursor is moving

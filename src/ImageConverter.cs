@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return firstNames == MouseButtons.Left;
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
         }
 

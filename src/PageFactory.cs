@@ -33,16 +33,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			return firstNames == MouseButtons.Left && (this.childContainer.Count == 0 || (this.childContainer.Count == 2 && this.childContainer[0].X == this.childContainer[1].X && this.childContainer[0].Y == this.childContainer[1].Y));
 		}
-		internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{
-			if (sessionToken == MouseButtons.Left && activeUri != null)
+			if (buttons == MouseButtons.Left && page != null)
 			{
 				// This screen Graphics lives from press to release and is disposed in
 				// ToggleReference, so ConnectFunction can draw incrementally without repainting.
 				this.namesAvailable = this.uriDisposed.CreateGraphics();
 				this.activeUri = true;
-				this.activeColor = activeUri;
-				this.childContainer.Add(firstNames);
+				this.activeColor = page;
+				this.childContainer.Add(location);
 			}
 		}
 		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
@@ -167,18 +167,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.sessionToken = linePoints[0];
 			}
 		}
-		internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{
-			if (sessionToken == MouseButtons.Left && activeUri != null)
+			if (buttons == MouseButtons.Left && page != null)
 			{
 				this.activeUri = true;
-				this.activeColor = activeUri;
+				this.activeColor = page;
 				// When editing, the endpoints loaded by DisableEmulator are kept; only a new line
 				// starts both ends at the press point.
 				if (this.namesID == null)
 				{
-					this.firstNames = firstNames;
-					this.sessionToken = firstNames;
+					this.firstNames = location;
+					this.sessionToken = location;
 				}
 			}
 		}
@@ -408,14 +408,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			return firstNames == MouseButtons.Left && this.firstNames.X == this.sessionToken.X && this.firstNames.Y == this.sessionToken.Y;
 		}
-		internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{
-			if (sessionToken == MouseButtons.Left && activeUri != null)
+			if (buttons == MouseButtons.Left && page != null)
 			{
 				this.activeUri = true;
-				this.firstNames = firstNames;
-				this.sessionToken = firstNames;
-				this.activeColor = activeUri;
+				this.firstNames = location;
+				this.sessionToken = location;
+				this.activeColor = page;
 			}
 		}
 		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)

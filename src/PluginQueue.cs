@@ -61,20 +61,20 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
             // Start and end begin at the same point; both are stored relative to the page offset
             // so they stay valid when the page scrolls.
-            if (sessionToken == MouseButtons.Left && activeUri != null)
+            if (buttons == MouseButtons.Left && page != null)
             {
                 this.selecting = true;
-                activeColor = activeUri;
+                activeColor = page;
                 this.start = new Point(
-                    firstNames.X - activeColor.CheckRegistry,
-                    firstNames.Y - activeColor.RebuildXmlFile);
+                    location.X - activeColor.CheckRegistry,
+                    location.Y - activeColor.RebuildXmlFile);
                 this.end = new Point(
-                    firstNames.X - activeColor.CheckRegistry,
-                    firstNames.Y - activeColor.RebuildXmlFile);
+                    location.X - activeColor.CheckRegistry,
+                    location.Y - activeColor.RebuildXmlFile);
             }
         }
 

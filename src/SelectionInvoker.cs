@@ -44,14 +44,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             return firstNames == MouseButtons.Left;
         }
 
-        internal override void RebuildCondition(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
         {
             // Only the first click of a polyline binds the ClientStream. Later clicks come through
             // ToggleReference, so every vertex shares one offset.
-            if (sessionToken == MouseButtons.Left && activeUri != null && childContainer.Count == 0)
+            if (buttons == MouseButtons.Left && page != null && childContainer.Count == 0)
             {
-                activeColor = activeUri;
-                BatchBuildToolbox(firstNames);
+                activeColor = page;
+                BatchBuildToolbox(location);
             }
         }
 
