@@ -34,7 +34,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal virtual void RebuildCondition(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
-		internal virtual void ConnectFunction(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal virtual void ConnectFunction(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
 		internal virtual void ToggleReference(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
@@ -261,17 +261,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 				firstMessage = location;
 			}
 		}
-		internal override void ConnectFunction(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal override void ConnectFunction(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 			if (this.dragging)
 			{
 				// Deplacement
-				int cache = firstNames.X - firstMessage.X;
-				int dataCache = firstNames.Y - firstMessage.Y;
+				int cache = location.X - firstMessage.X;
+				int dataCache = location.Y - firstMessage.Y;
 				uriDisposed.AttachDialog(cache, dataCache);
 				// The start point moves on after each step, so each scroll uses only the change
 				// since the last move. A move from (100, 50) to (90, 60) scrolls by (-10, 10).
-				firstMessage = firstNames;
+				firstMessage = location;
 			}
 		}
 		internal override void ToggleReference(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)

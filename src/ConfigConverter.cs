@@ -126,15 +126,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
             if (this.selecting && generatorEnabled != null)
             {
-                firstNames = ReplaceAssembly(firstNames);
-                this.endPoint = firstNames;
+                location = ReplaceAssembly(location);
+                this.endPoint = location;
                 ToggleStore(this.startPoint, this.endPoint);
                 Rectangle cache = ProcessPackage();
-                Resolve(activeUri, cache, false);
+                Resolve(page, cache, false);
             }
         }
 

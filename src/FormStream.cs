@@ -42,15 +42,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
             if (this.dragging)
             {
                 if (uriDisposed.DisconnectForm)
                 {
-                    firstNames = ReplaceAssembly(firstNames);
+                    location = ReplaceAssembly(location);
                 }
-                Resolve(activeUri, firstNames, true);
+                Resolve(page, location, true);
             }
         }
 

@@ -55,9 +55,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
-            idEnabled?.ConnectFunction(activeUri, firstNames, sessionToken);
+            idEnabled?.ConnectFunction(page, location, buttons);
         }
 
         internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)

@@ -244,32 +244,32 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// This function is called while mouse button is down and mouse cursor is moving
 		/// </summary>
-		/// <param name="activeUri">Graphics object of the canvas</param>
-		/// <param name="firstNames">Mouse cursor position</param>
-		/// <param name="sessionToken">Which button has been pressed?</param>
-		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		/// <param name="page">Graphics object of the canvas</param>
+		/// <param name="location">Mouse cursor position</param>
+		/// <param name="buttons">Which button has been pressed?</param>
+		internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (!urlHandle ? LineTableEditorAttribute.AllocateDockingPane(74985) != 0 : activeColor != null)
 			{
 				// Mouse-move events without movement are ignored, so no zero-delta work or repaint
 				// is done.
-				if (cancelToken.Equals(firstNames))
+				if (cancelToken.Equals(location))
 				{
 					return;
 				}
 				if (lastValues.Count > LineTableEditorAttribute.AllocateDockingPane(74989))
 				{
-					DisableBookmark(firstNames, LineTableEditorAttribute.AllocateDockingPane(74993) != 0);
+					DisableBookmark(location, LineTableEditorAttribute.AllocateDockingPane(74993) != 0);
 				} else
 				{
-					lineSet.ConnectFunction(activeColor, firstNames, sessionToken);
+					lineSet.ConnectFunction(activeColor, location, buttons);
 				}
 				// The reference point advances after every step, so each DisableBookmark call gets
 				// only the increment since the previous event.
-				cancelToken = firstNames;
+				cancelToken = location;
 				return;
 			}
-			ActivityDesigner testNode = DeleteRegistry(firstNames.X, firstNames.Y);
+			ActivityDesigner testNode = DeleteRegistry(location.X, location.Y);
 			if (null !=testNode)
 			{
 				// Hovering over a selected item other than the current one offers a move of the
@@ -281,12 +281,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				else
 				{
-					bool rc = RebuildDeployment(firstNames.X, firstNames.Y);
+					bool rc = RebuildDeployment(location.X, location.Y);
 				}
 			}
 			else
 			{
-				if (RebuildDeployment(firstNames.X, firstNames.Y) == (LineTableEditorAttribute.AllocateDockingPane(75005) != 0))
+				if (RebuildDeployment(location.X, location.Y) == (LineTableEditorAttribute.AllocateDockingPane(75005) != 0))
 				{
 					uriDisposed.Cursor = Cursors.Default;
 				}

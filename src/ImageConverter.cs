@@ -24,7 +24,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
         }
 

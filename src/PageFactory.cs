@@ -45,7 +45,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.childContainer.Add(location);
 			}
 		}
-		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (this.activeUri)
 			{
@@ -53,15 +53,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				{
 					// With DisconnectForm set, the point is passed through ReplaceAssembly before
 					// it is stored or drawn.
-					firstNames = this.ReplaceAssembly(firstNames);
+					location = this.ReplaceAssembly(location);
 				}
 				if (this.addressHandle.BuildAssembly != null)
 				{
 					// Only the segment from the last stored point to the new one is drawn, so each
 					// movement costs one line.
-					this.namesAvailable.DrawLine(this.addressHandle.BuildAssembly, this.childContainer[this.childContainer.Count - 1].X, this.childContainer[this.childContainer.Count - 1].Y, firstNames.X, firstNames.Y);
+					this.namesAvailable.DrawLine(this.addressHandle.BuildAssembly, this.childContainer[this.childContainer.Count - 1].X, this.childContainer[this.childContainer.Count - 1].Y, location.X, location.Y);
 				}
-				this.childContainer.Add(firstNames);
+				this.childContainer.Add(location);
 			}
 		}
 		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
@@ -182,15 +182,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 			}
 		}
-		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (this.activeUri)
 			{
 				if (this.uriDisposed.DisconnectForm)
 				{
-					firstNames = this.ReplaceAssembly(firstNames);
+					location = this.ReplaceAssembly(location);
 				}
-				this.Resolve(activeUri, firstNames, false);
+				this.Resolve(page, location, false);
 			}
 		}
 		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
@@ -418,15 +418,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.activeColor = page;
 			}
 		}
-		internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (this.activeUri)
 			{
 				if (this.uriDisposed.DisconnectForm)
 				{
-					firstNames = this.ReplaceAssembly(firstNames);
+					location = this.ReplaceAssembly(location);
 				}
-				this.Resolve(activeUri, firstNames, false);
+				this.Resolve(page, location, false);
 			}
 		}
 		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)

@@ -78,15 +78,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
             // Moves are ignored until a selection has been started.
             if (this.selecting)
             {
-                firstNames = ReplaceAssembly(firstNames);
-                this.end.X = firstNames.X - activeColor.CheckRegistry;
-                this.end.Y = firstNames.Y - activeColor.RebuildXmlFile;
-                Resolve(activeUri, firstNames, true);
+                location = ReplaceAssembly(location);
+                this.end.X = location.X - activeColor.CheckRegistry;
+                this.end.Y = location.Y - activeColor.RebuildXmlFile;
+                Resolve(page, location, true);
             }
         }
 

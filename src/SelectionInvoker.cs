@@ -55,15 +55,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ConnectFunction(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ConnectFunction(ClientStream page, Point location, MouseButtons buttons)
         {
             if (childContainer.Count > 0)
             {
                 if (uriDisposed.DisconnectForm)
                 {
-                    firstNames = ReplaceAssembly(firstNames);
+                    location = ReplaceAssembly(location);
                 }
-                Resolve(activeUri, firstNames, true);
+                Resolve(page, location, true);
             }
         }
 
