@@ -37,7 +37,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal virtual void ConnectFunction(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
-		internal virtual void ToggleReference(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal virtual void ToggleReference(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
 		internal virtual void PrintServer(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
@@ -274,7 +274,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				firstMessage = location;
 			}
 		}
-		internal override void ToggleReference(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal override void ToggleReference(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 			this.dragging = false;
 		}

@@ -138,7 +138,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             if (!this.selecting)
             {
@@ -157,8 +157,8 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             else
             {
-                firstNames = ReplaceAssembly(firstNames);
-                this.endPoint = firstNames;
+                location = ReplaceAssembly(location);
+                this.endPoint = location;
                 ToggleStore(this.startPoint, this.endPoint);
                 FunctionService scheduleData = ProcessStub();
                 nodeLength = RebuildToolbox(scheduleData);
@@ -196,7 +196,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
             }
             Rectangle port = ProcessPackage();
-            Resolve(activeUri, port, instanceHandle == RegistryContext.All);
+            Resolve(page, port, instanceHandle == RegistryContext.All);
         }
 
         private void Resolve(ClientStream activeUri, Rectangle bounds, bool drawSelection)

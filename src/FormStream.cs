@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             if (!this.dragging)
             {
@@ -63,9 +63,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.dragging = false;
             if (uriDisposed.DisconnectForm)
             {
-                firstNames = ReplaceAssembly(firstNames);
+                location = ReplaceAssembly(location);
             }
-            Resolve(activeColor, firstNames, false);
+            Resolve(activeColor, location, false);
 
             // true creates a ComponentTable and false an AddinTable. Both share the same property
             // setup below.

@@ -60,9 +60,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             idEnabled?.ConnectFunction(page, location, buttons);
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
-            idEnabled?.ToggleReference(activeUri, firstNames, sessionToken);
+            idEnabled?.ToggleReference(page, location, buttons);
         }
 
         internal override void PrintServer(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)

@@ -295,16 +295,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// This function is called when the mouse has been up
 		/// </summary>
-		/// <param name="activeUri">Graphics object of the canvas</param>
-		/// <param name="firstNames">Mouse cursor position</param>
-		/// <param name="sessionToken">Which button has been pressed?</param>
-		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		/// <param name="page">Graphics object of the canvas</param>
+		/// <param name="location">Mouse cursor position</param>
+		/// <param name="buttons">Which button has been pressed?</param>
+		internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (!urlHandle ? LineTableEditorAttribute.AllocateDockingPane(75009) != 0 : activeColor != null)
 			{
 				if (lastValues.Count > LineTableEditorAttribute.AllocateDockingPane(75013))
 				{
-					DisableBookmark(firstNames, LineTableEditorAttribute.AllocateDockingPane(75017) != 0);
+					DisableBookmark(location, LineTableEditorAttribute.AllocateDockingPane(75017) != 0);
 					// For the selected modes, the current item regenerates each of its parts once
 					// the drag ends.
 					if ((int)messageEnabled == LineTableEditorAttribute.AllocateDockingPane(75021) ? LineTableEditorAttribute.AllocateDockingPane(75029) != 0 : (uint)messageEnabled > (uint)LineTableEditorAttribute.AllocateDockingPane(75025))
@@ -340,7 +340,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					}
 				} else
 				{
-					lineSet.ToggleReference(activeColor, firstNames, sessionToken);
+					lineSet.ToggleReference(activeColor, location, buttons);
 					// The rubber band's final rectangle decides which items are added to the
 					// selection.
 					Rectangle r = lineSet.DetachDomain();

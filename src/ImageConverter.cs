@@ -28,15 +28,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             // A click outside any page passes null and adds nothing.
-            if (activeUri != null)
+            if (page != null)
             {
-                activeColor = activeUri;
+                activeColor = page;
                 StoreTree node = new StoreTree();
                 // The click point is converted into page coordinates of the clicked ClientStream.
-                node.UpdateActivity = activeColor.RemoveBookmark(firstNames.X, firstNames.Y);
+                node.UpdateActivity = activeColor.RemoveBookmark(location.X, location.Y);
                 SolidBrush solidBrush = style.AllocateSymbol;
                 if (solidBrush != null)
                 {

@@ -64,7 +64,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.childContainer.Add(location);
 			}
 		}
-		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (!this.activeUri)
 			{
@@ -76,7 +76,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.namesAvailable.Dispose();
 			if (this.uriDisposed.DisconnectForm)
 			{
-				firstNames = this.ReplaceAssembly(firstNames);
+				location = this.ReplaceAssembly(location);
 			}
 			GroupSettings groupSettings = new GroupSettings();
 			// The ink list has one stroke holding every collected point, each converted by
@@ -193,7 +193,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.Resolve(page, location, false);
 			}
 		}
-		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (!this.activeUri)
 			{
@@ -202,9 +202,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.activeUri = false;
 			if (this.uriDisposed.DisconnectForm)
 			{
-				firstNames = this.ReplaceAssembly(firstNames);
+				location = this.ReplaceAssembly(location);
 			}
-			this.Resolve(this.activeColor, firstNames, true);
+			this.Resolve(this.activeColor, location, true);
 			if (this.namesID == null)
 			{
 				DeploymentProvider deploymentProvider = new DeploymentProvider();
@@ -429,7 +429,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				this.Resolve(page, location, false);
 			}
 		}
-		internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+		internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
 		{
 			if (!this.activeUri)
 			{
@@ -438,9 +438,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.activeUri = false;
 			if (this.uriDisposed.DisconnectForm)
 			{
-				firstNames = this.ReplaceAssembly(firstNames);
+				location = this.ReplaceAssembly(location);
 			}
-			this.Resolve(this.activeColor, firstNames, true);
+			this.Resolve(this.activeColor, location, true);
 			EmulatorStack emulatorStack = new EmulatorStack();
 			// The final normalised box from the Resolve call above is converted with EditMenuItem
 			// to become the annotation rectangle. This depends on Resolve having run first.

@@ -90,7 +90,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             if (this.selecting == false)
             {
@@ -99,12 +99,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             // End of  selection
             this.selecting = false;
-            firstNames = ReplaceAssembly(firstNames);
-            this.end.X = firstNames.X - activeColor.CheckRegistry;
-            this.end.Y = firstNames.Y - activeColor.RebuildXmlFile;
+            location = ReplaceAssembly(location);
+            this.end.X = location.X - activeColor.CheckRegistry;
+            this.end.Y = location.Y - activeColor.RebuildXmlFile;
             // On the last redraw the overlay is painted only when the constructor flag asks for
             // it.
-            Resolve(activeColor, firstNames, rootReason);
+            Resolve(activeColor, location, rootReason);
             if (region.Width > 0 && region.Height > 0)
             {
                 ProcessLayout fileName = activeColor.EditMenuItem(region);

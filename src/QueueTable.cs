@@ -53,7 +53,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             if (!this.dragging)
             {
@@ -62,11 +62,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.dragging = false;
             if (uriDisposed.DisconnectForm)
             {
-                firstNames = ReplaceAssembly(firstNames);
+                location = ReplaceAssembly(location);
             }
             // The final Resolve erases the preview without redrawing it, before the annotation is
             // added.
-            Resolve(activeColor, firstNames, false);
+            Resolve(activeColor, location, false);
 
             AspectService annotation = new AspectService();
             // Converts the last drag rectangle from client coordinates into the page's space.

@@ -67,7 +67,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void ToggleReference(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void ToggleReference(ClientStream page, Point location, MouseButtons buttons)
         {
             if (childContainer.Count == 0)
             {
@@ -75,9 +75,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             if (uriDisposed.DisconnectForm)
             {
-                firstNames = ReplaceAssembly(firstNames);
+                location = ReplaceAssembly(location);
             }
-            Resolve(activeUri, firstNames, false);
+            Resolve(page, location, false);
             // Commits the snapped cursor point from Resolve as a new vertex, not the raw mouse
             // point.
             BatchBuildToolbox(this.cursor);
