@@ -77,12 +77,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 			global::System.IO.Stream stream = output;
 			// The array size and index slots come from the lookup table. They must stay consistent
 			// with the four assignments below, or an IndexOutOfRangeException is thrown.
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674438)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674442)] = this.firstMessage;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674446)] = this.previousOptions;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674450)] = this.sessionMap;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674454)] = this.propStoreHandle;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674438)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674442)] = this.firstMessage;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674446)] = this.previousOptions;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674450)] = this.sessionMap;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674454)] = this.propStoreHandle;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -119,9 +119,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674466)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674470)] = this.lastKeywords;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674466)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674470)] = this.lastKeywords;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -206,12 +206,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674610)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674614)] = this.captionCount;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674618)] = this.cancelToken;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674622)] = this.previousOptions;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674626)] = this.urlHandle;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674610)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674614)] = this.captionCount;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674618)] = this.cancelToken;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674622)] = this.previousOptions;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674626)] = this.urlHandle;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -295,12 +295,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674766)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674770)] = this.captionCount;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674774)] = this.cancelToken;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674778)] = this.previousOptions;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674782)] = this.urlHandle;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674766)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674770)] = this.captionCount;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674774)] = this.cancelToken;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674778)] = this.previousOptions;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674782)] = this.urlHandle;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -546,9 +546,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674866)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674870)] = this.lockInstance;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674866)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674870)] = this.lockInstance;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -632,9 +632,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674926)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674930)] = this.uriSet;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674926)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674930)] = this.uriSet;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -669,9 +669,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674974)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674978)] = this.uriSet;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674974)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674978)] = this.uriSet;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -705,11 +705,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Int64[] array = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674990)];
+			global::System.Int64[] values = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674990)];
 			// The enum is cast to Int32 and then widened into the Int64 array that the integer
 			// writer expects.
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674994)] = (global::System.Int32)this.rootReason;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, array);
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1674994)] = (global::System.Int32)this.rootReason;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -769,9 +769,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// A second byte after the closing one separates the enclosure from the number.
 			output.WriteByte((global::System.Byte)global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675014));
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675018)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675022)] = this.number;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675018)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675022)] = this.number;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -805,11 +805,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Int64[] array = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675034)];
+			global::System.Int64[] values = new global::System.Int64[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675034)];
 			// The cast to Int32 before widening means the enum's underlying value is written as a
 			// whole number.
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675038)] = (global::System.Int32)this.firstCancel;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, array);
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675038)] = (global::System.Int32)this.firstCancel;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.DisconnectFile(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -843,9 +843,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675050)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675054)] = this.sessionInstance;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675050)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675054)] = this.sessionInstance;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -879,9 +879,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675066)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675070)] = this.cancelToken;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675066)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675070)] = this.cancelToken;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -991,11 +991,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675190)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675194)] = this.activeKeywords;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675198)] = this.uriSet;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675202)] = this.nodeLength;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675190)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675194)] = this.activeKeywords;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675198)] = this.uriSet;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675202)] = this.nodeLength;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}
@@ -1060,11 +1060,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal override void TestPciture(global::System.IO.Stream output)
 		{
 			global::System.IO.Stream stream = output;
-			global::System.Double[] array = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675310)];
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675314)] = this.activeKeywords;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675318)] = this.uriSet;
-			array[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675322)] = this.nodeLength;
-			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, array);
+			global::System.Double[] values = new global::System.Double[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675310)];
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675314)] = this.activeKeywords;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675318)] = this.uriSet;
+			values[global::IXVAVIK.Applications.PDFXplorer.LineTableEditorAttribute.AllocateDockingPane(1675322)] = this.nodeLength;
+			global::IXVAVIK.Applications.PDFXplorer.IconFactory.AllocateDockingPane(stream, values);
 			base.TestPciture(output);
 		}
 	}

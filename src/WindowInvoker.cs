@@ -274,11 +274,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = output;
-            double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674358)];
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674362)] = firstMessage;
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674366)] = previousOptions;
-            IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
+            Stream stream = output;
+            double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1674358)];
+            values[LineTableEditorAttribute.AllocateDockingPane(1674362)] = firstMessage;
+            values[LineTableEditorAttribute.AllocateDockingPane(1674366)] = previousOptions;
+            IconFactory.AllocateDockingPane(stream, values);
 
             base.TestPciture(output);
         }
@@ -319,11 +319,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = output;
-            double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674378)];
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674382)] = lastValues;
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674386)] = lineSet;
-            IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
+            Stream stream = output;
+            double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1674378)];
+            values[LineTableEditorAttribute.AllocateDockingPane(1674382)] = lastValues;
+            values[LineTableEditorAttribute.AllocateDockingPane(1674386)] = lineSet;
+            IconFactory.AllocateDockingPane(stream, values);
 
             base.TestPciture(output);
         }
@@ -365,11 +365,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = output;
-            double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674398)];
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674402)] = lastValues;
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674406)] = lineSet;
-            IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
+            Stream stream = output;
+            double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1674398)];
+            values[LineTableEditorAttribute.AllocateDockingPane(1674402)] = lastValues;
+            values[LineTableEditorAttribute.AllocateDockingPane(1674406)] = lineSet;
+            IconFactory.AllocateDockingPane(stream, values);
 
             base.TestPciture(output);
         }
@@ -411,11 +411,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
         internal override void TestPciture(Stream output)
         {
-            Stream streamPoint = output;
-            double[] pDoubleArray = new double[LineTableEditorAttribute.AllocateDockingPane(1674418)];
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674422)] = firstMessage;
-            pDoubleArray[LineTableEditorAttribute.AllocateDockingPane(1674426)] = previousOptions;
-            IconFactory.AllocateDockingPane(streamPoint, pDoubleArray);
+            Stream stream = output;
+            double[] values = new double[LineTableEditorAttribute.AllocateDockingPane(1674418)];
+            values[LineTableEditorAttribute.AllocateDockingPane(1674422)] = firstMessage;
+            values[LineTableEditorAttribute.AllocateDockingPane(1674426)] = previousOptions;
+            IconFactory.AllocateDockingPane(stream, values);
 
             base.TestPciture(output);
         }
