@@ -266,9 +266,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			if (this.dragging)
 			{
 				// Deplacement
-				int cache = location.X - firstMessage.X;
-				int dataCache = location.Y - firstMessage.Y;
-				uriDisposed.AttachDialog(cache, dataCache);
+				int dx = location.X - firstMessage.X;
+				int dy = location.Y - firstMessage.Y;
+				uriDisposed.AttachDialog(dx, dy);
 				// The start point moves on after each step, so each scroll uses only the change
 				// since the last move. A move from (100, 50) to (90, 60) scrolls by (-10, 10).
 				firstMessage = location;

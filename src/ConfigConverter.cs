@@ -133,8 +133,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 location = ReplaceAssembly(location);
                 this.endPoint = location;
                 ToggleStore(this.startPoint, this.endPoint);
-                Rectangle cache = ProcessPackage();
-                Resolve(page, cache, false);
+                Rectangle bounds = ProcessPackage();
+                Resolve(page, bounds, false);
             }
         }
 
@@ -195,8 +195,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                     HideQueue(dataParam);
                 }
             }
-            Rectangle port = ProcessPackage();
-            Resolve(page, port, instanceHandle == RegistryContext.All);
+            Rectangle bounds = ProcessPackage();
+            Resolve(page, bounds, instanceHandle == RegistryContext.All);
         }
 
         private void Resolve(ClientStream activeUri, Rectangle bounds, bool drawSelection)
