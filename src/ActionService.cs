@@ -202,11 +202,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Converts the components at activeUri[firstNames...] into bytes at
-        /// sessionToken[outputAvailable...]; categoryAvailable is not read.
+        /// Converts the components at input[inputOffset...] into bytes at
+        /// output[outputOffset...]; cacheIndex is not read.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
             double[] a = ExtractActivator;
             if (a == null)
@@ -217,7 +217,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // Input is copied into the scratch field so the loop can change values in place
             // without touching the caller's array.
-            Array.Copy(activeUri, firstNames, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1354782), LineTableEditorAttribute.AllocateDockingPane(1354786));
+            Array.Copy(input, inputOffset, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1354782), LineTableEditorAttribute.AllocateDockingPane(1354786));
             for (int bs = LineTableEditorAttribute.AllocateDockingPane(1354790); bs < LineTableEditorAttribute.AllocateDockingPane(1354846); bs += LineTableEditorAttribute.AllocateDockingPane(1354842))
             {
                 // Each step casts to int, dropping the fraction before the curve is applied; keep
@@ -255,16 +255,16 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
             // Scale and offset turn each clamped value into a byte; the cast truncates toward
             // zero, so the offset sets the rounding.
-            sessionToken[outputAvailable] = (byte) (LineTableEditorAttribute.BuildAssembly(1355171) * y[LineTableEditorAttribute.AllocateDockingPane(1355179)] + LineTableEditorAttribute.BuildAssembly(1355183));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355191)] = (byte) (LineTableEditorAttribute.BuildAssembly(1355195) * y[LineTableEditorAttribute.AllocateDockingPane(1355203)] + LineTableEditorAttribute.BuildAssembly(1355207));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355215)] = (byte) (LineTableEditorAttribute.BuildAssembly(1355219) * y[LineTableEditorAttribute.AllocateDockingPane(1355227)] + LineTableEditorAttribute.BuildAssembly(1355231));
+            output[outputOffset] = (byte) (LineTableEditorAttribute.BuildAssembly(1355171) * y[LineTableEditorAttribute.AllocateDockingPane(1355179)] + LineTableEditorAttribute.BuildAssembly(1355183));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355191)] = (byte) (LineTableEditorAttribute.BuildAssembly(1355195) * y[LineTableEditorAttribute.AllocateDockingPane(1355203)] + LineTableEditorAttribute.BuildAssembly(1355207));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355215)] = (byte) (LineTableEditorAttribute.BuildAssembly(1355219) * y[LineTableEditorAttribute.AllocateDockingPane(1355227)] + LineTableEditorAttribute.BuildAssembly(1355231));
         }
 
         /// <summary>
         /// Same pipeline as EnableVector, but the results stay as doubles written into
-        /// sessionToken.
+        /// output.
         /// </summary>
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
             double[] a = ExtractActivator;
             if (a == null)
@@ -273,7 +273,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 LineTableEditorAttribute.AllocateSymbol(bx, 1355243);
                 a = bx;
             }
-            Array.Copy(activeUri, firstNames, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1355268), LineTableEditorAttribute.AllocateDockingPane(1355272));
+            Array.Copy(input, inputOffset, this.scratch, LineTableEditorAttribute.AllocateDockingPane(1355268), LineTableEditorAttribute.AllocateDockingPane(1355272));
             for (int @as = LineTableEditorAttribute.AllocateDockingPane(1355276); @as < LineTableEditorAttribute.AllocateDockingPane(1355332); @as += LineTableEditorAttribute.AllocateDockingPane(1355328))
             {
                 this.scratch[@as] = (int) (LineTableEditorAttribute.BuildAssembly(1355280) * this.scratch[@as] + LineTableEditorAttribute.BuildAssembly(1355288));
@@ -290,15 +290,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             double e = b[LineTableEditorAttribute.AllocateDockingPane(1355413)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355417)] + b[LineTableEditorAttribute.AllocateDockingPane(1355421)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355425)] + b[LineTableEditorAttribute.AllocateDockingPane(1355429)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355433)];
             double m = b[LineTableEditorAttribute.AllocateDockingPane(1355437)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355441)] + b[LineTableEditorAttribute.AllocateDockingPane(1355445)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355449)] + b[LineTableEditorAttribute.AllocateDockingPane(1355453)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355457)];
             double x = b[LineTableEditorAttribute.AllocateDockingPane(1355461)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355465)] + b[LineTableEditorAttribute.AllocateDockingPane(1355469)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355473)] + b[LineTableEditorAttribute.AllocateDockingPane(1355477)] * this.scratch[LineTableEditorAttribute.AllocateDockingPane(1355481)];
-            sessionToken[outputAvailable] = e * LineTableEditorAttribute.BuildAssembly(1355485) - m * LineTableEditorAttribute.BuildAssembly(1355493) - x * LineTableEditorAttribute.BuildAssembly(1355501);
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355509)] = -e * LineTableEditorAttribute.BuildAssembly(1355513) + m * LineTableEditorAttribute.BuildAssembly(1355521) + x * LineTableEditorAttribute.BuildAssembly(1355529);
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355537)] = e * LineTableEditorAttribute.BuildAssembly(1355541) - m * LineTableEditorAttribute.BuildAssembly(1355549) + x * LineTableEditorAttribute.BuildAssembly(1355557);
+            output[outputOffset] = e * LineTableEditorAttribute.BuildAssembly(1355485) - m * LineTableEditorAttribute.BuildAssembly(1355493) - x * LineTableEditorAttribute.BuildAssembly(1355501);
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355509)] = -e * LineTableEditorAttribute.BuildAssembly(1355513) + m * LineTableEditorAttribute.BuildAssembly(1355521) + x * LineTableEditorAttribute.BuildAssembly(1355529);
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355537)] = e * LineTableEditorAttribute.BuildAssembly(1355541) - m * LineTableEditorAttribute.BuildAssembly(1355549) + x * LineTableEditorAttribute.BuildAssembly(1355557);
             for (int bu = LineTableEditorAttribute.AllocateDockingPane(1355565); bu < LineTableEditorAttribute.AllocateDockingPane(1355645); bu += LineTableEditorAttribute.AllocateDockingPane(1355641))
             {
                 // The curve and clamp run in place on the output array, after the linear step has
                 // written to it.
-                sessionToken[outputAvailable + bu] = sessionToken[outputAvailable + bu] <= LineTableEditorAttribute.BuildAssembly(1355569) ? LineTableEditorAttribute.BuildAssembly(1355601) * sessionToken[outputAvailable + bu] : LineTableEditorAttribute.BuildAssembly(1355577) * Math.Pow(sessionToken[outputAvailable + bu], LineTableEditorAttribute.BuildAssembly(1355585)) - LineTableEditorAttribute.BuildAssembly(1355593);
-                sessionToken[outputAvailable + bu] = sessionToken[outputAvailable + bu] > LineTableEditorAttribute.BuildAssembly(1355609) ? LineTableEditorAttribute.BuildAssembly(1355633) : sessionToken[outputAvailable + bu] < LineTableEditorAttribute.BuildAssembly(1355617) ? LineTableEditorAttribute.BuildAssembly(1355625) : sessionToken[outputAvailable + bu];
+                output[outputOffset + bu] = output[outputOffset + bu] <= LineTableEditorAttribute.BuildAssembly(1355569) ? LineTableEditorAttribute.BuildAssembly(1355601) * output[outputOffset + bu] : LineTableEditorAttribute.BuildAssembly(1355577) * Math.Pow(output[outputOffset + bu], LineTableEditorAttribute.BuildAssembly(1355585)) - LineTableEditorAttribute.BuildAssembly(1355593);
+                output[outputOffset + bu] = output[outputOffset + bu] > LineTableEditorAttribute.BuildAssembly(1355609) ? LineTableEditorAttribute.BuildAssembly(1355633) : output[outputOffset + bu] < LineTableEditorAttribute.BuildAssembly(1355617) ? LineTableEditorAttribute.BuildAssembly(1355625) : output[outputOffset + bu];
             }
         }
 

@@ -121,13 +121,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// member.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
-            // Exactly three input components are read from fixed indices of activeUri. The array
+            // Exactly three input components are read from fixed indices of input. The array
             // must hold at least that many.
-            double firstPointX = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358081)];
-            double firstPointY = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358085)];
-            double dt = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358089)];
+            double firstPointX = input[LineTableEditorAttribute.AllocateDockingPane(1358081)];
+            double firstPointY = input[LineTableEditorAttribute.AllocateDockingPane(1358085)];
+            double dt = input[LineTableEditorAttribute.AllocateDockingPane(1358089)];
             // t is derived from the first component alone. The other two components only shift it
             // up (t2) or down (t3) before the piecewise step.
             double t = (firstPointX + LineTableEditorAttribute.BuildAssembly(1358093)) / LineTableEditorAttribute.BuildAssembly(1358101);
@@ -161,17 +161,17 @@ namespace IXVAVIK.Applications.PDFXplorer
             // The cast to byte truncates toward zero and does not round, so a scaled value of
             // 254.9 is written as 254. The scale and offset are applied first so the result lands
             // in byte range.
-            sessionToken[outputAvailable] = (byte)val2;
-            // The three channels go to sessionToken at outputAvailable plus fixed offsets. The
-            // caller must provide an array long enough past outputAvailable.
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1358341)] = (byte)val4;
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1358393)] = (byte)val6;
+            output[outputOffset] = (byte)val2;
+            // The three channels go to output at outputOffset plus fixed offsets. The
+            // caller must provide an array long enough past outputOffset.
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1358341)] = (byte)val4;
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1358393)] = (byte)val6;
         }
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            double firstPointX = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358445)];
-            double firstPointY = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358449)];
-            double dt = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358453)];
+            double firstPointX = input[LineTableEditorAttribute.AllocateDockingPane(1358445)];
+            double firstPointY = input[LineTableEditorAttribute.AllocateDockingPane(1358449)];
+            double dt = input[LineTableEditorAttribute.AllocateDockingPane(1358453)];
             double t = (firstPointX + LineTableEditorAttribute.BuildAssembly(1358457)) / LineTableEditorAttribute.BuildAssembly(1358465);
             double t2 = t + firstPointY / LineTableEditorAttribute.BuildAssembly(1358473);
             double t3 = t - dt / LineTableEditorAttribute.BuildAssembly(1358481);
@@ -187,9 +187,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                           LineTableEditorAttribute.BuildAssembly(1358641) * cube_t_minus_delta_t) * LineTableEditorAttribute.BuildAssembly(1358649);
             // This path writes fractional values with the same clamp and square root as
             // EnableVector, but without its scale, offset or byte cast.
-            sessionToken[outputAvailable] = Math.Sqrt(x_coeff < LineTableEditorAttribute.BuildAssembly(1358657) ? LineTableEditorAttribute.BuildAssembly(1358681) : x_coeff > LineTableEditorAttribute.BuildAssembly(1358665) ? LineTableEditorAttribute.BuildAssembly(1358673) : x_coeff);
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1358689)] = Math.Sqrt(y_coeff < LineTableEditorAttribute.BuildAssembly(1358693) ? LineTableEditorAttribute.BuildAssembly(1358717) : y_coeff > LineTableEditorAttribute.BuildAssembly(1358701) ? LineTableEditorAttribute.BuildAssembly(1358709) : y_coeff);
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1358725)] = Math.Sqrt(z_coeff < LineTableEditorAttribute.BuildAssembly(1358729) ? LineTableEditorAttribute.BuildAssembly(1358753) : z_coeff > LineTableEditorAttribute.BuildAssembly(1358737) ? LineTableEditorAttribute.BuildAssembly(1358745) : z_coeff);
+            output[outputOffset] = Math.Sqrt(x_coeff < LineTableEditorAttribute.BuildAssembly(1358657) ? LineTableEditorAttribute.BuildAssembly(1358681) : x_coeff > LineTableEditorAttribute.BuildAssembly(1358665) ? LineTableEditorAttribute.BuildAssembly(1358673) : x_coeff);
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1358689)] = Math.Sqrt(y_coeff < LineTableEditorAttribute.BuildAssembly(1358693) ? LineTableEditorAttribute.BuildAssembly(1358717) : y_coeff > LineTableEditorAttribute.BuildAssembly(1358701) ? LineTableEditorAttribute.BuildAssembly(1358709) : y_coeff);
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1358725)] = Math.Sqrt(z_coeff < LineTableEditorAttribute.BuildAssembly(1358729) ? LineTableEditorAttribute.BuildAssembly(1358753) : z_coeff > LineTableEditorAttribute.BuildAssembly(1358737) ? LineTableEditorAttribute.BuildAssembly(1358745) : z_coeff);
         }
         /// <summary>
         /// SplitDrive builds a colour value in this space from three raw components and copies them

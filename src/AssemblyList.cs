@@ -268,30 +268,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Results are cached by the index in activeUri[0]; only the first component is used as the
+        /// Results are cached by the index in input[0]; only the first component is used as the
         /// key, so any further components are ignored for lookup.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
-            if (containerCollection[categoryAvailable].ContainsKey(activeUri[LineTableEditorAttribute.AllocateDockingPane(1402351)]))
+            if (containerCollection[cacheIndex].ContainsKey(input[LineTableEditorAttribute.AllocateDockingPane(1402351)]))
             {
                 // Cache hit: copies the three stored bytes straight into the output without
                 // calling the lookup or base space.
-                byte[] cached = containerCollection[categoryAvailable][activeUri[LineTableEditorAttribute.AllocateDockingPane(1402355)]];
-                sessionToken[outputAvailable] = cached[LineTableEditorAttribute.AllocateDockingPane(1402359)];
-                sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402363)] = cached[LineTableEditorAttribute.AllocateDockingPane(1402367)];
-                sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402371)] = cached[LineTableEditorAttribute.AllocateDockingPane(1402375)];
+                byte[] cached = containerCollection[cacheIndex][input[LineTableEditorAttribute.AllocateDockingPane(1402355)]];
+                output[outputOffset] = cached[LineTableEditorAttribute.AllocateDockingPane(1402359)];
+                output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402363)] = cached[LineTableEditorAttribute.AllocateDockingPane(1402367)];
+                output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402371)] = cached[LineTableEditorAttribute.AllocateDockingPane(1402375)];
             }
             else
             {
                 byte[] entry = new byte[LineTableEditorAttribute.AllocateDockingPane(1402379)];
-                double[] converted = urlAvailable.AllocateSymbol(activeUri);
-                addressHandle.EnableVector(converted, LineTableEditorAttribute.AllocateDockingPane(1402383), sessionToken, outputAvailable);
-                entry[LineTableEditorAttribute.AllocateDockingPane(1402387)] = sessionToken[outputAvailable];
-                entry[LineTableEditorAttribute.AllocateDockingPane(1402391)] = sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402395)];
-                entry[LineTableEditorAttribute.AllocateDockingPane(1402399)] = sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402403)];
-                containerCollection[categoryAvailable][activeUri[LineTableEditorAttribute.AllocateDockingPane(1402407)]] = entry;
+                double[] converted = urlAvailable.AllocateSymbol(input);
+                addressHandle.EnableVector(converted, LineTableEditorAttribute.AllocateDockingPane(1402383), output, outputOffset);
+                entry[LineTableEditorAttribute.AllocateDockingPane(1402387)] = output[outputOffset];
+                entry[LineTableEditorAttribute.AllocateDockingPane(1402391)] = output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402395)];
+                entry[LineTableEditorAttribute.AllocateDockingPane(1402399)] = output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402403)];
+                containerCollection[cacheIndex][input[LineTableEditorAttribute.AllocateDockingPane(1402407)]] = entry;
             }
         }
 
@@ -299,10 +299,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// This path is not cached; every call runs the lookup and base conversion.
         /// </summary>
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            double[] converted = urlAvailable.AllocateSymbol(activeUri);
-            addressHandle.EnableNetwork(converted, LineTableEditorAttribute.AllocateDockingPane(1402411), sessionToken, outputAvailable);
+            double[] converted = urlAvailable.AllocateSymbol(input);
+            addressHandle.EnableNetwork(converted, LineTableEditorAttribute.AllocateDockingPane(1402411), output, outputOffset);
         }
 
 

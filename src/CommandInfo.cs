@@ -147,38 +147,38 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable) {
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex) {
             // Multi-component input is always converted, without caching.
-            if (activeUri.Length > 1) {
-                double[] intervals = transform.AllocateSymbol(activeUri);
+            if (input.Length > 1) {
+                double[] intervals = transform.AllocateSymbol(input);
                 alternateSpace.EnableVector(
-                            intervals, 0, sessionToken, outputAvailable);
+                            intervals, 0, output, outputOffset);
             } else {
                 // Single-component results are cached per category, keyed by the exact tint value.
                 // Each cache entry holds the three output bytes.
-                if (caches[categoryAvailable].ContainsKey(activeUri[0])) {
-                    byte[] currentLib = caches[categoryAvailable][activeUri[0]];
+                if (caches[cacheIndex].ContainsKey(input[0])) {
+                    byte[] currentLib = caches[cacheIndex][input[0]];
                     for (int i = 0; i < 3; i += 1) {
-                        sessionToken[outputAvailable + i] = currentLib[i];
+                        output[outputOffset + i] = currentLib[i];
                     }
                 } else {
-                    double[] intervals = transform.AllocateSymbol(activeUri);
+                    double[] intervals = transform.AllocateSymbol(input);
                     alternateSpace.EnableVector(
-                            intervals, 0, sessionToken, outputAvailable);
+                            intervals, 0, output, outputOffset);
                     byte[] cached = new byte[3];
                     for (int i = 0; i < 3; i += 1) {
-                        cached[i] = sessionToken[outputAvailable + i];
+                        cached[i] = output[outputOffset + i];
                     }
 
-                    caches[categoryAvailable][activeUri[0]] = cached;
+                    caches[cacheIndex][input[0]] = cached;
                 }
             }
         }
 
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable) {
-            double[] intervals = transform.AllocateSymbol(activeUri);
-            alternateSpace.EnableNetwork(intervals, 0, sessionToken,
-                           outputAvailable);
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset) {
+            double[] intervals = transform.AllocateSymbol(input);
+            alternateSpace.EnableNetwork(intervals, 0, output,
+                           outputOffset);
         }
 
         internal override PartitionStack SplitDrive(double[] activeUri) {

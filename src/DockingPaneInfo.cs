@@ -108,9 +108,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Writes into the shared sessionToken and then reads it back, so two concurrent calls on
         /// one instance can mix results.
         /// </summary>
-        internal virtual OptionsQueue EnableVector(double[] activeUri)
+        internal virtual OptionsQueue EnableVector(double[] input)
         {
-            EnableVector(activeUri, LineTableEditorAttribute.AllocateDockingPane(1355998), sessionToken, LineTableEditorAttribute.AllocateDockingPane(1356002));
+            EnableVector(input, LineTableEditorAttribute.AllocateDockingPane(1355998), sessionToken, LineTableEditorAttribute.AllocateDockingPane(1356002));
             OptionsQueue a = new OptionsQueue(sessionToken[LineTableEditorAttribute.AllocateDockingPane(1356006)], sessionToken[LineTableEditorAttribute.AllocateDockingPane(1356010)], sessionToken[LineTableEditorAttribute.AllocateDockingPane(1356014)]);
             return a;
         }
@@ -125,11 +125,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Empty here; subclasses override it to do the conversion.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public virtual void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public virtual void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
         }
 
-        internal virtual void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal virtual void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
         }
 

@@ -41,25 +41,25 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable) {
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex) {
             // Clamps the component into 0..1 in the caller's array itself.
-            if (activeUri[firstNames] < 0) {
-                activeUri[firstNames] = 0;
+            if (input[inputOffset] < 0) {
+                input[inputOffset] = 0;
             }
 
-            if (activeUri[firstNames] > 1) {
-                activeUri[firstNames] = 1;
+            if (input[inputOffset] > 1) {
+                input[inputOffset] = 1;
             }
 
             // Rounds to the nearest byte and writes it to all three channels. For example, 0.5 ×
             // 255 + 0.5 = 128.
-            sessionToken[outputAvailable + 2] =
-                sessionToken[outputAvailable + 1] =
-                sessionToken[outputAvailable] = ((byte)(activeUri[firstNames] * 255 + 0.5));
+            output[outputOffset + 2] =
+                output[outputOffset + 1] =
+                output[outputOffset] = ((byte)(input[inputOffset] * 255 + 0.5));
         }
 
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable) {
-            sessionToken[outputAvailable] = activeUri[firstNames];
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset) {
+            output[outputOffset] = input[inputOffset];
         }
 
         internal override PartitionStack SplitDrive(double[] activeUri) {

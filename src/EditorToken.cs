@@ -52,43 +52,43 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
         /// <summary>
-        /// Converts three components starting at firstNames into three bytes at outputAvailable;
-        /// categoryAvailable is not read here.
+        /// Converts three components starting at inputOffset into three bytes at outputOffset;
+        /// cacheIndex is not read here.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
-            if (activeUri[firstNames] > LineTableEditorAttribute.BuildAssembly(1402051))
+            if (input[inputOffset] > LineTableEditorAttribute.BuildAssembly(1402051))
             {
-                activeUri[firstNames] = LineTableEditorAttribute.BuildAssembly(1402059);
+                input[inputOffset] = LineTableEditorAttribute.BuildAssembly(1402059);
             }
 
-            if (activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402067)] > LineTableEditorAttribute.BuildAssembly(1402071))
+            if (input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402067)] > LineTableEditorAttribute.BuildAssembly(1402071))
             {
-                activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402079)] = LineTableEditorAttribute.BuildAssembly(1402083);
+                input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402079)] = LineTableEditorAttribute.BuildAssembly(1402083);
             }
 
-            if (activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402091)] > LineTableEditorAttribute.BuildAssembly(1402095))
+            if (input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402091)] > LineTableEditorAttribute.BuildAssembly(1402095))
             {
-                activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402103)] = LineTableEditorAttribute.BuildAssembly(1402107);
+                input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402103)] = LineTableEditorAttribute.BuildAssembly(1402107);
             }
 
             // Scale-and-offset conversion of the already capped values; any rounding comes only
             // from the byte cast truncating.
-            sessionToken[outputAvailable] = (byte)(activeUri[firstNames] * LineTableEditorAttribute.BuildAssembly(1402115) + LineTableEditorAttribute.BuildAssembly(1402123));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402131)] = (byte)(activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402135)] * LineTableEditorAttribute.BuildAssembly(1402139) + LineTableEditorAttribute.BuildAssembly(1402147));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402155)] = (byte)(activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402159)] * LineTableEditorAttribute.BuildAssembly(1402163) + LineTableEditorAttribute.BuildAssembly(1402171));
+            output[outputOffset] = (byte)(input[inputOffset] * LineTableEditorAttribute.BuildAssembly(1402115) + LineTableEditorAttribute.BuildAssembly(1402123));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402131)] = (byte)(input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402135)] * LineTableEditorAttribute.BuildAssembly(1402139) + LineTableEditorAttribute.BuildAssembly(1402147));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402155)] = (byte)(input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402159)] * LineTableEditorAttribute.BuildAssembly(1402163) + LineTableEditorAttribute.BuildAssembly(1402171));
         }
 
 
         /// <summary>
         /// Copies the three components unchanged; no capping is applied on this path.
         /// </summary>
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            sessionToken[outputAvailable] = activeUri[firstNames];
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402179)] = activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402183)];
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1402187)] = activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1402191)];
+            output[outputOffset] = input[inputOffset];
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402179)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402183)];
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1402187)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1402191)];
         }
 
 

@@ -180,18 +180,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
         #endregion
         #region helpers
         /// <summary>
-        /// Conversion is delegated wholly to the alternate space; categoryAvailable is not
+        /// Conversion is delegated wholly to the alternate space; cacheIndex is not
         /// forwarded.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
-            addressHandle.EnableVector(activeUri, firstNames, sessionToken, outputAvailable);
+            addressHandle.EnableVector(input, inputOffset, output, outputOffset);
         }
 
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            addressHandle.EnableNetwork(activeUri, firstNames, sessionToken, outputAvailable);
+            addressHandle.EnableNetwork(input, inputOffset, output, outputOffset);
         }
 
         /// <summary>

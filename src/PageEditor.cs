@@ -147,12 +147,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}// End of property ShowContext
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable,
-			int categoryAvailable)
+		public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset,
+			int cacheIndex)
 		{// Beginning of operation
 			// The component is scaled and offset into a table index, then truncated toward zero.
 			// For example, with a scale of 255 and an offset of 0.5, a value of 0.5 gives 128.
-			int idx				= (int) (activeUri[LineTableEditorAttribute.AllocateDockingPane(1353350)] * LineTableEditorAttribute.BuildAssembly(1353354) + LineTableEditorAttribute.BuildAssembly(1353362));
+			int idx				= (int) (input[LineTableEditorAttribute.AllocateDockingPane(1353350)] * LineTableEditorAttribute.BuildAssembly(1353354) + LineTableEditorAttribute.BuildAssembly(1353362));
 			
 			// Both ends are clamped, so components outside the range pick the first or last table
 			// entry instead of indexing past the table.
@@ -168,16 +168,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			// Three bytes are taken from the packed entry by shifting and masking. The buffer must
 			// have room for three bytes starting at the offset.
-			sessionToken[outputAvailable]						= (byte) ((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353386)) & LineTableEditorAttribute.AllocateDockingPane(1353390));
-			sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1353394)]
+			output[outputOffset]						= (byte) ((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353386)) & LineTableEditorAttribute.AllocateDockingPane(1353390));
+			output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1353394)]
 				= (byte) ((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353398)) & LineTableEditorAttribute.AllocateDockingPane(1353402));
-			sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1353406)]
+			output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1353406)]
 				= (byte) ((int) (windowUri[idx]) & LineTableEditorAttribute.AllocateDockingPane(1353410));
 		}// End of operation for method EnableVector
 		
-		internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+		internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
 		{// Beginning of operation
-			int idx				= (int) (activeUri[LineTableEditorAttribute.AllocateDockingPane(1353414)] * LineTableEditorAttribute.BuildAssembly(1353418) + LineTableEditorAttribute.BuildAssembly(1353426));
+			int idx				= (int) (input[LineTableEditorAttribute.AllocateDockingPane(1353414)] * LineTableEditorAttribute.BuildAssembly(1353418) + LineTableEditorAttribute.BuildAssembly(1353426));
 			
 			if (idx > LineTableEditorAttribute.AllocateDockingPane(1353434))
 			{// Beginning of block
@@ -191,7 +191,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			
 			// The three channels of the entry are added, divided by the channel count and then
 			// scaled, so the result is a single averaged grey level.
-			sessionToken[outputAvailable]						= (uint) (((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353450)) & LineTableEditorAttribute.AllocateDockingPane(1353454)) +
+			output[outputOffset]						= (uint) (((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353450)) & LineTableEditorAttribute.AllocateDockingPane(1353454)) +
 				((int) (windowUri[idx] >> LineTableEditorAttribute.AllocateDockingPane(1353458))	& LineTableEditorAttribute.AllocateDockingPane(1353462)) +
 				((int) (windowUri[idx])		& LineTableEditorAttribute.AllocateDockingPane(1353466))) / (uint) (LineTableEditorAttribute.AllocateDockingPane(1353470)) / LineTableEditorAttribute.BuildAssembly(1353474);
 		}// End of operation for method EnableNetwork

@@ -52,30 +52,30 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
             // Defaults are given first because ConnectPage receives them by ref and may only
             // partly overwrite them.
             double a = LineTableEditorAttribute.BuildAssembly(1355850);
             double b = LineTableEditorAttribute.BuildAssembly(1355858);
             double e = LineTableEditorAttribute.BuildAssembly(1355866);
-            FileEventArgs.ConnectPage(activeUri, firstNames, ref a, ref b, ref e);
+            FileEventArgs.ConnectPage(input, inputOffset, ref a, ref b, ref e);
             // Each result is scaled and offset into a byte; the cast has no clamp, so values
             // outside the expected range wrap or change.
-            sessionToken[outputAvailable] = (byte) (a * LineTableEditorAttribute.BuildAssembly(1355874) + LineTableEditorAttribute.BuildAssembly(1355882));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355890)] = (byte) (b * LineTableEditorAttribute.BuildAssembly(1355894) + LineTableEditorAttribute.BuildAssembly(1355902));
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355910)] = (byte) (e * LineTableEditorAttribute.BuildAssembly(1355914) + LineTableEditorAttribute.BuildAssembly(1355922));
+            output[outputOffset] = (byte) (a * LineTableEditorAttribute.BuildAssembly(1355874) + LineTableEditorAttribute.BuildAssembly(1355882));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355890)] = (byte) (b * LineTableEditorAttribute.BuildAssembly(1355894) + LineTableEditorAttribute.BuildAssembly(1355902));
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355910)] = (byte) (e * LineTableEditorAttribute.BuildAssembly(1355914) + LineTableEditorAttribute.BuildAssembly(1355922));
         }
 
         /// <summary>
         /// Copies four components without change.
         /// </summary>
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            sessionToken[outputAvailable] = activeUri[firstNames];
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355930)] = activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355934)];
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355938)] = activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355942)];
-            sessionToken[outputAvailable + LineTableEditorAttribute.AllocateDockingPane(1355946)] = activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355950)];
+            output[outputOffset] = input[inputOffset];
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355930)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1355934)];
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355938)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1355942)];
+            output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355946)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1355950)];
         }
 
         internal override PartitionStack SplitDrive(double[] activeUri)

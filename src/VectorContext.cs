@@ -332,16 +332,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         #endregion
         #region helpers
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override void EnableVector(double[] activeUri, int firstNames, byte[] sessionToken, int outputAvailable, int categoryAvailable)
+        public override void EnableVector(double[] input, int inputOffset, byte[] output, int outputOffset, int cacheIndex)
         {
             // The first component is taken as the palette index; an index outside the table leaves
             // the output bytes unchanged.
-            int i = 3 * (int)activeUri[firstNames];
+            int i = 3 * (int)input[inputOffset];
             if (i < (rgbBytes.Length - 2))
             {
-                sessionToken[outputAvailable] = rgbBytes[i];
-                sessionToken[outputAvailable + 1] = rgbBytes[i + 1];
-                sessionToken[outputAvailable + 2] = rgbBytes[i + 2];
+                output[outputOffset] = rgbBytes[i];
+                output[outputOffset + 1] = rgbBytes[i + 1];
+                output[outputOffset + 2] = rgbBytes[i + 2];
             }
         }
 
@@ -349,13 +349,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Copies the base's component count of values for the given entry; relies on ExitMemory
         /// having filled components.
         /// </summary>
-        internal override void EnableNetwork(double[] activeUri, int firstNames, double[] sessionToken, int outputAvailable)
+        internal override void EnableNetwork(double[] input, int inputOffset, double[] output, int outputOffset)
         {
-            int index = (int)activeUri[firstNames];
+            int index = (int)input[inputOffset];
             int u = baseSpace.InsertActivator;
             for (int t = 0; t < u; t+=1)
             {
-                sessionToken[outputAvailable + t] = components[u * index + t];
+                output[outputOffset + t] = components[u * index + t];
             }
         }
 
