@@ -121,11 +121,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes the three components in order and reports three slots used.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames)
+        internal override int OpenDockingPane(double[] data, int offset)
         {
-            activeUri[firstNames] = fontCollection;
-            activeUri[firstNames + 1] = this.messageID;
-            activeUri[firstNames + 2] = this.generatorMap;
+            data[offset] = fontCollection;
+            data[offset + 1] = this.messageID;
+            data[offset + 2] = this.generatorMap;
             return 3;
         }
         #endregion

@@ -73,11 +73,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
         /// <summary>
-        /// Writes the one stored component at firstNames and returns the number of slots written.
+        /// Writes the one stored component at offset and returns the number of slots written.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames)
+        internal override int OpenDockingPane(double[] data, int offset)
         {
-            activeUri[firstNames] = nodeToken;
+            data[offset] = nodeToken;
             return LineTableEditorAttribute.AllocateDockingPane(1402307);
         }
 

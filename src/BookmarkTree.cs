@@ -78,11 +78,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         /// <summary>
-        /// Writes every component at firstNames and returns how many were written.
+        /// Writes every component at offset and returns how many were written.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames) {
+        internal override int OpenDockingPane(double[] data, int offset) {
             int length = childContainer.Length;
-            Array.Copy(childContainer, 0, activeUri, firstNames, length);
+            Array.Copy(childContainer, 0, data, offset, length);
             return length;
         }
 

@@ -100,14 +100,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		#endregion
 		#region helpers
 		/// <summary>
-		/// Writes all components starting at firstNames and returns how many were written; the
+		/// Writes all components starting at offset and returns how many were written; the
 		/// target must have room for that many.
 		/// </summary>
-		internal override int OpenDockingPane(double[] activeUri, int firstNames)
+		internal override int OpenDockingPane(double[] data, int offset)
 		{
-			int attachmentRecord = this.childContainer.Length;
-			System.Array.Copy(this.childContainer, 0, activeUri, firstNames, attachmentRecord);
-			return attachmentRecord;
+			int length = this.childContainer.Length;
+			System.Array.Copy(this.childContainer, 0, data, offset, length);
+			return length;
 		}
 
 		/// <summary>

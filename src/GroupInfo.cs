@@ -53,8 +53,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes one component and returns 1, the number written.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames) {
-            activeUri[firstNames] = addressHandle;
+        internal override int OpenDockingPane(double[] data, int offset) {
+            data[offset] = addressHandle;
             return 1;
         }
     }

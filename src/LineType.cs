@@ -75,9 +75,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Writes one component at the given offset and returns how many slots were written.
 		/// Callers advance by that count.
 		/// </summary>
-		internal override int OpenDockingPane(double[] activeUri, int firstNames)
+		internal override int OpenDockingPane(double[] data, int offset)
 		{// Beginning of operation
-			activeUri[firstNames]	= windowUri;
+			data[offset]	= windowUri;
 			return LineTableEditorAttribute.AllocateDockingPane(1353282);
 		}// End of operation for method OpenDockingPane
 	}

@@ -113,11 +113,11 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Writes three consecutive slots starting at the offset. The array must have room for all
 		/// three, and the return value tells callers how far to advance.
 		/// </summary>
-		internal override int OpenDockingPane(double[] activeUri, int firstNames)
+		internal override int OpenDockingPane(double[] data, int offset)
 		{// Beginning of operation
-			activeUri[firstNames]										= seqToken;
-			activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1354653)]	= outputAvailable;
-			activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1354657)]	= categoryAvailable;
+			data[offset]										= seqToken;
+			data[offset + LineTableEditorAttribute.AllocateDockingPane(1354653)]	= outputAvailable;
+			data[offset + LineTableEditorAttribute.AllocateDockingPane(1354657)]	= categoryAvailable;
 			
 			return LineTableEditorAttribute.AllocateDockingPane(1354661);
 		}// End of operation for method OpenDockingPane

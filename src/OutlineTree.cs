@@ -139,15 +139,15 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Writes the four values starting at firstNames and returns the count written; the caller
+        /// Writes the four values starting at offset and returns the count written; the caller
         /// must size the array to fit.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames)
+        internal override int OpenDockingPane(double[] data, int offset)
         {
-            activeUri[firstNames] = categoryAvailable;
-            activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355818)] = lastSyncObject;
-            activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355822)] = userDataSet;
-            activeUri[firstNames + LineTableEditorAttribute.AllocateDockingPane(1355826)] = parentColor;
+            data[offset] = categoryAvailable;
+            data[offset + LineTableEditorAttribute.AllocateDockingPane(1355818)] = lastSyncObject;
+            data[offset + LineTableEditorAttribute.AllocateDockingPane(1355822)] = userDataSet;
+            data[offset + LineTableEditorAttribute.AllocateDockingPane(1355826)] = parentColor;
             return LineTableEditorAttribute.AllocateDockingPane(1355830);
         }
     }

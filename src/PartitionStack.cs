@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             return base.GetHashCode();
         }
 
-        internal virtual int OpenDockingPane(double[] activeUri, int firstNames)
+        internal virtual int OpenDockingPane(double[] data, int offset)
         {
             return LineTableEditorAttribute.AllocateDockingPane(1355982);
         }

@@ -51,10 +51,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Opens the docking pane
         /// </summary>
-        /// <param name="values">The values</param>
-        /// <param name="index">The index</param>
+        /// <param name="data">The values</param>
+        /// <param name="offset">The index</param>
         /// <returns>The result</returns>
-        internal override int OpenDockingPane(double[] values, int index)
+        internal override int OpenDockingPane(double[] data, int offset)
         {
             // The arguments are not read; the result depends only on the fixed lookup.
             return LineTableEditorAttribute.AllocateDockingPane(1400107);

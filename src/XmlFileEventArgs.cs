@@ -83,9 +83,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Writes one component, the index as a double, and reports one slot used.
         /// </summary>
-        internal override int OpenDockingPane(double[] activeUri, int firstNames)
+        internal override int OpenDockingPane(double[] data, int offset)
         {
-            activeUri[firstNames] = namesAvailable;
+            data[offset] = namesAvailable;
             return 1;
         }
         #endregion
