@@ -303,16 +303,16 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Builds a NodeResolver tied to this space from three entries of activeUri.
+        /// Builds a NodeResolver tied to this space from three entries of values.
         /// </summary>
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
-            NodeResolver a = new NodeResolver(this);
-            a.ShowContext = activeUri[LineTableEditorAttribute.AllocateDockingPane(1355649)];
-            a.EnableVector = activeUri[LineTableEditorAttribute.AllocateDockingPane(1355653)];
-            a.EnableNetwork = activeUri[LineTableEditorAttribute.AllocateDockingPane(1355657)];
+            NodeResolver color = new NodeResolver(this);
+            color.ShowContext = values[LineTableEditorAttribute.AllocateDockingPane(1355649)];
+            color.EnableVector = values[LineTableEditorAttribute.AllocateDockingPane(1355653)];
+            color.EnableNetwork = values[LineTableEditorAttribute.AllocateDockingPane(1355657)];
 
-            return a;
+            return color;
         }
     }
 

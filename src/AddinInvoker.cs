@@ -195,13 +195,13 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// SplitDrive builds a colour value in this space from three raw components and copies them
         /// unchanged, without clamping or range checks.
         /// </summary>
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
-            ActivatorEventArgs capture = new ActivatorEventArgs(this);
-            capture.TestRegistry = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358761)];
-            capture.ReduceVector = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358765)];
-            capture.OrderEditor = activeUri[LineTableEditorAttribute.AllocateDockingPane(1358769)];
-            return capture;
+            ActivatorEventArgs color = new ActivatorEventArgs(this);
+            color.TestRegistry = values[LineTableEditorAttribute.AllocateDockingPane(1358761)];
+            color.ReduceVector = values[LineTableEditorAttribute.AllocateDockingPane(1358765)];
+            color.OrderEditor = values[LineTableEditorAttribute.AllocateDockingPane(1358769)];
+            return color;
         }
     }
 }

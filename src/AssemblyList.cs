@@ -309,10 +309,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Only the first component is used as the index; OpenBitmap clamps it.
         /// </summary>
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
             AssemblyList color = new AssemblyList(this);
-            color.OpenBitmap = activeUri[LineTableEditorAttribute.AllocateDockingPane(1402415)];
+            color.OpenBitmap = values[LineTableEditorAttribute.AllocateDockingPane(1402415)];
             return color;
         }
     }

@@ -181,10 +181,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
                            outputOffset);
         }
 
-        internal override PartitionStack SplitDrive(double[] activeUri) {
+        internal override PartitionStack SplitDrive(double[] values) {
             BookmarkTree color = new BookmarkTree(this);
             color.ResolveSelection = new double[InsertActivator];
-            Array.Copy(activeUri, color.ResolveSelection, color.ResolveSelection.Length);
+            Array.Copy(values, color.ResolveSelection, color.ResolveSelection.Length);
             return color;
         }
 

@@ -138,7 +138,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
         }
 
-        internal virtual PartitionStack SplitDrive(double[] activeUri)
+        internal virtual PartitionStack SplitDrive(double[] values)
         {
             return null;
         }

@@ -62,14 +62,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
             output[outputOffset] = input[inputOffset];
         }
 
-        internal override PartitionStack SplitDrive(double[] activeUri) {
+        internal override PartitionStack SplitDrive(double[] values) {
             // Null or empty input gives a GroupInfo with value 0.
-            if (activeUri == null || activeUri.Length == 0) {
-                activeUri = new double[2];
+            if (values == null || values.Length == 0) {
+                values = new double[2];
             }
 
-            GroupInfo p = new GroupInfo(activeUri[0]);
-            return p;
+            GroupInfo color = new GroupInfo(values[0]);
+            return color;
         }
     }
 

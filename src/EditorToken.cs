@@ -96,9 +96,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A null array or one of the wrong length yields a default OptionsQueue rather than
         /// throwing.
         /// </summary>
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
-            OptionsQueue color = !(activeUri == null || activeUri.Length != LineTableEditorAttribute.AllocateDockingPane(1402195)) ? new OptionsQueue((byte)(LineTableEditorAttribute.BuildAssembly(1402199) * activeUri[LineTableEditorAttribute.AllocateDockingPane(1402207)] + LineTableEditorAttribute.BuildAssembly(1402211)), (byte)(LineTableEditorAttribute.BuildAssembly(1402219) * activeUri[LineTableEditorAttribute.AllocateDockingPane(1402227)] + LineTableEditorAttribute.BuildAssembly(1402231)), (byte)(LineTableEditorAttribute.BuildAssembly(1402239) * activeUri[LineTableEditorAttribute.AllocateDockingPane(1402247)] + LineTableEditorAttribute.BuildAssembly(1402251))) : new OptionsQueue();
+            OptionsQueue color = !(values == null || values.Length != LineTableEditorAttribute.AllocateDockingPane(1402195)) ? new OptionsQueue((byte)(LineTableEditorAttribute.BuildAssembly(1402199) * values[LineTableEditorAttribute.AllocateDockingPane(1402207)] + LineTableEditorAttribute.BuildAssembly(1402211)), (byte)(LineTableEditorAttribute.BuildAssembly(1402219) * values[LineTableEditorAttribute.AllocateDockingPane(1402227)] + LineTableEditorAttribute.BuildAssembly(1402231)), (byte)(LineTableEditorAttribute.BuildAssembly(1402239) * values[LineTableEditorAttribute.AllocateDockingPane(1402247)] + LineTableEditorAttribute.BuildAssembly(1402251))) : new OptionsQueue();
             return color;
         }
     }

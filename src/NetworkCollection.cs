@@ -195,15 +195,15 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         /// <summary>
-        /// Copies exactly RegisterToolbar values from the input, so activeUri must hold at least
+        /// Copies exactly RegisterToolbar values from the input, so values must hold at least
         /// that many.
         /// </summary>
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
-            DatabaseResolver i = new DatabaseResolver(this);
-            i.ResolveSelection = new double[RegisterToolbar];
-            System.Array.Copy(activeUri, i.ResolveSelection, i.ResolveSelection.Length);
-            return i;
+            DatabaseResolver color = new DatabaseResolver(this);
+            color.ResolveSelection = new double[RegisterToolbar];
+            System.Array.Copy(values, color.ResolveSelection, color.ResolveSelection.Length);
+            return color;
         }
         #endregion
     }

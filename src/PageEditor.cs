@@ -200,12 +200,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Builds a colour from the first component only, so any further values in the array are
 		/// ignored. The setter range-checks that value.
 		/// </summary>
-		internal override PartitionStack SplitDrive(double[] activeUri)
+		internal override PartitionStack SplitDrive(double[] values)
 		{// Beginning of operation
-			var partnerUri = new LineType(this);
-			partnerUri.InsertActivator	= activeUri[LineTableEditorAttribute.AllocateDockingPane(1353482)];
+			var color = new LineType(this);
+			color.InsertActivator	= values[LineTableEditorAttribute.AllocateDockingPane(1353482)];
 			
-			return partnerUri;
+			return color;
 		}// End of operation for method SplitDrive
 	}
 }

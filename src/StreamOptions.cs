@@ -78,10 +78,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             output[outputOffset + LineTableEditorAttribute.AllocateDockingPane(1355946)] = input[inputOffset + LineTableEditorAttribute.AllocateDockingPane(1355950)];
         }
 
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
-            OutlineTree a = new OutlineTree(activeUri[LineTableEditorAttribute.AllocateDockingPane(1355954)], activeUri[LineTableEditorAttribute.AllocateDockingPane(1355958)], activeUri[LineTableEditorAttribute.AllocateDockingPane(1355962)], activeUri[LineTableEditorAttribute.AllocateDockingPane(1355966)]);
-            return a;
+            OutlineTree color = new OutlineTree(values[LineTableEditorAttribute.AllocateDockingPane(1355954)], values[LineTableEditorAttribute.AllocateDockingPane(1355958)], values[LineTableEditorAttribute.AllocateDockingPane(1355962)], values[LineTableEditorAttribute.AllocateDockingPane(1355966)]);
+            return color;
         }
     }
 

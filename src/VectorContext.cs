@@ -359,12 +359,12 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override PartitionStack SplitDrive(double[] activeUri)
+        internal override PartitionStack SplitDrive(double[] values)
         {
             // Only the first input value is used, truncated to an integer index.
-            XmlFileEventArgs xnumber = new XmlFileEventArgs(this);
-            xnumber.FreeSolution = (int)activeUri[0];
-            return xnumber;
+            XmlFileEventArgs color = new XmlFileEventArgs(this);
+            color.FreeSolution = (int)values[0];
+            return color;
         }
         #endregion
     }
