@@ -79,28 +79,28 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         // Symmetric
-        internal override byte[] CloseXmlFile(byte[] activeUri, int firstNames, int sessionToken)
+        internal override byte[] CloseXmlFile(byte[] data, int objectNumber, int generation)
         {
             // The key is derived from the two object numbers, and the cipher state is rebuilt from
             // it before each call, so every object is processed from a fresh state.
-            byte[] key = PrintServer(firstNames, sessionToken, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708440), key.Length);
 
             // The output has the same length as the input, because the stream cipher adds no
             // padding.
-            byte[] output = new byte[activeUri.Length];
-            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708444), activeUri.Length, output);
+            byte[] output = new byte[data.Length];
+            DisposeProject(data, LineTableEditorAttribute.AllocateDockingPane(1708444), data.Length, output);
 
             return output;
         }
 
-        internal override byte[] FreeSolution(byte[] activeUri, int firstNames, int sessionToken)
+        internal override byte[] FreeSolution(byte[] data, int objectNumber, int generation)
         {
-            byte[] key = PrintServer(firstNames, sessionToken, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708448), key.Length);
 
-            byte[] output = new byte[activeUri.Length];
-            DisposeProject(activeUri, LineTableEditorAttribute.AllocateDockingPane(1708452), activeUri.Length, output);
+            byte[] output = new byte[data.Length];
+            DisposeProject(data, LineTableEditorAttribute.AllocateDockingPane(1708452), data.Length, output);
 
             return output;
         }
@@ -109,9 +109,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Prepares the chunked mode: it rekeys for one object, then resets the shared indices so
         /// the next ReduceVector call starts at the beginning of the keystream.
         /// </summary>
-        internal override void TestRegistry(int activeUri, int firstNames)
+        internal override void TestRegistry(int objectNumber, int generation)
         {
-            byte[] key = PrintServer(activeUri, firstNames, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708456), key.Length);
 
             // Evict any state
@@ -119,14 +119,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             chunkJ = LineTableEditorAttribute.AllocateDockingPane(1708464);
         }
 
-        internal override void ReduceVector(byte[] activeUri, int firstNames, int sessionToken, System.IO.Stream outputAvailable)
+        internal override void ReduceVector(byte[] buffer, int offset, int count, System.IO.Stream output)
         {
-            // Transforms sessionToken bytes starting at offset firstNames. Calls must be made in
+            // Transforms count bytes starting at offset. Calls must be made in
             // stream order after TestRegistry, because each call carries the shared indices
             // forward.
-            byte[] result = new byte[sessionToken];
+            byte[] result = new byte[count];
             byte t;
-            for (int i = LineTableEditorAttribute.AllocateDockingPane(1708468); i < sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(1708488))
+            for (int i = LineTableEditorAttribute.AllocateDockingPane(1708468); i < count; i += LineTableEditorAttribute.AllocateDockingPane(1708488))
             {
                 // PRGA
                 chunkI = (chunkI + LineTableEditorAttribute.AllocateDockingPane(1708472)) & LineTableEditorAttribute.AllocateDockingPane(1708476);
@@ -134,42 +134,42 @@ namespace IXVAVIK.Applications.PDFXplorer
                 t = containerCollection[chunkI];
                 containerCollection[chunkI] = containerCollection[chunkJ];
                 containerCollection[chunkJ] = t;
-                result[i] = (byte)(activeUri[firstNames + i] ^ containerCollection[(containerCollection[chunkI] + containerCollection[chunkJ]) & LineTableEditorAttribute.AllocateDockingPane(1708484)]);
+                result[i] = (byte)(buffer[offset + i] ^ containerCollection[(containerCollection[chunkI] + containerCollection[chunkJ]) & LineTableEditorAttribute.AllocateDockingPane(1708484)]);
             }
-            outputAvailable.Write(result, LineTableEditorAttribute.AllocateDockingPane(1708492), sessionToken);
+            output.Write(result, LineTableEditorAttribute.AllocateDockingPane(1708492), count);
         }
 
         /// <summary>
         /// Nothing to flush, because every chunk is written out completely inside ReduceVector.
         /// </summary>
-        internal override void OrderEditor(System.IO.Stream activeUri)
+        internal override void OrderEditor(System.IO.Stream output)
         {
         }
 
-        internal override void EnableActivity(System.IO.Stream activeUri, System.IO.Stream firstNames, int sessionToken, int outputAvailable)
+        internal override void EnableActivity(System.IO.Stream input, System.IO.Stream output, int objectNumber, int generation)
         {
             // Rekeys from the object numbers before processing, so reusing this instance for
             // another object does not carry over earlier state.
-            byte[] key = PrintServer(sessionToken, outputAvailable, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708496), key.Length);
 
-            DisposeProject(activeUri, firstNames);
+            DisposeProject(input, output);
         }
 
-        internal override System.IO.Stream CloseXmlFile(System.IO.Stream activeUri, int firstNames, int sessionToken)
+        internal override System.IO.Stream CloseXmlFile(System.IO.Stream input, int objectNumber, int generation)
         {
-            byte[] key = PrintServer(firstNames, sessionToken, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708500), key.Length);
 
-            return DisposeProject(activeUri);
+            return DisposeProject(input);
         }
 
-        internal override System.IO.Stream FreeSolution(System.IO.Stream activeUri, int firstNames, int sessionToken)
+        internal override System.IO.Stream FreeSolution(System.IO.Stream input, int objectNumber, int generation)
         {
-            byte[] key = PrintServer(firstNames, sessionToken, null);
+            byte[] key = PrintServer(objectNumber, generation, null);
             EditMethod(key, LineTableEditorAttribute.AllocateDockingPane(1708504), key.Length);
 
-            return DisposeProject(activeUri);
+            return DisposeProject(input);
         }
 
         internal override XmlFile ReduceMenuItem()

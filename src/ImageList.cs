@@ -29,32 +29,32 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         // Buffer
-        internal virtual byte[] CloseXmlFile(byte[] activeUri, int firstNames, int sessionToken)
+        internal virtual byte[] CloseXmlFile(byte[] data, int objectNumber, int generation)
         {
             return null;
         }
 
-        internal virtual byte[] FreeSolution(byte[] activeUri, int firstNames, int sessionToken)
+        internal virtual byte[] FreeSolution(byte[] data, int objectNumber, int generation)
         {
             return null;
         }
 
-        internal virtual void TestRegistry(int activeUri, int firstNames)
+        internal virtual void TestRegistry(int objectNumber, int generation)
         {
         }
 
-        internal virtual void ReduceVector(byte[] activeUri, int firstNames, int sessionToken, System.IO.Stream outputAvailable)
+        internal virtual void ReduceVector(byte[] buffer, int offset, int count, System.IO.Stream output)
         {
             // The default chunked write copies bytes unchanged, so a filter that does not override
             // it leaves data as plaintext.
-            outputAvailable.Write(activeUri, firstNames, sessionToken);
+            output.Write(buffer, offset, count);
         }
 
-        internal virtual void OrderEditor(System.IO.Stream activeUri)
+        internal virtual void OrderEditor(System.IO.Stream output)
         {
         }
 
-        internal virtual void EnableActivity(System.IO.Stream activeUri, System.IO.Stream firstNames, int sessionToken, int outputAvailable)
+        internal virtual void EnableActivity(System.IO.Stream input, System.IO.Stream output, int objectNumber, int generation)
         {
         }
 
@@ -62,12 +62,12 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// A null return means this filter has no stream transform, and callers have to handle
         /// that.
         /// </summary>
-        internal virtual System.IO.Stream CloseXmlFile(System.IO.Stream activeUri, int firstNames, int sessionToken)
+        internal virtual System.IO.Stream CloseXmlFile(System.IO.Stream input, int objectNumber, int generation)
         {
             return null;
         }
 
-        internal virtual System.IO.Stream FreeSolution(System.IO.Stream activeUri, int firstNames, int sessionToken)
+        internal virtual System.IO.Stream FreeSolution(System.IO.Stream input, int objectNumber, int generation)
         {
             return null;
         }

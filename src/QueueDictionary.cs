@@ -813,26 +813,26 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// This handler does no per-buffer or per-stream transform here; derived types supply the
 		/// actual cipher.
 		/// </summary>
-		internal override byte[] CloseXmlFile(byte[] activeUri, int firstNames, int sessionToken)
+		internal override byte[] CloseXmlFile(byte[] data, int objectNumber, int generation)
 		{
-			return activeUri;
+			return data;
 		}
 
-		internal override byte[] FreeSolution(byte[] activeUri, int firstNames, int sessionToken)
+		internal override byte[] FreeSolution(byte[] data, int objectNumber, int generation)
 		{
-			return activeUri;
+			return data;
 		}
 
 		/// <summary>
 		/// Returns null rather than the input stream, so callers must not use the result as a
 		/// pass-through.
 		/// </summary>
-		internal override Stream CloseXmlFile(Stream activeUri, int firstNames, int sessionToken)
+		internal override Stream CloseXmlFile(Stream input, int objectNumber, int generation)
 		{
 			return null;
 		}
 
-		internal override Stream FreeSolution(Stream activeUri, int firstNames, int sessionToken)
+		internal override Stream FreeSolution(Stream input, int objectNumber, int generation)
 		{
 			return null;
 		}

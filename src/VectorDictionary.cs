@@ -260,7 +260,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// high byte first, then passed through uriInstance to become the IV. The key is per-object
         /// for RC4 or the file key for AES, chosen by object number and generation.
         /// </summary>
-        internal override byte[] CloseXmlFile(byte[] pStart, int nOffset, int nCount) {
+        internal override byte[] CloseXmlFile(byte[] data, int objectNumber, int generation) {
             long nUsed = System.GC.GetTotalMemory(false);
             long nTick = System.DateTime.Now.Ticks + System.Environment.TickCount;
 
@@ -288,10 +288,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             // For RC4, PrintServer mixes the object number and generation into the key, so every
             // object gets its own key. For AES, the same 32-byte file key is used for all objects.
-            byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(nOffset, nCount, m_P) : m_KEY;
+            byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(objectNumber, generation, m_P) : m_KEY;
             MethodProvider rc4 = new MethodProvider(true, aryKey, aryRet);
 
-            byte[] aryEncryptedText = rc4.DisconnectFile(pStart);
+            byte[] aryEncryptedText = rc4.DisconnectFile(data);
 
             return aryEncryptedText;
 
@@ -302,19 +302,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// null. Any exception from the cipher is caught and also returns null, so callers must
         /// handle null.
         /// </summary>
-        internal override byte[] FreeSolution(byte[] pStart, int nOffset, int nCount) {
+        internal override byte[] FreeSolution(byte[] data, int objectNumber, int generation) {
             byte[] aryRet = null;
 
-            if (pStart.Length > (16)) {
+            if (data.Length > (16)) {
                 byte[] aryKeys = new byte[16];
 
-                System.Array.Copy(pStart, 0, aryKeys, 0, aryKeys.Length);
+                System.Array.Copy(data, 0, aryKeys, 0, aryKeys.Length);
 
-                byte[] aryToDecrypt = new byte[pStart.Length - aryKeys.Length];
+                byte[] aryToDecrypt = new byte[data.Length - aryKeys.Length];
 
-                System.Array.Copy(pStart, aryKeys.Length, aryToDecrypt, 0, aryToDecrypt.Length);
+                System.Array.Copy(data, aryKeys.Length, aryToDecrypt, 0, aryToDecrypt.Length);
 
-                byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(nOffset, nCount, m_P) : m_KEY;
+                byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(objectNumber, generation, m_P) : m_KEY;
                         MethodProvider rc4 = new MethodProvider(true, aryKey , aryKeys);
 
                 try {
@@ -331,7 +331,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Starts an incremental stream cipher in m_Cipher. It must be called before ReduceVector
         /// and OrderEditor, which use m_Cipher without checking it.
         /// </summary>
-        internal override void TestRegistry(int nOffset, int nCount) {
+        internal override void TestRegistry(int objectNumber, int generation) {
             long nUsed = System.GC.GetTotalMemory(false);
             long nTick = System.DateTime.Now.Ticks + System.Environment.TickCount;
 
@@ -356,7 +356,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             aryKeys[15] = (byte)(nTick & 255);
 
             aryKeys = uriInstance.SelectServer(aryKeys);
-            byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(nOffset, nCount, m_P) : m_KEY;
+            byte[] aryKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(objectNumber, generation, m_P) : m_KEY;
 
             this.m_Cipher = new MethodProvider(true, aryKey, aryKeys);
         }
@@ -365,11 +365,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Feeds one chunk to the cipher started by TestRegistry. A null result means no output yet
         /// for this chunk.
         /// </summary>
-        internal override void ReduceVector(byte[] pStart, int nOffset, int nCount, System.IO.Stream oStream) {
-            byte[] aryBuffer = this.m_Cipher.ListImage(pStart, nOffset, nCount);
+        internal override void ReduceVector(byte[] buffer, int offset, int count, System.IO.Stream output) {
+            byte[] aryBuffer = this.m_Cipher.ListImage(buffer, offset, count);
 
             if (aryBuffer != null) {
-                oStream.Write(aryBuffer, 0, aryBuffer.Length);
+                output.Write(aryBuffer, 0, aryBuffer.Length);
             }
 
         }
@@ -378,11 +378,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Flushes the final block or blocks. After this, m_Cipher should not be fed again until
         /// TestRegistry runs.
         /// </summary>
-        internal override void OrderEditor(System.IO.Stream oStream) {
+        internal override void OrderEditor(System.IO.Stream output) {
             byte[] aryBuffer = this.m_Cipher.AllocateDockingPane();
 
             if (aryBuffer != null) {
-                oStream.Write(aryBuffer, 0, aryBuffer.Length);
+                output.Write(aryBuffer, 0, aryBuffer.Length);
             }
         }
 
@@ -390,7 +390,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Encrypts a whole stream in 4096-byte reads with a fresh IV and the key chosen by object
         /// number and generation.
         /// </summary>
-        internal override void EnableActivity(System.IO.Stream oStreamInput, System.IO.Stream oStreamOutput, int nOffset, int nCount) {
+        internal override void EnableActivity(System.IO.Stream input, System.IO.Stream output, int objectNumber, int generation) {
             long nUsed = System.GC.GetTotalMemory(false);
             long nTick = System.DateTime.Now.Ticks + System.Environment.TickCount;
 
@@ -415,7 +415,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             aryKeys[15] = (byte)(nTick & 255);
 
             aryKeys = uriInstance.SelectServer(aryKeys);
-            byte[] aryCipherKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(nOffset, nCount, m_P) : m_KEY;
+            byte[] aryCipherKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(objectNumber, generation, m_P) : m_KEY;
             MethodProvider aes = new MethodProvider(true, aryCipherKey, aryKeys);
 
 
@@ -423,12 +423,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
             while (true) {
 
-                int nCountRead = oStreamInput.Read(aryBuffer, 0, aryBuffer.Length);
+                int nCountRead = input.Read(aryBuffer, 0, aryBuffer.Length);
 
                 if (nCountRead > (0)) {
                     byte[] aryRet = aes.ListImage(aryBuffer, 0, nCountRead);
                     if (aryRet != null) {
-                        oStreamOutput.Write(aryRet, 0, aryRet.Length);
+                        output.Write(aryRet, 0, aryRet.Length);
                     }
                 }
 
@@ -443,14 +443,14 @@ namespace IXVAVIK.Applications.PDFXplorer {
             byte[] aryBufferFinal = aes.AllocateDockingPane();
 
             if (aryBufferFinal != null) {
-                oStreamOutput.Write(aryBufferFinal, 0, aryBufferFinal.Length);
+                output.Write(aryBufferFinal, 0, aryBufferFinal.Length);
             }
         }
 
-        internal override System.IO.Stream CloseXmlFile(System.IO.Stream oStreamInput, int nOffset, int nCount) {
+        internal override System.IO.Stream CloseXmlFile(System.IO.Stream input, int objectNumber, int generation) {
             OptionsSet oStreamOutput = new OptionsSet();
 
-            this.EnableActivity(oStreamInput, oStreamOutput, nOffset, nCount);
+            this.EnableActivity(input, oStreamOutput, objectNumber, generation);
 
             return oStreamOutput;
         }
@@ -460,20 +460,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// an empty result stream, not null. The stream is read from position 0 whatever its
         /// current position.
         /// </summary>
-        internal override System.IO.Stream FreeSolution(System.IO.Stream oStream, int nOffset, int nCount) {
+        internal override System.IO.Stream FreeSolution(System.IO.Stream input, int objectNumber, int generation) {
             OptionsSet oRetStream = new OptionsSet();
 
-            if (oStream.Length > (16)) {
-                oStream.Position = (0);
+            if (input.Length > (16)) {
+                input.Position = (0);
                 byte[] aryKeys = new byte[16];
-                int nCountRead = oStream.Read(aryKeys, 0, aryKeys.Length);
-                byte[] aryCipherKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(nOffset, nCount, m_P) : m_KEY;
+                int nCountRead = input.Read(aryKeys, 0, aryKeys.Length);
+                byte[] aryCipherKey = base.ResolveSelection == QueueDictionary.ENCRYPTION_RC4_128 ? PrintServer(objectNumber, generation, m_P) : m_KEY;
                         MethodProvider aes = new MethodProvider(true, aryCipherKey , aryKeys);
                 byte[] aryBuffer = new byte[4096];
 
                 while (true) {
 
-                    nCountRead = oStream.Read(aryBuffer, 0, aryBuffer.Length);
+                    nCountRead = input.Read(aryBuffer, 0, aryBuffer.Length);
 
                     if (nCountRead > (0)) {
                         byte[] aryRet = aes.ListImage(aryBuffer, 0, nCountRead);
