@@ -201,7 +201,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return bytes != null ? OpenDockingPane(bytes, LineTableEditorAttribute.AllocateDockingPane(2650665), bytes.Length) : null;
 		}
 
-		internal virtual string OpenDockingPane(byte[] activeUri, int firstNames, int sessionToken)
+		internal virtual string OpenDockingPane(byte[] bytes, int offset, int count)
 		{
 			return null;
 		}

@@ -92,18 +92,18 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return length;
 		}
 
-		internal override string OpenDockingPane(byte[] activeUri, int firstNames, int sessionToken)
+		internal override string OpenDockingPane(byte[] bytes, int offset, int count)
 		{
-			if (activeUri == null)
+			if (bytes == null)
 			{
 				return null;
 			}
-			char[] chars = new char[sessionToken];
+			char[] chars = new char[count];
 			// Decodes the byte range from the offset; the range must lie inside the array.
-			for (int i = firstNames; i < firstNames + sessionToken; i += LineTableEditorAttribute.AllocateDockingPane(2650781))
+			for (int i = offset; i < offset + count; i += LineTableEditorAttribute.AllocateDockingPane(2650781))
 			{
-				int p = Array.IndexOf(fontCollection, activeUri[i]);
-				chars[i - firstNames] = namesAvailable[p];
+				int p = Array.IndexOf(fontCollection, bytes[i]);
+				chars[i - offset] = namesAvailable[p];
 			}
 			return new string(chars);
 		}

@@ -44,7 +44,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return LineTableEditorAttribute.AllocateDockingPane(2650709);
 		}
 
-		internal override string OpenDockingPane(byte[] activeUri, int firstNames, int sessionToken)
+		internal override string OpenDockingPane(byte[] bytes, int offset, int count)
 		{
 			return null;
 		}
