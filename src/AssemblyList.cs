@@ -382,9 +382,9 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
 
-        public override double SplitDrive(char activeUri)
+        public override double SplitDrive(char character)
         {
-            return SearchToolbox(activeUri);
+            return SearchToolbox(character);
         }
 
 

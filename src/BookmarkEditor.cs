@@ -401,14 +401,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// Without a backing implementation, the character is encoded and its first byte indexes
 		/// this variant's width row; otherwise the backing lookup decides.
 		/// </summary>
-		public override double SplitDrive(char standardFont)
+		public override double SplitDrive(char character)
         {
 			if (this.rootPath == null)
 			{
-				byte[] array = ResourceService.EnableVector.DeleteIcon(standardFont.ToString());
+				byte[] array = ResourceService.EnableVector.DeleteIcon(character.ToString());
 				return DatabaseLayout.activeFilter[(int)this.standardFont][(int)array[LineTableEditorAttribute.AllocateDockingPane(1407011)]];
 			}
-			return this.rootPath.SearchToolbox(standardFont);
+			return this.rootPath.SearchToolbox(character);
 		}
 
 		internal override double DeleteConfig

@@ -595,7 +595,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return this.ViewTreeNode * num / 12.0;
 		}
 
-		public virtual double SplitDrive(char activeUri)
+		public virtual double SplitDrive(char character)
 		{
 			return 0.0;
 		}

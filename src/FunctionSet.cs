@@ -894,13 +894,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>Gets the width of a character specified by it code.</summary>
-		public override double SplitDrive(char activeUri)
+		public override double SplitDrive(char character)
 		{
 			var width = LineTableEditorAttribute.BuildAssembly(1405083);
 
 			if (firstNames != null)
 			{
-				var enc = firstNames.EditMethod(activeUri, sessionToken);
+				var enc = firstNames.EditMethod(character, sessionToken);
 				width = firstNames.ToggleReference(enc);
 			}
 			else
@@ -911,7 +911,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					// range hides any overlap after it.
 					for (var i = 0; i < widthRanges.Length; i += 3)
 					{
-						if (activeUri >= widthRanges[i] && activeUri <= widthRanges[i + 1])
+						if (character >= widthRanges[i] && character <= widthRanges[i + 1])
 						{
 							width = widthRanges[i + 2];
 							break;

@@ -187,9 +187,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             return base.ResolveSelection(namesAvailable, path, token, isEncoded);
         }
 
-        public override double SplitDrive(char letter)
+        public override double SplitDrive(char character)
         {
-            byte[] values = ResourceService.EnableVector.DeleteIcon(letter.ToString());
+            byte[] values = ResourceService.EnableVector.DeleteIcon(character.ToString());
             double result = LineTableEditorAttribute.BuildAssembly(1447903);
             if (values[LineTableEditorAttribute.AllocateDockingPane(1447911)] < _colorTable.Length)
                 result = _colorTable[values[LineTableEditorAttribute.AllocateDockingPane(1447915)]];

@@ -148,9 +148,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// <summary>
         /// Any character that is not in the width table gets the fallback width defaultWidth.
         /// </summary>
-        public override double SplitDrive(char drive) {
+        public override double SplitDrive(char character) {
             int result = this.defaultWidth;
-            if (!this.widths.TryGetValue((int)drive, out result)) {
+            if (!this.widths.TryGetValue((int)character, out result)) {
                 result = this.defaultWidth;
             }
             return (double)result;
