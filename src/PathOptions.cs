@@ -7,11 +7,11 @@ namespace IXVAVIK.Applications.PDFXplorer
     /// </summary>
     internal class PathOptions : ResourceFactory
     {
-        internal override byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken)
+        internal override byte[] EnableVector(byte[] buffer, int offset, int count)
         {
             using (SHA256 hash = SHA256.Create())
             {
-                return hash.ComputeHash(activeUri, firstNames, sessionToken);
+                return hash.ComputeHash(buffer, offset, count);
             }
         }
     }

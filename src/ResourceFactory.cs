@@ -9,7 +9,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// <summary>
         /// Hashes count bytes of the buffer, starting at offset.
         /// </summary>
-        internal abstract byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken);
+        internal abstract byte[] EnableVector(byte[] buffer, int offset, int count);
 
         /// <summary>
         /// Hashes the whole buffer.

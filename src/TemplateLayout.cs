@@ -15,11 +15,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.size = size;
         }
 
-        internal override byte[] EnableVector(byte[] activeUri, int firstNames, int sessionToken)
+        internal override byte[] EnableVector(byte[] buffer, int offset, int count)
         {
             using (HashAlgorithm hash = this.size == 384 || this.size == 48 ? (HashAlgorithm)SHA384.Create() : SHA512.Create())
             {
-                return hash.ComputeHash(activeUri, firstNames, sessionToken);
+                return hash.ComputeHash(buffer, offset, count);
             }
         }
     }
