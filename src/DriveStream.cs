@@ -42,14 +42,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Returns a copy holding the slice of length firstNames from index activeUri. Substring
+        /// Returns a copy holding the slice of length length from index startIndex. Substring
         /// throws when that range runs past the end of the text.
         /// </summary>
-        internal override RegistryInfo EnableVector(int activeUri, int firstNames)
+        internal override RegistryInfo EnableVector(int startIndex, int length)
         {
-            DriveStream resultantUri = new DriveStream(this);
-            resultantUri.TestRegistry = TestRegistry.Substring(activeUri, firstNames);
-            return resultantUri;
+            DriveStream info = new DriveStream(this);
+            info.TestRegistry = TestRegistry.Substring(startIndex, length);
+            return info;
         }
     }
 }

@@ -271,19 +271,19 @@ namespace IXVAVIK.Applications.PDFXplorer
             return this.userDataSet;
         }
 
-        internal virtual RegistryInfo EnableVector(int activeUri, int firstNames)
+        internal virtual RegistryInfo EnableVector(int startIndex, int length)
         {
             RegistryInfo info = new RegistryInfo(this);
-            info.TestRegistry = this.TestRegistry.Substring(activeUri, firstNames);
+            info.TestRegistry = this.TestRegistry.Substring(startIndex, length);
             info.ReplaceOptions.Clear();
             info.SearchToolbox.Clear();
             return info;
         }
 
-        internal virtual RegistryInfo[] EnableNetwork(double activeUri)
+        internal virtual RegistryInfo[] EnableNetwork(double maxWidth)
         {
             RegistryInfo[] infoArray = null;
-            double num = LineTableEditorAttribute.BuildAssembly(1677087);
+            double width = LineTableEditorAttribute.BuildAssembly(1677087);
             if (this.lastSyncObject == null)
             {
                 if ((this.parentColor == null) ? (LineTableEditorAttribute.AllocateDockingPane(1677095) != 0) : (this.userDataSet != null))
@@ -291,12 +291,12 @@ namespace IXVAVIK.Applications.PDFXplorer
                     int index = LineTableEditorAttribute.AllocateDockingPane(1677099);
                     while (index < this.userDataSet.Length)
                     {
-                        double num3 = this.parentColor.ReduceVector(this.userDataSet[index].ToString());
-                        if ((num + num3) > activeUri)
+                        double charWidth = this.parentColor.ReduceVector(this.userDataSet[index].ToString());
+                        if ((width + charWidth) > maxWidth)
                         {
                             break;
                         }
-                        num += num3;
+                        width += charWidth;
                         index += LineTableEditorAttribute.AllocateDockingPane(1677103);
                     }
                     if (index < this.userDataSet.Length)
