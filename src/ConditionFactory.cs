@@ -152,16 +152,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// all items are set to one state, and then only the first item whose EditVector matches
         /// exactly is changed.
         /// </summary>
-        protected override void EnableVector(object activeUri) {
-            if ((activeUri == null)) {
+        protected override void EnableVector(object value) {
+            if ((value == null)) {
                 ExtractActivator = (LineTableEditorAttribute.AllocateDockingPane(42821) != 0);
             }
             else {
-                if ((activeUri.GetType() == typeof(bool))) {
-                    ExtractActivator = ((bool)(activeUri));
+                if ((value.GetType() == typeof(bool))) {
+                    ExtractActivator = ((bool)(value));
                 }
                 else {
-                    string text = activeUri.ToString();
+                    string text = value.ToString();
                     ExtractActivator = (LineTableEditorAttribute.AllocateDockingPane(42825) != 0);
                     for (int index = LineTableEditorAttribute.AllocateDockingPane(42829); (index < SaveBuilder.Count); index = (index + LineTableEditorAttribute.AllocateDockingPane(42837))) {
                         MenuFactory item = (((object)(SaveBuilder[index])) as MenuFactory);
@@ -174,11 +174,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
             }
         }
         
-        protected override void EnableNetwork(object activeUri) {
+        protected override void EnableNetwork(object value) {
             // The value is stored only when it differs from SelectServer by reference, and a null
             // value is stored as an empty string.
-            if ((((activeUri == SelectServer) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(42841))) {
-                string text = (activeUri != null) ? activeUri.ToString() : "";
+            if ((((value == SelectServer) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(42841))) {
+                string text = (value != null) ? value.ToString() : "";
                 TestRegistry[DomainList.currentValues] = ((IconType)(new StubToken(text)));
             }
         }

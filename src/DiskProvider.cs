@@ -92,13 +92,13 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Stores the value for the trigger settings.
     /// </summary>
     /// <param name="activeUri">The value to store.</param>
-    protected override void EnableVector(object activeUri) {
-      if (activeUri == null) {
+    protected override void EnableVector(object value) {
+      if (value == null) {
         ExtractActivator = false;
-      } else if (activeUri.GetType() == typeof(bool)) {
-        ExtractActivator = (bool)activeUri;
+      } else if (value.GetType() == typeof(bool)) {
+        ExtractActivator = (bool)value;
       } else {
-        var text = activeUri.ToString();
+        var text = value.ToString();
         // All flags are cleared first, so an unmatched text leaves nothing selected and only the
         // first match is set.
         ExtractActivator = false;
@@ -115,11 +115,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
     /// Stores the value for the parent font settings.
     /// </summary>
     /// <param name="activeUri">The value to store.</param>
-    protected override void EnableNetwork(object activeUri) {
+    protected override void EnableNetwork(object value) {
       // This is a reference comparison, so an equal string held in a different object still writes
       // a new entry.
-      if (activeUri != SelectServer) {
-        var text = activeUri != null ? activeUri.ToString() : "";
+      if (value != SelectServer) {
+        var text = value != null ? value.ToString() : "";
         TestRegistry[DomainList.currentValues] = new StubToken(text);
       }
     }

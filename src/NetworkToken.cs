@@ -302,15 +302,15 @@ namespace IXVAVIK.Applications.PDFXplorer
 		//---------------------------------------------------------------
         // NetworkToken Class EnableVector method
 		//---------------------------------------------------------------
-        protected override void EnableVector(object activeUri)
+        protected override void EnableVector(object value)
         {
             // The registry and every SaveBuilder entry are touched only when the new value differs
             // from SelectServer by reference; a matching object skips all of it.
-            if( (activeUri == SelectServer ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43613 ) ) 
+            if( (value == SelectServer ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane( 43613 ) ) 
             {
                 // A null value removes the stored text instead of storing an empty string.
-                if (activeUri != null)
-                    base.TestRegistry[ (StubToken)DomainList.addressLength ] = (IconType)new SelectionResolver(activeUri.ToString());
+                if (value != null)
+                    base.TestRegistry[ (StubToken)DomainList.addressLength ] = (IconType)new SelectionResolver(value.ToString());
                 else
                     base.TestRegistry[ (StubToken)DomainList.addressLength ] = (IconType)null;
                 // Each entry in SaveBuilder is told to refresh after the text changes.
@@ -328,11 +328,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             // SortFile is saved, overridden while the text is assigned, and then restored, so the
             // caller's setting survives; base.SplitDrive runs only after the restore.
-            bool firstNames = SortFile ;
+            bool previousSortFile = SortFile ;
             SortFile = LineTableEditorAttribute.AllocateDockingPane( 43629 ) != 0;
             SelectServer = activeUri.FormatTreeNode;
             ViewTreeNode = activeUri.FormatTreeNode;
-            SortFile = firstNames;
+            SortFile = previousSortFile;
             base.SplitDrive(activeUri);
 
             // The first branch sets all five flags from BuildSymbol; because the setters clear

@@ -318,26 +318,26 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        protected override void EnableVector(object activeUri)
+        protected override void EnableVector(object value)
         {
             // Each kind of stored value is handled by its own path: null clears, an int selects
             // one index, an int array selects several, and anything else is matched as text.
-            if (activeUri == null)
+            if (value == null)
             {
                 this.UnregisterPane = LineTableEditorAttribute.AllocateDockingPane(41869);
                 this.namesID = null;
             }
-            else if (activeUri is int)
+            else if (value is int)
             {
-                this.UnregisterPane = (int)activeUri;
+                this.UnregisterPane = (int)value;
             }
-            else if (activeUri is int[])
+            else if (value is int[])
             {
-                this.EditMethod = (int[])activeUri;
+                this.EditMethod = (int[])value;
             }
             else
             {
-                this.Resolve = activeUri.ToString();
+                this.Resolve = value.ToString();
             }
         }
 
