@@ -46,7 +46,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal virtual void SplitDomain(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
 		{
 		}
-		internal virtual bool LoadDirectory(System.Drawing.Point activeUri, MouseButtons firstNames)
+		internal virtual bool LoadDirectory(System.Drawing.Point location, MouseButtons buttons)
 		{
 			return false;
 		}
@@ -249,7 +249,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Returning true claims every press, whatever the point or button.
 		/// </summary>
-		internal override bool LoadDirectory(System.Drawing.Point activeUri, MouseButtons firstNames)
+		internal override bool LoadDirectory(System.Drawing.Point location, MouseButtons buttons)
 		{
 			return true;
 		}

@@ -74,13 +74,13 @@ namespace IXVAVIK.Applications.PDFXplorer
             return false;
         }
 
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
             bool authorization = false;
 
             // A right-click or middle-click inside the selection is claimed by the tool so that
             // the context menu can open.
-            if (firstNames != MouseButtons.Left && ReplaceMenu(activeUri))
+            if (buttons != MouseButtons.Left && ReplaceMenu(location))
             {
                 authorization = true;
             }

@@ -26,9 +26,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             activeFilter = firstNames;
         }
 
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
-            return firstNames == MouseButtons.Left && this.start == end;
+            return buttons == MouseButtons.Left && this.start == end;
         }
 
         internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)

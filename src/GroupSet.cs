@@ -83,14 +83,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Checks if the method passed is usable for this tool
 		/// </summary>
-		/// <param name="activeUri">Mouse position</param>
-		/// <param name="firstNames">Mouse button that needs to be checked</param>
+		/// <param name="location">Mouse position</param>
+		/// <param name="buttons">Mouse button that needs to be checked</param>
 		/// <returns></returns>
-		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+		internal override bool LoadDirectory(Point location, MouseButtons buttons)
 		{
 			// Accepts the point only for the button checked here, comparing the result with a
 			// constant truth value.
-			return ((int)firstNames == LineTableEditorAttribute.AllocateDockingPane(74857)) == (LineTableEditorAttribute.AllocateDockingPane(74861) != 0);
+			return ((int)buttons == LineTableEditorAttribute.AllocateDockingPane(74857)) == (LineTableEditorAttribute.AllocateDockingPane(74861) != 0);
 		}
 		/// <summary>
 		/// Used to handle KeyDown events for keyboard support

@@ -15,9 +15,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             style = context.EnableForm;
         }
 
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
-            return firstNames == MouseButtons.Left;
+            return buttons == MouseButtons.Left;
         }
 
         internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)

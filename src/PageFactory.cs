@@ -29,9 +29,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// True when nothing has been collected yet, or the two collected points are the same spot.
 		/// A press and release with no movement counts as an empty gesture.
 		/// </summary>
-		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+		internal override bool LoadDirectory(Point location, MouseButtons buttons)
 		{
-			return firstNames == MouseButtons.Left && (this.childContainer.Count == 0 || (this.childContainer.Count == 2 && this.childContainer[0].X == this.childContainer[1].X && this.childContainer[0].Y == this.childContainer[1].Y));
+			return buttons == MouseButtons.Left && (this.childContainer.Count == 0 || (this.childContainer.Count == 2 && this.childContainer[0].X == this.childContainer[1].X && this.childContainer[0].Y == this.childContainer[1].Y));
 		}
 		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{
@@ -144,10 +144,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 				line.ListResource = true;
 			}
 		}
-		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+		internal override bool LoadDirectory(Point location, MouseButtons buttons)
 		{
 			// A zero-length line, where both ends are equal, counts as nothing drawn.
-			return firstNames == MouseButtons.Left && this.firstNames.X == this.sessionToken.X && this.firstNames.Y == this.sessionToken.Y;
+			return buttons == MouseButtons.Left && this.firstNames.X == this.sessionToken.X && this.firstNames.Y == this.sessionToken.Y;
 		}
 		internal override void DisableEmulator(object activeUri)
 		{
@@ -404,9 +404,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.outputAvailable = default(Rectangle);
 			this.messageID = view.OpenEditor;
 		}
-		internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+		internal override bool LoadDirectory(Point location, MouseButtons buttons)
 		{
-			return firstNames == MouseButtons.Left && this.firstNames.X == this.sessionToken.X && this.firstNames.Y == this.sessionToken.Y;
+			return buttons == MouseButtons.Left && this.firstNames.X == this.sessionToken.X && this.firstNames.Y == this.sessionToken.Y;
 		}
 		internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
 		{

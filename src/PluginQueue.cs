@@ -30,10 +30,10 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Returns true for a left press inside the region, or when start and end are the same
         /// point, meaning nothing has been dragged yet.
         /// </summary>
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
             bool activeCount = false;
-            if (firstNames != MouseButtons.Left || !region.Contains(activeUri))
+            if (buttons != MouseButtons.Left || !region.Contains(location))
             {
                 activeCount = this.start.X == end.X && this.start.Y == end.Y;
             } 

@@ -23,11 +23,11 @@ namespace IXVAVIK.Applications.PDFXplorer
             style = context.DetachDomain;
         }
 
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
             // Only true while the press point equals the current point, that is, before any drag
             // has moved the end corner.
-            return firstNames == MouseButtons.Left && this.start == end;
+            return buttons == MouseButtons.Left && this.start == end;
         }
 
         internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)

@@ -39,9 +39,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             childContainer.Add(point);
         }
 
-        internal override bool LoadDirectory(Point activeUri, MouseButtons firstNames)
+        internal override bool LoadDirectory(Point location, MouseButtons buttons)
         {
-            return firstNames == MouseButtons.Left;
+            return buttons == MouseButtons.Left;
         }
 
         internal override void RebuildCondition(ClientStream page, Point location, MouseButtons buttons)
