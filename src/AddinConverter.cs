@@ -40,10 +40,10 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal virtual void ToggleReference(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
-		internal virtual void PrintServer(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal virtual void PrintServer(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
-		internal virtual void SplitDomain(ClientStream activeUri, System.Drawing.Point firstNames, MouseButtons sessionToken)
+		internal virtual void SplitDomain(ClientStream page, System.Drawing.Point location, MouseButtons buttons)
 		{
 		}
 		internal virtual bool LoadDirectory(System.Drawing.Point location, MouseButtons buttons)

@@ -94,9 +94,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             return authorization;
         }
 
-        internal override void PrintServer(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void PrintServer(ClientStream page, Point location, MouseButtons buttons)
         {
-            if (ReplaceMenu(firstNames) && sessionToken == MouseButtons.Right)
+            if (ReplaceMenu(location) && buttons == MouseButtons.Right)
             {
                 FunctionService activityScheduler = ProcessStub();
                 string sending = RebuildToolbox(activityScheduler);

@@ -65,10 +65,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             idEnabled?.ToggleReference(page, location, buttons);
         }
 
-        internal override void PrintServer(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void PrintServer(ClientStream page, Point location, MouseButtons buttons)
         {
             if (idEnabled == null) { }
-            else idEnabled.PrintServer(activeUri, firstNames, sessionToken);
+            else idEnabled.PrintServer(page, location, buttons);
         }
 
         internal override void RebuildPlugin(Graphics activeUri)

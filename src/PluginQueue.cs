@@ -41,15 +41,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             return activeCount;
         }
 
-        internal override void PrintServer(ClientStream activeUri, Point firstNames, MouseButtons sessionToken)
+        internal override void PrintServer(ClientStream page, Point location, MouseButtons buttons)
         {
             // Reports only for a left click inside a region with positive width and height; a
             // plain click with nothing dragged reports nothing.
             if (
                 region.Width > 0 &&
                 region.Height > 0 &&
-                region.Contains(firstNames) &&
-                sessionToken == MouseButtons.Left
+                region.Contains(location) &&
+                buttons == MouseButtons.Left
                 )
             {
                 ProcessLayout fileName = activeColor.EditMenuItem(region);
