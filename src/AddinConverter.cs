@@ -50,7 +50,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			return false;
 		}
-		internal virtual bool EditMethod(System.Windows.Forms.KeyEventArgs activeUri)
+		internal virtual bool EditMethod(System.Windows.Forms.KeyEventArgs e)
 		{
 			return false;
 		}

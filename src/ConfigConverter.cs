@@ -64,9 +64,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             return subscribe;
         }
 
-        internal override bool EditMethod(KeyEventArgs activeUri)
+        internal override bool EditMethod(KeyEventArgs e)
         {
-            if (activeUri.Control && activeUri.KeyCode == Keys.C && !string.IsNullOrEmpty(nodeLength))
+            if (e.Control && e.KeyCode == Keys.C && !string.IsNullOrEmpty(nodeLength))
             {
                 // Clipboard.SetText throws on an empty string, and nodeLength starts out empty.
                 Clipboard.SetText(nodeLength);

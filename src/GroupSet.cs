@@ -95,13 +95,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Used to handle KeyDown events for keyboard support
 		/// </summary>
-		/// <param name="activeUri">Event arguments of the KeyDown event</param>
-		internal override bool EditMethod(KeyEventArgs activeUri)
+		/// <param name="e">Event arguments of the KeyDown event</param>
+		internal override bool EditMethod(KeyEventArgs e)
 		{
 			bool lineMap = LineTableEditorAttribute.AllocateDockingPane(74865) != 0;
 			// Keys are mapped relative to a base key code: four neighbouring codes set the handled
 			// flag, and one other code deletes the selection.
-			switch ((int)activeUri.KeyCode - LineTableEditorAttribute.AllocateDockingPane(74869))
+			switch ((int)e.KeyCode - LineTableEditorAttribute.AllocateDockingPane(74869))
 			{
 				case 0:
 				case 1:
