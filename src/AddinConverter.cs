@@ -54,7 +54,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		{
 			return false;
 		}
-		internal virtual void RebuildPlugin(Graphics activeUri)
+		internal virtual void RebuildPlugin(Graphics graphics)
 		{
 		}
 		internal virtual void EditStream(int activeUri)

@@ -249,7 +249,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void RebuildPlugin(Graphics activeUri)
+        internal override void RebuildPlugin(Graphics graphics)
         {
             if (activeColor != null)
             {
@@ -269,11 +269,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                         dataPath.Transform(networkData);
                         if (colorCount.AllocateSymbol != null)
                         {
-                            activeUri.FillPath(colorCount.AllocateSymbol, dataPath);
+                            graphics.FillPath(colorCount.AllocateSymbol, dataPath);
                         }
                         if (colorCount.BuildAssembly != null)
                         {
-                            activeUri.DrawPath(colorCount.BuildAssembly, dataPath);
+                            graphics.DrawPath(colorCount.BuildAssembly, dataPath);
                         }
                     }
                 }

@@ -162,7 +162,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Preview only while dragging. It is drawn through page 0's renderer with the tool's
         /// style.
         /// </summary>
-        internal override void RebuildPlugin(Graphics activeUri)
+        internal override void RebuildPlugin(Graphics graphics)
         {
             if (this.dragging)
             {
@@ -178,7 +178,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     top = end.Y;
                     height = -height;
                 }
-                uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), nodeToken);
+                uriDisposed.BuildPage(0).EnablePage(graphics, new Rectangle(left, top, width, height), nodeToken);
             }
         }
     }

@@ -71,9 +71,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             else idEnabled.PrintServer(page, location, buttons);
         }
 
-        internal override void RebuildPlugin(Graphics activeUri)
+        internal override void RebuildPlugin(Graphics graphics)
         {
-            idEnabled?.RebuildPlugin(activeUri);
+            idEnabled?.RebuildPlugin(graphics);
         }
 
         internal override void EditStream(int activeUri)

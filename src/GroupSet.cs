@@ -353,7 +353,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// <summary>
 		/// Does nothing for this tool
 		/// </summary>
-		internal override void RebuildPlugin(Graphics activeUri)
+		internal override void RebuildPlugin(Graphics graphics)
 		{
 
 		}

@@ -109,14 +109,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 			// on the next press.
 			this.childContainer.Clear();
 		}
-		internal override void RebuildPlugin(Graphics activeUri)
+		internal override void RebuildPlugin(Graphics graphics)
 		{
 			if (this.activeUri && this.addressHandle.BuildAssembly != null)
 			{
 				// The path is redrawn as count − 1 segments; a single point draws nothing.
 				for (int i = 0; i < this.childContainer.Count - 1; i++)
 				{
-					activeUri.DrawLine(this.addressHandle.BuildAssembly, this.childContainer[i].X, this.childContainer[i].Y, this.childContainer[i + 1].X, this.childContainer[i + 1].Y);
+					graphics.DrawLine(this.addressHandle.BuildAssembly, this.childContainer[i].X, this.childContainer[i].Y, this.childContainer[i + 1].X, this.childContainer[i + 1].Y);
 				}
 			}
 		}
@@ -363,13 +363,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.outputAvailable.Width = rectWidth;
 			this.outputAvailable.Height = rectHeight;
 		}
-		internal override void RebuildPlugin(Graphics activeUri)
+		internal override void RebuildPlugin(Graphics graphics)
 		{
 			if (this.activeUri)
 			{
 				if (this.addressHandle.BuildAssembly != null)
 				{
-					activeUri.DrawLine(this.addressHandle.BuildAssembly, this.firstNames.X, this.firstNames.Y, this.sessionToken.X, this.sessionToken.Y);
+					graphics.DrawLine(this.addressHandle.BuildAssembly, this.firstNames.X, this.firstNames.Y, this.sessionToken.X, this.sessionToken.Y);
 				}
 				// In edit mode, handle symbols are drawn at both ends, rounded to the nearest
 				// pixel. DisposeStub's brush is set only for these calls and cleared afterwards.
@@ -379,8 +379,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 					using (SolidBrush solidBrush = emulatorManager.FreeOutline(this.uriDisposed.DisposeStub))
 					{
 						this.uriDisposed.DisposeStub.ShowToolbox = solidBrush;
-						emulatorManager.BuildSymbol(activeUri, (int)(this.firstNames.X + 0.5f), (int)(this.firstNames.Y + 0.5f), this.uriDisposed.DisposeStub);
-						emulatorManager.BuildSymbol(activeUri, (int)(this.sessionToken.X + 0.5f), (int)(this.sessionToken.Y + 0.5f), this.uriDisposed.DisposeStub);
+						emulatorManager.BuildSymbol(graphics, (int)(this.firstNames.X + 0.5f), (int)(this.firstNames.Y + 0.5f), this.uriDisposed.DisposeStub);
+						emulatorManager.BuildSymbol(graphics, (int)(this.sessionToken.X + 0.5f), (int)(this.sessionToken.Y + 0.5f), this.uriDisposed.DisposeStub);
 						this.uriDisposed.DisposeStub.ShowToolbox = null;
 					}
 				}
@@ -515,7 +515,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			this.outputAvailable.Width = rectWidth;
 			this.outputAvailable.Height = rectHeight;
 		}
-		internal override void RebuildPlugin(Graphics activeUri)
+		internal override void RebuildPlugin(Graphics graphics)
 		{
 			if (this.activeUri)
 			{
@@ -535,7 +535,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 					top = this.sessionToken.Y;
 					rectHeight = -rectHeight;
 				}
-				this.uriDisposed.BuildPage(1).EnablePage(activeUri, new Rectangle(left, top, rectWidth, rectHeight), this.messageID);
+				this.uriDisposed.BuildPage(1).EnablePage(graphics, new Rectangle(left, top, rectWidth, rectHeight), this.messageID);
 			}
 		}
 	}

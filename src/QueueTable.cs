@@ -143,7 +143,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             this.rectangle.Height = sizeY;
         }
 
-        internal override void RebuildPlugin(Graphics activeUri)
+        internal override void RebuildPlugin(Graphics graphics)
         {
             if (this.dragging)
             {
@@ -159,7 +159,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                     top = end.Y;
                     height = -height;
                 }
-                uriDisposed.BuildPage(0).EnablePage(activeUri, new Rectangle(left, top, width, height), style);
+                uriDisposed.BuildPage(0).EnablePage(graphics, new Rectangle(left, top, width, height), style);
             }
         }
     }

@@ -230,7 +230,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             childContainer.RemoveAt(childContainer.Count - 1);
         }
 
-        internal override void RebuildPlugin(Graphics activeUri)
+        internal override void RebuildPlugin(Graphics graphics)
         {
             using (GraphicsPath path = new GraphicsPath())
             {
@@ -241,7 +241,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 if (urlAvailable.BuildAssembly != null)
                 {
-                    activeUri.DrawPath(urlAvailable.BuildAssembly, path);
+                    graphics.DrawPath(urlAvailable.BuildAssembly, path);
                 }
             }
         }
