@@ -57,9 +57,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 		internal virtual void RebuildPlugin(Graphics graphics)
 		{
 		}
-		internal virtual void EditStream(int activeUri)
+		internal virtual void EditStream(int zoom)
 		{
-			childValues = activeUri;
+			childValues = zoom;
 		}
 		internal virtual void DisableEmulator(object activeUri)
 		{

@@ -280,9 +280,9 @@ namespace IXVAVIK.Applications.PDFXplorer
             }
         }
 
-        internal override void EditStream(int activeUri)
+        internal override void EditStream(int zoom)
         {
-            base.EditStream(activeUri);
+            base.EditStream(zoom);
             ProcessPackage();
         }
 

@@ -76,10 +76,10 @@ namespace IXVAVIK.Applications.PDFXplorer
             idEnabled?.RebuildPlugin(graphics);
         }
 
-        internal override void EditStream(int activeUri)
+        internal override void EditStream(int zoom)
         {
             if (idEnabled == null) { }
-            else idEnabled.EditStream(activeUri);
+            else idEnabled.EditStream(zoom);
         }
 
         protected override void UnregisterPane()

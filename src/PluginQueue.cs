@@ -208,14 +208,14 @@ namespace IXVAVIK.Applications.PDFXplorer
             region.Height = height;
         }
 
-        internal override void EditStream(int activeUri)
+        internal override void EditStream(int zoom)
         {
             // The old zoom has to be read before the base call updates it.
             int ascending = childValues;
-            base.EditStream(activeUri);
+            base.EditStream(zoom);
             // Every stored coordinate scales by new/old zoom and rounds half up: zoom 100 to 150
             // turns X 41 into 62.
-            double propertyStatus = ((double)activeUri / ascending);
+            double propertyStatus = ((double)zoom / ascending);
             start.X = (int)(propertyStatus * start.X + 0.5);
             start.Y = (int)(propertyStatus * start.Y + 0.5);
             end.X = (int)(propertyStatus * end.X + 0.5);
