@@ -178,7 +178,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			childData = null;
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public virtual void HideQueue(PDFContentStreamOperatorType activeUri, double[] firstNames, List<IconType> sessionToken) { }
+		public virtual void HideQueue(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects) { }
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual  void ResolveDeployment() { }
 

@@ -50,13 +50,13 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 		} // End of the constructor.
 
-		public override void HideQueue(PDFContentStreamOperatorType operatorType, double[] xComponent, List<IconType> arguments)
+		public override void HideQueue(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects)
 		{
 			// The pane factory sees every operator before the serializer does. The branches below
 			// read the entries it has stored in AllocateAddin, so this call must stay first.
 			if (this.modelError != null)
 			{
-				this.modelError.HideQueue(operatorType, xComponent, arguments);
+				this.modelError.HideQueue(operatorType, operands, objects);
 			}
 
 			// The enum is compared as an integer against values computed at run time. The chain is
@@ -232,112 +232,112 @@ namespace IXVAVIK.Applications.PDFXplorer
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675628))
 			{
-				bundleHandle.ExtractActivator(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675744)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675748)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675752)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675756)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675760)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675764)]);
+				bundleHandle.ExtractActivator(operands[LineTableEditorAttribute.AllocateDockingPane(2675744)], operands[LineTableEditorAttribute.AllocateDockingPane(2675748)], operands[LineTableEditorAttribute.AllocateDockingPane(2675752)], operands[LineTableEditorAttribute.AllocateDockingPane(2675756)], operands[LineTableEditorAttribute.AllocateDockingPane(2675760)], operands[LineTableEditorAttribute.AllocateDockingPane(2675764)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675644))
 			{
-				bundleHandle.CloseXmlFile(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675768)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675772)]);
+				bundleHandle.CloseXmlFile(operands[LineTableEditorAttribute.AllocateDockingPane(2675768)], operands[LineTableEditorAttribute.AllocateDockingPane(2675772)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675648))
 			{
-				bundleHandle.FreeSolution(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675776)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675780)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675784)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675788)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675792)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675796)]);
+				bundleHandle.FreeSolution(operands[LineTableEditorAttribute.AllocateDockingPane(2675776)], operands[LineTableEditorAttribute.AllocateDockingPane(2675780)], operands[LineTableEditorAttribute.AllocateDockingPane(2675784)], operands[LineTableEditorAttribute.AllocateDockingPane(2675788)], operands[LineTableEditorAttribute.AllocateDockingPane(2675792)], operands[LineTableEditorAttribute.AllocateDockingPane(2675796)]);
 			}
 			else if (operatorCode == secondGroupStart + 16)
 			{
-				bundleHandle.TestRegistry(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675800)]);
+				bundleHandle.TestRegistry(operands[LineTableEditorAttribute.AllocateDockingPane(2675800)]);
 			}
 			else if (operatorCode == firstGroupStart + 1)
 			{
-				bundleHandle.ReduceVector(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675804)]);
+				bundleHandle.ReduceVector(operands[LineTableEditorAttribute.AllocateDockingPane(2675804)]);
 			}
 			else if (operatorCode == fourthGroupStart + 2)
 			{
-				bundleHandle.OrderEditor(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675808)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675812)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675816)]);
+				bundleHandle.OrderEditor(operands[LineTableEditorAttribute.AllocateDockingPane(2675808)], operands[LineTableEditorAttribute.AllocateDockingPane(2675812)], operands[LineTableEditorAttribute.AllocateDockingPane(2675816)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675552))
 			{
-				bundleHandle.EnableActivity(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675820)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675824)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675828)]);
+				bundleHandle.EnableActivity(operands[LineTableEditorAttribute.AllocateDockingPane(2675820)], operands[LineTableEditorAttribute.AllocateDockingPane(2675824)], operands[LineTableEditorAttribute.AllocateDockingPane(2675828)]);
 			}
 			else if (operatorCode == secondGroupStart + 20)
 			{
-				bundleHandle.ReduceMenuItem(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675832)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675836)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675840)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675844)]);
+				bundleHandle.ReduceMenuItem(operands[LineTableEditorAttribute.AllocateDockingPane(2675832)], operands[LineTableEditorAttribute.AllocateDockingPane(2675836)], operands[LineTableEditorAttribute.AllocateDockingPane(2675840)], operands[LineTableEditorAttribute.AllocateDockingPane(2675844)]);
 			}
 			else if (operatorCode == firstGroupStart + 5)
 			{
-				bundleHandle.ReplaceOptions(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675848)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675852)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675856)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675860)]);
+				bundleHandle.ReplaceOptions(operands[LineTableEditorAttribute.AllocateDockingPane(2675848)], operands[LineTableEditorAttribute.AllocateDockingPane(2675852)], operands[LineTableEditorAttribute.AllocateDockingPane(2675856)], operands[LineTableEditorAttribute.AllocateDockingPane(2675860)]);
 			}
 			else if (operatorCode == firstGroupStart + 7)
 			{
-				bundleHandle.ExitNetwork(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675864)]);
+				bundleHandle.ExitNetwork(operands[LineTableEditorAttribute.AllocateDockingPane(2675864)]);
 			}
 			else if (operatorCode == secondGroupStart + 18)
 			{
-				bundleHandle.SearchToolbox(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675868)]);
+				bundleHandle.SearchToolbox(operands[LineTableEditorAttribute.AllocateDockingPane(2675868)]);
 			}
 			else if (operatorCode == secondGroupStart + 19)
 			{
 				// The cast truncates the operand toward zero, so 2.9 becomes 2.
-				bundleHandle.SaveBuilder((int)xComponent[LineTableEditorAttribute.AllocateDockingPane(2675872)]);
+				bundleHandle.SaveBuilder((int)operands[LineTableEditorAttribute.AllocateDockingPane(2675872)]);
 			}
 			else if (operatorCode == firstGroupStart + 4)
 			{
 				// This cast also truncates toward zero.
-				bundleHandle.DisableFunction((int)xComponent[LineTableEditorAttribute.AllocateDockingPane(2675876)]);
+				bundleHandle.DisableFunction((int)operands[LineTableEditorAttribute.AllocateDockingPane(2675876)]);
 			}
 			else if (operatorCode == secondGroupStart + 32)
 			{
-				bundleHandle.EditIcon(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675880)]);
+				bundleHandle.EditIcon(operands[LineTableEditorAttribute.AllocateDockingPane(2675880)]);
 			}
 			else if (operatorCode == secondGroupStart + 13)
 			{
 				ProjectCollection pathAvailable = null;
 				// When no argument is supplied, or when the first one is not a ProjectCollection,
 				// null is forwarded instead of an array.
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2675884)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2675884)) // At least one argument is supplied.
 				{
-					pathAvailable = arguments[LineTableEditorAttribute.AllocateDockingPane(2675888)] as ProjectCollection;
+					pathAvailable = objects[LineTableEditorAttribute.AllocateDockingPane(2675888)] as ProjectCollection;
 				}
 				// SplitIcon is called only for a non-null collection.
 				double[] documentDescriptionValue = pathAvailable != null ? pathAvailable.SplitIcon() : null;
-				bundleHandle.SelectServer(documentDescriptionValue, xComponent[LineTableEditorAttribute.AllocateDockingPane(2675892)]);
+				bundleHandle.SelectServer(documentDescriptionValue, operands[LineTableEditorAttribute.AllocateDockingPane(2675892)]);
 			}
 			else if (operatorCode == secondGroupStart + 22)
 			{
-				bundleHandle.DisposeProject(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675896)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675900)]);
+				bundleHandle.DisposeProject(operands[LineTableEditorAttribute.AllocateDockingPane(2675896)], operands[LineTableEditorAttribute.AllocateDockingPane(2675900)]);
 			}
 			else if (operatorCode == secondGroupStart + 21)
 			{
-				bundleHandle.ListPciture(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675904)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675908)]);
+				bundleHandle.ListPciture(operands[LineTableEditorAttribute.AllocateDockingPane(2675904)], operands[LineTableEditorAttribute.AllocateDockingPane(2675908)]);
 			}
 			else if (operatorCode == fourthGroupStart)
 			{
-				bundleHandle.SortFile(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675912)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675916)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675920)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675924)]);
+				bundleHandle.SortFile(operands[LineTableEditorAttribute.AllocateDockingPane(2675912)], operands[LineTableEditorAttribute.AllocateDockingPane(2675916)], operands[LineTableEditorAttribute.AllocateDockingPane(2675920)], operands[LineTableEditorAttribute.AllocateDockingPane(2675924)]);
 			}
 			else if (operatorCode == secondGroupStart + 12)
 			{
-				bundleHandle.FreeOutline(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675928)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675932)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675936)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675940)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675944)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675948)]);
+				bundleHandle.FreeOutline(operands[LineTableEditorAttribute.AllocateDockingPane(2675928)], operands[LineTableEditorAttribute.AllocateDockingPane(2675932)], operands[LineTableEditorAttribute.AllocateDockingPane(2675936)], operands[LineTableEditorAttribute.AllocateDockingPane(2675940)], operands[LineTableEditorAttribute.AllocateDockingPane(2675944)], operands[LineTableEditorAttribute.AllocateDockingPane(2675948)]);
 			}
 			else if (operatorCode == secondGroupStart + 34)
 			{
-				bundleHandle.ResolveSelection(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675952)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675956)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675960)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675964)]);
+				bundleHandle.ResolveSelection(operands[LineTableEditorAttribute.AllocateDockingPane(2675952)], operands[LineTableEditorAttribute.AllocateDockingPane(2675956)], operands[LineTableEditorAttribute.AllocateDockingPane(2675960)], operands[LineTableEditorAttribute.AllocateDockingPane(2675964)]);
 			}
 			else if (operatorCode == secondGroupStart + 31)
 			{
-				bundleHandle.RebuildBuilder(xComponent[LineTableEditorAttribute.AllocateDockingPane(2675968)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675972)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675976)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2675980)]);
+				bundleHandle.RebuildBuilder(operands[LineTableEditorAttribute.AllocateDockingPane(2675968)], operands[LineTableEditorAttribute.AllocateDockingPane(2675972)], operands[LineTableEditorAttribute.AllocateDockingPane(2675976)], operands[LineTableEditorAttribute.AllocateDockingPane(2675980)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675664))
 			{
 				// The length comes from BoundOperandCount, so the copy below always fits inside
 				// both arrays. A count of zero gives an empty array, not null, and the serializer
 				// still receives it.
-				double[] pageRules = new double[BoundOperandCount(xComponent, LineTableEditorAttribute.AllocateDockingPane(2675984), LineTableEditorAttribute.AllocateDockingPane(2675988))]; // Initialize a new double precision floating-point number array of the specified length.
-				Array.Copy(xComponent, LineTableEditorAttribute.AllocateDockingPane(2675988), pageRules, LineTableEditorAttribute.AllocateDockingPane(2675992), pageRules.Length);
+				double[] pageRules = new double[BoundOperandCount(operands, LineTableEditorAttribute.AllocateDockingPane(2675984), LineTableEditorAttribute.AllocateDockingPane(2675988))]; // Initialize a new double precision floating-point number array of the specified length.
+				Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(2675988), pageRules, LineTableEditorAttribute.AllocateDockingPane(2675992), pageRules.Length);
 				bundleHandle.DisableEmulator(pageRules);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675556))
 			{
-				double[] pageRules = new double[BoundOperandCount(xComponent, LineTableEditorAttribute.AllocateDockingPane(2675996), LineTableEditorAttribute.AllocateDockingPane(2676000))]; // Initialize a new double precision floating-point number array of the specified length.
-				Array.Copy(xComponent, LineTableEditorAttribute.AllocateDockingPane(2676000), pageRules, LineTableEditorAttribute.AllocateDockingPane(2676004), pageRules.Length);
+				double[] pageRules = new double[BoundOperandCount(operands, LineTableEditorAttribute.AllocateDockingPane(2675996), LineTableEditorAttribute.AllocateDockingPane(2676000))]; // Initialize a new double precision floating-point number array of the specified length.
+				Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(2676000), pageRules, LineTableEditorAttribute.AllocateDockingPane(2676004), pageRules.Length);
 				bundleHandle.DisableEmulator(pageRules);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675692))
@@ -345,16 +345,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 				double[] documentRules = null;
 				// The operands are copied only when this value exceeds the threshold. Otherwise
 				// the serializer receives null instead of an empty array.
-				if (xComponent[LineTableEditorAttribute.AllocateDockingPane(2676008)] > LineTableEditorAttribute.BuildAssembly(2676012))
+				if (operands[LineTableEditorAttribute.AllocateDockingPane(2676008)] > LineTableEditorAttribute.BuildAssembly(2676012))
 				{
-					documentRules = new double[BoundOperandCount(xComponent, LineTableEditorAttribute.AllocateDockingPane(2676020), LineTableEditorAttribute.AllocateDockingPane(2676024))];
-					Array.Copy(xComponent, LineTableEditorAttribute.AllocateDockingPane(2676024), documentRules, LineTableEditorAttribute.AllocateDockingPane(2676028), documentRules.Length);
+					documentRules = new double[BoundOperandCount(operands, LineTableEditorAttribute.AllocateDockingPane(2676020), LineTableEditorAttribute.AllocateDockingPane(2676024))];
+					Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(2676024), documentRules, LineTableEditorAttribute.AllocateDockingPane(2676028), documentRules.Length);
 				}
 				StubToken sourceStartLocation = null;
 				PaneScope sourceScope = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676032)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676032)) // At least one argument is supplied.
 				{
-					sourceStartLocation = arguments[LineTableEditorAttribute.AllocateDockingPane(2676036)] as StubToken;
+					sourceStartLocation = objects[LineTableEditorAttribute.AllocateDockingPane(2676036)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					sourceScope = smartEditorControl.RebuildPlugin(sourceStartLocation);
 				}
@@ -370,16 +370,16 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675688))
 			{
 				double[] pageRules = null;
-				if (xComponent[LineTableEditorAttribute.AllocateDockingPane(2676040)] > LineTableEditorAttribute.BuildAssembly(2676044))
+				if (operands[LineTableEditorAttribute.AllocateDockingPane(2676040)] > LineTableEditorAttribute.BuildAssembly(2676044))
 				{
-					pageRules = new double[BoundOperandCount(xComponent, LineTableEditorAttribute.AllocateDockingPane(2676052), LineTableEditorAttribute.AllocateDockingPane(2676056))];
-					Array.Copy(xComponent, LineTableEditorAttribute.AllocateDockingPane(2676056), pageRules, LineTableEditorAttribute.AllocateDockingPane(2676060), pageRules.Length);
+					pageRules = new double[BoundOperandCount(operands, LineTableEditorAttribute.AllocateDockingPane(2676052), LineTableEditorAttribute.AllocateDockingPane(2676056))];
+					Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(2676056), pageRules, LineTableEditorAttribute.AllocateDockingPane(2676060), pageRules.Length);
 				}
 				StubToken pageToken = null;
 				PaneScope pageScope = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676064)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676064)) // At least one argument is supplied.
 				{
-					pageToken = arguments[LineTableEditorAttribute.AllocateDockingPane(2676068)] as StubToken;
+					pageToken = objects[LineTableEditorAttribute.AllocateDockingPane(2676068)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					pageScope = smartEditorControl.RebuildPlugin(pageToken);
 				}
@@ -395,9 +395,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				StubToken beginToken = null;
 				IconType nameToken = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676072)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676072)) // At least one argument is supplied.
 				{
-					beginToken = arguments[LineTableEditorAttribute.AllocateDockingPane(2676076)] as StubToken;
+					beginToken = objects[LineTableEditorAttribute.AllocateDockingPane(2676076)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					nameToken = smartEditorControl.ToggleReference(beginToken);
 					// When the lookup finds no replacement, the raw token itself is passed on, so
@@ -413,9 +413,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				StubToken sourceStartLocation = null;
 				IconType sourceEndToken = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676080)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676080)) // At least one argument is supplied.
 				{
-					sourceStartLocation = arguments[LineTableEditorAttribute.AllocateDockingPane(2676084)] as StubToken;
+					sourceStartLocation = objects[LineTableEditorAttribute.AllocateDockingPane(2676084)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					sourceEndToken = smartEditorControl.ToggleReference(sourceStartLocation);
 					// As above, an unresolved lookup falls back to the original token.
@@ -430,9 +430,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				StubToken sourceStartLocation = null;
 				PaneScope parsedTree = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676088)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676088)) // At least one argument is supplied.
 				{
-					sourceStartLocation = arguments[LineTableEditorAttribute.AllocateDockingPane(2676092)] as StubToken;
+					sourceStartLocation = objects[LineTableEditorAttribute.AllocateDockingPane(2676092)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					// The as-cast gives null when the loaded object is not an XmlFile, and the
 					// serializer then receives a null tree.
@@ -444,9 +444,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				StubToken sourceStartLocation = null;
 				PaneScope currentNode = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676096)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676096)) // At least one argument is supplied.
 				{
-					sourceStartLocation = arguments[LineTableEditorAttribute.AllocateDockingPane(2676100)] as StubToken;
+					sourceStartLocation = objects[LineTableEditorAttribute.AllocateDockingPane(2676100)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					currentNode = smartEditorControl.DisableEmulator(sourceStartLocation);
 				}
@@ -455,65 +455,65 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if (operatorCode == fourthGroupStart + 4)
 			{
 				StubToken sourceStartLocation = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676104)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676104)) // At least one argument is supplied.
 				{
-					sourceStartLocation = arguments[LineTableEditorAttribute.AllocateDockingPane(2676108)] as StubToken;
+					sourceStartLocation = objects[LineTableEditorAttribute.AllocateDockingPane(2676108)] as StubToken;
 				}
 				bundleHandle.BatchBuildToolbox(sourceStartLocation);
 			}
 			else if (operatorCode == thirdGroupStart)
 			{
-				bundleHandle.RegisterToolbar(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676112)]);
+				bundleHandle.RegisterToolbar(operands[LineTableEditorAttribute.AllocateDockingPane(2676112)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675612))
 			{
-				bundleHandle.OpenConnection(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676116)]);
+				bundleHandle.OpenConnection(operands[LineTableEditorAttribute.AllocateDockingPane(2676116)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675616))
 			{
-				bundleHandle.UncheckTextFile(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676120)]);
+				bundleHandle.UncheckTextFile(operands[LineTableEditorAttribute.AllocateDockingPane(2676120)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675604))
 			{
-				bundleHandle.TogglePackage(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676124)]);
+				bundleHandle.TogglePackage(operands[LineTableEditorAttribute.AllocateDockingPane(2676124)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675572))
 			{
-				bundleHandle.ViewContext(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676128)]);
+				bundleHandle.ViewContext(operands[LineTableEditorAttribute.AllocateDockingPane(2676128)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675600))
 			{
 				// This cast also truncates toward zero.
-				bundleHandle.UnregisterActivity((int)xComponent[LineTableEditorAttribute.AllocateDockingPane(2676132)]);
+				bundleHandle.UnregisterActivity((int)operands[LineTableEditorAttribute.AllocateDockingPane(2676132)]);
 			}
 			else if (operatorCode == thirdGroupStart + 1)
 			{
-				bundleHandle.SaveDevice(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676136)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676140)]);
+				bundleHandle.SaveDevice(operands[LineTableEditorAttribute.AllocateDockingPane(2676136)], operands[LineTableEditorAttribute.AllocateDockingPane(2676140)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675564))
 			{
-				bundleHandle.EditStub(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676144)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676148)]);
+				bundleHandle.EditStub(operands[LineTableEditorAttribute.AllocateDockingPane(2676144)], operands[LineTableEditorAttribute.AllocateDockingPane(2676148)]);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675596))
 			{
-				bundleHandle.EnableConnection(xComponent[LineTableEditorAttribute.AllocateDockingPane(2676152)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676156)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676160)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676164)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676168)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676172)]);
+				bundleHandle.EnableConnection(operands[LineTableEditorAttribute.AllocateDockingPane(2676152)], operands[LineTableEditorAttribute.AllocateDockingPane(2676156)], operands[LineTableEditorAttribute.AllocateDockingPane(2676160)], operands[LineTableEditorAttribute.AllocateDockingPane(2676164)], operands[LineTableEditorAttribute.AllocateDockingPane(2676168)], operands[LineTableEditorAttribute.AllocateDockingPane(2676172)]);
 			}
 			else if (operatorCode == thirdGroupStart + 3)
 			{
 				StubToken historyHandler = null;
 				PaneScope documentDescriptionValue = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676176)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676176)) // At least one argument is supplied.
 				{
-					historyHandler = arguments[LineTableEditorAttribute.AllocateDockingPane(2676180)] as StubToken;
+					historyHandler = objects[LineTableEditorAttribute.AllocateDockingPane(2676180)] as StubToken;
 					SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 					documentDescriptionValue = smartEditorControl.ConnectFunction(historyHandler);
 				}
 				// This holds the default value. It is replaced only when the operand exceeds the
 				// threshold, so values at or below it are never forwarded.
 				double documentDescription = LineTableEditorAttribute.BuildAssembly(2676184);
-				if (xComponent[LineTableEditorAttribute.AllocateDockingPane(2676192)] > LineTableEditorAttribute.BuildAssembly(2676196))
+				if (operands[LineTableEditorAttribute.AllocateDockingPane(2676192)] > LineTableEditorAttribute.BuildAssembly(2676196))
 				{
-					documentDescription = xComponent[LineTableEditorAttribute.AllocateDockingPane(2676204)];
+					documentDescription = operands[LineTableEditorAttribute.AllocateDockingPane(2676204)];
 				}
 				bundleHandle.LoadDirectory(historyHandler, documentDescription, documentDescriptionValue);
 			}
@@ -521,9 +521,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				SelectionResolver pagePath = null;
 				VectorCollection formContext = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676208)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676208)) // At least one argument is supplied.
 				{
-					pagePath = arguments[LineTableEditorAttribute.AllocateDockingPane(2676212)] as SelectionResolver;
+					pagePath = objects[LineTableEditorAttribute.AllocateDockingPane(2676212)] as SelectionResolver;
 				}
 				// The argument and the pane factory data are read independently, so either one can
 				// reach the serializer as null.
@@ -538,9 +538,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				ProjectCollection pathAvailable = null;
 				VectorCollection formContext = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676220)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676220)) // At least one argument is supplied.
 				{
-					pathAvailable = arguments[LineTableEditorAttribute.AllocateDockingPane(2676224)] as ProjectCollection;
+					pathAvailable = objects[LineTableEditorAttribute.AllocateDockingPane(2676224)] as ProjectCollection;
 				}
 				if (this.modelError != null)
 				{
@@ -553,9 +553,9 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				SelectionResolver collectionPath = null;
 				VectorCollection formContext = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676232)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676232)) // At least one argument is supplied.
 				{
-					collectionPath = arguments[LineTableEditorAttribute.AllocateDockingPane(2676236)] as SelectionResolver;
+					collectionPath = objects[LineTableEditorAttribute.AllocateDockingPane(2676236)] as SelectionResolver;
 				}
 				if (this.modelError != null)
 				{
@@ -568,50 +568,50 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				SelectionResolver currentPath = null;
 				VectorCollection formContext = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676244)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676244)) // At least one argument is supplied.
 				{
-					currentPath = arguments[LineTableEditorAttribute.AllocateDockingPane(2676248)] as SelectionResolver;
+					currentPath = objects[LineTableEditorAttribute.AllocateDockingPane(2676248)] as SelectionResolver;
 				}
 				if (this.modelError != null)
 				{
 					formContext = this.modelError.AllocateAddin[LineTableEditorAttribute.AllocateDockingPane(2676252)] as VectorCollection;
 					this.modelError.AllocateAddin.Clear();
 				}
-				bundleHandle.RebuildPlugin(currentPath, xComponent[LineTableEditorAttribute.AllocateDockingPane(2676256)], xComponent[LineTableEditorAttribute.AllocateDockingPane(2676260)], formContext);
+				bundleHandle.RebuildPlugin(currentPath, operands[LineTableEditorAttribute.AllocateDockingPane(2676256)], operands[LineTableEditorAttribute.AllocateDockingPane(2676260)], formContext);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675676))
 			{
 				StubToken formStart = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676264)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676264)) // At least one argument is supplied.
 				{
-					formStart = arguments[LineTableEditorAttribute.AllocateDockingPane(2676268)] as StubToken;
+					formStart = objects[LineTableEditorAttribute.AllocateDockingPane(2676268)] as StubToken;
 				}
-				bundleHandle.RemoveBookmark(formStart, arguments[LineTableEditorAttribute.AllocateDockingPane(2676272)] as PaneScope);
+				bundleHandle.RemoveBookmark(formStart, objects[LineTableEditorAttribute.AllocateDockingPane(2676272)] as PaneScope);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675680))
 			{
 				StubToken formStart = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676276)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676276)) // At least one argument is supplied.
 				{
-					formStart = arguments[LineTableEditorAttribute.AllocateDockingPane(2676280)] as StubToken;
+					formStart = objects[LineTableEditorAttribute.AllocateDockingPane(2676280)] as StubToken;
 				}
 				bundleHandle.EditMenuItem(formStart);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675528))
 			{
 				StubToken formStart = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676284)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676284)) // At least one argument is supplied.
 				{
-					formStart = arguments[LineTableEditorAttribute.AllocateDockingPane(2676288)] as StubToken;
+					formStart = objects[LineTableEditorAttribute.AllocateDockingPane(2676288)] as StubToken;
 				}
-				bundleHandle.SplitIcon(formStart, arguments[LineTableEditorAttribute.AllocateDockingPane(2676292)] as PaneScope);
+				bundleHandle.SplitIcon(formStart, objects[LineTableEditorAttribute.AllocateDockingPane(2676292)] as PaneScope);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675544))
 			{
 				StubToken formStart = null;
-				if (arguments.Count > LineTableEditorAttribute.AllocateDockingPane(2676296)) // At least one argument is supplied.
+				if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(2676296)) // At least one argument is supplied.
 				{
-					formStart = arguments[LineTableEditorAttribute.AllocateDockingPane(2676300)] as StubToken;
+					formStart = objects[LineTableEditorAttribute.AllocateDockingPane(2676300)] as StubToken;
 				}
 				bundleHandle.ExitPciture(formStart);
 			}
@@ -639,7 +639,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675532))
 			{
 				EmulatorScope pageRulesControlData = null;
-				StubToken nameToken = arguments[LineTableEditorAttribute.AllocateDockingPane(2676328)] as StubToken;
+				StubToken nameToken = objects[LineTableEditorAttribute.AllocateDockingPane(2676328)] as StubToken;
 				SolutionEditor smartEditorControl = optionsCount as SolutionEditor;
 				PcitureLayout pciture = smartEditorControl.RebuildCondition(nameToken) as PcitureLayout;
 				// A result that is not a PcitureLayout takes the else branch, where ViewTreeNode

@@ -21,11 +21,11 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// Each recognised operator is handled once and returns. Anything unmatched falls through
         /// to the base handler.
         /// </summary>
-        public override void HideQueue(PDFContentStreamOperatorType activeUri, double[] firstNames, List<IconType> sessionToken)
+        public override void HideQueue(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects)
         {
             // UnregisterXmlFile gets the first look. When its result matches the looked-up value,
             // nothing else runs for this operator.
-            if ((UnregisterXmlFile(activeUri, firstNames, sessionToken) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(2671395))
+            if ((UnregisterXmlFile(operatorType, operands, objects) ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(2671395))
             {
                 return;
             }
@@ -34,81 +34,81 @@ namespace IXVAVIK.Applications.PDFXplorer
             ConnectionQueue connectionQueue = this.optionsCount as ConnectionQueue;
             // Uses the top of captionToken without removing it. The stack must not be empty.
             ConfigService configService = captionToken.Peek();
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671399))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671399))
             {
                 // The first operand goes in as a StubToken. Any other type reaches
                 // ExtractReference as null.
-                ExtractReference(configService, connectionQueue.ShowToolbox, (object)sessionToken[LineTableEditorAttribute.AllocateDockingPane(2671403)] as StubToken);
+                ExtractReference(configService, connectionQueue.ShowToolbox, (object)objects[LineTableEditorAttribute.AllocateDockingPane(2671403)] as StubToken);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671407))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671407))
             {
-                RebuildStore(configService, connectionQueue.ShowToolbox, (object)sessionToken[LineTableEditorAttribute.AllocateDockingPane(2671411)] as StubToken);
+                RebuildStore(configService, connectionQueue.ShowToolbox, (object)objects[LineTableEditorAttribute.AllocateDockingPane(2671411)] as StubToken);
                 return;
             }
             // Two operator values share the same ChangePage handler.
-            if ((byte)(((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671415)) ? LineTableEditorAttribute.AllocateDockingPane(2671423) : (((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671419)) ? 1 : 0)) != 0)
+            if ((byte)(((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671415)) ? LineTableEditorAttribute.AllocateDockingPane(2671423) : (((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671419)) ? 1 : 0)) != 0)
             {
-                ChangePage(configService, firstNames);
+                ChangePage(configService, operands);
                 return;
             }
             // Two operator values share the same OpenEditor handler.
-            if ((byte)(((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671427)) ? LineTableEditorAttribute.AllocateDockingPane(2671435) : (((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671431)) ? 1 : 0)) != 0)
+            if ((byte)(((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671427)) ? LineTableEditorAttribute.AllocateDockingPane(2671435) : (((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671431)) ? 1 : 0)) != 0)
             {
-                OpenEditor(configService, firstNames);
+                OpenEditor(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671439))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671439))
             {
-                DetachDomain(configService, firstNames);
+                DetachDomain(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671443))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671443))
             {
-                ReplaceMenu(configService, firstNames);
+                ReplaceMenu(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671447))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671447))
             {
-                ToggleStore(configService, firstNames);
+                ToggleStore(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671451))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671451))
             {
-                ProcessPackage(configService, firstNames);
+                ProcessPackage(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671455))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671455))
             {
-                ProcessStub(configService, firstNames);
+                ProcessStub(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671459))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671459))
             {
-                RebuildToolbox(configService, firstNames);
+                RebuildToolbox(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671463))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671463))
             {
-                OpenFile(configService, firstNames);
+                OpenFile(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671467))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671467))
             {
-                ShowPath(configService, firstNames);
+                ShowPath(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671471))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671471))
             {
-                AllocateAspect(configService, firstNames);
+                AllocateAspect(configService, operands);
                 return;
             }
-            if ((int)activeUri == LineTableEditorAttribute.AllocateDockingPane(2671475))
+            if ((int)operatorType == LineTableEditorAttribute.AllocateDockingPane(2671475))
             {
-                QuoteMenu(configService, firstNames);
+                QuoteMenu(configService, operands);
                 return;
             }
-            base.HideQueue(activeUri, firstNames, sessionToken);
+            base.HideQueue(operatorType, operands, objects);
         }
 
         /// <summary>

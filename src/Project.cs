@@ -34,45 +34,45 @@ internal class Project : DirectoryCollection
 
     /// <summary>
     /// Builds one descriptive object for a single content-stream instruction and hands it to
-    /// arguments.BuildSymbol. commandLine holds the numeric operands and argumentsStack holds the
+    /// arguments.BuildSymbol. operands holds the numeric operands and objects holds the
     /// non-numeric ones. Instruction types that match no branch produce nothing and are not passed
     /// on.
     /// </summary>
-    public override void HideQueue(PDFContentStreamOperatorType clientObject, double[] commandLine, List<IconType> argumentsStack)
+    public override void HideQueue(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects)
     {
         // pagePanel exists only when the constructor's CloseXmlFile check held, so every use of it
         // is guarded. It sees the instruction before any branch below runs. Anything it stores in
         // AllocateAddin for this instruction is therefore already there when a branch reads it.
         if (this.pagePanel != null)
         {
-            this.pagePanel.HideQueue(clientObject, commandLine, argumentsStack);
+            this.pagePanel.HideQueue(operatorType, operands, objects);
         }
 
         DriveList processorContext = null;
 
-        if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26332) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26336) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26340) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26344) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26348) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26352) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26356) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26360) ||
-            (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26364))
+        if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26332) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26336) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26340) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26344) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26348) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26352) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26356) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26360) ||
+            (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26364))
         {
-            processorContext = new DriveList(clientObject);
+            processorContext = new DriveList(operatorType);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26372) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26376) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26380) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26384) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26388) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26392) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26396) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26400) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26404) ||
-                 (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26408))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26372) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26376) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26380) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26384) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26388) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26392) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26396) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26400) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26404) ||
+                 (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26408))
         {
             ProcessOptions processorCollection = null;
 
@@ -87,10 +87,10 @@ internal class Project : DirectoryCollection
                 this.pagePanel.AllocateAddin.Clear();
             }
 
-            processorContext = new ToolbarEventArgs(clientObject, processorCollection);
+            processorContext = new ToolbarEventArgs(operatorType, processorCollection);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26420) || (int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26424))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26420) || (int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26424))
         {
             ProcessOptions processorCollection = null;
 
@@ -100,227 +100,227 @@ internal class Project : DirectoryCollection
                 this.pagePanel.AllocateAddin.Clear();
             }
 
-            processorContext = new TemplateTable(clientObject, processorCollection);
+            processorContext = new TemplateTable(operatorType, processorCollection);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26436))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26436))
         {
-            processorContext = new ToolboxResolver(commandLine[LineTableEditorAttribute.AllocateDockingPane(26440)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26444)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26448)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26452)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26456)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26460)]);
+            processorContext = new ToolboxResolver(operands[LineTableEditorAttribute.AllocateDockingPane(26440)], operands[LineTableEditorAttribute.AllocateDockingPane(26444)], operands[LineTableEditorAttribute.AllocateDockingPane(26448)], operands[LineTableEditorAttribute.AllocateDockingPane(26452)], operands[LineTableEditorAttribute.AllocateDockingPane(26456)], operands[LineTableEditorAttribute.AllocateDockingPane(26460)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26464))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26464))
         {
-            processorContext = new DialogDesigner(commandLine[LineTableEditorAttribute.AllocateDockingPane(26468)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26472)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26476)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26480)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26484)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26488)]);
+            processorContext = new DialogDesigner(operands[LineTableEditorAttribute.AllocateDockingPane(26468)], operands[LineTableEditorAttribute.AllocateDockingPane(26472)], operands[LineTableEditorAttribute.AllocateDockingPane(26476)], operands[LineTableEditorAttribute.AllocateDockingPane(26480)], operands[LineTableEditorAttribute.AllocateDockingPane(26484)], operands[LineTableEditorAttribute.AllocateDockingPane(26488)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26492))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26492))
         {
-            processorContext = new ComponentHelper(commandLine[LineTableEditorAttribute.AllocateDockingPane(26496)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26500)]);
+            processorContext = new ComponentHelper(operands[LineTableEditorAttribute.AllocateDockingPane(26496)], operands[LineTableEditorAttribute.AllocateDockingPane(26500)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26504))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26504))
         {
-            processorContext = new FileQueue(commandLine[LineTableEditorAttribute.AllocateDockingPane(26508)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26512)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26516)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26520)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26524)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26528)]);
+            processorContext = new FileQueue(operands[LineTableEditorAttribute.AllocateDockingPane(26508)], operands[LineTableEditorAttribute.AllocateDockingPane(26512)], operands[LineTableEditorAttribute.AllocateDockingPane(26516)], operands[LineTableEditorAttribute.AllocateDockingPane(26520)], operands[LineTableEditorAttribute.AllocateDockingPane(26524)], operands[LineTableEditorAttribute.AllocateDockingPane(26528)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26532))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26532))
         {
-            processorContext = new NetworkSet(commandLine[LineTableEditorAttribute.AllocateDockingPane(26536)]);
+            processorContext = new NetworkSet(operands[LineTableEditorAttribute.AllocateDockingPane(26536)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26540))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26540))
         {
-            processorContext = new DomainConverter(commandLine[LineTableEditorAttribute.AllocateDockingPane(26544)]);
+            processorContext = new DomainConverter(operands[LineTableEditorAttribute.AllocateDockingPane(26544)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26548))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26548))
         {
-            processorContext = new PackageProvider(commandLine[LineTableEditorAttribute.AllocateDockingPane(26552)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26556)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26560)]);
+            processorContext = new PackageProvider(operands[LineTableEditorAttribute.AllocateDockingPane(26552)], operands[LineTableEditorAttribute.AllocateDockingPane(26556)], operands[LineTableEditorAttribute.AllocateDockingPane(26560)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26564))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26564))
         {
-            processorContext = new RegistryEventArgs(commandLine[LineTableEditorAttribute.AllocateDockingPane(26568)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26572)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26576)]);
+            processorContext = new RegistryEventArgs(operands[LineTableEditorAttribute.AllocateDockingPane(26568)], operands[LineTableEditorAttribute.AllocateDockingPane(26572)], operands[LineTableEditorAttribute.AllocateDockingPane(26576)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26580))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26580))
         {
-            processorContext = new AssistantConverter(commandLine[LineTableEditorAttribute.AllocateDockingPane(26584)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26588)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26592)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26596)]);
+            processorContext = new AssistantConverter(operands[LineTableEditorAttribute.AllocateDockingPane(26584)], operands[LineTableEditorAttribute.AllocateDockingPane(26588)], operands[LineTableEditorAttribute.AllocateDockingPane(26592)], operands[LineTableEditorAttribute.AllocateDockingPane(26596)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26600))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26600))
         {
-            processorContext = new GroupResolver(commandLine[LineTableEditorAttribute.AllocateDockingPane(26604)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26608)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26612)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26616)]);
+            processorContext = new GroupResolver(operands[LineTableEditorAttribute.AllocateDockingPane(26604)], operands[LineTableEditorAttribute.AllocateDockingPane(26608)], operands[LineTableEditorAttribute.AllocateDockingPane(26612)], operands[LineTableEditorAttribute.AllocateDockingPane(26616)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26620))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26620))
         {
-            processorContext = new SelectionAttribute(commandLine[LineTableEditorAttribute.AllocateDockingPane(26624)]);
+            processorContext = new SelectionAttribute(operands[LineTableEditorAttribute.AllocateDockingPane(26624)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26628))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26628))
         {
-            processorContext = new DeviceStream((PaneStack) (int) commandLine[LineTableEditorAttribute.AllocateDockingPane(26632)]);
+            processorContext = new DeviceStream((PaneStack) (int) operands[LineTableEditorAttribute.AllocateDockingPane(26632)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26636))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26636))
         {
-            processorContext = new ToolbarStream((MemoryEditor) (int) commandLine[LineTableEditorAttribute.AllocateDockingPane(26640)]);
+            processorContext = new ToolbarStream((MemoryEditor) (int) operands[LineTableEditorAttribute.AllocateDockingPane(26640)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26644))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26644))
         {
-            processorContext = new EmulatorEditor(commandLine[LineTableEditorAttribute.AllocateDockingPane(26648)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26652)]);
+            processorContext = new EmulatorEditor(operands[LineTableEditorAttribute.AllocateDockingPane(26648)], operands[LineTableEditorAttribute.AllocateDockingPane(26652)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26656))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26656))
         {
-            processorContext = new StubType(commandLine[LineTableEditorAttribute.AllocateDockingPane(26660)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26664)]);
+            processorContext = new StubType(operands[LineTableEditorAttribute.AllocateDockingPane(26660)], operands[LineTableEditorAttribute.AllocateDockingPane(26664)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26668))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26668))
         {
-            processorContext = new OptionsStack(commandLine[LineTableEditorAttribute.AllocateDockingPane(26672)]);
+            processorContext = new OptionsStack(operands[LineTableEditorAttribute.AllocateDockingPane(26672)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26676))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26676))
         {
-            processorContext = new ToolboxContext(commandLine[LineTableEditorAttribute.AllocateDockingPane(26680)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26684)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26688)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26692)]);
+            processorContext = new ToolboxContext(operands[LineTableEditorAttribute.AllocateDockingPane(26680)], operands[LineTableEditorAttribute.AllocateDockingPane(26684)], operands[LineTableEditorAttribute.AllocateDockingPane(26688)], operands[LineTableEditorAttribute.AllocateDockingPane(26692)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26696))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26696))
         {
-            // The operand count comes from commandLine itself, and GetOperandCount clamps it. This
+            // The operand count comes from operands itself, and GetOperandCount clamps it. This
             // keeps the Array.Copy on the next line within bounds whatever the declared count is,
             // including a negative or NaN count, which yields an empty array.
-            var data = new double[GetOperandCount(commandLine, commandLine[LineTableEditorAttribute.AllocateDockingPane(26700)], LineTableEditorAttribute.AllocateDockingPane(26704))];
+            var data = new double[GetOperandCount(operands, operands[LineTableEditorAttribute.AllocateDockingPane(26700)], LineTableEditorAttribute.AllocateDockingPane(26704))];
             // The source index here matches the start passed to GetOperandCount, which is why
-            // data.Length never overruns commandLine.
-            Array.Copy(commandLine, LineTableEditorAttribute.AllocateDockingPane(26704), data, LineTableEditorAttribute.AllocateDockingPane(26708), data.Length);
+            // data.Length never overruns operands.
+            Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(26704), data, LineTableEditorAttribute.AllocateDockingPane(26708), data.Length);
             processorContext = new BookmarkProvider(data);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26712))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26712))
         {
-            var data = new double[GetOperandCount(commandLine, commandLine[LineTableEditorAttribute.AllocateDockingPane(26716)], LineTableEditorAttribute.AllocateDockingPane(26720))];
-            Array.Copy(commandLine, LineTableEditorAttribute.AllocateDockingPane(26720), data, LineTableEditorAttribute.AllocateDockingPane(26724), data.Length);
+            var data = new double[GetOperandCount(operands, operands[LineTableEditorAttribute.AllocateDockingPane(26716)], LineTableEditorAttribute.AllocateDockingPane(26720))];
+            Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(26720), data, LineTableEditorAttribute.AllocateDockingPane(26724), data.Length);
             processorContext = new DirectorySerializer(data);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26728))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26728))
         {
             double[] data = null;
 
             // Without enough operands, data stays null and the object is built without numeric
             // operands rather than with an empty array.
-            if (commandLine[LineTableEditorAttribute.AllocateDockingPane(26732)] > LineTableEditorAttribute.BuildAssembly(26736))
+            if (operands[LineTableEditorAttribute.AllocateDockingPane(26732)] > LineTableEditorAttribute.BuildAssembly(26736))
             {
-                data = new double[GetOperandCount(commandLine, commandLine[LineTableEditorAttribute.AllocateDockingPane(26744)], LineTableEditorAttribute.AllocateDockingPane(26748))];
-                Array.Copy(commandLine, LineTableEditorAttribute.AllocateDockingPane(26748), data, LineTableEditorAttribute.AllocateDockingPane(26752), data.Length);
+                data = new double[GetOperandCount(operands, operands[LineTableEditorAttribute.AllocateDockingPane(26744)], LineTableEditorAttribute.AllocateDockingPane(26748))];
+                Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(26748), data, LineTableEditorAttribute.AllocateDockingPane(26752), data.Length);
             }
 
             StubToken owner = null;
 
             // Non-numeric operands may be missing, so the count is checked before indexing. When
             // the check fails, owner stays null and the object is still created.
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26756))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26756))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26760)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(26760)] as StubToken;
             }
 
             processorContext = new ProcessStream(data, owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26764))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26764))
         {
             double[] data = null;
 
-            if (commandLine[LineTableEditorAttribute.AllocateDockingPane(26768)] > LineTableEditorAttribute.BuildAssembly(26772))
+            if (operands[LineTableEditorAttribute.AllocateDockingPane(26768)] > LineTableEditorAttribute.BuildAssembly(26772))
             {
-                data = new double[GetOperandCount(commandLine, commandLine[LineTableEditorAttribute.AllocateDockingPane(26780)], LineTableEditorAttribute.AllocateDockingPane(26784))];
-                Array.Copy(commandLine, LineTableEditorAttribute.AllocateDockingPane(26784), data, LineTableEditorAttribute.AllocateDockingPane(26788), data.Length);
+                data = new double[GetOperandCount(operands, operands[LineTableEditorAttribute.AllocateDockingPane(26780)], LineTableEditorAttribute.AllocateDockingPane(26784))];
+                Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(26784), data, LineTableEditorAttribute.AllocateDockingPane(26788), data.Length);
             }
 
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26792))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26792))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26796)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(26796)] as StubToken;
             }
 
             processorContext = new TreeNodeService(data, owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26800))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26800))
         {
-            processorContext = new LineStream(commandLine[LineTableEditorAttribute.AllocateDockingPane(26804)]);
+            processorContext = new LineStream(operands[LineTableEditorAttribute.AllocateDockingPane(26804)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26808))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26808))
         {
-            processorContext = new StubConverter(commandLine[LineTableEditorAttribute.AllocateDockingPane(26812)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26816)]);
+            processorContext = new StubConverter(operands[LineTableEditorAttribute.AllocateDockingPane(26812)], operands[LineTableEditorAttribute.AllocateDockingPane(26816)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26820))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26820))
         {
-            processorContext = new MenuStack(commandLine[LineTableEditorAttribute.AllocateDockingPane(26824)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26828)]);
+            processorContext = new MenuStack(operands[LineTableEditorAttribute.AllocateDockingPane(26824)], operands[LineTableEditorAttribute.AllocateDockingPane(26828)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26832))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26832))
         {
-            processorContext = new TreeNodeSettings(commandLine[LineTableEditorAttribute.AllocateDockingPane(26836)]);
+            processorContext = new TreeNodeSettings(operands[LineTableEditorAttribute.AllocateDockingPane(26836)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26840))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26840))
         {
-            processorContext = new ActivityProvider(commandLine[LineTableEditorAttribute.AllocateDockingPane(26844)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26848)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26852)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26856)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26860)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26864)]);
+            processorContext = new ActivityProvider(operands[LineTableEditorAttribute.AllocateDockingPane(26844)], operands[LineTableEditorAttribute.AllocateDockingPane(26848)], operands[LineTableEditorAttribute.AllocateDockingPane(26852)], operands[LineTableEditorAttribute.AllocateDockingPane(26856)], operands[LineTableEditorAttribute.AllocateDockingPane(26860)], operands[LineTableEditorAttribute.AllocateDockingPane(26864)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26868))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26868))
         {
-            processorContext = new ReferenceInvoker((int) commandLine[LineTableEditorAttribute.AllocateDockingPane(26872)]);
+            processorContext = new ReferenceInvoker((int) operands[LineTableEditorAttribute.AllocateDockingPane(26872)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26876))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26876))
         {
-            processorContext = new ActivatorInfo(commandLine[LineTableEditorAttribute.AllocateDockingPane(26880)]);
+            processorContext = new ActivatorInfo(operands[LineTableEditorAttribute.AllocateDockingPane(26880)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26884))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26884))
         {
-            processorContext = new TextFileCollection(commandLine[LineTableEditorAttribute.AllocateDockingPane(26888)]);
+            processorContext = new TextFileCollection(operands[LineTableEditorAttribute.AllocateDockingPane(26888)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26892))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26892))
         {
-            processorContext = new AddinContext(commandLine[LineTableEditorAttribute.AllocateDockingPane(26896)]);
+            processorContext = new AddinContext(operands[LineTableEditorAttribute.AllocateDockingPane(26896)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26900))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26900))
         {
-            processorContext = new DriveEditor(commandLine[LineTableEditorAttribute.AllocateDockingPane(26904)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26908)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26912)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26916)]);
+            processorContext = new DriveEditor(operands[LineTableEditorAttribute.AllocateDockingPane(26904)], operands[LineTableEditorAttribute.AllocateDockingPane(26908)], operands[LineTableEditorAttribute.AllocateDockingPane(26912)], operands[LineTableEditorAttribute.AllocateDockingPane(26916)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26920))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26920))
         {
-            processorContext = new DiskContext(commandLine[LineTableEditorAttribute.AllocateDockingPane(26924)]);
+            processorContext = new DiskContext(operands[LineTableEditorAttribute.AllocateDockingPane(26924)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26928))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26928))
         {
-            processorContext = new MenuItemContext(commandLine[LineTableEditorAttribute.AllocateDockingPane(26932)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26936)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26940)], commandLine[LineTableEditorAttribute.AllocateDockingPane(26944)]);
+            processorContext = new MenuItemContext(operands[LineTableEditorAttribute.AllocateDockingPane(26932)], operands[LineTableEditorAttribute.AllocateDockingPane(26936)], operands[LineTableEditorAttribute.AllocateDockingPane(26940)], operands[LineTableEditorAttribute.AllocateDockingPane(26944)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26948))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26948))
         {
             StubToken visualToken = null;
             IconType icon = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26952))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26952))
             {
                 // A token of another type becomes null through the as cast and is passed on as
                 // null.
-                visualToken = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26956)] as StubToken;
+                visualToken = objects[LineTableEditorAttribute.AllocateDockingPane(26956)] as StubToken;
                 var owner = optionsCount as SolutionEditor;
                 icon = owner.ToggleReference(visualToken);
 
@@ -337,14 +337,14 @@ internal class Project : DirectoryCollection
             processorContext.ExtractReference = optionsCount as SolutionEditor;
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26960))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26960))
         {
             StubToken iconToken = null;
             IconType icon = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26964))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26964))
             {
-                iconToken = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26968)] as StubToken;
+                iconToken = objects[LineTableEditorAttribute.AllocateDockingPane(26968)] as StubToken;
                 var owner = optionsCount as SolutionEditor;
                 icon = owner.ToggleReference(iconToken);
 
@@ -358,26 +358,26 @@ internal class Project : DirectoryCollection
             processorContext.ExtractReference = optionsCount as SolutionEditor;
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26972))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26972))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26976))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26976))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26980)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(26980)] as StubToken;
             }
 
             processorContext = new ClientConverter(owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26984))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26984))
         {
             StubToken owner = null;
             XmlFile fileEditor = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(26988))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(26988))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(26992)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(26992)] as StubToken;
                 var parent = optionsCount as SolutionEditor;
                 // The as cast leaves fileEditor null when DisableEmulator returns something that
                 // is not an XmlFile.
@@ -387,88 +387,88 @@ internal class Project : DirectoryCollection
             processorContext = new ToolboxLoader(owner, fileEditor);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(26996))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(26996))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27000))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27000))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27004)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27004)] as StubToken;
             }
 
             processorContext = new ProcessDictionary(owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27008))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27008))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27012))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27012))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27016)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27016)] as StubToken;
             }
 
             // A missing operand at this index is passed on as null.
-            processorContext = new ClientLoader(owner, argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27020)));
+            processorContext = new ClientLoader(owner, objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27020)));
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27024))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27024))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27028))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27028))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27032)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27032)] as StubToken;
             }
 
             processorContext = new BuilderContext(owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27036))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27036))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27040))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27040))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27044)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27044)] as StubToken;
             }
 
             // Same as above: a missing second operand is passed on as null.
-            processorContext = new WindowInvoker(owner, argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27048)));
+            processorContext = new WindowInvoker(owner, objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27048)));
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27052))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27052))
         {
             StubToken owner = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27056))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27056))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27060)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27060)] as StubToken;
             }
 
             processorContext = new OptionsInfo(owner);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27064))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27064))
         {
             ProjectCollection indexer = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27068))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27068))
             {
-                indexer = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27072)] as ProjectCollection;
+                indexer = objects[LineTableEditorAttribute.AllocateDockingPane(27072)] as ProjectCollection;
             }
 
             // No matching operand means no items are taken from SplitIcon; GroupToken then
             // receives null.
             double[] commandItems = indexer != null ? indexer.SplitIcon() : null;
-            processorContext = new GroupToken(commandItems, commandLine[LineTableEditorAttribute.AllocateDockingPane(27076)]);
+            processorContext = new GroupToken(commandItems, operands[LineTableEditorAttribute.AllocateDockingPane(27076)]);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27080))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27080))
         {
             string name = null;
-            // Each read from argumentsStack in this branch gives null for a missing operand.
-            var owner = argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27084)) as StubToken;
+            // Each read from objects in this branch gives null for a missing operand.
+            var owner = objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27084)) as StubToken;
 
             var parent = optionsCount as SolutionEditor;
             var contentFile = owner != null ? parent.RebuildCondition(owner) as PcitureLayout : null;
@@ -491,31 +491,31 @@ internal class Project : DirectoryCollection
                 // MenuItemManager, which keeps only the token.
                 if (name == ToolboxStream.ListImage(17536))
                 {
-                    processorContext = new ProcessScope(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27100)) as StubToken, contentFile, emulatorInfo);
+                    processorContext = new ProcessScope(objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27100)) as StubToken, contentFile, emulatorInfo);
                 }
                 else
                 {
-                    processorContext = new MenuItemManager(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27104)) as StubToken);
+                    processorContext = new MenuItemManager(objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27104)) as StubToken);
                 }
             }
 
             else
             {
-                processorContext = new ProcessScope(argumentsStack.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27108)) as StubToken, null, emulatorInfo);
+                processorContext = new ProcessScope(objects.ElementAtOrDefault(LineTableEditorAttribute.AllocateDockingPane(27108)) as StubToken, null, emulatorInfo);
             }
 
             // Set once after either branch, so all three object types carry the same parent.
             processorContext.ExtractReference = parent;
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27112))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27112))
         {
             StubToken owner = null;
             PluginTable plugin = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27116))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27116))
             {
-                owner = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27120)] as StubToken;
+                owner = objects[LineTableEditorAttribute.AllocateDockingPane(27120)] as StubToken;
                 var parent = optionsCount as SolutionEditor;
                 var formulaInfo = parent.ConnectFunction(owner);
 
@@ -527,18 +527,18 @@ internal class Project : DirectoryCollection
                 }
             }
 
-            var textContext = new FunctionConverter(owner, commandLine[LineTableEditorAttribute.AllocateDockingPane(27124)], plugin);
+            var textContext = new FunctionConverter(owner, operands[LineTableEditorAttribute.AllocateDockingPane(27124)], plugin);
             textContext.ExtractReference = optionsCount as SolutionEditor;
             processorContext = textContext;
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27128))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27128))
         {
             SelectionResolver resolver = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27132))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27132))
             {
-                resolver = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27136)] as SelectionResolver;
+                resolver = objects[LineTableEditorAttribute.AllocateDockingPane(27136)] as SelectionResolver;
             }
 
             VectorCollection vectors = null;
@@ -554,13 +554,13 @@ internal class Project : DirectoryCollection
             processorContext = new PluginProvider(resolver, vectors);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27152))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27152))
         {
             ProjectCollection indexer = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27156))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27156))
             {
-                indexer = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27160)] as ProjectCollection;
+                indexer = objects[LineTableEditorAttribute.AllocateDockingPane(27160)] as ProjectCollection;
             }
 
             VectorCollection vectors = null;
@@ -574,13 +574,13 @@ internal class Project : DirectoryCollection
             processorContext = new OptionsLayout(indexer, vectors);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27176))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27176))
         {
             SelectionResolver resolver = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27180))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27180))
             {
-                resolver = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27184)] as SelectionResolver;
+                resolver = objects[LineTableEditorAttribute.AllocateDockingPane(27184)] as SelectionResolver;
             }
 
             VectorCollection vectors = null;
@@ -594,13 +594,13 @@ internal class Project : DirectoryCollection
             processorContext = new GroupScope(resolver, vectors);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27200))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27200))
         {
             SelectionResolver resolver = null;
 
-            if (argumentsStack.Count > LineTableEditorAttribute.AllocateDockingPane(27204))
+            if (objects.Count > LineTableEditorAttribute.AllocateDockingPane(27204))
             {
-                resolver = argumentsStack[LineTableEditorAttribute.AllocateDockingPane(27208)] as SelectionResolver;
+                resolver = objects[LineTableEditorAttribute.AllocateDockingPane(27208)] as SelectionResolver;
             }
 
             VectorCollection vectors = null;
@@ -611,10 +611,10 @@ internal class Project : DirectoryCollection
                 this.pagePanel.AllocateAddin.Clear();
             }
 
-            processorContext = new TemplateResolver(resolver, commandLine[LineTableEditorAttribute.AllocateDockingPane(27224)], commandLine[LineTableEditorAttribute.AllocateDockingPane(27228)], vectors);
+            processorContext = new TemplateResolver(resolver, operands[LineTableEditorAttribute.AllocateDockingPane(27224)], operands[LineTableEditorAttribute.AllocateDockingPane(27228)], vectors);
         }
 
-        else if ((int) clientObject == LineTableEditorAttribute.AllocateDockingPane(27232))
+        else if ((int) operatorType == LineTableEditorAttribute.AllocateDockingPane(27232))
         {
             EmulatorScope emulatorInfo = null;
 

@@ -46,8 +46,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         /// Handles one operator: save and restore of the graphics state, a matrix concatenation, an
         /// XObject draw and an inline image; every other operator is ignored.
         /// </summary>
-        public override void HideQueue(PDFContentStreamOperatorType activeUri, double[] firstNames, List<IconType> sessionToken) {
-            if ((activeUri == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665975))))) {
+        public override void HideQueue(PDFContentStreamOperatorType operatorType, double[] operands, List<IconType> objects) {
+            if ((operatorType == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665975))))) {
                 // Pushes a copy of the current state so the following matrix changes can be undone
                 // by the matching restore.
                 ConfigService savedState;
@@ -56,27 +56,27 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 this.captionToken.Push(savedState);
                 return;
             }
-            if ((activeUri == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665979))))) {
+            if ((operatorType == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665979))))) {
                 // Drops the state pushed by the matching save; an unbalanced restore on an empty
                 // stack throws.
                 this.captionToken.Pop();
                 return;
             }
-            if ((activeUri == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665983))))) {
+            if ((operatorType == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2665983))))) {
                 // Six operands form the matrix that is applied to the current state, so later
                 // images are placed through it.
                 MenuItemCollection matrix;
-                matrix = new MenuItemCollection(firstNames[LineTableEditorAttribute.AllocateDockingPane(2665987)], firstNames[LineTableEditorAttribute.AllocateDockingPane(2665991)], firstNames[LineTableEditorAttribute.AllocateDockingPane(2665995)], firstNames[LineTableEditorAttribute.AllocateDockingPane(2665999)], firstNames[LineTableEditorAttribute.AllocateDockingPane(2666003)], firstNames[LineTableEditorAttribute.AllocateDockingPane(2666007)]);
+                matrix = new MenuItemCollection(operands[LineTableEditorAttribute.AllocateDockingPane(2665987)], operands[LineTableEditorAttribute.AllocateDockingPane(2665991)], operands[LineTableEditorAttribute.AllocateDockingPane(2665995)], operands[LineTableEditorAttribute.AllocateDockingPane(2665999)], operands[LineTableEditorAttribute.AllocateDockingPane(2666003)], operands[LineTableEditorAttribute.AllocateDockingPane(2666007)]);
                 ConfigService currentState;
                 currentState = this.captionToken.Peek();
                 currentState.UncheckOptions.OpenDockingPane(matrix);
                 return;
             }
-            if ((activeUri == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2666011))))) {
+            if ((operatorType == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2666011))))) {
                 // The first operand names the XObject, which is looked up in the resources of the
                 // stream now being walked.
                 StubToken objectName;
-                objectName = sessionToken[LineTableEditorAttribute.AllocateDockingPane(2666015)] as StubToken;
+                objectName = objects[LineTableEditorAttribute.AllocateDockingPane(2666015)] as StubToken;
                 PcitureLayout xObject;
                 xObject = SolutionEditor.EnableConnection(optionsCount as PaneScope, DomainList.syncObject, objectName) as PcitureLayout;
                 if ((xObject != null)) {
@@ -187,7 +187,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 }
                 return;
             }
-            if ((activeUri == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2666211))))) {
+            if ((operatorType == ((PDFContentStreamOperatorType)(LineTableEditorAttribute.AllocateDockingPane(2666211))))) {
                 // Inline image dictionary read straight from the content bytes; it carries no
                 // name, so the record gets no name.
                 PaneScope inlineImage;

@@ -397,14 +397,14 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// TestStub decides whether operators are copied out (ReplacePlugin) or scanned for
         /// identifiers (ShowServer).
         /// </summary>
-        public override void HideQueue(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType activeUri, double[] firstNames, System.Collections.Generic.List<IconType> sessionToken)
+        public override void HideQueue(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType operatorType, double[] operands, System.Collections.Generic.List<IconType> objects)
         {
             if (idEnabled)
             {
-                ReplacePlugin(activeUri, firstNames, sessionToken);
+                ReplacePlugin(operatorType, operands, objects);
                 return;
             }
-            ShowServer(activeUri, firstNames, sessionToken);
+            ShowServer(operatorType, operands, objects);
         }
         internal void ShowServer(GARSALIX.Components.PDF4NET.Graphics.Operators.PDFContentStreamOperatorType operatorType, double[] operands, System.Collections.Generic.List<IconType> objects)
         {
