@@ -101,24 +101,24 @@ namespace IXVAVIK.Applications.PDFXplorer
 			return point;
 		}
 
-		protected void HideQueue(GroupList activeUri)
+		protected void HideQueue(GroupList annotation)
 		{
-			PageQueue sqlLocal = PageQueue.EditIcon(activeUri);
-			sqlLocal.EditStub = true;
-			sqlLocal.RebuildCondition = activeColor.LoadDirectory;
-			Plugin resultData = new Plugin(sqlLocal);
+			PageQueue item = PageQueue.EditIcon(annotation);
+			item.EditStub = true;
+			item.RebuildCondition = activeColor.LoadDirectory;
+			Plugin resultData = new Plugin(item);
 			uriDisposed.FormatServer(resultData);
 			// The item is added to the tree and the view is told again only when the first
 			// notification comes back with Reduce set. Otherwise the new item is dropped.
 			if (resultData.Reduce)
 			{
-				activeColor.LoadDirectory.AttachToolbar.Add(sqlLocal);
-				resultData = new Plugin(sqlLocal);
+				activeColor.LoadDirectory.AttachToolbar.Add(item);
+				resultData = new Plugin(item);
 				uriDisposed.ReplacePage(resultData);
 				// EditStub stays set while the listeners are notified, and is cleared only after
 				// the item has been accepted and added.
-				sqlLocal.EditStub = false;
-				sqlLocal.FreeOutline();
+				item.EditStub = false;
+				item.FreeOutline();
 			}
 		}
 		#endregion
