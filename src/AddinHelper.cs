@@ -175,8 +175,6 @@ namespace IXVAVIK.Applications.PDFXplorer
         /// </summary>
         public override void FreeOutline(double activeUri, double firstNames, double sessionToken, double outputAvailable, double categoryAvailable, double lastSyncObject)
         {
-            // The parameter activeUri hides the list field, so the add below must go through
-            // this.operations.
             ToolboxResolver operation = new ToolboxResolver(activeUri, firstNames, sessionToken, outputAvailable, categoryAvailable, lastSyncObject);
             this.operations.Add(operation);
         }

@@ -324,7 +324,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 			if (p != null)
 			{
-				var fontName = PaneLoader.AllocateSymbol(p.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(10));
+				var descriptorFontName = PaneLoader.AllocateSymbol(p.RebuildXmlFile(@"<FontName>", @"</FontName>").Substring(10));
 
 				var widths = p[DomainList.windowLength] as ProjectCollection;
 				// A missing width array becomes an empty one, so the metrics constructor always
@@ -341,7 +341,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				var xHeight = p.ResolvePane(@"white", 'w');
 				var ascender = p.ResolvePane(@"jxeufIuzT", '{');
 
-				fontCollection = new FileSite(fontName, version, unitFraction, italicAngle, fixedPitch,
+				fontCollection = new FileSite(descriptorFontName, version, unitFraction, italicAngle, fixedPitch,
 					underlinePosition, underlineTickness, capHeight, xHeight, ascender, widths.SplitIcon());
 			}
 		}
