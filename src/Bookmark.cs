@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		internal override void DeleteIcon(DialogService state)
 		{
-			// The fields set below mirror the current state of state. Any field not assigned
+			// The fields set below mirror the given state. Any field not assigned
 			// here keeps whatever the previous handler left in the shared entry.
 			generatorMap = OrderEditor((ConnectionCollection)LineTableEditorAttribute.AllocateDockingPane(101906));
 			generatorMap.fontCollection = (uint)LineTableEditorAttribute.AllocateDockingPane(101910);

@@ -42,7 +42,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Returns a copy holding the slice of length length from index startIndex. Substring
+        /// Returns a copy holding the slice of the given length from index startIndex. Substring
         /// throws when that range runs past the end of the text.
         /// </summary>
         internal override RegistryInfo EnableVector(int startIndex, int length)

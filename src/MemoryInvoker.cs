@@ -96,7 +96,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Creates height OutlineTable objects, each bound to this buffer. Any previous array is
+        /// Creates one OutlineTable object per row, each bound to this buffer. Any previous array is
         /// replaced, not extended.
         /// </summary>
         internal override void CloseXmlFile(int height)

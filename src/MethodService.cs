@@ -55,7 +55,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// The stage the feature is applied in for table table; past the last stage for a
+        /// The stage the feature is applied in for the given table; past the last stage for a
         /// feature not chosen.
         /// </summary>
         internal int Reduce(uint table, TreeNodeAttribute tag)
@@ -65,7 +65,7 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// The rule tables of stage stage of table table; the tables after the last stage
+        /// The rule tables of the given stage of the given table; the tables after the last stage
         /// for the stage after it, and none for a stage further on.
         /// </summary>
         internal List<EditorHelper> EnablePage(uint table, int stage)

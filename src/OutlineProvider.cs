@@ -20,7 +20,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		#endregion
 		#region Methodes interne
 		/// <summary>
-		/// Opens an inline editor for the value kind in kind and keeps the target object,
+		/// Opens an inline editor for a value of the given kind and keeps the target object,
 		/// the kind and the rectangle so that CopyCondition can write the value back and
 		/// EditComponent can reposition the editor. Kinds with no case here add no editor, so
 		/// containerCollection stays as it was.

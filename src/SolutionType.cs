@@ -169,7 +169,7 @@ namespace IXVAVIK.Applications.PDFXplorer
     }
 
     /// <summary>
-    /// Compares this entry with another entry's pair using tolerance as the tolerance. A null
+    /// Compares this entry with another entry's pair within the given tolerance. A null
     /// entry never matches.
     /// </summary>
     public bool OpenConnection(SolutionType other, double tolerance)
