@@ -139,16 +139,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 		public AssistantTable BuildSymbol(Stream output, OptionsToken firstNames, MemoryHelper parameters)
 		{
-			// Runs before the null check below, so a null MemoryHelper with CopyCondition and
-			// DisableEmulator both set throws NullReferenceException here.
-			if (this.page.CopyCondition != null && this.page.CopyCondition.DisableEmulator != null)
-			{
-				parameters.FreeOutline = this.page.CopyCondition.DisableEmulator.AllocateSymbol;
-			}
-
 			if (parameters == null)
 			{
 				parameters = new MemoryHelper();
+			}
+
+			if (this.page.CopyCondition != null && this.page.CopyCondition.DisableEmulator != null)
+			{
+				parameters.FreeOutline = this.page.CopyCondition.DisableEmulator.AllocateSymbol;
 			}
 
 			// The caller's resolutions are saved here and written back at the end, because the
