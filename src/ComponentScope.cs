@@ -20,12 +20,17 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Adopts the array without adding its entries to the managed list, so the two can differ
-        /// in length until items are added.
+        /// Adopts the array and wraps each of its entries at the same index; an entry that is not
+        /// a dictionary is wrapped with none, so the indexes stay aligned.
         /// </summary>
         internal ComponentScope(ProjectCollection array)
         {
             this.array = array;
+            for (int i = 0; i < array.LoadDirectory; i++)
+            {
+                // The base insert is used so the array being read is not changed while loading.
+                base.InsertItem(i, new StoreDesigner(array[i] as PaneScope));
+            }
         }
 
         internal IconType ListImage
