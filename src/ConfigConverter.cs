@@ -162,9 +162,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ToggleStore(this.startPoint, this.endPoint);
                 FunctionService scheduleData = ProcessStub();
                 nodeLength = RebuildToolbox(scheduleData);
-                // Only Accessibility builds a markup annotation; every other mode raises the
-                // selection event instead.
-                if (instanceHandle != RegistryContext.Accessibility)
+                // The plain selection mode (scopeValue) raises the selection event; every other
+                // mode builds a markup annotation of its kind instead.
+                if (instanceHandle == RegistryContext.scopeValue)
                 {
                     PluginSerializer dataParam = new PluginSerializer(activeColor.LoadDirectory, scheduleData, nodeLength);
                     uriDisposed.DisableActivity(dataParam);
