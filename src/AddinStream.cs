@@ -661,6 +661,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 3:
                     ApplyToMenuDictionary(target as MenuDictionary, key, value);
                     break;
+                case 1:
+                    ApplyToDialogTree(target as DialogTree, key, value);
+                    break;
                 case 9:
                     ApplyToSolutionContext(target as SolutionContext, key, value);
                     break;
@@ -796,6 +799,29 @@ namespace IXVAVIK.Applications.PDFXplorer
             {
                 Color color = (Color)value;
                 target.ReplaceOptions = new OptionsQueue(color.R, color.G, color.B);
+            }
+        }
+
+        private void ApplyToDialogTree(DialogTree target, string key, object value)
+        {
+            if (key == ToolboxStream.ListImage(53303))
+            {
+                target.SaveBuilder = (int)value;
+            }
+            else if (key == ToolboxStream.ListImage(369421))
+            {
+                Color color = (Color)value;
+                target.SearchToolbox = new OptionsQueue(color.R, color.G, color.B);
+            }
+            else if (key == ToolboxStream.ListImage(369446))
+            {
+                Color color = (Color)value;
+                target.EditStream = new OptionsQueue(color.R, color.G, color.B);
+            }
+            else if (key == ToolboxStream.ListImage(53475))
+            {
+                Color color = (Color)value;
+                target.CopyCondition = new OptionsQueue(color.R, color.G, color.B);
             }
         }
 
