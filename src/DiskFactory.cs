@@ -153,14 +153,14 @@ public class DiskFactory
 		}
 		set
 		{
-			if (value != null)
+			if (addressHandle != null)
 			{
-				value.ExitMemory = true;
+				addressHandle.ExitMemory = false;
 			}
 			addressHandle = value;
 			if (addressHandle != null)
 			{
-				addressHandle.ExitMemory = false;
+				addressHandle.ExitMemory = true;
 			}
 		}
 	}
