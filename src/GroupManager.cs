@@ -123,11 +123,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 case 9:
                     converter = new WindowService(options);
                     break;
-                case 6:
-                    break;
                 case 5:
                     converter = new ActionStack(options);
                     break;
+                case 6:
                 default:
                     throw new System.NotImplementedException(ToolboxStream.ListImage(375138));
             }
