@@ -375,8 +375,8 @@ internal class DeviceContext
             if (closeXmlFile != null)
             {
                 code = closeXmlFile.DeleteIcon(code);
-                code = exitMemory.PublishTreeNode.FormatServer(code);
             }
+            code = exitMemory.PublishTreeNode.FormatServer(code);
             // Codes outside freeSolution pass through as they are rather than failing.
             if (freeSolution != null && code < freeSolution.Length && code >= 0)
             {
