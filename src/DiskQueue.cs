@@ -338,7 +338,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			{
 				double[] pageRules = new double[BoundOperandCount(operands, LineTableEditorAttribute.AllocateDockingPane(2675996), LineTableEditorAttribute.AllocateDockingPane(2676000))]; // Initialize a new double precision floating-point number array of the specified length.
 				Array.Copy(operands, LineTableEditorAttribute.AllocateDockingPane(2676000), pageRules, LineTableEditorAttribute.AllocateDockingPane(2676004), pageRules.Length);
-				bundleHandle.DisableEmulator(pageRules);
+				bundleHandle.SplitDomain(pageRules);
 			}
 			else if (operatorCode == LineTableEditorAttribute.AllocateDockingPane(2675692))
 			{
