@@ -578,7 +578,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                         }
                         if (head.ExitPciture == ToolboxStream.ListImage(46790))
                         {
-                            var item = values[0] as StubToken;
+                            var item = values[3] as StubToken;
                             if (item != null)
                             {
                                 if (item.ExitPciture == ToolboxStream.ListImage(39907))
