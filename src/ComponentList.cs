@@ -9,7 +9,6 @@ namespace IXVAVIK.Applications.PDFXplorer
     public class ComponentList : DeploymentInfo
     {
         protected bool lastContainer;
-        private int urlCount;
 
         public ComponentList()
         {
@@ -50,10 +49,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 sum %= LineTableEditorAttribute.AllocateDockingPane(1324682);
                 char value = (char)LineTableEditorAttribute.AllocateDockingPane(1324686);
-                // With lastContainer set, the check character is the reduced sum shifted by
-                // urlCount; otherwise EnableMenuItem maps it.
+                // With lastContainer set, the check character is the reduced sum shifted by the
+                // table value just read into value; otherwise EnableMenuItem maps it.
                 if (lastContainer)
-                    value = (char)(sum + urlCount);
+                    value = (char)(sum + value);
                 else
                     value = EnableMenuItem(sum);
                 char[] result = new char[LineTableEditorAttribute.AllocateDockingPane(1324690)];
