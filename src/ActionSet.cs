@@ -116,7 +116,7 @@ namespace IXVAVIK.Applications.PDFXplorer
             ActionEventArgs.messageEnabled[(char)LineTableEditorAttribute.AllocateDockingPane(1678031)] = ToolboxStream.ListImage(475953);
             ActionEventArgs.messageEnabled[(char)LineTableEditorAttribute.AllocateDockingPane(1678035)] = ToolboxStream.ListImage(476115);
             ActionEventArgs.messageEnabled[(char)LineTableEditorAttribute.AllocateDockingPane(1678039)] = ToolboxStream.ListImage(478861);
-            ActionEventArgs.messageEnabled[(char)LineTableEditorAttribute.AllocateDockingPane(1678043)] = "124 9 12 170 169 A 935 1315 m 1188 266 1234 5 83 A 131 157 m 143 02 95 GH";
+            ActionEventArgs.messageEnabled[(char)LineTableEditorAttribute.AllocateDockingPane(1678043)] = "";
         }
 
         public ActionSet()
