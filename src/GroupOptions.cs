@@ -621,10 +621,10 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     this.SortFile(startX, endX, row);
                     return;
                 case 4:
-                    this.RegisterToolbar(startX, endX, row);
+                    this.OpenConnection(startX, endX, row);
                     return;
                 case 3:
-                    this.OpenConnection(startX, endX, row);
+                    this.RegisterToolbar(startX, endX, row);
                     return;
                 default:
                     throw new TextFileFactory("No process is available for calculating the byte span");

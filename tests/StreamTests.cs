@@ -287,4 +287,34 @@ public class StreamTests
 		image.ReduceMenuItem(0, 0, 0, 0);
 		Assert.All(image.LoadDirectory, row => Assert.Equal(new byte[] { 255, 255, 255 }, row));
 	}
+
+	[Fact]
+	public void SpanFillWritesThreeOrFourBytesAPixelByTheComponentCount()
+	{
+		// Two rows of 2 pixels, one byte per component: a span over the first row clears 3 bytes
+		// a pixel for three components and 4 for four, and leaves the second row alone.
+		foreach (int components in new[] { 3, 4 })
+		{
+			byte[][] blocks = { new byte[0], Enumerable.Repeat((byte)0xFF, 16).ToArray() };
+			GroupOptions fill = SpanFill(blocks, 2, false);
+			typeof(GroupOptions).GetProperty("EnableActivity").SetValue(fill, components);
+			Call(typeof(GroupOptions), fill, "DisposeProject", 0, 1, 0);
+			Assert.Equal(Enumerable.Repeat((byte)0, 2 * components).Concat(Enumerable.Repeat((byte)0xFF, 16 - 2 * components)), blocks[1]);
+		}
+	}
+
+	// A span filler with a clear colour over the given blocks (it fills the second), for a 1-bit
+	// mask or for an image whose colour space has one component (a DomainLayout, whose count
+	// reads no field).
+	static GroupOptions SpanFill(byte[][] blocks, int width, bool mask)
+	{
+		var layout = (MenuItemLayout)FormatterServices.GetUninitializedObject(typeof(MenuItemLayout));
+		typeof(MenuItemLayout).GetField("chunkMap", Any).SetValue(layout, blocks);
+		var fill = (GroupOptions)Activator.CreateInstance(typeof(GroupOptions), true);
+		fill.TestRegistry = layout;
+		typeof(GroupOptions).GetProperty("DeleteConfig").SetValue(fill, width);
+		typeof(GroupOptions).GetProperty("EnableVector").SetValue(fill, mask);
+		typeof(GroupOptions).GetProperty("ReduceMenuItem").SetValue(fill, FormatterServices.GetUninitializedObject(typeof(DomainLayout)));
+		return fill;
+	}
 }
