@@ -647,7 +647,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
             // count 3. The mask 255>>3 is 0x1F, and shifting it left by (8-6)&7=2 gives 0x7C,
             // which selects bits 3 to 5.
             int bitOffset = (startX % 8);
-            byte value = layout.SelectServer[0][offset];
+            byte value = layout.SelectServer[1][offset];
             int count = Math.Min(remaining, (8 - bitOffset));
             // The & 7 keeps both shift counts in the range 0 to 7. When the span reaches the end
             // of the byte, the left shift becomes 0 instead of 8.

@@ -303,6 +303,16 @@ public class StreamTests
 		}
 	}
 
+	[Fact]
+	public void OneBitSpanFillClearsOnlyTheSpanOfTheFilledBlock()
+	{
+		// 16 pixels a row; a span from x=3 to x=7 clears the low 5 bits of the first byte that is
+		// filled, whatever the other block holds.
+		byte[][] blocks = { new byte[2], new byte[] { 0xFF, 0xFF } };
+		Call(typeof(GroupOptions), SpanFill(blocks, 16, true), "DisposeProject", 3, 7, 0);
+		Assert.Equal(new byte[] { 0xE0, 0xFF }, blocks[1]);
+	}
+
 	// A span filler with a clear colour over the given blocks (it fills the second), for a 1-bit
 	// mask or for an image whose colour space has one component (a DomainLayout, whose count
 	// reads no field).
