@@ -644,16 +644,16 @@ namespace IXVAVIK.Applications.PDFXplorer {
             int offset = ((stride * row) 
                         + (startX / 8));
             // The first byte may be partial. Example: a span from x=3 to x=5 gives bitOffset 3 and
-            // count 3. The mask 255>>3 is 0x1F, and shifting it left by (8-6)&7=2 gives 0x7C,
-            // which selects bits 3 to 5.
+            // count 3. The mask 255>>3 is 0x1F, and keeping its bits under 255<<((8-6)&7)=0x3FC
+            // gives 0x1C, which selects bits 3 to 5.
             int bitOffset = (startX % 8);
             byte value = layout.SelectServer[1][offset];
             int count = Math.Min(remaining, (8 - bitOffset));
             // The & 7 keeps both shift counts in the range 0 to 7. When the span reaches the end
             // of the byte, the left shift becomes 0 instead of 8.
             int mask = (255 >> (bitOffset & 7));
-            mask = (mask << ((8 - (bitOffset + count)) 
-                        & 7));
+            mask = (mask & (255 << ((8 - (bitOffset + count)) 
+                        & 7)));
             // A zero colour clears the masked bits and any other value sets them. The int mask is
             // truncated by the byte cast, so the high bits left by ~ do not matter.
             if ((this.valuesEnabled == 0)) {

@@ -311,6 +311,11 @@ public class StreamTests
 		byte[][] blocks = { new byte[2], new byte[] { 0xFF, 0xFF } };
 		Call(typeof(GroupOptions), SpanFill(blocks, 16, true), "DisposeProject", 3, 7, 0);
 		Assert.Equal(new byte[] { 0xE0, 0xFF }, blocks[1]);
+
+		// A span inside one byte, x=3 to x=5, clears those 3 bits alone.
+		blocks[1] = new byte[] { 0xFF, 0xFF };
+		Call(typeof(GroupOptions), SpanFill(blocks, 16, true), "DisposeProject", 3, 5, 0);
+		Assert.Equal(new byte[] { 0xE3, 0xFF }, blocks[1]);
 	}
 
 	// A span filler with a clear colour over the given blocks (it fills the second), for a 1-bit
