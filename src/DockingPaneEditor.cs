@@ -47,7 +47,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (typeof(T0) == typeof(byte))
             {
-                generatorMap = new PageType(x, y, width, height);
+                generatorMap = new PageType((object)array as byte[], x, y, width, height);
                 // Cache the backing array so LoadDirectory can hand it out without asking
                 // generatorMap each time.
                 this.activeUri = (generatorMap as PageType).LoadDirectory;
