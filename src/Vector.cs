@@ -135,7 +135,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			// add the data stream
 			OptionsSet dataStream = new OptionsSet();
 			// find the jpeg Encoder
-			ImageCodecInfo[] imageEncoders = ImageCodecInfo.GetImageDecoders();
+			ImageCodecInfo[] imageEncoders = ImageCodecInfo.GetImageEncoders();
 			ImageCodecInfo CodecIdChoice = null;
 			// The first codec whose format matches JPEG is used; if none matches, the codec stays
 			// null when passed to Save.
