@@ -315,18 +315,11 @@ namespace IXVAVIK.Applications.PDFXplorer
                 if (categoryAvailable[lastSyncObject + i] > LineTableEditorAttribute.AllocateDockingPane(1117172))
                 {
                     sa = (byte)((outputAvailable >> LineTableEditorAttribute.AllocateDockingPane(1117176)) & LineTableEditorAttribute.AllocateDockingPane(1117180));
-                    // Per-pixel copies, so the coverage scaling below never alters color1 to
-                    // color3.
                     byte s1 = color1, s2 = color2, s3 = color3;
-                    // Unlike the other fixed-colour methods, coverage below the upper threshold
-                    // scales the three colour channels as well as alpha. The scaling works on the
-                    // per-pixel copies made above, so color1 to color3 keep the unscaled colour
-                    // for every later pixel.
+                    // As in the other methods, coverage below the upper threshold scales alpha
+                    // only; the colour channels stay as unpacked.
                     if (categoryAvailable[lastSyncObject + i] < LineTableEditorAttribute.AllocateDockingPane(1117184))
                     {
-                        s1 = (byte)((s1 * categoryAvailable[lastSyncObject + i] + LineTableEditorAttribute.AllocateDockingPane(1117188)) >> LineTableEditorAttribute.AllocateDockingPane(1117192));
-                        s2 = (byte)((s2 * categoryAvailable[lastSyncObject + i] + LineTableEditorAttribute.AllocateDockingPane(1117196)) >> LineTableEditorAttribute.AllocateDockingPane(1117200));
-                        s3 = (byte)((s3 * categoryAvailable[lastSyncObject + i] + LineTableEditorAttribute.AllocateDockingPane(1117204)) >> LineTableEditorAttribute.AllocateDockingPane(1117208));
                         sa = (byte)((sa * categoryAvailable[lastSyncObject + i] + LineTableEditorAttribute.AllocateDockingPane(1117212)) >> LineTableEditorAttribute.AllocateDockingPane(1117216));
                     }
                     if (sa > LineTableEditorAttribute.AllocateDockingPane(1117220))
