@@ -614,9 +614,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 					generator.GetBytes(key);
 					generator.GetBytes(seed);
 				}
-				// FileMode.Open requires the file to exist already. FileShare.ReadWrite lets other
-				// handles keep the file open meanwhile.
-				using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				// FileMode.Create makes the file, or empties the one there, for the document to be
+				// written into. FileShare.ReadWrite lets other handles keep the file open meanwhile.
+				using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
 				{
 					var itemSet = lineSet.Nodes[0].Tag as MenuItemSet;
 					itemSet.OpenConnection(stream, key, key, null, false,

@@ -173,6 +173,32 @@ public class EditorTests
 	}
 
 	[Fact]
+	public void SaveAsToANewNameCreatesTheFile()
+	{
+		// Writing a document reads the hidden tables, so the window holds none: the save makes the
+		// file it is given and then reports that nothing could be written into it.
+		string path = Path.Combine(Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".pdf");
+		var main = typeof(ProjectDesigner).Assembly.GetType("IXVAVIK.Applications.PDFXplorer.ResourceAttribute").GetField("mainWindow", BindingFlags.Static | BindingFlags.NonPublic);
+		using (var form = MainWindowTests.Open())
+		{
+			main.SetValue(null, form);
+			string message = null;
+			try
+			{
+				Answering(dialog =>
+				{
+					var save = MainWindowTests.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+					if (save != null) { FileName(dialog).Text = path; save.PerformClick(); }
+					else { message = (string)Get(dialog, "msgbox_text"); dialog.DialogResult = DialogResult.OK; }
+				}, () => typeof(ProjectDesigner).GetMethod("ResolveDeployment", Any).Invoke(form, new object[] { null, null }));
+				Assert.True(System.IO.File.Exists(path), message);
+				Assert.Equal(path, Get(form, "filePath"));
+			}
+			finally { main.SetValue(null, null); System.IO.File.Delete(path); }
+		}
+	}
+
+	[Fact]
 	public void PageNodeMenuOffersTheJumpAndThePageEditor()
 	{
 		using (var form = MainWindowTests.Open())
