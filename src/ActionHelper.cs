@@ -21,8 +21,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 		/// </summary>
 		public ActionHelper(ConfigTree tree) : this()
 		{
-			// This may be null. PublishTreeNode fills in its default values only when no tree was
-			// supplied.
+			// PublishTreeNode fills in the values of this level; ConfigTree names only one.
 			this.tree = tree;
 		}
 
@@ -70,12 +69,12 @@ namespace IXVAVIK.Applications.PDFXplorer
 		// Internals
 		internal override void PublishTreeNode(MethodFactory activeUri)
 		{
-			// This flag is set whether or not a tree was supplied.
+			// This flag is set whatever the level.
 			activeUri.SplitDomain.DisablePage = LineTableEditorAttribute.AllocateDockingPane(32448) != 0;
 
-			// Returns early when a tree was given. The defaults below apply only when it is null.
+			// The values below are those of the one level ConfigTree names; any other returns here.
 			ConfigTree pane = tree;
-			if (pane != null)
+			if (pane != ConfigTree.activeUri)
 				return;
 
 			activeUri.SplitDomain.Reduce = ToolboxStream.ListImage(38033);
