@@ -32,9 +32,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
             // requested index.
             this.sectionCount = namesAvailable.ListImage.Count;
 
-            // Starting at 0 means a requested index of 0 is skipped by the change check, so
-            // section 0 is never loaded at construction and InsertActivator stays unset.
-            sectionIndex = 0;
+            // Starting below every index, so the change check loads the requested section (0
+            // included) at construction.
+            sectionIndex = -1;
             OpenDockingPane = index;
         }
 
