@@ -120,9 +120,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
         internal static bool SearchToolbox(Stream activeUri) {
             byte[] pdfLeadFormat = new byte[14];
-            // Only three bytes are read into a 14-byte buffer; the remaining positions compared
-            // below keep their initial value of zero.
-            activeUri.Read(pdfLeadFormat, 0, 3);
+            // All 14 bytes compared below are read; past the end of a shorter stream they stay
+            // zero.
+            activeUri.Read(pdfLeadFormat, 0, pdfLeadFormat.Length);
             // Leaves the stream at absolute offset 47 instead of where it started.
             _ = activeUri.Seek(47L, SeekOrigin.Begin);
 

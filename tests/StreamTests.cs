@@ -11,8 +11,9 @@ using Xunit;
 
 // The stream and filter code whose paths read no hidden table: the JBIG2 arithmetic decoder and
 // generic region decoder, the zlib coder behind FlateDecode, the fax code words, row fill and
-// runs, the block stream that holds a stream's data, the parser's line reader, the MD5 digest and
-// image rows. The expected values come from the formats' standards.
+// runs, the block stream that holds a stream's data, the parser's line reader, the MD5 digest,
+// image rows and the sectioned image loader's probe. The expected values come from the formats'
+// standards.
 public class StreamTests
 {
 	const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -25,6 +26,16 @@ public class StreamTests
 
 	static byte[] Hex(string hex) =>
 		hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
+
+	[Fact]
+	public void SectionedImageProbeComparesTheBytesItNames()
+	{
+		// The probe compares bytes 0-3 with %EOF, 8-13 with startx and 0, 1, 5 and 6 with zero.
+		Func<string, bool> probe = text => (bool)Call(Type("BuilderHelper"), null, "SearchToolbox", new MemoryStream(Encoding.ASCII.GetBytes(text)));
+		Assert.True(probe("%EOF\n\n\n\n\n\n\n\n\n\n"));
+		Assert.True(probe("12345678startxref"));
+		Assert.False(probe("\0\0\0\0\0AB\0\0\0\0\0\0\0"));
+	}
 
 	[Fact]
 	public void ArithmeticDecoderDecodesTheJbig2TestSequence()
