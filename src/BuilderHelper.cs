@@ -123,8 +123,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
             // All 14 bytes compared below are read; past the end of a shorter stream they stay
             // zero.
             activeUri.Read(pdfLeadFormat, 0, pdfLeadFormat.Length);
-            // Leaves the stream at absolute offset 47 instead of where it started.
-            _ = activeUri.Seek(47L, SeekOrigin.Begin);
+            // Rewinds, so the next probe or the loader reads from the start.
+            _ = activeUri.Seek(0L, SeekOrigin.Begin);
 
             bool variance =
                 pdfLeadFormat[0] == 0x25 && pdfLeadFormat[1] == 0x45 && pdfLeadFormat[2] == 0x4F &&

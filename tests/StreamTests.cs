@@ -28,13 +28,19 @@ public class StreamTests
 		hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
 
 	[Fact]
-	public void SectionedImageProbeComparesTheBytesItNames()
+	public void SectionedImageProbeComparesTheBytesItNamesAndRewinds()
 	{
 		// The probe compares bytes 0-3 with %EOF, 8-13 with startx and 0, 1, 5 and 6 with zero.
 		Func<string, bool> probe = text => (bool)Call(Type("BuilderHelper"), null, "SearchToolbox", new MemoryStream(Encoding.ASCII.GetBytes(text)));
 		Assert.True(probe("%EOF\n\n\n\n\n\n\n\n\n\n"));
 		Assert.True(probe("12345678startxref"));
 		Assert.False(probe("\0\0\0\0\0AB\0\0\0\0\0\0\0"));
+
+		// Like the other probes it leaves the stream at the start, where the next probe or the
+		// loader reads.
+		var stream = new MemoryStream(new byte[64]);
+		Call(Type("BuilderHelper"), null, "SearchToolbox", stream);
+		Assert.Equal(0, stream.Position);
 	}
 
 	[Fact]
