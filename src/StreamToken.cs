@@ -128,7 +128,8 @@ namespace IXVAVIK.Applications.PDFXplorer
                 PcitureLayout image = this.settings[DomainList.keywordsAvailable] as PcitureLayout;
 
                 // Only non-empty content is compressed and marked as filtered, so empty data is
-                // never flagged as compressed.
+                // never flagged as compressed: the marker of an earlier value is cleared first.
+                image[DomainList.parentKeywords] = null;
                 if (config.Length > 0)
                 {
                     config = CommandFactory.AttachToolbar(config);
