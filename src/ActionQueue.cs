@@ -82,7 +82,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 byte[] bytes = Encoding.BigEndianUnicode.GetBytes("" + value) ;
                 // This uses the same length rule as the loading constructor. Above the threshold
                 // the bytes go through AttachToolbar and are marked; otherwise they are written
-                // as-is into a fresh OptionsSet.
+                // as-is into a fresh OptionsSet, and the mark of an earlier value is removed.
                 if (bytes.Length > LineTableEditorAttribute.AllocateDockingPane(68905))
                 {
                     stream.ReplaceCommand = CommandFactory.AttachToolbar(new System.IO.MemoryStream(bytes));
@@ -90,6 +90,7 @@ namespace IXVAVIK.Applications.PDFXplorer
                 }
                 else
                 {
+                    stream[DomainList.parentKeywords] = null;
                     stream.ReplaceCommand = new OptionsSet();
                     stream.ReplaceCommand.Write( bytes, LineTableEditorAttribute.AllocateDockingPane(68909), bytes.Length) ;
                 }
