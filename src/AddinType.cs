@@ -23,6 +23,15 @@ namespace IXVAVIK.Applications.PDFXplorer
             get { return activeUri; }
         }
 
+        /// <summary>Takes the given array without copying it, so the caller and this store share
+        /// the same pixels; a null array keeps the one the store allocated.
+        /// </summary>
+        internal void AdoptPixels(Byte[] pixels)
+        {
+            if (pixels != null)
+                activeUri = pixels;
+        }
+
         #endregion properties
 
         #region methods

@@ -47,7 +47,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 
             if (typeof(T0) == typeof(byte))
             {
-                generatorMap = new PageType((object)array as byte[], x, y, width, height);
+                generatorMap = new PageType(x, y, width, height);
+                (generatorMap as PageType).AdoptPixels((object)array as byte[]);
                 // Cache the backing array so LoadDirectory can hand it out without asking
                 // generatorMap each time.
                 this.activeUri = (generatorMap as PageType).LoadDirectory;

@@ -27,16 +27,6 @@ namespace IXVAVIK.Applications.PDFXplorer {
         }
 
         /// <summary>
-        /// Takes the given array without copying it, so the caller and this buffer share the same
-        /// pixels; a null array gives a fresh one.
-        /// </summary>
-        internal PageType(byte[] pixels, int x, int y, int width, int height) : this(x, y, width, height) {
-            if (pixels != null) {
-                this.activeUri = pixels;
-            }
-        }
-
-        /// <summary>
         /// Allocates a fresh byte array sized width times height times bytes per pixel, so any
         /// earlier pixel data is dropped. The bounds run from the origin to origin plus size.
         /// </summary>

@@ -19,17 +19,6 @@ namespace IXVAVIK.Applications.PDFXplorer
         {
             ReduceVector(x, y, width, height);
         }
-        /// <summary>
-        /// Takes the given array without copying it, so the caller and this buffer share the same
-        /// pixels; a null array gives a fresh one.
-        /// </summary>
-        internal PartitionSerializer(byte[] pixels, int x, int y, int width, int height) : this(x, y, width, height)
-        {
-            if (pixels != null)
-            {
-                this.activeUri = pixels;
-            }
-        }
         internal override void ReduceVector(int x, int y, int width, int height)
         {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(92006) != 0;

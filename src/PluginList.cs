@@ -23,16 +23,6 @@ namespace IXVAVIK.Applications.PDFXplorer
             ReduceVector(x, y, width, height);
         }
 
-        /// <summary>Takes the given array without copying it, so the caller and this image share
-        /// the same pixels; a null array gives a fresh one.
-        /// </summary>
-        internal PluginList(Byte[] pixels, Int32 x, Int32 y, Int32 width, Int32 height)
-            : this(x, y, width, height)
-        {
-            if (pixels != null)
-                this.activeUri = pixels;
-        }
-
         #endregion
 
         #region mixins

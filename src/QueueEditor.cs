@@ -33,7 +33,8 @@ namespace IXVAVIK.Applications.PDFXplorer
 			addressHandle = LineTableEditorAttribute.AllocateDockingPane(94358) != 0;
 			// Only byte and int storage are accepted; any other T0 throws during construction.
 			if (typeof(T0) == typeof(byte)) {
-				generatorMap = new PartitionSerializer((object)pixels as byte[], x, y, width, height);
+				generatorMap = new PartitionSerializer(x, y, width, height);
+				((PartitionSerializer)generatorMap).AdoptPixels((object)pixels as byte[]);
 				this.activeUri = ((PartitionSerializer)generatorMap).LoadDirectory;
 			} else if (typeof(T0) == typeof(int)) {
 				int[] intPixels = (object)pixels as int[];

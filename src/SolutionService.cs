@@ -27,7 +27,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
         public SolutionService(T0[] pixels, int x, int y, int width, int height) {
             addressHandle = LineTableEditorAttribute.AllocateDockingPane(93642) != 0;
             if (typeof(T0) == typeof(byte)) {
-                generatorMap = new PluginList((object)pixels as byte[], x, y, width, height);
+                generatorMap = new PluginList(x, y, width, height);
+                ((object)generatorMap as PluginList).AdoptPixels((object)pixels as byte[]);
                 this.activeUri = ((object)generatorMap as PluginList).LoadDirectory;
             } else if (typeof(T0) == typeof(int)) {
                 int[] localLoadDirectory = (object)pixels as int[];
