@@ -35,7 +35,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 			double left = region.FormatNetwork;
 			double top = region.BuildAssembly;
 			double right = region.FormatNetwork + region.AllocateSymbol;
-			double bottom = region.BuildAssembly + activeUri.Height;
+			double bottom = region.BuildAssembly + region.ShowToolbox;
 
 			XmlFileLoader startLoc = ((PartitionToken)activeColor).ListResource;
 			XmlFileLoader endLoc = ((PartitionToken)activeColor).ResolvePane;
