@@ -329,9 +329,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                             // figure falls back to the element's own bounds.
                             if (ptsN > 2)
                             {
-                                // Filled areas take eight points per group, but only four corners
-                                // are emitted: a move, two line segments and a closing operator.
-                                for (int i = 0; i < ptsN; i += 8)
+                                // Filled areas take four points per group, one quadrilateral
+                                // each: a move, two line segments and a closing operator.
+                                for (int i = 0; i < ptsN; i += 4)
                                 {
                                     int k = 2 * i;
                                     IconFactory.AllocateDockingPane((Stream)selectionData.ReplaceCommand, pts[k + 0], pts[k + 1]);
