@@ -386,10 +386,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                             IconFactory.ConnectPage(selectionData.ReplaceCommand, containerCollection, 2, length, true);
                             if (ptsN > 2)
                             {
-                                // Midline groups step by six points and use only the first three;
+                                // Midline groups step by four points and use only the first three;
                                 // the line runs from the midpoint of points 0 and 1 toward the
                                 // midpoint of points 2 and 0.
-                                for (int i = 0; i < ptsN; i += 6)
+                                for (int i = 0; i < ptsN; i += 4)
                                 {
                                     int k = 2 * i;
                                     IconFactory.AllocateDockingPane((Stream)selectionData.ReplaceCommand, (pts[k + 0] + pts[k + 2]) / 2, (pts[k + 1] + pts[k + 3]) / 2);
