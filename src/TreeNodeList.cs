@@ -418,10 +418,10 @@ namespace IXVAVIK.Applications.PDFXplorer
                             IconFactory.ConnectPage(selectionData.ReplaceCommand, containerCollection, 3, length, true);
                             if (ptsN > 2)
                             {
-                                // Each ray uses nine points per group but reads only the first
+                                // Each ray uses four points per group but reads only the first
                                 // three (six numbers); i counts points, so k = 2 * i is the index
                                 // into the flat x,y array.
-                                for (int i = 0; i < ptsN; i += 9)
+                                for (int i = 0; i < ptsN; i += 4)
                                 {
                                     int k = 2 * i;
                                     IconFactory.ListImage(selectionData.ReplaceCommand, Constants.ConicTriangle);
