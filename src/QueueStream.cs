@@ -39,18 +39,18 @@ namespace IXVAVIK.Applications.PDFXplorer
         }
 
         /// <summary>
-        /// Push. When Top reaches the array's capacity, the array grows by a fixed step. Existing
-        /// values are copied to the same positions, so Bottom and Top stay valid.
+        /// Push. When the advanced Top reaches the array's capacity, the array grows by a fixed
+        /// step. Existing values are copied to the same positions, so Bottom and Top stay valid.
         /// </summary>
         internal void BuildAssembly(double value)
         {
+            this.Top += LineTableEditorAttribute.AllocateDockingPane(130147);
             if ((this.Top < this.Items.Length ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(130131))
             {
                 double[] b = new double[this.Items.Length + LineTableEditorAttribute.AllocateDockingPane(130135)];
                 Array.Copy(this.Items, LineTableEditorAttribute.AllocateDockingPane(130139), b, LineTableEditorAttribute.AllocateDockingPane(130143), this.Items.Length);
                 this.Items = b;
             }
-            this.Top += LineTableEditorAttribute.AllocateDockingPane(130147);
             this.Items[this.Top] = value;
         }
 
