@@ -370,13 +370,14 @@ namespace IXVAVIK.Applications.PDFXplorer
 
 
             // The dictionary is rebuilt only when the value changes; assigning the same value does
-            // nothing. The metrics are not re-read here.
+            // nothing. The metrics are then read back from the new dictionary.
             set
             {
                 if ((value == standardFont ? 1 : 0) == LineTableEditorAttribute.AllocateDockingPane(1402536))
                 {
                     standardFont = value;
                     messageID = SaveBuilder();
+                    DisableFunction();
                 }
             }
         }
