@@ -184,9 +184,9 @@ namespace IXVAVIK.Applications.PDFXplorer
                 ProjectCollection a = this.propStoreHandle[DomainList.pathInstance] as ProjectCollection;
 				a.UnregisterPane(this.lastKeywords.EditComponent);
 				this.lastKeywords = value;
-                // The new value goes in at index 1 after the old one is removed, and its idID is
-                // pointed back at the shared parent.
-                a.RebuildPlugin(1, this.lastKeywords.EditComponent);
+                // The new value goes in at index 0, where the old first entry was removed, and its
+                // idID is pointed back at the shared parent.
+                a.RebuildPlugin(0, this.lastKeywords.EditComponent);
                 this.lastKeywords.EditComponent[DomainList.idID] = this.propStoreHandle;
 			}
 		}
