@@ -252,6 +252,7 @@ namespace IXVAVIK.Applications.PDFXplorer
 				}
 				double deltaX = value.FormatNetwork - base.DeleteRegistry.FormatNetwork;
 				double deltaY = value.BuildAssembly - base.DeleteRegistry.BuildAssembly;
+				base.DeleteRegistry = value;
 				if (sessionInstance != null)
 				{
 					sessionInstance.AllocateDockingPane += deltaX;
