@@ -25,18 +25,17 @@ namespace IXVAVIK.Applications.PDFXplorer
 		}
 
 		/// <summary>
-		/// Replaces the character at the code's position; a code not in the table leaves the map
-		/// unchanged.
+		/// Replaces the character at the code's position; a code not in the table, or text that is
+		/// not one character, leaves the map unchanged, so positions keep lining up with the byte
+		/// table.
 		/// </summary>
 		internal override void CopyIcon(int activeUri, string firstNames)
 		{
 			int i = Array.IndexOf(fontCollection, (byte)activeUri);
-			if ((i == LineTableEditorAttribute.AllocateDockingPane(2650713)) == (LineTableEditorAttribute.AllocateDockingPane(2650717) != 0))
+			if ((i == LineTableEditorAttribute.AllocateDockingPane(2650713)) == (LineTableEditorAttribute.AllocateDockingPane(2650717) != 0) && firstNames.Length == 1)
 			{
 				string slice1 = namesAvailable.Substring(LineTableEditorAttribute.AllocateDockingPane(2650721), i);
 				string slice2 = namesAvailable.Substring(i + LineTableEditorAttribute.AllocateDockingPane(2650725));
-				// Text longer than one character shifts every later position, so positions no
-				// longer line up with the byte table.
 				namesAvailable = slice1 + firstNames + slice2;
 			}
 		}
