@@ -625,9 +625,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
                 if (((activeUri.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658923)) 
                             && (activeUri.ChildNodes[i].ChildNodes.Count > 0))) {
                     IconType objRef = this.ReplaceDisk(activeUri.ChildNodes[i].ChildNodes[0], firstNames);
-                    // The colour is written straight into the dictionary, not through ExitAspect,
-                    // so the settings entry and the colour field are not changed here.
+                    // The colour is written into the dictionary, and the colour field that
+                    // ExitAspect returns is set to match: a numeric array as the ActivatorHelper
+                    // ReplaceDisk read it into, a name wrapped in CommandEventArgs.
                     LoadClient[DomainList.childUri] = objRef;
+                    this.nodeLength = null;
+                    if ((objRef is ProjectCollection)) {
+                        this.nodeLength = new ActivatorHelper(((ProjectCollection)(objRef)));
+                    }
+                    else {
+                        if ((objRef != null)) {
+                            this.nodeLength = new CommandEventArgs();
+                            ((CommandEventArgs)(this.nodeLength)).CloseReference = objRef;
+                        }
+                    }
                 }
                 if (((activeUri.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658932)) 
                             && (activeUri.ChildNodes[i].ChildNodes.Count > 0))) {
