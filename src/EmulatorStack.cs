@@ -750,7 +750,18 @@ namespace IXVAVIK.Applications.PDFXplorer {
                                 && (maxEdges.ChildNodes[0].ChildNodes.Count > 0))) {
                         GARSALIX.Components.PDF4NET.Core.Xml.XmlNode depthObject = maxEdges.ChildNodes[0].ChildNodes[0];
                         IconType objID = this.ReplaceDisk(depthObject, nameCache);
-                        result.CloseReference[DomainList.childUri] = objID;
+                        // The colour is set through DeleteIcon, which keeps it in the field that
+                        // QuoteNetwork writes and under the entry the settings read it from.
+                        if ((objID is ProjectCollection)) {
+                            ((PageDesigner)(result)).DeleteIcon = new ActivatorHelper(((ProjectCollection)(objID)));
+                        }
+                        else {
+                            if ((objID != null)) {
+                                CommandEventArgs named = new CommandEventArgs();
+                                named.CloseReference = objID;
+                                ((PageDesigner)(result)).DeleteIcon = named;
+                            }
+                        }
                     }
                 }
                 else {
@@ -763,7 +774,11 @@ namespace IXVAVIK.Applications.PDFXplorer {
                             if (((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658923)) 
                                         && (maxEdges.ChildNodes[i].ChildNodes.Count > 0))) {
                                 IconType rgbRef = this.ReplaceDisk(maxEdges.ChildNodes[i].ChildNodes[0], nameCache);
-                                result.CloseReference[DomainList.childUri] = rgbRef;
+                                // As above, the colour goes through DeleteIcon so that it is
+                                // written again on save.
+                                if ((rgbRef is ProjectCollection)) {
+                                    ((FileStack)(result)).DeleteIcon = new ActivatorHelper(((ProjectCollection)(rgbRef)));
+                                }
                             }
                             if ((maxEdges.ChildNodes[i].Name.Value == ToolboxStream.ListImage(7084))) {
                                 string pickColor;
