@@ -1086,7 +1086,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		/// <summary>
-		/// Shows the selected entry in a page document that is created once and reused. Its caption
+		/// Shows the selected entry in a page document that is created when none is open and reused. Its caption
 		/// names the parent object.
 		/// </summary>
 		private void ToggleSymbol(object sender, EventArgs e)
@@ -1526,6 +1526,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			}
 			if (e.Document == editorDocument) {
 				editorDocument = null;
+			}
+			if (e.Document == pageDocument) {
+				pageDocument = null;
 			}
 		}
 

@@ -86,6 +86,30 @@ public class EditorTests
 	}
 
 	[Fact]
+	public void ClosedStreamPageIsOpenedAgainOnTheNextShow()
+	{
+		using (var form = MainWindowTests.Open())
+		{
+			var tree = new TreeList();
+			var owner = new XmlFile();
+			var parent = tree.AppendNode(new object[] { "owner" }, null, New("DiskLayout", null, owner));
+			var entry = tree.AppendNode(new object[] { "entry" }, parent, New("DiskLayout", owner, New("SelectionResolver", new byte[] { 0x41 })));
+			Click(form, "ToggleSymbol", entry);
+			var view = (DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView)Get(form, "cancelToken");
+			var closed = (BaseDocument)Get(form, "pageDocument");
+
+			// The user closes the page's tab, then shows a stream again: a new page opens.
+			view.Close(closed);
+			Click(form, "ToggleSymbol", entry);
+			var document = (BaseDocument)Get(form, "pageDocument");
+			Assert.NotSame(closed, document);
+			Assert.Contains(document, view.Documents);
+			var page = Assert.IsType<PageInfo>(document.Control);
+			Assert.Equal("A", ((Control)Get(page, "contentMemoEdit")).Text);
+		}
+	}
+
+	[Fact]
 	public void UnreadableFileIsReportedOnceWithoutAPasswordPrompt()
 	{
 		string path = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N") + ".pdf");
