@@ -1530,6 +1530,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			if (e.Document == pageDocument) {
 				pageDocument = null;
 			}
+			if (e.Document == diskDocument) {
+				diskDocument = null;
+			}
 		}
 
 		/// <summary>

@@ -77,6 +77,20 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void WindowClosesAfterTheDiskDocumentWasClosed()
+	{
+		// The disk sheet itself reads the hidden tables, so a plain control stands in its tab.
+		var form = Open();
+		var view = Field<DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView>(form, "cancelToken");
+		var document = view.AddDocument(new Control());
+		typeof(ProjectDesigner).GetField("diskDocument", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, document);
+		view.Close(document);
+		form.Close();
+		Application.DoEvents();
+		Assert.True(form.IsDisposed);
+	}
+
+	[Fact]
 	public void InformationItemShowsItsDialogModally()
 	{
 		using (var form = Open())
