@@ -177,20 +177,20 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		/// </summary>
 		private void EditMethod(TreeListNode parentNode, string caption, DiskLayout layout)
 		{
-			EditMethod(parentNode, caption, layout, 0);
+			EditMethod(parentNode, caption, layout, -1);
 		}
 		
 		/// <summary>
 		/// Appends a child, records the caption in the layout and sets its caption, icon and
-		/// expandability. Only index 1 moves the new node, to position 1. Every other index leaves
-		/// it last.
+		/// expandability. An index of 0 or more moves the new node to that position among its
+		/// siblings. A negative index leaves it last.
 		/// </summary>
 		private void EditMethod(TreeListNode parentNode, string caption, DiskLayout layout, int index)
 		{
 			if (layout != null)
 				layout.Label = caption;
 			var node = parentNode.TreeList.AppendNode(new object[1] {caption}, parentNode, layout);
-			if (index == 1)
+			if (index >= 0)
 				lineSet.SetNodeIndex(node, index);
 			EditStream(node, caption, layout);
 		}

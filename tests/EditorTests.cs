@@ -110,6 +110,29 @@ public class EditorTests
 	}
 
 	[Fact]
+	public void InsertedItemNodeTakesItsPlaceAmongTheItems()
+	{
+		using (var form = MainWindowTests.Open())
+		{
+			// Item nodes are added as the insert commands add them, under a collection node with four.
+			// The tree is a loose one: a focused node of the object tree opens its property page,
+			// which reads the hidden tables.
+			var tree = new TreeList();
+			var collection = tree.AppendNode(new object[] { "Kids" }, null);
+			var layout = typeof(ProjectDesigner).Assembly.GetType("IXVAVIK.Applications.PDFXplorer.DiskLayout");
+			var append = typeof(ProjectDesigner).GetMethod("EditMethod", Any, null, new[] { typeof(DevExpress.XtraTreeList.Nodes.TreeListNode), typeof(string), layout }, null);
+			var add = typeof(ProjectDesigner).GetMethod("EditMethod", Any, null, new[] { typeof(DevExpress.XtraTreeList.Nodes.TreeListNode), typeof(string), layout, typeof(int) }, null);
+			foreach (var caption in new[] { "A", "B", "C", "D" })
+				append.Invoke(form, new object[] { collection, caption, New("DiskLayout", null, new XmlFile()) });
+
+			// After item 2, then at the start.
+			add.Invoke(form, new object[] { collection, "X", New("DiskLayout", null, new XmlFile()), 3 });
+			add.Invoke(form, new object[] { collection, "Y", New("DiskLayout", null, new XmlFile()), 0 });
+			Assert.Equal(new[] { "Y", "A", "B", "C", "X", "D" }, Enumerable.Range(0, collection.Nodes.Count).Select(i => collection.Nodes[i].GetDisplayText(0)));
+		}
+	}
+
+	[Fact]
 	public void UnreadableFileIsReportedOnceWithoutAPasswordPrompt()
 	{
 		string path = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N") + ".pdf");
