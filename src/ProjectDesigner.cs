@@ -1415,8 +1415,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		}
 
 		/// <summary>
-		/// Removes one item from a collection after confirmation. The item index is parsed from the
-		/// caption text, so the caption format must stay in step with this parsing.
+		/// Removes one item from a collection after confirmation. The item index is the one its
+		/// tree entry holds.
 		/// </summary>
 		private void RegisterContext(object sender, EventArgs e) {
 			DXMenuItem menuItem = sender as DXMenuItem;
@@ -1433,12 +1433,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			DialogResult answer = XtraMessageBox.Show(Resources.txtASFrom + text + Resources.txtA1, Resources.txtUG2,
 				MessageBoxButtons.OKCancel);
 			if (answer == DialogResult.OK) {
-				int start = text.IndexOf(" (");
-				int end = text.IndexOf(" items)");
-				string numberText = text.Substring(start + 2, end - start - 2);
-				// InvariantCulture keeps parsing independent of the user's locale. Text that is
-				// not an integer throws FormatException.
-				int itemIndex = int.Parse(numberText, CultureInfo.InvariantCulture);
+				int itemIndex = (layout as SolutionProvider).Index;
 				collection.SplitDomain(itemIndex);
 
 				node.Remove();
