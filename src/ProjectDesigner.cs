@@ -277,8 +277,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
 		
 		/// <summary>
 		/// Refreshes a collection node after items were inserted or removed. The count in its
-		/// caption is updated, and the children are renamed by position so the "[n]" suffixes
-		/// follow the collection order again.
+		/// caption is updated, and the children are renamed and renumbered by position so the
+		/// "[n]" suffixes and their indexes follow the collection order again.
 		/// </summary>
 		private void Resolve(TreeListNode node)
 		{
@@ -294,8 +294,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 			//Actualiser les items enfants dans le cas où il y a eus des suppressions
 			for (int index = 0; index < node.Nodes.Count; index++)
 			{
-				// Children are renamed from their current tree order. The tree order must
-				// therefore match the collection order, or labels and data disagree.
+				// Children are renamed and renumbered from their current tree order. The tree
+				// order must therefore match the collection order, or labels and data disagree.
+				(node.Nodes[index].Tag as SolutionProvider).Index = index;
 				EditStream(node.Nodes[index], text + string.Format("[{0}]", index),
 					node.Nodes[index].Tag as DiskLayout);
 			}
@@ -1442,6 +1443,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				parentNode.SetValue(0, table.Key.ToString() + string.Format(Resources.txtDStat, collection.LoadDirectory));
 				//Actualiser le nom des items
 				for (int index = 0; index < parentNode.Nodes.Count; index++) {
+					(parentNode.Nodes[index].Tag as SolutionProvider).Index = index;
 					if (collection[index].GenerateLine == FunctionEditor.Dระ) {
 						var xmlFile = collection[index] as XmlFile;
 						parentNode.Nodes[index].SetValue(0, string.Format(Resources.txtExistingPayload, table.Key, index, xmlFile.ExtractReference));
