@@ -1439,17 +1439,19 @@ namespace IXVAVIK.Applications.PDFXplorer {
 
 				node.Remove();
 				// Actualiser le nombre d'objets dans le montage
-				var table = parentNode.Tag as FunctionTable;
-				parentNode.SetValue(0, table.Key.ToString() + string.Format(Resources.txtDStat, collection.LoadDirectory));
+				string key = parentNode.GetDisplayText(0);
+				if (key.IndexOf(" (") != -1)
+					key = key.Substring(0, key.IndexOf(" ("));
+				parentNode.SetValue(0, key + string.Format(Resources.txtDStat, collection.LoadDirectory));
 				//Actualiser le nom des items
 				for (int index = 0; index < parentNode.Nodes.Count; index++) {
 					(parentNode.Nodes[index].Tag as SolutionProvider).Index = index;
 					if (collection[index].GenerateLine == FunctionEditor.Dระ) {
 						var xmlFile = collection[index] as XmlFile;
-						parentNode.Nodes[index].SetValue(0, string.Format(Resources.txtExistingPayload, table.Key, index, xmlFile.ExtractReference));
+						parentNode.Nodes[index].SetValue(0, string.Format(Resources.txtExistingPayload, key, index, xmlFile.ExtractReference));
 					}
 					else {
-						parentNode.Nodes[index].SetValue(0, string.Format(Resources.txtMsgBox8, table.Key, index, collection[index]));
+						parentNode.Nodes[index].SetValue(0, string.Format(Resources.txtMsgBox8, key, index, collection[index]));
 					}
 				}
 			}
