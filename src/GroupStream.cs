@@ -330,7 +330,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 3)) == 4)
          {
            BuildAssembly(state, 3);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 1 : 0);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp);
            x = cp;
            saveRl = (saveRl == false);

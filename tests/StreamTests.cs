@@ -204,6 +204,29 @@ public class StreamTests
 	}
 
 	[Fact]
+	public void RunDecoderVerticalCodesTakeTheChangeToTheOppositeColourOnTheReferenceRow()
+	{
+		// ITU-T T.4 2-D coding: b1 is the first change on the reference row right of a0 to the
+		// colour opposite a0's. Reference pixels 4 to 7 set; two V0 codes (100) give the same run,
+		// and the set bits that follow end the row as an unknown code.
+		Assert.Equal(new byte[] { 0x0F, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "100100", 16));
+	}
+
+	// Decodes one row of the given width against a reference row with GroupStream's row decoder;
+	// the coded bits are padded with set bits.
+	static byte[] DecodeRow(byte[] reference, string bits, int width)
+	{
+		Type runs = Type("GroupStream");
+		bits = bits.PadRight((bits.Length + 7) / 8 * 8 + 32, '1');
+		byte[] data = Enumerable.Range(0, bits.Length / 8).Select(i => Convert.ToByte(bits.Substring(i * 8, 8), 2)).ToArray();
+		object state = Activator.CreateInstance(Type("DirectoryEditor"), true);
+		Call(runs, null, "FormatNetwork", state, width, 1, data, 0, data.Length);
+		byte[] row = new byte[reference.Length];
+		Call(runs, null, "FormatTreeNode", state, reference, 0, row, 0);
+		return row;
+	}
+
+	[Fact]
 	public void BlockStreamKeepsDataAcrossBlocksAndSavesAndCopiesAllOfIt()
 	{
 		byte[] data = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7 % 251)).ToArray();
