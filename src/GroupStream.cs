@@ -341,7 +341,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 4)) == 6)
          {
            BuildAssembly(state, 4);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 3 : 2);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 1) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 1);
            x = cp + 2;
@@ -352,7 +352,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 5)) == 14)
          {
            BuildAssembly(state, 5);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 5 : 4);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 2) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 2);
            x = cp + 3;
@@ -363,7 +363,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 6)) == 30)
          {
            BuildAssembly(state, 6);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 7 : 6);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 3) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 3);
            x = cp + 4;
@@ -374,7 +374,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 7)) == 62)
          {
            BuildAssembly(state, 7);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 9 : 8);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp - 1) < 0) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 1);
            x = cp - 1;
@@ -385,7 +385,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 8)) == 126)
          {
            BuildAssembly(state, 8);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 11 : 10);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp - 2) < 0) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 2);
            x = cp - 2;
@@ -396,7 +396,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 9)) == 254)
          {
            BuildAssembly(state, 9);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 13 : 12);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp - 3) < 0) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 3);
            x = cp - 3;
@@ -407,7 +407,7 @@ namespace IXVAVIK.Applications.PDFXplorer
          if ((accumulator >> (32 - 10)) == 1022)
          {
            BuildAssembly(state, 10);
-           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 15 : 14);
+           cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp - 3) < 0) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp - 3);
            x = cp - 3;

@@ -210,6 +210,10 @@ public class StreamTests
 		// colour opposite a0's. Reference pixels 4 to 7 set; two V0 codes (100) give the same run,
 		// and the set bits that follow end the row as an unknown code.
 		Assert.Equal(new byte[] { 0x0F, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "100100", 16));
+
+		// The other vertical codes take the same b1: V0 then VL1 (0111110) ends the run one pixel
+		// before the reference run's end.
+		Assert.Equal(new byte[] { 0x0E, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "1000111110", 16));
 	}
 
 	// Decodes one row of the given width against a reference row with GroupStream's row decoder;
