@@ -344,7 +344,7 @@ namespace IXVAVIK.Applications.PDFXplorer
            cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 1) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 1);
-           x = cp + 2;
+           x = cp + 1;
            saveRl = (saveRl == false);
            continue;
          }
@@ -355,7 +355,7 @@ namespace IXVAVIK.Applications.PDFXplorer
            cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 2) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 2);
-           x = cp + 3;
+           x = cp + 2;
            saveRl = (saveRl == false);
            continue;
          }
@@ -366,7 +366,7 @@ namespace IXVAVIK.Applications.PDFXplorer
            cp = ShowToolbox(reference, referenceOffset, x, state.activeUri, saveRl ? 0 : 1);
            if ((cp + 3) > state.activeUri) { return; }
            if (saveRl) PublishTreeNode(output, outputOffset, x, cp + 3);
-           x = cp + 4;
+           x = cp + 3;
            saveRl = (saveRl == false);
            continue;
          }

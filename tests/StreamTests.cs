@@ -214,6 +214,10 @@ public class StreamTests
 		// The other vertical codes take the same b1: V0 then VL1 (0111110) ends the run one pixel
 		// before the reference run's end.
 		Assert.Equal(new byte[] { 0x0E, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "1000111110", 16));
+
+		// VR1 (0110) first puts a1 one pixel right of b1, where the set run then starts: V0 ends it
+		// at the reference run's end.
+		Assert.Equal(new byte[] { 0x07, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "0110100", 16));
 	}
 
 	// Decodes one row of the given width against a reference row with GroupStream's row decoder;
