@@ -174,10 +174,11 @@ namespace IXVAVIK.Applications.PDFXplorer
        if (row is null)
          return end;
 
-       if (position == 0)
+       // The start before the first pixel counts as unset
+       if (position == -1)
        {
-         i = row[offset + (position >> 3)] >> (7 - (position & 0x07)) & 1;
-         position = 1;
+         i = 0;
+         position = 0;
        }
        else
        {
@@ -275,7 +276,7 @@ namespace IXVAVIK.Applications.PDFXplorer
        int x, rl, dp, cp, code;
        bool saveRl = false;
 
-       x = 0;
+       x = -1;
 
        while (true)
        {

@@ -218,6 +218,10 @@ public class StreamTests
 		// VR1 (0110) first puts a1 one pixel right of b1, where the set run then starts: V0 ends it
 		// at the reference run's end.
 		Assert.Equal(new byte[] { 0x07, 0x00 }, DecodeRow(new byte[] { 0x0F, 0x00 }, "0110100", 16));
+
+		// a0 starts as an unset pixel before the row, so a reference row that starts set has its
+		// b1 at pixel 0.
+		Assert.Equal(new byte[] { 0xF0, 0x00 }, DecodeRow(new byte[] { 0xF0, 0x00 }, "100100", 16));
 	}
 
 	// Decodes one row of the given width against a reference row with GroupStream's row decoder;
