@@ -2,7 +2,8 @@ namespace IXVAVIK.Applications.PDFXplorer;
 
 internal class ToolbarType
 {
-  private int               coordinateBits,componentBits,flagBits,componentCount,coordinateScale,componentScale;
+  private int               coordinateBits,componentBits,flagBits,componentCount,componentScale;
+  private uint              coordinateScale;
   private double            xMin,xMax,yMin,yMax;
   private double[]          componentMin,componentMax;
   private DockingPaneInfo  colorSpace;
@@ -30,8 +31,9 @@ internal class ToolbarType
    // With one or more transforms, a single component is read per vertex.
    if(source.ExitMemory.Length>0)
     {componentCount=1;}
-   // This is the largest raw value for the bit width. For example, 24 bits give 16777215.
-   coordinateScale      =(coordinateBits==0?1:(1<<coordinateBits)-1);
+   // This is the largest raw value for the bit width. For example, 24 bits give 16777215 and
+   // 32 bits 4294967295.
+   coordinateScale      =(coordinateBits==0?1:(uint)((1L<<coordinateBits)-1));
    componentScale    =(1<<componentBits)-1;
    if(dictionary[DomainList.windowSet] is not ProjectCollection decode || decode.LoadDirectory!=4+componentCount*2)
     {return false;}
@@ -62,8 +64,8 @@ internal class ToolbarType
     return flag;
    }
   private void ReadCoordinates(ref double x,ref double y)
-  {x=xMin+reader.BuildAssembly(coordinateBits)*(xMax-xMin)/coordinateScale;
-   y=yMin+reader.BuildAssembly(coordinateBits)*(yMax-yMin)/coordinateScale;
+  {x=xMin+(uint)reader.BuildAssembly(coordinateBits)*(xMax-xMin)/coordinateScale;
+   y=yMin+(uint)reader.BuildAssembly(coordinateBits)*(yMax-yMin)/coordinateScale;
   }
   private void ReadColor(ref double red,ref double green,ref double blue,int option)
   {int i;
