@@ -341,8 +341,12 @@ namespace IXVAVIK.Applications.PDFXplorer {
             else {
                 BitmapEditor editor = new BitmapEditor(this.width, this.height, source);
                 editor.InsertActivator = this.generatorMap;
-                DomainSet filterType = this.activeFilter.ReduceMenuItem;
+                DomainSet filterType = ((this.activeFilter != null) ? this.activeFilter.ReduceMenuItem : DomainSet.falseValue);
                 switch (filterType) {
+                    // Without a colour filter the data is written as it stands, in the editor's
+                    // own format.
+                    case DomainSet.falseValue:
+                        break;
                     case DomainSet.csvFile:
                     case DomainSet.localFolder:
                         editor.FreeSolution = ((short)(3));
