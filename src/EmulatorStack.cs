@@ -629,16 +629,7 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     // ExitAspect returns is set to match: a numeric array as the ActivatorHelper
                     // ReplaceDisk read it into, a name wrapped in CommandEventArgs.
                     LoadClient[DomainList.childUri] = objRef;
-                    this.nodeLength = null;
-                    if ((objRef is ProjectCollection)) {
-                        this.nodeLength = new ActivatorHelper(((ProjectCollection)(objRef)));
-                    }
-                    else {
-                        if ((objRef != null)) {
-                            this.nodeLength = new CommandEventArgs();
-                            ((CommandEventArgs)(this.nodeLength)).CloseReference = objRef;
-                        }
-                    }
+                    this.nodeLength = this.WrapColour(objRef);
                 }
                 if (((activeUri.ChildNodes[i].Name.Value == ToolboxStream.ListImage(658932)) 
                             && (activeUri.ChildNodes[i].ChildNodes.Count > 0))) {
@@ -646,6 +637,22 @@ namespace IXVAVIK.Applications.PDFXplorer {
                     this.FreeWindow = blockFilter;
                 }
             }
+        }
+        
+        /// <summary>
+        /// Wraps a colour that ReplaceDisk read: a numeric array as ActivatorHelper, a name in
+        /// CommandEventArgs, and null as null.
+        /// </summary>
+        private PaneQueue WrapColour(IconType colour) {
+            if ((colour is ProjectCollection)) {
+                return new ActivatorHelper(((ProjectCollection)(colour)));
+            }
+            if ((colour == null)) {
+                return null;
+            }
+            CommandEventArgs named = new CommandEventArgs();
+            named.CloseReference = colour;
+            return named;
         }
         
         /// <summary>
@@ -752,15 +759,8 @@ namespace IXVAVIK.Applications.PDFXplorer {
                         IconType objID = this.ReplaceDisk(depthObject, nameCache);
                         // The colour is set through DeleteIcon, which keeps it in the field that
                         // QuoteNetwork writes and under the entry the settings read it from.
-                        if ((objID is ProjectCollection)) {
-                            ((PageDesigner)(result)).DeleteIcon = new ActivatorHelper(((ProjectCollection)(objID)));
-                        }
-                        else {
-                            if ((objID != null)) {
-                                CommandEventArgs named = new CommandEventArgs();
-                                named.CloseReference = objID;
-                                ((PageDesigner)(result)).DeleteIcon = named;
-                            }
+                        if ((objID != null)) {
+                            ((PageDesigner)(result)).DeleteIcon = this.WrapColour(objID);
                         }
                     }
                 }
