@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
@@ -1440,8 +1439,9 @@ namespace IXVAVIK.Applications.PDFXplorer {
 				node.Remove();
 				// Actualiser le nombre d'objets dans le montage
 				string key = parentNode.GetDisplayText(0);
-				if (key.IndexOf(" (") != -1)
-					key = key.Substring(0, key.IndexOf(" ("));
+				position = key.IndexOf(" (");
+				if (position != -1)
+					key = key.Substring(0, position);
 				parentNode.SetValue(0, key + string.Format(Resources.txtDStat, collection.LoadDirectory));
 				//Actualiser le nom des items
 				for (int index = 0; index < parentNode.Nodes.Count; index++) {
