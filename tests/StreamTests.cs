@@ -27,6 +27,13 @@ public class StreamTests
 	static byte[] Hex(string hex) =>
 		hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
 
+	// Coded bits to bytes, padded to whole bytes plus four more with the given bit.
+	static byte[] Bits(string bits, char pad)
+	{
+		bits = bits.PadRight((bits.Length + 7) / 8 * 8 + 32, pad);
+		return Enumerable.Range(0, bits.Length / 8).Select(i => Convert.ToByte(bits.Substring(i * 8, 8), 2)).ToArray();
+	}
+
 	[Fact]
 	public void SectionedImageProbeComparesTheBytesItNamesAndRewinds()
 	{
@@ -173,8 +180,7 @@ public class StreamTests
 			Tuple.Create(modes, 12, "0000011", 0x10C), Tuple.Create(modes, 12, "0000010", 0x112), Tuple.Create(modes, 12, "011", 0x10E),
 		};
 		string bits = string.Concat(codes.Select(c => c.Item3));
-		bits = bits.PadRight((bits.Length + 7) / 8 * 8 + 32, '0');
-		var data = new MemoryStream(Enumerable.Range(0, bits.Length / 8).Select(i => Convert.ToByte(bits.Substring(i * 8, 8), 2)).ToArray());
+		var data = new MemoryStream(Bits(bits, '0'));
 		Call(fax, reader, "ListPciture");
 		foreach (var code in codes)
 		{
@@ -229,8 +235,7 @@ public class StreamTests
 	static byte[] DecodeRow(byte[] reference, string bits, int width)
 	{
 		Type runs = Type("GroupStream");
-		bits = bits.PadRight((bits.Length + 7) / 8 * 8 + 32, '1');
-		byte[] data = Enumerable.Range(0, bits.Length / 8).Select(i => Convert.ToByte(bits.Substring(i * 8, 8), 2)).ToArray();
+		byte[] data = Bits(bits, '1');
 		object state = Activator.CreateInstance(Type("DirectoryEditor"), true);
 		Call(runs, null, "FormatNetwork", state, width, 1, data, 0, data.Length);
 		byte[] row = new byte[reference.Length];
